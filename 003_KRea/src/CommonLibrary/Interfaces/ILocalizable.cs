@@ -1,0 +1,13 @@
+namespace KRea.CommonLibrary.Interfaces
+{
+    /// <summary>
+    /// Interface for localizable objects
+    /// </summary>
+    public interface ILocalizable
+    {
+        // Localization status
+
+        bool IsLocalized { get; set; }
+
+    }
+}

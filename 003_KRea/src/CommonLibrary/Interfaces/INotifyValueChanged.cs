@@ -1,0 +1,12 @@
+using System;
+
+namespace KRea.CommonLibrary.Interfaces
+{
+    public interface INotifyValueChanged
+    {
+        /// <summary>
+        /// Raised after a value changes; sender and arguments carry no extra data here.
+        /// </summary>
+        event EventHandler ValueUpdated;
+    }
+}

@@ -1,0 +1,589 @@
+using System;
+using System.Linq;
+using EnumPressionTerreEau = KRea.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau;
+using ResultatsELS = KRea.MainLibrary.Classes.ResultatsELS;
+using EnumDeplacementRotation = KRea.MainLibrary.Classes.LigneResultatsELS.EnumDeplacementRotation;
+using EnumMomentEffortDeVoute = KRea.MainLibrary.Classes.LigneResultatsELS.EnumMomentEffortDeVoute;
+using EnumEffortTranchantEffortNormal = KRea.MainLibrary.Classes.LigneResultatsELS.EnumEffortTranchantEffortNormal;
+using ResultatsELUMEL = KRea.MainLibrary.Classes.Resultats.ResultatsELUMEL;
+using ResultatsELUMISS = KRea.MainLibrary.Classes.Resultats.ResultatsELUMISS;
+using EnumTypeVerification = KRea.MainLibrary.Classes.Resultats.EnumTypeVerification;
+using Data = KRea.CommonLibrary.Classes.Data;
+using KRea.CommonLibrary.GUI;
+
+namespace KRea.CommonLibrary.SingletonClasses
+{
+  /// <summary>
+  /// Collection contenant les diagrammes de résultats ELS / ELU
+  /// </summary>
+  internal class ChartCollection
+  {
+    /// <summary>
+    /// Holds the three or four result charts of one screen, so that a single set of bounds can be
+    /// applied to all of them together.
+    /// </summary>
+    public KReaChart ctlChartDeplacementPhase { get; set; }
+
+    public KReaChart ctlChartMomentPhase { get; set; }
+
+    public KReaChart ctlChartEffortTranchantPhase { get; set; }
+
+    /// <summary>
+    /// Only this chart is checked for null before the axes are applied. The other three must be
+    /// set.
+    /// </summary>
+    public KReaChart ctlChartPressionsTerreEauPhase { get; set; } // Can be null
+
+    public ChartCollection(KReaChart ctlChartDeplacementPhase, KReaChart ctlChartMomentPhase, KReaChart ctlChartEffortTranchantPhase,
+      KReaChart ctlChartPressionsTerreEauPhase)
+    {
+      this.ctlChartDeplacementPhase = ctlChartDeplacementPhase;
+      this.ctlChartEffortTranchantPhase = ctlChartEffortTranchantPhase;
+      this.ctlChartMomentPhase = ctlChartMomentPhase;
+      this.ctlChartPressionsTerreEauPhase = ctlChartPressionsTerreEauPhase;
+    }
+  }
+
+  /// <summary>
+  /// Running half-widths for the symmetric horizontal axes, one per chart type, plus the shared
+  /// vertical range. The d, m, e and p values go to the displacement, moment, shear and pressure
+  /// charts respectively.
+  /// </summary>
+  internal class ChartCollectionMinMaxValues
+  {
+    public double dValue { get; set; }
+
+    public double mValue { get; set; }
+
+    public double eValue { get; set; }
+
+    public double pValue { get; set; }
+
+    public double niveauMin { get; set; }
+
+    public double niveauMax { get; set; }
+    /// <summary>
+    /// These starting values are the smallest half-widths an axis can get, because every later
+    /// bound is the maximum of the data and the running value. Displacement and pressure start at
+    /// 10, while moment and shear/normal force start at 0.1.
+    /// </summary>
+    public ChartCollectionMinMaxValues()
+    {
+      pValue = 10.0;
+      mValue = 0.1;
+      eValue = 0.1;
+      dValue = 10.0;
+      niveauMin = 0.0;
+      niveauMax = 0.0;
+    }
+
+    /// <summary>
+    /// Sets the four half-widths from the screen's own results, then optionally widens them over
+    /// every phase of the same phasing. The vertical range is always taken from the ELS results. A
+    /// ResultatsELS value is required even when HasResults is false, because the last two lines
+    /// read it without a check.
+    /// </summary>
+    public void InitFromChartInputData(ChartInputData inputData, ChartDrawingContext context)
+    {
+      Data maxData;
+      Data minData;
+      // For ELU, this is true only when both the ELS and the ELU results are present and have
+      // lines. Without results, the bounds keep their current values.
+      if (inputData.HasResults(context.typeVerification == EnumTypeVerification.ELU))
+      {
+        #region  Init min max values when ELS
+
+        if (context.typeVerification == EnumTypeVerification.ELS)
+        {
+          var resultatsELS = inputData.ResultatsELS;
+          if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+            dValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurCaracteristiqueDeplacementMin,
+              resultatsELS.ValeurCaracteristiqueDeplacementMax, dValue);
+          else
+            dValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurRotationMin,
+              resultatsELS.ValeurRotationMax, dValue);
+
+          if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+            mValue = GetChartBoundsFromMinMaxData(
+              resultatsELS.ValeurCaracteristiqueMomentFlechissantMin,
+              resultatsELS.ValeurCaracteristiqueMomentFlechissantMax, mValue);
+          else
+            mValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurCaracteristiqueEffortDeVouteMin,
+              resultatsELS.ValeurCaracteristiqueEffortDeVouteMax, mValue);
+
+          if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+            eValue = GetChartBoundsFromMinMaxData(
+              resultatsELS.ValeurCaracteristiqueEffortTranchantMin,
+              resultatsELS.ValeurCaracteristiqueEffortTranchantMax, eValue);
+          else
+            eValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurCaracteristiqueEffortNormalMin,
+              resultatsELS.ValeurCaracteristiqueEffortNormalMax, eValue);
+
+          // For separate earth and water pressures, both curves share one axis. For each end, the
+          // larger absolute value of earth and water is kept, so neither curve is clipped.
+          if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+          {
+            pValue = GetChartBoundsFromMinMaxData(
+              resultatsELS.ValeurCaracteristiquePressionDifferentielleMin,
+              resultatsELS.ValeurCaracteristiquePressionDifferentielleMax, pValue);
+          }
+          else
+          {
+            minData = Tools.GetMaxAbsoluteValueFromDatas(resultatsELS.ValeurCaracteristiquePressionTerreMin,
+              resultatsELS.ValeurCaracteristiquePressionEauMin);
+            maxData = Tools.GetMaxAbsoluteValueFromDatas(resultatsELS.ValeurCaracteristiquePressionTerreMax,
+              resultatsELS.ValeurCaracteristiquePressionEauMax);
+            pValue = GetChartBoundsFromMinMaxData(minData,
+              maxData, pValue);
+          }
+        }
+
+        #endregion
+
+        #region  Init min max values when ELU
+
+        else
+        {
+          // Any ELU result that is not ResultatsELUMEL is cast to ResultatsELUMISS. A third
+          // subtype would make that cast throw an InvalidCastException.
+          if (inputData.ResultatsELU is ResultatsELUMEL)
+          {
+            var resultatsELUMEL = (ResultatsELUMEL)inputData.ResultatsELU;
+            // This branch assigns zero instead of taking a maximum, so it discards any
+            // displacement bound found so far. The displacement axis then spans -0 to 0 unless a
+            // later phase raises it.
+            dValue = 0.0;
+
+            if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+              mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculMomentFlechissantMin,
+                resultatsELUMEL.ValeurCalculMomentFlechissantMax, mValue);
+            else
+              mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortDeVouteMin,
+                resultatsELUMEL.ValeurCalculEffortDeVouteMax, mValue);
+
+            if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+              eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortTranchantMin,
+                resultatsELUMEL.ValeurCalculEffortTranchantMax, eValue);
+            else
+              eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortNormalMin,
+                resultatsELUMEL.ValeurCalculEffortNormalMax, eValue);
+
+            if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+            {
+              pValue = GetChartBoundsFromMinMaxData(
+                resultatsELUMEL.ValeurCalculPressionDifferentielleMin,
+                resultatsELUMEL.ValeurCalculPressionDifferentielleMax, pValue);
+            }
+            else
+            {
+              minData = Tools.GetMaxAbsoluteValueFromDatas(resultatsELUMEL.ValeurCaracteristiquePressionTerreMin,
+                resultatsELUMEL.ValeurCaracteristiquePressionEauMin);
+              maxData = Tools.GetMaxAbsoluteValueFromDatas(resultatsELUMEL.ValeurCaracteristiquePressionTerreMax,
+                resultatsELUMEL.ValeurCaracteristiquePressionEauMax);
+              pValue = GetChartBoundsFromMinMaxData(minData,
+                maxData, pValue);
+            }
+          }
+          else
+          {
+            var resultatsELUMISS = (ResultatsELUMISS)inputData.ResultatsELU;
+
+            if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+              dValue = GetChartBoundsFromMinMaxData(resultatsELUMISS.ValeurCaracteristiqueDeplacementMin,
+                resultatsELUMISS.ValeurCaracteristiqueDeplacementMax, dValue);
+            else
+              dValue = GetChartBoundsFromMinMaxData(resultatsELUMISS.ValeurRotationMin,
+                resultatsELUMISS.ValeurRotationMax, dValue);
+
+            // For this result type, both the characteristic and the design curves are drawn. Their
+            // extremes are merged by absolute value so that a single axis holds both.
+            if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+            {
+              minData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueMomentFlechissantMin,
+                resultatsELUMISS.ValeurCalculMomentFlechissantMin);
+              maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueMomentFlechissantMax,
+                resultatsELUMISS.ValeurCalculMomentFlechissantMax);
+              mValue = GetChartBoundsFromMinMaxData(minData,
+                maxData, mValue);
+            }
+            else
+            {
+              minData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueEffortDeVouteMin,
+                resultatsELUMISS.ValeurCalculEffortDeVouteMin);
+              maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueEffortDeVouteMax,
+                resultatsELUMISS.ValeurCalculEffortDeVouteMax);
+              mValue = GetChartBoundsFromMinMaxData(minData,
+                maxData, mValue);
+            }
+
+            if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+            {
+              minData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueEffortTranchantMin,
+                resultatsELUMISS.ValeurCalculEffortTranchantMin);
+              maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueEffortTranchantMax,
+                resultatsELUMISS.ValeurCalculEffortTranchantMax);
+              eValue = GetChartBoundsFromMinMaxData(minData,
+                maxData, eValue);
+            }
+            else
+            {
+              minData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueEffortNormalMin,
+                resultatsELUMISS.ValeurCalculEffortNormalMin);
+              maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiqueEffortNormalMax,
+                resultatsELUMISS.ValeurCalculEffortNormalMax);
+              eValue = GetChartBoundsFromMinMaxData(minData,
+                maxData, eValue);
+            }
+
+            if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+            {
+              pValue = GetChartBoundsFromMinMaxData(
+                resultatsELUMISS.ValeurCalculPressionDifferentielleMin,
+                resultatsELUMISS.ValeurCalculPressionDifferentielleMax, pValue);
+            }
+            else
+            {
+              minData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiquePressionTerreMin,
+                resultatsELUMISS.ValeurCaracteristiquePressionEauMin);
+              maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                resultatsELUMISS.ValeurCaracteristiquePressionTerreMax,
+                resultatsELUMISS.ValeurCaracteristiquePressionEauMax);
+              pValue = GetChartBoundsFromMinMaxData(minData,
+                maxData, pValue);
+            }
+          }
+        }
+        #endregion
+
+      }
+
+      #region MemeEchelle : Toutes les phases
+
+      // When the project asks for the same horizontal scale, every phase of the phasing is folded
+      // into the running maxima, including the phase already handled above. All phase charts then
+      // end up with identical widths, apart from the compounding margin.
+      if (Program.ActiveProject.ProjectOptions.MemeEchelleHorizontale)
+      {
+        foreach (var iPhase in context.phase.ParentPhasage.Phases)
+        {
+          if (context.typeVerification.Equals(EnumTypeVerification.ELS))
+          {
+            // The argument is false in this ELS branch, so only the ELS results are required here.
+            if (iPhase.HasResults(context.typeVerification == EnumTypeVerification.ELU))
+            {
+              var iResult = iPhase.ResultatsELS;
+
+              if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+              {
+                dValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueDeplacementMin,
+                  iResult.ValeurCaracteristiqueDeplacementMax, dValue);
+              }
+              else
+              {
+                dValue = GetChartBoundsFromMinMaxData(iResult.ValeurRotationMin,
+                  iResult.ValeurRotationMax, dValue);
+              }
+
+              if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+              {
+                mValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueMomentFlechissantMin,
+                  iResult.ValeurCaracteristiqueMomentFlechissantMax, mValue);
+              }
+              else
+              {
+                mValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueEffortDeVouteMin,
+                  iResult.ValeurCaracteristiqueEffortDeVouteMax, mValue);
+              }
+
+              if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+              {
+                eValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueEffortTranchantMin,
+                  iResult.ValeurCaracteristiqueEffortTranchantMax, eValue);
+              }
+              else
+              {
+                eValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueEffortNormalMin,
+                  iResult.ValeurCaracteristiqueEffortNormalMax, eValue);
+              }
+
+              if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+              {
+                pValue = GetChartBoundsFromMinMaxData(
+                  iResult.ValeurCaracteristiquePressionDifferentielleMin,
+                  iResult.ValeurCaracteristiquePressionDifferentielleMax, pValue);
+              }
+              else
+              {
+                minData = Tools.GetMaxAbsoluteValueFromDatas(iResult.ValeurCaracteristiquePressionTerreMin,
+                  iResult.ValeurCaracteristiquePressionEauMin);
+                maxData = Tools.GetMaxAbsoluteValueFromDatas(iResult.ValeurCaracteristiquePressionTerreMax,
+                  iResult.ValeurCaracteristiquePressionEauMax);
+                pValue = GetChartBoundsFromMinMaxData(minData,
+                  maxData, pValue);
+              }
+            }
+          }
+          else
+          {
+            if (iPhase.HasResults(context.typeVerification == EnumTypeVerification.ELU))
+            {
+              if (iPhase.ResultatsELU is ResultatsELUMEL)
+              {
+                ResultatsELUMEL resultatsELUMEL = (ResultatsELUMEL)iPhase.ResultatsELU;
+                // As above, this resets the displacement bound even when earlier phases had set
+                // it. The phases are visited in the order of Phases, so the result depends on
+                // where this phase falls.
+                dValue = 0.0;
+
+                // In this loop, the design moment and design shear are always used, whatever the
+                // moment/vault-force and shear/normal-force choices in the context.
+                mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculMomentFlechissantMin,
+                  resultatsELUMEL.ValeurCalculMomentFlechissantMax, mValue);
+                eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortTranchantMin,
+                  resultatsELUMEL.ValeurCalculEffortTranchantMax, eValue);
+
+                if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+                {
+                  pValue = GetChartBoundsFromMinMaxData(
+                    resultatsELUMEL.ValeurCalculPressionDifferentielleMin,
+                    resultatsELUMEL.ValeurCalculPressionDifferentielleMax, pValue);
+                }
+                else
+                {
+                  minData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMEL.ValeurCaracteristiquePressionTerreMin,
+                    resultatsELUMEL.ValeurCaracteristiquePressionEauMin);
+                  maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMEL.ValeurCaracteristiquePressionTerreMax,
+                    resultatsELUMEL.ValeurCaracteristiquePressionEauMax);
+                  pValue = GetChartBoundsFromMinMaxData(minData,
+                    maxData, pValue);
+                }
+              }
+              else
+              {
+                ResultatsELUMISS resultatsELUMISS = (ResultatsELUMISS)iPhase.ResultatsELU;
+
+                if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+                {
+                  dValue = GetChartBoundsFromMinMaxData(resultatsELUMISS.ValeurCaracteristiqueDeplacementMin,
+                    resultatsELUMISS.ValeurCaracteristiqueDeplacementMax, dValue);
+                }
+                else
+                {
+                  dValue = GetChartBoundsFromMinMaxData(resultatsELUMISS.ValeurRotationMin,
+                    resultatsELUMISS.ValeurRotationMax, dValue);
+                }
+
+                if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+                {
+                  minData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueMomentFlechissantMin,
+                    resultatsELUMISS.ValeurCalculMomentFlechissantMin);
+                  maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueMomentFlechissantMax,
+                    resultatsELUMISS.ValeurCalculMomentFlechissantMax);
+                  mValue = GetChartBoundsFromMinMaxData(minData,
+                    maxData, mValue);
+                }
+                else
+                {
+                  minData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueEffortDeVouteMin,
+                    resultatsELUMISS.ValeurCalculEffortDeVouteMin);
+                  maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueEffortDeVouteMax,
+                    resultatsELUMISS.ValeurCalculEffortDeVouteMax);
+                  mValue = GetChartBoundsFromMinMaxData(minData,
+                    maxData, mValue);
+                }
+
+                if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+                {
+                  minData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueEffortTranchantMin,
+                    resultatsELUMISS.ValeurCalculEffortTranchantMin);
+                  maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueEffortTranchantMax,
+                    resultatsELUMISS.ValeurCalculEffortTranchantMax);
+                  eValue = GetChartBoundsFromMinMaxData(minData,
+                    maxData, eValue);
+                }
+                else
+                {
+                  minData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueEffortNormalMin,
+                    resultatsELUMISS.ValeurCalculEffortNormalMin);
+                  maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiqueEffortNormalMax,
+                    resultatsELUMISS.ValeurCalculEffortNormalMax);
+                  eValue = GetChartBoundsFromMinMaxData(minData,
+                    maxData, eValue);
+                }
+
+                if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+                {
+                  pValue = GetChartBoundsFromMinMaxData(
+                    resultatsELUMISS.ValeurCaracteristiquePressionDifferentielleMin,
+                    resultatsELUMISS.ValeurCaracteristiquePressionDifferentielleMax, pValue);
+                }
+                else
+                {
+                  minData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiquePressionTerreMin,
+                    resultatsELUMISS.ValeurCaracteristiquePressionEauMin);
+                  maxData = Tools.GetMaxAbsoluteValueFromDatas(
+                    resultatsELUMISS.ValeurCaracteristiquePressionTerreMax,
+                    resultatsELUMISS.ValeurCaracteristiquePressionEauMax);
+                  pValue = GetChartBoundsFromMinMaxData(minData,
+                    maxData, pValue);
+                }
+              }
+            }
+          }
+        }
+      }
+
+      #endregion
+
+      // The vertical axis range always comes from this screen's ELS results, never from the other
+      // phases.
+      niveauMin = inputData.ResultatsELS.NiveauMin;
+      niveauMax = inputData.ResultatsELS.NiveauMax;
+    }
+
+    /// <summary>
+    /// Returns the half-width of a symmetric axis. It takes the largest absolute value among the
+    /// two data points and the current bound, then adds a 5 % margin. For example, min -8, max 3
+    /// and a current value of 10 give max(8, 3, 10) × 1.05 = 10.5.
+    /// </summary>
+    private double GetChartBoundsFromMinMaxData(Data dataMin, Data dataMax, double actuValue)
+    {
+      var maxMaxValue = Math.Abs(dataMax.ValueForChartControl);
+      var minMaxValue = Math.Abs(dataMin.ValueForChartControl);
+      var maxValue = Math.Max(minMaxValue, maxMaxValue);
+      // Taking actuValue into the maximum means a bound can only grow. The margin is applied on
+      // every call, so an unchanged value still grows on each pass: 10 becomes 10.5, then 11.025.
+      // With the same scale across phases, the final width therefore depends on how many phases
+      // are visited.
+      maxValue = Math.Max(maxValue, actuValue);
+      return maxValue * 1.05d;
+    }
+
+    /// <summary>
+    /// Every horizontal axis is centred on zero, from -value to +value, so that positive and
+    /// negative results stay visually comparable. All charts share the same vertical range and the
+    /// same reversal flag.
+    /// </summary>
+    public void ApplyToChartCollection(ChartCollection chartCollection, ChartDrawingContext context)
+    {
+      chartCollection.ctlChartDeplacementPhase.SetAxisMinMaxValues(-dValue, dValue, niveauMin, niveauMax, context.isReversed);
+      chartCollection.ctlChartMomentPhase.SetAxisMinMaxValues(-mValue, mValue, niveauMin, niveauMax, context.isReversed);
+      chartCollection.ctlChartEffortTranchantPhase.SetAxisMinMaxValues(-eValue, eValue, niveauMin, niveauMax, context.isReversed);
+
+      // The pressure chart is optional. When it is null, it is skipped, and pValue is computed but
+      // not applied.
+      if (chartCollection.ctlChartPressionsTerreEauPhase != null)
+        chartCollection.ctlChartPressionsTerreEauPhase.SetAxisMinMaxValues(-pValue, pValue, niveauMin, niveauMax, context.isReversed);
+    }
+  }
+
+  /// <summary>
+  /// Describes which quantity each chart shows and which limit state applies. Those choices decide
+  /// which result fields feed the axis bounds.
+  /// </summary>
+  internal class ChartDrawingContext
+  {
+    public EnumPressionTerreEau pressionTerreEau { get; set; }
+
+    public EnumDeplacementRotation deplacementRotation { get; set; }
+
+    public EnumMomentEffortDeVoute momentEffortDeVoute { get; set; }
+
+    public EnumEffortTranchantEffortNormal effortTranchantEffortNormal { get; set; }
+
+    public EnumTypeVerification typeVerification { get; set; }
+
+    public string source { get; set; }
+
+    public bool isReversed { get; set; }
+
+    /// <summary>
+    /// The default is false, so a context built without setting this flag draws a single chart.
+    /// </summary>
+    public bool isGroupedChart { get; set; }
+
+    public ChartInputData dataEcran1 { get; set; }
+
+    public ChartInputData dataEcran2 { get; set; }
+
+    /// <summary>
+    /// The phase's ParentPhasage supplies the list of phases that are scanned for a common scale.
+    /// </summary>
+    public KRea.MainLibrary.Classes.Phase phase { get; set; }
+
+    public ChartDrawingContext()
+    {
+      isGroupedChart = false;
+    }
+  }
+
+  /// <summary>
+  /// Classe de config pour le tracé des courbes
+  /// </summary>
+  internal class ChartGraphicConfig
+  {
+    #region DefaultColors
+
+    public System.Drawing.Color[] chartLineDefaultColor { get; set; }
+
+    #endregion DefaultColors
+
+    public System.Drawing.Color[] chartLineDecomposeeColor { get; set; }
+
+    public System.Drawing.Color[] chartLineValeurCalculColor { get; set; }
+
+    public System.Drawing.Color[] chartLineGroupColor { get; set; }
+
+    public ChartGraphicConfig(System.Drawing.Color[] chartLineDefaultColor, System.Drawing.Color[] chartLineDecomposeeColor,
+      System.Drawing.Color[] chartLineValeurCalculColor, System.Drawing.Color[] chartLineGroupColor)
+    {
+      this.chartLineDefaultColor = chartLineDefaultColor;
+      this.chartLineDecomposeeColor = chartLineDecomposeeColor;
+      this.chartLineValeurCalculColor = chartLineValeurCalculColor;
+      this.chartLineGroupColor = chartLineGroupColor;
+    }
+  }
+
+  /// <summary>
+  /// The ELS and ELU results of one screen. The ELU object is either ResultatsELUMEL or
+  /// ResultatsELUMISS, and it is tested in that order elsewhere.
+  /// </summary>
+  internal class ChartInputData
+  {
+    /// <summary>
+    /// With ELU set to true, the ELS results are required as well, because the ELS results also
+    /// supply the vertical range.
+    /// </summary>
+    internal bool HasResults(bool ELU)
+    {
+      if (ELU)
+        return ResultatsELS != null && ResultatsELS.LignesResultats.Count > 0 && ResultatsELU != null && ResultatsELU.LignesResultats.Count > 0;
+      else
+        return ResultatsELS != null && ResultatsELS.LignesResultats.Count > 0;
+    }
+
+    internal ResultatsELS ResultatsELS { get; set; }
+
+    internal KRea.MainLibrary.Classes.Resultats.ResultatsELU ResultatsELU { get; set; }
+  }
+}

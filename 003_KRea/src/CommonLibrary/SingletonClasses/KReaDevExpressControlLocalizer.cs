@@ -1,0 +1,49 @@
+namespace KRea.CommonLibrary.SingletonClasses
+{
+    #region using
+
+    using DevExpress.XtraEditors.Controls;
+
+    #endregion
+
+    /// <summary>
+    /// Classe de traduction des messages des composants standards de Dev Exrpress.
+    /// </summary> 
+    public class KReaDevExpressControlLocalizer : DevExpress.XtraEditors.Controls.Localizer
+    {
+        #region // ----- Methods ----- //
+
+        /// <summary>
+        /// Retourne le message traduit correspondant à l'identifiant <paramref name="id"/>.
+        /// </summary>
+        /// <param name="id">L'identifiant 'constant' du messages.</param> 
+        public override string GetLocalizedString(StringId id)
+        {
+            // These strings are looked up on every call, so they follow the language most recently
+            // loaded into TSLocalizer.
+            switch (id)
+            {
+                // Control Tabulations
+                case StringId.TabHeaderButtonClose: return TSLocalizer.Instance["MainForm.Control.TabControlPhasePopupMenuSupprimer", LocalizedGroup.Controls];
+                // The close button reuses the key of the phase tab menu's delete entry rather than
+                // a key of its own.
+                case StringId.TabHeaderButtonNext: return TSLocalizer.Instance["MainForm.Control.TabHeaderButtonNext", LocalizedGroup.Controls];
+                case StringId.TabHeaderButtonPrev: return TSLocalizer.Instance["MainForm.Control.TabHeaderButtonPrev", LocalizedGroup.Controls];
+
+                // Control DevExpress.XtraEditors.TextEdit
+                case StringId.TextEditMenuUndo: return TSLocalizer.Instance["MainForm.Control.TextEditMenuUndo", LocalizedGroup.Controls];
+                case StringId.TextEditMenuCut: return TSLocalizer.Instance["MainForm.Control.TextEditMenuCut", LocalizedGroup.Controls];
+                case StringId.TextEditMenuCopy: return TSLocalizer.Instance["MainForm.Control.TextEditMenuCopy", LocalizedGroup.Controls];
+                case StringId.TextEditMenuDelete: return TSLocalizer.Instance["MainForm.Control.TextEditMenuDelete", LocalizedGroup.Controls];
+                case StringId.TextEditMenuPaste: return TSLocalizer.Instance["MainForm.Control.TextEditMenuPaste", LocalizedGroup.Controls];
+                case StringId.TextEditMenuSelectAll: return TSLocalizer.Instance["MainForm.Control.TextEditMenuSelectAll", LocalizedGroup.Controls];
+
+                // Any id not listed keeps DevExpress's built-in text.
+                default: return base.GetLocalizedString(id);
+            }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,7 @@
+using KRea.Gui.Common.Forms;
+
+namespace KRea.Gui.Forms;
+
+public partial class MainForm : BaseForm
+{
+}

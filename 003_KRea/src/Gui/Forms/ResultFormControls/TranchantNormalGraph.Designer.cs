@@ -1,0 +1,36 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace KRea.Gui.Forms.ResultFormControls
+{
+    partial class TranchantNormalGraph
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // TranchantNormalGraph
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.Name = "TranchantNormalGraph";
+            this.Load += new System.EventHandler(this.TranchantNormalGraph_Load);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

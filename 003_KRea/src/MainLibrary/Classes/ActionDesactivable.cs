@@ -1,0 +1,134 @@
+using System;
+using System.Xml.Serialization;
+
+namespace KRea.MainLibrary.Classes
+{
+    /// <summary>
+    /// An action that either activates something or, when TypeActivation is Desactiver, points by
+    /// GUID to the action it switches off.
+    /// </summary>
+    public abstract class ActionDesactivable : Action
+    {
+        #region "-- public properties --" 
+
+        //variable de serialisation de l'action à desactiver pour une ActionActiver. Infos redondantes car ParentPile.Phases.Actions...
+        public Guid GuidActionDesactive { get; set; }
+
+        /// <summary>
+        /// Resolved at each read from the GUID, so only the GUID is serialized; returns null when
+        /// the GUID is empty or the action found cannot be deactivated.
+        /// </summary>
+        [XmlIgnore]
+        public ActionDesactivable ActionCible
+        {
+            get
+            {
+                if (this.GuidActionDesactive == Guid.Empty) return null;
+                Action a = this.ParentPhase.ParentPhasage.GetActionInPhasageByGUID(this.GuidActionDesactive);
+                if (a is ActionDesactivable) return (ActionDesactivable)a;
+                return null;
+            }
+            set
+            {
+                if (value != null) this.GuidActionDesactive = value.Identifiant;
+                else this.GuidActionDesactive = Guid.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Only an activating action, one with an empty GUID, can have a matching deactivation; it
+        /// returns the first one found in phase order, or null.
+        /// </summary>
+        [XmlIgnore]
+        public ActionDesactivable ActionDesactivation
+        {
+            get
+            {
+                if (this.GuidActionDesactive != Guid.Empty) return null;
+                foreach (Phase p in this.ParentPhase.ParentPhasage.Phases)
+                {
+                    System.Collections.Generic.List<Action> actions = p.GetListeDesActionsDuType(this.TypeAction);
+                    foreach (Action a in actions)
+                    {
+                        if (a is ActionDesactivable)
+                        {
+                            ActionDesactivable a2 = (ActionDesactivable)a;
+                            if (a2.TypeActivation == EnumActiverDesactiver.Desactiver)
+                            {
+                                if (a2.GuidActionDesactive == this.Identifiant)
+                                {
+                                    return a2;
+                                }
+                            }
+                        }
+                    }
+                }
+                return null;
+            }
+        }
+
+        #endregion
+
+        #region "-- Methodes Privees --"
+
+        /// <summary>
+        ///  retourne son rang dans ensemble des actions activables - desactivables
+        /// </summary>
+        protected int GetNumeroActionInPhasage<T>() where T : ActionDesactivable
+        {
+            // Numbering starts at 1 and counts only activating actions of type T; 0 means this
+            // action was not found.
+            int i = 1;
+            foreach (Phase p in ParentPhase.ParentPhasage.Phases)
+            {
+                foreach (Action a in p.Actions)
+                {
+                    if (a is T)
+                    {
+                        if (((T)a).TypeActivation == EnumActiverDesactiver.Activer)
+                        {
+                            if (a.Identifiant == this.Identifiant)
+                                return i;
+
+                            i++;
+                        }
+                    }
+                }
+            }
+            return 0;
+        }
+
+        #endregion
+
+        #region "-- public properties --"
+
+        private EnumActiverDesactiver _TypeActivation;
+        public EnumActiverDesactiver TypeActivation
+        {
+            get { return _TypeActivation; }
+            // Setting it to Activer clears the target GUID, so an activating action never points
+            // at another action.
+            set
+            {
+                _TypeActivation = value;
+                if (_TypeActivation == EnumActiverDesactiver.Activer)
+                {
+                    this.ActionCible = null;
+                }
+            }
+        }
+
+        #endregion
+
+        #region "-- constructors --"
+
+        protected ActionDesactivable()
+        {
+            // Defaults to Activer, so a new action has no target.
+            TypeActivation = EnumActiverDesactiver.Activer;
+            GuidActionDesactive = Guid.Empty;
+        }
+
+        #endregion 
+    }
+}

@@ -1,0 +1,37 @@
+namespace KRea.MainLibrary.Classes
+{
+    /// <summary>
+    /// Base for Balay-Schmitt input: the layer's α coefficient and pressuremeter modulus Em, with
+    /// an optional α assistant.
+    /// </summary>
+    public abstract class AssistantBalaySchmitt : Assistant
+    {
+        public CommonLibrary.Classes.Data CoefficientRheologiqueCouche { get; set; }
+        public CommonLibrary.Classes.Data ModuleDeformationPressiometriqueCouche { get; set; }
+        public AssistantCoefRheologiqueAlpha AssistantCoefRheologiqueAlpha { get; set; }
+
+        protected AssistantBalaySchmitt()
+        {
+            CoefficientRheologiqueCouche = new CommonLibrary.Classes.Data("α", KRea.CommonLibrary.Classes.EnumDataType.SansUnite, false);
+            ModuleDeformationPressiometriqueCouche = new CommonLibrary.Classes.Data("Em", KRea.CommonLibrary.Classes.EnumDataType.Pression, false);
+            this.AssistantCoefRheologiqueAlpha = null;
+        }
+        /// <summary>
+        /// copie toutes les données du BalaySchmitt vers cette instance
+        /// </summary>
+        public void CopyFrom(AssistantBalaySchmitt source)
+        {
+            // Copies values into the existing Data objects; the α assistant is cloned rather than
+            // shared, and is null when the source has none.
+            this.CoefficientRheologiqueCouche.CopyFrom(source.CoefficientRheologiqueCouche);
+            this.ModuleDeformationPressiometriqueCouche.CopyFrom(source.ModuleDeformationPressiometriqueCouche);
+            if (source.AssistantCoefRheologiqueAlpha != null)
+            {
+                this.AssistantCoefRheologiqueAlpha = new AssistantCoefRheologiqueAlpha();
+                this.AssistantCoefRheologiqueAlpha.CopyFrom(source.AssistantCoefRheologiqueAlpha);
+            }
+            else this.AssistantCoefRheologiqueAlpha = null;
+            this.ErrorMessages.CopyFrom(source.ErrorMessages);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using KRea.CommonLibrary.Classes;
+
+namespace KRea.MainLibrary.Classes
+{
+    /// <summary>
+    /// Base type for active and passive earth pressure coefficient assistants; it adds no members.
+    /// </summary>
+    public abstract class AssistantCoefficientPousseeButee : Assistant
+    {
+        #region "-- constructors --" 
+
+        protected AssistantCoefficientPousseeButee()
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+namespace KRea.MainLibrary.Classes.CasDeCharges
+{
+    /// <summary>
+    /// Items grouped by family when combined.
+    /// </summary>
+    public interface ICombinable
+    {
+        // Property
+        Famille Familly { get; set; }
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+
+namespace KRea.MainLibrary.Classes
+{
+    using CommonLibrary.Interfaces;
+    using Resources;
+    using CommonLibrary.Classes;
+    using MainLibrary.Calculations;
+    using CommonLibrary.SingletonClasses;
+
+    /// <summary>
+    /// Partial safety coefficients of a project, with the name of the predefined set they match, or
+    /// Personnalises when they match none.
+    /// </summary>
+    public class CoefficientsPartiels : IEventSource<CoefficientsPartiels>
+    {
+        #region Proprietes
+
+        [Obsolete()]
+        public CoefPartCasGeneral CoefPartCasGeneral { get; set; }
+
+        [Obsolete()]
+        public CoefPartEcranConsole CoefPartEcranConsole { get; set; }
+
+        [Obsolete()]
+        public CoefPartBilanVertical CoefPartBilanVertical { get; set; }
+
+        [Obsolete()]
+        public CoefPartMiverix CoefPartMiverix { get; set; }
+
+        [Obsolete()]
+        public CoefPartPonderationResistances CoefPartPonderationResistances { get; set; }
+
+        public ProgramCoefficientsPartiels.EnumCoefficientsPartiels CoefficientsPartielsName { get; set; }
+
+        public ProgramCoefficientsPartiels.EnumCoefficientsPartiels CoefficientsPartielsNamePersonnalized { get; set; }
+
+        public ProgramCoefficientsPartiels.EnumMethodePonderationResistances MethodePonderationResistance { get; set; }
+
+        public CoefficientsV4 Coefficients { get; set; }
+
+        #endregion
+
+        #region Constructeurs
+        
+        public CoefficientsPartiels()
+        {
+            MethodePonderationResistance = ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Kerisel;
+            Coefficients = new CoefficientsV4();
+        }
+
+        public CoefficientsPartiels(ProgramCoefficientsPartiels.EnumCoefficientsPartiels coefficientsPartielsName)
+            : this()
+        {
+            CoefficientsPartielsName = coefficientsPartielsName;
+        }
+        #endregion
+
+        /// <summary>
+        /// Copies only the coefficient values; the set names and the resistance weighting method
+        /// are left unchanged.
+        /// </summary>
+        public void CopyFrom(CoefficientsPartiels source)
+        {
+            if (source.Coefficients != null) Coefficients.CopyFrom(source.Coefficients);
+        }
+
+        /// <summary>
+        /// Two sets are equal when the resistance weighting method and every coefficient match; the
+        /// set names are not compared.
+        /// </summary>
+        public bool EstEgalA(CoefficientsPartiels coeffs)
+        {
+            bool estEgal = true;
+
+            estEgal = estEgal && MethodePonderationResistance == coeffs.MethodePonderationResistance;
+            estEgal = estEgal && Coefficients.EstEgalA(coeffs.Coefficients);
+            return estEgal;
+        }
+
+        /// <summary>
+        /// Takes the name of the first predefined set, for the running program, whose values equal
+        /// these; otherwise the name becomes Personnalises.
+        /// </summary>
+        public void UpdateCoefficientsPartielsNameFromPredefined()
+        {
+            foreach (var couple in ProgramCoefficientsPartiels.Instance.CoefficientsPartielsDefaultValues)
+            {
+                var coefficients = Program.ProgramName == Configuration.EnumProgram.KRea ? couple.Value.KReaCoefficientsPartiels : couple.Value.PelviRenCoefficientsPartiels;
+                if (EstEgalA(coefficients))
+                {
+                    CoefficientsPartielsName = coefficients.CoefficientsPartielsName;
+                    CoefficientsPartielsNamePersonnalized = coefficients.CoefficientsPartielsName;
+                    return;
+                }
+            }
+            // Keeps the last predefined name, so that a set already marked Personnalises does not
+            // overwrite it with Personnalises.
+            if (CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
+                CoefficientsPartielsNamePersonnalized = CoefficientsPartielsName;
+          
+            CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
+        }
+
+        public void InitFromOldFileDataLine(OldFileDataLine oLine) 
+        {
+        }
+        #region IEventSource Members
+
+        public event TEventHandler<CoefficientsPartiels> Updated;
+        public event TEventHandler<CoefficientsPartiels> SaveTo;
+        public event TEventHandler<CoefficientsPartiels> ShallUnsubscribe;
+
+        /// <summary>
+        /// SaveTo is invoked without a null check, so a subscriber must be attached before this is
+        /// called; Updated is optional.
+        /// </summary>
+        public void OnNeedSaveTo(KRea.CommonLibrary.Interfaces.IEventSink_Base mySinkObject)
+        {
+            SaveTo.Invoke(this);
+            if (Updated != null)
+                Updated.Invoke(this);
+        }
+
+        /// <summary>
+        /// A null source type means every source is told to release its subscribers.
+        /// </summary>
+        public void OnDies(KRea.CommonLibrary.Interfaces.IEventSink_Base mySinkObject, Type mySourceType)
+        {
+            if (mySourceType == null || mySourceType == GetType())
+            {
+                Updated = null;
+                SaveTo = null;
+                if (ShallUnsubscribe != null) ShallUnsubscribe(this);
+                ShallUnsubscribe = null;
+            }
+        }
+        #endregion
+    }
+}

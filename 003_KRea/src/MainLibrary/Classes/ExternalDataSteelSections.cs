@@ -1,0 +1,36 @@
+using KRea.CommonLibrary.SingletonClasses;
+using System.Collections.Generic;
+using KRea.CommonLibrary.Classes;
+using System.Xml.Serialization;
+
+namespace KRea.MainLibrary.Classes
+{
+    public class ExternalDataSteelSections : ExternalData
+    {   // n'est pas une classe "serializable", exclue complètement du singleton
+        /// <summary>
+        /// Static singleton excluded from XML; only the SteelSections list is serialized.
+        /// </summary>
+        [XmlIgnore]
+        public static ExternalDataSteelSections Instance { get; set; }
+        // serializable ---------------------------------------
+        public List<SteelSection> SteelSections { get; set; }
+        #region constructor
+        public ExternalDataSteelSections()
+        {
+
+        }
+        #endregion
+        /// <summary>
+        /// Both Save overloads always return false without writing, so this section list is never
+        /// saved from here.
+        /// </summary>
+        public override bool Save()
+        {
+            return false;
+        }
+        protected override bool Save(string iStrFilePath)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,1438 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Reflection;
+using System.Xml;
+using System.Xml.Serialization;
+using System.IO;
+using Ionic.Zip;
+using KRea.CommonLibrary.Classes;
+using KRea.MainLibrary.Classes.CasDeCharges;
+using KRea.DrawingLibrary;
+using System.IO.Compression;
+using KRea.CommonLibrary.ESFichiers;
+using DevExpress.XtraSplashScreen;
+using KRea.CommonLibrary.SingletonClasses;
+using System.Diagnostics;
+using Hasp4Krea;
+
+namespace KRea.MainLibrary.Classes
+{
+    public class Project : SerializableDataCenter<Project>
+	{
+		[XmlIgnore]
+        public bool HasError { get; private set; }
+		public string ProjectFilePath { get; set; }
+		
+        public string ProgramVersion	
+        {
+            get
+            {
+                // Always built from the running assembly. The setter ignores the stored value, so
+                // a loaded file never changes it.
+                return Program.ProgramName + string.Format(" {0} {1}", TSLocalizer.Instance[@"AProposKReaForm.Control.lblVersion", LocalizedGroup.Controls], Assembly.GetExecutingAssembly().GetName().Version);
+            }
+            set
+            {
+                //Nothing, just to let the serializer proceed
+            }
+        }
+
+        [XmlIgnore]
+        public bool IsModified
+        {
+            get
+            {
+                return _isModified;
+            }
+            set
+            {
+                // The field is assigned before the check, so any assignment of true clears every
+                // result, even if the project was already modified. Assigning false leaves results
+                // in place.
+                _isModified = value;
+                if (this.IsModified)
+                {
+                    this.ClearAllResults(); // pour éviter qu'une ancienne note ne soit disponible
+                }
+            }
+        }
+
+		[XmlIgnore]
+		public bool HasCalculationResults
+        {
+            get
+            {
+                // Phase 0 is never used to judge results. Results are looked for only from phase 1
+                // on, so a project with a single phase never has calculation results.
+                return (this.DonneesProjet1.Phasage.Phases.Count > 1
+                    && this.DonneesProjet1.Phasage.Phases[1].HasResults(ProjectOptions.EffectuerVerificationsELU)) ? true : false;
+            }
+        }
+
+        [XmlIgnore]
+        public bool HasMiverixResults
+        {
+            get
+            {
+                bool hasMiverixResults = false;
+                if (this.HasCalculationResults)
+                {
+                    hasMiverixResults = this.DonneesProjet1.HasMiverixResult;
+                    if (this.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran
+                        && !hasMiverixResults)
+                        hasMiverixResults = this.DonneesProjet2.HasMiverixResult;
+                }
+                return hasMiverixResults;
+            }
+        }
+
+		public ProjectOptions ProjectOptions { get; set; }
+        [Obsolete]
+		public Project.EnumEcran SelectedEcran
+		{
+			get
+			{
+				// Always returns Ecran1.
+				return Project.EnumEcran.Ecran1;
+			}
+		}
+		
+		[Obsolete("N'est plus utilisé par le nouveau moteur de calcul")]
+		public Data DeplacementUnitaire { get; set; }
+		[Obsolete]
+		public Phase SelectedPhase
+		{
+			get
+			{
+				if (SelectedPhaseIndex >= 0 && SelectedPhaseIndex < ActiveDonneesProjet.Phasage.Phases.Count)
+					return ActiveDonneesProjet.Phasage.Phases[SelectedPhaseIndex];
+				else
+					return null;
+			}
+		}
+		public int SelectedPhaseIndex { get; set; }
+		public DonneesProjet DonneesProjet1
+		{
+			get
+			{
+				return _DonneesProjet1;
+			}
+			set
+			{
+				_DonneesProjet1 = value;
+				// Every assignment re-parents the data to this project. A null value is not
+				// accepted here, unlike DonneesProjet2.
+				_DonneesProjet1.ParentProject = this;
+			}
+		}
+		public DonneesProjet DonneesProjet2
+		{
+            get
+            {
+                return _DonneesProjet2;
+            }
+            set
+            {
+                _DonneesProjet2 = value;
+                if (_DonneesProjet2 != null)
+                    _DonneesProjet2.ParentProject = this;
+            }
+        }
+        [XmlIgnore, Obsolete]
+        public DonneesProjet ActiveDonneesProjet
+        {
+            get
+            {
+                // Always screen 1, whatever the project type.
+                return this.DonneesProjet1;
+            }
+        }
+		public AssistantsMenuProjet AssistantsMenuProjet { get; set; }
+		public DateTime DateDernierCalcul { get; set; }
+		public DrawingSettings DrawingSettings
+		{
+			get
+			{
+				return _DrawingSettings;
+			}
+			set
+			{
+				_DrawingSettings = value;
+				if (_DrawingSettings != null)
+					_DrawingSettings.ParentProject = this;
+			}
+		}
+		public bool EnceinteCylindrique
+		{
+			get
+			{
+				bool enceinteCylindrique;
+
+	            enceinteCylindrique = this.DonneesProjet1.ProprietesEcran.EnceinteCylindrique;
+                if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+	            {
+		            enceinteCylindrique = enceinteCylindrique || this.DonneesProjet2.ProprietesEcran.EnceinteCylindrique;
+	            }
+
+				return enceinteCylindrique;
+			}
+		}
+
+        private event EventHandler ProjectUpdated;
+        private bool _isModified;
+
+        private DonneesProjet _DonneesProjet1 = null;
+        private DonneesProjet _DonneesProjet2 = null;
+        private DrawingSettings _DrawingSettings = null;
+
+        //---------------------------------------------------------------------------
+        public Project()
+        {
+            ProjectFilePath = string.Empty;
+            ProjectOptions = new ProjectOptionsSimpleEcran();
+            _isModified = false;
+            SelectedPhaseIndex = 0;
+            DonneesProjet1 = new DonneesProjet(this);
+            DonneesProjet2 = null;
+            AssistantsMenuProjet = new AssistantsMenuProjet();
+            DateDernierCalcul = DateTime.MinValue;
+            DrawingSettings = new DrawingSettings(this);
+            // Done through the property, so a new project starts as modified and with no results.
+            IsModified = true;
+        }
+
+        //---------------------------------------------------------------------------
+        public void InitSource()
+        {
+            DonneesProjet1.InitSource();
+            if (DonneesProjet2 != null) DonneesProjet2.InitSource();
+        }
+        //---------------------------------------------------------------------------
+        internal List<CasDeCharges.Famille> GetActiveFamillies()
+        {
+            return ProjectOptions.CombinaisonsDeCharges.GetListeFamilles();
+        }
+
+        //---------------------------------------------------------------------------
+        public void SuscribeToSource(System.EventHandler projectUpdatedMethod)
+        {
+            ProjectUpdated += projectUpdatedMethod;
+        }
+        //---------------------------------------------------------------------------
+        public void UnsuscribeFromSource(System.EventHandler projectUpdatedMethod)
+        {
+            ProjectUpdated -= projectUpdatedMethod;
+        }
+       //---------------------------------------------------------------------------
+        public void FireProjectUpdatedEvent()
+        {
+            if (ProjectUpdated != null) 
+                ProjectUpdated(this, new EventArgs());
+        }
+		
+		//---------------------------------------------------------------------------
+		public static Project FactoryFromFile(string filePath)
+		{
+			Project project = null;
+			try
+			{
+				Cursor.Current = Cursors.WaitCursor;
+
+				//Chargement du fichier si le format est ancien : Versions K-Rea v1.20 jusque v2.500
+				if (Path.GetExtension(filePath)?.Replace(".", "").ToUpperInvariant() == Configuration.GetOldProjectFileExtension())
+				{
+					OldFile oldFile = new OldFile(filePath);
+					project = oldFile.ToProject();
+				}
+				else //Chargement du fichier si le format est nouveau : Versions K-Rea v3.00 et +
+				{
+					#region: Vérifie que le fichier est un simple fichier XML
+					if (IsProjectFileXMLValid(filePath))
+					{
+						FileStream fsXML = new FileStream(filePath, FileMode.Open);
+						XmlSerializer xmlSerializer = new XmlSerializer(typeof (Project));
+						project = (Project) xmlSerializer.Deserialize(fsXML);
+						fsXML.Close();
+					}
+					#endregion
+					
+					else // sinon c'est un fichier XML compressé en GZIP
+					{
+						#region: Décompression GZIP puis lecture XML
+						
+						FileStream fs = new FileStream(filePath, FileMode.Open);
+						GZipStream gZipStream = new GZipStream(fs, CompressionMode.Decompress);
+						XmlSerializer deserializer = new XmlSerializer(typeof(Project));
+						project = (Project)deserializer.Deserialize(gZipStream);
+						gZipStream.Close();
+						fs.Close();
+						#endregion
+					}
+				}
+				
+				if (project != null)
+				{
+					// Assigning false does not clear results. The archived calculation directory
+					// is then unpacked so earlier results can be found again.
+					project.IsModified = false;
+				}
+				project?.UnzipTmpResultIfExist();
+			}
+			catch (Exception e)
+			{
+				ExceptionManager.ManageException(e, Logger.Level.ERROR);
+			}
+			finally
+			{
+				Cursor.Current = Cursors.Default;
+			}
+			return project;
+		}
+
+
+        //---------------------------------------------------------------------------
+        internal void CheckIntegrity()
+        {
+            HasError = false;
+
+            // met à jour les coefficients partiels si on est en normes NF ou EC7
+            if (this.ProjectOptions.EffectuerVerificationsELU)
+            {
+                // Standard coefficient sets are reloaded from the program's tables on each check.
+                // Only custom sets keep the values stored in the project.
+                if (ProjectOptions.CoefficientsPartiels.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
+                    this.ProjectOptions.CoefficientsPartiels.CopyFrom(
+                        ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(this.ProjectOptions.CoefficientsPartiels.CoefficientsPartielsName)
+                        );
+            }
+
+            // The second screen is checked only in double-wall mode. The short-circuit skips its
+            // check once an error is already known.
+            this.HasError = this.HasError || !DonneesProjet1.Phasage.CheckIntegrity();
+            if (this.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+                this.HasError = this.HasError || !DonneesProjet2.Phasage.CheckIntegrity();
+        }
+		
+		//---------------------------------------------------------------------------
+		public bool AddNewPhase()
+		{
+			// The phasing is capped at 100 phases. The return value of false tells the caller
+			// nothing was added.
+			if (DonneesProjet1.Phasage.Phases.Count >= 100)
+				return false;
+
+			DonneesProjet1.Phasage.Phases.Add(new Phase(DonneesProjet1.Phasage));
+			
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+                DonneesProjet2.Phasage.Phases.Add(new Phase(DonneesProjet2.Phasage));
+
+            FireProjectUpdatedEvent();
+
+            return true;
+            
+		}
+		
+		//---------------------------------------------------------------------------
+		public void RemovePhase(int phaseIndex)
+		{
+			// Phase 0 can never be removed, and out-of-range indices are ignored silently.
+			if (phaseIndex <= 0 || phaseIndex >= DonneesProjet1.Phasage.Phases.Count)
+				return;
+            #region : Check actions avant de supprimer
+			string erreurKey = string.Empty;
+			foreach (Action a in DonneesProjet1.Phasage.Phases[phaseIndex].Actions)
+			{
+                if(a is ActionDesactivable)
+                {
+                    // With isAddingAction false, CheckProjectIntegrityOnAction also removes
+                    // AncrageLiaison and Dalle actions from screen 2 at SelectedPhaseIndex, as a
+                    // side effect of the check.
+                    if(!CheckProjectIntegrityOnAction(a, false, out erreurKey))
+                    {
+                        Tools.ShowMessageBox(TSLocalizer.Instance[erreurKey, LocalizedGroup.Erreurs], MessageBoxButtons.OK);
+                        // If any single action is blocked, the whole removal is abandoned. Checks
+                        // that passed before it may already have taken effect.
+                        return;
+                    }
+                }
+			}
+			
+			// Screen 2 phases are read at the same index as screen 1. Both phasings are expected
+			// to stay the same length.
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+			{
+				foreach (Action a in DonneesProjet2.Phasage.Phases[phaseIndex].Actions)
+				{
+					if (a is ActionDesactivable)
+					{
+						if (!this.CheckProjectIntegrityOnAction(a, false, out erreurKey))
+						{
+							Tools.ShowMessageBox(TSLocalizer.Instance[erreurKey, LocalizedGroup.Erreurs], MessageBoxButtons.OK);
+							return;
+						}
+					}
+				}
+			}
+            #endregion
+            
+            // Rafraichir la phase à éditer
+            if (phaseIndex == (DonneesProjet1.Phasage.Phases.Count - 1))
+                SelectedPhaseIndex = phaseIndex - 1;
+            else
+                SelectedPhaseIndex = phaseIndex;
+
+            // Enlever la phase dans les deux projets (Ecran 1 et Ecran 2)
+            DonneesProjet1.Phasage.Phases.RemoveAt(phaseIndex);
+            if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+                DonneesProjet2.Phasage.Phases.RemoveAt(phaseIndex);
+            
+            UpdateProjectForIntegrity();
+            FireProjectUpdatedEvent();
+        }
+		//---------------------------------------------------------------------------
+		public void MovePhaseFromTo(int phaseIndexStart, int phaseIndexEnd)
+		{
+            // Phase 0 can neither be moved nor receive another phase, so both indices must be at
+            // least 1.
+            if (phaseIndexStart <= 0 || phaseIndexStart >= DonneesProjet1.Phasage.Phases.Count 
+                || phaseIndexEnd <= 0 || phaseIndexEnd >= DonneesProjet1.Phasage.Phases.Count )
+				return;
+
+            DonneesProjet1.Phasage.MovePhase(phaseIndexStart, phaseIndexEnd);
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+				DonneesProjet2.Phasage.MovePhase(phaseIndexStart, phaseIndexEnd);
+			SelectedPhaseIndex = phaseIndexEnd;
+
+            FireProjectUpdatedEvent();
+		}
+		//---------------------------------------------------------------------------
+        public void InitPhasageEcran2FromEcran1()
+        {
+            if (DonneesProjet2 == null)
+                return;
+
+            // Screen 2 gets one empty phase for each screen 1 phase, named after it. Any actions
+            // already in screen 2 are lost.
+            DonneesProjet2.Phasage.Phases.Clear();
+            foreach (Phase p in DonneesProjet1.Phasage.Phases)
+            {
+                Phase p2 = new Phase(DonneesProjet2.Phasage);
+                DonneesProjet2.Phasage.Phases.Add(p2);
+				p2.NomPhaseSaisi = p.NomPhase;
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        public void CreateEnveloppes()
+        {
+            // nettoie les anciens résultats
+            DonneesProjet1.Phasage.ResultatsEnveloppesELS.Clear();
+            DonneesProjet1.Phasage.ResultatsEnveloppesELU.Clear();
+
+            // créé les résultats
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran)
+			{
+                // créé les enveloppes
+				DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS);
+				if (this.ProjectOptions.EffectuerVerificationsELU)
+					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU);
+			}
+			else
+			{
+				// récupère les efforts demandés sur le premier écran
+				DonneesProjet2.Phasage.ResultatsEnveloppesELS.Clear();
+				DonneesProjet2.Phasage.ResultatsEnveloppesELU.Clear();
+				DonneesProjet2.Phasage.ImportAskedEnv(DonneesProjet1.Phasage);
+				// créé les enveloppes
+				DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS);
+				DonneesProjet2.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS);
+				if (ProjectOptions.EffectuerVerificationsELU)
+				{
+					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU);
+					DonneesProjet2.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU);
+				}
+			}
+        }
+		//---------------------------------------------------------------------------
+		public void ClearAllResults()
+		{
+			DonneesProjet1.ClearAllResults();
+			// In double-wall mode, screen 2 must exist.
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+				DonneesProjet2.ClearAllResults();
+		}
+
+		//---------------------------------------------------------------------------
+		public void CheckSelectedPiles(out string errorMessageEcran1, out string errorMessageEcran2)
+		{
+			errorMessageEcran1 = DonneesProjet1.CheckSelectedPiles(Project.EnumEcran.Ecran1);
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+				errorMessageEcran2 = DonneesProjet2.CheckSelectedPiles(Project.EnumEcran.Ecran2);
+			else
+				errorMessageEcran2 = string.Empty;
+		}
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Exécution du calcul K-REA
+        /// </summary>
+        /// <param name="protection">Clé logicielle de protection</param>
+        /// <param name="splashScreenManager">Classe AF gérant l'ouverture et la fermeture de la fenêtre wait (peut être null)</param>
+        /// <returns></returns>
+        public bool Calcule(Hasp4KReaConnect protection, SplashScreenManager splashScreenManager)
+        {
+            bool success = false;
+            try
+            {
+                if (protection.isLoggedIn)
+                {
+                    // met à jour le projet
+                    CheckIntegrity();
+
+                    // Saving sets IsModified to false. That setter clears results only when the
+                    // value is true, so the save does not wipe anything here. The integrity check
+                    // runs first so the saved file holds the refreshed partial coefficients.
+                    Save();
+
+                    if (this.HasError)
+                    {
+                        Tools.ShowMessageBox(Path.GetFileName(Program.ActiveProject.ProjectFilePath) + @" - " + TSLocalizer.Instance[@"MainForm.CalculImpossibleErreur", LocalizedGroup.Erreurs], MessageBoxButtons.OK);
+                        return false;
+                    }
+
+                    string checkBeforeCalculationWarning;
+                    string checkBeforeCalculationError;
+
+                    // on vérifie les piles
+                    CheckSelectedPiles(out checkBeforeCalculationWarning, out checkBeforeCalculationError);
+
+                    if (string.IsNullOrEmpty(checkBeforeCalculationWarning) && string.IsNullOrEmpty(checkBeforeCalculationError))
+                    {
+						#region: Affichage de la fenêtre patienter
+
+						if (splashScreenManager != null)
+						{
+							splashScreenManager.ShowWaitForm();
+							splashScreenManager.SendCommand(CalculationWaitForm.WaitFormCommand.Init, true);
+						}
+						#endregion
+
+						string strCalculFilePath = Tools.GetCalculationFilePathWithoutExtension(ProjectFilePath);
+						
+						#region: On encode les données du projet
+						k0Encoder crEncoder = k0Encoder.GetNewInstance(this, strCalculFilePath);
+						crEncoder.Encode();
+						#endregion
+						
+						string strProgramDirectory = null;
+
+						#region: On récupère le chemin d'accès au dossier contenant le calculateur externe (ecran.exe)
+
+						Assembly objCalculateur = System.Reflection.Assembly.GetExecutingAssembly();
+						AssemblyName objAppName = objCalculateur.GetName();
+						string strCodeBaseCalculateur = objAppName.CodeBase;
+						strProgramDirectory	= Path.GetDirectoryName(strCodeBaseCalculateur);
+
+						// CodeBase is a file URI, so after GetDirectoryName the path starts with
+						// the six characters "file:\". Stripping them leaves a plain local
+						// directory path.
+						strProgramDirectory = strProgramDirectory.Substring(6);
+						#endregion
+
+						#region: On indique le chemin d'accès aux fichiers externes au K-Rea (ecran.exe)
+						// The engine reads its input location from inputEcran.txt in the program
+						// directory. The file holds the quoted calculation path plus ".ik001" and
+						// is written in code page 1252.
+						File.WriteAllText(strProgramDirectory + @"\inputEcran.txt", "\""+ strCalculFilePath +".ik001\"",System.Text.Encoding.GetEncoding(1252));
+						// This changes the current directory for the whole process, not just for
+						// the engine. The engine is started by bare file name, so it is looked up
+						// from this directory.
+						Directory.SetCurrentDirectory(strProgramDirectory);
+						#endregion
+
+						#region: On effectue le calcul
+						Process prProcess = new Process();
+
+						string executable = "ecran_mono.exe";
+
+						// The engine executable depends on the protection connection mode. Any
+						// mode not listed keeps ecran_mono.exe.
+						switch (Program.Protection.modeDeConnexion)
+						{
+							case ModeConnexion.NET_PRO: executable = "ecran_am.exe"; break;
+							case ModeConnexion.MONOPOSTE: executable = "ecran_mono.exe"; break;
+							case ModeConnexion.NET: executable = "ecran_net.exe"; break;
+							case ModeConnexion.MACHINE_VIRTUELLE: executable = "ecran_ldk.exe"; break;
+						}
+
+						ProcessStartInfo objStartInfo = new ProcessStartInfo
+						{
+							FileName = executable,
+							Arguments = "",
+							UseShellExecute = false,
+							RedirectStandardOutput = true,
+							CreateNoWindow = true
+						};
+
+						prProcess = Process.Start(objStartInfo);
+
+						bool bWaitExitOK = false;
+						if (prProcess != null)
+							bWaitExitOK = prProcess.WaitForExit(300000);
+
+						if (!bWaitExitOK)
+						{
+							if (prProcess != null && !prProcess.HasExited)
+								prProcess.Kill();
+
+							if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+								splashScreenManager.CloseWaitForm();
+
+							Exception crCalculProcessError = new Exception("Process ecran.exe not completed");
+							ExceptionManager.ManageException(crCalculProcessError, Logger.Level.ERROR);
+							success = false;
+						}
+						else if (prProcess.ExitCode != 0)
+						{
+							if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+								splashScreenManager.CloseWaitForm();
+
+							Tools.ShowMessageBox(Path.GetFileName(Program.ActiveProject.ProjectFilePath) + @" - " + string.Format(TSLocalizer.Instance[@"CalculsDoubleRideaux.IntroMessageErreur", LocalizedGroup.Messages], prProcess.ExitCode), MessageBoxButtons.OK);
+
+							Exception crExternalProcessError = new Exception("Le moteur a renvoyé le code d'erreur suivant : " + prProcess.ExitCode);
+							ExceptionManager.ManageException(crExternalProcessError, Logger.Level.INFO);
+							success = false;
+						}
+						else
+						{
+							success = true;
+							DateDernierCalcul = DateTime.Now;
+						}
+						#endregion
+
+						#region: On Charge les résultats
+
+						if (success)
+						{
+							k0Decoder decoder = k0Decoder.GetNewInstance(Program.ActiveProject, Tools.GetCalculationFilePathWithoutExtension(Program.ActiveProject.ProjectFilePath));
+							success = decoder.ChargeResultatsProjet();
+
+						}
+                        #endregion
+
+                        #region: On construit les enveloppes
+
+                        if (success)
+                        {
+                            Program.ActiveProject.CreateEnveloppes();
+
+							SyntheseEncoder.GenereFichierSyntheseResultat(Program.ActiveProject, strCalculFilePath + "_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.XML);
+						}
+						else
+						{
+							Program.ActiveProject.ClearAllResults();
+						}
+						#endregion
+
+						// The calculation directory is archived whenever the engine exited within
+						// the timeout, including a nonzero exit code. A timed-out run is never
+						// archived.
+						if (bWaitExitOK)
+							this.SaveTmpResultsToZip();
+
+						if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+							splashScreenManager.CloseWaitForm();
+                    }
+                    else
+                    {
+                        if (!string.IsNullOrEmpty(checkBeforeCalculationWarning))
+                            Tools.ShowMessageBox(checkBeforeCalculationWarning, MessageBoxButtons.OK);
+                        if (!string.IsNullOrEmpty(checkBeforeCalculationError))
+                            Tools.ShowMessageBox(checkBeforeCalculationError, MessageBoxButtons.OK);
+                   }
+                }
+            }
+            catch (Exception excp)
+            {
+                success = false;
+                KRea.CommonLibrary.SingletonClasses.ExceptionManager.ManageException(excp, KRea.CommonLibrary.SingletonClasses.Logger.Level.ERROR);
+            }
+            finally
+            {
+				if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+					splashScreenManager.CloseWaitForm();
+			}
+            return success;
+        }
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Zip le dossier de résultat d'un calcul
+		/// </summary>
+		private void SaveTmpResultsToZip()
+		{
+			string zipFileName = Tools.GetFilePathWithoutExtension(ProjectFilePath) + "." + Configuration.GetResultFileExtension();
+			string directoryToZip = Tools.GetCalculationDirectoryPath(ProjectFilePath);
+
+			// BestSpeed compression is used. The comment records when the archive was made.
+			using (ZipFile zip = new ZipFile())
+			{
+				zip.CompressionLevel = Ionic.Zlib.CompressionLevel.BestSpeed;
+                zip.UseUnicodeAsNecessary = true;
+
+				zip.AddDirectory(directoryToZip);
+
+				zip.Comment = "This file was created at " + System.DateTime.Now.ToString("G");
+				zip.Save(zipFileName);
+			}
+		}
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Récupère le dossier des résultats de calcul contenu dans le zip
+		/// </summary>
+		private void UnzipTmpResultIfExist()
+		{
+			string zipFileName = Tools.GetFilePathWithoutExtension(ProjectFilePath) + "." + Configuration.GetResultFileExtension();
+			string directoryToZip = Tools.GetCalculationDirectoryPath(ProjectFilePath);
+
+			if (File.Exists(zipFileName))
+			{
+				string baseFullPath = Path.GetFullPath(directoryToZip);
+				// The trailing separator keeps the prefix test from accepting a sibling directory
+				// whose name merely starts with the same characters.
+				if (!baseFullPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+					baseFullPath += Path.DirectorySeparatorChar;
+
+				using (ZipFile zip = ZipFile.Read(zipFileName))
+				{
+					foreach (ZipEntry e in zip)
+					{
+						// Each entry path is resolved against the calculation directory. Entries
+						// that would land outside it, for example through "..\" segments, are
+						// skipped rather than extracted.
+						string targetPath = Path.GetFullPath(Path.Combine(baseFullPath, e.FileName));
+						if (!targetPath.StartsWith(baseFullPath, StringComparison.OrdinalIgnoreCase))
+							continue;
+						e.Extract(directoryToZip, ExtractExistingFileAction.OverwriteSilently);
+					}
+				}
+			}
+		}
+
+		//---------------------------------------------------------------------------
+		public void SetPhaseNature(int selectedPhaseIndex, Phase.EnumNaturePhase naturePhase)
+		{
+			if (selectedPhaseIndex < DonneesProjet1.Phasage.Phases.Count)
+			{
+                DonneesProjet1.Phasage.Phases[selectedPhaseIndex].NaturePhase = naturePhase;
+                if ( ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+                    DonneesProjet2.Phasage.Phases[selectedPhaseIndex].NaturePhase = naturePhase;
+            }
+		}
+		//---------------------------------------------------------------------------
+		public void SetPhaseEcranConsole(int selectedPhaseIndex, Project.EnumEcran ecran, bool estEnConsole)
+		{
+			// Ecran2 with no second screen is silently ignored.
+			DonneesProjet donneesProjet = (ecran == EnumEcran.Ecran1) ? DonneesProjet1 : DonneesProjet2;
+			if (donneesProjet != null
+                && selectedPhaseIndex < donneesProjet.Phasage.Phases.Count
+				&& donneesProjet.Phasage.Phases[selectedPhaseIndex].CanSetEcranConsole)
+			{
+				donneesProjet.Phasage.Phases[selectedPhaseIndex].EcranConsole = estEnConsole;
+            }
+		}
+		
+        //---------------------------------------------------------------------------
+        public void SetPhaseDynamique(int selectedPhaseIndex, bool estDynamique)
+        {
+            if (selectedPhaseIndex < DonneesProjet1.Phasage.Phases.Count)
+            {
+               DonneesProjet1.Phasage.Phases[selectedPhaseIndex].EstDynamique = estDynamique;
+               if ( ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+                    DonneesProjet2.Phasage.Phases[selectedPhaseIndex].EstDynamique = estDynamique;
+           }
+        }
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Synchronise certaines références après chargement d'un projet.
+		/// </summary>
+		public void UpdateReferencesAfterProjectLoad()
+		{
+			if (ProjectOptions.CombinaisonsDeCharges != null)
+			{
+				// If the load combinations cannot restore their references, they are dropped
+				// entirely.
+				if (!ProjectOptions.CombinaisonsDeCharges.CheckAndRestoreReferences())
+					ProjectOptions.CombinaisonsDeCharges = null;
+			}
+			
+			if (_DonneesProjet1 != null)
+        		_DonneesProjet1.UpdateReferencesAfterProjectLoad();
+            if (_DonneesProjet2 != null)
+            {
+                _DonneesProjet2.UpdateReferencesAfterProjectLoad();
+                // Corriger le problème de doublons de guid entre ecran 1 et 2.
+                RemoveActionsDoublonsBetweenEcran1Ecran2();
+            }
+		}
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Diagnostique le fichier donné en paramètre comme étant correctement formé au format XML ou non.
+        /// </summary>
+        /// <param name="filePath">Chemin d'accès au fichier dont la validité est à vérifier.</param>
+        /// <returns>True, si le fichier spécifié par le chemin est valide. Sinon, False est retourné.</returns>
+        private static bool IsProjectFileXMLValid(string filePath)
+        {
+             var isXmlValid = true;
+
+            // Leaving XmlResolver null means no external DTD or entity is fetched while probing.
+            using (XmlTextReader reader = new XmlTextReader(filePath))
+            {
+                reader.XmlResolver = null;
+            	try
+                {
+                    // The whole file is read. Any parse failure means the file is not plain XML,
+                    // and it is then treated as GZip-compressed.
+                    while (reader.Read()) { /* Intentionely empty! */ }
+            	}
+                catch
+                {
+                    return false;
+                }
+			}
+
+            return isXmlValid;
+        }
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Sauvegarde le projet en cours. Si aucun nom de fichier n'a été défini, retourne false.
+		/// </summary>
+		/// <returns>True si la sauvegarde a réussi</returns>
+		public override bool Save()
+		{
+            if (!string.IsNullOrEmpty(ProjectFilePath))
+                return Save(ProjectFilePath);
+
+		    return false;
+        }
+		
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Gestion d'un changement de modèle de phasage : flip horizontal complet (comme miroir par rapport Z0)
+		/// </summary>
+		public void InverseModele()
+		{
+            #region -- Traitement du phasage
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+			{
+				// corrige les cotes des appuis
+				List<Action> appuis = DonneesProjet1.Phasage.GetAllActionsOfType( Action.EnumActions.AncrageLiaison, -1, false );
+				// Anchor levels are corrected on screen 1 before the swap, so the corrected
+				// anchors end up on screen 2.
+				foreach( ActionAncrageLiaison appui in appuis )
+				{
+					appui.InverseCotes();
+				}
+				
+				// on inverse les écrans
+				DonneesProjet tmp = DonneesProjet1;
+				// The swap goes through the property setters, which keeps each screen's
+				// ParentProject set to this project.
+				DonneesProjet1 = DonneesProjet2;
+				DonneesProjet2 = tmp;
+				
+				DonneesProjet2.InverseActions();
+			}
+
+            // gestion des actions
+            DonneesProjet1.InverseActions();
+			#endregion
+		}
+		//---------------------------------------------------------------------------
+		#region ***** gestion des noms fichiers *****
+
+        /// <summary>
+        /// Sauvegarde une copie du projet en cours sous un nouveau nom de fichier.
+        /// </summary>
+		public void SaveCopyAs( string filePath )
+		{
+			if( !string.IsNullOrEmpty( filePath ))
+				SaveProjectToFile( filePath );
+		}
+		
+        //---------------------------------------------------------------------------
+		private void SaveProjectToFile( string filePath )
+		{
+			// Clears read-only and other attributes so that FileMode.Create can overwrite an
+			// existing file.
+			if (File.Exists(filePath))
+				File.SetAttributes(filePath, FileAttributes.Normal);
+			
+			FileStream fs = new FileStream(filePath, FileMode.Create);
+			GZipStream gZipStream = new GZipStream(fs, System.IO.Compression.CompressionMode.Compress);
+			XmlSerializer serializer = new XmlSerializer(typeof (Project));
+			serializer.Serialize(gZipStream, this);
+			gZipStream.Close();
+			fs.Close();
+		}
+        
+        //---------------------------------------------------------------------------
+        protected override bool Save(string iStrFilePath)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                SaveProjectToFile(iStrFilePath);
+
+                // Ajout du fichier dans les récents
+                Program.ProgramOptions.AddRecentOpenedProject(iStrFilePath);
+
+                IsModified = false;
+                
+                Logger.Instance.Log(Logger.Level.INFO, "Projet sauvegardé : " + iStrFilePath);
+                Mouchard.Instance.logProjectActivity(this);
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Logger.Instance.Log(Logger.Level.WARNING, "Echec de sauvegarde du projet : " + iStrFilePath);
+                ExceptionManager.ManageException(ex, Logger.Level.ERROR);
+                return false;
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+        
+        #endregion
+		
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Vérifie si l'ajout ou la suppression de l'action donnée est compatible avec un projet double écran.
+        /// </summary>
+        /// <param name="action">Action à contrôler</param>
+        /// <param name="isAddingAction">Définit si l'action donnée est en cours d'ajout</param>
+        /// <param name="errorMessage">Message d'erreur à afficher</param>
+        /// <returns>True si l'opération est possible, False sinon</returns>
+        public bool CheckProjectIntegrityOnAction(Action action, bool isAddingAction, out string errorMessage)
+        {
+            errorMessage = string.Empty;
+            
+            if (isAddingAction)
+            {
+            	switch( action.TypeAction )
+            	{
+            		case Action.EnumActions.AncrageLiaison:
+            			// The same action instance is also added to screen 2, at the currently
+            			// selected phase rather than at the action's own phase.
+            			this.DonneesProjet2.Phasage.Phases[ SelectedPhaseIndex ].Actions.Add( action );
+            			break;
+            		case Action.EnumActions.PoseBlindage:
+            			// PoseBlindage requires a PousseeReduite action in phase 0 of the same
+            			// phasing.
+            			if (!action.ParentPhase.ParentPhasage.Phases[0].ExisteAction(Action.EnumActions.PousseeReduite))
+							errorMessage = "MainForm.AddPoseBlindageActionMissPousseeReduite";
+            			break;
+            		case Action.EnumActions.Dalle:
+            			this.DonneesProjet2.Phasage.Phases[ SelectedPhaseIndex ].Actions.Add( action );
+            			break;
+            	}
+            }
+            else
+            {
+                // Vérif pas d'action dépendante
+                if(action is ActionDesactivable)
+                {
+                    // An activatable action cannot be removed while a later action deactivates or
+                    // modifies it.
+                    if(action.ParentPhase.ParentPhasage.CheckIfActionIsDesactiveOrModify(action))
+                        errorMessage = "MainForm.RemoveActionDesactivableDesactivee";
+                }
+
+                if (string.IsNullOrEmpty(errorMessage))
+                {
+                	switch( action.TypeAction )
+		            {
+		                case Action.EnumActions.Dalle:
+		                    DonneesProjet2.Phasage.Phases[SelectedPhaseIndex].Actions.Remove(action);
+		                    break;
+		                case Action.EnumActions.AncrageLiaison:
+							DonneesProjet2.Phasage.Phases[ SelectedPhaseIndex ].Actions.Remove( action );
+		                    break;
+		                case Action.EnumActions.PousseeReduite:
+	                        // PousseeReduite cannot be removed while any PoseBlindage exists in
+	                        // the phasing.
+	                        if (action.ParentPhase.ParentPhasage.ExisteAction(Action.EnumActions.PoseBlindage))
+	                            errorMessage = "MainForm.RemovePousseeReduiteWithPoseBlindage";
+		                    break;
+		                case Action.EnumActions.ExcavationEau:
+		                    break;
+		            }
+                }
+            }
+            // Success means that no error key was set.
+            return String.IsNullOrEmpty(errorMessage);
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Vérifie et met à jour les actions et résultats du projet.
+        /// </summary>
+        public void UpdateProjectForIntegrity()
+        {
+            DonneesProjet1.Phasage.UpdateActionsAutomatiques();
+			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+				DonneesProjet2.Phasage.UpdateActionsAutomatiques();
+		}
+		//---------------------------------------------------------------------------
+		public void RemoveActionsDoublonsBetweenEcran1Ecran2()
+        {
+            if (this.DonneesProjet2 == null)
+                return;
+
+            int actionIndex = -1;
+            foreach (Phase p in DonneesProjet1.Phasage.Phases)
+            {
+                foreach (Action a in p.Actions)
+                {
+                    // NumeroPhase is used directly as an index into screen 2's phases. This
+                    // assumes phase numbers match list positions and that both phasings have the
+                    // same length.
+                    actionIndex = DonneesProjet2.Phasage.Phases[p.NumeroPhase].GetActionIndexByGUID(a.Identifiant);
+                    if (actionIndex != -1)
+                    {
+                        // An action that appears on both screens under the same GUID is replaced
+                        // on screen 2 by the screen 1 instance. After this, both screens share one
+                        // object.
+                        DonneesProjet2.Phasage.Phases[p.NumeroPhase].Actions[actionIndex] = a;
+                    }
+                }
+            }
+        }
+
+		//---------------------------------------------------------------------------
+		#region: Passage version .NET 2.0 -> .NET 4.0 : upgrade des projets de K-REA
+		//Upgrade des projets dans le programme principal pour être en accord avec les évolutions concernant les versions.
+		public void UpgradeProject()
+		{
+            // mise à jour des données
+            UpgradeDonneesProjet(DonneesProjet1);
+
+			// mise à jour des données
+			if (DonneesProjet2 != null)
+                UpgradeDonneesProjet(DonneesProjet2);
+
+			// mise à jour des options
+            if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+				UpgradeDistanceEcran(DonneesProjet1);
+            if (ProjectOptions.EffectuerVerificationsELU)
+                UpgradeOptionsELU(DonneesProjet1);
+            // Custom partial coefficients are replaced by the NF94-282 / Eurocode 7 set, and the
+            // standard values are then copied in.
+            if (ProjectOptions.CoefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
+                ProjectOptions.CoefficientsPartiels.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7;
+            this.ProjectOptions.CoefficientsPartiels.CopyFrom(
+                ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(this.ProjectOptions.CoefficientsPartiels.CoefficientsPartielsName)
+                );
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeOptionsELU(DonneesProjet donneesProjet)
+        {
+            List<Action> coefficientsMEL = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.CoefficientMEL, -1, false);
+            foreach (ActionCoefficientMEL mel in coefficientsMEL)
+            {
+                mel.CheckIntegrity();
+                // Assumes the options derive from ProjectOptionsSimpleEcran.
+                mel.CalculMEL = ((ProjectOptionsSimpleEcran)donneesProjet.ParentProject.ProjectOptions).CalculMEL;
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeDonneesProjet(DonneesProjet donneesProjet)
+		{
+			// changement carrière : passage en tête et pied écran multiples (v3.4)
+			UpgradeSection(donneesProjet);
+
+			// changement rehausse : regroupement des actions (v3.2)
+			UpgradeRehausses(donneesProjet);
+
+			// changement action gradient : regroupé avec action Hydraulique (v3.1b)
+			UpgradeGradientToGradient2(donneesProjet);
+			
+			// changement action caquot : sépare en deux actions (v3.1b)
+			UpgradeCaquotInitial(donneesProjet);
+
+			// changement butons (v4.0)
+			UpgradeButons(donneesProjet);
+
+			// changement pression de courbe de Coulomb dite pression max (v3.5)
+			UpgradePressionMax(donneesProjet);
+			
+			// modifs couches sol (v4) et actions remblai / redéf (v3.6)
+			UpgradeSoilAndSoilAction(donneesProjet);
+
+            // modifs caquot, eau, excavation et remblai (v4.2)
+            UpgradeEauCaquotExcavRemb(donneesProjet);
+
+			// surcharge boussinesq (v4.3)
+			UpgradeBoussinesq(donneesProjet);
+			
+			// encastrement (v4.3)
+			UpgradeEncastrements(donneesProjet);
+			
+			// action charges trapèze (v4.3)							(v4.9.0.7)
+			UpgradeChargesTrapez(donneesProjet);
+
+            // action risbermes (v4.9.0.9)
+            UpgradeRisbermes(donneesProjet);
+
+            // rehaussement écran angle inertie (v4.9.0.9)
+            UpgradeModificationRaideur(donneesProjet);
+			
+            //*** Par sécurité checker l'intégrité à la fin du passage
+            donneesProjet.Phasage.CheckIntegrity();
+		}
+
+        //---------------------------------------------------------------------------
+        private void UpgradeRisbermes(DonneesProjet donneesProjet)
+        {
+            List<Action> risbermes = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Risberme, -1, false);
+            foreach (Action risberme in risbermes)
+            {
+                // Berm actions are dropped entirely, with no replacement.
+                risberme.ParentPhase.Actions.Remove(risberme);
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeRehausses(DonneesProjet donneesProjet)
+        {
+            List<Action> rehausses = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.RehausseEcran, -1, false);
+            foreach (ActionRehausseEcran rehausse in rehausses)
+            {
+                rehausse.CheckIntegrity();
+                rehausse.TypeAction = Action.EnumActions.RehausseEcran;
+                // Copies the old raise values into the unified section fields. Self weight starts
+                // at 0.
+                rehausse.NiveauTeteSection.Value = rehausse.NouveauNiveauTeteEcran.Value;
+                rehausse.ProduitInertieSection.Value = rehausse.ProduitInertieRehausse.Value;
+                rehausse.RigiditeCylindriqueSection.Value = rehausse.RigiditeCylindriqueRehausse.Value;
+                rehausse.PoidsPropreSection.Value = 0.0;
+                // Older versions assumed a radius of 1 m.
+                rehausse.Rayon.Value = 1.0; //1m considéré dans les anciennes versions
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeModificationRaideur(DonneesProjet donneesProjet)
+        {
+			List<Action> modificationRaideurs = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.ModificationRaideurEcran, -1, false);
+			foreach (ActionModificationRaideurEcran modificationRaideur in modificationRaideurs)
+            {
+                modificationRaideur.CheckIntegrity();
+                if (Data.IsNullOrVoid(modificationRaideur.NouveauPoidsPropre))
+                    modificationRaideur.NouveauPoidsPropre.Value = 0.0;
+                if (Data.IsNullOrVoid(modificationRaideur.NouvelleRigiditeCylindrique))
+                    modificationRaideur.NouvelleRigiditeCylindrique.Value = 0.0;
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeDistanceEcran(DonneesProjet donneesProjet)
+        {
+        	List<Action> ancragesDouble = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.AncrageLiaison, -1, false);
+        	
+        	if (ancragesDouble.Count > 0)
+            {
+				ActionAncrageLiaison prElement = (ActionAncrageLiaison)ancragesDouble[0];
+                if (prElement.LongueurUtile != null)
+                {
+                    ((ProjectOptionsDoubleEcran)ProjectOptions).DistanceEntreEcrans.Value = prElement.LongueurUtile.Value;
+                }
+                else
+                {
+                	((ProjectOptionsDoubleEcran)ProjectOptions).DistanceEntreEcrans.Value = 10.0;
+                }
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeChargesTrapez(DonneesProjet donneesProjet)
+        {
+			List<Action> trapezes = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.ChargesTrapezoidales, -1, false);
+			foreach (ActionChargeTrapezoidale trapeze in trapezes)
+            {
+                trapeze.CheckIntegrity();
+                // Guarantees a non-null angle for data from older files.
+                trapeze.Angle.Value = 0.0; //prevent NULL
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeEncastrements(DonneesProjet donneesProjet)
+        {
+        	List<Action> encastrements = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Encastrement, -1, false);
+			foreach (ActionEncastrement encast in encastrements)
+            {
+                encast.CheckIntegrity();
+                encast.MomentInitial.Value = 0.0; //prevent NULL
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeButons(DonneesProjet donneesProjet)
+        {
+        	List<Action> butons = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Buton, -1, false);
+			foreach (ActionButon buton in butons)
+            {
+                buton.CheckIntegrity();
+                buton.Precontrainte.Value = 0.0; //prevent NULL
+                buton.Angle.Value = 0.0;         //prevent NULL
+                switch (buton.TypeButonAction)
+                {
+                    case ActionButon.EnumTypeButon.Activer: buton.TypeActivation = Action.EnumActiverDesactiver.Activer;
+                        break;
+                    case ActionButon.EnumTypeButon.Desactiver: buton.TypeActivation = Action.EnumActiverDesactiver.Desactiver;
+                        break;
+                    case ActionButon.EnumTypeButon.Fluage:
+                        buton.TypeActivation = Action.EnumActiverDesactiver.Modifier;
+                        buton.GuidActionDesactive = buton.GuidActionFluage;
+                        buton.Raideur.Value = buton.RaideurFluage.Value;
+						List<Action> prActions = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Buton, -1, false);
+						// For creep, only earlier Modifier struts that target the same deactivated
+						// action are kept. After the list is reversed, the last one found becomes
+						// the target, so modifications form a chain.
+						prActions.RemoveAll(n => (n.ParentPhase.NumeroPhase >= buton.ParentPhase.NumeroPhase));
+						prActions.RemoveAll(n => !(((ActionDesactivable)n).TypeActivation == Action.EnumActiverDesactiver.Modifier));
+						prActions.RemoveAll(n => ((ActionDesactivable)n).GuidActionDesactive != buton.GuidActionDesactive);
+						if (prActions.Count > 0)
+						{
+							prActions.Reverse();
+							buton.GuidActionDesactive = ((ActionDesactivable)prActions[0]).Identifiant;
+						}
+						break;
+                }
+                // The integrity check runs again after the activation type and target have
+                // changed.
+                buton.CheckIntegrity();
+            }
+        }
+        
+        //---------------------------------------------------------------------------
+        private void UpgradeBoussinesq(DonneesProjet donneesProjet)
+        {
+        	List<Action> surchargesBoussinesq = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.SurchargeBoussinesq, -1, false);
+			foreach (ActionSurchargeBoussinesq boussinesq in surchargesBoussinesq)
+            {
+                boussinesq.CheckIntegrity();
+                boussinesq.ParametreCorrecteur.Value = 1.0; //prevent NULL
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeEauCaquotExcavRemb(DonneesProjet donneesProjet)
+        {
+        	List<Action> excavations = donneesProjet.Phasage.GetAllActionsOfType( Action.EnumActions.ExcavationEau, -1, false );
+			List<Action> remblais;
+			
+			foreach( ActionExcavationEau excavation in excavations )
+			{
+				Phase phase = excavation.ParentPhase;
+                if (excavation.ValeurSurcharge != null && excavation.ValeurSurcharge.Value != 0.0)
+                {
+                    ActionSurchargeCaquotPhasage newSurchargeCaquot = new ActionSurchargeCaquotPhasage(phase);
+                    newSurchargeCaquot.CoteApplication = excavation.CoteApplication;
+                    newSurchargeCaquot.ValeurSurcharge.Value = excavation.ValeurSurcharge.Value;
+                    newSurchargeCaquot.NatureSurchargePermanenteVariable = excavation.NatureSurchargePermanenteVariable;
+					phase.Actions.Add(newSurchargeCaquot);
+                }
+                if (excavation.NiveauNappe != null)
+                {
+                	// The water level is compared with the level at the end of the previous phase.
+                	// A hydraulic action is only created when the level actually changes.
+                	Data currentGroundwater = phase.ParentPhasage.ParentDonneesProjet.GetNiveauNappe( phase.NumeroPhase - 1, excavation.CoteApplication );
+					if( excavation.NiveauNappe.Value != currentGroundwater.Value )
+					{
+		                ActionHydraulique newHydraulics = new ActionHydraulique(phase);
+		                newHydraulics.CoteApplication = excavation.CoteApplication;
+		                newHydraulics.NiveauNappe = excavation.NiveauNappe;
+						phase.Actions.Add(newHydraulics);
+					}
+                }
+            }
+			
+			remblais = donneesProjet.Phasage.GetAllActionsOfType( Action.EnumActions.Remblaiement, -1, false );
+			foreach( ActionRemblaiement remblai in remblais )
+			{
+				Phase phase = remblai.ParentPhase;
+                if (remblai.ValeurSurcharge != null && remblai.ValeurSurcharge.Value != 0.0)
+                {
+                    ActionSurchargeCaquotPhasage newSurchargeCaquot = new ActionSurchargeCaquotPhasage(phase);
+                    newSurchargeCaquot.CoteApplication = remblai.CoteApplication;
+					newSurchargeCaquot.ValeurSurcharge.Value = remblai.ValeurSurcharge.Value;
+					newSurchargeCaquot.NatureSurchargePermanenteVariable = remblai.NatureSurchargePermanenteVariable;
+					phase.Actions.Add(newSurchargeCaquot);
+                }
+                if (remblai.NiveauNappe != null)
+                {
+                	Data currentGroundwater = phase.ParentPhasage.ParentDonneesProjet.GetNiveauNappe( phase.NumeroPhase - 1, remblai.CoteApplication );
+					if( remblai.NiveauNappe.Value != currentGroundwater.Value )
+					{
+						ActionHydraulique newHydraulics = new ActionHydraulique(phase);
+						newHydraulics.CoteApplication = remblai.CoteApplication;
+						newHydraulics.NiveauNappe = remblai.NiveauNappe;
+		                phase.Actions.Add(newHydraulics);
+					}
+                }
+			}
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeSoilAndSoilAction(DonneesProjet donneesProjet)
+        {
+        	foreach( Soil couche in donneesProjet.CouchesSol )
+        	{
+        		// Older soil layers get a minimum thrust coefficient of 0.
+        		couche.CoefficientPousseeMinimale.Value = 0.0;
+        	}
+        	
+        	List<Action> newSoils = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.RedefinitionCouchesSols, -1, false);
+        	foreach( ActionRedefinitionCouchesSols newSoil in newSoils )
+			{
+                newSoil.CheckIntegrity();
+				newSoil.SolApresModifications.CoefficientPousseeMinimale.Value = 0.0;
+				newSoil.SolApresModifications.IncrementCohesion.Value = 0.0;
+			}
+
+			List<Action> remblais = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Remblaiement, -1, false);
+			foreach( ActionRemblaiement remblai in remblais )
+			{
+                remblai.CheckIntegrity();
+				remblai.SolRemblai.CoefficientPousseeMinimale.Value = 0.0;
+			}
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeSection(DonneesProjet donneesProjet)
+        {
+            if (donneesProjet.ProprietesEcran.CotePiedEcran != null && !donneesProjet.ProprietesEcran.CotePiedEcran.IsVoid)
+            {
+            	List<SectionEcran> sections = donneesProjet.ProprietesEcran.Sections;
+                // The list is reversed in place, so the stored section order changes. Each section
+                // then takes the level of the section below it, with the bottom one taking the
+                // wall foot.
+                sections.Reverse();
+                // For example, with a foot at -10 and sections at 0 and -5, the sections become -5
+                // and -10, and the wall head becomes 0.
+                double nextCote = donneesProjet.ProprietesEcran.CotePiedEcran.Value;
+                foreach (SectionEcran section in sections)
+                {
+                    double previousCote = section.CoteSection.Value;
+                    section.CoteSection.Value = nextCote;
+                    nextCote = previousCote;
+                    if (section.RayonSection == null)
+                    {
+                        section.RayonSection = new Data("rS", 0.0, EnumDataType.DistanceCote, false);
+                    }
+                }
+                donneesProjet.ProprietesEcran.CoteTeteEcran = new Data("zt", nextCote, EnumDataType.DistanceCote, false);
+                // A null foot level marks the data as already upgraded, so this conversion never
+                // runs twice.
+                donneesProjet.ProprietesEcran.CotePiedEcran = null;
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeGradientToGradient2(DonneesProjet donneesProjet)
+        {
+        	List<Action> gradients = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.GradientHydraulique, -1, false);
+        	// Gradients are processed last first, and each replacement keeps the old action's
+        	// position.
+        	gradients.Reverse();
+            if (gradients.Count > 0)
+            {
+                // Any gradient found switches the whole project to pressure-based gradient
+                // definition.
+                donneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient = ProjectOptions.EnumModeGradient.Pressions;
+
+            	foreach (ActionGradientHydraulique action in gradients)
+                    replaceAction(action, new ActionHydraulique(action));
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradeCaquotInitial(DonneesProjet donneesProjet)
+        {
+            List<Action> caquots = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.SurchargeCaquot, -1, false);
+            foreach (ActionSurchargeCaquot caquot in caquots)
+            {
+                Phase phase = caquot.ParentPhase;
+                // Each old two-sided surcharge is replaced by a left action and a right action
+                // with the same value.
+                phase.Actions.Remove(caquot);
+
+                ActionSurchargeCaquotPhasage newActionL = new ActionSurchargeCaquotPhasage(phase);
+                newActionL.CoteApplication = Action.EnumCoteParoi.Gauche;
+                newActionL.ValeurSurcharge.Value = caquot.ValeurSurcharge.Value;
+                phase.Actions.Add(newActionL);
+
+                ActionSurchargeCaquotPhasage newActionR = new ActionSurchargeCaquotPhasage(phase);
+                newActionR.CoteApplication = Action.EnumCoteParoi.Droite;
+                newActionR.ValeurSurcharge.Value = caquot.ValeurSurcharge.Value;
+                phase.Actions.Add(newActionR);
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        private void UpgradePressionMax(DonneesProjet donneesProjet)
+        {
+        	List<Action> pressions = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.PressionMaximale, -1, false);
+			foreach (ActionPressionMaximale pressionMax in pressions)
+            {
+                Phase phase = pressionMax.ParentPhase;
+                phase.Actions.Remove(pressionMax);
+                foreach (Soil soil in donneesProjet.CouchesSol)
+                {
+                    // Every soil layer gets the limit pressure. If there are several such actions,
+                    // the last one processed wins.
+                    soil.PressionLimite.Value = pressionMax.PressionMax.Value;
+                }
+            }
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Cette méthode remplace simplement le contenu de l'ancienne action par une nouvelle
+        /// </summary>
+        /// <param name="oldAction"></param>
+        /// <param name="newAction"></param>
+        private void replaceAction(Action oldAction, Action newAction)
+        {
+            Phase phase = oldAction.ParentPhase;
+            int nIndex = phase.Actions.IndexOf(oldAction);
+            phase.Actions.Remove(oldAction);
+            phase.Actions.Insert(nIndex, newAction);
+            // Only clears the local parameter. The caller's reference is not affected.
+            oldAction = null;
+        }
+		#endregion
+		//---------------------------------------------------------------------------
+
+		#region Enum
+		public enum EnumEcran
+		{
+			Ecran1,
+			Ecran2
+		}
+		#endregion
+	}
+}

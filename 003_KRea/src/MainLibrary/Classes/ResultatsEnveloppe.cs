@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using KRea.CommonLibrary.SingletonClasses;
+using KRea.CommonLibrary.Classes;
+using KRea.MainLibrary.Forms;
+using KRea.CommonLibrary.Forms;
+
+namespace KRea.MainLibrary.Classes
+{
+    /// <summary>
+    /// Envelope of wall results over a range of phases: per level, the min and max of displacement,
+    /// moment and shear across every phase from PhaseDebut to PhaseFin, plus global extremes over
+    /// all levels.
+    /// </summary>
+    public class ResultatsEnveloppe
+    {
+        public List<LigneResultatsEnveloppe> LignesResultatsEnveloppe { get; set; }
+        public Phase PhaseDebut { get; set; }
+        public Phase PhaseFin { get; set; }
+
+        public Data GlobalValeurCaracteristiqueDeplacementMin { get; set; }
+        public Data GlobalValeurCaracteristiqueDeplacementMax { get; set; }
+        public Data GlobalValeurCaracteristiqueMomentFlechissantMin { get; set; }
+        public Data GlobalValeurCaracteristiqueMomentFlechissantMax { get; set; }
+        public Data GlobalValeurCaracteristiqueEffortTranchantMin { get; set; }
+        public Data GlobalValeurCaracteristiqueEffortTranchantMax { get; set; }
+        public Data GlobalValeurCalculMomentFlechissantMin { get; set; }
+        public Data GlobalValeurCalculMomentFlechissantMax { get; set; }
+        public Data GlobalValeurCalculEffortTranchantMin { get; set; }
+        public Data GlobalValeurCalculEffortTranchantMax { get; set; }
+
+
+
+
+        /// <summary>
+        /// Globals start initialized rather than null so InitFromResultats can seed them with zero
+        /// and compare against them.
+        /// </summary>
+        public ResultatsEnveloppe()
+        {
+            LignesResultatsEnveloppe = new List<LigneResultatsEnveloppe>();
+
+            GlobalValeurCaracteristiqueDeplacementMin = Data.GetInitializedData(GlobalValeurCaracteristiqueDeplacementMin, "d", EnumDataType.PetiteDistance, false);
+            GlobalValeurCaracteristiqueDeplacementMax = Data.GetInitializedData(GlobalValeurCaracteristiqueDeplacementMax, "d", EnumDataType.PetiteDistance, false);
+            GlobalValeurCaracteristiqueMomentFlechissantMin = Data.GetInitializedData(GlobalValeurCaracteristiqueMomentFlechissantMin, "M,k", EnumDataType.Moment, true);
+            GlobalValeurCaracteristiqueMomentFlechissantMax = Data.GetInitializedData(GlobalValeurCaracteristiqueMomentFlechissantMax, "M,k", EnumDataType.Moment, true);
+            GlobalValeurCaracteristiqueEffortTranchantMin = Data.GetInitializedData(GlobalValeurCaracteristiqueEffortTranchantMin, "V,k", EnumDataType.Effort, true);
+            GlobalValeurCaracteristiqueEffortTranchantMax = Data.GetInitializedData(GlobalValeurCaracteristiqueEffortTranchantMax, "V,k", EnumDataType.Effort, true);
+            GlobalValeurCalculMomentFlechissantMin = Data.GetInitializedData(GlobalValeurCalculMomentFlechissantMin, "M,d", EnumDataType.Moment, true);
+            GlobalValeurCalculMomentFlechissantMax = Data.GetInitializedData(GlobalValeurCalculMomentFlechissantMax, "M,d", EnumDataType.Moment, true);
+            GlobalValeurCalculEffortTranchantMin = Data.GetInitializedData(GlobalValeurCalculEffortTranchantMin, "V,d", EnumDataType.Effort, true);
+            GlobalValeurCalculEffortTranchantMax = Data.GetInitializedData(GlobalValeurCalculEffortTranchantMax, "V,d", EnumDataType.Effort, true);
+
+            PhaseDebut = null;
+            PhaseFin = null;
+        }
+
+
+        public ResultatsEnveloppe(Phase debut, Phase fin) :this()
+        {
+            PhaseDebut = debut;
+            PhaseFin = fin;
+        }
+
+
+        /// <summary>
+        /// After loading a project, PhaseDebut and PhaseFin hold only identifiers; this swaps them
+        /// for the live Phase objects of the given phasage. Both must be non-null beforehand.
+        /// </summary>
+        public void UpdateReferencesAfterProjectLoad(Phasage phasage)
+        {
+            PhaseDebut = phasage.GetPhaseInPhasageByGUID(PhaseDebut.Identifiant);
+            PhaseFin = phasage.GetPhaseInPhasageByGUID(PhaseFin.Identifiant);
+        }
+
+
+        /// <summary>
+        /// Returns the levels of the ELS or ELU results of one phase, in stored order; empty when
+        /// that phase has no results of the requested kind.
+        /// </summary>
+        public List<Data> GetListNiveauFromResults(Resultats.EnumTypeVerification typeResultat, Phase Phase)
+        {
+            List<Data> result = new List<Data>();
+
+            if (Phase.HasResults(typeResultat == Resultats.EnumTypeVerification.ELU))
+            {
+                if (typeResultat == Resultats.EnumTypeVerification.ELS)
+                    foreach (LigneResultatsELS ligne in Phase.ResultatsELS.LignesResultats)
+                    {
+                        result.Add(ligne.Niveau);
+                    }
+                else
+                    foreach (LigneResultatsELU ligne in Phase.ResultatsELU.LignesResultats)
+                    {
+                        result.Add(ligne.Niveau);
+                    }
+            }
+            return result;
+        }
+
+
+        /// <summary>
+        /// Builds one envelope row per distinct level of PhaseDebut. Levels come only from the
+        /// first phase, so levels that exist only in later phases get no row. Rows are appended, so
+        /// calling this twice duplicates them.
+        /// </summary>
+        public void InitFromResultats(Phasage phasage, Resultats.EnumTypeVerification typeResultat)
+        {
+            List<Data> ListNivResultats = GetListNiveauFromResults(typeResultat, PhaseDebut);
+
+            // NaN never equals anything, so the first level always passes the duplicate test
+            // below.
+            double valPrec = double.NaN;
+            double valActu;
+
+            if (ListNivResultats.Count > 0)
+            {
+                // Globals are seeded at 0, so a global min never goes above 0 and a global max
+                // never below 0. With displacements 3 and 5 everywhere, the min stays 0.
+                GlobalValeurCaracteristiqueDeplacementMin.Value = 0;
+                GlobalValeurCaracteristiqueDeplacementMax.Value = 0;
+                GlobalValeurCaracteristiqueMomentFlechissantMin.Value = 0;
+                GlobalValeurCaracteristiqueMomentFlechissantMax.Value = 0;
+                GlobalValeurCaracteristiqueEffortTranchantMin.Value = 0;
+                GlobalValeurCaracteristiqueEffortTranchantMax.Value = 0;
+                GlobalValeurCalculMomentFlechissantMin.Value = 0;
+                GlobalValeurCalculMomentFlechissantMax.Value = 0;
+                GlobalValeurCalculEffortTranchantMin.Value = 0;
+                GlobalValeurCalculEffortTranchantMax.Value = 0;
+
+
+
+                foreach (Data niveau in ListNivResultats)
+                {
+                    valActu = niveau.Value;
+
+                    // Only consecutive duplicates are skipped: with levels 2, 2, 5, 2 the level 2
+                    // is processed twice.
+                    if (valPrec != valActu)
+                    {
+
+                        Data dataCaracMin = new Data(GlobalValeurCaracteristiqueDeplacementMin);
+                        Data dataCaracMax = new Data(GlobalValeurCaracteristiqueDeplacementMax);
+                        Data dataMomCaracMin = new Data(GlobalValeurCaracteristiqueMomentFlechissantMin);
+                        Data dataMomCaracMax = new Data(GlobalValeurCaracteristiqueMomentFlechissantMax);
+                        Data dataEffCaracMin = new Data(GlobalValeurCaracteristiqueEffortTranchantMin);
+                        Data dataEffCaracMax = new Data(GlobalValeurCaracteristiqueEffortTranchantMax);
+                        Data dataMomCalMin = new Data(GlobalValeurCalculMomentFlechissantMin);
+                        Data dataMomCalMax = new Data(GlobalValeurCalculMomentFlechissantMax);
+                        Data dataEffCalMin = new Data(GlobalValeurCalculEffortTranchantMin);
+                        Data dataEffCalMax = new Data(GlobalValeurCalculEffortTranchantMax);
+
+                        // Every accumulator starts at 0, so each row also includes 0 in its range,
+                        // like the globals.
+                        dataCaracMin.Value = 0;
+                        dataCaracMax.Value = 0;
+                        dataMomCaracMin.Value = 0;
+                        dataMomCaracMax.Value = 0;
+                        dataEffCaracMin.Value = 0;
+                        dataEffCaracMax.Value = 0;
+                        dataMomCalMin.Value = 0;
+                        dataMomCalMax.Value = 0;
+                        dataEffCalMin.Value = 0;
+                        dataEffCalMax.Value = 0;
+
+                        List<LigneResultatsELS> listLigneResultats = new List<LigneResultatsELS>();
+                        // Phase numbers index phasage.Phases directly, so PhaseDebut.NumeroPhase
+                        // must be no greater than PhaseFin.NumeroPhase and both must be valid
+                        // indices.
+                        for (int numPhase = PhaseDebut.NumeroPhase; numPhase <= PhaseFin.NumeroPhase; numPhase++)
+                        {
+                            if (typeResultat == Resultats.EnumTypeVerification.ELS)
+                                listLigneResultats.AddRange(phasage.Phases[numPhase].ResultatsELS.GetAllLigneResultatAtZ(niveau));
+                            else
+                                listLigneResultats.AddRange(phasage.Phases[numPhase].ResultatsELU.GetAllLigneResultatAtZ(niveau));
+                        }
+
+                        // Despite its name, this flag ends up false when any line is null, and the
+                        // level is then skipped entirely rather than giving a partial envelope.
+                        bool contientAuMoinsUnNull = true;
+                        foreach (LigneResultatsELS item in listLigneResultats)
+                            if (item == null)
+                            {
+                                contientAuMoinsUnNull = false;
+                                break;
+                            }
+
+                        if (contientAuMoinsUnNull)
+                        {
+                            foreach (LigneResultatsELS ligne in listLigneResultats)
+                            {
+                                dataCaracMin = GetDataMinOrMax(dataCaracMin, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.Deplacement), true);
+                                dataCaracMax = GetDataMinOrMax(dataCaracMax, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.Deplacement), false);
+                                dataMomCaracMin = GetDataMinOrMax(dataMomCaracMin, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant), true);
+                                dataMomCaracMax = GetDataMinOrMax(dataMomCaracMax, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant), false);
+                                dataEffCaracMin = GetDataMinOrMax(dataEffCaracMin, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant), true);
+                                dataEffCaracMax = GetDataMinOrMax(dataEffCaracMax, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant), false);
+
+                                // Design (calcul) values exist only on ELU lines; for ELS
+                                // envelopes those four columns stay at 0.
+                                if (ligne is LigneResultatsELU)
+                                {
+                                    if (dataMomCalMin.Value == double.NaN)
+                                        dataMomCalMin.Value = 0;
+
+                                    if (dataMomCalMax.Value == double.NaN)
+                                        dataMomCalMax.Value = 0;
+
+                                    if (dataEffCalMin.Value == double.NaN)
+                                        dataEffCalMin.Value = 0;
+
+                                    if (dataEffCalMax.Value == double.NaN)
+                                        dataEffCalMax.Value = 0;
+
+                                    dataMomCalMin = GetDataMinOrMax(dataMomCalMin, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant), true);
+                                    dataMomCalMax = GetDataMinOrMax(dataMomCalMax, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant), false);
+                                    dataEffCalMin = GetDataMinOrMax(dataEffCalMin, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant), true);
+                                    dataEffCalMax = GetDataMinOrMax(dataEffCalMax, ligne.GetDataColonne(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant), false);
+                                }
+                            }
+
+
+                            LigneResultatsEnveloppe ligneResultatsEveloppe = new LigneResultatsEnveloppe();
+                            // The row takes the level value only; its other metadata comes from
+                            // the new LigneResultatsEnveloppe.
+                            ligneResultatsEveloppe.Niveau.Value = niveau.Value;
+
+
+
+                            ligneResultatsEveloppe.ValeurCaracteristiqueDeplacementMin.CopyFrom(dataCaracMin);
+                            ligneResultatsEveloppe.ValeurCaracteristiqueDeplacementMax.CopyFrom(dataCaracMax);
+                            ligneResultatsEveloppe.ValeurCaracteristiqueMomentFlechissantMin.CopyFrom(dataMomCaracMin);
+                            ligneResultatsEveloppe.ValeurCaracteristiqueMomentFlechissantMax.CopyFrom(dataMomCaracMax);
+                            ligneResultatsEveloppe.ValeurCaracteristiqueEffortTranchantMin.CopyFrom(dataEffCaracMin);
+                            ligneResultatsEveloppe.ValeurCaracteristiqueEffortTranchantMax.CopyFrom(dataEffCaracMax);
+
+                            ligneResultatsEveloppe.ValeurCalculMomentFlechissantMin.CopyFrom(dataMomCalMin);
+                            ligneResultatsEveloppe.ValeurCalculMomentFlechissantMax.CopyFrom(dataMomCalMax);
+                            ligneResultatsEveloppe.ValeurCalculEffortTranchantMin.CopyFrom(dataEffCalMin);
+                            ligneResultatsEveloppe.ValeurCalculEffortTranchantMax.CopyFrom(dataEffCalMax);
+
+                            // The global extremes are folded from each row's extremes, so they
+                            // cover only rows kept at this point.
+                            this.LignesResultatsEnveloppe.Add(ligneResultatsEveloppe);
+
+                            GlobalValeurCaracteristiqueDeplacementMin = GetDataMinOrMax(GlobalValeurCaracteristiqueDeplacementMin, dataCaracMin, true);
+                            GlobalValeurCaracteristiqueDeplacementMax = GetDataMinOrMax(GlobalValeurCaracteristiqueDeplacementMax, dataCaracMax, false);
+                            GlobalValeurCaracteristiqueMomentFlechissantMin = GetDataMinOrMax(GlobalValeurCaracteristiqueMomentFlechissantMin, dataMomCaracMin, true);
+                            GlobalValeurCaracteristiqueMomentFlechissantMax = GetDataMinOrMax(GlobalValeurCaracteristiqueMomentFlechissantMax, dataMomCaracMax, false);
+                            GlobalValeurCaracteristiqueEffortTranchantMin = GetDataMinOrMax(GlobalValeurCaracteristiqueEffortTranchantMin, dataEffCaracMin, true);
+                            GlobalValeurCaracteristiqueEffortTranchantMax = GetDataMinOrMax(GlobalValeurCaracteristiqueEffortTranchantMax, dataEffCaracMax, false);
+                            GlobalValeurCalculMomentFlechissantMin = GetDataMinOrMax(GlobalValeurCalculMomentFlechissantMin, dataMomCalMin, true);
+                            GlobalValeurCalculMomentFlechissantMax = GetDataMinOrMax(GlobalValeurCalculMomentFlechissantMax, dataMomCalMax, false);
+                            GlobalValeurCalculEffortTranchantMin = GetDataMinOrMax(GlobalValeurCalculEffortTranchantMin, dataEffCalMin, true);
+                            GlobalValeurCalculEffortTranchantMax = GetDataMinOrMax(GlobalValeurCalculEffortTranchantMax, dataEffCalMax, false);
+                        }
+
+                    }
+                    valPrec = valActu;
+                }
+            }
+
+            // Rows whose characteristic displacement, moment and shear are all exactly zero are
+            // dropped; design values are not considered, and globals computed above already
+            // counted them.
+            LignesResultatsEnveloppe.RemoveAll(n => n.ValeurCaracteristiqueEffortTranchantMax.Value == 0 &&
+                                                n.ValeurCaracteristiqueEffortTranchantMin.Value == 0 &&
+                                                n.ValeurCaracteristiqueMomentFlechissantMax.Value == 0 &&
+                                                n.ValeurCaracteristiqueMomentFlechissantMin.Value == 0 &&
+                                                n.ValeurCaracteristiqueDeplacementMax.Value == 0 &&
+                                                n.ValeurCaracteristiqueDeplacementMin.Value == 0);
+        }
+
+
+        /// <summary>
+        /// Returns pairs [level, value] per envelope row, in row order, using the chart-control
+        /// scaling of each Data.
+        /// </summary>
+        public double[][] GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats dataToReturn)
+        {
+            double[][] resultDataDictionary = new double[LignesResultatsEnveloppe.Count][];
+            int cptIteration = 0;
+            foreach (LigneResultatsEnveloppe ligneResult in LignesResultatsEnveloppe)
+            {
+                resultDataDictionary[cptIteration] = new double[2];
+                resultDataDictionary[cptIteration][0] = ligneResult.Niveau.ValueForChartControl;
+                resultDataDictionary[cptIteration][1] = ligneResult.GetDataColonne(dataToReturn).ValueForChartControl;
+                cptIteration++;
+            }
+
+            return resultDataDictionary;
+        }
+
+
+
+        /// <summary>
+        /// Returns one of the two instances itself, not a copy; on a tie the first is kept. Callers
+        /// therefore keep references to shared Data objects.
+        /// </summary>
+        private Data GetDataMinOrMax(Data value1, Data value2, bool isMinValue = false)
+        {
+            if (isMinValue)
+            {
+                if (Math.Min(value1.Value, value2.Value) == value1.Value)
+                    return value1;
+                else
+                    return value2;
+            }
+
+            else
+            {
+                if (Math.Max(value1.Value, value2.Value) == value1.Value)
+                    return value1;
+                else
+                    return value2;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using KRea.CommonLibrary.Classes;
+using KRea.MainLibrary.Classes;
+
+namespace KRea.PrintingLibrary.LineToPrintWizards
+{
+    public class LineToPrintWizardKhBalay : LineToPrintWizardSols
+    {
+        public Data Em { get; set; }
+        public Data Alpha { get; set; }
+        public Data a { get; set; }
+        public Data kh { get; set; }
+        /// <summary>
+        /// Property names are case sensitive, so "a" and "kh" must keep the same case as the
+        /// properties.
+        /// </summary>
+        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        {
+            List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
+            lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay("Em", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay("Alpha", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay("a", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay("kh", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            return lp;
+        }
+    }
+}

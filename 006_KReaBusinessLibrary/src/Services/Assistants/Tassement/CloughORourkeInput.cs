@@ -1,0 +1,14 @@
+using KReaBusinessLibrary.Assistants.Tassement;
+
+namespace KReaBusinessLibrary.Services.Assistants.Tassement;
+
+public readonly record struct CloughORourkeInput(double He, double B, double Phi, double Vw, double C,
+    EnumTypeSolTassement TypeSol)
+{
+    public double He { get; init; } = He;
+    public double B { get; init; } = B;
+    public double Phi { get; init; } = Phi;
+    public double Vw { get; init; } = Vw;
+    public double C { get; init; } = C;
+    public EnumTypeSolTassement TypeSol { get; init; } = TypeSol;
+}

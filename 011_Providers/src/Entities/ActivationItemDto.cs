@@ -1,0 +1,13 @@
+using System.Text.Json.Serialization;
+
+namespace Providers.Entities
+{
+    /// <summary>
+    /// Wrapper object around the activated product, matching the server JSON nesting.
+    /// </summary>
+    public class ActivationItemDto
+    {
+        [JsonPropertyName("activationProduct")]
+        public ActivationProductDto? ActivationProduct { get; set; }
+    }
+}

@@ -1,17 +1,16 @@
-using Hasp4Garterix;
-using Hasp4GarteRix.Connectors;
+using Hasp4KRea.Connectors;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 
-namespace Hasp4Garterix
+namespace Hasp4Krea
 {
     /// <summary>
     /// Contract for one connection to the protection key. The main login and the double rideau
     /// login are tracked apart: LogOUT and IsLoggedIn cover the main one, while
     /// TryLogInDoubleRideau, LogOutDoubleRideau and IsLoggedInDoubleRideau cover the other.
     /// </summary>
-    public interface IHasp4GarteRixConnect
+    public interface IHasp4KReaConnect
     {
         /// <summary>
         /// Informations permettant de définir les contraintes de la session de connexion au Hasp.

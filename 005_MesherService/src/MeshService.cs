@@ -45,9 +45,9 @@ namespace MesherService
             // ==================================================================
 
             var slabGenerator = new QuadDominantSlabGenerator(
-                context: context, nodeManager: nodeManager,
-                nbNodesByWall: quads.Count,
-                mesherData: (sList, abscissaPoints),
+                ctx: context, nodeManager: nodeManager,
+                quadCounterStart: quads.Count + 1,
+                sDiscretization: (sList, abscissaPoints),
                 tagsManager: tagsManager);
             (List<Quad3> quadsSlabs, List<Triangle3> triangles) result = slabGenerator.Generate(slabStartingWallNumbers);
 
@@ -66,7 +66,7 @@ namespace MesherService
             var allEdges = GenerateEdges(allQuads, result.triangles, estimatedEdgeCount);
 
             // Maillage des segments de contrainte
-            SegmentMesher.MeshConstraintSegments(
+            allEdges = SegmentMesher.MeshConstraintSegments(
                 context, nodeManager, converter, (sList, abscissaPoints), allEdges, tagsManager);
 
             // ==================================================================

@@ -147,7 +147,7 @@ internal class WallExtruder
     /// <param name="constraints">Liste des valeurs Z importantes que l'on doit conserver avec une discrétisation plus imporatante</param>
     /// <param name="tolerance">Tolérence pour fusionner des valeurs Z, on voudra avoir le minimum de valeur de "Round" pour avoir le plus de précision possible dans la discrétisation</param>
     /// <returns></returns>
-    internal static List<double> DiscretizeInterval(double start, double end, double defaultStep, IReadOnlySet<double> constraints, double tolerance = 1e-6)
+    internal static List<double> DiscretizeInterval(double start, double end, double defaultStep, IReadOnlyCollection<double> constraints, double tolerance = 1e-6)
     {
         var precision = MathsUtils.ComputeRoundedFromTolerance(tolerance);
         // Start et End sont les seules valeurs à rester fixes, les autres peuvent bouger de tolérance pour converger sur les tailles disponnibles (pas)

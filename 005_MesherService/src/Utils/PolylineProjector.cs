@@ -112,7 +112,7 @@ namespace MesherService.Utils
 
                 double dist = Math.Round(VectorUtils.Distance(p1, p2), round);
                 double t = GetUnclampedProjectedT(in p1, in p2, x, y, tolerance);
-                t = Math.Clamp(t, 0, 1); // On limite à la section segment
+                t = Math.Min(Math.Max(t, 0), 1); // On limite à la section segment
 
                 abscissaList.Add(Math.Round(abscissa + t * dist, round));
 

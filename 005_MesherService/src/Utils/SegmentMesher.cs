@@ -30,7 +30,7 @@ namespace MesherService.Utils
             TagsManager tagsManager)
         {
             HashSet<SegmentKey> polylineSegments = new HashSet<SegmentKey>();
-            ReadOnlySpan<Vec2> polylineSpan = CollectionsMarshal.AsSpan(context.Polyline);
+            ReadOnlySpan<Vec2> polylineSpan = context.Polyline.ToArray();
             int polylineCount = polylineSpan.Length;
             // An open polyline has one side fewer than its point count; a closed one wraps the
             // last point to the first through the modulo.

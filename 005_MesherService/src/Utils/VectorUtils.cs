@@ -16,7 +16,7 @@ namespace MesherService.Utils
         public static Vec2 Lerp(in Vec2 start, in Vec2 end, double t, int rounded)
         {
             // Clamping keeps the result on the segment, never beyond either end.
-            t = Math.Clamp(t, 0, 1);
+            t = Math.Min(Math.Max(t, 0), 1);
 
             // Example: from (0,0) to (10,0) with t = 0.25 gives (2.5, 0), rounded to the given
             // number of decimals.

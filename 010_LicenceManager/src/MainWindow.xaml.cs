@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
-using LicenceManager.Properties;
 using LicenceManager.UserControls;
 using LicenceManager.Utils;
 using LicenceManager.ViewModels;
@@ -151,6 +150,8 @@ namespace LicenceManager
             this.LicenceListingUC.MainWindow = this;
 		    this.AutomaticLicenceActivationUC.MainWindow = this;
 		    this.ManualProcedureUC.MainWindow = this;
+		    this.KeyTransferUC.MainWindow = this;
+		    this.DiagnosticUC.MainWindow = this;
 		}
 
 		#endregion
@@ -200,6 +201,15 @@ namespace LicenceManager
 
             NotifyPropertyChanged("Languages");
 			NotifyPropertyChanged("CurrentLanguage");
+		}
+
+		/// <summary>
+		/// Reloads the licence listing after a licence was added or moved; the reload repeats the
+		/// update check once one was asked for.
+		/// </summary>
+		public void ReloadListingAndUpdateStatus()
+		{
+			this.LicenceListingUC.Reload();
 		}
 
 		#endregion

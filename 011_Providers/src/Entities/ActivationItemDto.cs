@@ -8,6 +8,6 @@ namespace Providers.Entities
     public class ActivationItemDto
     {
         [JsonPropertyName("activationProduct")]
-        public ActivationProductDto? ActivationProduct { get; set; }
+        public ActivationProduct? ActivationProduct { get; set; }
     }
 }

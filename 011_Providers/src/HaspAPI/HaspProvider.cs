@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -32,7 +33,7 @@ namespace Providers.HaspAPI
 
     public class HaspProvider : IHaspProvider
     {
-        private const string serverUrl = "https://activation.vendor.example:8443/ems/v80/ws/";
+        private static readonly string serverUrl = ConfigurationManager.AppSettings["ServerUrl"];
         private static string vendorCode = "VENDOR_CODE_PLACEHOLDER";
 
         /// <summary>
@@ -96,7 +97,7 @@ namespace Providers.HaspAPI
         /// Writes a V2C into the local licence store; on failure the error holds the status
         /// followed by the text HASP returned.
         /// </summary>
-        private bool ApplyLicence(string v2c, out string error)
+        public bool ApplyLicence(string v2c, out string error)
         {
             error = string.Empty;
             var status = Hasp.Update(v2c, ref error);
@@ -616,6 +617,53 @@ namespace Providers.HaspAPI
 
 
             var status = Hasp.GetInfo(scope, format, vendorCode, ref resultXml);
+            if (status != HaspStatus.StatusOk)
+            {
+                error = string.Format("{0} : {1}", status, resultXml);
+                return null;
+            }
+
+            return resultXml;
+        }
+
+        /// <summary>
+        /// The recipient information of this machine, which a key's holder needs to rehost the key
+        /// to it; null means failure, with the status in error.
+        /// </summary>
+        public string GenerateRecipientInfo(out string error)
+        {
+            error = string.Empty;
+            string resultXml = string.Empty;
+
+            string scope =
+                @"<?xml version=""1.0"" encoding=""UTF-8"" ?><haspscope>    <license_manager hostname=""localhost"" /></haspscope>";
+            string format =
+                @"<haspformat root=""location"">    <license_manager>        <attribute name=""id"" />        <attribute name=""time"" />        <element name=""hostname"" />        <element name=""version"" />        <element name=""host_fingerprint"" />    </license_manager></haspformat>";
+
+            var status = Hasp.GetInfo(scope, format, vendorCode, ref resultXml);
+            if (status != HaspStatus.StatusOk)
+            {
+                error = string.Format("{0} : {1}", status, resultXml);
+                return null;
+            }
+
+            return resultXml;
+        }
+
+        /// <summary>
+        /// Moves the key's licence off this machine to the recipient; the returned H2H text is
+        /// applied there with ApplyLicence. Null means failure, with the status in error.
+        /// </summary>
+        public string Rehost(string keyId, string recipientInfo, out string error)
+        {
+            error = string.Empty;
+            string resultXml = string.Empty;
+
+            string action = @"<rehost><hasp id=""" + keyId + @""" /></rehost>";
+            string scope = @"<?xml version=""1.0"" encoding=""UTF-8"" ?><haspscope>    <hasp id=""" +
+                           keyId + @""" /></haspscope>";
+
+            var status = Hasp.Transfer(action, scope, vendorCode, recipientInfo, ref resultXml);
             if (status != HaspStatus.StatusOk)
             {
                 error = string.Format("{0} : {1}", status, resultXml);

@@ -1,6 +1,5 @@
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
-using KReaBusinessLibrary.Actions.Actions3D.ConstraintLayers3D;
 using KReaBusinessLibrary.Meshers.Models;
 using MesherService;
 using MesherService.InputEntities;

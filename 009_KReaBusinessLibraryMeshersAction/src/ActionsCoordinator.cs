@@ -236,11 +236,11 @@ public class ActionsCoordinator
                             action = actionMultiple.GetInitialAction();
                         }
 
-                        var actionPopulator = GetActionPopulator(action);
-                        if (actionPopulator != null)
+                        var multiplePopulator = GetActionPopulator(action);
+                        if (multiplePopulator != null)
                         {
-                            actionPopulator.AddGeometriesToStructure();
-                            actionPopulators.Add(actionPopulator);
+                            multiplePopulator.AddGeometriesToStructure();
+                            actionPopulators.Add(multiplePopulator);
                         }
                     }
 
@@ -305,19 +305,19 @@ public class ActionsCoordinator
     {
         switch (action.TypeAction)
         {
-            case EnumActions.Butons:
+            case EnumActions.ActionButon3D:
                 return new ButonPopulator(Project, action, MeshContext);
             case EnumActions.ButonBracon:
                 return new BraconPopulator(action, MeshContext);
-            case EnumActions.Surfacique:
+            case EnumActions.ChargeSurfacique3D:
                 return new ChargeSurfaciquePopulator(Project, action, MeshContext);
-            case EnumActions.Dalle:
+            case EnumActions.Dalle3D:
                 return new DallePopulator(Project, action, MeshContext, _actionToScreen);
-            case EnumActions.Excavation:
+            case EnumActions.Excavation3D:
                 return new ExcavationPopulator(action, MeshContext);
             case EnumActions.ForcePonctuelle:
                 return new ForcePonctuellePopulator(action, MeshContext);
-            case EnumActions.Hydraulique:
+            case EnumActions.Hydraulique3D:
                 return new HydrauliquePopulator(action, MeshContext);
             case EnumActions.Ligne:
                 return new LiernePopulator(Project, action, MeshContext);
@@ -327,7 +327,7 @@ public class ActionsCoordinator
                 return new PoutrePopulator(action, MeshContext);
             case EnumActions.Radier:
                 return new RadierPopulator(Project, action, MeshContext, _actionToScreen);
-            case EnumActions.Remblai:
+            case EnumActions.Remblaiement3D:
                 return new RemblaiementPopulator(action, MeshContext);
             case EnumActions.TirantLiaison:
                 return new TirantLiaisonPopulator(action, MeshContext);

@@ -1,7 +1,6 @@
 using AnyClone;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
-using KReaBusinessLibrary.BibliothequeItems;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Meshers.Models;
 using MesherService.InputEntities;
@@ -96,9 +95,9 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             });
 
             mesherResults.ActionScreenDictionary[_dalleAction.Identifiant] = GetIndexPlate();
-            // Edge conditions are recorded only for an action in its unchanged state, not for
-            // activation or deletion.
-            if (State == ActionState.Nothing)
+            // Edge conditions are recorded while the slab is active, not on a modification or a
+            // deletion.
+            if (State == ActionState.Active)
                 mesherResults.PlateConditionBord[GetIndexPlate()] = _dalleAction.ConditionBord;
 
             if (meshRawResults.TaggedQuads.ContainsKey(Tag))

@@ -3,7 +3,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Helpers;
 using KReaBusinessLibrary.Meshers.Models;
-using KReaBusinessLibrary.Meshers.Models.Actions;
 using KReaBusinessLibrary.Phasages;
 using MesherService.InputEntities;
 using MesherService.ResultEntities;

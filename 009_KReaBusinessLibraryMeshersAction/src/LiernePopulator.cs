@@ -3,7 +3,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Helpers;
 using KReaBusinessLibrary.Meshers.Models;
-using KReaBusinessLibrary.Meshers.Models.Actions;
 using KReaBusinessLibrary.Phasages;
 using KReaBusinessLibrary.DonneesInitiales;
 using MesherService.InputEntities;

@@ -2,7 +2,6 @@ using AnyClone;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Meshers.Models;
-using KReaBusinessLibrary.Meshers.Models.Actions;
 using KReaBusinessLibrary.Phasages;
 using KReaBusinessLibrary.DonneesInitiales;
 using MesherService.InputEntities;

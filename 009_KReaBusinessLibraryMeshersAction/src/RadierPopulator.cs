@@ -3,7 +3,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Meshers.ActionsPopulator;
 using KReaBusinessLibrary.Meshers.Models;
-using MesherService.DTOs;
 using MesherService.InputEntities;
 using MesherService.ResultEntities;
 

@@ -2,7 +2,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Meshers.ActionsPopulator;
 using KReaBusinessLibrary.Meshers.Models;
-using MesherService.DTOs;
 using MesherService.InputEntities;
 
 namespace KReaBusinessLibrary.Meshers.ActionsPopulator

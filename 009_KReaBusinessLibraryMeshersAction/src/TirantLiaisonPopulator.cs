@@ -1,8 +1,7 @@
+using AnyClone;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
-using KReaBusinessLibrary.Actions.Actions3D.Results;
 using KReaBusinessLibrary.Meshers.Models;
-using MesherService.DTOs;
 using MesherService.InputEntities;
 using MesherService.ResultEntities;
 

@@ -1,9 +1,9 @@
+using AnyClone;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Meshers.ActionsPopulator;
 using KReaBusinessLibrary.Meshers.Models;
-using MesherService.DTOs;
 using MesherService.InputEntities;
 using MesherService.ResultEntities;
 

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using KRea.CommonLibrary.Interfaces;
 using System.Xml.Serialization;
-using KRea.MainLibrary.Classes;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Serialization;
 
 
-namespace KRea.DrawingLibrary
+namespace KReaBusinessLibrary.DrawingSettings
 {
     /// <summary>
     /// Classe contenant les parametres d'affichage des differents elements.
@@ -29,7 +28,27 @@ namespace KRea.DrawingLibrary
             AncrageLiaison,
             ForceLineaire,
             GradientHydraulique,
-            EmptyEntity
+            EmptyEntity,
+            ActionSurchargeCaquot,
+            AppuiSurfacique,
+            Arbitrary,
+            BUTON,
+            Butons,
+            Charge,
+            ChargeSurcharge,
+            Dalle,
+            DalleTransfertEffort,
+            Forage,
+            Forceline,
+            Liaison3D,
+            Lierne,
+            MOMENT,
+            PousseeButeeImposee,
+            PressionsImposees,
+            Remblaiement,
+            SOIL,
+            Soil,
+            SphereAppui
         }
 
         public enum EnumDataToDraw
@@ -50,7 +69,44 @@ namespace KRea.DrawingLibrary
             RaideurK,           
             RaideurSection,
             SurchargeQ,
-            SurchargeQhtQhb
+            SurchargeQhtQhb,
+            Angle,
+            AngleApplication,
+            ChargeZ,
+            DeltaOffset,
+            Depth,
+            Dessinatelier_Contrainte,
+            Dessinatelier_Cote,
+            Emplacement,
+            Inclination,
+            Level,
+            LoadValue,
+            Longueur,
+            Name,
+            Niveau,
+            NiveauActionLierne,
+            NiveauApplication,
+            NiveauBaseRemblai,
+            NiveauBash,
+            NiveauDalle,
+            NiveauMoment,
+            NiveauSuperieur,
+            NiveauxSuperieurInferieur,
+            Precontrainte,
+            Preload,
+            Raideur,
+            RaideurAxialeST,
+            RaideurRotation,
+            RaideurSurfacique,
+            RigiditeCylindriqueActiveEaupRC,
+            SphereRadius,
+            Stiffness,
+            UnitLength,
+            UserDefinedName,
+            ValeurForceLineique,
+            ValeurMoment,
+            Value,
+            ZBase
         }
 
         public enum EnumEmplacementToDraw
@@ -63,7 +119,39 @@ namespace KRea.DrawingLibrary
             Sans,
             Incline,
             Interieur,
-            Exterieur
+            Exterieur,
+            ADroite,
+            AGauche,
+            A_Eviter,
+            Apexe,
+            AutreDuMilieu,
+            BasleftBashight,
+            Bottom,
+            Center,
+            Centre,
+            CoteCentre,
+            CoteDroite,
+            CoteGauche,
+            HalfWay,
+            HalfWayInt,
+            HautleftHautright,
+            InGrande,
+            InMoyenne,
+            InPetite,
+            LeftOuter,
+            LeftStart,
+            Middle,
+            MilieuLongueur,
+            NiveauPressionMax,
+            NiveauPressionMin,
+            None,
+            OnWallSide,
+            Outside,
+            Rien,
+            RightEnd,
+            RightOuter,
+            Top,
+            UnderLevel
         }
         #endregion
 

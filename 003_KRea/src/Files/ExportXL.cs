@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
+using KRea.CommonLibrary.Classes;
 
 namespace KRea.Files;
 
@@ -197,7 +198,7 @@ public class ExportXL
     }
 }
 
-public class Parameters
+public class Parameters : IEnumerable
 {
     private readonly ArrayList _parameters;
 
@@ -212,6 +213,8 @@ public class Parameters
     }
 
     public ArrayList ParametersList => _parameters;
+
+    public IEnumerator GetEnumerator() => _parameters.GetEnumerator();
 }
 
 public class XLElement

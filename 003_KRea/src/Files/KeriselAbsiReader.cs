@@ -17,6 +17,7 @@ namespace KRea.Files
     public sealed class KeriselAbsiReader : IKeriselAbsiReader
     {
         private static readonly KeriselAbsiReader m_Instance = new KeriselAbsiReader();
+        public static KeriselAbsiReader Instance { get { return m_Instance; } }
 
         /// <summary>
         /// A distance between a min and a max values

@@ -31,7 +31,7 @@ namespace KRea.Gui
                     var fieldName = fieldPrefixLength == 0 ? column.FieldName : column.FieldName.Remove(0, fieldPrefixLength);
                     if (emptyDataSourceObject.GetType().GetProperty(fieldName)?.GetValue(emptyDataSourceObject) is Data data)
                     {
-                        AddDataColumnHeaderUnit(column, data);
+                        KReaBusinessLibrary.ExtensionMethods.AddDataColumnHeaderUnit(column, data);
                     }
                 }
                 catch (Exception e)

@@ -3,6 +3,7 @@ using System;
 namespace KRea.PrintingLibrary {
 	[Flags]
 	enum Borders {
+		None = 0,
 		Bottom = 8,
 		Right = 4,
 		Top = 2,

@@ -1,6 +1,6 @@
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.CasDeCharges;
-using KReaBusinessLibrary.DonneesInitiales.ProjectOptions;
+using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Resultats;
@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-namespace KRea.PrintingLibrary
+namespace KReaBusinessLibrary.Printing.Configuration
 {
     /// <summary>
     /// Options d'impression. Ces options sont initialisées directement depuis le projet, que l'on choisisse d'imprimer le projet de manière synthétique ou personnalisée.
@@ -199,6 +199,16 @@ namespace KRea.PrintingLibrary
         public bool LimitPressureAsked { get; set; }
 
         /// <summary>
+        /// If true : les fiches tassement s'impriment pour les phases sélectionnées.
+        /// </summary>
+        internal bool Tassement { get; set; }
+
+        /// <summary>
+        /// Phases (positions in the branch-ordered list) whose settlement sheets print.
+        /// </summary>
+        internal List<int> TassementPhasesSelectionnees { get; set; } = new List<int>();
+
+        /// <summary>
         /// Every sheet starts unselected and every row list starts empty; InitFromProject fills the
         /// lists afterwards.
         /// </summary>
@@ -238,7 +248,7 @@ namespace KRea.PrintingLibrary
             }
             // The second-wall list is cleared only here, so a single-wall project keeps any
             // second-wall rows left from an earlier call.
-            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.Ecran2) {
+            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran) {
                 LignesParametrageImpressionEnveloppesEcran2.Clear();
                 foreach (ResultatsEnveloppe eLS in project.DonneesProjet2.Phasage.ResultatsEnveloppesELS) {
                     // Assignation des graphiques et tableaux résultats des ELS pour l'écran 2

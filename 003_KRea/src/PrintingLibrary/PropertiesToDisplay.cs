@@ -1,14 +1,13 @@
 using System;
 
-using KRea.CommonLibrary.SingletonClasses;
 
-namespace KRea.PrintingLibrary
+namespace KReaBusinessLibrary.Printing.PropertiesToDisplay
 {
     /// <summary>
     /// Describes one table cell: its size, whether it is shown, and the property it displays. The
     /// width and height default to the standard data cell.
     /// </summary>
-    public class PropertiesToDisplay
+    public class PropertiesToDisplay : IPropertiesToDisplay
     {
         #region fields
         public int _Width;
@@ -21,11 +20,18 @@ namespace KRea.PrintingLibrary
         public TypCell _TypCell; 
         #endregion
 
+        public int Width { get { return _Width; } set { _Width = value; } }
+        public int Height { get { return _Height; } set { _Height = value; } }
+        public bool Display { get { return _Display; } set { _Display = value; } }
+        public string Property { get { return _Property; } set { _Property = value; } }
+        public bool IsIndex { get { return _IsIndex; } set { _IsIndex = value; } }
+        public TypCell TypCell { get { return _TypCell; } set { _TypCell = value; } }
+
         #region constructor
         public PropertiesToDisplay()
         {
-            _Height = ConfigPrinting._DataHeight;
-            _Width = ConfigPrinting._DataWidth;
+            _Height = ConfigPrinting.DataHeight;
+            _Width = ConfigPrinting.DataWidth;
             _Property = string.Empty;
             _Display = true;
             _IsIndex = false;
@@ -36,79 +42,52 @@ namespace KRea.PrintingLibrary
         /// Each of these overloads calls the simpler ones first, so any field it does not set keeps
         /// the default from the parameterless constructor.
         /// </summary>
-        public PropertiesToDisplay(string property, TypCell typCell = TypCell.unique)
+        public PropertiesToDisplay(string property, TypCell typeCell = TypCell.unique)
             : this()
         {
             _Property = property;
-            _TypCell = typCell;
+            _TypCell = typeCell;
         }
 
-        public PropertiesToDisplay(string property, int width, TypCell typCell = TypCell.unique)
-            : this(property, typCell)
+        public PropertiesToDisplay(string property, int width, TypCell typeCell = TypCell.unique)
+            : this(property, typeCell)
         {
             _Width = width;
         }
 
-        public PropertiesToDisplay(string property, int width, int height, TypCell typCell = TypCell.unique)
-            : this(property, width, typCell)
+        public PropertiesToDisplay(string property, int width, int height, TypCell typeCell = TypCell.unique)
+            : this(property, width, typeCell)
         {
             _Height = height;
         }
 
-        public PropertiesToDisplay(string property, bool display, TypCell typCell = TypCell.unique)
-            : this(property, typCell)
+        public PropertiesToDisplay(string property, bool display, TypCell typeCell = TypCell.unique)
+            : this(property, typeCell)
         {
             _Display = display;
         }
 
-        public PropertiesToDisplay(int width, int height, string property, bool display, bool isIndex, TypCell typCell = TypCell.unique)
-            : this(property, display, typCell)
+        public PropertiesToDisplay(string property, bool display, int width, TypCell typeCell = TypCell.unique)
+            : this(property, display, typeCell)
+        {
+            _Width = width;
+        }
+
+        /// <summary>
+        /// The first column of a table, holding the row's index.
+        /// </summary>
+        public PropertiesToDisplay(string property, int width, int height, bool isFirstColumn)
+            : this(property, width, height)
+        {
+            _IsIndex = isFirstColumn;
+        }
+
+        public PropertiesToDisplay(int width, int height, string property, bool display, bool isIndex = false, TypCell typeCell = TypCell.unique)
+            : this(property, display, typeCell)
         {
             _Width = width;
             _Height = height;
             _IsIndex = isIndex;
-        }
-        #endregion
-    }
-
-    public class CustomPropertiesToDisplay : PropertiesToDisplay
-    {
-        #region fields
-        public string _LibelleUp;
-        public string _LibelleMiddle;
-        public string _LibelleBottom;
-        #endregion
-
-        #region constructor
-        /// <summary>
-        /// Calls the parameterless base constructor implicitly, so _Property stays empty and the
-        /// size stays at the data-cell default.
-        /// </summary>
-        public CustomPropertiesToDisplay(string libelleUp, string libelleMiddle, string libelleBottom, TypCell typCell = TypCell.unique)
-        {
-            _LibelleUp = libelleUp;
-            _LibelleMiddle = libelleMiddle;
-            _LibelleBottom = libelleBottom;
-            _TypCell = typCell;
-        }
-        #endregion  
-    }
-
-    public class EffortAncragePropertiesToDisplay : CustomPropertiesToDisplay
-    {
-        #region fields
-        public MainLibrary.Classes.Action _ActionAncrage = null;
-        #endregion
-
-        #region constructor
-        public EffortAncragePropertiesToDisplay(MainLibrary.Classes.Action actionAncrage, string libelleUp, string libelleMiddle, string libelleBottom, TypCell typCell = TypCell.unique)
-            : base(libelleUp, libelleMiddle, libelleBottom, typCell)
-        {
-            _ActionAncrage = actionAncrage;
-
-            // Replaces the default size with the size of a cell in the results summary table.
-            _Width = ConfigPrinting._SyntheseResColWidth;
-            _Height = ConfigPrinting._SyntheseResRowHeight;
         }
         #endregion
     }

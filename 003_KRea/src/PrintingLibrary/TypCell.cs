@@ -1,4 +1,4 @@
-namespace KRea.PrintingLibrary
+namespace KReaBusinessLibrary.Printing
 {
     /// <summary>
     /// Types of printing cell : on the left, right or both
@@ -16,6 +16,20 @@ namespace KRea.PrintingLibrary
         /// <summary>
         /// right
         /// </summary>
-        droite
+        droite,
+        // Names the printing components give: the halves of a double header, and single cells.
+        Left = gauche,
+        Right = droite,
+        HeaderSalties = gauche,
+        HeaderMiss = droite,
+        LabelCell = unique,
+        Data = unique,
+        Default = unique,
+        Header = unique,
+        HeaderFirstGrid = unique,
+        Normale = unique,
+        Short = unique,
+        MinColor = unique,
+        MaxColor = unique
     }
 }

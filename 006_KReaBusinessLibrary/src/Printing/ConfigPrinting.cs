@@ -1,4 +1,3 @@
-using KReaBusinessLibrary.Context;
 using System.Drawing;
 
 namespace KReaBusinessLibrary.Printing
@@ -53,6 +52,7 @@ namespace KReaBusinessLibrary.Printing
 		public static readonly int DonGenSoilWidthdc = 49;
 		public static readonly int DonGenSoilWidthkh = 51;
 		public static readonly int DonGenSoilWidthdkh = 60;
+		public static readonly int DonGenSoilWidthDecollement = 60;
 
 		public static readonly int DonGenWallWidth = 60;
 
@@ -88,6 +88,8 @@ namespace KReaBusinessLibrary.Printing
 
 		public static readonly int EnteteDataSurAncWidth = 55;
 		public static readonly int FirstEnteteDataSurAncWidth = 75;
+		// Width of the name column of the 2D surcharge and anchor tables.
+		public static readonly int NameEnteteDataSurAncWidth = 120;
 
 		public static readonly int PhasLibHeight = 19;
 		public static readonly int PhasColHeight = 236;

@@ -22,9 +22,9 @@ namespace KReaBusinessLibrary.Referential
 			{
 				_referential = new Dictionary<string, BeamData>();
 
-				var asm = Assembly.GetEntryAssembly();
-				// The resource is looked up in the entry assembly, not in this library, so the
-				// executable must embed the CSV under this exact name.
+				// The business library is built into the program's assembly, which embeds the CSV
+				// under this exact name (the entry assembly is another one under a test host).
+				var asm = typeof(BeamReferential).Assembly;
 				var stream = asm.GetManifestResourceStream("KRea.Resources.catalogue_arcelor_reduit.csv");
 
 				using (var streamReader = new StreamReader(stream))

@@ -6,7 +6,7 @@ namespace KReaBusinessLibrary.Validation;
 internal static class ValueValidationHelper
 {
     /// <summary>
-    /// A positive ratio gives a warning; zero or a negative ratio gives an error. Both values are
+    /// A positive ratio is accepted (OK); zero or a negative ratio is not (NOK). Both values are
     /// formatted with the current culture.
     /// </summary>
     internal static ValueValidation CreateValueValidationFromComparaisonRatio(double ratio, double reference, double current, string name)
@@ -17,7 +17,7 @@ internal static class ValueValidationHelper
             Reference = reference.ToString(),
             Name = name,
             Error = ratio,
-            Status = ratio > 0 ? EnumValid.Warning : EnumValid.Error
+            Status = ratio > 0 ? EnumValid.Ok : EnumValid.Nok
         };
     }
 }

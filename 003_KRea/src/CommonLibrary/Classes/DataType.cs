@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.SingletonClasses;
 
-namespace KRea.CommonLibrary.Classes
+namespace KReaBusinessLibrary.ConvertibleData
 {
     /// <summary>
     /// Ties one data type to its unit label and display precision for each unit system.

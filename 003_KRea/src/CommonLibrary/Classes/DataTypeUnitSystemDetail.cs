@@ -1,6 +1,4 @@
-using KRea.CommonLibrary.SingletonClasses;
-
-namespace KRea.CommonLibrary.Classes
+namespace KReaBusinessLibrary.ConvertibleData
 {
     /// <summary>
     /// Unit label and number of displayed decimals for one data type in one unit system.

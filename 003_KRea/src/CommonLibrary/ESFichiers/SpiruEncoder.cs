@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.Resultats;
-using Action = KRea.MainLibrary.Classes.Action;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.CommonLibrary.ESFichiers
+namespace KRea.Files
 {
     /// <summary>
     /// Classe d'encodage des fichiers de données pour spiro4
@@ -187,7 +187,7 @@ namespace KRea.CommonLibrary.ESFichiers
         /// <param name="fileName">Nom du fichier</param>
         /// <param name="withComments">Titres des donnees dans le fichier exporte</param>
         /// <param name="duCote">Côté</param>
-        public void Encode(string fileName, bool withComments, Action.EnumCoteParoi duCote)
+        public void Encode(string fileName, bool withComments, EnumCoteParoi duCote)
         {
             try
             {
@@ -280,13 +280,13 @@ namespace KRea.CommonLibrary.ESFichiers
                 #region SURCHARGES
                 Addline("--------------------------------------------------");
                 Addline("SURCHARGES:");
-                List<Action> surchargeUniforme = parentAction.ParentPhase.GetListeDesActionsDuType(Action.EnumActions.SurchargeCaquotPhasage , null);
+                List<KReaAction> surchargeUniforme = parentAction.ParentPhase.GetListeDesActionsDuType(EnumActions.SurchargeCaquotPhasage , null);
                 // Only loads on the side being encoded are kept; the loads on the other side go
                 // into their own file.
                 surchargeUniforme.RemoveAll(n => n.CoteApplication != duCote);
-                List<Action> surchargeLineique = parentAction.ParentPhase.GetListeDesActionsDuType(Action.EnumActions.SurchargeBoussinesq, null);
+                List<KReaAction> surchargeLineique = parentAction.ParentPhase.GetListeDesActionsDuType(EnumActions.SurchargeBoussinesq, null);
                 surchargeLineique.RemoveAll(n => n.CoteApplication != duCote);
-                List<Action> surchargeTrapezoidale = parentAction.ParentPhase.GetListeDesActionsDuType(Action.EnumActions.SurchargeGraux, null);
+                List<KReaAction> surchargeTrapezoidale = parentAction.ParentPhase.GetListeDesActionsDuType(EnumActions.SurchargeGraux, null);
                 surchargeTrapezoidale.RemoveAll(n => n.CoteApplication != duCote);
 
                 // This count must match the load lines written below: uniform loads first, then
@@ -335,7 +335,7 @@ namespace KRea.CommonLibrary.ESFichiers
         /// </summary>
         /// <param name="duCote">Côté d'application</param>
         /// <returns>Liste des points</returns>
-        private List<PointTN> GetPointsTN(Action.EnumCoteParoi duCote)
+        private List<PointTN> GetPointsTN(EnumCoteParoi duCote)
         {
             // The profile always starts at the wall toe (0, y0). Then it follows the most recent
             // backfill or water excavation up to this phase, or else a flat ground level.
@@ -350,12 +350,12 @@ namespace KRea.CommonLibrary.ESFichiers
             pointsTN.Add(new PointTN(0, y0));
 
             //TN remb phaseante
-            Action remb = this.parentAction.ParentPhase.ParentPhasage.GetDerniereAction(Action.EnumActions.Remblaiement,
+            KReaAction remb = this.parentAction.ParentPhase.ParentPhasage.GetDerniereAction(EnumActions.Remblaiement,
                 duCote, idPhase);
 
             //TN d'eau
 
-            Action excavEau = this.parentAction.ParentPhase.ParentPhasage.GetDerniereAction(Action.EnumActions.ExcavationEau,
+            KReaAction excavEau = this.parentAction.ParentPhase.ParentPhasage.GetDerniereAction(EnumActions.ExcavationEau,
                 duCote, idPhase);
 
             //Protection contre les null
@@ -412,7 +412,7 @@ namespace KRea.CommonLibrary.ESFichiers
                 // A berm starts at the head level and drops to the base level. The other type
                 // starts at the base level and rises to the head, so the order of the distances is
                 // reversed too.
-                if (otr.TypeTalusRisberme == EnumTalusRisberme.Risberme)
+                if (otr.TypeTalusRisberme == OptionTalusRisberme.EnumTalusRisberme.Risberme)
                 {
                     toList.Add(new PointTN(0, otr.zTete.Value));
                     toList.Add(new PointTN(otr.aDistanceTete, otr.zTete));

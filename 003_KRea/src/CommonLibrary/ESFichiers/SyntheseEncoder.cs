@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 using KReaValidationResultat;
 using System.Reflection;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.Resultats;
-using Action = KRea.MainLibrary.Classes.Action;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Resultats;
+using KReaBusinessLibrary.Actions;
 
-namespace KRea.CommonLibrary.ESFichiers
+namespace KReaBusinessLibrary.Validation
 {
     /// <summary>
     /// Classe d'encodage du fichier de synthèse des resultats
@@ -29,10 +29,24 @@ namespace KRea.CommonLibrary.ESFichiers
             /// <summary>
             /// XML format
             /// </summary>
-            XML
+            XML,
+            /// <summary>
+            /// XML format, one line per construction phase (the XML synthesis)
+            /// </summary>
+            ParPhaseDeConstruction = XML
         }
 
         #region METHODS
+
+        /// <summary>
+        /// The form the newer validation screen calls, handing the reader of the combinations'
+        /// results: the synthesis holds the phases' own results only (as the older one did), so the
+        /// reader is not used.
+        /// </summary>
+        public static void GenereFichierSyntheseResultat(Project myProject, string syntheseFile, EnumTypeSortie typeSortie, ICombinaisonsDecoder combinaisonsDecoder)
+        {
+            GenereFichierSyntheseResultat(myProject, syntheseFile, typeSortie);
+        }
 
         /// <summary>
         /// Genere un fichier de synthèse des resultats
@@ -73,8 +87,8 @@ namespace KRea.CommonLibrary.ESFichiers
             projectSyntheseResult.enErreur = myProject.HasError;
             // The version is the localized label followed by the running assembly's four-part
             // version number.
-            projectSyntheseResult.version = "K-Rea version " + String.Format("{0} {1}", TSLocalizer.Instance["AProposKReaForm.Control.lblVersion", LocalizedGroup.Controls], Assembly.GetExecutingAssembly().GetName().Version.ToString());
-            projectSyntheseResult.doublerideaux = myProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran;
+            projectSyntheseResult.version = "K-Rea version " + String.Format("{0} {1}", Localizer.Instance["AProposKReaForm.Control.lblVersion", LocalizedGroup.Controls], Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            projectSyntheseResult.doublerideaux = myProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
             projectSyntheseResult.verificationsELU = myProject.ProjectOptions.EffectuerVerificationsELU;
             projectSyntheseResult.syntheseELSEcran1 = GetResultatELSSynthese(myProject.DonneesProjet1);
             // The second wall's results are filled in only for a double-wall project; otherwise
@@ -123,7 +137,7 @@ namespace KRea.CommonLibrary.ESFichiers
                 // Only phases that have results produce a line, so the lines may skip phase
                 // numbers.
                 foreach (Phase phase in donneesProjet.Phasage.Phases)
-                    if (phase.HasResults())
+                    if (phase.HasResults(true))
                         result.lignesResultats.Add(GetLigneResultELU(phase));
             }
             return result;
@@ -150,7 +164,7 @@ namespace KRea.CommonLibrary.ESFichiers
             result.effortsAncrages = new double[ligneSynthese.ListEffortsAncrages.Count];
             int i = 0;
 
-            foreach (KeyValuePair<Action, Data> kvp in ligneSynthese.ListEffortsAncrages)
+            foreach (KeyValuePair<KReaAction, Data> kvp in ligneSynthese.ListEffortsAncrages)
             {
                 result.effortsAncrages[i] = Tools.ScientificRound(kvp.Value.Value, 2);
                 i++;
@@ -184,7 +198,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
             result.NumeroPhase = myPhase.NumeroPhase;
             // Any result type other than ResultatsELUMEL is treated as ResultatsELUMISS.
-            if (myPhase.ResultatsELU is KRea.MainLibrary.Classes.Resultats.ResultatsELUMEL)
+            if (myPhase.ResultatsELU is ResultatsELUMEL)
             {
                 result.PointMomentNulZc = Tools.ScientificRound(((ResultatsELUMEL)myPhase.ResultatsELU).VerifDefButMEL.PointMomentNul.Value, 2);
                 result.PointPressionNulleZ0 = Tools.ScientificRound(((ResultatsELUMEL)myPhase.ResultatsELU).VerifDefButMEL.PointPressionNulle.Value, 2);

@@ -3,19 +3,36 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using KRea.MainLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.Action;
-using Resultats = KRea.MainLibrary.Classes.Resultats;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Resultats;
+using k0Tools = KRea.Files.K0Codec.K0Tools;
+using Resultats = KReaBusinessLibrary.Resultats;
 
-namespace KRea.CommonLibrary.ESFichiers
+namespace KRea.Files.K0Codec
 {
     /// <summary>
     /// Reads the result files that share the project's base path and attaches their values to the
     /// phases of one or both walls. Every public read reports failure as false instead of throwing.
     /// </summary>
-    public class k0Decoder 
+    public class K0Decoder : IResultDecoder
     {
+
+        /// <summary>
+        /// Reads the results of the project's last calculation: the kernel's files in the
+        /// calculation folder, taken from the project's result archive when they are not there.
+        /// </summary>
+        public bool ChargeResultatsProjet(Project project)
+        {
+            this.project = project;
+            this.fileToload = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+            if (!File.Exists(fileToload + ".ok011") && File.Exists(project.GetResultFilePath()))
+                System.IO.Compression.ZipFile.ExtractToDirectory(project.GetResultFilePath(), Path.GetDirectoryName(fileToload));
+            return ChargeResultatsProjet();
+        }
+
+        public K0Decoder() { }
 
         #region Lecture résultats
 
@@ -56,7 +73,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     //Calcul résultats Max et Min ELU
                     ChargeResultatsELUCalculMinMax(project.DonneesProjet1);
-                    if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                    if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                         ChargeResultatsELUCalculMinMax(project.DonneesProjet2);
                 }
 
@@ -70,7 +87,7 @@ namespace KRea.CommonLibrary.ESFichiers
             catch (Exception e)
             {
                 // Any exception is logged and reported as false rather than propagated.
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
         }
@@ -129,7 +146,7 @@ namespace KRea.CommonLibrary.ESFichiers
                             }
 
                             // Le massif arrière reprend les informations du massif principal
-                            if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 // The rear wall has no lines of its own in this file and mirrors
                                 // the main wall's counts. It is indexed with the same phase index,
@@ -150,7 +167,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
 
@@ -223,7 +240,7 @@ namespace KRea.CommonLibrary.ESFichiers
                     // without service lines keep null results.
                     if (phase.ResultatsELS != null) phase.ResultatsELS.CalculeMinMax();
                 }
-                if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     foreach (Phase phase in this.project.DonneesProjet2.Phasage.Phases)
                     {
@@ -234,7 +251,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
 
@@ -283,7 +300,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
         }
@@ -302,7 +319,7 @@ namespace KRea.CommonLibrary.ESFichiers
                 {
 
                     char[] separator = new char[] { ' ' };
-                    k0ListAncrageProjet lListAncrageProjet = new k0ListAncrageProjet(project);
+                    ProjectAnchorData lListAncrageProjet = new ProjectAnchorData(project);
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
@@ -313,21 +330,20 @@ namespace KRea.CommonLibrary.ESFichiers
 
                         if (iPhasage < this.project.DonneesProjet1.Phasage.Phases.Count)
                         {
-                            List<k0ResultatAncrage> resultats = k0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
-                            // Anchor types 4 and 7 add one result to each wall. In that case the
-                            // helper is expected to return two entries: index 0 for the main wall
-                            // and index 1 for the rear wall.
+                            Tuple<KReaAction, ResultatsEffortsAncrage> resultat = k0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
+                            // Anchor types 4 and 7 are shared by both walls: the same result is
+                            // added to each.
                             if (iTypeAncrage == 4 || iTypeAncrage == 7)
                             {//étai basculé
                                 // ce sont des étais qui sont rajoutés
-                                project.DonneesProjet1.Phasage.Phases[iPhasage].ResultatsELS.ResultatsEffortsAncrages.EffortsAncrages.Add(resultats[0].action, resultats[0].resultat);
-                                project.DonneesProjet2.Phasage.Phases[iPhasage].ResultatsELS.ResultatsEffortsAncrages.EffortsAncrages.Add(resultats[1].action, resultats[1].resultat);
+                                project.DonneesProjet1.Phasage.Phases[iPhasage].ResultatsELS.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
+                                project.DonneesProjet2.Phasage.Phases[iPhasage].ResultatsELS.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
                             }
                             else
                             {
                                 // Other anchors are stored in the phasing that owns the anchor
                                 // action, which may be either wall.
-                                resultats[0].action.ParentPhase.ParentPhasage.Phases[iPhasage].ResultatsELS.ResultatsEffortsAncrages.EffortsAncrages.Add(resultats[0].action, resultats[0].resultat);
+                                resultat.Item1.ParentPhase.ParentPhasage.Phases[iPhasage].ResultatsELS.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
                             }
                         }
                     }
@@ -336,7 +352,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
 
@@ -392,7 +408,7 @@ namespace KRea.CommonLibrary.ESFichiers
                     // line.
                     if (phase.ResultatsELU != null) phase.ResultatsELU.CalculeMinMax();
                 }
-                if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     foreach (Phase phase in this.project.DonneesProjet2.Phasage.Phases)
                     {
@@ -404,7 +420,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
 
@@ -445,7 +461,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
 
@@ -463,7 +479,7 @@ namespace KRea.CommonLibrary.ESFichiers
                 using (StreamReader sr = new StreamReader(ok025FilePath, Encoding.GetEncoding("Windows-1252")))
                 {
                     char[] separator = new char[] { ' ' };
-                    k0ListAncrageProjet lListAncrageProjet = new k0ListAncrageProjet(project);
+                    ProjectAnchorData lListAncrageProjet = new ProjectAnchorData(project);
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
@@ -474,15 +490,15 @@ namespace KRea.CommonLibrary.ESFichiers
 
                         if (iPhasage < project.DonneesProjet1.Phasage.Phases.Count)
                         {
-                            List<k0ResultatAncrage> resultats = k0Tools.GetResultatAncrageFromok025Line(values, lListAncrageProjet);
+                            Tuple<KReaAction, ResultatsEffortsAncrage> resultat = k0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
                             if (iTypeAncrage == 4)
                             {//étai basculé
-                                project.DonneesProjet1.Phasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.EffortsAncrages.Add(resultats[0].action, resultats[0].resultat);
-                                project.DonneesProjet2.Phasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.EffortsAncrages.Add(resultats[1].action, resultats[1].resultat);
+                                project.DonneesProjet1.Phasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
+                                project.DonneesProjet2.Phasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
                             }
                             else
                             {
-                                resultats[0].action.ParentPhase.ParentPhasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.EffortsAncrages.Add(resultats[0].action, resultats[0].resultat);
+                                resultat.Item1.ParentPhase.ParentPhasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
                             }
                         }
                     }
@@ -491,7 +507,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
         }
@@ -517,7 +533,7 @@ namespace KRea.CommonLibrary.ESFichiers
                         ChargeResultatsELU_ChargeTableauxok061(sr, phase);
 
                         // Lit également les résultats du massif arrière s'il existe
-                        if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                        if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                         {
                             phase = this.project.DonneesProjet2.Phasage.Phases[iPhasage];
                             ChargeResultatsELU_ChargeTableauxok061(sr, phase);
@@ -535,7 +551,7 @@ namespace KRea.CommonLibrary.ESFichiers
                         ChargeResultatsELU_ChargeTableauxok081(sr, phase);
 
                         // Lit également les résultats du massif arrière s'il existe
-                        if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                        if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                         {
                             phase = this.project.DonneesProjet2.Phasage.Phases[iPhasage];
                             ChargeResultatsELU_ChargeTableauxok081(sr, phase);
@@ -553,7 +569,7 @@ namespace KRea.CommonLibrary.ESFichiers
                         ChargeResultatsELU_ChargeTableauxok071(sr, phase);
 
                         // Lit également les résultats du massif arrière s'il existe
-                        if (project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                        if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                         {
                             phase = this.project.DonneesProjet2.Phasage.Phases[iPhasage];
                             ChargeResultatsELU_ChargeTableauxok071(sr, phase);
@@ -565,7 +581,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
         }
@@ -616,7 +632,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
         }
@@ -693,7 +709,6 @@ namespace KRea.CommonLibrary.ESFichiers
             var values3 = k0Tools.getNextArrayFromStreamReader(sr);
             var values4 = k0Tools.getNextArrayFromStreamReader(sr);
             k0Tools.Setok071LineToResultat(
-                values, 
                 values2, 
                 values3, 
                 values4, 
@@ -763,7 +778,7 @@ namespace KRea.CommonLibrary.ESFichiers
                         {
                             this.ChargeResultatsELU_ChargeTableauxPhase(sr, phase, true, false);
 
-                            if (this.project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                            if (this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                                 this.ChargeResultatsELU_ChargeTableauxPhase(
                                     sr,
                                     this.project.DonneesProjet2.Phasage.Phases[phase.NumeroPhase],
@@ -781,7 +796,7 @@ namespace KRea.CommonLibrary.ESFichiers
                         {
                             this.ChargeResultatsELUMELD(sr, phase);
 
-                            if (this.project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                            if (this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                                 this.ChargeResultatsELUMELD(sr, this.project.DonneesProjet2.Phasage.Phases[phase.NumeroPhase]);
                         }
                     }
@@ -794,7 +809,7 @@ namespace KRea.CommonLibrary.ESFichiers
                         {
                             this.ChargeResultatsELUMELF(sr, phase);
 
-                            if (this.project.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                            if (this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                                 this.ChargeResultatsELUMELF(sr, this.project.DonneesProjet2.Phasage.Phases[phase.NumeroPhase]);
                         }
                     }
@@ -803,7 +818,7 @@ namespace KRea.CommonLibrary.ESFichiers
             }
             catch (Exception e)
             {
-                ExceptionManager.ManageException(e, Logger.Level.ERROR);
+                ExceptionManager.ManageException(e, LogLevel.ERROR);
                 return false;
             }
         }
@@ -927,10 +942,9 @@ namespace KRea.CommonLibrary.ESFichiers
         /// <param name="projet">Projet recevant les résultats</param>
         /// <param name="fileToload">Nom complet des fichiers résultats sans extension</param>
         /// <returns>Nouvelle instance du décodeur</returns>
-        public static k0Decoder GetNewInstance(Project projet, string fileToload)
+        public static K0Decoder GetNewInstance(Project projet, string fileToload)
         {
-            // The constructor is private, so this factory is the only way to obtain a decoder.
-            return new k0Decoder(projet, fileToload);
+            return new K0Decoder(projet, fileToload);
         }
         #endregion
 
@@ -944,7 +958,7 @@ namespace KRea.CommonLibrary.ESFichiers
         #endregion
 
         #region Constructeur
-        private k0Decoder(Project projet, string fileToload) 
+        private K0Decoder(Project projet, string fileToload) 
         {
             this.project = projet;
             this.fileToload = fileToload;

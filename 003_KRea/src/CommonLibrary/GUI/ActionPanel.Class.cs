@@ -1,25 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using KRea.MainLibrary.Classes;
-using KRea.CommonLibrary.Interfaces;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.DonneesInitiales;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using KRea.CommonLibrary.SingletonClasses;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
-using KRea.CommonLibrary.GUI.Controls;
+using KRea.Gui.Common.Controls;
 using KRea.CommonLibrary;
-using Action = KRea.MainLibrary.Classes.Action;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Panels
 {
     /// <summary>
     /// Classe ActionPanel : la classe mère de tous les panels de réaction (ActionPanel).<br/>
     /// Elle fonctionne sous la forme d'un UserControl. <br/>
     /// Elle comprend une design-zone, une image et le choix de l'écran pour les projets à deux écrans.
     /// </summary>
-    public class ActionPanel : UserControl, IEventSink_Base
+    public partial class ActionPanel : UserControl, IEventSink_Base
     {
         /// <summary>
         /// Design-zone : groupe principal
@@ -69,8 +68,8 @@ namespace KRea.CommonLibrary.GUI
             // items must be filled from that enum.
             Tools.CreateRadioGroupFromEnum(typeof(Project.EnumEcran), this.ctlChoixEcranRadio);
             // With no active project, the screen selector keeps its default visibility.
-            if(Program.ActiveProject != null)
-                this.DoubleWallSelectorVisible = Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran;
+            if(Project.ActiveProject != null)
+                this.DoubleWallSelectorVisible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
 
             this.IsPanelLoading = false;
         }
@@ -88,11 +87,11 @@ namespace KRea.CommonLibrary.GUI
         /// Fire les données sur les panels si le projet est en deux écrans
         /// </summary>
         /// <param name="actionSource"></param>
-        public void OnDataUpdated(Action actionSource)
+        public virtual void OnDataUpdated(KReaAction actionSource)
         {
             // Requires an active project. In single-screen projects the selector is not updated
             // from the action.
-            if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 UpdateDoubleWallSelector(actionSource);
         }
 
@@ -100,11 +99,11 @@ namespace KRea.CommonLibrary.GUI
         /// Sauve les données sur l'action si le projet est en deux écrans
         /// </summary>
         /// <param name="actionSource"></param>
-        public void OnSaveToData(Action actionSource)
+        public virtual void OnSaveToData(KReaAction actionSource)
         {
             // Requires an active project. In single-screen projects the action's screen is left as
             // it is.
-            if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 SaveDoubleWallSelector(actionSource);
         }
 
@@ -112,7 +111,7 @@ namespace KRea.CommonLibrary.GUI
         /// Update du controle du choix d'ecran à partir de la source d'action
         /// </summary>
         /// <param name="source">action source</param>
-        void UpdateDoubleWallSelector(Action source)
+        void UpdateDoubleWallSelector(KReaAction source)
         {
             this.ctlChoixEcranRadio.SelectedItem = source.GetActuWall();
         }
@@ -121,7 +120,7 @@ namespace KRea.CommonLibrary.GUI
         /// Update de l'action source depuis les controls du panel
         /// </summary>
         /// <param name="cible">action cible</param>
-        void SaveDoubleWallSelector(Action cible)
+        void SaveDoubleWallSelector(KReaAction cible)
         {
             // A null selection, or a selected item that is not a Project.EnumEcran, throws on this
             // cast.
@@ -155,9 +154,13 @@ namespace KRea.CommonLibrary.GUI
             if (this.NeedSaveTo != null) NeedSaveTo(this);
             // The main form is refreshed after the subscribers have run, and also when there are
             // no subscribers.
-            Program.MainForm.UpdateMainFormFromErrors();
-            Program.MainForm.UpdateDrawingPanel();
+            RefreshMainForm();
         }
+
+        /// <summary>
+        /// Refreshes the main form (errors and drawing) once it is built (ActionPanel.MainForm.cs).
+        /// </summary>
+        partial void RefreshMainForm();
 
         /// <summary>
         /// Ajoute l'evenement "valueUpdated" du nouveau control fourni en parametre à la mtéhode fournie en parametre à l'ensemble 
@@ -228,6 +231,21 @@ namespace KRea.CommonLibrary.GUI
             base.Dispose(disposing);
         }
         #endregion
+
+        /// <summary>
+        /// Gives the focus to the first text field of the panel, in tab order, that can take it.
+        /// </summary>
+        public void FocusFirstInput()
+        {
+            for (Control c = GetNextControl(this, true); c != null; c = GetNextControl(c, true))
+            {
+                if (c is KReaTextBox && c.CanFocus)
+                {
+                    c.Focus();
+                    return;
+                }
+            }
+        }
 
         /// <summary>
         /// Fonction utilisée pour traiter les contrôles spécifiques à certains textes de la langue (erreurs de hauteurs, etc).

@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Forms
 {
     partial class BaseForm
     {
@@ -25,7 +25,7 @@ namespace KRea.CommonLibrary.GUI
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BaseForm));
-            this.kReaToolTip = new KReaToolTip();
+            this.kReaToolTip = new KRea.Gui.Common.Controls.KReaToolTip();
             this.SuspendLayout();
             // 
             // kReaToolTip
@@ -54,6 +54,6 @@ namespace KRea.CommonLibrary.GUI
 
         #endregion
 
-        protected KReaToolTip kReaToolTip;
+        protected KRea.Gui.Common.Controls.KReaToolTip kReaToolTip;
     }
 }

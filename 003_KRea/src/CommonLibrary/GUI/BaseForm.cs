@@ -1,9 +1,11 @@
 using System;
 using System.Windows.Forms;
-using KRea.CommonLibrary.Interfaces;
-using RefBase = KRea.CommonLibrary.SingletonClasses;
+using KRea.CommonLibrary.Localization;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KReaBusinessLibrary;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Forms
 {
     /// <summary>
     /// Défini une classe de base pour des fenêtres.
@@ -20,14 +22,14 @@ namespace KRea.CommonLibrary.GUI
             // the designer and customizer set values.
             IsFormLoading = true;
             InitializeComponent();
-            RefBase.Customizer.Instance.CustomizeBaseForm(this);
+            Customizer.Instance.CustomizeBaseForm(this);
             IsFormLoading = false;
         }
 
         protected override void OnLoad(EventArgs e)
         {
             //Enrichissement du TSLocalizer
-            RefBase.TSLocalizer.Instance.Localize(this, kReaToolTip);
+            TsLocalizer.Localize(this, kReaToolTip);
             //Traitement de fenêtre héritée
             LocalizerPostTreatment();
             base.OnLoad(e);
@@ -37,7 +39,7 @@ namespace KRea.CommonLibrary.GUI
         /// <summary>
         /// Permet de personnaliser le traitement appliquées aux controles. Pour changer des propriétés qui ne peuvent pas être localisées avec le KReaLocalizer.
         /// </summary>
-        protected virtual void LocalizerPostTreatment()
+        public virtual void LocalizerPostTreatment()
         {}
 
         #endregion
@@ -109,7 +111,7 @@ namespace KRea.CommonLibrary.GUI
         }
         private void BaseForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            RefBase.Logger.Instance.LogAction(this,
+            Logger.Instance?.LogAction(this.Name,
                                      string.Format("Fermeture du formulaire {0}"
                                                     , this.Name));
         }

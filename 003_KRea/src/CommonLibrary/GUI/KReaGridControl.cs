@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Collections.Generic;
 using System.Diagnostics;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.GUI;
-using Logger = KRea.CommonLibrary.SingletonClasses.Logger;
-using AssistantExport = KRea.MainLibrary.Classes.AssistantExport;
+using KRea.Files;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Localization;
+using Localizer = KReaBusinessLibrary.Localization.Localizer;
+using DevExpress.Utils;
 using WordWrap = DevExpress.Utils.WordWrap;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -24,12 +24,12 @@ using DevExpress.XtraEditors.Controls;
 using KRea.CommonLibrary.Classes;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
   /// <summary>
   /// Grid with shared read-only style settings and a right-click export of the selected cells.
   /// </summary>
-  public class KReaGridControl : GridControl, ILocalizable
+  public partial class KReaGridControl : GridControl, ILocalizable, ICustomLocalization
   {
     private enum EnumFormatExport
     {
@@ -48,7 +48,7 @@ namespace KRea.CommonLibrary.GUI
       IsPopupMenuActivated = true;
     }
 
-    public void InitGrid(DrawFocusRectStyle rowFocus, bool editableView,bool canExportData=true)
+    public void InitGrid(DrawFocusRectStyle rowFocus = DrawFocusRectStyle.RowFocus, bool editableView = false,bool canExportData=true, int columnPanelRowHeight = 35, HorzAlignment headerTextAlignment = HorzAlignment.Default)
     {
       GridView view;
       foreach (BaseView _view in Views)
@@ -65,8 +65,13 @@ namespace KRea.CommonLibrary.GUI
           view.OptionsCustomization.AllowGroup = false;
           view.OptionsCustomization.AllowQuickHideColumns = false;
           view.OptionsCustomization.AllowSort = false;
-          // Taller header row so that wrapped captions fit on two lines.
-          view.ColumnPanelRowHeight = 35;
+          // Taller header row so that wrapped captions fit on two lines; a height of zero or less
+          // lets the headers size themselves.
+          if (columnPanelRowHeight > 0)
+            view.ColumnPanelRowHeight = columnPanelRowHeight;
+          else
+            view.OptionsView.ColumnHeaderAutoHeight = DefaultBoolean.True;
+          view.Appearance.HeaderPanel.TextOptions.HAlignment = headerTextAlignment;
           view.Appearance.HeaderPanel.TextOptions.WordWrap = WordWrap.Wrap;
           view.InvalidValueException += GridView_InvalidValueException;
           if(canExportData)
@@ -79,6 +84,8 @@ namespace KRea.CommonLibrary.GUI
 
     public void UpdateGrid(GridView view)
     {
+      // Holds the last view set up, the one callers adjust afterwards.
+      KreaGridView = view;
       foreach (GridColumn column in view.Columns)
       {
         if (!column.OptionsColumn.AllowEdit)
@@ -91,6 +98,42 @@ namespace KRea.CommonLibrary.GUI
     public override string ToString()
     {
       return string.Format("{0}", Name);
+    }
+
+    /// <summary>
+    /// Re-reads the rows of every grid view from the data source, repainting once.
+    /// </summary>
+    public void RefreshAllRows()
+    {
+      foreach (GridView view in Views.OfType<GridView>())
+      {
+        view.BeginUpdate();
+        try
+        {
+          view.RefreshData();
+        }
+        finally
+        {
+          view.EndUpdate();
+        }
+      }
+    }
+
+    /// <summary>
+    /// Column captions and tooltips from "parent.Control.view.column" and "parent.ToolTip.view.column".
+    /// </summary>
+    public void CustomLocalize(ToolTipController toolTip, string parentCodeName, int toolTipMaxLength = 70)
+    {
+      if (!IsLocalized)
+        return;
+      foreach (GridView gv in Views.OfType<GridView>())
+      {
+        foreach (GridColumn gc in gv.Columns)
+        {
+          gc.Caption = Localizer.Instance.GetControlToolTipLocalizedString(gv.Name + "." + gc.Name, parentCodeName, false);
+          gc.ToolTip = Localizer.Instance.GetControlToolTipLocalizedString(gv.Name + "." + gc.Name, parentCodeName, true);
+        }
+      }
     }
 
     public int GetFirstSelectedRowIndex(GridView view)
@@ -121,7 +164,7 @@ namespace KRea.CommonLibrary.GUI
       {
         for (int i = 0; i < messages.Count; i++)
         {
-          messages[i]=TSLocalizer.Instance[messages[i], LocalizedGroup.Erreurs];
+          messages[i]=Localizer.Instance[messages[i], LocalizedGroup.Erreurs];
         }
       }
       if (messages!=null && messages.Count > 0)
@@ -188,32 +231,7 @@ namespace KRea.CommonLibrary.GUI
         // menu.
         if (IsPopupMenuActivated && e.HitInfo.HitTest == GridHitTest.RowCell &&!(e.HitInfo.HitTest==GridHitTest.RowEdit))
         {
-          using(AssistantExportForm assistantExportForm=new AssistantExportForm(Program.ActiveProject.AssistantsMenuProjet.AssistantExport,false,true,true,false,true))
-          {
-            if(assistantExportForm.ShowDialog()==DialogResult.OK)
-            {
-              assistantExportForm.GetResults(Program.ActiveProject.AssistantsMenuProjet.AssistantExport);
-              switch(Program.ActiveProject.AssistantsMenuProjet.AssistantExport.SelectedExport)
-              {
-                case AssistantExport.EnumTypeExport.CsvBuffer:
-                  ExportDatasSelectionToClipboard(EnumFormatExport.csv,true);
-                  break;
-                case AssistantExport.EnumTypeExport.ExcelBuffer:
-                  ExportDatasSelectionToClipboard(EnumFormatExport.xls, true);
-                  break;
-                case AssistantExport.EnumTypeExport.ExcelFile:
-                  ExportAllToExcelFile(Program.ActiveProject.AssistantsMenuProjet.AssistantExport.ExcelFile, true, true, true);
-                  break;
-                case AssistantExport.EnumTypeExport.ImgBuffer:
-                  ExportImgSelectionToClipboard();
-                  break;
-                case AssistantExport.EnumTypeExport.ImgFile:
-                  ExportImgSelectionToFile(Program.ActiveProject.AssistantsMenuProjet.AssistantExport.ImgFile);
-                  break;
-              }
-            }
-
-          } 
+          ShowExportAssistant();
         }
         // The grid's own menu is always suppressed, whether or not the export dialog was used.
         e.Allow = false;
@@ -224,6 +242,12 @@ namespace KRea.CommonLibrary.GUI
       }
     }
 
+    /// <summary>
+    /// Asks the export assistant what to export and exports it (KReaGridControl.Export.cs, built with
+    /// the assistant's screen).
+    /// </summary>
+    partial void ShowExportAssistant();
+
     private void ExportImgSelectionToFile( string filePath)
     {
       Bitmap bt = GetImageFromSelection();
@@ -231,7 +255,7 @@ namespace KRea.CommonLibrary.GUI
       // No existing file means no question is asked, and the write goes ahead.
       DialogResult result = DialogResult.Yes;
       if (File.Exists(filePath))
-        result = Tools.ShowMessageBox(TSLocalizer.Instance["KReaGridControl.FileExport", LocalizedGroup.Messages], MessageBoxButtons.YesNo);
+        result = Tools.ShowMessageBox(Localizer.Instance["KReaGridControl.FileExport", LocalizedGroup.Messages], MessageBoxButtons.YesNo);
 
       try
       {
@@ -242,7 +266,7 @@ namespace KRea.CommonLibrary.GUI
       }
       catch (IOException)
       {
-        Tools.ShowMessageBox(TSLocalizer.Instance["KReaGridControl.FileOpen", LocalizedGroup.Erreurs], MessageBoxButtons.OK);
+        Tools.ShowMessageBox(Localizer.Instance["KReaGridControl.FileOpen", LocalizedGroup.Erreurs], MessageBoxButtons.OK);
       }
       catch (Exception ex)
       {
@@ -294,6 +318,18 @@ namespace KRea.CommonLibrary.GUI
       _view.SelectAll();
       string result = GetFormatStringFromSelection(EnumFormatExport.xls,withHeaderColumn);
       Clipboard.SetText(result, TextDataFormat.UnicodeText);
+    }
+
+    /// <summary>
+    /// Copies every row, under the column captions, to the clipboard; each cell is written as
+    /// <paramref name="cellFormat"/>: "\"{0}\"\t" (tab-separated, the default) or "\"{0}\";" (CSV).
+    /// </summary>
+    public void ExportAllToClipboard(string cellFormat = "\"{0}\"\t")
+    {
+      if (FocusedView == null) return;
+      ((GridView)FocusedView).SelectAll();
+      EnumFormatExport format = cellFormat.EndsWith(";") ? EnumFormatExport.csv : EnumFormatExport.xls;
+      Clipboard.SetText(GetFormatStringFromSelection(format, true), TextDataFormat.UnicodeText);
     }
 
     private String GetFormatStringFromSelection(EnumFormatExport formatExport, bool withHeaderColumn=false)
@@ -363,7 +399,7 @@ namespace KRea.CommonLibrary.GUI
       if (dt == null || dt.Rows.Count == 0)
         return;
       if (File.Exists(filePath))
-        result = Tools.ShowMessageBox(TSLocalizer.Instance["KReaGridControl.FileExport", LocalizedGroup.Messages], MessageBoxButtons.YesNo);
+        result = Tools.ShowMessageBox(Localizer.Instance["KReaGridControl.FileExport", LocalizedGroup.Messages], MessageBoxButtons.YesNo);
 
       try
       {
@@ -406,7 +442,7 @@ namespace KRea.CommonLibrary.GUI
       }
       catch (IOException)
       {
-        Tools.ShowMessageBox(TSLocalizer.Instance["KReaGridControl.FileOpen", LocalizedGroup.Erreurs], MessageBoxButtons.OK);
+        Tools.ShowMessageBox(Localizer.Instance["KReaGridControl.FileOpen", LocalizedGroup.Erreurs], MessageBoxButtons.OK);
       }
       catch (Exception ex)
       {
@@ -470,10 +506,10 @@ namespace KRea.CommonLibrary.GUI
       Parameters p = new Parameters();
       // Four header lines, one per row from 1, each starting in column 1 and spanning nbColumn - 1
       // further columns.
-      p.Add(string.Format("{0} {1}", TSLocalizer.Instance["KReaGridControl.HeaderXL01",LocalizedGroup.Messages], DateTime.Now.ToShortDateString()), 1, 1, EnumXLStyle.Header, nbColumn - 1);
-      p.Add(string.Format("{0} {1}", TSLocalizer.Instance["KReaGridControl.HeaderXL02", LocalizedGroup.Messages], Program.ActiveProject.ProjectFilePath), 2, 1, EnumXLStyle.Header, nbColumn - 1);
-      p.Add(string.Format("{0} {1}", TSLocalizer.Instance["KReaGridControl.HeaderXL03", LocalizedGroup.Messages], Program.ActiveProject.ProjectOptions.TitreProjet), 3, 1, EnumXLStyle.Header, nbColumn - 1);
-      p.Add(string.Format("{0} {1}", TSLocalizer.Instance["KReaGridControl.HeaderXL04", LocalizedGroup.Messages], Program.ActiveProject.ProjectOptions.NumeroAffaire), 4, 1, EnumXLStyle.Header, nbColumn - 1);
+      p.Add(string.Format("{0} {1}", Localizer.Instance["KReaGridControl.HeaderXL01",LocalizedGroup.Messages], DateTime.Now.ToShortDateString()), 1, 1, EnumXLStyle.Header, nbColumn - 1);
+      p.Add(string.Format("{0} {1}", Localizer.Instance["KReaGridControl.HeaderXL02", LocalizedGroup.Messages], Project.ActiveProject.ProjectFilePath), 2, 1, EnumXLStyle.Header, nbColumn - 1);
+      p.Add(string.Format("{0} {1}", Localizer.Instance["KReaGridControl.HeaderXL03", LocalizedGroup.Messages], Project.ActiveProject.ProjectOptions.TitreProjet), 3, 1, EnumXLStyle.Header, nbColumn - 1);
+      p.Add(string.Format("{0} {1}", Localizer.Instance["KReaGridControl.HeaderXL04", LocalizedGroup.Messages], Project.ActiveProject.ProjectOptions.NumeroAffaire), 4, 1, EnumXLStyle.Header, nbColumn - 1);
       return p;
     }
 

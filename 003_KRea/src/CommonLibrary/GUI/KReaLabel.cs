@@ -1,21 +1,21 @@
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
-    using KRea.CommonLibrary.Classes;
-    using KRea.CommonLibrary.SingletonClasses;
+    using KRea.Customization;
+    using KReaBusinessLibrary.ConvertibleData;
+    using KReaBusinessLibrary.Localization;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using KRea.CommonLibrary.Interfaces;
 
     /// <summary>
     /// Label styled through Customizer by message type, optionally showing a unit label derived
     /// from its data type.
     /// </summary>
-    public class KReaLabel : LabelControl, ILocalizable
+    public class KReaLabel : LabelControl, ILocalizable, ISharedLocalizable, ICustomizableMessage
     {
-        private KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType _MessageType;
+        private EnumMessageType _MessageType;
         private bool _lastEnabledStatus;
 
         public KReaLabel()
@@ -25,10 +25,15 @@ namespace KRea.CommonLibrary.GUI
             // changed after construction.
             this._lastEnabledStatus = base.Enabled;
             // Setting the property, not the field, applies the initial style through Customizer.
-            this.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.MessageType = EnumMessageType.SimpleMessage;
         }
 
         public bool IsLocalized { get; set; }
+
+        /// <summary>
+        /// Key of a text shared by several screens ("Common.Control." + key); empty for none.
+        /// </summary>
+        public string SharedLocalizedString { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -36,7 +41,7 @@ namespace KRea.CommonLibrary.GUI
             // rather than when Enabled is set.
             if (base.Enabled != this._lastEnabledStatus)
             {
-                Customizer.Instance.UpDateKreaLabelEnabledStatus(this);
+                Customizer.UpDateCustomizableMessageEnabledStatus(this);
                 // Recorded after restyling so the Customizer call runs once per change, not on
                 // every paint.
                 this._lastEnabledStatus = base.Enabled;
@@ -70,7 +75,7 @@ namespace KRea.CommonLibrary.GUI
                     _DataTypeName != EnumDataType.SansUnite2Decimales &&
                     _DataTypeName != EnumDataType.Entier)
                     this.Text = ProgramDataTypes.Instance.GetUnitLabel(_DataTypeName,
-                        UnitConverter.Instance.ActiveUnitSystem, IsPerSystemUnitData);
+                        UnitConverter.ActiveUnitSystem, IsPerSystemUnitData);
             }
         }
 
@@ -91,16 +96,21 @@ namespace KRea.CommonLibrary.GUI
             {
                 _MessageType = value;
                 // changement systématique du style à chaque set
-                Customizer.Instance.CustomizeKReaLabel(this);
+                Customizer.CustomizeMessage(this);
             }
         }
+    }
+}
 
-        public enum EnumMessageType
-        {
-            InfoMessage,
-            ErrorMessage,
-            OKMessage,
-            SimpleMessage
-        }
+namespace KRea.Customization
+{
+    public enum EnumMessageType
+    {
+        InfoMessage,
+        ErrorMessage,
+        OKMessage,
+        SimpleMessage,
+        Ok = OKMessage,
+        IsError = ErrorMessage
     }
 }

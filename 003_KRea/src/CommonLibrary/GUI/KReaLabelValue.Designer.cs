@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
 	partial class KReaLabelValue
 	{
@@ -29,10 +29,10 @@ namespace KRea.CommonLibrary.GUI
 		private void InitializeComponent()
 		{
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-			this.lblLabel = new KRea.CommonLibrary.GUI.KReaLabel();
-			this.txtTextbox = new KRea.CommonLibrary.GUI.KReaTextBox();
-			this.lblUnit = new KRea.CommonLibrary.GUI.KReaLabel();
-			this.lblReadOnlyLabel = new KRea.CommonLibrary.GUI.KReaLabel();
+			this.lblLabel = new KRea.Gui.Common.Controls.KReaLabel();
+			this.txtTextbox = new KRea.Gui.Common.Controls.KReaTextBox();
+			this.lblUnit = new KRea.Gui.Common.Controls.KReaLabel();
+			this.lblReadOnlyLabel = new KRea.Gui.Common.Controls.KReaLabel();
 			this.tableLayoutPanel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtTextbox.Properties)).BeginInit();
 			this.SuspendLayout();
@@ -64,11 +64,11 @@ namespace KRea.CommonLibrary.GUI
 			// 
 			this.lblLabel.Appearance.ForeColor = System.Drawing.Color.Black;
 			this.lblLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-			this.lblLabel.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+			this.lblLabel.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
 			this.lblLabel.IsLocalized = true;
 			this.lblLabel.Location = new System.Drawing.Point(4, 0);
 			this.lblLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.lblLabel.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+			this.lblLabel.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
 			this.lblLabel.Name = "lblLabel";
 			this.lblLabel.Padding = new System.Windows.Forms.Padding(0, 4, 0, 0);
 			this.lblLabel.Size = new System.Drawing.Size(33, 20);
@@ -92,11 +92,11 @@ namespace KRea.CommonLibrary.GUI
 			// 
 			this.lblUnit.Appearance.ForeColor = System.Drawing.Color.Black;
 			this.lblUnit.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-			this.lblUnit.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+			this.lblUnit.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
 			this.lblUnit.IsLocalized = false;
 			this.lblUnit.Location = new System.Drawing.Point(147, 0);
 			this.lblUnit.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.lblUnit.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+			this.lblUnit.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
 			this.lblUnit.Name = "lblUnit";
 			this.lblUnit.Padding = new System.Windows.Forms.Padding(0, 4, 0, 0);
 			this.lblUnit.Size = new System.Drawing.Size(73, 20);
@@ -106,11 +106,11 @@ namespace KRea.CommonLibrary.GUI
 			// lblReadOnlyLabel
 			// 
 			this.lblReadOnlyLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-			this.lblReadOnlyLabel.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+			this.lblReadOnlyLabel.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
 			this.lblReadOnlyLabel.IsLocalized = true;
 			this.lblReadOnlyLabel.Location = new System.Drawing.Point(4, 0);
 			this.lblReadOnlyLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-			this.lblReadOnlyLabel.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+			this.lblReadOnlyLabel.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
 			this.lblReadOnlyLabel.Name = "lblReadOnlyLabel";
 			this.lblReadOnlyLabel.Padding = new System.Windows.Forms.Padding(0, 4, 0, 0);
 			this.lblReadOnlyLabel.Size = new System.Drawing.Size(0, 20);
@@ -138,10 +138,10 @@ namespace KRea.CommonLibrary.GUI
 		#endregion
 
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-		private KRea.CommonLibrary.GUI.KReaLabel lblReadOnlyLabel;
-		private KRea.CommonLibrary.GUI.KReaLabel lblLabel;
-		private KRea.CommonLibrary.GUI.KReaTextBox txtTextbox;
-		private KRea.CommonLibrary.GUI.KReaLabel lblUnit;
+		private KRea.Gui.Common.Controls.KReaLabel lblReadOnlyLabel;
+		private KRea.Gui.Common.Controls.KReaLabel lblLabel;
+		private KRea.Gui.Common.Controls.KReaTextBox txtTextbox;
+		private KRea.Gui.Common.Controls.KReaLabel lblUnit;
 
 	}
 }

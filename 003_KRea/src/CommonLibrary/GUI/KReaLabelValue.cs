@@ -2,13 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
+using KRea.Customization;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
-	public partial class KReaLabelValue : UserControl, ILocalizable
+	public partial class KReaLabelValue : UserControl, ILocalizable, ISharedLocalizable
 	{
 		private bool _IsReadOnly = false;
 		private EnumControlsOrientation _ControlsOrientation = EnumControlsOrientation.Horizontal;
@@ -21,7 +22,26 @@ namespace KRea.CommonLibrary.GUI
 			get { return lblLabel.IsLocalized; }
 			set { lblLabel.IsLocalized = value; }
 		}
+
+		/// <summary>
+		/// Key of a label text shared by several screens ("Common.Control." + key); empty for none.
+		/// </summary>
+		public string SharedLocalizedString { get; set; }
 		#endregion ILocalized
+
+		/// <summary>
+		/// When false, the control keeps its designed size whatever the screen's DPI.
+		/// </summary>
+		public bool AllowDpiRescaling { get; set; } = true;
+
+		/// <summary>
+		/// Leaves this control out of the "is the form empty" test of GuiTools.
+		/// </summary>
+		public bool IsIgnoredForEmptyFormCheck
+		{
+			get { return txtTextbox.IsIgnoredForEmptyFormCheck; }
+			set { txtTextbox.IsIgnoredForEmptyFormCheck = value; }
+		}
 
 		public bool IsKeyUpManaged
 		{
@@ -63,6 +83,12 @@ namespace KRea.CommonLibrary.GUI
 			set {txtTextbox.Dock = value;}
 		}
 
+		public Padding TextBoxMargin
+		{
+			get { return txtTextbox.Margin; }
+			set { txtTextbox.Margin = value; }
+		}
+
 		public int LabelWidth
 		{
 			get { return lblLabel.Width; }
@@ -95,13 +121,13 @@ namespace KRea.CommonLibrary.GUI
 			}
 		}
 
-		public KReaLabel.EnumMessageType LabelMessageType
+		public EnumMessageType LabelMessageType
 		{
 			get { return lblLabel.MessageType; }
 			set { lblLabel.MessageType = value; }
 		}
 
-		public KReaLabel.EnumMessageType LabelValueMessageType
+		public EnumMessageType LabelValueMessageType
 		{
 			get { return lblReadOnlyLabel.MessageType; }
 			set {
@@ -149,7 +175,7 @@ namespace KRea.CommonLibrary.GUI
 		{
 			if (ValueUpdated != null) ValueUpdated(sender, e);
 			// Logs after the handlers run, using the value of the current mode.
-			Logger.Instance.LogAction(this, string.Format("Changement de la valeur de \"{0}\" ({1}) : {2}", LabelText, Name, this.Text));
+			Logger.Instance?.LogAction(FindForm()?.Name, string.Format("Changement de la valeur de \"{0}\" ({1}) : {2}", LabelText, Name, this.Text));
 		}
 		
 		#endregion
@@ -172,7 +198,7 @@ namespace KRea.CommonLibrary.GUI
 			OnValueUpdated(sender, e);
 		}
 
-		public void SetToolTip(KReaToolTip toolTip, string localizedTooltipString)
+		public void SetToolTip(DevExpress.Utils.ToolTipController toolTip, string localizedTooltipString)
 		{
 			if (toolTip != null && !string.IsNullOrEmpty(localizedTooltipString))
 			{
@@ -184,7 +210,7 @@ namespace KRea.CommonLibrary.GUI
 		/// <summary>
 		/// dataSource must not be null.
 		/// </summary>
-		public void SetValueFromSource(Data dataSource)
+		public void SetValueFromSource(Data dataSource, bool setFocus = false)
 		{
 			this.txtTextbox.SetErrors(dataSource.ErrorMessages);
 			this.lblUnit.IsPerSystemUnitData = dataSource.IsPerLinearUnitData;
@@ -193,6 +219,8 @@ namespace KRea.CommonLibrary.GUI
             // before the new value is set.
             ResetText();
 			Text = dataSource.DisplayValue;
+			if (setFocus)
+				txtTextbox.Focus();
 		}
 
 		public void SetError(string message)
@@ -216,7 +244,7 @@ namespace KRea.CommonLibrary.GUI
 			}
 		}
 
-		void ApplyToolTip(DevExpress.XtraEditors.BaseControl ctrl, KReaToolTip toolTip, string localizedTooltipString)
+		void ApplyToolTip(DevExpress.XtraEditors.BaseControl ctrl, DevExpress.Utils.ToolTipController toolTip, string localizedTooltipString)
 		{
 			ctrl.ToolTipController = toolTip;
 			ApplyTooltipText(ctrl, Tools.GetFormatedToolTipString(localizedTooltipString));
@@ -224,6 +252,12 @@ namespace KRea.CommonLibrary.GUI
 		}
 		
 		#endregion
+
+		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+		{
+			if (AllowDpiRescaling)
+				base.ScaleControl(factor, specified);
+		}
 
 		private void UpdateControlDesign()
 		{

@@ -1,6 +1,6 @@
 using DevExpress.XtraLayout;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
     /// <summary>
     /// Contrôle de mise en pace affichant les contrôles les uns en dessous et aux côtés des autres.

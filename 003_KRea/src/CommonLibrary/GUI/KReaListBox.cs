@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using DevExpress.XtraEditors;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
     public class KReaListBox : ImageListBoxControl
     {
@@ -137,7 +137,7 @@ namespace KRea.CommonLibrary.GUI
             // item are not logged.
             if (!IsControlLoading && this.SelectedItem != null)
             {
-                KRea.CommonLibrary.SingletonClasses.Logger.Instance.LogAction(this, string.Format("Liste {0} | Sélection : \"{1}\"", this.Name, this.SelectedItem.ToString()));
+                KReaBusinessLibrary.Logger.Instance?.LogAction(FindForm()?.Name, string.Format("Liste {0} | Sélection : \"{1}\"", this.Name, this.SelectedItem.ToString()));
             }
         }
     }

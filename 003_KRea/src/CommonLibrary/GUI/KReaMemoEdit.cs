@@ -1,12 +1,12 @@
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
-    using KRea.CommonLibrary.SingletonClasses;
+    using KRea.Customization;
+    using KReaBusinessLibrary;
     using DevExpress.XtraEditors;
     using System;
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using KRea.CommonLibrary.Interfaces;
 
     /// <summary>
     /// Memo box that raises ValueUpdated and logs the text only when the user has changed it
@@ -22,7 +22,7 @@ namespace KRea.CommonLibrary.GUI
             if ((ValueUpdated != null) && base.Enabled)
             {
                 this.ValueUpdated(sender, e);
-                Logger.Instance.LogAction(this, string.Format("MemoEdit {0} : \"{1}\"", base.Name, base.Text));
+                Logger.Instance?.LogAction(FindForm()?.Name, string.Format("MemoEdit {0} : \"{1}\"", base.Name, base.Text));
             }
         }
 
@@ -41,7 +41,7 @@ namespace KRea.CommonLibrary.GUI
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            base.BackColor = Customizer.Instance.GetFocusedControlBackColor();
+            base.BackColor = Customizer.GetFocusedControlBackColor();
             // The text on entry is the baseline for the change test on leave.
             this._PreviousValue = base.Text;
         }

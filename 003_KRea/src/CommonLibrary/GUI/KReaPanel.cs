@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
     using DevExpress.XtraEditors;
 

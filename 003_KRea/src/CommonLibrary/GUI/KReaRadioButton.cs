@@ -1,6 +1,7 @@
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Controls
 {
-    using KRea.CommonLibrary.SingletonClasses;
+    using KRea.CommonLibrary;
+    using KReaBusinessLibrary;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using System;
@@ -8,8 +9,6 @@ namespace KRea.CommonLibrary.GUI
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using KRea.CommonLibrary.Business;
-    using KRea.CommonLibrary.Interfaces;
     using System.Linq;
 
     /// <summary>
@@ -18,7 +17,7 @@ namespace KRea.CommonLibrary.GUI
     /// </summary>
     public class KReaRadioButton : RadioGroup, INotifyValueChanged
     {
-        private KRea.CommonLibrary.GUI.TSErrorProvider _ErrorProvider = new KRea.CommonLibrary.GUI.TSErrorProvider();
+        private TSErrorProvider _ErrorProvider = new TSErrorProvider();
 
         public KReaRadioButton()
         {
@@ -48,7 +47,7 @@ namespace KRea.CommonLibrary.GUI
                 }
                 // Logs even with no subscriber; if no item is selected, SelectedItem is null and
                 // the ToString call throws.
-                Logger.Instance.LogAction(this, string.Format("Radio bouton {0} : {1}", base.Name, this.SelectedItem.ToString()));
+                Logger.Instance?.LogAction(FindForm()?.Name, string.Format("Radio bouton {0} : {1}", base.Name, this.SelectedItem.ToString()));
             }
         }
 

@@ -1,20 +1,13 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Interfaces;
-using KRea.MainLibrary.Enums;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.Project;
-using KRea.AnalysisLibrary.AbstractClasses;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.Gui.Common.Forms
 {
     /// <summary>
     /// Classe de base pour les formulaires de type menu assistant
     /// </summary>
-    public class AssistantForm : KRea.CommonLibrary.GUI.DialogForm
+    public class AssistantForm : DialogForm
     {
         #region Variables
 

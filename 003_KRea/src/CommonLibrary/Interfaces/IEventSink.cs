@@ -1,6 +1,6 @@
 using System;
 
-namespace KRea.CommonLibrary.Interfaces
+namespace KReaBusinessLibrary
 {
     /// <summary>
     /// Raised by a sink to reach its source, passing itself as the argument.

@@ -1,6 +1,6 @@
 using System;
 
-namespace KRea.CommonLibrary.Interfaces
+namespace KReaBusinessLibrary
 {
     public delegate void TEventHandler<T>(T i_mySourceObject);
 

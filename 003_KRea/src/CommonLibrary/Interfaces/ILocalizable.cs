@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.Interfaces
+namespace KReaBusinessLibrary.Localization
 {
     /// <summary>
     /// Interface for localizable objects

@@ -6,17 +6,17 @@ using DevExpress.XtraLayout;
 using System.Windows.Forms;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraBars;
-using KRea.CommonLibrary.Configuration;
-using KRea.MainLibrary.GUI;
 using KRea.Properties;
-using KRea.CommonLibrary.GUI;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using KRea.Calculs;
 using DevExpress.UserSkins;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KRea.Customization
 {
     /// <summary>
     /// Class used to customize the main aspect of KRea4 IHM
@@ -42,8 +42,24 @@ namespace KRea.CommonLibrary.SingletonClasses
         public const string KReaSkinColorEC7Line = "#800080";
         public const string PelviRenSkinColor = "#FF410A";
 
-        public const string DefaultFont = "Arial";
+        public const string DefaultFontName = "Arial";
         public const float DefaultFontSize = 8;
+
+        /// <summary>
+        /// Arial 8 pt, the font of menus and chart labels.
+        /// </summary>
+        public static Font DefaultFont { get; } = new Font(DefaultFontName, DefaultFontSize, GraphicsUnit.Point);
+
+        /// <summary>
+        /// Fixed-width font of the script editor.
+        /// </summary>
+        public static Font CodeFont { get; } = new Font("Courier New", 9, GraphicsUnit.Point);
+
+        /// <summary>
+        /// Colours of the result (ELS) and water lines of the charts.
+        /// </summary>
+        public static Color ChartLineElsColor => GetSkinColorFromProgramName();
+        public static Color ChartLineWaterColor => Color.Blue;
 
         /// <summary>
         /// Indexes into the action button image list; each edition has its own add and remove
@@ -84,10 +100,10 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// Returns the Skin color as function of the program name
         /// </summary>
         /// <returns>The Skin color as function of the program name</returns>
-        public Color GetSkinColorFromProgramName()
+        public static Color GetSkinColorFromProgramName()
         {
             // Every edition other than PelviRen takes the KRea colour.
-            return Program.ProgramName == EnumProgram.PelviRen ? ColorTranslator.FromHtml(PelviRenSkinColor) : ColorTranslator.FromHtml(KReaSkinColor);
+            return Configuration.ProgramName == Configuration.EnumProgram.PelviRen ? ColorTranslator.FromHtml(PelviRenSkinColor) : ColorTranslator.FromHtml(KReaSkinColor);
         }
 
         /// <summary>
@@ -96,7 +112,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// </summary>
         public Color GetEC7SkinColorFromProgramName()
         {
-            return Program.ProgramName == EnumProgram.PelviRen ? ColorTranslator.FromHtml(PelviRenSkinColor) : ColorTranslator.FromHtml(KReaSkinColor);
+            return Configuration.ProgramName == Configuration.EnumProgram.PelviRen ? ColorTranslator.FromHtml(PelviRenSkinColor) : ColorTranslator.FromHtml(KReaSkinColor);
         }
 
         /// <summary>
@@ -107,9 +123,9 @@ namespace KRea.CommonLibrary.SingletonClasses
             return ColorTranslator.FromHtml(KReaSkinColor);
         }
 
-        public Color GetFocusedControlBackColor()
+        public static Color GetFocusedControlBackColor()
         {
-            return Program.ProgramName == EnumProgram.PelviRen ? ColorTranslator.FromHtml(PelviRenFocusControlBackColor) : ColorTranslator.FromHtml(KReaFocusControlBackColor);
+            return Configuration.ProgramName == Configuration.EnumProgram.PelviRen ? ColorTranslator.FromHtml(PelviRenFocusControlBackColor) : ColorTranslator.FromHtml(KReaFocusControlBackColor);
         }
 
         /// <summary>
@@ -146,42 +162,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 
             // Sets the default font for DevExpress appearances, so controls created after this
             // call use Arial 8 pt.
-            AppearanceObject.DefaultFont = new System.Drawing.Font(DefaultFont, DefaultFontSize, GraphicsUnit.Point);
-        }
-
-        /// <summary>
-        /// Customizes the main form of KRea
-        /// </summary>
-        /// <param name="mainForm">KRea MainForm</param>
-        public void CustomizeMDI(MainForm mainForm)
-        {
-            mainForm.barManager.Controller.AppearancesBar.ItemsFont = new System.Drawing.Font(DefaultFont, DefaultFontSize, GraphicsUnit.Point);
-
-            // The logo layout item is only shown in the PelviRen edition.
-            mainForm.layoutControlPbxLogos.Visibility = (Program.ProgramName == EnumProgram.PelviRen ? LayoutVisibility.Always : LayoutVisibility.Never);
-
-            // Images          
-            mainForm.iFichier.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuFichierImageIndex : KReaMenuFichierImageIndex);
-            mainForm.iEnregistrer.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuEnregistrerImageIndex : KReaMenuEnregistrerImageIndex);
-
-            mainForm.iAssistants.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuAssistantsImageIndex : KReaMenuAssistantsImageIndex);
-
-            mainForm.iEcran1.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuEcran1ImageIndex : KReaMenuEcran1ImageIndex);
-            mainForm.iAide.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuAideImageIndex : KReaMenuAideImageIndex);
-
-            mainForm.iDonnees.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuDonneesImageIndex : KReaMenuDonneesImageIndex);
-            mainForm.iEcran2.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuEcran2ImageIndex : KReaMenuEcran2ImageIndex);
-
-            mainForm.iCalculsCalculer.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenMenuClaculsImageIndex : KReaMenuClaculsImageIndex);
-            mainForm.btnRemoveAction.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionRemoveImageIndex : KReaActionRemoveImageIndex);
-            // All add-style buttons share the edition's add image.
-            mainForm.btnHydraulique.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionAddImageIndex : KReaActionAddImageIndex);
-
-            mainForm.btnCaracteristiquesSols.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionAddImageIndex : KReaActionAddImageIndex);
-            mainForm.btnAncragesEcran.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionAddImageIndex : KReaActionAddImageIndex);
-            mainForm.btnTravaux.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionAddImageIndex : KReaActionAddImageIndex);
-            mainForm.btnChargementsForcesMoments.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionAddImageIndex : KReaActionAddImageIndex);
-            mainForm.btnStructureEcran.ImageIndex = (Program.ProgramName == EnumProgram.PelviRen ? PelviRenActionAddImageIndex : KReaActionAddImageIndex);
+            AppearanceObject.DefaultFont = new System.Drawing.Font(DefaultFontName, DefaultFontSize, GraphicsUnit.Point);
         }
 
         /// <summary>
@@ -196,49 +177,59 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// <summary>
         /// Return the KRea icon from program name
         /// </summary>
-        public Icon GetIconFromProgramName()
+        public static Icon GetIconFromProgramName()
         {
-            return (Program.ProgramName == EnumProgram.PelviRen ? Resources.PelviRenIcon : Resources.KRea4Icon);
+            return (Configuration.ProgramName == Configuration.EnumProgram.PelviRen ? Resources.PelviRenIcon : Resources.KRea4Icon);
         }
 
         /// <summary>
-        /// Customizes a KReaLabel
+        /// Shows a message box titled with the program's name, e.g. "K-Réa".
+        /// </summary>
+        public static DialogResult ShowMessageBox(string message, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None)
+        {
+            string title = Configuration.ProgramName == Configuration.EnumProgram.PelviRen ? "EnumProgram.PelviRen" : "EnumProgram.KRea";
+            title = Project.Localizer?[title, LocalizedGroup.Enumerations] ?? title;
+            return MessageBox.Show(message, title, buttons, icon);
+        }
+
+        /// <summary>
+        /// Customizes a KReaLabel (or any control showing a message)
         /// </summary>
         /// <param name="kReaLabel">KReaLabel to customize</param>
-        public void CustomizeKReaLabel(KReaLabel kReaLabel)
+        public static void CustomizeMessage(ICustomizableMessage kReaLabel)
         {
             // Info, error and OK messages are bold and coloured; any other type is regular and
             // coloured by its enabled state.
             switch (kReaLabel.MessageType)
             {
-                case KReaLabel.EnumMessageType.InfoMessage:
+                case EnumMessageType.InfoMessage:
                     // new Font(font, style) builds a new Font from the current family and size, so
                     // the label's size stays the same.
                     kReaLabel.Font = new System.Drawing.Font(kReaLabel.Font, System.Drawing.FontStyle.Bold);
                     kReaLabel.ForeColor = GetSkinColorFromProgramName();
                     break;
-                case KReaLabel.EnumMessageType.ErrorMessage:
+                case EnumMessageType.ErrorMessage:
                     kReaLabel.Font = new System.Drawing.Font(kReaLabel.Font, System.Drawing.FontStyle.Bold);
                     kReaLabel.ForeColor = Color.Red;
                     break;
-                case KReaLabel.EnumMessageType.OKMessage:
+                case EnumMessageType.OKMessage:
                     kReaLabel.Font = new System.Drawing.Font(kReaLabel.Font, System.Drawing.FontStyle.Bold);
                     kReaLabel.ForeColor = Color.Green;
                     break;
                 default:
                     kReaLabel.Font = new System.Drawing.Font(kReaLabel.Font, System.Drawing.FontStyle.Regular);
-                    UpDateKreaLabelEnabledStatus(kReaLabel);
+                    UpDateCustomizableMessageEnabledStatus(kReaLabel);
                     break;
             }
         }
 
         /// <summary>
         /// Only SimpleMessage labels change colour here; other types keep the colour
-        /// CustomizeKReaLabel gave them.
+        /// CustomizeMessage gave them.
         /// </summary>
-        public void UpDateKreaLabelEnabledStatus(KReaLabel kReaLabel)
+        public static void UpDateCustomizableMessageEnabledStatus(ICustomizableMessage kReaLabel)
         {
-            if (kReaLabel.MessageType == KReaLabel.EnumMessageType.SimpleMessage)
+            if (kReaLabel.MessageType == EnumMessageType.SimpleMessage)
             {
                 if (kReaLabel.Enabled)
                     kReaLabel.ForeColor = Color.Black;
@@ -253,18 +244,13 @@ namespace KRea.CommonLibrary.SingletonClasses
             link.BorderStyle = BorderStyles.NoBorder;
         }
 
-        public void CustomizeAProposKReaForm(AProposKReaForm aProposKReaForm)
-        {
-            aProposKReaForm.setThemeColor(GetSkinColorFromProgramName());
-        }
-
         /// <summary>
         /// Gets the KRea skin name.
         /// </summary>
         /// <returns>The KRea skin name</returns>
         private string GetSkinNameFromProgramName()
         {
-            return Program.ProgramName == EnumProgram.PelviRen ? PelviRenSkinName : KReaSkinName;
+            return Configuration.ProgramName == Configuration.EnumProgram.PelviRen ? PelviRenSkinName : KReaSkinName;
         }
         #endregion
 

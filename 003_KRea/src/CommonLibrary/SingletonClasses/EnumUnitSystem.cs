@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary.ConvertibleData
 {
     /// <summary>
     /// Every DataType holds at most one detail per member here.
@@ -8,6 +8,19 @@ namespace KRea.CommonLibrary.SingletonClasses
         MetricSystem1_KN,
         MetricSystem2_MN,
         MetricSystem3_t,
-        Imperial
+        Imperial,
+        // Other names the callers give to these systems (SI and International stand for the base system, kN and m).
+        MetricSystem1 = MetricSystem1_KN,
+        Metrique_kN = MetricSystem1_KN,
+        Metric_kN = MetricSystem1_KN,
+        METRE2 = MetricSystem1_KN,
+        SI = MetricSystem1_KN,
+        UnitSIV4 = MetricSystem1_KN,
+        International = MetricSystem1_KN,
+        MetricSystem2 = MetricSystem2_MN,
+        Metrique_MN = MetricSystem2_MN,
+        METRE1 = MetricSystem2_MN,
+        MetricSystem3 = MetricSystem3_t,
+        ImperialSystem = Imperial
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary
 {
     /// <summary>
     /// Provides static methods to manage exceptions in KRea4.
@@ -47,6 +47,33 @@ namespace KRea.CommonLibrary.SingletonClasses
                     // survives only in the log and the message box text.
                     throw e;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Manages an exception at the ERROR level.
+        /// </summary>
+        public static void ManageException(Exception e)
+        {
+            ManageException(e, Logger.Level.ERROR);
+        }
+
+        /// <summary>
+        /// Manages an exception at <paramref name="level"/> (FATAL as ERROR).
+        /// </summary>
+        public static void ManageException(Exception e, LogLevel level)
+        {
+            ManageException(e, Logger.ToLevel(level));
+        }
+
+        /// <summary>
+        /// The same methods, for the callers that reach them as <c>ExceptionManager.Manager</c>.
+        /// </summary>
+        public static class Manager
+        {
+            public static void ManageException(Exception e, LogLevel level)
+            {
+                ExceptionManager.ManageException(e, level);
             }
         }
     }

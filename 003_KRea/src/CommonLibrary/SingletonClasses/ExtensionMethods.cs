@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
 using System.Linq.Expressions;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary
 {
     /// <summary>
     /// Class regrouping Extension methods
@@ -103,6 +105,16 @@ namespace KRea.CommonLibrary.SingletonClasses
                 return memberExpr.Member.Name;
 
             throw new ArgumentException("No property reference expression was found.", "propertyRefExpr");
+        }
+
+        /// <summary>
+        /// The first item that matches <paramref name="predicate"/>, or the default value when none does.
+        /// </summary>
+        public static T FindFirst<T>(this IEnumerable<T> items, Func<T, bool> predicate)
+        {
+            foreach (T item in items)
+                if (predicate(item)) return item;
+            return default(T);
         }
     }
 }

@@ -3,6 +3,7 @@ namespace KRea.CommonLibrary.SingletonClasses
     #region using
 
     using DevExpress.XtraEditors.Controls;
+    using KReaBusinessLibrary.Localization;
 
     #endregion
 
@@ -24,19 +25,19 @@ namespace KRea.CommonLibrary.SingletonClasses
             switch (id)
             {
                 // Control Tabulations
-                case StringId.TabHeaderButtonClose: return TSLocalizer.Instance["MainForm.Control.TabControlPhasePopupMenuSupprimer", LocalizedGroup.Controls];
+                case StringId.TabHeaderButtonClose: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TabControlPhasePopupMenuSupprimer", LocalizedGroup.Controls];
                 // The close button reuses the key of the phase tab menu's delete entry rather than
                 // a key of its own.
-                case StringId.TabHeaderButtonNext: return TSLocalizer.Instance["MainForm.Control.TabHeaderButtonNext", LocalizedGroup.Controls];
-                case StringId.TabHeaderButtonPrev: return TSLocalizer.Instance["MainForm.Control.TabHeaderButtonPrev", LocalizedGroup.Controls];
+                case StringId.TabHeaderButtonNext: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TabHeaderButtonNext", LocalizedGroup.Controls];
+                case StringId.TabHeaderButtonPrev: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TabHeaderButtonPrev", LocalizedGroup.Controls];
 
                 // Control DevExpress.XtraEditors.TextEdit
-                case StringId.TextEditMenuUndo: return TSLocalizer.Instance["MainForm.Control.TextEditMenuUndo", LocalizedGroup.Controls];
-                case StringId.TextEditMenuCut: return TSLocalizer.Instance["MainForm.Control.TextEditMenuCut", LocalizedGroup.Controls];
-                case StringId.TextEditMenuCopy: return TSLocalizer.Instance["MainForm.Control.TextEditMenuCopy", LocalizedGroup.Controls];
-                case StringId.TextEditMenuDelete: return TSLocalizer.Instance["MainForm.Control.TextEditMenuDelete", LocalizedGroup.Controls];
-                case StringId.TextEditMenuPaste: return TSLocalizer.Instance["MainForm.Control.TextEditMenuPaste", LocalizedGroup.Controls];
-                case StringId.TextEditMenuSelectAll: return TSLocalizer.Instance["MainForm.Control.TextEditMenuSelectAll", LocalizedGroup.Controls];
+                case StringId.TextEditMenuUndo: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TextEditMenuUndo", LocalizedGroup.Controls];
+                case StringId.TextEditMenuCut: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TextEditMenuCut", LocalizedGroup.Controls];
+                case StringId.TextEditMenuCopy: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TextEditMenuCopy", LocalizedGroup.Controls];
+                case StringId.TextEditMenuDelete: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TextEditMenuDelete", LocalizedGroup.Controls];
+                case StringId.TextEditMenuPaste: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TextEditMenuPaste", LocalizedGroup.Controls];
+                case StringId.TextEditMenuSelectAll: return KReaBusinessLibrary.Localization.Localizer.Instance["MainForm.Control.TextEditMenuSelectAll", LocalizedGroup.Controls];
 
                 // Any id not listed keeps DevExpress's built-in text.
                 default: return base.GetLocalizedString(id);

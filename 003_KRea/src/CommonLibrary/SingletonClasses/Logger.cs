@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary
 {
     #region using
 
@@ -16,7 +16,7 @@ namespace KRea.CommonLibrary.SingletonClasses
     /// <summary>
     /// Classe permettant la gestion des log.
     /// </summary>
-    public sealed class Logger
+    public sealed class Logger : ILogger
     {
         #region enum Level
 
@@ -212,6 +212,36 @@ namespace KRea.CommonLibrary.SingletonClasses
             {
                 Instance.Log(Level.ACTION, string.Format("[{0}] {1}", form.Name, message));
             }
+        }
+
+        /// <summary>
+        /// Logs at <paramref name="i_myLogLevel"/> (FATAL as ERROR).
+        /// </summary>
+        public void Log(LogLevel i_myLogLevel, string i_strMessage)
+        {
+            Log(ToLevel(i_myLogLevel), i_strMessage);
+        }
+
+        public void Log(LogLevel i_myLogLevel, string i_strMessage, Exception i_eException)
+        {
+            Log(ToLevel(i_myLogLevel), i_strMessage, i_eException);
+        }
+
+        /// <summary>
+        /// Logs an action of the user on the screen named <paramref name="parent"/>; dropped when it has none, as
+        /// for a control outside any form.
+        /// </summary>
+        public void LogAction(string parent, string message)
+        {
+            if (parent != null)
+            {
+                Instance.Log(Level.ACTION, string.Format("[{0}] {1}", parent, message));
+            }
+        }
+
+        internal static Level ToLevel(LogLevel logLevel)
+        {
+            return logLevel == LogLevel.FATAL ? Level.ERROR : (Level)(int)logLevel;
         }
 
         /// <summary>

@@ -2,15 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-using KRea.MainLibrary.Classes;
-using KRea.CommonLibrary;
-using KRea.CommonLibrary.Classes;
-
-using Action = KRea.MainLibrary.Classes.Action;
 
 
-namespace KRea.CommonLibrary.SingletonClasses
+
+namespace KReaBusinessLibrary
 {
 	class OldFile
 	{
@@ -48,7 +54,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 
 		private void LoadProject(string filePath)
 		{
-			Program.SetActiveProject(project);
+			Project.ActiveProject = project;
 
 			ChargeFichierDansList(out lignes, filePath);
 
@@ -57,7 +63,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 			if(lignes[0].ToString() == "// Double rideau")
 			{
 				project.ProjectOptions = new ProjectOptionsDoubleEcran();
-				project.ProjectOptions.TypeProjet = ProjectOptions.EnumTypeProjet.DoubleEcran;
+				project.ProjectOptions.TypeProjet = EnumTypeProjet.DoubleEcran;
 				project.DonneesProjet2 = new DonneesProjet(project);
 				project.DonneesProjet2.InitSource();
 
@@ -102,7 +108,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 			}
 			else
 			{
-				project.ProjectOptions.TypeProjet = ProjectOptions.EnumTypeProjet.SimpleEcran;
+				project.ProjectOptions.TypeProjet = EnumTypeProjet.SimpleEcran;
 
 
 				this.ChargeUnitSystem(lignes);
@@ -247,10 +253,10 @@ namespace KRea.CommonLibrary.SingletonClasses
 						// on regarde la cote ou la profondeur de la 1ere couche de sol par rapport à la seconde couche de sol existante
 						if(donneesProjet.CouchesSol[0].NiveauToitCouche.Value > couche1.NiveauToitCouche.Value)
 							project.ProjectOptions.TypeProjetCotesProfondeurs = 
-								ProjectOptions.EnumTypeProjetCotesProfondeurs.Cotes;
+								EnumTypeProjetCotesProfondeurs.Cotes;
 						else
 							project.ProjectOptions.TypeProjetCotesProfondeurs = 
-								ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs;
+								EnumTypeProjetCotesProfondeurs.Profondeurs;
 
 						// en theorie, on n'a pas de manque de cote de toit de la couche de sol basé sur l'interprétation de la ligne coucheActuelle.NiveauToitCouche
 						// en revanche, c'etait le cas pour le niveau phreatique (la seconde ligne d'une seconde couche de sol concernait le niveau phréatique).
@@ -341,10 +347,10 @@ namespace KRea.CommonLibrary.SingletonClasses
 					{                                       // il faut donc deviner en regardant les positions de couches de sol. 
 						if (donneesProjet.ProprietesEcran.CoteTeteEcran.Value > donneesProjet.ProprietesEcran.GetNiveauPiedEcran().Value)
 							project.ProjectOptions.TypeProjetCotesProfondeurs = 
-							ProjectOptions.EnumTypeProjetCotesProfondeurs.Cotes;
+							EnumTypeProjetCotesProfondeurs.Cotes;
 						else
 							project.ProjectOptions.TypeProjetCotesProfondeurs = 
-							ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs;
+							EnumTypeProjetCotesProfondeurs.Profondeurs;
 					}
 
 					break;
@@ -482,7 +488,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 					// The deactivation record targets the link itself through ActionCible and,
 					// like the link, is one instance shared by both walls' phases.
 					ancien = new ActionAncrageLiaison (project.DonneesProjet1.Phasage.Phases[numPhaseDesactivation]);
-					ancien.TypeActivation = Action.EnumActiverDesactiver.Desactiver;
+					ancien.TypeActivation = EnumActiverDesactiver.Desactiver;
 					ancien.ActionCible = actionLiaison;
 					
 					project.DonneesProjet1.Phasage.Phases[numPhaseDesactivation].Actions.Add (ancien);
@@ -492,22 +498,22 @@ namespace KRea.CommonLibrary.SingletonClasses
 				int numTypeTravail = Convert.ToInt32(source[l].ParametreValueConverted(3, EnumDataType.Entier));
 				if (numTypeTravail == 0)
 				{
-					actionLiaison.ModeTravailUnilateral = Action.EnumModeTravail.Unilateral;
+					actionLiaison.ModeTravailUnilateral = EnumModeTravail.Unilateral;
 				}
 				else
 				{
-					actionLiaison.ModeTravailUnilateral = Action.EnumModeTravail.Bilateral;
+					actionLiaison.ModeTravailUnilateral = EnumModeTravail.Bilateral;
 				}
 				l++;
 				l++;
 				int typeLiaison = Convert.ToInt32(source[l].ParametreValueConverted(3, EnumDataType.Entier));
 				if (typeLiaison == 0)
 				{
-					actionLiaison.TypeLiaison = EnumTypeAncrageLiaison.Buton;
+					actionLiaison.TypeLiaison = ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton;
 				}
 				else
 				{
-					actionLiaison.TypeLiaison = EnumTypeAncrageLiaison.Tirant;
+					actionLiaison.TypeLiaison = ActionAncrageLiaison.EnumTypeAncrageLiaison.Tirant;
 				}
 				
 			}
@@ -536,7 +542,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 					ActionCoefficientMEL cc;
 					// Phase counting matches ChargePhasage: index 0 is the stage before the first
 					// phase line, and each phase line moves up by one.
-					List<Action> actions = phasage.Phases[numPhase].GetListeDesActionsDuType(Action.EnumActions.CoefficientMEL, null);
+					List<KReaAction> actions = phasage.Phases[numPhase].GetListeDesActionsDuType(EnumActions.CoefficientMEL, null);
 					if (actions.Count == 0)
 					{
 						cc = new ActionCoefficientMEL(phasage.Phases[numPhase]);
@@ -679,7 +685,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 					break;
 					
 				case "SURCHARGE":
-					Action actionSurcharge = null;
+					KReaAction actionSurcharge = null;
 					switch (o.Parametres(1))
 					{
 					case "BOUSSINESQ" :
@@ -785,7 +791,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 							// ActionDesactivable subtype needs a constructor taking a Phase.
 							ActionButon b = Activator.CreateInstance(actionCible.GetType(), phasage.Phases[numPhase]) as ActionButon;
 							
-							b.TypeActivation = Action.EnumActiverDesactiver.Modifier;
+							b.TypeActivation = EnumActiverDesactiver.Modifier;
 							b.Raideur.Value = fluage;
 							b.ActionCible = bCible;
 
@@ -813,7 +819,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 				if (listeActions.TryGetValue(- numAction, out bCible))
 				{
 					ActionDesactivable b = Activator.CreateInstance(bCible.GetType(), phasage.Phases[numPhase]) as ActionDesactivable;
-					b.TypeActivation = Action.EnumActiverDesactiver.Desactiver;
+					b.TypeActivation = EnumActiverDesactiver.Desactiver;
 					b.ActionCible = bCible;
 					
 					phasage.Phases[numPhase].Actions.Add(b);

@@ -1,11 +1,20 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary
 {
-    public class OldFileDataLine
+    public class OldFileDataLine : IDataLineDescriptor
     {
         public string MotCle;
         private string[] words;

@@ -1,11 +1,18 @@
 using System;
 using System.Collections.Generic;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-using KRea.MainLibrary.Classes;
-using KRea.CommonLibrary.Classes;
-using CommonLibrary.SingletonClasses;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
 {
     /// <summary>
     /// Classe permettant d'instancier les valeurs par défaut de différentes normes de Coefficients partiels.
@@ -23,7 +30,25 @@ namespace KRea.CommonLibrary.SingletonClasses
             Approche_1_1,
             Approche_1_2,
             Approche_3,
-            Personnalises
+            Personnalises,
+            // Other names the callers give to these sets: the default one,
+            Par_defaut = NF94_282_Eurocode7,
+            Eurocode = NF94_282_Eurocode7,
+            RPacNormal = NF94_282_Eurocode7,
+            EUROCODES_7_2004_AVEC_EC2 = NF94_282_Eurocode7,
+            CoefficientsPartielsDimensionnementStatique = NF94_282_Eurocode7,
+            EC7Annexe3Partie1 = Approche_1_1,
+            CoefficientsPartielsDimensionnementAncrages = Approche_3,
+            // and the set the user gives (kept as saved).
+            Personnalise = Personnalises,
+            PersonnalisésEntreDeuxApproches = Personnalises,
+            Personnalisee = Personnalises,
+            Personnalis = Personnalises,
+            Personalized = Personnalises,
+            CoefficientsPartielsPersonalized = Personnalises,
+            KMB_Coeffs_Optimises = Personnalises,
+            MEL = Personnalises,
+            AUTRE_POUR_InternalUseOnlyImportedFromKAT = Personnalises
         }
 
         /// <summary>
@@ -33,7 +58,10 @@ namespace KRea.CommonLibrary.SingletonClasses
         {
             Kerisel,
             Coulomb,
-            Rankine
+            Rankine,
+            // Other names the callers give to the default method.
+            KReaHistorique = Kerisel,
+            Conforme2014 = Kerisel
         }
 
         #endregion
@@ -221,7 +249,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         {
             // Reads through Instance, not this, so calling it on any other instance still returns
             // the shared singleton's defaults.
-            if (Program.ProgramName == Configuration.EnumProgram.KRea)
+            if (Configuration.ProgramName == Configuration.EnumProgram.KRea)
                 return Instance.CoefficientsPartielsDefaultValues[norme].KReaCoefficientsPartiels;
             else
                 return Instance.CoefficientsPartielsDefaultValues[norme].PelviRenCoefficientsPartiels;

@@ -1,10 +1,18 @@
 using System;
 using System.Collections.Generic;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Holds one dimensionless reference coefficient for each soil state, keyed by the state.
@@ -35,7 +43,26 @@ namespace KRea.CommonLibrary.SingletonClasses
             Roche_TresPeuFracture,
             Roche_Normal,
             Roche_TresFracture,
-            Roche_TresAltere
+            Roche_TresAltere,
+
+            // The names the newer soil-state form uses, in the order it lists them for each
+            // family (matched to the states above by that position).
+            Normal = Tourbe_NormalementConsolide,
+            ClayNormal = Argile_SurConsolide,
+            WellConsolidated = Argile_NormalementConsolide,
+            CompactBetween = Argile_SousConsolide,
+            SiltyLooseNormal = Limon_SurConsolide,
+            SiltyDenseNormal = Limon_NormalementConsolide,
+            SiltyLooseBetween = Limon_SousConsolide,
+            SandLoosePorosity45 = Sable_SurConsolide,
+            SandLooseDenseitymax35 = Sable_NormalementConsolide,
+            SandLooseDenseitymax30 = Sable_SousConsolide,
+            GravelLooseDensityMax35 = SableEtGraviers_SurConsolide,
+            GravelLooseDensityMax30 = SableEtGraviers_NormalementConsolide,
+            SimilarWithGOST = Roche_TresPeuFracture,
+            SimilarWithSNIP = Roche_Normal,
+            RockFractured = Roche_TresFracture,
+            RockAltered = Roche_TresAltere
         }
 
         public enum EnumSoilType
@@ -45,7 +72,15 @@ namespace KRea.CommonLibrary.SingletonClasses
             Limon,
             Sable,
             SableEtGraviers,
-            Roche
+            Roche,
+
+            // The names the newer soil-state form uses.
+            Peat = Tourbe,
+            Clay = Argile,
+            Silt = Limon,
+            Sand = Sable,
+            GravelAndSand = SableEtGraviers,
+            Rock = Roche
         }
 
         #endregion

@@ -1,4 +1,4 @@
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary.Localization
 {
     #region using
 
@@ -14,8 +14,8 @@ namespace KRea.CommonLibrary.SingletonClasses
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
 
-    using KRea.CommonLibrary.GUI;
-    using KRea.CommonLibrary.Interfaces;
+    using KRea.Gui.Common.Controls;
+    using KRea.Gui.Common.Panels;
     using KRea.Properties;
 
     #endregion
@@ -23,19 +23,19 @@ namespace KRea.CommonLibrary.SingletonClasses
     /// <summary>
     /// Classe de traduction de 'labels' et de message.
     /// </summary>
-    public sealed class TSLocalizer
+    public sealed class Localizer : ILocalizer
     {
         #region Statics
 
         /// <summary>
         /// Donne accès à l'instance du singleton.
         /// </summary>
-        public static TSLocalizer Instance
+        public static Localizer Instance
         {
             get
             {
                 if (_Instance == null)
-                    _Instance = new TSLocalizer();
+                    _Instance = new Localizer();
                 return _Instance;
             }
         }
@@ -44,7 +44,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// The instance is built when the type is initialised, so the null check in the getter only
         /// matters if this field is reset.
         /// </summary>
-        private static TSLocalizer _Instance = new TSLocalizer();
+        private static Localizer _Instance = new Localizer();
 
         #endregion
 
@@ -52,7 +52,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         private LocalizedStrings _LocalizedStrings;
         private List<Type> _UnlocalizableTypes;
 
-        private TSLocalizer()
+        private Localizer()
         {
             _Loaded = false;
             _LocalizedStrings = null;
@@ -117,6 +117,15 @@ namespace KRea.CommonLibrary.SingletonClasses
                             case "Forms":
                                 LoadData(node, ls.FormsControls);
                                 break;
+                            default:
+                                // A section named after another group (e.g. "ERROR_MESSAGE") holds that group.
+                                LocalizedGroup otherGroup;
+                                if (Enum.TryParse(node.Name, out otherGroup))
+                                {
+                                    if (!ls.Others.ContainsKey(otherGroup)) ls.Others.Add(otherGroup, new Dictionary<string, string>());
+                                    LoadData(node, ls.Others[otherGroup]);
+                                }
+                                break;
                         }
                     }
                     _LocalizedStrings = ls;
@@ -141,6 +150,9 @@ namespace KRea.CommonLibrary.SingletonClasses
                     break;
                 case EnumProgramLanguage.English:
                     content = Resources.English;
+                    break;
+                case EnumProgramLanguage.Spanish:
+                    content = Resources.Spanish;
                     break;
             }
 
@@ -218,6 +230,17 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// <param name="parentCodeName">Le nom du parent du formulaire de premier niveau ou utilisateur de KReaPanel.</param>
         public void Localize(Control control, KReaToolTip toolTip, string parentCodeName)
         {
+            Localize(control, toolTip, parentCodeName, 70);
+        }
+
+        /// <summary>
+        /// As <see cref="Localize(Control, KReaToolTip, string)"/>, tooltips being cut in lines of about
+        /// <paramref name="toolTipWidth"/> characters. A control that shares its texts with other screens
+        /// (ISharedLocalizable) takes them from the keys "Common.Control.key" and "Common.ToolTip.key"; a control that
+        /// localises its own parts (ICustomLocalization) is left to do so.
+        /// </summary>
+        public void Localize(Control control, KReaToolTip toolTip, string parentCodeName, int toolTipWidth)
+        {
             // Récupération du parent d'un panel
             if (control is ActionPanel)
             {
@@ -243,9 +266,11 @@ namespace KRea.CommonLibrary.SingletonClasses
              * L'info-bulle n'est appliquée que si le contrôle implémente <code>ILocalizable</code> et est localisé.
              */
             ILocalizable localizableControl = control as ILocalizable;
+            string keyOwner, keyName;
+            GetKeyParts(control, control.Name, parentCodeName, out keyOwner, out keyName);
             if (localizableControl != null && localizableControl.IsLocalized)
             {
-                string toolTipStr = GetControlToolTipLocalizedString(control.Name, parentCodeName, true);
+                string toolTipStr = GetControlToolTipLocalizedString(keyName, keyOwner, true);
                 // When no tooltip is found, the lookup returns an empty string, so controls
                 // without a translated tooltip are left untouched.
                 if (toolTip != null && !string.IsNullOrEmpty(toolTipStr))
@@ -256,12 +281,12 @@ namespace KRea.CommonLibrary.SingletonClasses
                     if (baseControl != null)
                     {
                         baseControl.ToolTipController = toolTip;
-                        baseControl.ToolTip = Tools.GetFormatedToolTipString(toolTipStr);
+                        baseControl.ToolTip = Tools.GetFormatedToolTipString(toolTipStr, toolTipWidth);
                         baseControl.ToolTipIconType = ToolTipIconType.Hand;
                     }
                     else
                     {
-                        toolTip.SetToolTip(control, Tools.GetFormatedToolTipString(toolTipStr));
+                        toolTip.SetToolTip(control, Tools.GetFormatedToolTipString(toolTipStr, toolTipWidth));
                         toolTip.SetToolTipIconType(control, ToolTipIconType.Hand);
                     }
                 }
@@ -271,16 +296,22 @@ namespace KRea.CommonLibrary.SingletonClasses
             // although their children are still visited below.
             if (!_UnlocalizableTypes.Contains(control.GetType()) && (localizableControl == null || localizableControl.IsLocalized))
             {
-                if (!string.IsNullOrEmpty(control.Name))
+                if (!string.IsNullOrEmpty(keyName))
                 {
                     // A missing translation sets Text to the full key, which makes untranslated
                     // controls easy to see on screen.
-                    control.Text = GetControlToolTipLocalizedString(control.Name, parentCodeName, false);
+                    control.Text = GetControlToolTipLocalizedString(keyName, keyOwner, false);
                 }
             }
 
             foreach (Control c in control.Controls)
             {
+                ICustomLocalization customLocalization = c as ICustomLocalization;
+                if (customLocalization != null)
+                {
+                    customLocalization.CustomLocalize(toolTip, parentCodeName, toolTipWidth);
+                    continue;
+                }
                 // These types are matched by exact type name, so a subclass falls through to the
                 // default case and is treated as a plain control.
                 switch (c.GetType().Name)
@@ -295,7 +326,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                         LocalizeStatusStrip((StatusStrip)c, toolTip, parentCodeName);
                         break;
                     default:
-                        Localize(c, toolTip, parentCodeName);
+                        Localize(c, toolTip, parentCodeName, toolTipWidth);
                         break;
                 }
             }
@@ -319,11 +350,13 @@ namespace KRea.CommonLibrary.SingletonClasses
         private void LocalizeKReaLabelValue(KReaLabelValue kReaLabelValue, KReaToolTip toolTip, string parentCodeName)
         {
             // The tooltip is applied whatever IsLocalized says; only the label text depends on it.
-            string str = GetControlToolTipLocalizedString(kReaLabelValue.Name, parentCodeName, true);
+            string keyOwner, keyName;
+            GetKeyParts(kReaLabelValue, kReaLabelValue.Name, parentCodeName, out keyOwner, out keyName);
+            string str = GetControlToolTipLocalizedString(keyName, keyOwner, true);
             kReaLabelValue.SetToolTip(toolTip, str);
             if (kReaLabelValue.IsLocalized)
             {
-                kReaLabelValue.LabelText = GetControlToolTipLocalizedString(kReaLabelValue.Name, parentCodeName, false);
+                kReaLabelValue.LabelText = GetControlToolTipLocalizedString(keyName, keyOwner, false);
             }
         }
 
@@ -373,7 +406,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                     // A missing tooltip returns an empty string with no warning, because most
                     // controls have no tooltip. Other groups return the key itself and log a
                     // warning.
-                    if (group != LocalizedGroup.ToolTips)
+                    if (group != LocalizedGroup.ToolTips && group != LocalizedGroup.ToolTip)
                     {
                         // Pour ne pas garder de melange Clair/Crypté, si la traduction n'est pas trouvée je lance un warning et 
                         // j'envoi le code en dur ( exemple : " Critere_Identifiant"
@@ -385,6 +418,52 @@ namespace KRea.CommonLibrary.SingletonClasses
                         return string.Empty;
                 }
             }
+        }
+
+        /// <summary>
+        /// Translation of the key <paramref name="code"/> in whichever group holds it; the key itself when none does.
+        /// </summary>
+        public string this[string code]
+        {
+            get
+            {
+                string localizedString;
+                if (_Loaded && !string.IsNullOrEmpty(code))
+                {
+                    foreach (Dictionary<string, string> dico in _LocalizedStrings.AllGroups())
+                        if (dico.TryGetValue(code, out localizedString))
+                            return localizedString;
+                }
+                Logger.Instance.Log(Logger.Level.WARNING, string.Format("(Localization) String indexer [] could not localize string <{0}>", code));
+                return code;
+            }
+        }
+
+        /// <summary>
+        /// The owner and name of the keys of a control's texts: its screen and its name, or "Common" and its shared
+        /// key for a control whose texts are shared by several screens.
+        /// </summary>
+        private static void GetKeyParts(object control, string controlName, string parentCodeName, out string keyOwner, out string keyName)
+        {
+            ISharedLocalizable shared = control as ISharedLocalizable;
+            if (shared != null && !string.IsNullOrEmpty(shared.SharedLocalizedString))
+            {
+                keyOwner = "Common";
+                keyName = shared.SharedLocalizedString;
+            }
+            else
+            {
+                keyOwner = parentCodeName;
+                keyName = controlName;
+            }
+        }
+
+        /// <summary>
+        /// True once a language file has been loaded.
+        /// </summary>
+        public bool IsLoaded
+        {
+            get { return _Loaded; }
         }
 
         private bool GetLocalizedString(string key, LocalizedGroup group, out string localizedString)
@@ -407,10 +486,15 @@ namespace KRea.CommonLibrary.SingletonClasses
                     searchedDico = _LocalizedStrings.Erreurs;
                     break;
                 case LocalizedGroup.Controls:
+                case LocalizedGroup.Control:
+                case LocalizedGroup.ToolTip:
                 // Control texts and tooltips share one dictionary and are told apart only by the
                 // "Control" or "ToolTip" part of the key.
                 case LocalizedGroup.ToolTips:
                     searchedDico = _LocalizedStrings.FormsControls;
+                    break;
+                default:
+                    _LocalizedStrings.Others.TryGetValue(group, out searchedDico);
                     break;
             }
 
@@ -424,7 +508,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// Example: controlName "btnOk", form "MainForm" and askToolTip true give
         /// "MainForm.ToolTip.btnOk".
         /// </summary>
-        private string GetControlToolTipLocalizedString(string controlName, string parentFormName, bool askToolTip)
+        public string GetControlToolTipLocalizedString(string controlName, string parentFormName, bool askToolTip)
         {
             string keyLocalizer;
             keyLocalizer = string.Format("{0}.{1}.{2}", parentFormName, (askToolTip ? "ToolTip" : "Control"), controlName);
@@ -440,6 +524,7 @@ namespace KRea.CommonLibrary.SingletonClasses
             public Dictionary<string, string> Messages { get; set; }
             public Dictionary<string, string> Erreurs { get; set; }
             public Dictionary<string, string> FormsControls { get; set; }
+            public Dictionary<LocalizedGroup, Dictionary<string, string>> Others { get; set; }
 
             public LocalizedStrings(EnumProgramLanguage language)
             {
@@ -448,6 +533,17 @@ namespace KRea.CommonLibrary.SingletonClasses
                 this.Messages = new Dictionary<string, string>();
                 this.Erreurs = new Dictionary<string, string>();
                 this.FormsControls = new Dictionary<string, string>();
+                this.Others = new Dictionary<LocalizedGroup, Dictionary<string, string>>();
+            }
+
+            public IEnumerable<Dictionary<string, string>> AllGroups()
+            {
+                yield return FormsControls;
+                yield return Messages;
+                yield return Erreurs;
+                yield return Enumerations;
+                foreach (Dictionary<string, string> dico in Others.Values)
+                    yield return dico;
             }
         }
     }

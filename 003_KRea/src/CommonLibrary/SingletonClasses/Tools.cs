@@ -9,20 +9,22 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
 using KRea.CommonLibrary.Interfaces;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.Resultats;
-using Action = KRea.MainLibrary.Classes.Action;
-using Resultats = KRea.MainLibrary.Classes.Resultats;
+using KRea.Gui.Common.Controls;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Resultats;
+using KReaBusinessLibrary.Serialization;
+using Action = KReaBusinessLibrary.Actions.KReaAction;
+using Localizer = KReaBusinessLibrary.Localization.Localizer;
+using Resultats = KReaBusinessLibrary.Resultats;
 
 using DevExpress.XtraEditors.Controls;
 
 using KRea.PrintingLibrary;
-using Fonts = KRea.PrintingLibrary.Fonts;
-using Sformats = KRea.PrintingLibrary.Sformats;
-using Pens = KRea.PrintingLibrary.Pens;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Diagnostics;
 
@@ -31,9 +33,9 @@ using System.Management;  // Nécessite une référence à System.Management.dll
 using System.Globalization;
 
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary
 {
-    public static class Tools
+    public static partial class Tools
     {
         public delegate string GenerateDesactivationComboStringDelegate(Action action);
 
@@ -79,17 +81,17 @@ namespace KRea.CommonLibrary.SingletonClasses
 
         // some usefull methods which help to simplify the subscription and unsubscription processes
 
-        public static void SubscribeSinkToSource<T>(IEventSink<T> i_mySinkObject, IEventSource<T> i_mySourceObject)
+        public static void SubscribeSinkToSource<T>(this IEventSink<T> i_mySinkObject, IEventSource<T> i_mySourceObject)
         {
             // Full two-way link: the sink gets Updated, SaveTo and ShallUnsubscribe from the
             // source, and the source listens to the sink's NeedSaveTo and Dies.
             // UnSubscribeSinkFromSource removes exactly these five handlers, so any handler added
             // here must also be removed there.
             i_mySourceObject.Updated += new TEventHandler<T>(i_mySinkObject.OnDataUpdated);
-            i_mySourceObject.SaveTo += new KRea.CommonLibrary.Interfaces.TEventHandler<T>(i_mySinkObject.OnSaveToData);
+            i_mySourceObject.SaveTo += new TEventHandler<T>(i_mySinkObject.OnSaveToData);
             i_mySourceObject.ShallUnsubscribe += new TEventHandler<T>(i_mySinkObject.OnShallUnsubscribe);
-            i_mySinkObject.NeedSaveTo += new KRea.CommonLibrary.Interfaces.SinkEventHandler(i_mySourceObject.OnNeedSaveTo);
-            i_mySinkObject.Dies += new KRea.CommonLibrary.Interfaces.SinkEventHandlerWithType(i_mySourceObject.OnDies);
+            i_mySinkObject.NeedSaveTo += new SinkEventHandler(i_mySourceObject.OnNeedSaveTo);
+            i_mySinkObject.Dies += new SinkEventHandlerWithType(i_mySourceObject.OnDies);
 
             Logger.Instance.Log(Logger.Level.DEBUG, "Souscription de " + i_mySinkObject.ToString() + " à " + i_mySourceObject.ToString());
         }
@@ -105,22 +107,22 @@ namespace KRea.CommonLibrary.SingletonClasses
         {
             i_mySourceObject.Updated += new TEventHandler<T>(i_mySinkObject.OnDataUpdated);
             i_mySourceObject.ShallUnsubscribe += new TEventHandler<T>(i_mySinkObject.OnShallUnsubscribe);
-            i_mySinkObject.Dies += new KRea.CommonLibrary.Interfaces.SinkEventHandlerWithType(i_mySourceObject.OnDies);
+            i_mySinkObject.Dies += new SinkEventHandlerWithType(i_mySourceObject.OnDies);
 
             Logger.Instance.Log(Logger.Level.DEBUG, "Souscription en lecture-seule de " + i_mySinkObject.ToString() + " à " + i_mySourceObject.ToString());
         }
 
 
 
-        public static void UnSubscribeSinkFromSource<T>(IEventSink<T> i_mySinkObject, IEventSource<T> i_mySourceObject)
+        public static void UnSubscribeSinkFromSource<T>(this IEventSink<T> i_mySinkObject, IEventSource<T> i_mySourceObject)
         {
             // Removal with a freshly created delegate works because .NET delegates compare equal
             // when they share target and method.
             i_mySourceObject.Updated -= new TEventHandler<T>(i_mySinkObject.OnDataUpdated);
-            i_mySourceObject.SaveTo -= new KRea.CommonLibrary.Interfaces.TEventHandler<T>(i_mySinkObject.OnSaveToData);
+            i_mySourceObject.SaveTo -= new TEventHandler<T>(i_mySinkObject.OnSaveToData);
             i_mySourceObject.ShallUnsubscribe -= new TEventHandler<T>(i_mySinkObject.OnShallUnsubscribe);
-            i_mySinkObject.NeedSaveTo -= new KRea.CommonLibrary.Interfaces.SinkEventHandler(i_mySourceObject.OnNeedSaveTo);
-            i_mySinkObject.Dies -= new KRea.CommonLibrary.Interfaces.SinkEventHandlerWithType(i_mySourceObject.OnDies);
+            i_mySinkObject.NeedSaveTo -= new SinkEventHandler(i_mySourceObject.OnNeedSaveTo);
+            i_mySinkObject.Dies -= new SinkEventHandlerWithType(i_mySourceObject.OnDies);
 
             Logger.Instance.Log(Logger.Level.DEBUG, "Annulation de la souscription de " + i_mySinkObject.ToString() + " à " + i_mySourceObject.ToString());
         }
@@ -141,8 +143,8 @@ namespace KRea.CommonLibrary.SingletonClasses
             string titre = string.Empty;
             // The title depends on which program is running; every value other than KRea gets the
             // PelviRen title.
-            if (Program.ProgramName == Configuration.EnumProgram.KRea) titre = TSLocalizer.Instance["EnumProgram.KRea", KRea.CommonLibrary.Classes.LocalizedGroup.Enumerations];
-            else titre = TSLocalizer.Instance["EnumProgram.PelviRen", KRea.CommonLibrary.Classes.LocalizedGroup.Enumerations];
+            if (Configuration.ProgramName == Configuration.EnumProgram.KRea) titre = Localizer.Instance["EnumProgram.KRea", LocalizedGroup.Enumerations];
+            else titre = Localizer.Instance["EnumProgram.PelviRen", LocalizedGroup.Enumerations];
             return MessageBox.Show(message, titre, buttons);
         }
 
@@ -212,7 +214,7 @@ namespace KRea.CommonLibrary.SingletonClasses
             errorMessage = string.Empty;
             // Negative levels are rejected only in depth mode. In elevation mode, or when no
             // project is open, any value passes. A void level always passes.
-            if (Program.ActiveProject != null && Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+            if (Project.ActiveProject != null && Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
             {
                 if (niveau.IsVoid == false && niveau.Value < 0d)
                 {
@@ -259,10 +261,10 @@ namespace KRea.CommonLibrary.SingletonClasses
             }
         }
 
-        public static string GetFormatedToolTipString(string toolTipString)
+        public static string GetFormatedToolTipString(string toolTipString, int width = 70)
         {
             // Text of 70 characters or fewer is returned untouched, with no trailing space.
-            if (toolTipString.Length <= 70) return toolTipString;
+            if (toolTipString.Length <= width) return toolTipString;
 
             string[] words = toolTipString.Split(new char[] { ' ', '\t' });
 
@@ -273,7 +275,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                 // once it already exceeds 70 characters. Lines can therefore run past 70 by one
                 // word, and every line keeps a trailing space. A single very long word is never
                 // split.
-                if (sb1.Length > 70) {
+                if (sb1.Length > width) {
                     sb2.AppendLine(sb1.ToString());
                     sb1 = new StringBuilder();
                 }
@@ -297,11 +299,11 @@ namespace KRea.CommonLibrary.SingletonClasses
             try {
                 // Items follow the declaration order of Enum.GetValues, sorted by underlying
                 // value. Captions come from the localizer key "EnumType.Member".
-                foreach (object item in Enum.GetValues(enmEnumType))
+                foreach (object item in Enum.GetValues(enmEnumType).Cast<object>().Distinct())
                 {
                     RadioGroupItem radioItem = new RadioGroupItem();
                     radioItem.Value = item;
-                    radioItem.Description = GetEnumerationLibelle(enmEnumType.Name, Enum.GetName(enmEnumType, item));
+                    radioItem.Description = GetEnumerationLibelle(enmEnumType.Name, GetEnumDeclaredName(enmEnumType, item));
                     radioGroup.Properties.Items.Add(radioItem);
                 }
             }
@@ -319,7 +321,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         {
             // on s'efforce d'abord de trouver le libellé traduit
             string key = string.Format("{0}.{1}", enumTypeName, enumTypeItem);
-            return TSLocalizer.Instance[key, LocalizedGroup.Enumerations];
+            return Localizer.Instance[key, LocalizedGroup.Enumerations];
         }
 
         public static void CreateRadioGroupFromArrays(KReaRadioButton radioGroup, Array values, string[] description)
@@ -366,19 +368,19 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// </summary>
         public static void UpdateTexteGaucheDroiteRadioGroupAccordingToProjectType(KReaRadioButton radioGroup, Project.EnumEcran numEcran)
         {
-            if (Program.ActiveProject != null && radioGroup.Properties.Items.Count > 1)
+            if (Project.ActiveProject != null && radioGroup.Properties.Items.Count > 1)
             {
-                String txt1 = TSLocalizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
-                String txt2 = TSLocalizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
-                String txt3 = TSLocalizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
-                String txt4 = TSLocalizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
+                String txt1 = Localizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
+                String txt2 = Localizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
+                String txt3 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
+                String txt4 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
 
                 RadioGroupItem item = radioGroup.Properties.Items[0];
-                item.Value = KRea.MainLibrary.Classes.Action.EnumCoteParoi.Gauche;
+                item.Value = EnumCoteParoi.Gauche;
                 // A single-screen project uses plain left/right captions. With two screens, screen
                 // 1 keeps "left" but gets the screen-1 "right" caption, and any other screen gets
                 // the screen-2 "left" caption with the plain "right".
-                if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran) {
+                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) {
                     item.Description = txt1;
                 }
                 else {
@@ -386,8 +388,8 @@ namespace KRea.CommonLibrary.SingletonClasses
                 }
 
                 item = radioGroup.Properties.Items[1];
-                item.Value = KRea.MainLibrary.Classes.Action.EnumCoteParoi.Droite;
-                if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran) {
+                item.Value = EnumCoteParoi.Droite;
+                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) {
                     item.Description = txt2;
                 }
                 else
@@ -410,22 +412,22 @@ namespace KRea.CommonLibrary.SingletonClasses
             radioGroup.Properties.Items.BeginUpdate();
             try
             {
-                if (Program.ActiveProject != null)
+                if (Project.ActiveProject != null)
                 {
-                    String txt1 = TSLocalizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
-                    String txt2 = TSLocalizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
-                    String txt3 = TSLocalizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
-                    String txt4 = TSLocalizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
+                    String txt1 = Localizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
+                    String txt2 = Localizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
+                    String txt3 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
+                    String txt4 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
 
                     RadioGroupItem nouvelItem = new RadioGroupItem();
-                    nouvelItem.Value = KRea.MainLibrary.Classes.Action.EnumCoteParoi.Gauche;
-                    if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran) { nouvelItem.Description = txt1;  }
+                    nouvelItem.Value = EnumCoteParoi.Gauche;
+                    if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) { nouvelItem.Description = txt1;  }
                     else { if (numEcran == Project.EnumEcran.Ecran1) nouvelItem.Description = txt1; else nouvelItem.Description = txt4; }
                     radioGroup.Properties.Items.Add(nouvelItem);
 
                     nouvelItem = new RadioGroupItem();
-                    nouvelItem.Value = KRea.MainLibrary.Classes.Action.EnumCoteParoi.Droite;
-                    if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran) { nouvelItem.Description = txt2; }
+                    nouvelItem.Value = EnumCoteParoi.Droite;
+                    if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) { nouvelItem.Description = txt2; }
                     else { if (numEcran == Project.EnumEcran.Ecran1) nouvelItem.Description = txt3; else nouvelItem.Description = txt2; }
                     radioGroup.Properties.Items.Add(nouvelItem);
                 }
@@ -454,7 +456,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                 if (enmValues == null)
                 {
                     enmValues = new List<object>();
-                    foreach (object item in Enum.GetValues(enmEnumType)) { enmValues.Add(item); }
+                    foreach (object item in Enum.GetValues(enmEnumType).Cast<object>().Distinct()) { enmValues.Add(item); }
                 }
 
                 foreach (object item in enmValues)
@@ -464,7 +466,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                     // A value that is not a member of the enum makes Enum.GetName return null,
                     // which gives the key "EnumType.". Exceptions are logged as warnings and not
                     // rethrown, so the combo can end up partly filled.
-                    imageComboItem.Description = GetEnumerationLibelle(enmEnumType.Name, Enum.GetName(enmEnumType, item));
+                    imageComboItem.Description = GetEnumerationLibelle(enmEnumType.Name, GetEnumDeclaredName(enmEnumType, item));
                     comboBox.Properties.Items.Add(imageComboItem);
                 }
             }
@@ -512,7 +514,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         }
 
         // Méthode permettant d'insérer dans une combobox la liste des actions activées
-        public static void CreateComboBoxDesactivation(KReaComboBox comboBox, KRea.MainLibrary.Classes.Action.EnumActions typeAction, GenerateDesactivationComboStringDelegate delegueComboString, Action atCurrentAction, bool desactivateByExcRemb = false)
+        public static void CreateComboBoxDesactivation(KReaComboBox comboBox, EnumActions typeAction, GenerateDesactivationComboStringDelegate delegueComboString, Action atCurrentAction, bool desactivateByExcRemb = false)
         {
             comboBox.IsControlLoading = true;
             comboBox.Properties.Items.Clear();
@@ -573,7 +575,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                     if (itemAjouterDansListe)
                     {
                         // Deactivation actions are never offered as something to deactivate.
-                        if (myAction.TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+                        if (myAction.TypeActivation != EnumActiverDesactiver.Desactiver)
                         {
                             comboItem = new ImageComboBoxItem();
                             comboItem.Value = myAction;
@@ -617,7 +619,7 @@ namespace KRea.CommonLibrary.SingletonClasses
             comboBox.Properties.Items.BeginUpdate();
             // The first entry is a localized placeholder whose value is null. It is selected by
             // default, so a null value means no soil was chosen, and real soils start at index 1.
-            comboBox.Properties.Items.Add(new ImageComboBoxItem(TSLocalizer.Instance["RemblaiementPanel.Control.cmbSol", LocalizedGroup.Controls], null));
+            comboBox.Properties.Items.Add(new ImageComboBoxItem(Localizer.Instance["RemblaiementPanel.Control.cmbSol", LocalizedGroup.Controls], null));
             try
             {
                 ImageComboBoxItem comboItem;
@@ -684,17 +686,17 @@ private static string formatInLine(Action action) {
 
         switch (action.TypeAction)
         {
-            case Action.EnumActions.SurchargeCaquotPhasage:
+            case EnumActions.SurchargeCaquotPhasage:
                 ActionSurchargeCaquotPhasage action1 = (ActionSurchargeCaquotPhasage) action;
                 result = string.Format("{0}, {1}={2}", action1.ParentPhase.NomPhase, action1.ValeurSurcharge.Name, action1.ValeurSurcharge.EditionDisplayValueAndUnit);
                 break;
 
-            case Action.EnumActions.SurchargeBoussinesq:
+            case EnumActions.SurchargeBoussinesq:
                 ActionSurchargeBoussinesq action2 = (ActionSurchargeBoussinesq)action;
                 result = string.Format("{0} - {1}, {2}={3}, {4}={5}", action2.ParentPhase.NomPhase, action2.NiveauApplication.DisplayValueAndUnit, action2.ValeurSurcharge.Name, action2.ValeurSurcharge.EditionDisplayValueAndUnit, action2.DistanceEcran.Name, action2.DistanceEcran.DisplayValueAndUnit);
                 break;
 
-            case KRea.MainLibrary.Classes.Action.EnumActions.SurchargeGraux:
+            case EnumActions.SurchargeGraux:
                 ActionSurchargeGraux action3 = (ActionSurchargeGraux)action;
                 // Formats "phase - level, name=value, name=distance", repeating the surcharge name
                 // as the label for the distance.
@@ -724,7 +726,7 @@ private static string formatInLine(Action action) {
                 // Simple anchors come first, in phasage order, limited to those active at the
                 // phase. Each one is matched to its force by Identifiant, not by reference, so
                 // results computed on a copy of the action still match.
-                List<Action> listeActions = phasage.GetActionsActivesAtPhase(KRea.MainLibrary.Classes.Action.EnumActions.AncrageLiaison, phasage.Phases[numeroPhase], phasage, true);
+                List<Action> listeActions = phasage.GetActionsActivesAtPhase(EnumActions.AncrageLiaison, phasage.Phases[numeroPhase], phasage, true);
                 foreach (ActionAncrageLiaison action in listeActions)
                 {
                     effort = null;
@@ -752,7 +754,7 @@ private static string formatInLine(Action action) {
                 // Les ancrages multiples viennent ensuite
                 foreach (KeyValuePair<Action, Data> item in resultatsEffortsAncrages.EffortsAncrages)
                 {
-                    if (item.Key.TypeAction != KRea.MainLibrary.Classes.Action.EnumActions.AncrageLiaison)
+                    if (item.Key.TypeAction != EnumActions.AncrageLiaison)
                     {
                         comboItem = new ImageComboBoxItem();
                         comboItem.Description = GetStringEffortEffortAncrageFromResultats(item.Key, item.Value, ecranSelected);
@@ -788,9 +790,9 @@ private static string formatInLine(Action action) {
             ActionDesactivable actionDesactivable = action as ActionDesactivable;
 
             if (actionDesactivable != null)
-                retour = string.Format("{0} n°{1} | {2} {3} ", TSLocalizer.Instance[string.Concat("EnumComboActionsAncragesEcran.", action.TypeAction), LocalizedGroup.Enumerations], actionDesactivable.NumeroAction, TSLocalizer.Instance[string.Concat("KreaPrintResultsTab.EffortAxial.", action.TypeAction), LocalizedGroup.Controls], valeurEffort.DisplayValueAndUnit);
+                retour = string.Format("{0} n°{1} | {2} {3} ", Localizer.Instance[string.Concat("EnumComboActionsAncragesEcran.", action.TypeAction), LocalizedGroup.Enumerations], actionDesactivable.NumeroAction, Localizer.Instance[string.Concat("KreaPrintResultsTab.EffortAxial.", action.TypeAction), LocalizedGroup.Controls], valeurEffort.DisplayValueAndUnit);
             else
-                retour = string.Format("{0} | {1} {2} ", TSLocalizer.Instance[string.Concat("EnumComboActionsAncragesEcran.", action.TypeAction), LocalizedGroup.Enumerations], TSLocalizer.Instance[string.Concat("KreaPrintResultsTab.EffortAxial.", action.TypeAction), LocalizedGroup.Controls], valeurEffort.DisplayValueAndUnit);
+                retour = string.Format("{0} | {1} {2} ", Localizer.Instance[string.Concat("EnumComboActionsAncragesEcran.", action.TypeAction), LocalizedGroup.Enumerations], Localizer.Instance[string.Concat("KreaPrintResultsTab.EffortAxial.", action.TypeAction), LocalizedGroup.Controls], valeurEffort.DisplayValueAndUnit);
 
             return retour;
         }
@@ -895,8 +897,8 @@ private static string formatInLine(Action action) {
         /// </summary>
         public static bool Point1EstEnDessousDePoint2(Data Point1, Data Point2)
         {
-            ProjectOptions.EnumTypeProjetCotesProfondeurs typeProjet = Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
-            if (typeProjet == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+            EnumTypeProjetCotesProfondeurs typeProjet = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
+            if (typeProjet == EnumTypeProjetCotesProfondeurs.Profondeurs)
             {
                 return Point1.Value > Point2.Value;
             }
@@ -909,8 +911,8 @@ private static string formatInLine(Action action) {
 
         public static bool Point1EstAuDessusDePoint2(Data Point1, Data Point2)
         {
-            ProjectOptions.EnumTypeProjetCotesProfondeurs typeProjet = Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
-            if (typeProjet == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+            EnumTypeProjetCotesProfondeurs typeProjet = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
+            if (typeProjet == EnumTypeProjetCotesProfondeurs.Profondeurs)
             {
                 return Point1.Value < Point2.Value;
             }
@@ -922,8 +924,8 @@ private static string formatInLine(Action action) {
 
         public static bool Point1EstEnDessousOuMemeNiveauQuePoint2(Data Point1, Data Point2)
         {
-            ProjectOptions.EnumTypeProjetCotesProfondeurs typeProjet = Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
-            if (typeProjet == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+            EnumTypeProjetCotesProfondeurs typeProjet = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
+            if (typeProjet == EnumTypeProjetCotesProfondeurs.Profondeurs)
             {
                 return Point1.Value >= Point2.Value;
             }
@@ -935,8 +937,8 @@ private static string formatInLine(Action action) {
 
         public static bool Point1EstAuDessusOuMemeNiveauQuePoint2(Data Point1, Data Point2)
         {
-            ProjectOptions.EnumTypeProjetCotesProfondeurs typeProjet = Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
-            if (typeProjet == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+            EnumTypeProjetCotesProfondeurs typeProjet = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs;
+            if (typeProjet == EnumTypeProjetCotesProfondeurs.Profondeurs)
             {
                 return Point1.Value <= Point2.Value;
             }
@@ -954,7 +956,7 @@ private static string formatInLine(Action action) {
         {
             if (data.DataTypeName == EnumDataType.DistanceCote)
             {
-                if (Program.ActiveProject != null && Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+                if (Project.ActiveProject != null && Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
                     return -data.Value;
             }
             return data.Value;
@@ -994,7 +996,7 @@ private static string formatInLine(Action action) {
         public static string LocalizeEnumValue(Type enmEnumType, object item)
         {
             string keyEnumeration = string.Format("{0}.{1}", enmEnumType.Name, Enum.GetName(enmEnumType, item));
-            return TSLocalizer.Instance[keyEnumeration, LocalizedGroup.Enumerations];
+            return Localizer.Instance[keyEnumeration, LocalizedGroup.Enumerations];
         }
 
 
@@ -1063,39 +1065,9 @@ private static string formatInLine(Action action) {
             }
         }
 
-        // Méthode permettant de définir les titres des graphiques début de phase
-        public static void setChartsTitle(string source, LigneResultatsELS.EnumDeplacementRotation deplacementRotation, LigneResultatsELS.EnumMomentEffortDeVoute momentEffortDeVoute, LigneResultatsELS.EnumEffortTranchantEffortNormal effortTranchantEffortNormal, KReaChart ctlChartDeplacementPhase, KReaChart ctlChartMomentPhase, KReaChart ctlChartEffortTranchantPhase, KReaChart ctlChartPressionsTerreEauPhase = null)
-        {
-            // Modifications des titres des graphiques suivant le type de résultats
-            if (deplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement) ctlChartDeplacementPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartDeplacementPhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.PetiteDistance, UnitConverter.Instance.ActiveUnitSystem, false)));
-            else ctlChartDeplacementPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartRotationPhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Rotation, UnitConverter.Instance.ActiveUnitSystem, false)));
-
-            if (momentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment) ctlChartMomentPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartMomentPhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Moment, UnitConverter.Instance.ActiveUnitSystem, true)));
-            else ctlChartMomentPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortDeVoutePhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.Instance.ActiveUnitSystem, true)));
-
-            if (effortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant) ctlChartEffortTranchantPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortTranchantPhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.Instance.ActiveUnitSystem, true)));
-            else ctlChartEffortTranchantPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortNormalPhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.Instance.ActiveUnitSystem, true)));
-           
-            if (ctlChartPressionsTerreEauPhase != null) ctlChartPressionsTerreEauPhase.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartPressionsTerreEauPhase", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pression, UnitConverter.Instance.ActiveUnitSystem, false)));
-        
-        }
 
         
 
-        // Méthode permettant de définir les titres des graphiques Enveloppe
-        private static void setChartsEnvelopesTitle(KReaChart ctlChartDeplacementEnveloppe, KReaChart ctlChartMomentEnveloppe, KReaChart ctlChartEffortTranchantEnveloppe, string source, Resultats.EnumTypeVerification typeVerification)
-        {
-            // Modifications des titres des graphiques suivant le type de résultats
-            if (typeVerification == Resultats.EnumTypeVerification.ELS) {
-                ctlChartDeplacementEnveloppe.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartDeplacementEnveloppe", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.PetiteDistance, UnitConverter.Instance.ActiveUnitSystem, false)));
-            }
-            else {
-                ctlChartDeplacementEnveloppe.SetTitle(string.Format("{0} {1} [{2}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartDeplacementEnveloppe", source), LocalizedGroup.Controls], TSLocalizer.Instance[string.Format("{0}.Control.ctlChartDeplacementEnveloppeMISS", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.PetiteDistance, UnitConverter.Instance.ActiveUnitSystem, false)));
-            }
-            ctlChartMomentEnveloppe.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartMomentEnveloppe", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Moment, UnitConverter.Instance.ActiveUnitSystem, true)));
-            ctlChartEffortTranchantEnveloppe.SetTitle(string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortTranchantEnveloppe", source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.Instance.ActiveUnitSystem, true)));
-                        
-        }
 
         // Retourne le Data dont la valeur est la plus grande en absolue
         internal static Data GetMaxAbsoluteValueFromDatas(Data[] data)
@@ -1245,7 +1217,7 @@ private static string formatInLine(Action action) {
             // With MemeEchelleHorizontale every phase in the phasage widens the bounds, so all
             // phases share one horizontal scale. A bound only ever grows in this loop, except
             // displacement, which any MEL phase resets to 0.
-            if (Program.ActiveProject.ProjectOptions.MemeEchelleHorizontale)
+            if (Project.ActiveProject.ProjectOptions.MemeEchelleHorizontale)
             {
                 foreach (Phase item in phase.ParentPhasage.Phases)
                 {
@@ -1385,16 +1357,6 @@ private static string formatInLine(Action action) {
 
 
 
-        // Méthode permettant de définir les limites des axes des graphiques suivant les données
-        private static void SetChartAxisMinMaxValues(KReaChart ctlChartDeplacementPhase, KReaChart ctlChartMomentPhase, KReaChart ctlChartEffortTranchantPhase, KReaChart ctlChartPressionsTerreEauPhase, double dValue, double mValue, double eValue, double pValue, double niveauMin, double niveauMax, bool isReversed)
-        {
-            // Each horizontal axis is symmetric, from -bound to +bound. The vertical range and the
-            // isReversed flag are shared by all four charts.
-            ctlChartDeplacementPhase.SetAxisMinMaxValues(-dValue, dValue, niveauMin, niveauMax, isReversed);
-            ctlChartMomentPhase.SetAxisMinMaxValues(-mValue, mValue, niveauMin, niveauMax, isReversed);
-            ctlChartEffortTranchantPhase.SetAxisMinMaxValues(-eValue, eValue, niveauMin, niveauMax, isReversed);
-            if (ctlChartPressionsTerreEauPhase != null) ctlChartPressionsTerreEauPhase.SetAxisMinMaxValues(-pValue, pValue, niveauMin, niveauMax, isReversed);
-        }
 
         // Méthode permettant de récupérer les informations pour la phase 0 du projet
         public static void GetDonneesOptionsPhaseInitiale(Phase phaseInitiale, out string pressionMax, out string surchargeCaquot, out string pousseeReduiteZ1, out string pousseeReduiteZ2, out string pousseeReduiteR, out string pousseeReduiteC, out bool isActionPousseeReduite)
@@ -1409,26 +1371,26 @@ private static string formatInLine(Action action) {
             isActionPousseeReduite = false;
 
             // Pression Max
-            if (phaseInitiale.ExisteAction(Action.EnumActions.PressionMaximale))
+            if (phaseInitiale.ExisteAction(EnumActions.PressionMaximale))
             {
-                List<Action> all = phaseInitiale.GetListeDesActionsDuType(Action.EnumActions.PressionMaximale);
+                List<Action> all = phaseInitiale.GetListeDesActionsDuType(EnumActions.PressionMaximale);
                 ActionPressionMaximale action = (ActionPressionMaximale)all[0];
                 pressionMax = action.PressionMax.DisplayValueAndUnit;
             }
 
             // Surcharge de Caquot
-            if (phaseInitiale.ExisteAction(Action.EnumActions.SurchargeCaquot))
+            if (phaseInitiale.ExisteAction(EnumActions.SurchargeCaquot))
             {
-                List<Action> all = phaseInitiale.GetListeDesActionsDuType(Action.EnumActions.SurchargeCaquot);
+                List<Action> all = phaseInitiale.GetListeDesActionsDuType(EnumActions.SurchargeCaquot);
                 ActionSurchargeCaquot action = (ActionSurchargeCaquot)all[0];
                 surchargeCaquot = action.ValeurSurcharge.DisplayValueAndUnit;
             }
 
             // Pousée réduite
-            if (phaseInitiale.ExisteAction(Action.EnumActions.PousseeReduite))
+            if (phaseInitiale.ExisteAction(EnumActions.PousseeReduite))
             {
                 isActionPousseeReduite = true; // On renvoi le résultat
-                List<Action> all = phaseInitiale.GetListeDesActionsDuType(Action.EnumActions.PousseeReduite);
+                List<Action> all = phaseInitiale.GetListeDesActionsDuType(EnumActions.PousseeReduite);
                 ActionPousseeReduite action = (ActionPousseeReduite)all[0];
 
                 pousseeReduiteZ1 = action.NiveauSuperieur.DisplayValueAndUnit;
@@ -1449,333 +1411,11 @@ private static string formatInLine(Action action) {
               else return Math.Abs(valeurData.Value) < Math.Abs(valeurMax.Value) ? valeurData : valeurMax; ;
         }
 
-        // Méthode permettant de définir les limites des axes des graphiques Enveloppe suivant les données
-        private static void GetChartAxisMinMaxValuesEnveloppe(ResultatsEnveloppe resultatsEnveloppe, KReaChart ctlChartDeplacementEnveloppe, KReaChart ctlChartMomentEnveloppe, KReaChart ctlChartEffortTranchantEnveloppe, Resultats.EnumTypeVerification enumTypeVerification, bool isReversed)
-        {
-            // definition des limites pour chaque graph
-            double dValue = GetChartBoundsFromMinMaxData(resultatsEnveloppe.GlobalValeurCaracteristiqueDeplacementMin, resultatsEnveloppe.GlobalValeurCaracteristiqueDeplacementMax);
-            double mValue = double.NaN;
-            double eValue = double.NaN;
-            if (enumTypeVerification.Equals(Resultats.EnumTypeVerification.ELS))
-            {
-                Data min = GetMaxAbsoluteValueFromDatas(new Data[] { resultatsEnveloppe.GlobalValeurCaracteristiqueMomentFlechissantMin, resultatsEnveloppe.GlobalValeurCalculMomentFlechissantMin });
-                Data max = GetMaxAbsoluteValueFromDatas(new Data[] { resultatsEnveloppe.GlobalValeurCaracteristiqueMomentFlechissantMax, resultatsEnveloppe.GlobalValeurCalculMomentFlechissantMax });
-                mValue = GetChartBoundsFromMinMaxData(min, max);
-                min = GetMaxAbsoluteValueFromDatas(new Data[] { resultatsEnveloppe.GlobalValeurCaracteristiqueEffortTranchantMin, resultatsEnveloppe.GlobalValeurCalculEffortTranchantMin });
-                max = GetMaxAbsoluteValueFromDatas(new Data[] { resultatsEnveloppe.GlobalValeurCaracteristiqueEffortTranchantMax, resultatsEnveloppe.GlobalValeurCalculEffortTranchantMax });
-                eValue = GetChartBoundsFromMinMaxData(min, max);
-            }
-            else
-            {
-                mValue = GetChartBoundsFromMinMaxData(resultatsEnveloppe.GlobalValeurCaracteristiqueMomentFlechissantMin, resultatsEnveloppe.GlobalValeurCaracteristiqueMomentFlechissantMax);
-                eValue = GetChartBoundsFromMinMaxData(resultatsEnveloppe.GlobalValeurCaracteristiqueEffortTranchantMin, resultatsEnveloppe.GlobalValeurCaracteristiqueEffortTranchantMax);
-            }
-
-            
-
-            // definition des limites pour chaque graph
-            if (dValue != 0)
-                ctlChartDeplacementEnveloppe.SetAxisMinMaxValues(-dValue, dValue, resultatsEnveloppe.PhaseDebut.ResultatsELS.NiveauMin, resultatsEnveloppe.PhaseDebut.ResultatsELS.NiveauMax, isReversed);
-
-            if (mValue != 0)
-                ctlChartMomentEnveloppe.SetAxisMinMaxValues(-mValue, mValue, resultatsEnveloppe.PhaseDebut.ResultatsELS.NiveauMin, resultatsEnveloppe.PhaseDebut.ResultatsELS.NiveauMax, isReversed);
-
-            if (eValue != 0)
-                ctlChartEffortTranchantEnveloppe.SetAxisMinMaxValues(-eValue, eValue, resultatsEnveloppe.PhaseDebut.ResultatsELS.NiveauMin, resultatsEnveloppe.PhaseDebut.ResultatsELS.NiveauMax, isReversed);
-        }
-
-        // Méthode permettant d'insérer les valeurs dans les graphiques
-        public static void InitChartPhase(int numeroPhase, KReaChart ctlChartDeplacementPhase, KReaChart ctlChartMomentPhase, KReaChart ctlChartEffortTranchantPhase, KReaChart ctlChartPressionsTerreEauPhase, DonneesProjet donneesProjet, DonneesProjet donneesProjet2, Color[] chartLineDefaultColor, Color[] chartLineDecomposeeColor, Color[] chartLineValeurCalculColor, Color[] chartLineGroupColor, LigneResultatsELS.EnumPressionTerreEau pressionTerreEau, LigneResultatsELS.EnumDeplacementRotation deplacementRotation, LigneResultatsELS.EnumMomentEffortDeVoute momentEffortDeVoute, LigneResultatsELS.EnumEffortTranchantEffortNormal effortTranchantEffortNormal, Resultats.EnumTypeVerification enumTypeVerification, string source, bool isReversed, bool isGroupedChart = false)
-        {
-            // Titles and line colours are reset before any data is added, so a phase without
-            // results shows empty charts with correct titles.
-            setChartsTitle(source, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase);          
-            
-            // Modifications des couleurs de lignes des graphiques    
-            ctlChartDeplacementPhase.ClearLine();                       // Effacement des lignes
-            ctlChartDeplacementPhase.SetLineColors(chartLineDefaultColor);    // Définition des couleurs
-            ctlChartMomentPhase.ClearLine();                       
-            ctlChartMomentPhase.SetLineColors(chartLineDefaultColor);
-            ctlChartEffortTranchantPhase.ClearLine();
-            ctlChartEffortTranchantPhase.SetLineColors(chartLineDefaultColor);
-            if (ctlChartPressionsTerreEauPhase != null)
-            {
-                ctlChartPressionsTerreEauPhase.ClearLine();
-                if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle)) ctlChartPressionsTerreEauPhase.SetLineColors(chartLineValeurCalculColor);
-                else ctlChartPressionsTerreEauPhase.SetLineColors(chartLineDecomposeeColor);
-            }
-
-            // Données à définir
-            Phase phase = null;
-            double dValue = 0;
-            double mValue = 0;
-            double eValue = 0;
-            double pValue = 0;
-            double niveauMin = 0;
-            double niveauMax = 0;
-
-            double dValueGroup = 0;
-            double mValueGroup = 0;
-            double eValueGroup = 0;
-            double pValueGroup = 0;
-            double niveauMinGroup = 0;
-            double niveauMaxGroup = 0;
-
-            // Ajout des valeurs dans les graphiques pour le projet courant
-            if (donneesProjet != null)
-            {
-                // Phases[numeroPhase] throws if the index is out of range. The null check only
-                // covers an empty slot.
-                if (donneesProjet.Phasage.Phases[numeroPhase] != null)
-                {
-                    if (donneesProjet.Phasage.Phases[numeroPhase].HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU))
-                    {
-                        phase = donneesProjet.Phasage.Phases[numeroPhase];
-
-                        // Ajout des valeurs pour chaque graphiques
-                        InitChartPhaseFromDonneesProject(phase, numeroPhase, ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase, donneesProjet, chartLineDefaultColor, chartLineDecomposeeColor, chartLineValeurCalculColor, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, isReversed);
-
-                        // Définition des valeurs max pour les graphs en fonction des données
-                        GetChartAxisMinMaxValuesPhase(phase, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, out dValue, out mValue, out eValue, out pValue, out niveauMin, out niveauMax);
-                    }
-                }
-            }
 
 
-            // Ajout des valeurs dans les graphiques pour le projet groupe si les projets ne sont pas identiques pour la comparaison
-            if (donneesProjet2 != null)
-            {
-                // The second project's lines are added to the same charts and drawn thin in ELS.
-                // Its bounds are computed separately and merged below.
-                if (donneesProjet2.Phasage.Phases[numeroPhase] != null)
-                {
-                    if (donneesProjet2.Phasage.Phases[numeroPhase].HasResults(donneesProjet2.ParentProject.ProjectOptions.EffectuerVerificationsELU))
-                    {
-                        phase = donneesProjet2.Phasage.Phases[numeroPhase];
-
-                        // Ajout des valeurs pour chaque graphiques
-                        InitChartPhaseFromDonneesProject(phase, numeroPhase, ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase, donneesProjet, chartLineDefaultColor, chartLineDecomposeeColor, chartLineValeurCalculColor, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, isReversed, true);
-
-                        // Définition des valeurs max pour les graphs en fonction des données
-                        GetChartAxisMinMaxValuesPhase(phase, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, out dValueGroup, out mValueGroup, out eValueGroup, out pValueGroup, out niveauMinGroup, out niveauMaxGroup);
-                    }
-                }
-            }
-            
-            if (donneesProjet != null || donneesProjet2 != null)
-            {
-                if (isGroupedChart)
-                {
-                    ctlChartDeplacementPhase.SetLineColors(chartLineGroupColor);
-                    if (enumTypeVerification == Resultats.EnumTypeVerification.ELS)
-                    {
-                        ctlChartMomentPhase.SetLineColors(chartLineGroupColor);
-                        ctlChartEffortTranchantPhase.SetLineColors(chartLineGroupColor);
-                    }
-                }
-                // Ajustement des valeurs par défaut: valeur mini minimum de 10
-                if (dValue < 10.0) dValue = 10.5;
-                if (dValueGroup < 10.0) dValueGroup = 10.5;
-                // Ajustement des valeurs par défaut: valeur mini minimum de 0.1
-                if (mValue < 0.1) mValue = 0.105;
-                if (mValueGroup < 0.1) mValueGroup = 0.105;
-                if (eValue < 0.1) eValue = 0.105;
-                if (eValueGroup < 0.1) eValueGroup = 0.105;
-
-                // definition des limites des graphes
-                if (donneesProjet2 != null)
-                {
-                    // When a second project is given, the axes are set only if that project's
-                    // phase has results, using the wider of the two ranges: max of the bounds, min
-                    // of niveauMin, max of niveauMax.
-                    if (donneesProjet2.Phasage.Phases[numeroPhase].HasResults(donneesProjet2.ParentProject.ProjectOptions.EffectuerVerificationsELU))
-                        SetChartAxisMinMaxValues(ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase, Math.Max(dValue, dValueGroup), Math.Max(mValue, mValueGroup), Math.Max(eValue, eValueGroup), Math.Max(pValue, pValueGroup), Math.Min(niveauMin, niveauMinGroup), Math.Max(niveauMax, niveauMaxGroup), isReversed);
-                    
-                }
-                else
-                {
-                    // Cas DonneesProjet Imported
-                    if (donneesProjet.Phasage.Phases[numeroPhase].HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU))
-                        SetChartAxisMinMaxValues(ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase, dValue, mValue, eValue, pValue, niveauMin, niveauMax, isReversed);
-                    
-                }
-            }
-
-            
-        }
 
 
-        // Méthode permettant d'insérer dans le graphique passé en paramètre les valeurs des données projet passées en paramètre.
-        private static void InitChartPhaseFromDonneesProject(Phase phase, int numeroPhase, KReaChart ctlChartDeplacementPhase, KReaChart ctlChartMomentPhase, KReaChart ctlChartEffortTranchantPhase, KReaChart ctlChartPressionsTerreEauPhase, DonneesProjet donneesProjet, Color[] chartLineDefaultColor, Color[] chartLineDecomposeeColor, Color[] chartLineValeurCalculColor, LigneResultatsELS.EnumPressionTerreEau pressionTerreEau, LigneResultatsELS.EnumDeplacementRotation deplacementRotation, LigneResultatsELS.EnumMomentEffortDeVoute momentEffortDeVoute, LigneResultatsELS.EnumEffortTranchantEffortNormal effortTranchantEffortNormal, Resultats.EnumTypeVerification enumTypeVerification, bool isReserved, bool thin = false)
-        {
-            // Only the ELS displacement, moment and shear lines use this width. Every other line,
-            // including ELS pressure, is always 2 pixels wide.
-            int effectiveThickness;
-            if (thin){
-                effectiveThickness = 1;
-            }
-            else {
-                effectiveThickness=2;
-            }
 
-            // Ajout des valeurs dans les graphiques en fonction du type de résultat ELS ou ELU
-            if (enumTypeVerification.Equals(Resultats.EnumTypeVerification.ELS))
-            {
-                if (phase.HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU) && phase.ResultatsELS != null)
-                {
-                    if (deplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement) ctlChartDeplacementPhase.AddLine(EnumDataType.PetiteDistance, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Deplacement), DashStyle.Solid, effectiveThickness);
-                    else ctlChartDeplacementPhase.AddLine(EnumDataType.Rotation, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Rotation), DashStyle.Solid, effectiveThickness);
-
-                    if (momentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment) ctlChartMomentPhase.AddLine(EnumDataType.Moment, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant), DashStyle.Solid, effectiveThickness);
-                    else ctlChartMomentPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortDeVoute), DashStyle.Solid, effectiveThickness);
-
-                    if (effortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant) ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant), DashStyle.Solid, effectiveThickness);
-                    else ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortNormal), DashStyle.Solid, effectiveThickness);
-
-                    if (ctlChartPressionsTerreEauPhase != null)
-                    {
-                        if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle)) ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionDifferentielle), DashStyle.Solid, 2);
-                        else
-                        {
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]), phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche), DashStyle.Solid, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]), phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite), DashStyle.Solid, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]), phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche), DashStyle.Dot, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]), phase.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite), DashStyle.Dot, 2);
-
-                            }
-
-                    }
-                    
-                }
-                
-            }
-            else
-            {
-                // Refreshes the ELU design min/max values before they are read for the charts.
-                if (phase.HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)) phase.ResultatsELU.UpdateMinMaxValeurCalcul();
-                if ((phase.HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)) && (phase.ResultatsELU is ResultatsELUMEL))
-                {
-                    // MEL switches to the design-value colours. In decomposed mode the pressure
-                    // chart keeps its decomposed colours.
-                    ctlChartDeplacementPhase.SetLineColors(chartLineValeurCalculColor);
-                    ctlChartMomentPhase.SetLineColors(chartLineValeurCalculColor);
-                    ctlChartEffortTranchantPhase.SetLineColors(chartLineValeurCalculColor);
-                    if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle) && ctlChartPressionsTerreEauPhase != null) ctlChartPressionsTerreEauPhase.SetLineColors(chartLineValeurCalculColor);
-
-                    if (deplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement) ctlChartDeplacementPhase.AddLine(EnumDataType.PetiteDistance, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Deplacement), DashStyle.Solid, 2);
-                    else ctlChartDeplacementPhase.AddLine(EnumDataType.Rotation, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Rotation), DashStyle.Solid, 2);
-
-                    // MEL charts plot design values under the "characteristic" caption key.
-                    if (momentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment) ctlChartMomentPhase.AddLine(EnumDataType.Moment, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant), DashStyle.Solid, 2);
-                    else ctlChartMomentPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortDeVoute), DashStyle.Solid, 2);
-                    
-                    if (effortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant) ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant), DashStyle.Solid, 2);
-                    else ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortNormal), DashStyle.Solid, 2);
-
-                    if (ctlChartPressionsTerreEauPhase != null)
-                    {
-                        if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle)) ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculPressionDifferentielle), DashStyle.Solid, 2);
-                        else
-                        {
-                            // cas similaire à Mission
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche), DashStyle.Solid, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite), DashStyle.Solid, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche), DashStyle.Dot, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite), DashStyle.Dot, 2);
-                            }
-                    }
-                    
-                }
-                else if ((phase.HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)) && (phase.ResultatsELU is ResultatsELUMISS))
-                {
-                    // MISS plots both characteristic and design lines for moment and force, so
-                    // colour arrays need at least two entries.
-                    if (deplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement) ctlChartDeplacementPhase.AddLine(EnumDataType.PetiteDistance, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Deplacement), DashStyle.Solid, 2);
-                    else ctlChartDeplacementPhase.AddLine(EnumDataType.Rotation, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Rotation), DashStyle.Solid, 2);
-
-                    if (momentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
-                    {
-                        ctlChartMomentPhase.AddLine(EnumDataType.Moment, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant), DashStyle.Solid, 2);
-                        ctlChartMomentPhase.AddLine(EnumDataType.Moment, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant), DashStyle.Solid, 2);
-                    }
-                    else
-                    {
-                        ctlChartMomentPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortDeVoute), DashStyle.Solid, 2);
-                        ctlChartMomentPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortDeVoute), DashStyle.Solid, 2);
-                    }
-                    if (effortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
-                    {
-                        ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant), DashStyle.Solid, 2);
-                        ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant), DashStyle.Solid, 2);
-                    }
-                    else
-                    {
-                        ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortNormal), DashStyle.Solid, 2);
-                        ctlChartEffortTranchantPhase.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortNormal), DashStyle.Solid, 2);
-                    }
-
-                    if (ctlChartPressionsTerreEauPhase != null)
-                    {
-                        if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle)) ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculPressionDifferentielle), DashStyle.Solid, 2);
-                        else
-                        {
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche), DashStyle.Solid, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite), DashStyle.Solid, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche), DashStyle.Dot, 2);
-                            ctlChartPressionsTerreEauPhase.AddLine(EnumDataType.Pression, EnumDataType.DistanceCote, String.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]), phase.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite), DashStyle.Dot, 2);
-                        }
-                    }
-                }
-            }   
-        }
-
-                // Méthode permettant d'insérer les valeurs dans les graphiques
-        public static void InitChartEnveloppe(int numeroEnveloppe, KReaChart ctlChartDeplacementEnveloppe, KReaChart ctlChartMomentEnveloppe, KReaChart ctlChartEffortTranchantEnveloppe, 
-            DonneesProjet donneesProjet, Color[] chartLineEnveloppeColor, Resultats.EnumTypeVerification enumTypeVerification, string source, bool isReversed)
-        {
-            ResultatsEnveloppe enveloppe = null;
-            if (donneesProjet != null)
-            {
-                // Récupération de l'enveloppe au bon format suivant le type de résultat Movisol ou MISS
-                if (enumTypeVerification.Equals(Resultats.EnumTypeVerification.ELS) && donneesProjet.Phasage.ResultatsEnveloppesELS.Count > 0) enveloppe = donneesProjet.Phasage.ResultatsEnveloppesELS[numeroEnveloppe];
-                else if (enumTypeVerification.Equals(Resultats.EnumTypeVerification.ELU) && donneesProjet.Phasage.ResultatsEnveloppesELU.Count > 0) enveloppe = donneesProjet.Phasage.ResultatsEnveloppesELU[numeroEnveloppe];
-                InitChartEnveloppeFromResultatsEnveloppe(enveloppe, ctlChartDeplacementEnveloppe, ctlChartMomentEnveloppe, ctlChartEffortTranchantEnveloppe, chartLineEnveloppeColor, enumTypeVerification, source, isReversed);
-            }
-        }
-
-        public static void InitChartEnveloppeFromResultatsEnveloppe(ResultatsEnveloppe enveloppe, KReaChart ctlChartDeplacementEnveloppe, KReaChart ctlChartMomentEnveloppe, KReaChart ctlChartEffortTranchantEnveloppe,
-            Color[] chartLineEnveloppeColor, Resultats.EnumTypeVerification enumTypeVerification, string source, bool isReversed)
-        {
-            setChartsEnvelopesTitle(ctlChartDeplacementEnveloppe, ctlChartMomentEnveloppe, ctlChartEffortTranchantEnveloppe, source, enumTypeVerification);
-
-            // Modifications des couleurs de lignes des graphiques
-            ctlChartDeplacementEnveloppe.ClearLine();                       // Effacement des lignes
-            ctlChartDeplacementEnveloppe.SetLineColors(chartLineEnveloppeColor);    // Définition des couleurs            
-            ctlChartMomentEnveloppe.ClearLine();
-            ctlChartMomentEnveloppe.SetLineColors(chartLineEnveloppeColor);
-            ctlChartEffortTranchantEnveloppe.ClearLine();
-            ctlChartEffortTranchantEnveloppe.SetLineColors(chartLineEnveloppeColor);
-
-            // Ajout des valeurs dans les graphiques
-            if (enveloppe != null)
-            {
-                // The series names are fixed English strings, not localized. Axis limits are set
-                // only when the envelope has rows.
-                if (enveloppe.LignesResultatsEnveloppe.Count > 0)
-                {
-                    // Ajout des valeurs pour chaque graphiques
-                    ctlChartDeplacementEnveloppe.AddLine(EnumDataType.PetiteDistance, EnumDataType.DistanceCote, "DEPLACEMENT MIN", enveloppe.GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueDeplacementMin), DashStyle.Solid, 2);
-                    ctlChartDeplacementEnveloppe.AddLine(EnumDataType.PetiteDistance, EnumDataType.DistanceCote, "DEPLACEMENT MAX", enveloppe.GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueDeplacementMax), DashStyle.Solid, 2);
-                    ctlChartMomentEnveloppe.AddLine(EnumDataType.Moment, EnumDataType.DistanceCote, "MOMENT MIN", enveloppe.GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissantMin), DashStyle.Solid, 2);
-                    ctlChartMomentEnveloppe.AddLine(EnumDataType.Moment, EnumDataType.DistanceCote, "MOMENT MAX", enveloppe.GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissantMax), DashStyle.Solid, 2);
-                    ctlChartEffortTranchantEnveloppe.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, "EFFORT MIN", enveloppe.GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchantMin), DashStyle.Solid, 2);
-                    ctlChartEffortTranchantEnveloppe.AddLine(EnumDataType.Effort, EnumDataType.DistanceCote, "EFFORT MAX", enveloppe.GetDataDictionaryForchart(LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchantMax), DashStyle.Solid, 2);
-
-                    GetChartAxisMinMaxValuesEnveloppe(enveloppe, ctlChartDeplacementEnveloppe, ctlChartMomentEnveloppe, ctlChartEffortTranchantEnveloppe, enumTypeVerification, isReversed);
-                }
-
-            }
-        }
 
         // Méthode permettant de récupérer les données à insérer dans la synthèse
         public static List<LigneResultatSynthese> GetListResultatsSynthese(DonneesProjet donneesProjet, Resultats.EnumTypeVerification typeVerification)
@@ -1879,7 +1519,7 @@ private static string formatInLine(Action action) {
                                 
                                 // Takes the first row with a non-zero displacement, in row order,
                                 // not the largest one.
-                                LigneResultatsELS ligne = resELS.LignesResultats.Find(delegate(KRea.MainLibrary.Classes.LigneResultatsELS n) { return n.Deplacement.Value != 0;  });
+                                LigneResultatsELS ligne = resELS.LignesResultats.Find(delegate(LigneResultatsELS n) { return n.Deplacement.Value != 0;  });
                                 if (ligne != null)
                                     if (!ligne.Deplacement.IsVoid)
                                         tempDeplacement.Value = ligne.Deplacement.Value;
@@ -1906,13 +1546,13 @@ private static string formatInLine(Action action) {
                                     foreach (var item in resELU.ResultatsEffortsAncrages.EffortsAncrages)
                                         tempListEffortsAncrages[item.Key] = item.Value;
 
-                                    LigneResultatsELU ligne = resELU.LignesResultats.Find(delegate(KRea.MainLibrary.Classes.LigneResultatsELU n) { return n.Deplacement.Value != 0; });
+                                    LigneResultatsELU ligne = resELU.LignesResultats.Find(delegate(LigneResultatsELU n) { return n.Deplacement.Value != 0; });
                                     if (ligne != null)
                                         if (!ligne.Deplacement.IsVoid)
                                             tempDeplacement.Value = ligne.Deplacement.Value;
 
                                     tempTypeResultat = Resultats.ResultatsELU.EnumTypeResultatELU.MEL;                                                                       
-                                    foreach (KRea.MainLibrary.Classes.Resultats.LigneResultatsELUMEL item in resELU.LignesResultats)
+                                    foreach (LigneResultatsELUMEL item in resELU.LignesResultats)
                                     {
                                         tempDeplacementMaxLignes = GetMaxValueSynthese(tempDeplacementMaxLignes, item.Deplacement);
                                         tempValeurCalculMomentFlechissant = GetMaxValueSynthese(tempValeurCalculMomentFlechissant, item.ValeurCalculMomentFlechissant);
@@ -1933,7 +1573,7 @@ private static string formatInLine(Action action) {
                                     foreach (var item in resELU.ResultatsEffortsAncrages.EffortsAncrages)
                                         tempListEffortsAncrages[item.Key] = item.Value;
                                     
-                                    LigneResultatsELU ligne = resELU.LignesResultats.Find(delegate(KRea.MainLibrary.Classes.LigneResultatsELU n) { return n.Deplacement.Value != 0; });
+                                    LigneResultatsELU ligne = resELU.LignesResultats.Find(delegate(LigneResultatsELU n) { return n.Deplacement.Value != 0; });
                                     if (ligne != null)
                                         if (!ligne.Deplacement.IsVoid)
                                             tempDeplacement.Value = ligne.Deplacement.Value;
@@ -1942,7 +1582,7 @@ private static string formatInLine(Action action) {
                                     tempTypeResultat = Resultats.ResultatsELU.EnumTypeResultatELU.MISS;
                                     
 
-                                    foreach (KRea.MainLibrary.Classes.LigneResultatsELU item in resELU.LignesResultats)
+                                    foreach (LigneResultatsELU item in resELU.LignesResultats)
                                     {
                                         tempDeplacementMaxLignes = GetMaxValueSynthese(tempDeplacementMaxLignes, item.Deplacement);
                                         tempValeurCalculMomentFlechissant = GetMaxValueSynthese(tempValeurCalculMomentFlechissant, item.ValeurCalculMomentFlechissant);
@@ -1954,7 +1594,7 @@ private static string formatInLine(Action action) {
                                     tempResultanteEffVert = resELU.VerifBilanVertMISS.ResultanteEffortsVerticaux;
                                     // Any failing Miverix line marks the phase as not passing ELU.
                                     // MEL never changes tempIsElusOk, which stays true.
-                                    foreach (KRea.MainLibrary.Classes.LigneVerifBilanMiverix item in resELU.VerifBilanMiverix.LignesVerifBilanMiverix)
+                                    foreach (LigneVerifBilanMiverix item in resELU.VerifBilanMiverix.LignesVerifBilanMiverix)
                                     {
                                         if (item.IsOk == false) tempIsElusOk = false;
                                     }
@@ -2187,7 +1827,7 @@ private static string formatInLine(Action action) {
                             resultatsEffortsAncrages = resultatsPhaseELU.ResultatsEffortsAncrages;
 
                             // Modification du texte de vérification si la phase converge
-                            txtVerificationELU = String.Format("{0} {1}", TSLocalizer.Instance["MainForm.Control.chkEcranConsole", LocalizedGroup.Controls] , TSLocalizer.Instance["MainForm.Control.chkEcranConsoleMEL", LocalizedGroup.Controls]);
+                            txtVerificationELU = String.Format("{0} {1}", Localizer.Instance["MainForm.Control.chkEcranConsole", LocalizedGroup.Controls] , Localizer.Instance["MainForm.Control.chkEcranConsoleMEL", LocalizedGroup.Controls]);
                         }
                         else if (donneesProjet.Phasage.Phases[numeroPhase].ResultatsELU is ResultatsELUMISS)
                         {
@@ -2243,24 +1883,24 @@ private static string formatInLine(Action action) {
                             resultatsEffortsAncrages = resultatsPhaseELU.ResultatsEffortsAncrages;
 
                             // Modification du texte de vérification si la phase converge
-                            txtVerificationELU = String.Format("{0} {1}", TSLocalizer.Instance["MainForm.Control.chkEcranConsole", LocalizedGroup.Controls], TSLocalizer.Instance["MainForm.Control.chkEcranConsoleMISS", LocalizedGroup.Controls]);
+                            txtVerificationELU = String.Format("{0} {1}", Localizer.Instance["MainForm.Control.chkEcranConsole", LocalizedGroup.Controls], Localizer.Instance["MainForm.Control.chkEcranConsoleMISS", LocalizedGroup.Controls]);
 
                         }
                     }
                 }
                 // Mise en forme des textes pour l'affichage dans l'IHM
-                txtDeplacementMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblDeplacementMin", source), LocalizedGroup.Controls], txtDeplacementMin, TSLocalizer.Instance[string.Format("{0}.Control.lblDeplacementMax", source), LocalizedGroup.Controls], txtDeplacementMax);
-                txtMomentCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblMomentCaracteristiqueMin", source), LocalizedGroup.Controls], txtMomentCaracteristiqueMin, TSLocalizer.Instance[string.Format("{0}.Control.lblMomentCaracteristiqueMax", source), LocalizedGroup.Controls], txtMomentCaracteristiqueMax);
-                txtEffortCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblEffortCaracteristiqueMin", source), LocalizedGroup.Controls], txtEffortCaracteristiqueMin, TSLocalizer.Instance[string.Format("{0}.Control.lblEffortCaracteristiqueMax", source), LocalizedGroup.Controls], txtEffortCaracteristiqueMax);
-                if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle)) txtPressionCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblPressionDiffCaracteristiqueMin", source), LocalizedGroup.Controls], txtPressionDiffCaracteristiqueMin, TSLocalizer.Instance[string.Format("{0}.Control.lblPressionDiffCaracteristiqueMax", source), LocalizedGroup.Controls], txtPressionDiffCaracteristiqueMax);
-                else txtPressionCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblPressionTerreCaracteristiqueMin", source), LocalizedGroup.Controls], txtPressionCaracteristiqueMin, TSLocalizer.Instance[string.Format("{0}.Control.lblPressionTerreCaracteristiqueMax", source), LocalizedGroup.Controls], txtPressionCaracteristiqueMax);
-                txtMomentCalculMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblMomentCalculMin", source), LocalizedGroup.Controls], txtMomentCalculMin, TSLocalizer.Instance[string.Format("{0}.Control.lblMomentCalculMax", source), LocalizedGroup.Controls], txtMomentCalculMax);
-                txtEffortCalculMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblEffortCalculMin", source), LocalizedGroup.Controls], txtEffortCalculMin, TSLocalizer.Instance[string.Format("{0}.Control.lblEffortCalculMax", source), LocalizedGroup.Controls], txtEffortCalculMax);
-                txtPressionCalculMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblPressionDifferentielleCalculMin", source), LocalizedGroup.Controls], txtPressionDifferentielleCalculMin, TSLocalizer.Instance[string.Format("{0}.Control.lblPressionDifferentielleCalculMax", source), LocalizedGroup.Controls], txtPressionDifferentielleCalculMax);
+                txtDeplacementMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblDeplacementMin", source), LocalizedGroup.Controls], txtDeplacementMin, Localizer.Instance[string.Format("{0}.Control.lblDeplacementMax", source), LocalizedGroup.Controls], txtDeplacementMax);
+                txtMomentCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblMomentCaracteristiqueMin", source), LocalizedGroup.Controls], txtMomentCaracteristiqueMin, Localizer.Instance[string.Format("{0}.Control.lblMomentCaracteristiqueMax", source), LocalizedGroup.Controls], txtMomentCaracteristiqueMax);
+                txtEffortCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblEffortCaracteristiqueMin", source), LocalizedGroup.Controls], txtEffortCaracteristiqueMin, Localizer.Instance[string.Format("{0}.Control.lblEffortCaracteristiqueMax", source), LocalizedGroup.Controls], txtEffortCaracteristiqueMax);
+                if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle)) txtPressionCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblPressionDiffCaracteristiqueMin", source), LocalizedGroup.Controls], txtPressionDiffCaracteristiqueMin, Localizer.Instance[string.Format("{0}.Control.lblPressionDiffCaracteristiqueMax", source), LocalizedGroup.Controls], txtPressionDiffCaracteristiqueMax);
+                else txtPressionCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblPressionTerreCaracteristiqueMin", source), LocalizedGroup.Controls], txtPressionCaracteristiqueMin, Localizer.Instance[string.Format("{0}.Control.lblPressionTerreCaracteristiqueMax", source), LocalizedGroup.Controls], txtPressionCaracteristiqueMax);
+                txtMomentCalculMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblMomentCalculMin", source), LocalizedGroup.Controls], txtMomentCalculMin, Localizer.Instance[string.Format("{0}.Control.lblMomentCalculMax", source), LocalizedGroup.Controls], txtMomentCalculMax);
+                txtEffortCalculMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblEffortCalculMin", source), LocalizedGroup.Controls], txtEffortCalculMin, Localizer.Instance[string.Format("{0}.Control.lblEffortCalculMax", source), LocalizedGroup.Controls], txtEffortCalculMax);
+                txtPressionCalculMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblPressionDifferentielleCalculMin", source), LocalizedGroup.Controls], txtPressionDifferentielleCalculMin, Localizer.Instance[string.Format("{0}.Control.lblPressionDifferentielleCalculMax", source), LocalizedGroup.Controls], txtPressionDifferentielleCalculMax);
                 // The water line is filled only in decomposed mode and stays empty in differential
                 // mode.
-                if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Decomposee)) txtPressionEauMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance[string.Format("{0}.Control.lblPressionEauMin", source), LocalizedGroup.Controls], txtPressionEauMin, TSLocalizer.Instance[string.Format("{0}.Control.lblPressionEauMax", source), LocalizedGroup.Controls], txtPressionEauMax);
-                txtRapportButees = string.Format("{0} {1}", TSLocalizer.Instance[string.Format("{0}.Control.lblRapportButees", source), LocalizedGroup.Controls], txtRapportButeesCaracteristique);
+                if (pressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Decomposee)) txtPressionEauMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance[string.Format("{0}.Control.lblPressionEauMin", source), LocalizedGroup.Controls], txtPressionEauMin, Localizer.Instance[string.Format("{0}.Control.lblPressionEauMax", source), LocalizedGroup.Controls], txtPressionEauMax);
+                txtRapportButees = string.Format("{0} {1}", Localizer.Instance[string.Format("{0}.Control.lblRapportButees", source), LocalizedGroup.Controls], txtRapportButeesCaracteristique);
             }
         }
 
@@ -2335,11 +1975,11 @@ private static string formatInLine(Action action) {
                 }
 
                 // Mise en forme des textes pour l'affichage dans l'IHM
-                txtDeplacementMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtDeplacementMin, TSLocalizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtDeplacementMax);
-                txtMomentCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtMomentCaracteristiqueMin, TSLocalizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtMomentCaracteristiqueMax);
-                txtEffortCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtEffortCaracteristiqueMin, TSLocalizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtEffortCaracteristiqueMax);
-                txtMomentCalculMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtMomentCalculMin, TSLocalizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtMomentCalculMax);
-                txtEffortCalculMinMax = string.Format("{0} {1}  -  {2} {3}", TSLocalizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtEffortCalculMin, TSLocalizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtEffortCalculMax);
+                txtDeplacementMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtDeplacementMin, Localizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtDeplacementMax);
+                txtMomentCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtMomentCaracteristiqueMin, Localizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtMomentCaracteristiqueMax);
+                txtEffortCaracteristiqueMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtEffortCaracteristiqueMin, Localizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtEffortCaracteristiqueMax);
+                txtMomentCalculMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtMomentCalculMin, Localizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtMomentCalculMax);
+                txtEffortCalculMinMax = string.Format("{0} {1}  -  {2} {3}", Localizer.Instance["ResultatsForm.Control.lblMin", LocalizedGroup.Controls], txtEffortCalculMin, Localizer.Instance["ResultatsForm.Control.lblMax", LocalizedGroup.Controls], txtEffortCalculMax);
             }
         }
 
@@ -2361,7 +2001,7 @@ private static string formatInLine(Action action) {
         }
 
         // Méthode retournant les valeurs Ka et Kp des projets et mettant à jour les données de projet destination
-        public static void GetKaKpFromAssistantAndUpdateAssistantDestination(AssistantKayKpy sourceAssistant, AssistantKayKpy destinationAssistant, out Data ka, out Data kp)
+        public static void GetKaKpFromAssistantAndUpdateAssistantDestination(AssistantKayKpy sourceAssistant, AssistantKayKpy destinationAssistant, IKeriselAbsiReader reader, out Data ka, out Data kp)
         {
             ka = new Data("ka", EnumDataType.SansUnite, false);
             kp = new Data("kp", EnumDataType.SansUnite, false);
@@ -2375,84 +2015,39 @@ private static string formatInLine(Action action) {
 
                 // Ka and Kp are read back from the destination after its choices change, so they
                 // reflect the destination's own computation.
-                ka.CopyFrom(destinationAssistant.KaNew);
-                kp.CopyFrom(destinationAssistant.KpNew);
+                ka.CopyFrom(destinationAssistant.KaNew(reader));
+                kp.CopyFrom(destinationAssistant.KpNew(reader));
             }
             // On sélectionne Coulomb
             if (sourceAssistant.SelectedAssistantKa == AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
             {
                 destinationAssistant.AssistantCoulombKa.CopyFrom(sourceAssistant.AssistantCoulombKa);
                 destinationAssistant.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
-                ka.CopyFrom(destinationAssistant.KaNew);
+                ka.CopyFrom(destinationAssistant.KaNew(reader));
             }
             if (sourceAssistant.SelectedAssistantKp == AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
             {
                 destinationAssistant.AssistantCoulombKp.CopyFrom(sourceAssistant.AssistantCoulombKp);
                 destinationAssistant.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
-                kp.CopyFrom(destinationAssistant.KpNew);
+                kp.CopyFrom(destinationAssistant.KpNew(reader));
             }
             // On sélectionne Kérisel Absi
             if (sourceAssistant.SelectedAssistantKa == AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi)
             {
                 destinationAssistant.AssistantKeriselAbsi.AssistantKa.CopyFrom(sourceAssistant.AssistantKeriselAbsi.AssistantKa);
                 destinationAssistant.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
-                ka.CopyFrom(destinationAssistant.KaNew);
+                ka.CopyFrom(destinationAssistant.KaNew(reader));
             }
             if (sourceAssistant.SelectedAssistantKp == AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi)
             {
                 destinationAssistant.AssistantKeriselAbsi.AssistantKp.CopyFrom(sourceAssistant.AssistantKeriselAbsi.AssistantKp);
                 destinationAssistant.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
-                kp.CopyFrom(destinationAssistant.KpNew);
+                kp.CopyFrom(destinationAssistant.KpNew(reader));
             }
         }
         
-        public static int GetMinLenToPrint()
-        {
-            // Minimum height for a page to hold a title, a header row and one data row.
-            return ConfigPrinting._TitleTabHeight + ConfigPrinting._EnteteDataHeight + ConfigPrinting._DataHeight;
-        }
         
-        public static void DrawTitle(PrintPageEventArgs e,Rectangle _Rectangle, int titleHeight, string libelleTitle, Font titleFont, Padding padding, out Rectangle newRectangle)
-        {
 
-            // The title uses the full configured width and the given height. Rectangle is a
-            // struct, so the changes below act on a copy, and the result is handed back through
-            // newRectangle.
-            Rectangle title = new Rectangle(_Rectangle.X, _Rectangle.Y, ConfigPrinting._TitleTabWidth, titleHeight);
-
-            ToolsPrinting.DrawString(e, libelleTitle, title, titleFont, Sformats.ConfigPrinting._LineLowerFormat, padding, (Pen)null, (Brush)null);
-
-            _Rectangle.Y += titleHeight;
-            _Rectangle.Height = _Rectangle.Height - titleHeight;
-
-            newRectangle = _Rectangle;
-        }
-
-        public static void DrawEnteteCell(PrintPageEventArgs e,List<EnteteCell> list)
-        {
-            foreach (EnteteCell item in list)
-            {
-                ToolsPrinting.DrawString(e, item.CellUp.Text, item.CellUp.RectangleCell, Fonts.ConfigPrinting._DataHeaderFont, Sformats.ConfigPrinting._CenterStringFormat, item.CellUp.Bordures, Pens.ConfigPrinting._FinePen);
-                ToolsPrinting.DrawString(e, item.CellDown.Text, item.CellDown.RectangleCell, Fonts.ConfigPrinting._DataHeaderFont, Sformats.ConfigPrinting._CenterStringFormat, item.CellDown.Bordures, Pens.ConfigPrinting._FinePen);
-            }
-
-        }
-        public static void DrawEnteteCellDouble(PrintPageEventArgs e, List<EnteteCell> list, Font font = null)
-        {
-            // A header cell always has an upper and a lower-left part; the right-hand parts are
-            // optional. Every item must be an EnteteCellDouble, or the cast in the foreach throws.
-            font = font == null ? Fonts.ConfigPrinting._DataHeaderFont : font;
-            foreach (EnteteCellDouble item in list)
-            {
-                ToolsPrinting.DrawString(e, item.CellUp.Text, item.CellUp.RectangleCell, font, Sformats.ConfigPrinting._CenterStringFormat, item.CellUp.Bordures, Pens.ConfigPrinting._FinePen);
-                ToolsPrinting.DrawString(e, item.CellMiddleL.Text, item.CellMiddleL.RectangleCell, font, Sformats.ConfigPrinting._CenterStringFormat, item.CellMiddleL.Bordures, Pens.ConfigPrinting._FinePen);
-                if (item.CellMiddleR!=null)
-                    ToolsPrinting.DrawString(e, item.CellMiddleR.Text, item.CellMiddleR.RectangleCell, font, Sformats.ConfigPrinting._CenterStringFormat, item.CellMiddleR.Bordures, Pens.ConfigPrinting._FinePen);
-                ToolsPrinting.DrawString(e, item.CellDownL.Text, item.CellDownL.RectangleCell, font, Sformats.ConfigPrinting._CenterStringFormat, item.CellDownL.Bordures, Pens.ConfigPrinting._FinePen);
-                if (item.CellDownR != null)
-                    ToolsPrinting.DrawString(e, item.CellDownR.Text, item.CellDownR.RectangleCell, font, Sformats.ConfigPrinting._CenterStringFormat, item.CellDownR.Bordures, Pens.ConfigPrinting._FinePen);
-            }
-        }
 
         public static void DeleteFile(string filename)
         {
@@ -2468,60 +2063,12 @@ private static string formatInLine(Action action) {
         }
 
 
-        public static void DrawDatas(PrintPageEventArgs e,Rectangle rectangle, Grid grid, int currentIndexTodraw, out int newCurrentIndexTodraw, Font font=null)
-        {
-            // Printing continues by default. HasMorePages becomes false only once no row follows
-            // the last one drawn, so a row that does not fit carries the job onto another page.
-            e.HasMorePages = true;
 
-            font = font == null ? Fonts.ConfigPrinting._DataFont : font;
-
-            Row row = grid._Rows.Where(item => item._Index == currentIndexTodraw).FirstOrDefault();
-            // A row is drawn only if its top plus one row height stays above the bottom edge. Rows
-            // are found by _Index, so indices must be contiguous: a gap ends printing early.
-            while (row != null && row._Cells[0].LeftY + ConfigPrinting._DataHeight < rectangle.Bottom)
-            {
-                foreach (var item in row._Cells)
-                {
-                    Font newFont = new Font(font, Fonts.ConfigPrinting._DataFont.Style);
-                    // Shrinks the font, down to the mini font, so the text fits the cell width.
-                    // The font chosen is returned in newFont.
-                    string text = ToolsPrinting.ReduceFontString(e, item.Text, item.RectangleCell.Width, Fonts.ConfigPrinting._DataFontMini, font, out newFont);
-
-                    ToolsPrinting.DrawString(e, text, item.RectangleCell, newFont, item.Sformat, item.Bordures, item.BackColor, item.TypBordures);
-                }
-
-                currentIndexTodraw++;
-                row = grid._Rows.Where(item => item._Index == currentIndexTodraw).FirstOrDefault();
-            }
-
-            // The caller passes this back in on the next page to resume where printing stopped.
-            newCurrentIndexTodraw = currentIndexTodraw;
-            if (row == null)
-                e.HasMorePages = false;
-        }
-
-        public static void DrawFooter(PrintPageEventArgs e,Rectangle _Rectangle, DonneesProjet _DonneesProjet, int LastRowY, string libelleFooter, out Rectangle newRectangle)
-        {
-            // Footer label and value sit side by side on the same line at LastRowY. The value is
-            // the level of the screen's foot.
-            Rectangle footerEntete = new Rectangle(_Rectangle.X, LastRowY, ConfigPrinting._FooterTabEnteteWidth, ConfigPrinting._FooterTabHeigth);
-
-            ToolsPrinting.DrawString(e, libelleFooter, footerEntete, Fonts.ConfigPrinting._DataHeaderFont, Sformats.ConfigPrinting._DefaultStringFormat, Padding.Empty, (Pen)null, (Brush)null);
-
-            Rectangle footer = new Rectangle(_Rectangle.X + ConfigPrinting._FooterTabEnteteWidth, LastRowY, ConfigPrinting._FooterTabWidth, ConfigPrinting._FooterTabHeigth);
-
-            ToolsPrinting.DrawString(e, _DonneesProjet.ProprietesEcran.GetNiveauPiedEcran().DisplayValueAndUnit, footer, Fonts.ConfigPrinting._DataFont, Sformats.ConfigPrinting._DefaultStringFormat, Padding.Empty, (Pen)null, (Brush)null);
-
-            // Only Y moves forward; Height is not reduced, unlike DrawTitle.
-            _Rectangle.Y = _Rectangle.Y + ConfigPrinting._FooterTabHeigth;
-            newRectangle = _Rectangle;
-        }
         
         public static string GetTitreEnveloppe(string source, int phaseDebutIndex, int phaseFinIndex)
         {
             // Formats "Title (label start to end)" using the phase numbers given.
-            string temp = string.Format("{0} ({1} {2} {3} {4})", TSLocalizer.Instance[string.Format("{0}.LblTitle", source), LocalizedGroup.Controls], TSLocalizer.Instance[string.Format("{0}.lblTitreEnveloppe", source), LocalizedGroup.Controls], phaseDebutIndex, TSLocalizer.Instance[string.Format("{0}.lblTitreEnveloppeA", source), LocalizedGroup.Controls], phaseFinIndex);
+            string temp = string.Format("{0} ({1} {2} {3} {4})", Localizer.Instance[string.Format("{0}.LblTitle", source), LocalizedGroup.Controls], Localizer.Instance[string.Format("{0}.lblTitreEnveloppe", source), LocalizedGroup.Controls], phaseDebutIndex, Localizer.Instance[string.Format("{0}.lblTitreEnveloppeA", source), LocalizedGroup.Controls], phaseFinIndex);
             return temp;
         }
 

@@ -1,13 +1,12 @@
 #region using directives
 
 using System;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.DonneesInitiales;
 
 
 #endregion
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KReaBusinessLibrary.ConvertibleData
 {
     /// <summary>
     /// Singleton that converts values between the internal kilonewton-metre base units and the unit
@@ -84,18 +83,18 @@ namespace KRea.CommonLibrary.SingletonClasses
         }
 
         // methode qui donne le systeme d'unite actif pour l'application (dans le projet ou dans le programme ou par defaut)
-        public EnumUnitSystem ActiveUnitSystem
+        public static EnumUnitSystem ActiveUnitSystem
         {
             get
             {
                 // The project setting wins over the program default, and the kN system is the
                 // fallback when neither exists. The result can change whenever the active project
                 // changes, so callers should not cache it across project switches.
-                if (Program.ActiveProject != null)
-                    return Program.ActiveProject.ProjectOptions.UnitSystem;
+                if (Project.ActiveProject != null)
+                    return Project.ActiveProject.ProjectOptions.UnitSystem;
                 else
-                    if (Program.ProgramOptions != null)
-                    return Program.ProgramOptions.DefaultUnitSystem;
+                    if (ProgramOptions.CurrentProgramOptions != null)
+                    return ProgramOptions.CurrentProgramOptions.DefaultUnitSystem;
                 else
                     return EnumUnitSystem.MetricSystem1_KN;
             }

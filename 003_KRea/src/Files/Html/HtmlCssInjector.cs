@@ -213,7 +213,7 @@ namespace KRea.Files.Html
                     // Used only for an absolute path to an existing file; for example HTML in
                     // C:\r\out and CSS at C:\r\css\s.css give ../css/s.css.
                     string htmlDirectory = Path.GetDirectoryName(Path.GetFullPath(htmlFilePath));
-                    string relativePath = Path.GetRelativePath(htmlDirectory, cssPath);
+                    string relativePath = Uri.UnescapeDataString(new Uri(htmlDirectory + Path.DirectorySeparatorChar).MakeRelativeUri(new Uri(Path.GetFullPath(cssPath))).ToString());
 
                     // Convertir les backslashes en forward slashes pour la compatibilité web
                     return relativePath.Replace('\\', '/');

@@ -1,10 +1,9 @@
 using DevExpress.Data.ExpressionEditor;
-using KRea.Process;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.CasDeCharges;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Processes;
+using KReaBusinessLibrary.Resultats;
 using log4net;
 using System;
 using System.Collections.Generic;

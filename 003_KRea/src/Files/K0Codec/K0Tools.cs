@@ -9,7 +9,6 @@ using DevExpress.Utils.DirectXPaint;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.DonneesInitiales.StratigraphieSol;
 using KReaBusinessLibrary.Resultats;
 using KReaBusinessLibrary.Serialization;
 using KReaBusinessLibrary.Actions;
@@ -21,7 +20,7 @@ namespace KRea.Files.K0Codec
     {
         #region BinaryReader
 
-        internal static List<LigneResultatsELS> ReadBinaryPhaseok11(BinaryReader b, int numPhase, int numEcran, bool isDoubleEcran, bool hideELS)
+        internal static List<LigneResultatsELS> ReadBinaryPhaseok11(this BinaryReader b, int numPhase, int numEcran, bool isDoubleEcran, bool hideELS)
         {
             var res = new List<LigneResultatsELS>();
             b.BaseStream.Seek(2, SeekOrigin.Begin);
@@ -75,7 +74,7 @@ namespace KRea.Files.K0Codec
             return res;
         }
 
-        internal static LigneResultatsELS ReadBinaryLineok011(BinaryReader b, long atPos = -1)
+        internal static LigneResultatsELS ReadBinaryLineok011(this BinaryReader b, long atPos = -1)
         {
             LigneResultatsELS l = null;
             if (atPos != -1)
@@ -112,7 +111,7 @@ namespace KRea.Files.K0Codec
             return l;
         }
 
-        internal static void ReadBinaryPhaseok13(BinaryReader b, ResultatsELS resultats, int numPhase, int numEcran, bool isDoubleEcran, bool hideEls)
+        internal static void ReadBinaryPhaseok13(this BinaryReader b, ResultatsELS resultats, int numPhase, int numEcran, bool isDoubleEcran, bool hideEls)
         {
             b.BaseStream.Seek(0, SeekOrigin.Begin);
             int nbPhaseSeparator = isDoubleEcran ? 2 : 1;
@@ -155,7 +154,7 @@ namespace KRea.Files.K0Codec
             }
         }
 
-        internal static void ChargeResultatsELU_ChargeTableauxok071(BinaryReader b, Phase iPhase, ResultatsELU resultatsDest, int numEcran, int numeroPhase)
+        internal static void ChargeResultatsELU_ChargeTableauxok071(this BinaryReader b, Phase iPhase, ResultatsELU resultatsDest, int numEcran, int numeroPhase)
         {
             // Only cantilever walls carry these results; for other walls the method leaves
             // resultatsDest untouched.
@@ -210,7 +209,7 @@ namespace KRea.Files.K0Codec
             }
         }
 
-        internal static void ChargeResultatsELU_ChargeTableauxok081(BinaryReader b, Phase iPhase, ResultatsELU resultatsDest, int numEcran, int numeroPhase)
+        internal static void ChargeResultatsELU_ChargeTableauxok081(this BinaryReader b, Phase iPhase, ResultatsELU resultatsDest, int numEcran, int numeroPhase)
         {
             if (iPhase.EcranConsole)
             {
@@ -258,7 +257,7 @@ namespace KRea.Files.K0Codec
             }
         }
 
-        internal static void ChargeResultatsELU_ChargeTableauxok061(BinaryReader b, Phase iPhase, ResultatsELU resultatsDest, EnumCoteParoi cotebutee, int numEcran, int numeroPhase)
+        internal static void ChargeResultatsELU_ChargeTableauxok061(this BinaryReader b, Phase iPhase, ResultatsELU resultatsDest, EnumCoteParoi cotebutee, int numEcran, int numeroPhase)
         {
             long eltsize = 104;
             if (!iPhase.EcranConsole)
@@ -299,7 +298,7 @@ namespace KRea.Files.K0Codec
             }
         }
 
-        internal static void ReadBinaryPhaseok1525(BinaryReader b, Project project, SerializableDictionary<KReaAction, ResultatsEffortsAncrage> resEcran1, SerializableDictionary<KReaAction, ResultatsEffortsAncrage> resEcran2, int numPhase, bool hideELS)
+        internal static void ReadBinaryPhaseok1525(this BinaryReader b, Project project, SerializableDictionary<KReaAction, ResultatsEffortsAncrage> resEcran1, SerializableDictionary<KReaAction, ResultatsEffortsAncrage> resEcran2, int numPhase, bool hideELS = false)
         {
             // With hideELS neither dictionary gets any anchor entry.
             if(hideELS)
@@ -348,7 +347,16 @@ namespace KRea.Files.K0Codec
         #endregion
 
         #region ZipReader
-        internal static void ChargeBinaryResultatsELUPhase(ZipArchive zip1, int numPhase, int iEcr, ResultatsELU resultats, bool enConsole, bool methodeDOK, bool isDouble, bool isMelWithMiss)
+        /// <summary>
+        /// The same, from a result archive opened with DotNetZip: read again through ZipArchive.
+        /// </summary>
+        internal static void ChargeBinaryResultatsELUPhase(Ionic.Zip.ZipFile zip, int numPhase, int iEcr, ResultatsELU resultats, bool enConsole, bool methodeDOK, bool isDouble, bool isMelWithMiss)
+        {
+            using (ZipArchive archive = ZipFile.OpenRead(zip.Name))
+                archive.ChargeBinaryResultatsELUPhase(numPhase, iEcr, resultats, enConsole, methodeDOK, isDouble, isMelWithMiss);
+        }
+
+        internal static void ChargeBinaryResultatsELUPhase(this ZipArchive zip1, int numPhase, int iEcr, ResultatsELU resultats, bool enConsole, bool methodeDOK, bool isDouble, bool isMelWithMiss)
         {
             var filename = GetELUFilename(enConsole, methodeDOK);
             var entry1 = zip1.GetEntry(filename);
@@ -542,7 +550,7 @@ namespace KRea.Files.K0Codec
             return filename;
         }
 
-        internal static LigneResultatsELUMEL ReadBinaryLineok0782(BinaryReader b, long atPos = -1)
+        internal static LigneResultatsELUMEL ReadBinaryLineok0782(this BinaryReader b, long atPos = -1)
         {
             
             if (atPos != -1)
@@ -578,7 +586,7 @@ namespace KRea.Files.K0Codec
             return l;
         }
 
-        internal static LigneResultatsELU ReadBinaryLineok062(BinaryReader b, long atPos = -1)
+        internal static LigneResultatsELU ReadBinaryLineok062(this BinaryReader b, long atPos = -1)
         {
             if (atPos != -1)
             {
@@ -613,7 +621,7 @@ namespace KRea.Files.K0Codec
             return l;
         }
 
-        internal static void ReadBinaryLineToResultat(BinaryReader b, LigneResultatsELU resultats, long atPos = -1)
+        internal static void ReadBinaryLineToResultat(this BinaryReader b, LigneResultatsELU resultats, long atPos = -1)
         {
             if (atPos != -1)
             {
@@ -644,7 +652,7 @@ namespace KRea.Files.K0Codec
             b.BaseStream.Seek(144, SeekOrigin.Current);
         }
 
-        internal static void ReadBinaryLineELUKRZ(BinaryReader b, LigneVerifBilanMiverix ligneKrz, long atPos = -1)
+        internal static void ReadBinaryLineELUKRZ(this BinaryReader b, LigneVerifBilanMiverix ligneKrz, long atPos = -1)
         {
             if (atPos != -1)
             {
@@ -673,7 +681,7 @@ namespace KRea.Files.K0Codec
         }
         #endregion
 
-        internal static void Setok021LineToResultat(double[] ligne, LigneResultatsELU resultats)
+        internal static void Setok021LineToResultat(this double[] ligne, LigneResultatsELU resultats)
         {
             int rPhase = Convert.ToInt32(ligne[0]);
 
@@ -694,7 +702,7 @@ namespace KRea.Files.K0Codec
             resultats.ValeurCaracteristiqueEffortNormal.Value = ligne[26];
         }
 
-        internal static void Setok013LineToResultat(double[] ligne, ResultatsELS resultats)
+        internal static void Setok013LineToResultat(this double[] ligne, ResultatsELS resultats)
         {
             resultats.ValeurCaracteristiqueResultanteButeeMobiliseeGauche.Value = ligne[2];
             resultats.ValeurCaracteristiqueResultanteButeeMobiliseeDroite.Value = ligne[3];
@@ -705,7 +713,7 @@ namespace KRea.Files.K0Codec
             resultats.ActualiseCoteButee();
         }
 
-        internal static void Setok023LineToResultat(double[] ligne, ResultatsELU resultats)
+        internal static void Setok023LineToResultat(this double[] ligne, ResultatsELU resultats)
         {
             resultats.ValeurCaracteristiqueResultanteButeeMobiliseeGauche.Value = ligne[2];
             resultats.ValeurCaracteristiqueResultanteButeeMobiliseeDroite.Value = ligne[3];
@@ -752,7 +760,7 @@ namespace KRea.Files.K0Codec
             return Tuple.Create(action, resultatAnc);
         }
 
-        internal static Tuple<KReaAction, ResultatsEffortsAncrage> GetResultatAncrageFromok015Line(double[] ligne, ProjectAnchorData listeAncrages)
+        internal static Tuple<KReaAction, ResultatsEffortsAncrage> GetResultatAncrageFromok015Line(this double[] ligne, ProjectAnchorData listeAncrages)
         {
             int rType = Convert.ToInt32(ligne[1]);
             int idAnc = Convert.ToInt32(ligne[2]);
@@ -761,7 +769,7 @@ namespace KRea.Files.K0Codec
             return GetResultatAncrageFromok015(rType, idAnc, fAnc, mAnc, listeAncrages);
         }
 
-        internal static LigneResultatsELUMEL Getok0782LineToResultat(double[] ligne)
+        internal static LigneResultatsELUMEL Getok0782LineToResultat(this double[] ligne)
         {
             var r = new LigneResultatsELUMEL(ligne[4], ligne[5], ligne[6], ligne[7], ligne[8], ligne[9], ligne[10], ligne[11], ligne[12], ligne[13], ligne[14], ligne[15], ligne[16], ligne[17], ligne[18], ligne[21]);
             r.PressionVerticaleTerresCotePoussee.Value = ligne[19];
@@ -769,7 +777,7 @@ namespace KRea.Files.K0Codec
             return r;
         }
 
-        internal static LigneResultatsELU Getok062LineToResultat(double[] ligne)
+        internal static LigneResultatsELU Getok062LineToResultat(this double[] ligne)
         {
             var r = new LigneResultatsELU(ligne[4], ligne[5], ligne[6], ligne[7], ligne[8], ligne[9], ligne[10], ligne[11], ligne[12], ligne[13], ligne[14], ligne[15], ligne[16], ligne[17], ligne[18], ligne[21]);
             r.PressionVerticaleTerresCotePoussee.Value = ligne[19];
@@ -777,7 +785,7 @@ namespace KRea.Files.K0Codec
             return r;
         }
 
-        internal static double[] GetNextArrayFromStreamReader(StreamReader sr)
+        internal static double[] GetNextArrayFromStreamReader(this StreamReader sr)
         {
             var lineBase = sr.ReadLine();
             // Placeholder tokens ('*', "NaN", "Infinity") are read as 0 before parsing, and
@@ -787,7 +795,11 @@ namespace KRea.Files.K0Codec
             return lineBase.Replace('*', '0').Replace("NaN", "0").Replace("Infinity", "0").Split((char[])new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(n => Convert.ToDouble(n, new CultureInfo("en-US"))).ToArray();
         }
 
-        internal static void SkipLineOnStreamReader(StreamReader sr, int nbLines)
+        internal static double[] getNextArrayFromStreamReader(StreamReader sr) => GetNextArrayFromStreamReader(sr);
+
+        internal static void skipLineOnStreamReader(StreamReader sr, int nbLines) => SkipLineOnStreamReader(sr, nbLines);
+
+        internal static void SkipLineOnStreamReader(this StreamReader sr, int nbLines)
         {
             for (int i = 0; i < nbLines; i++)
             {
@@ -795,7 +807,7 @@ namespace KRea.Files.K0Codec
             }
         }
 
-        internal static void Setok061LineToResultat(double[] ligne1, double[] ligne2, ResultatsELUMISS resultats)
+        internal static void Setok061LineToResultat(this double[] ligne1, double[] ligne2, ResultatsELUMISS resultats)
         {
             if (resultats.CoteButee == EnumCoteParoi.Gauche)
             {
@@ -815,7 +827,7 @@ namespace KRea.Files.K0Codec
             resultats.VerifBilanVertMISS.ResultanteEffortsVerticaux.Value = ligne2[6];
         }
 
-        internal static void Setok081LineToResultat(double[] ligne1, double[] ligne2, double[] ligne3, double[] ligne4, ResultatsELUMEL resultatsMEL)
+        internal static void Setok081LineToResultat(this double[] ligne1, double[] ligne2, double[] ligne3, double[] ligne4, ResultatsELUMEL resultatsMEL)
         {
             // Method D counts as successful only when the three status columns sum to exactly
             // zero, matching the binary reader.
@@ -836,7 +848,7 @@ namespace KRea.Files.K0Codec
             resultatsMEL.VerifBilanVertMEL.FacteurCorrecteurInclinaison.Value = ligne4[7];
         }
 
-        internal static void Setok071LineToResultat(double[] ligne2, double[] ligne3, double[] ligne4, ResultatsELUMEL resultatsMEL)
+        internal static void Setok071LineToResultat(this double[] ligne2, double[] ligne3, double[] ligne4, ResultatsELUMEL resultatsMEL)
         {
             resultatsMEL.VerifDefButMEL.FicheMinimale.Value = ligne2[2];
             resultatsMEL.VerifDefButMEL.FicheDisponible.Value = ligne2[3];
@@ -853,7 +865,7 @@ namespace KRea.Files.K0Codec
             resultatsMEL.VerifBilanVertMEL.FacteurCorrecteurInclinaison.Value = ligne4[7];
         }
 
-        internal static void ChargeResultatsELUKRZ(LigneVerifBilanMiverix ligneKrz, Double[] resul)
+        internal static void ChargeResultatsELUKRZ(this LigneVerifBilanMiverix ligneKrz, Double[] resul)
         {
             // Columns 0 to 2 are not used; the counts are stored as doubles in the text file and
             // truncated to int.

@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
+using k0Tools = KRea.Files.K0Codec.K0Tools;
 
 namespace KRea.Files.K0Codec
 {
@@ -789,7 +790,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }
-                        k0Tools.Setok071LineToResultat(tmp1, tmp2, tmp3, tmp4, (ResultatsELUMEL)list[index]);                        
+                        k0Tools.Setok071LineToResultat(tmp2, tmp3, tmp4, (ResultatsELUMEL)list[index]);                        
                     }
                 }
             }

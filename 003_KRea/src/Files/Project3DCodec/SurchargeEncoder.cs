@@ -182,7 +182,7 @@ namespace KRea.Files.Project3DCodec
         {
             // A copy is taken because sibling phases share the same parent dictionary, and
             // changing it in place would corrupt their reference state.
-            var current = new Dictionary<int, double>(motherAbsolute);
+            var current = motherAbsolute.ToDictionary(kv => kv.Key, kv => kv.Value);
             var deltas = new List<(int Numero, double Delta)>();
 
             foreach (var act in phase.GetListeDesActionsDuType(GetEnumAction<T>()).Cast<T>())
@@ -195,7 +195,6 @@ namespace KRea.Files.Project3DCodec
                 var newVal = act.TypeActivation switch
                 {
                     EnumActiverDesactiver.Debut => GetQ(act),  // permanent: always set
-                    EnumActiverDesactiver.IntroduireEnCours => GetQ(act),  // contribution introduced progressively
                     EnumActiverDesactiver.Desactivation => 0d,       // removed
                     _ => prev                       // other value: no change
                 };

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using KRea.Files.ScriptCodec.Helpers;
 using KReaBusinessLibrary;
 
-namespace KRea.Files.ScriptCodec {
+namespace KRea.Files.ScriptCodec.Helpers {
 	public interface IV5ScriptCodec {
 		/// <summary>
 		/// Fills the given project from script state.

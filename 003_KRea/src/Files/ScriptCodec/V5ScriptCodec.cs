@@ -177,7 +177,7 @@ public class V5ScriptCodec : IV5ScriptDecoderState
     InitStates();
 
     // 0) Parse all lines insuring the capacity for the script to contains lists of strings
-    Script = scriptString.Split('\n', StringSplitOptions.RemoveEmptyEntries)
+    Script = scriptString.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
         .Select(line => new ScriptLine(Regex.Split(line.Trim(), " (?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)").Select(word => word.Trim()).ToList()))
         .ToList();
     //creation project
@@ -219,7 +219,7 @@ public class V5ScriptCodec : IV5ScriptDecoderState
     {
       var wallLines = Script.Where(
             l => CodecUtility.WallInstruction.ToUpperInvariant()
-                .Split("|")
+                .Split('|')
                 .Contains(l.Words[0].ToUpperInvariant())
             )
             .ToList();

@@ -1,8 +1,6 @@
 using KRea.Gui.Common.Panels;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Manager;
-using KReaBusinessLibrary.Structures;
 using KReaBusinessLibrary.Helpers;
 using KRea.Gui.Forms;
 using KRea.Customization;

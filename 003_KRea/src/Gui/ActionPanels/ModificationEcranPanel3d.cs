@@ -4,6 +4,8 @@ using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.DonneesInitiales;
 
 using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace KRea.Gui.ActionPanels
 {

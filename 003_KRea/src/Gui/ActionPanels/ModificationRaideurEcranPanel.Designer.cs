@@ -8,7 +8,6 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Runtime;
 using DevExpress.Utils;
 
 namespace KRea.Gui.ActionPanels {
@@ -113,7 +112,7 @@ namespace KRea.Gui.ActionPanels {
 
         private void ChargeGridEcranListControl(ActionModificationRaideurEcran actionModificationRaideurEcran) {
             if (actionModificationRaideurEcran == null) return;
-            List<ISectionEcran> sectionEcrans = ProjectHelper.GetListeSectionAtPhase(actionModificationRaideurEcran.ParentPhase);
+            List<SectionEcran> sectionEcrans = ProjectHelper.GetListeSectionAtPhase(actionModificationRaideurEcran.ParentPhase);
 
             BindingList<ISectionEcran> bindingListSectionEcran = new BindingList<ISectionEcran>();
 

@@ -6,7 +6,6 @@ using KRea.Properties;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.Assistants.Paroi;
-using KReaBusinessLibrary.COMMON;
 using KReaBusinessLibrary.Localization;
 using log4net;
 using System;

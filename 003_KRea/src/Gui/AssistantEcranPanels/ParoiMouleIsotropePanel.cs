@@ -84,7 +84,7 @@ public class ParoiMouleIsotropePanel : KReaPanelWithUpdateHandler, IEventSink<As
         kReaToolTip = new KReaToolTip()
         {
             Appearance =
-            { BackColor = Color.FromArgb(254, 255, 189), Options =
+            { BackColor = System.Drawing.Color.FromArgb(254, 255, 189), Options =
             { UseBackColor = true } }, 
             AutoPopDelay = 5000,
             CloseOnClick = DevExpress.Utils.DefaultBoolean.False,

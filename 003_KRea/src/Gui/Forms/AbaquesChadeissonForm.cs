@@ -3,7 +3,6 @@ using KRea.ChartTools;
 using KRea.Customization;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.IO.Exportation;
 using System;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using KRea.Customization;
 using KRea.Gui.Common.Forms;
-using KRea.Gui.Common.Tools;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;

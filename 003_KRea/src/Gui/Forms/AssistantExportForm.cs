@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants;
-using KReaBusinessLibrary.Command;
 using KReaBusinessLibrary.Localization;
 using KRea.Customization;
 using KRea.Gui.Common.Forms;
 using static KReaBusinessLibrary.Tools;
-using static KReaBusinessLibrary.ResultDescription;
 using KRea.Gui.Common.Controls;
 
 namespace KRea.Gui.Forms

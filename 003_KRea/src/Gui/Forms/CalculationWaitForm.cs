@@ -8,7 +8,6 @@ using DevExpress.XtraWaitForm;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Services;
 using KReaBusinessLibrary;
-using KRea.Gui.Common.Resources;
 
 #endregion
 
@@ -79,6 +78,14 @@ public partial class CalculationWaitForm : WaitForm
 				break;
 			case WaitFormCommand.ShowOutput:
 				SetOuputVisible(arg);
+				break;
+			// A printed report has no engine output: its stage shows the progress panel alone,
+			// and its progress text ("Page : n") goes under it.
+			case WaitFormCommand.ShowStageProgressBar:
+				InitForm(arg);
+				break;
+			case WaitFormCommand.Update:
+				if (arg is string text) SetDescription(text);
 				break;
         }
     }

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using KRea.Gui.ViewModels;
 using KReaBusinessLibrary.CasDeCharges;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Databook;
 using KRea.Gui.Common.Controls;
 
 
@@ -109,7 +108,7 @@ namespace KRea.Gui.Forms
         private void InitGridCombinaisonPhases()
         {
             // colonnes bornées
-            var col1 = new GridColumn() { Caption = Project.Localizer["CombinaisonsForm.Control.ctlColPhase", Localization.LocalizedGroup.CombinaisonsForm], FieldName = "NumPhase", Width = 25 };
+            var col1 = new GridColumn() { Caption = Project.Localizer["CombinaisonsForm.Control.ctlColPhase", KReaBusinessLibrary.Localization.LocalizedGroup.CombinaisonsForm], FieldName = "NumPhase", Width = 25 };
             col1.VisibleIndex = 0;
             col1.OptionsColumn.AllowEdit = false;
             gridViewPhasageCombinaisons.Columns.Add(col1);
@@ -124,8 +123,8 @@ namespace KRea.Gui.Forms
         private void InitGridCoefficients()
         {
 
-            var col1 = new GridColumn() { Caption = Project.Localizer["CombinaisonsForm.Control.ctlColFamilleNumero", Localization.LocalizedGroup.CombinaisonsForm], FieldName = "Famille.Numero", Width = 25 };
-            var col2 = new GridColumn() { Caption = Project.Localizer["CombinaisonsForm.Control.ctlColFamilleNom", Localization.LocalizedGroup.CombinaisonsForm], FieldName = "Famille.Nom", Width = 25 };
+            var col1 = new GridColumn() { Caption = Project.Localizer["CombinaisonsForm.Control.ctlColFamilleNumero", KReaBusinessLibrary.Localization.LocalizedGroup.CombinaisonsForm], FieldName = "Famille.Numero", Width = 25 };
+            var col2 = new GridColumn() { Caption = Project.Localizer["CombinaisonsForm.Control.ctlColFamilleNom", KReaBusinessLibrary.Localization.LocalizedGroup.CombinaisonsForm], FieldName = "Famille.Nom", Width = 25 };
             _nbBoundedColumnsFamilles = 2;
 
             col1.VisibleIndex = 0;

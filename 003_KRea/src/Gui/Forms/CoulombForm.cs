@@ -11,7 +11,6 @@ using KReaBusinessLibrary.Localization;
 using KRea.Customization;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
-using static KReaBusinessLibrary.Inform;
 
 /// <summary>
 /// Provides a calculation form for Coulomb's theory of soil pressure, deriving the active and passive horizontal

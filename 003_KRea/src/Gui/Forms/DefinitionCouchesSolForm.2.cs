@@ -1,12 +1,10 @@
 using KRea.Customization;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
-using KRea.Gui.Controls;
 using KRea.Gui.ViewModels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.States;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -8,10 +8,11 @@ using KRea.Gui.Common.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.DonneesInitiales.SectionBouchon;
 using KReaBusinessLibrary.Localization;
 using static KReaBusinessLibrary.Project;
 using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace KRea.Gui.Forms
 {

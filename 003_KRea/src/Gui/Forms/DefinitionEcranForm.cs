@@ -10,7 +10,6 @@ using DevExpress.XtraTab;
 using KRea.Gui.AssistantEcranPanels;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
-using KRea.Gui.Forms.Wizard;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.Assistants.Paroi;
@@ -18,9 +17,6 @@ using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using KRea.Customization;
-using KReaBusinessLibrary.Exceptions;
-using KReaBusinessLibrary.Tabular;
-using KRea.Gui.Common.Tools;
 
 namespace KRea.Gui.Forms;
 

@@ -8,8 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
-using KRea.Gui.Controls;
-using KRea.Gui.Tools;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants.Ecran3D;
 using KReaBusinessLibrary.DonneesInitiales;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using KRea.Gui.Common.Controls;
-using KRea.Gui.Controls;
 using KRea.Gui.Forms.MainFormControls;
 using KReaBusinessLibrary.DonneesInitiales;
 

@@ -330,7 +330,7 @@ namespace KRea.Gui.Forms
             lblFascicule.Appearance.ForeColor = Color.FromArgb(52, 67, 108);
             lblFascicule.Appearance.Options.UseFont = true;
             lblFascicule.Appearance.Options.UseForeColor = true;
-            lblFascicule.DataTypeName = ConvertibleData.EnumDataType.None;
+            lblFascicule.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.None;
             lblFascicule.IsLocalized = true;
             lblFascicule.IsPerSystemUnitData = false;
             lblFascicule.Location = new Point(157, 218);

@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using Hasp4KRea;
-using KRea.Projet;
-using KRea.Projet.ETAI;
 using KReaBusinessLibrary.Validation;
-using KReaBusinessLibrary.Validation.Donnees;
 
 namespace KRea.Gui.Forms;
 

@@ -28,7 +28,7 @@ namespace KRea.Gui.Forms
             // An empty key or missing localizer keeps the designer title, so the dialog still
             // opens untitled-by-key rather than failing.
             if (!string.IsNullOrEmpty(titleLocalizerKey) && Project.Localizer != null) {
-                this.Text = Project.Localizer[titleLocalizerKey, Localization.LocalizedGroup.Gui]; ;
+                this.Text = Project.Localizer[titleLocalizerKey, KReaBusinessLibrary.Localization.LocalizedGroup.Gui]; ;
             }
         }
 

@@ -7,8 +7,6 @@ using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Snapshots;
-using KreaHelper.Forms;
-using KReaTheme;
 using KRea.PrintingLibrary.Factories;
 using System;
 using System.Collections;
@@ -110,6 +108,37 @@ public partial class Impression3DForm : DialogForm
         {
             GuiTools.SwitchCurrentLanguage(activeLanguage);
         }
+    }
+
+    /// <summary>
+    /// Fills the lists to tick: the walls of the structure, the results of the sections (every
+    /// flag but None), the tie beams of the project and their forces. Nothing is ticked here.
+    /// </summary>
+    private void InitializeCheckedComboBox()
+    {
+        var project = KReaBusinessLibrary.Project.ActiveProject;
+        GuiTools.CreateWallCheckedComboboxFromStructure(this.checkedComboEcransSynthese, project.Structure3D);
+        GuiTools.CreateWallCheckedComboboxFromStructure(this.checkedComboEcransCoupes, project.Structure3D);
+        GuiTools.CreateWallCheckedComboboxFromStructure(this.checkedComboEcransEnveloppes, project.Structure3D);
+
+        this.checkedComboResultatsCoupes.Properties.Items.Clear();
+        foreach (EnumCoupeResultats result in Enum.GetValues(typeof(EnumCoupeResultats)))
+        {
+            if (result != EnumCoupeResultats.None)
+                this.checkedComboResultatsCoupes.Properties.Items.Add(result, result.LocalizedString());
+        }
+
+        this.choixLiernesCheckedCombo.Properties.Items.Clear();
+        foreach (var lierne in KReaBusinessLibrary.ActionHelper.GetAllActionsOfType(project.DonneesProjet1.Phasage, KReaBusinessLibrary.Actions.EnumActions.ActionLierne3D).OfType<ActionLierne3D>())
+            this.choixLiernesCheckedCombo.Properties.Items.Add(lierne, lierne.DisplayName);
+
+        this.resultatsLiernesCheckedCombo.Properties.Items.Clear();
+        foreach (var result in new[]
+                 {
+                     EnumSubResults3D.effortsSurSectionPoutreN, EnumSubResults3D.effortsSurSectionPoutreV_y, EnumSubResults3D.effortsSurSectionPoutreV_z,
+                     EnumSubResults3D.effortsSurSectionPoutreM_y, EnumSubResults3D.effortsSurSectionPoutreM_z
+                 })
+            this.resultatsLiernesCheckedCombo.Properties.Items.Add(result, result.LocalizedString());
     }
 
     /// <summary>

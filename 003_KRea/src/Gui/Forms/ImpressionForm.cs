@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
 using KRea.PrintingLibrary.Core;
-using KRea.Protection.ProtectionHelper;
+using KRea.Protection;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants.Tassement;
 using KReaBusinessLibrary.DonneesInitiales;

@@ -10,7 +10,6 @@ using KRea.Gui.ActionPanels.AncragesEcran;
 using KRea.Gui.ActionPanels.Automatique;
 using KRea.Gui.ActionPanels.CaracteristiquesSols;
 using KRea.Gui.ActionPanels.ChargementsForcesMoments;
-using KRea.Gui.ActionPanels.FacteurBetaD;
 using KRea.Gui.ActionPanels.Hydraulique;
 using KRea.Gui.ActionPanels.PhaseInitiale;
 using KRea.Gui.ActionPanels.Travaux;
@@ -20,14 +19,8 @@ using KRea.Gui.Common.Panels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
-using KReaBusinessLibrary.Actions.Obsoletes;
-using KReaBusinessLibrary.Geometries;
-using KReaBusinessLibrary.Geometries3d;
 using KReaBusinessLibrary.Helpers;
 using KReaBusinessLibrary.Localization;
-using KreaBusinessLibrary.Services;
-using KReaBusinessLibrary.Units.UnitsSystemManager;
-using ProjectCreationWizard = KReaBusinessLibrary.ProjectCreationWizard;
 using DevExpress.XtraBars;
 using static KRea.CommonLibrary.Localization.TsLocalizer;
 
@@ -271,7 +264,7 @@ namespace KRea.Gui.Forms
 
             // For the specific project type, the screen-definition item is hidden and the
             // structure-definition item is shown. For other types it is the other way round.
-            bool manau = ActiveProject.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.Spécifique;
+            bool manau = ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Spécifique;
 
             iDonneesDefinitionEcran.Visibility = manau ? BarItemVisibility.Never : BarItemVisibility.Always;
             iDonneesDefinitionStructure.Visibility = manau ? BarItemVisibility.Always : BarItemVisibility.Never;
@@ -351,7 +344,7 @@ namespace KRea.Gui.Forms
             }
 
             int index = 0;
-            foreach (string path in ProgramOptions.CurrentProgramOptions.RecentOpenedProjects)
+            foreach (string path in KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.RecentOpenedProjects)
             {
                 BarButtonItem button = new BarButtonItem (barManager, GuiTools.ShortenedFileName(path)) { Tag = path };
 
@@ -427,13 +420,13 @@ namespace KRea.Gui.Forms
 
                 if (result)
                 {
-                    this.SetActiveProject(this.ActiveProject);
+                    SetActiveProject(ActiveProject);
                     UpdateMainFormFromProject();
                 }
 
                 // This runs whether or not creation succeeded, so ActiveProject must not be null
                 // at this point.
-                this.ActiveProject.FireProjectUpdatedEvent();
+                ActiveProject.FireProjectUpdatedEvent();
                 return result;
             }
             catch (Exception ex)
@@ -458,7 +451,7 @@ namespace KRea.Gui.Forms
                     this.SaveProjectAs();
                 }
 
-                this.ActiveProject.Save();
+                ActiveProject.Save();
             }
             finally
             {
@@ -484,7 +477,7 @@ namespace KRea.Gui.Forms
                     // The new path goes into the recent list before the refresh, so
                     // UpdateMainFormFromProject rebuilds the menu with it and puts it in the
                     // title.
-                    ProgramOptions.CurrentProgramOptions.AddRecentOpenedProject(ActiveProject.ProjectFilePath);
+                    KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.AddRecentOpenedProject(ActiveProject.ProjectFilePath);
                     UpdateMainFormFromProject();
                     return true;
                 }
@@ -502,7 +495,7 @@ namespace KRea.Gui.Forms
                 // The current project is unloaded only after the user confirms. Cancelling the
                 // dialog keeps it loaded.
                 UnloadActiveProject();
-                if (openFileDialog1.FilterIndex == 5) /*-- Index = 5 -> Projet eurocode en script*/
+                if (openFileDialog1.FilterIndex == 6) /*-- Index = 6 -> Projet eurocode en script*/
                 {
                     InitializeMainformInScriptMode(openFileDialog1.FileName);
                 }

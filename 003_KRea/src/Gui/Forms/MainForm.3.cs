@@ -516,7 +516,7 @@ namespace KRea.Gui.Forms
         {
             try
             {
-                var viewModel = new DefinitionCouchesSolFormVM(ActiveProject, false);
+                var viewModel = new DefinitionCouchesSolFormVM(ActiveProject, false, Project.EnumEcran.Ecran1);
                 using var definitionCouchesForm = new DefinitionCouchesSolForm(viewModel);
                 if (definitionCouchesForm.ShowDialog() == DialogResult.OK)
                 {
@@ -557,7 +557,7 @@ namespace KRea.Gui.Forms
         {
             try
             {
-                using var definitionEcranForm = new DefinitionEcranForm(ActiveProject, false);
+                using var definitionEcranForm = new DefinitionEcranForm(ActiveProject, false, false);
                 if (definitionEcranForm.ShowDialog() == DialogResult.OK)
                 {
                     definitionEcranForm.GetResult(ActiveProject);

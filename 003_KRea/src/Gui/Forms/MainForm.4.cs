@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Resources;
@@ -8,10 +7,8 @@ using System.Windows;
 using System.Windows.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Core;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Log;
 using KReaBusinessLibrary.Services;
 using KRea.CommonLibrary;
 using KRea.Customization;
@@ -19,8 +16,6 @@ using KRea.Files.K0Codec;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
 using KRea.Gui.Forms.MainFormControls;
-using KRea.Gui.Forms.PrintController;
-using KRea.Gui.Forms.ViewModels;
 using KRea.Protection;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -142,7 +137,6 @@ namespace KRea.Gui.Forms
         #endregion
         #region Tree Control
 
-        public static MainForm Instance { get; set; }
 
         #endregion
 

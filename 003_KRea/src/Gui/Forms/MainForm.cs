@@ -8,43 +8,17 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using KRea.CommonLibrary;
 using KRea.CommonLibrary.Localization;
-using KRea.CommonLibrary.ScreenTools;
 using KRea.Customization;
 using KRea.Files;
-using KRea.Graps.Controls;
-using KRea.Graps.DrawingPanels;
-using KRea.Graps.Forms;
-using KRea.Graps.Model;
-using KRea.Graps.Tools;
-using KRea.Gui.Applications.PHPothequePoutres;
-using KRea.Gui.Applications.WebApplications;
-using KRea.Gui.Assistantants.AssistantCombinaison;
-using KRea.Gui.Assistantants.AssistantKeriselAbsi;
-using KRea.Gui.Assistantants.CoefReaction;
-using KRea.Gui.Assistantants.Coulomb;
-using KRea.Gui.Assistantants.Rankine;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
 using KRea.Gui.Common.Panels;
-using KRea.Gui.DentUsiSheetPile.Controls;
-using KRea.Gui.DentUsiSheetPile.Panels;
-using KRea.Gui.Forms.MakeReport;
 using KRea.Gui.Forms.MainFormControls;
-using KRea.Gui.Forms.PanelChoixOut;
-using KRea.Gui.MD3D.Controls;
-using KRea.Gui.Models;
-using KRea.Models;
-using KRea.MonoSourcesAssistant;
 using KRea.Services.ProjectCreation;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
-using KReaBusinessLibrary.CreationActions;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Donnees.Structure;
-using KReaBusinessLibrary.EurocodePanels;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Models;
-using KReaBusinessLibrary.Reports;
 using log4net;
 
 using WinApplication = System.Windows.Forms.Application;
@@ -52,31 +26,8 @@ namespace KRea.Gui.Forms;
 
 public partial class MainForm : BaseForm
 {
-	private static Project activeProject;
 
 	public bool IsActionPanelChanging { get; set; }
-
-	public static MainForm Instance { get; set; }
-
-	internal static Project ActiveProject
-	{
-		get
-		{
-			return MainForm.activeProject;
-		}
-		set
-		{
-			// Each assignment, including null, runs a full blocking collection on the calling
-			// thread. The second Collect reclaims objects that were kept alive only until their
-			// finalizers ran.
-			MainForm.activeProject = value;
-			// Collect first so the previous project's graph is queued for finalization before
-			// waiting on it.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			GC.Collect();
-		}
-	}
 
 	/// <summary>
 	/// Edition-dependent title text, resolved once when the form is constructed.
@@ -666,7 +617,7 @@ public partial class MainForm : BaseForm
 			UpdateMainFormFromSelectedPhase();
 			// Selects the new action in the phase panel without also selecting it in the graph
 			// panel.
-			phasePanel1.UpdateSelectedItem(selectActionGraphPanel: false, e.Action);
+			phasePanel1.UpdateSelectedItem(false, e.Action);
 			ActiveProject.FireProjectUpdatedEvent();
 			var panelAction = GetPanelAction();
 			// The panel may be absent, in which case there is nothing to focus.

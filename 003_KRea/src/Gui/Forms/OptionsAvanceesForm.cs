@@ -4,7 +4,7 @@ namespace KRea.Gui.Forms
     using KRea.Gui.Common.Forms;
     using KReaBusinessLibrary;
     using KReaBusinessLibrary.Actions;
-    using KReaBusinessLibrary.Actions.ActionOptionMiverix;
+    using static KReaBusinessLibrary.Actions.ActionOptionMiverix;
     using KReaBusinessLibrary.ConvertibleData;
     using KReaBusinessLibrary.DonneesInitiales;
     using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;

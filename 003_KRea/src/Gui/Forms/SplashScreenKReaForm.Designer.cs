@@ -716,6 +716,7 @@ namespace KRea.Gui.Forms
             lblExpiration.Appearance.ForeColor = KRea.Customization.Customizer.GetSkinColorFromProgramName();
             lblLicence.Appearance.ForeColor = KRea.Customization.Customizer.GetSkinColorFromProgramName();
             arguments = args;
+            MainForm.CurrentSplashScreen = this;
         }
 
         private void InitForm()

@@ -12,7 +12,6 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.FileManagement;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

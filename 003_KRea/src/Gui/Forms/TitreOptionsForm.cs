@@ -8,13 +8,10 @@ using KRea.Gui.Common;
 using KRea.Gui.Common.Forms;
 using KRea.Gui.Common.Controls;
 using KRea.Customization;
-using KRea.Gui.Forms.DataForms;
-using KRea.Gui.Helpers;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 
-using KRea.Helpers;
 using KRea.Properties;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.CasDeCharges;

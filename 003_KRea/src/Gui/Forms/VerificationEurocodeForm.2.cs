@@ -5,12 +5,10 @@ using KRea.Customization;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
 using KRea.Gui.Forms.Enums;
-using KRea.Helpers;
 using KRea.Properties;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Phase_Helpers;
 using KReaBusinessLibrary.Resultats;
 
 namespace KRea.Gui.Forms

@@ -15,11 +15,10 @@ using KRea.Gui.Common.Forms;
 using KRea.Gui.Forms.Enums;
 using KRea.Properties;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Actions.ActionOptionMiverix;
+using static KReaBusinessLibrary.Actions.ActionOptionMiverix;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using KReaBusinessLibrary.Resultats;
-using KReaBusinessLibrary.Resultats.Status;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraLayout;
@@ -59,7 +58,7 @@ namespace KRea.Gui.Forms
                     // as justified.
                     if (resultatELU.VerifBilanMiverix is not null && resultatELU.VerifBilanMiverix.LignesVerifBilanMiverix.Count > 0)
                     {
-                        if (resultatELU.VerifBilanMiverix.coteMassif == EnumCoteParoi.DROITE)
+                        if (resultatELU.VerifBilanMiverix.coteMassif == KReaBusinessLibrary.Actions.EnumCoteParoi.DROITE)
                         {
                             lblCoteMassif.Text = Project.Localizer["VerificationEurocodeForm.Control.lblMassifDroite", LocalizedGroup.NotSet];
                         }
@@ -85,7 +84,7 @@ namespace KRea.Gui.Forms
                             }
                             else
                             {
-                                pbxMiverix.Image = (resultatELU.coteButee == EnumCoteParoi.GAUCHE ? Resources.Figure_Miverix_Droite_Ecran_Principal_Gauche : Resources.Figure_Miverix_Droite_Ecran_Principal_Droite);
+                                pbxMiverix.Image = (resultatELU.coteButee == KReaBusinessLibrary.Actions.EnumCoteParoi.GAUCHE ? Resources.Figure_Miverix_Droite_Ecran_Principal_Gauche : Resources.Figure_Miverix_Droite_Ecran_Principal_Droite);
                             }
                             ctlColTeta.Visible = false;
                         }
@@ -97,7 +96,7 @@ namespace KRea.Gui.Forms
                             }
                             else
                             {
-                                pbxMiverix.Image = (resultatELU.coteButee == EnumCoteParoi.GAUCHE ?Resources.Figure_Miverix_Spirale_Ecran_Principal_Gauche : Resources.Figure_Miverix_Spirale_Ecran_Principal_Droite);
+                                pbxMiverix.Image = (resultatELU.coteButee == KReaBusinessLibrary.Actions.EnumCoteParoi.GAUCHE ?Resources.Figure_Miverix_Spirale_Ecran_Principal_Gauche : Resources.Figure_Miverix_Spirale_Ecran_Principal_Droite);
                             }
                             ctlColTeta.Visible = true;
                         }

@@ -4,34 +4,18 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using KReaBusinessLibrary.DataStore;
-using KReaBusinessLibrary.Text;
-using KReaBusinessLibrary.Entities;
-using KReaBusinessLibrary.Treatment.Check;
 using KRea.Gui.Common.Forms;
-using KReaBusinessLibrary.Treatment;
-using KReaBusinessLibrary.DataStore.Enum;
 using KRea.Gui.Common.Controls;
 using DevExpress.XtraEditors.Controls;
 using KReaBusinessLibrary.ConvertibleData;
 using KRea.Customization;
 using DevExpress.XtraGrid.Columns;
-using KReaBusinessLibrary.Entity.Computation;
 using DevExpress.XtraGrid.Views.Base;
-using KReaBusinessLibrary.UiEntities;
-using KReaBusinessLibrary.Popup;
-using KRea.Customization.Enums;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
-using KRea.Common;
-using KRea.Gui.Forms.ComputationResultPopup;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Processings;
 using System.ComponentModel.DataAnnotations.Schema;
-using KReaBusinessLibrary.Treatment.Check.Parts;
-using KReaBusinessLibrary.Treatment.Check.Parts.DefautButee;
 using DevExpress.XtraSplashScreen;
-using KReaBusinessLibrary.Treatment.Check.Eurocode;
 
 #endregion
 

@@ -11,12 +11,10 @@ using KRea.Gui.Common;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using KRea.Gui.Common.Controls.Base;
 using KRea.Gui.Forms.Enums;
 using KReaBusinessLibrary.Resultats;
 using KRea.Files.K0Codec;
 using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
-using KReaBusinessLibrary.Utils;
 using DevExpress.XtraGrid.Columns;
 
 namespace KRea.Gui.Forms
@@ -212,7 +210,7 @@ namespace KRea.Gui.Forms
         {
             // A wall change resets the view to phase results, since the combinations and results
             // belong to the other wall's data.
-            int indexPhase = this.GetIndexPhaseFromTabIndex(this.ctlVerificationTabs.SelectedTabPageIndex);
+            int indexPhase = GetIndexPhaseFromTabIndex(this.ctlVerificationTabs.SelectedTabPageIndex);
             this.ctlChoixResultatsCombinaison.SelectedItem = EnumPhaseCombinaison.Phase;
             bool combinaisonExiste = this.UpdateCombinaisonsControls(indexPhase);
             // Combination results are read only when combinations exist; otherwise the previous
@@ -285,7 +283,7 @@ namespace KRea.Gui.Forms
 
         private void ctlVerificationTabs_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            int indexPhase = this.GetIndexPhaseFromTabIndex(this.ctlVerificationTabs.SelectedTabPageIndex);
+            int indexPhase = GetIndexPhaseFromTabIndex(this.ctlVerificationTabs.SelectedTabPageIndex);
             bool combinaisonExiste = this.UpdateCombinaisonsControls(indexPhase);
             if (combinaisonExiste)
                 this.UpdateResultatCombinaisonPhase(indexPhase);
@@ -318,7 +316,7 @@ namespace KRea.Gui.Forms
 
         private void VerificationEurocodeForm_Load(object sender, EventArgs e)
         {
-            int numeroPhase = this.GetIndexPhaseFromTabIndex(this.ctlVerificationTabs.SelectedTabPageIndex);
+            int numeroPhase = GetIndexPhaseFromTabIndex(this.ctlVerificationTabs.SelectedTabPageIndex);
             // Unit headers are built from a blank row, so the column captions do not depend on any
             // data being loaded.
             ctlMiverixList.AddDataColumnsHeaderUnit(new LigneVerifBilanMiverix());

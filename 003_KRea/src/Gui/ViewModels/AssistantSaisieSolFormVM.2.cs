@@ -3,8 +3,6 @@ using KReaBusinessLibrary.DonneesInitiales;
 using System;
 using System.ComponentModel;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.IO.Importation;
-using KRea.Gui.Common.Interfaces;
 
 using KRea.Files;
 using KRea.Customization;
@@ -12,10 +10,6 @@ using KReaBusinessLibrary.ConvertibleData;
 
 using KRea.Gui.Forms;
 using System.Windows.Forms;
-using KReaBusinessLibrary.DonneesInitiales.Batiments.Talon.Sol;
-using KRea.Common;
-using KReaBusinessLibrary.DonneesInitiales.Batiments.Renforcement;
-using KReaBusinessLibrary.DonneesInitiales.Batiment;
 
 namespace KRea.Gui.ViewModels
 {
@@ -140,7 +134,7 @@ namespace KRea.Gui.ViewModels
         #region commands assistants keriselabsii
         /// <summary>
         /// Runs the chart based Ka/Kp helper with no dialog. Its defaults come from the soil's
-        /// friction angle and stress obliquities, and both selectors are switched to Abaques before
+        /// friction angle and stress obliquities, and both selectors are switched to KeriselAbsi (the charts) before
         /// KpNew and KaNew are read, so the chart values are the ones used.
         /// </summary>
         public void CommandAssistantKeriselAbsii()
@@ -155,8 +149,8 @@ namespace KRea.Gui.ViewModels
                     .setDefautValuesForAutomaticWizard(soilToEdit.AngleFrottement, soilToEdit.ObliquiteContraintePoussee);
                 soilToEdit.AssistantKayKpy.AssistantKeriselAbsi.AssistantKp
                     .setDefautValuesForAutomaticWizard(soilToEdit.AngleFrottement, soilToEdit.ObliquiteContrainteButee);
-                soilToEdit.AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Abaques;
-                soilToEdit.AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Abaques;
+                soilToEdit.AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
+                soilToEdit.AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
                 soilToEdit.CoefficientPousseePassiveHorizontale.Value = soilToEdit.AssistantKayKpy.KpNew(reader).Value; 
                 soilToEdit.CoefficientPousseeActiveHorizontale.Value = soilToEdit.AssistantKayKpy.KaNew(reader).Value;
             }

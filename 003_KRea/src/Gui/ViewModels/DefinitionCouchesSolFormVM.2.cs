@@ -48,7 +48,7 @@ namespace KRea.Gui.ViewModels
             BeginEdit();
 
             // A single retaining wall project always works on wall 1, whatever wall was passed in.
-            if (projet.ProjectOptions.TypeProjet == EnumTypeProjet.Soutenement) EcranEnCours = KReaBusinessLibrary.Project.EnumEcran.Ecran1;
+            if (projet.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) EcranEnCours = KReaBusinessLibrary.Project.EnumEcran.Ecran1;
             else EcranEnCours = selectedWall;
 
             // The form needs at least one layer to edit, so an empty list gets a first soil
@@ -205,7 +205,7 @@ namespace KRea.Gui.ViewModels
             // The project type decides which wall is checked. For a single wall and for the other
             // types only wall 1 is checked, so the ecran argument only matters for a double wall.
             EnumTypeProjet type = donneesProjetEcran1.ParentProject.ProjectOptions.TypeProjet;
-            if (type == EnumTypeProjet.Soutenement)
+            if (type == EnumTypeProjet.SimpleEcran)
             {
                 //soutenement simple
                 bool ok = donneesProjetEcran1.CheckIntegrity(out soil);
@@ -213,7 +213,7 @@ namespace KRea.Gui.ViewModels
                     CommandSelectSoil(soil, true);
                 return ok;
             }
-            else if (type == EnumTypeProjet.SoutennementDouble)
+            else if (type == EnumTypeProjet.DoubleEcran)
             {
                 if (ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1) //pour les sols du paroi 1
                 {

@@ -17,18 +17,18 @@ namespace KRea.Gui.ViewModels
 
         public bool HasError => ErrorMessages.HasError;
 
-        public event System.Action<ViewModel> Updated;
-        public event System.Action<ViewModel> SaveTo;
-        public event System.Action<ViewModel> ShallUnsubscribe;
+        public event TEventHandler<ViewModel> Updated;
+        public event TEventHandler<ViewModel> SaveTo;
+        public event TEventHandler<ViewModel> ShallUnsubscribe;
 
-        public void OnNeedSaveTo(IEventSinkBase mySinkObject)
+        public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
             // Save handlers run before Updated is raised.
             SaveTo(this);
             Updated?.Invoke((this));
         }
 
-        public void OnDies(IEventSinkBase mySinkObject, Type mySourceType)
+        public void OnDies(IEventSink_Base mySinkObject, Type mySourceType)
         {
             // A null type matches every source. Otherwise only this exact runtime type matches.
             // ShallUnsubscribe is raised once and then cleared with the other handlers.

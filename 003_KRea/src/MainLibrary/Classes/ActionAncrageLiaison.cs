@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
-    public class ActionAncrageLiaison : ActionDesactivable
+    public partial class ActionAncrageLiaison : ActionDesactivable
     {
         /// <summary>
         /// Upper limit on the number of active links in one project.
@@ -117,7 +118,7 @@ namespace KRea.MainLibrary.Classes
         {
             ParentPhase = parentPhase;
 
-            this.TypeActivation = Action.EnumActiverDesactiver.Activer;
+            this.TypeActivation = EnumActiverDesactiver.Activer;
             this.TypeAction = EnumActions.AncrageLiaison;
 
             this.TypeLiaison = EnumTypeAncrageLiaison.Tirant;
@@ -343,7 +344,7 @@ namespace KRea.MainLibrary.Classes
             {
                 // Only links still active at this phase can be targeted; the current action is
                 // passed in as well so the search can account for it.
-                List<Action> l = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.AncrageLiaison, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> l = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.AncrageLiaison, ParentPhase, ParentPhase.ParentPhasage, true, this);
 
                 // A target that is no longer active at this phase is dropped, which then raises
                 // the no-selection error below.
@@ -361,7 +362,7 @@ namespace KRea.MainLibrary.Classes
         /// Builds the lines of the phase summary. A modification prints only stiffness and
         /// prestress, and the force limits are printed only in elastoplastic behaviour.
         /// </summary>
-        public override List<String> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<String> Strings = new List<string>();
 
@@ -369,18 +370,18 @@ namespace KRea.MainLibrary.Classes
             {
                 case EnumActiverDesactiver.Activer:
 
-                    Strings.Add(String.Format("{0} n°{1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
+                    Strings.Add(String.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
 
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauAncrageEcran1", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauAncrageEcran1.DisplayUnitAndValue));
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauAncrageEcran2", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauAncrageEcran2.DisplayUnitAndValue));
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls], Angle.DisplayUnitAndValue));
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauAncrageEcran1", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauAncrageEcran1.DisplayUnitAndValue));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauAncrageEcran2", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauAncrageEcran2.DisplayUnitAndValue));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls], Angle.DisplayUnitAndValue));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
 
                     if (OptionElastoplastique)
                     {
-                        Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
-                        Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMinimal.DisplayUnitAndValue));
+                        Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
+                        Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMinimal.DisplayUnitAndValue));
                     }
 
                     break;
@@ -388,19 +389,19 @@ namespace KRea.MainLibrary.Classes
 
                     Int32 ActionNumber = ((ActionAncrageLiaison)ActionCible).NumeroAction;
                     
-                    Strings.Add(String.Format("{0} n°{1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], ActionNumber));
+                    Strings.Add(String.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], ActionNumber));
 
                     break;
                 case EnumActiverDesactiver.Modifier:
 
-                    Strings.Add(String.Format("{0} n°{1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
-                    Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
+                    Strings.Add(String.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
+                    Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
                     
                     if (OptionElastoplastique)
                     {
-                        Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
-                        Strings.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMinimal.DisplayUnitAndValue));
+                        Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
+                        Strings.Add(String.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMinimal.DisplayUnitAndValue));
                     }
 
                     break;
@@ -409,9 +410,9 @@ namespace KRea.MainLibrary.Classes
             return Strings;
         }
 
-        public override String getLocalizedActionName()
+        public override String GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsAncragesEcran.AncrageLiaison", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsAncragesEcran.AncrageLiaison", LocalizedGroup.Enumerations];
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using SingletonClasses = KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe de l'action d'appui surfacique.
@@ -249,8 +248,8 @@ namespace KRea.MainLibrary.Classes
             {
                 // A target that is no longer active at this phase is dropped, so it is reported as
                 // no selection instead of pointing at a removed support.
-                List<KRea.MainLibrary.Classes.Action> lstAction = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(Action.EnumActions.AppuiSurfacique, ParentPhase, ParentPhase.ParentPhasage, true, this);
-                if (ActionCible != null && (SingletonClasses.Tools.SearchActionInListDesactivableByGuid(lstAction, ActionCible.Identifiant) == false))
+                List<KReaAction> lstAction = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.AppuiSurfacique, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                if (ActionCible != null && (Tools.SearchActionInListDesactivableByGuid(lstAction, ActionCible.Identifiant) == false))
                     ActionCible = null;
                 if (ActionCible == null)
                     AddError(null, "AppuiSurfaciquePanel.AucuneSelection");
@@ -265,41 +264,41 @@ namespace KRea.MainLibrary.Classes
         /// Retourne la string à imprimer dans le rapport.
         /// </summary>
         /// <returns>Retourne les lignes à imprimer.</returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> SbToPrint = new List<string>();
             switch (TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     // Activation prints the full geometry; modification prints only the stiffness
                     // and the limits, which are the values it can change.
                     SbToPrint.Add(String.Format("{0} {1} n°{2}",
-                        SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), SingletonClasses.LocalizedGroup.Controls],
-                        SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.Action.{0}", this.CoteApplication), SingletonClasses.LocalizedGroup.Controls],
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), LocalizedGroup.Controls],
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.Action.{0}", this.CoteApplication), LocalizedGroup.Controls],
                         this.NumeroAction));
 
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.NiveauSuperieur.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.NiveauInferieur.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.RaideurSurfacique.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.Angle", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.Angle.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.PressionMinimale.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.PressionMaximale.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauSuperieur.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauInferieur.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.RaideurSurfacique.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.Angle", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.Angle.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.PressionMinimale.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.PressionMaximale.DisplayUnitAndValue));
                     break;
 
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     SbToPrint.Add(String.Format("{0} n°{1}",
-                        SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), SingletonClasses.LocalizedGroup.Controls],
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), LocalizedGroup.Controls],
                         this.NumeroAction));
                     break;
 
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     SbToPrint.Add(String.Format("{0} {1} n°{2}",
-                        SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), SingletonClasses.LocalizedGroup.Controls],
-                        SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.CoteApplication), SingletonClasses.LocalizedGroup.Controls],
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), LocalizedGroup.Controls],
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls],
                         this.NumeroAction));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.RaideurSurfacique.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.PressionMinimale.DisplayUnitAndValue));
-                    SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], this.PressionMaximale.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.RaideurSurfacique.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.PressionMinimale.DisplayUnitAndValue));
+                    SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.PressionMaximale.DisplayUnitAndValue));
                     break;
             }
 
@@ -310,9 +309,9 @@ namespace KRea.MainLibrary.Classes
         /// Retourne le type d'action.
         /// </summary>
         /// <returns>Type d'action appuisurfacique.</returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return SingletonClasses.TSLocalizer.Instance["EnumComboActionsAncragesEcran.AppuiSurfacique", SingletonClasses.LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsAncragesEcran.AppuiSurfacique", LocalizedGroup.Enumerations];
         }
 
         #endregion
@@ -354,7 +353,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         /// <param name="oLine">la ligne à traiter.</param>
         /// pas utilisé car on ne sauvegarde plus aux anciens formats
-        public override void InitFromOldFileDataLine(SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             throw new System.NotSupportedException();
         }

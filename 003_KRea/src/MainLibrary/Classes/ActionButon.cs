@@ -1,10 +1,11 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Localization;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de type Buton, correspondant aux butons activés ou désactivés
@@ -68,7 +69,7 @@ namespace KRea.MainLibrary.Classes
         {
             get
             {
-                if (this.TypeActivation == Action.EnumActiverDesactiver.Activer)
+                if (this.TypeActivation == EnumActiverDesactiver.Activer)
                     return this.GetNumeroActionInPhasage<ActionButon>();
                 else if (this.ActionCible != null)
                     return this.ActionCible.NumeroAction;
@@ -100,7 +101,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Mode de travail de la butée
         /// </summary>
-        public Action.EnumModeTravail ModeTravail { get; set; }
+        public EnumModeTravail ModeTravail { get; set; }
 
 
 
@@ -136,9 +137,9 @@ namespace KRea.MainLibrary.Classes
             // Errors from an earlier call are cleared, so the result reflects only the current
             // state.
             ErrorMessages.Clear();
-            if (TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+            if (TypeActivation != EnumActiverDesactiver.Desactiver)
             {
-                if (TypeActivation == Action.EnumActiverDesactiver.Activer)
+                if (TypeActivation == EnumActiverDesactiver.Activer)
                 {
                     // The level and the angle are checked only when activating, because on a
                     // modification they are taken from the target strut.
@@ -199,11 +200,11 @@ namespace KRea.MainLibrary.Classes
                 // up working in neither direction.
                 if (TravailEnTraction)
                 {
-                    ModeTravail = Action.EnumModeTravail.Bilateral;
+                    ModeTravail = EnumModeTravail.Bilateral;
                 }
                 else
                 {
-                    ModeTravail = Action.EnumModeTravail.Unilateral;
+                    ModeTravail = EnumModeTravail.Unilateral;
                     TravailEnCompression = true;
                 }
                 // Elastoplastic limits are honoured only when the configuration enables them.
@@ -239,9 +240,9 @@ namespace KRea.MainLibrary.Classes
             }
             // Modify and deactivate actions both need a target that is still active at this phase,
             // counting earlier phases and excluding this action itself.
-            if(TypeActivation != Action.EnumActiverDesactiver.Activer)
+            if(TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actionsButonsActives = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(Action.EnumActions.Buton, this.ParentPhase,this.ParentPhase.ParentPhasage,includingPreviousPhase:true,excluedAction: this);
+                List<KReaAction> actionsButonsActives = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Buton, this.ParentPhase,this.ParentPhase.ParentPhasage,includingPreviousPhase:true,excluedAction: this);
                 if(this.ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actionsButonsActives, ActionCible.Identifiant))
                 {
                     // A target no longer active, for example one already removed in an earlier
@@ -258,71 +259,71 @@ namespace KRea.MainLibrary.Classes
         /// every parameter. Modification lists only the editable ones, with the prestress shown
         /// only when it was changed. Fmin and Fmax appear only for elastoplastic struts.
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> lStringsToPrint = new List<string>();
             switch (TypeActivation)
             {
 
-                case Action.EnumActiverDesactiver.Activer:                    
+                case EnumActiverDesactiver.Activer:                    
                     lStringsToPrint.Add(string.Format("{0} {1} n°{2}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication.ToString()), LocalizedGroup.Controls],
                         NumeroAction));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                         NiveauApplication.DisplayUnitAndValue));             
                     lStringsToPrint.Add(string.Format("\t{0} {1}", 
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls],
                         Raideur.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls],
                         Angle.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls],
                         Precontrainte.DisplayUnitAndValue));
 
                     if (OptionElastoplastique)
                     {
                         lStringsToPrint.Add(string.Format("\t{0} {1}",
-                                            TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                            Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                             EffortMaximal.DisplayUnitAndValue)
                             );  
                         lStringsToPrint.Add(string.Format("\t{0} {1}",
-                                            TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                            Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                             EffortMinimal.DisplayUnitAndValue)
                             );
                         
                     }                    
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     // This casts and dereferences ActionCible without a null check, so it relies
                     // on CheckIntegrity having confirmed a target.
                     int numeroActionDesactivee = ((ActionButon)ActionCible).NumeroAction;
                     lStringsToPrint.Add(string.Format("{0} n°{1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
                         numeroActionDesactivee));
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
 
                     lStringsToPrint.Add(string.Format("{0} {1} n°{2}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication.ToString()), LocalizedGroup.Controls],
                         NumeroAction));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls],
                         Raideur.DisplayUnitAndValue));
                     if (ChangePrecontrainte) lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls],
                         Precontrainte.DisplayUnitAndValue));
                     if (OptionElastoplastique)
                     {
                         lStringsToPrint.Add(string.Format("\t{0} {1}",
-                                            TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                            Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                             EffortMaximal.DisplayUnitAndValue)
                             );
                         lStringsToPrint.Add(string.Format("\t{0} {1}",
-                                            TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                            Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                             EffortMinimal.DisplayUnitAndValue)
                             );
                         
@@ -339,7 +340,7 @@ namespace KRea.MainLibrary.Classes
         /// Field 4 is either the literal "UNI", in which case field 5 holds the side and the strut
         /// is unilateral, or a side code with the strut bilateral.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Resets the flags and the Data members before filling them, so nothing from a
             // previous state survives the import.
@@ -353,11 +354,11 @@ namespace KRea.MainLibrary.Classes
                 // gives Gauche.
                 if (Convert.ToInt32(oLine.Parametres(5)) == 1)
                 {
-                    CoteApplication = Action.EnumCoteParoi.Droite;
+                    CoteApplication = EnumCoteParoi.Droite;
                 }
                 else
                 {
-                    CoteApplication = Action.EnumCoteParoi.Gauche;
+                    CoteApplication = EnumCoteParoi.Gauche;
                 }
                 this.ModeTravail = EnumModeTravail.Unilateral;
             }
@@ -366,19 +367,19 @@ namespace KRea.MainLibrary.Classes
                 // For a bilateral strut, only -1 gives Gauche; any other value gives Droite.
                 if (Convert.ToInt32(oLine.Parametres(4)) == -1)
                 {
-                    CoteApplication = Action.EnumCoteParoi.Gauche;
+                    CoteApplication = EnumCoteParoi.Gauche;
                 }
                 else
                 {
-                    CoteApplication = Action.EnumCoteParoi.Droite;
+                    CoteApplication = EnumCoteParoi.Droite;
                 }
                 this.ModeTravail = EnumModeTravail.Bilateral;
             }
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsAncragesEcran.Buton", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsAncragesEcran.Buton", LocalizedGroup.Enumerations];
         }
         /// <summary>
         /// Defaults for a new strut: activation, compression only, elastic, no assistant.
@@ -387,7 +388,7 @@ namespace KRea.MainLibrary.Classes
         {
 
             TypeAction = EnumActions.Buton;
-            TypeActivation = Action.EnumActiverDesactiver.Activer;
+            TypeActivation = EnumActiverDesactiver.Activer;
             OptionElastoplastique = false;
             TravailEnCompression = true;
             TravailEnTraction = false;

@@ -1,11 +1,11 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de type Charge Trapézoidale, correspondant aux charges appliquées sur l'écran
@@ -42,12 +42,12 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Nature de la charge (variable ou permanent)
         /// </summary>
-        public Action.EnumNatureChargePermanenteVariable NatureChargePermanenteVariable { get; set; }
+        public EnumNatureChargePermanenteVariable NatureChargePermanenteVariable { get; set; }
 
         /// <summary>
         /// Nature de la charge (favorable ou defavorable)
         /// </summary>
-        public Action.EnumNatureChargeFavorableDefavorable NatureChargeFavorableDefavorable { get; set; }
+        public EnumNatureChargeFavorableDefavorable NatureChargeFavorableDefavorable { get; set; }
         /// <summary>
         /// Numéro de l'action dans la phase
         /// </summary>
@@ -56,7 +56,7 @@ namespace KRea.MainLibrary.Classes
         {
             get
             {
-                if (this.TypeActivation == Action.EnumActiverDesactiver.Activer)
+                if (this.TypeActivation == EnumActiverDesactiver.Activer)
                     return this.GetNumeroActionInPhasage<ActionChargeTrapezoidale>();
                 else if (this.ActionCible != null)
                     return this.ActionCible.NumeroAction;
@@ -81,9 +81,9 @@ namespace KRea.MainLibrary.Classes
         {
             this.ParentPhase = parentPhase;
             this.TypeAction = EnumActions.ChargesTrapezoidales;
-            this.NatureChargePermanenteVariable = Action.EnumNatureChargePermanenteVariable.Permanente;
-            this.NatureChargeFavorableDefavorable = Action.EnumNatureChargeFavorableDefavorable.Defavorable;
-            this.TypeActivation = Action.EnumActiverDesactiver.Activer;
+            this.NatureChargePermanenteVariable = EnumNatureChargePermanenteVariable.Permanente;
+            this.NatureChargeFavorableDefavorable = EnumNatureChargeFavorableDefavorable.Defavorable;
+            this.TypeActivation = EnumActiverDesactiver.Activer;
             InitDataMembers();
 
 
@@ -107,11 +107,11 @@ namespace KRea.MainLibrary.Classes
         {
             switch (CoteApplication)
             {
-                case  Action.EnumCoteParoi.Gauche:
-                    CoteApplication = Action.EnumCoteParoi.Droite;
+                case  EnumCoteParoi.Gauche:
+                    CoteApplication = EnumCoteParoi.Droite;
                     break;
-                case  Action.EnumCoteParoi.Droite:
-                    CoteApplication = Action.EnumCoteParoi.Gauche;
+                case  EnumCoteParoi.Droite:
+                    CoteApplication = EnumCoteParoi.Gauche;
                     break;                 
             }
             ValeurChargeZb.Value = -ValeurChargeZb.Value;
@@ -130,9 +130,9 @@ namespace KRea.MainLibrary.Classes
             // validation.
             if (!unitInitialized) { InitDataMembers(); unitInitialized = true; }
             ErrorMessages.Clear();
-            if (TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+            if (TypeActivation != EnumActiverDesactiver.Desactiver)
             {
-                if (TypeActivation == Action.EnumActiverDesactiver.Activer)
+                if (TypeActivation == EnumActiverDesactiver.Activer)
                 {
                     // This guards an Angle that is still null even after initialisation.
                     if (Angle == null) Angle = new Data("α", EnumDataType.Angle);
@@ -199,9 +199,9 @@ namespace KRea.MainLibrary.Classes
             }
             // A target must still be active at this phase, including earlier phases and excluding
             // this action. Otherwise it is cleared and a missing-selection error is raised.
-            if (TypeActivation != Action.EnumActiverDesactiver.Activer)
+            if (TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actionsActivesAvantCetteAction = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(Action.EnumActions.ChargesTrapezoidales, this.ParentPhase, this.ParentPhase.ParentPhasage, includingPreviousPhase: true, excluedAction: this);
+                List<KReaAction> actionsActivesAvantCetteAction = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.ChargesTrapezoidales, this.ParentPhase, this.ParentPhase.ParentPhasage, includingPreviousPhase: true, excluedAction: this);
                 if (this.ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actionsActivesAvantCetteAction, ActionCible.Identifiant))
                 {
                     ActionCible = null;
@@ -215,49 +215,49 @@ namespace KRea.MainLibrary.Classes
         /// Builds the summary lines. An activation prints the geometry and both values. A
         /// modification prints only the two load values.
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> lStringsToPrint = new List<string>();
             switch (TypeActivation)
             {
 
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     lStringsToPrint.Add(string.Format("{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
                         NumeroAction));
                     lStringsToPrint.Add(string.Format("\t{0} {1}", 
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", GetType().Name.ToString()), LocalizedGroup.Controls],
                         NiveauHautTrapeze.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", GetType().Name.ToString()), LocalizedGroup.Controls],
                         NiveauBasTrapeze.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls],
                         Angle.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZt", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZt", GetType().Name.ToString()), LocalizedGroup.Controls],
                         ValeurChargeZt.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZb", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZb", GetType().Name.ToString()), LocalizedGroup.Controls],
                         ValeurChargeZb.DisplayUnitAndValue));
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     // This dereferences ActionCible without a null check, relying on an earlier
                     // successful CheckIntegrity.
                     int numeroActionDesactivee = ActionCible.NumeroAction;
                     lStringsToPrint.Add(string.Format("{0} n°{1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
                         numeroActionDesactivee));
                     break;
-                case Action.EnumActiverDesactiver.Modifier:                  
+                case EnumActiverDesactiver.Modifier:                  
                     lStringsToPrint.Add(string.Format("{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
                         NumeroAction));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZt", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZt", GetType().Name.ToString()), LocalizedGroup.Controls],
                         ValeurChargeZt.DisplayUnitAndValue));
                     lStringsToPrint.Add(string.Format("\t{0} {1}",
-                        TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZb", GetType().Name.ToString()), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurChargeZb", GetType().Name.ToString()), LocalizedGroup.Controls],
                         ValeurChargeZb.DisplayUnitAndValue));
                     break;
             }
@@ -270,7 +270,7 @@ namespace KRea.MainLibrary.Classes
         /// means Favorable and Variable. The Data members must already exist, since InitDataMembers
         /// is not called here.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             NiveauHautTrapeze.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
             NiveauBasTrapeze.Value = oLine.ParametreValueConverted(4, EnumDataType.DistanceCote);
@@ -278,30 +278,30 @@ namespace KRea.MainLibrary.Classes
             ValeurChargeZb.Value = oLine.ParametreValueConverted(5, EnumDataType.Pression);
             if (Convert.ToInt32(oLine.Parametres(6)) == 0)
             {
-                this.NatureChargeFavorableDefavorable = Action.EnumNatureChargeFavorableDefavorable.Defavorable;
+                this.NatureChargeFavorableDefavorable = EnumNatureChargeFavorableDefavorable.Defavorable;
 
             }
             else
             {
-                this.NatureChargeFavorableDefavorable = Action.EnumNatureChargeFavorableDefavorable.Favorable;
+                this.NatureChargeFavorableDefavorable = EnumNatureChargeFavorableDefavorable.Favorable;
 
             }
             if (Convert.ToInt32(oLine.Parametres(7)) == 0)
             {
-                this.NatureChargePermanenteVariable = Action.EnumNatureChargePermanenteVariable.Permanente;
+                this.NatureChargePermanenteVariable = EnumNatureChargePermanenteVariable.Permanente;
 
             }
             else
             {
-                this.NatureChargePermanenteVariable = Action.EnumNatureChargePermanenteVariable.Variable;
+                this.NatureChargePermanenteVariable = EnumNatureChargePermanenteVariable.Variable;
 
             }
        
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsChargementsForcesMoments.ChargesTrapezoidales",LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsChargementsForcesMoments.ChargesTrapezoidales",LocalizedGroup.Enumerations];
         }
     }
 }

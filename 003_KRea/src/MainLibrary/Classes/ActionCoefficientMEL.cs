@@ -2,21 +2,29 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Définit les paramètres de Coefficients modifies
     /// </summary>
-    public class ActionCoefficientMEL : Action
+    public class ActionCoefficientMEL : KReaAction
     {
         #region variables non sérialisables
         /// <summary>
         /// Calcul MEL 
         /// </summary>
-        public enum EnumCalculMEL { MethodeF = 0, MethodeD = 1 }
+        public enum EnumCalculMEL
+        {
+            MethodeF = 0, MethodeD = 1,
+            // Other names of the two methods in the newer codecs (F: the F-method tables file.ok072; D: the
+            // "fiche D" computation checked by VerifDefButMEL.MethodeDReussie).
+            MEL = MethodeF, OEDRAZO = MethodeF, ETABLISSEMENT_COEF_LIMITE = MethodeF,
+            MEF = MethodeD, METHODE_SSIM_MISS = MethodeD, LEMFicheD = MethodeD
+        }
 
         /// <summary>
         /// Valeur par défaut de la Coté des surExcavation
@@ -26,7 +34,12 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Niveau de base de la fiche utilisé par la méthode D
         /// </summary>
-        public enum EnumMethodeFicheD { PiedEcran = 0, NiveauZcPlusSecurite = 1, NiveauPersonnalise = 2 }
+        public enum EnumMethodeFicheD
+        {
+            PiedEcran = 0, NiveauZcPlusSecurite = 1, NiveauPersonnalise = 2,
+            // Other names of the level given by NiveauBaseFiche in the newer codecs.
+            Definie = NiveauPersonnalise, HauteurLibre = NiveauPersonnalise
+        }
         #endregion
 
         #region variables sérialisables
@@ -497,37 +510,37 @@ namespace KRea.MainLibrary.Classes
         /// Retourne la liste des parametres sur lesquels seront appliquées les coefficients modifiés
         /// </summary>
         /// <returns></returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> list = new List<string>();
 
-            list.Add(TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]);
-            list.Add(TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.SurExcavation", GetType().Name.ToString()), LocalizedGroup.Controls]);
-            list.Add(String.Format("\t{0} {1}\t{2} {3}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.SurExcavationGauche", GetType().Name.ToString()), LocalizedGroup.Controls], SurExcavationGauche.DisplayUnitAndValue, TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.SurExcavationDroite", GetType().Name.ToString()), LocalizedGroup.Controls], SurExcavationDroite.DisplayUnitAndValue));
+            list.Add(Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]);
+            list.Add(Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.SurExcavation", GetType().Name.ToString()), LocalizedGroup.Controls]);
+            list.Add(String.Format("\t{0} {1}\t{2} {3}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.SurExcavationGauche", GetType().Name.ToString()), LocalizedGroup.Controls], SurExcavationGauche.DisplayUnitAndValue, Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.SurExcavationDroite", GetType().Name.ToString()), LocalizedGroup.Controls], SurExcavationDroite.DisplayUnitAndValue));
             if (MethodeAutomatique)
-                list.Add(TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.MethodeAutomatique", GetType().Name.ToString()), LocalizedGroup.Controls]);
+                list.Add(Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.MethodeAutomatique", GetType().Name.ToString()), LocalizedGroup.Controls]);
             else
             {
-                list.Add(String.Format(TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.Methode", GetType().Name.ToString()), LocalizedGroup.Controls], Tools.GetEnumerationLibelle(typeof(EnumCalculMEL).Name, Enum.GetName(typeof(EnumCalculMEL), CalculMEL))));
+                list.Add(String.Format(Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.Methode", GetType().Name.ToString()), LocalizedGroup.Controls], Tools.GetEnumerationLibelle(typeof(EnumCalculMEL).Name, Enum.GetName(typeof(EnumCalculMEL), CalculMEL))));
                 if (CalculMEL == EnumCalculMEL.MethodeD)
                 {
-                    list.Add(String.Format(TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.BaseFiche", GetType().Name.ToString()), LocalizedGroup.Controls], Tools.GetEnumerationLibelle(typeof(EnumMethodeFicheD).Name, Enum.GetName(typeof(EnumMethodeFicheD), MethodeFicheD))));
+                    list.Add(String.Format(Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.BaseFiche", GetType().Name.ToString()), LocalizedGroup.Controls], Tools.GetEnumerationLibelle(typeof(EnumMethodeFicheD).Name, Enum.GetName(typeof(EnumMethodeFicheD), MethodeFicheD))));
                     if (MethodeFicheD == EnumMethodeFicheD.NiveauPersonnalise)
                     {
-                        list.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauBaseFiche", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauBaseFiche.DisplayUnitAndValue));
+                        list.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauBaseFiche", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauBaseFiche.DisplayUnitAndValue));
                     }
                 }
             }
 
             if (SelectionAutoCoteButee)
-                list.Add(String.Format("{0}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.SelectionAutoCoteButee", GetType().Name.ToString()), LocalizedGroup.Controls]));
+                list.Add(String.Format("{0}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.SelectionAutoCoteButee", GetType().Name.ToString()), LocalizedGroup.Controls]));
             else
-                list.Add(String.Format("{0}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.SelectionCoteButee.{1}", GetType().Name.ToString(), CoteButee), LocalizedGroup.Controls]));
+                list.Add(String.Format("{0}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.SelectionCoteButee.{1}", GetType().Name.ToString(), CoteButee), LocalizedGroup.Controls]));
 
             if (AutoCorrectionAngleContreButee)
-                list.Add(String.Format("{0}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.CorrectionAuto", GetType().Name.ToString()), LocalizedGroup.Controls]));
+                list.Add(String.Format("{0}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.CorrectionAuto", GetType().Name.ToString()), LocalizedGroup.Controls]));
             else
-                list.Add(String.Format("{0}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.CorrectionManuelle", GetType().Name.ToString()), LocalizedGroup.Controls]));
+                list.Add(String.Format("{0}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.CorrectionManuelle", GetType().Name.ToString()), LocalizedGroup.Controls]));
 
             return list;
         }
@@ -569,7 +582,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Initialise une Action avec une liste de données d'un OldFileDataLine
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // An empty list means no initialization yet, so it is built from the project soils
             // before any legacy line is mapped onto it.
@@ -615,9 +628,9 @@ namespace KRea.MainLibrary.Classes
         /// Retourne le nom de l'action localisé
         /// </summary>
         /// <returns>Le nom de lacible localisé</returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsDivers.CoefficientMEL", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsDivers.CoefficientMEL", LocalizedGroup.Enumerations];
         }
 
         private void SetUpdatedFromProjectSoils(bool isUpdated)

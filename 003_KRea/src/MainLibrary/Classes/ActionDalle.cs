@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// A slab support action in a phase; it either creates a slab (Activer), or refers to an
@@ -39,7 +40,7 @@ namespace KRea.MainLibrary.Classes
             }
         }
         
-         public Action.EnumModeTravail ModeTravailUnilateral { get; set; }
+         public EnumModeTravail ModeTravailUnilateral { get; set; }
 
         public bool TravailEnTraction { get; set; }
 
@@ -60,7 +61,7 @@ namespace KRea.MainLibrary.Classes
                 // Levels go up in altimetry mode and down in depth mode, so the thickness is added
                 // or subtracted: base 10.0 with thickness 0.5 gives 10.5 in altimetry and 9.5 in
                 // depths.
-                niveauSuperieur.Value = niveauSuperieur.Value + (Epaisseur.Value * (ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumProjectOptionsTypeProjetCotesProfondeurs.CotesAltimetrie ? 1 : -1));
+                niveauSuperieur.Value = niveauSuperieur.Value + (Epaisseur.Value * (ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Cotes ? 1 : -1));
                 return niveauSuperieur;
             }
         }
@@ -90,8 +91,8 @@ namespace KRea.MainLibrary.Classes
         public ActionDalle(Phase parentPhase)
         {
             ParentPhase = parentPhase;
-            TypeAction = Action.EnumActions.Dalle;
-            ModeTravailUnilateral = Action.EnumModeTravail.Bilateral;
+            TypeAction = EnumActions.Dalle;
+            ModeTravailUnilateral = EnumModeTravail.Bilateral;
             TravailEnTraction = true;
             TravailEnCompression = true;
 
@@ -233,7 +234,7 @@ namespace KRea.MainLibrary.Classes
             // a stale target is dropped and then reported as missing.
             if (TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(Action.EnumActions.Dalle, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> actions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Dalle, ParentPhase, ParentPhase.ParentPhasage, true, this);
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actions, ActionCible.Identifiant))
                     ActionCible = null;
                 if (ActionCible == null)
@@ -247,7 +248,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Return action dalle to print
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> oStringsList = new List<string>();
             switch (TypeActivation)
@@ -255,22 +256,22 @@ namespace KRea.MainLibrary.Classes
                 case EnumActiverDesactiver.Activer:
                     // A created slab prints top and bottom levels, while a modification prints
                     // only the mechanical values it can change.
-                    oStringsList.Add(String.Format("{0} n°{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauSuperieur.DisplayUnitAndValue));
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauBaseDalle.DisplayUnitAndValue));
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", GetType().Name.ToString()), LocalizedGroup.Controls], RaideurSurfacique.DisplayUnitAndValue));                    
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMinimale.DisplayUnitAndValue));
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMaximale.DisplayUnitAndValue));
+                    oStringsList.Add(String.Format("{0} n°{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauSuperieur.DisplayUnitAndValue));
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauBaseDalle.DisplayUnitAndValue));
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", GetType().Name.ToString()), LocalizedGroup.Controls], RaideurSurfacique.DisplayUnitAndValue));                    
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMinimale.DisplayUnitAndValue));
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMaximale.DisplayUnitAndValue));
 
                     break;
                 case EnumActiverDesactiver.Desactiver:
-                    oStringsList.Add(String.Format("{0} n°{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
+                    oStringsList.Add(String.Format("{0} n°{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
                     break;
                 case EnumActiverDesactiver.Modifier:
-                    oStringsList.Add(String.Format("{0} n°{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", GetType().Name.ToString()), LocalizedGroup.Controls], RaideurSurfacique.DisplayUnitAndValue));                    
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMinimale.DisplayUnitAndValue));
-                    oStringsList.Add(String.Format("\t{0} {1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMaximale.DisplayUnitAndValue));
+                    oStringsList.Add(String.Format("{0} n°{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.RaideurSurfacique", GetType().Name.ToString()), LocalizedGroup.Controls], RaideurSurfacique.DisplayUnitAndValue));                    
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMinimale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMinimale.DisplayUnitAndValue));
+                    oStringsList.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMaximale", GetType().Name.ToString()), LocalizedGroup.Controls], PressionMaximale.DisplayUnitAndValue));
                     break;
             }
 
@@ -279,9 +280,9 @@ namespace KRea.MainLibrary.Classes
 
 
         #region Interface generale
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance[String.Format("EnumComboActionsAncragesEcran.Dalle"), LocalizedGroup.Enumerations];
+            return Project.Localizer[String.Format("EnumComboActionsAncragesEcran.Dalle"), LocalizedGroup.Enumerations];
         }
         #endregion
     }

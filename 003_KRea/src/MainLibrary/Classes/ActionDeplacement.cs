@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Xml;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 using System.Xml.Serialization;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
-    public class ActionDeplacement : Action
+    public class ActionDeplacement : KReaAction
     {
         /// <summary>
         /// récupère le numéro de l'action pour faire le lien dans les messages
@@ -47,7 +46,7 @@ namespace KRea.MainLibrary.Classes
             // The identifier is stored as integer data, separate from the action's own
             // Identifiant.
             this.IdDeplacement  = new Data("id", EnumDataType.Entier);
-            this.TypeAction = Action.EnumActions.Deplacement;
+            this.TypeAction = EnumActions.Deplacement;
         }
 
         /// <summary>
@@ -81,7 +80,7 @@ namespace KRea.MainLibrary.Classes
         /// Récupère la sortie de l'action
         /// </summary>
         /// <returns></returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             // Displacement actions add no lines to the printed phase summary.
             return new List<string>();

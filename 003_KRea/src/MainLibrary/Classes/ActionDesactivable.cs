@@ -1,13 +1,13 @@
 using System;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// An action that either activates something or, when TypeActivation is Desactiver, points by
     /// GUID to the action it switches off.
     /// </summary>
-    public abstract class ActionDesactivable : Action
+    public abstract class ActionDesactivable : KReaAction, IDoubleActivation
     {
         #region "-- public properties --" 
 
@@ -24,7 +24,7 @@ namespace KRea.MainLibrary.Classes
             get
             {
                 if (this.GuidActionDesactive == Guid.Empty) return null;
-                Action a = this.ParentPhase.ParentPhasage.GetActionInPhasageByGUID(this.GuidActionDesactive);
+                KReaAction a = this.ParentPhase.ParentPhasage.GetActionInPhasageByGUID(this.GuidActionDesactive);
                 if (a is ActionDesactivable) return (ActionDesactivable)a;
                 return null;
             }
@@ -47,8 +47,8 @@ namespace KRea.MainLibrary.Classes
                 if (this.GuidActionDesactive != Guid.Empty) return null;
                 foreach (Phase p in this.ParentPhase.ParentPhasage.Phases)
                 {
-                    System.Collections.Generic.List<Action> actions = p.GetListeDesActionsDuType(this.TypeAction);
-                    foreach (Action a in actions)
+                    System.Collections.Generic.List<KReaAction> actions = p.GetListeDesActionsDuType(this.TypeAction);
+                    foreach (KReaAction a in actions)
                     {
                         if (a is ActionDesactivable)
                         {
@@ -67,6 +67,45 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
+        /// <summary>
+        /// The action that created the element this one modifies or deactivates: the end of the
+        /// ActionCible chain. Null for an activating action, which is its own origin.
+        /// </summary>
+        [XmlIgnore]
+        public ActionDesactivable ActionOriginelle
+        {
+            get
+            {
+                if (this.TypeActivation == EnumActiverDesactiver.Activer) return null;
+                ActionDesactivable origine = this.ActionCible;
+                while (origine != null && origine.TypeActivation != EnumActiverDesactiver.Activer && origine.ActionCible != null)
+                    origine = origine.ActionCible;
+                return origine;
+            }
+        }
+
+        /// <summary>
+        /// True for the copy given by GetInitialAction, which stands for the first step of a
+        /// two-step activation.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsFakeActivation { get; set; }
+
+        /// <summary>
+        /// True when the action is computed in two steps in the current project; false unless an
+        /// action says otherwise.
+        /// </summary>
+        [XmlIgnore]
+        public virtual bool HasCurrentDoubleActivation => false;
+
+        /// <summary>
+        /// First step of a two-step activation; an action computed in one step is its own first step.
+        /// </summary>
+        public virtual KReaAction GetInitialAction()
+        {
+            return this;
+        }
+
         #endregion
 
         #region "-- Methodes Privees --"
@@ -81,7 +120,7 @@ namespace KRea.MainLibrary.Classes
             int i = 1;
             foreach (Phase p in ParentPhase.ParentPhasage.Phases)
             {
-                foreach (Action a in p.Actions)
+                foreach (KReaAction a in p.Actions)
                 {
                     if (a is T)
                     {

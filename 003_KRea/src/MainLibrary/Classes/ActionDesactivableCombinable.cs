@@ -1,5 +1,5 @@
-using KRea.MainLibrary.Classes.CasDeCharges;
-namespace KRea.MainLibrary.Classes {
+using KReaBusinessLibrary.CasDeCharges;
+namespace KReaBusinessLibrary.Actions {
     public abstract class ActionDesactivableCombinable : ActionDesactivable, ICombinable {
         private Famille _familly;
         public Famille Familly {

@@ -1,10 +1,9 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.KreaObjects;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe fille de Action.
@@ -201,7 +200,7 @@ namespace KRea.MainLibrary.Classes
                 }
                 
                 // For this program the initial moment is forced to 0 whatever was entered.
-                if (Program.ProgramName == Configuration.EnumProgram.PelviRen)
+                if (Configuration.ProgramName == Configuration.EnumProgram.PelviRen)
                 {
                     MomentInitial.Value = 0;
                 }
@@ -258,7 +257,7 @@ namespace KRea.MainLibrary.Classes
             // no-selection error.
             if (TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> listeActions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Encastrement, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> listeActions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Encastrement, ParentPhase, ParentPhase.ParentPhasage, true, this);
 
 
 
@@ -272,59 +271,59 @@ namespace KRea.MainLibrary.Classes
             return !HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringList = new List<string>();
             switch (TypeActivation)
             {
                 case EnumActiverDesactiver.Activer:
                     stringList.Add(string.Format("{0} n°{1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  NumeroAction));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  NiveauApplication.DisplayUnitAndValue));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.RaideurRotation", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.RaideurRotation", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  RaideurRotation.DisplayUnitAndValue));
                       stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.MomentInitial", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.MomentInitial", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  MomentInitial.DisplayUnitAndValue));
                     // Moment limits are printed only in elastoplastic mode, because in elastic
                     // mode they hold the internal constants or 0.
                     if (OptionElastoplastique)
                     {
                         stringList.Add(string.Format("\t{0} {1}",
-                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.MomentMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.MomentMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                      MomentMaximal.DisplayUnitAndValue));
                         stringList.Add(string.Format("\t{0} {1}",
-                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.MomentMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.MomentMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                      MomentMinimal.DisplayUnitAndValue));
                     }
                     break;
                 case EnumActiverDesactiver.Desactiver:
                     stringList.Add(string.Format("{0} n°{1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  NumeroAction));
                     break;
                 case EnumActiverDesactiver.Modifier:
                     stringList.Add(string.Format("{0} n°{1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  NumeroAction));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.RaideurRotation", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.RaideurRotation", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  RaideurRotation.DisplayUnitAndValue));
                      stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.MomentInitial", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.MomentInitial", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  MomentInitial.DisplayUnitAndValue));
 
                     if (OptionElastoplastique)
                     {
                         stringList.Add(string.Format("\t{0} {1}",
-                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.MomentMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.MomentMaximal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                      MomentMaximal.DisplayUnitAndValue));
                         stringList.Add(string.Format("\t{0} {1}",
-                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.MomentMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.MomentMinimal", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                      MomentMinimal.DisplayUnitAndValue));
                     }
                     break;
@@ -336,16 +335,16 @@ namespace KRea.MainLibrary.Classes
         /// Old file lines give the level in parameter 2 and the stiffness in parameter 3;
         /// everything else keeps the defaults from InitInfos.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             InitInfos();
             NiveauApplication.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
             RaideurRotation.Value = oLine.ParametreValueConverted(3, EnumDataType.Raideur);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsAncragesEcran.Encastrement", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsAncragesEcran.Encastrement", LocalizedGroup.Enumerations];
         }
 
         #endregion

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.KreaObjects;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
 
 
@@ -17,7 +16,7 @@ namespace KRea.MainLibrary.Classes
     ///     - DistanceCote niveauExcavation ("zh")
     ///     - Talus ou risberme ("Option")   (OptionTalusRisberme)
     /// </summary>
-    public class ActionExcavationEau : Action
+    public class ActionExcavationEau : KReaAction
     {
         
         #region proprietes
@@ -32,6 +31,12 @@ namespace KRea.MainLibrary.Classes
         public Data NiveauExcavation { get; set; }
 
         public OptionTalusRisberme optionTalusRisberme { get; set; }
+
+        /// <summary>
+        /// The newer callers' name of optionTalusRisberme.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public OptionTalusRisberme OptionTalusRisberme { get { return optionTalusRisberme; } set { optionTalusRisberme = value; } }
 
  
 
@@ -128,14 +133,14 @@ namespace KRea.MainLibrary.Classes
             return !HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringList = new List<string>();
             stringList.Add(string.Format("{0} {1}",
-                                            TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
-                                            TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.ActionExcavationEau.{0}", CoteApplication.ToString()), LocalizedGroup.Controls]));
+                                            Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                            Project.Localizer[string.Format("KreaPrintSynthPhas.ActionExcavationEau.{0}", CoteApplication.ToString()), LocalizedGroup.Controls]));
             stringList.Add(string.Format("\t{0} {1}",
-                                         TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauExcavation", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                         Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauExcavation", GetType().Name.ToString()), LocalizedGroup.Controls],
                                          NiveauExcavation.DisplayUnitAndValue));
 
             if (optionTalusRisberme.IsActif)
@@ -144,7 +149,7 @@ namespace KRea.MainLibrary.Classes
             return stringList;
         }
 
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Only the exact text "INTERIEUR" maps to the left side; any other value, including an
             // empty one, maps to the right.
@@ -159,9 +164,9 @@ namespace KRea.MainLibrary.Classes
             NiveauExcavation.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsTravaux.ExcavationEau", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsTravaux.ExcavationEau", LocalizedGroup.Enumerations];
         }
     }
 }

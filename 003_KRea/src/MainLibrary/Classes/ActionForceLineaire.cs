@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.KreaObjects;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe fille de Action.
@@ -178,7 +177,7 @@ namespace KRea.MainLibrary.Classes
             // phase; a stale target is cleared and reported as no selection.
             if (TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> listeActions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.ForceLineaire, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> listeActions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.ForceLineaire, ParentPhase, ParentPhase.ParentPhasage, true, this);
 
 
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(listeActions, ActionCible.Identifiant))
@@ -191,23 +190,23 @@ namespace KRea.MainLibrary.Classes
             return !HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringList = new List<string>();
             switch (TypeActivation)
             {
                 case EnumActiverDesactiver.Activer:
                     stringList.Add(string.Format("{0} n°{1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  NumeroAction));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  NiveauApplication.DisplayUnitAndValue));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurEffort", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurEffort", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  ValeurEffort.DisplayUnitAndValue));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  Angle.DisplayUnitAndValue));
                     break;
                 case EnumActiverDesactiver.Desactiver:
@@ -215,15 +214,15 @@ namespace KRea.MainLibrary.Classes
                     // it is printed.
                     int numero = ((ActionForceLineaire)ActionCible).NumeroAction;
                     stringList.Add(string.Format("{0} n°{1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  numero));
                     break;
                 case EnumActiverDesactiver.Modifier:
                     stringList.Add(string.Format("{0} n°{1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  NumeroAction));
                     stringList.Add(string.Format("\t{0} {1}",
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurEffort", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurEffort", GetType().Name.ToString()), LocalizedGroup.Controls],
                                                  ValeurEffort.DisplayUnitAndValue));
                     break;
             }
@@ -234,7 +233,7 @@ namespace KRea.MainLibrary.Classes
         /// Old file line layout: 2 level, 3 force, 4 angle, 5 favourable flag (0 unfavourable), 6
         /// variable flag (0 permanent). Convert.ToInt32 throws on text that is not numeric.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             InitInfos();
             NiveauApplication.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
@@ -258,9 +257,9 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsChargementsForcesMoments.ForceLineaire", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsChargementsForcesMoments.ForceLineaire", LocalizedGroup.Enumerations];
         }
 
         #endregion

@@ -1,17 +1,16 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using KRea.CommonLibrary;
-namespace KRea.MainLibrary.Classes 
+namespace KReaBusinessLibrary.Actions 
 {
     /// <summary>
     /// Construction-stage action that fixes the two levels where the hydraulic gradient of the
     /// previous phase is joined to that of the current phase.
     /// </summary>
-    public class ActionGradientHydraulique:Action
+    public class ActionGradientHydraulique:KReaAction
     {
 
         [XmlIgnore]
@@ -56,7 +55,7 @@ namespace KRea.MainLibrary.Classes
                 ActionExcavationEau actionExcavationEauPhaseN = null;
                 // Only the action placed directly before this one in the phase is considered; any
                 // other preceding action gives null.
-                Action actionEauPrec = ParentPhase.GetActionBefore(this);
+                KReaAction actionEauPrec = ParentPhase.GetActionBefore(this);
                 // A preceding water excavation that carries errors is treated as absent, so the
                 // derived water level stays empty rather than using bad input.
                 if(actionEauPrec != null && actionEauPrec.TypeAction == EnumActions.ExcavationEau && !actionEauPrec.HasError)
@@ -120,7 +119,7 @@ namespace KRea.MainLibrary.Classes
                 int i = 1;
                 foreach(Phase phase in ParentPhase.ParentPhasage.Phases)
                 {
-                    foreach(Action action in phase.Actions)
+                    foreach(KReaAction action in phase.Actions)
                     {
                         if(action is ActionGradientHydraulique)
                         {
@@ -192,19 +191,19 @@ namespace KRea.MainLibrary.Classes
             return !this.HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> toPrint = new List<string>();
 
             // The printed number is the gradient rank across all phases, from NumeroGradient.
-            toPrint.Add(string.Format("{0} n°{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NumeroGradient));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauPointRaccordPhaseActuelle", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauPointRaccordPhaseActuelle.DisplayUnitAndValue));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauPointRaccordPhasePrecedente", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauPointRaccordPhasePrecedente.DisplayUnitAndValue));
+            toPrint.Add(string.Format("{0} n°{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NumeroGradient));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauPointRaccordPhaseActuelle", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauPointRaccordPhaseActuelle.DisplayUnitAndValue));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauPointRaccordPhasePrecedente", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauPointRaccordPhasePrecedente.DisplayUnitAndValue));
 
             return toPrint;
         }
 
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Legacy file columns 2 and 3 hold x(p) then x(a), read with the ProduitInertie
             // conversion.

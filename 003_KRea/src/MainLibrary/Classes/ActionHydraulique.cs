@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using SingletonClasses = KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe de définition de l'action hydraulique permettant de faire la saisie des pressions résiduelles de l'eau. Dans cette classe sont aussi validé les valeurs rentrées par l'utilisateur afin que les données soient corrects.
     /// </summary>
-    public class ActionHydraulique : Action
+    public class ActionHydraulique : KReaAction
     {
         /// <summary>
         /// Constructeur de l'action hydraulique par défaut.
@@ -28,7 +28,7 @@ namespace KRea.MainLibrary.Classes
             TypeAction = EnumActions.ActionHydraulique;
             // Only one hydraulic action per side is allowed in a phase, so a new action takes the
             // right side when the left side is already used.
-            if (parentPhase.ExisteAction(Action.EnumActions.ActionHydraulique, EnumCoteParoi.Gauche, null))
+            if (parentPhase.ExisteAction(EnumActions.ActionHydraulique, EnumCoteParoi.Gauche, null))
                 CoteApplication = EnumCoteParoi.Droite;
             else
                 CoteApplication = EnumCoteParoi.Gauche;
@@ -47,7 +47,7 @@ namespace KRea.MainLibrary.Classes
             // The list runs from the first phase up to this one. Walking it backwards picks the
             // most recent earlier action on the same side, and the identifier test skips this
             // action itself.
-            List<Action> lstActionsHydro = ParentPhase.ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.ActionHydraulique, ParentPhase, ParentPhase.ParentPhasage, true, false, true, null, false);
+            List<KReaAction> lstActionsHydro = ParentPhase.ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.ActionHydraulique, ParentPhase, ParentPhase.ParentPhasage, true, false, true, null, false);
             if (lstActionsHydro.Count > 0)
             {
                 int i = lstActionsHydro.Count - 1;
@@ -221,35 +221,35 @@ namespace KRea.MainLibrary.Classes
         /// Retourne la string à imprimer dans le rapport.
         /// </summary>
         /// <returns>Retourne les lignes à imprimer.</returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> SbToPrint = new List<string>();
 
             SbToPrint.Add(String.Format("{0} {1}",
-                SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls],
-                SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.Action.{0}", this.CoteApplication.ToString()), SingletonClasses.LocalizedGroup.Controls]));
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls],
+                Project.Localizer[String.Format("KreaPrintSynthPhas.Action.{0}", this.CoteApplication.ToString()), LocalizedGroup.Controls]));
 
-            SbToPrint.Add(String.Format("\t{0} {1}", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.zw", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls],
+            SbToPrint.Add(String.Format("\t{0} {1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.zw", this.GetType().Name.ToString()), LocalizedGroup.Controls],
                 this.NiveauNappe.DisplayUnitAndValue));
 
             if (this.gradient)
             {
-                SbToPrint.Add(String.Format("\t{0} ", SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.Gradient", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls]));
+                SbToPrint.Add(String.Format("\t{0} ", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.Gradient", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
                 foreach (PointHydraulique l in this.PointsHydrauliques)
                 {
                     // The printed line shows the potential or the pressure according to the
                     // project mode, matching the field that CheckIntegrity keeps.
-                    if (ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == ProjectOptions.EnumModeGradient.Potentiels)
+                    if (ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
                     {
                         SbToPrint.Add(String.Format("\t{0} {1}\t{2} {3}",
-                            SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.GradientZpt", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], l.Niveau.DisplayUnitAndValue,
-                            SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.GradientZwpt", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], l.PotentielHydraulique.DisplayUnitAndValue));
+                            Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.GradientZpt", this.GetType().Name.ToString()), LocalizedGroup.Controls], l.Niveau.DisplayUnitAndValue,
+                            Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.GradientZwpt", this.GetType().Name.ToString()), LocalizedGroup.Controls], l.PotentielHydraulique.DisplayUnitAndValue));
                     }
                     else
                     {
                         SbToPrint.Add(String.Format("\t{0} {1}\t{2} {3}",
-                            SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.GradientZpt", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], l.Niveau.DisplayUnitAndValue,
-                            SingletonClasses.TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.GradientUwpt", this.GetType().Name.ToString()), SingletonClasses.LocalizedGroup.Controls], l.PressionHydraulique.DisplayUnitAndValue));
+                            Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.GradientZpt", this.GetType().Name.ToString()), LocalizedGroup.Controls], l.Niveau.DisplayUnitAndValue,
+                            Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.GradientUwpt", this.GetType().Name.ToString()), LocalizedGroup.Controls], l.PressionHydraulique.DisplayUnitAndValue));
                     }
                 }
             }            
@@ -261,7 +261,7 @@ namespace KRea.MainLibrary.Classes
         /// pas utilisé car on ne sauvegarde plus aux anciens formats
         /// </summary>
         /// <param name="oLine"></param>
-        public override void InitFromOldFileDataLine(SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             throw new System.NotSupportedException();
         }
@@ -272,9 +272,9 @@ namespace KRea.MainLibrary.Classes
         /// Retourne le type d'action.
         /// </summary>
         /// <returns>Type d'action actionhydraulique.</returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return SingletonClasses.TSLocalizer.Instance["EnumComboActionsHydraulique.Hydraulique", SingletonClasses.LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsHydraulique.Hydraulique", LocalizedGroup.Enumerations];
         }                
 
         #endregion

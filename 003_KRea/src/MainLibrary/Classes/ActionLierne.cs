@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de type Lier, concerne les butonnages, les ancrages et les vérins sur N paroi (liaison de sol en fait)
@@ -261,7 +261,7 @@ namespace KRea.MainLibrary.Classes
             if (this.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 // Vérification de la sélection d'une action lierne cible
-                List<Action> actionsLiernes = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Lierne, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> actionsLiernes = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Lierne, ParentPhase, ParentPhase.ParentPhasage, true, this);
                 // A target that is no longer active at this phase is dropped, so the error below
                 // is reported instead of acting on a stale tie.
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actionsLiernes, ActionCible.Identifiant))
@@ -277,7 +277,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Récupération de la liste des string qui seront utilisées pour l'impression de la synthèse des phases
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringToPrint = new List<string>();
 
@@ -287,35 +287,35 @@ namespace KRea.MainLibrary.Classes
                 case EnumActiverDesactiver.Activer:
                     // Activation prints the side through the shared Action keys and lists level,
                     // stiffness, prestress and radius.
-                    stringToPrint.Add(string.Format("{0} {1} n°{2}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation)],
-                                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.Action.{0}", CoteApplication)],
+                    stringToPrint.Add(string.Format("{0} {1} n°{2}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation)],
+                                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.Action.{0}", CoteApplication)],
                                                                      NumeroAction));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString())],
                                                                  NiveauApplication.DisplayUnitAndValue));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.RigiditeCylindrique", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.RigiditeCylindrique", GetType().Name.ToString())],
                                                                  RigiditeCylindrique.DisplayUnitAndValue));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString())],
                                                                  Precontrainte.DisplayUnitAndValue));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Rayon", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Rayon", GetType().Name.ToString())],
                                                                  Rayon.DisplayUnitAndValue));
                     break;
 
                 case EnumActiverDesactiver.Desactiver:
-                    stringToPrint.Add(string.Format("{0} n°{1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation)],
+                    stringToPrint.Add(string.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation)],
                                                                  NumeroAction));
                     break;
 
                 case EnumActiverDesactiver.Modifier:
                     // Modification looks up the side under this class's own keys and omits the
                     // level, which cannot change.
-                    stringToPrint.Add(string.Format("{0} {1} n°{2}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation)],
-                                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication)],
+                    stringToPrint.Add(string.Format("{0} {1} n°{2}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation)],
+                                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication)],
                                                                      NumeroAction));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.RigiditeCylindrique", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.RigiditeCylindrique", GetType().Name.ToString())],
                                                                  RigiditeCylindrique.DisplayUnitAndValue));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString())],
                                                                  Precontrainte.DisplayUnitAndValue));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Rayon", GetType().Name.ToString())],
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Rayon", GetType().Name.ToString())],
                                                                  Rayon.DisplayUnitAndValue));
                     break;
             }
@@ -357,9 +357,9 @@ namespace KRea.MainLibrary.Classes
             EffortMaximal = Data.GetInitializedData(EffortMaximal, "Fmax", EnumDataType.Effort, false);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsAncragesEcran.Lierne", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsAncragesEcran.Lierne", LocalizedGroup.Enumerations];
         }
 
         #endregion

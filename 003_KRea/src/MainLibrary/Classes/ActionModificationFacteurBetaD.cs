@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de modification du facteur βd
     /// </summary>
     /// <remarks>hérite de la classe abstraite Action</remarks>
-    public class ActionModificationFacteurBetaD : Action
+    public class ActionModificationFacteurBetaD : KReaAction
     {
         #region Propriétés
 
@@ -66,11 +66,11 @@ namespace KRea.MainLibrary.Classes
             return !HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> result = new List<string>();
-            result.Add(string.Format("{0} ", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name), LocalizedGroup.Controls]));
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CoefficientBetaD", GetType().Name), LocalizedGroup.Controls], CoefficientBetaD.DisplayUnitAndValue));
+            result.Add(string.Format("{0} ", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name), LocalizedGroup.Controls]));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.CoefficientBetaD", GetType().Name), LocalizedGroup.Controls], CoefficientBetaD.DisplayUnitAndValue));
             return result;
         }
 
@@ -88,9 +88,9 @@ namespace KRea.MainLibrary.Classes
             return newRaideur;
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsStructureEcran.ModificationFacteurBetaD", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsStructureEcran.ModificationFacteurBetaD", LocalizedGroup.Enumerations];
         }
 
         #endregion

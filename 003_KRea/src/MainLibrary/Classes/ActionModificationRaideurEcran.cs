@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
-    public class ActionModificationRaideurEcran : Action
+    public class ActionModificationRaideurEcran : KReaAction
     {
         #region members
         /// <summary>
@@ -24,7 +25,7 @@ namespace KRea.MainLibrary.Classes
             {
                 // Only the KRea program uses the stored level. Every other program always reads
                 // the wall head level from the project, and the setter's value is ignored.
-                if (Program.ProgramName == Configuration.EnumProgram.KRea)
+                if (Configuration.ProgramName == Configuration.EnumProgram.KRea)
                     return niveauSuperieur;
                 else
                     return new Data(this.ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.CoteTeteEcran);
@@ -41,7 +42,7 @@ namespace KRea.MainLibrary.Classes
             {
                 // Like NiveauSuperieur: outside KRea the lower bound is always the wall foot
                 // level, so the action always covers the whole wall.
-                if (Program.ProgramName == Configuration.EnumProgram.KRea)
+                if (Configuration.ProgramName == Configuration.EnumProgram.KRea)
                     return niveauInferieur;
                 else
                     return new Data(this.ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetNiveauPiedEcran());
@@ -184,25 +185,25 @@ namespace KRea.MainLibrary.Classes
             return !this.HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> lineSectionOut = new List<string>();
             lineSectionOut.Add(String.Format("{0}",
-                TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}",
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}",
                 this.GetType().Name.ToString()), LocalizedGroup.Controls]));
             lineSectionOut.Add(String.Format("\t{0} {1}",
-                TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur",
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur",
                 this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauSuperieur.DisplayUnitAndValue));
             lineSectionOut.Add(String.Format("\t{0} {1}",
-                TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur",
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur",
                 this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauInferieur.DisplayUnitAndValue));
             lineSectionOut.Add(String.Format("\t{0} {1}",
-                TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NouveauProduitInertie",
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NouveauProduitInertie",
                 this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NouveauProduitInertie.DisplayUnitAndValue));
             // Self-weight is printed only when the project enables ULS checks.
             if (ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)
                 lineSectionOut.Add(String.Format("\t{0} {1}",
-                    TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NouveauPoidsPropre",
+                    Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NouveauPoidsPropre",
                     this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NouveauPoidsPropre.DisplayUnitAndValue));
             // This test reads the same project flag as EnceinteCylindrique. Inside the block the
             // "Oui/Non" line therefore always prints "Oui", and the two inner tests are always
@@ -210,18 +211,18 @@ namespace KRea.MainLibrary.Classes
             if (ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.EnceinteCylindrique)
             {
                 lineSectionOut.Add(String.Format("\t{0} {1}",
-                    TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.EnceinteCylindrique",
+                    Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.EnceinteCylindrique",
                     this.GetType().Name.ToString()), LocalizedGroup.Controls],
-                    TSLocalizer.Instance[String.Format("CommonMessages.{0}", this.EnceinteCylindrique ? "Oui" : "Non"),
+                    Project.Localizer[String.Format("CommonMessages.{0}", this.EnceinteCylindrique ? "Oui" : "Non"),
                     LocalizedGroup.Messages]));
 
                 if (this.EnceinteCylindrique)
                     lineSectionOut.Add(String.Format("\t{0} {1}",
-                        TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NouvelleRigiditeCylindrique",
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NouvelleRigiditeCylindrique",
                         this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NouvelleRigiditeCylindrique.DisplayUnitAndValue));
                 if (this.EnceinteCylindrique)
                     lineSectionOut.Add(String.Format("\t{0} {1}",
-                        TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NouveauRayon",
+                        Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NouveauRayon",
                         this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NouveauRayon.DisplayUnitAndValue));
             }
             return lineSectionOut;
@@ -259,7 +260,7 @@ namespace KRea.MainLibrary.Classes
         /// Legacy lines carry EI, upper level, lower level and ring stiffness in parameters 1 to 4,
         /// in that order. W, R and pEI are not read and keep their current values.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             this.NouveauProduitInertie.Value = oLine.ParametreValueConverted(1, EnumDataType.ProduitInertie);
             this.NiveauSuperieur.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
@@ -267,17 +268,17 @@ namespace KRea.MainLibrary.Classes
             this.NouvelleRigiditeCylindrique.Value = oLine.ParametreValueConverted(4, EnumDataType.RigiditeCylindrique);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
             String key;
             // The same action appears as a stiffness change in KRea and under the corrosion
             // assistant label elsewhere. This matches the level getters that span the whole wall
             // outside KRea.
-            if (Program.ProgramName == Configuration.EnumProgram.KRea)
+            if (Configuration.ProgramName == Configuration.EnumProgram.KRea)
                 key = "EnumComboActionsStructureEcran.ModificationRaideurEcran";
             else
                 key = "EnumComboActionsStructureEcran.AssistantCorrosion";
-            return TSLocalizer.Instance[key, LocalizedGroup.Enumerations];
+            return Project.Localizer[key, LocalizedGroup.Enumerations];
         }
         #endregion methods
     }

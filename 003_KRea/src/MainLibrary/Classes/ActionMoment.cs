@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 using System.Xml.Serialization;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.CasDeCharges;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action pour appliquer des moments de la phase
@@ -88,9 +88,9 @@ namespace KRea.MainLibrary.Classes
         private void InitInfos()
         {
             // Defaults: activation, permanent and unfavourable.
-            this.TypeActivation = Action.EnumActiverDesactiver.Activer;
+            this.TypeActivation = EnumActiverDesactiver.Activer;
             this.TypeAction = EnumActions.Moment;
-            this.NatureSurchargePermanenteVariable = Action.EnumNatureChargePermanenteVariable.Permanente;
+            this.NatureSurchargePermanenteVariable = EnumNatureChargePermanenteVariable.Permanente;
             this.NatureSurchargeFavorableDefavorable = EnumNatureChargeFavorableDefavorable.Defavorable;
 
             InitDataMembers();
@@ -118,7 +118,7 @@ namespace KRea.MainLibrary.Classes
 
             #region Desactivation
             // A deactivation line skips all value checks; only its target is checked below.
-            if (this.TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+            if (this.TypeActivation != EnumActiverDesactiver.Desactiver)
             {
                
             #endregion Desactivation
@@ -160,11 +160,11 @@ namespace KRea.MainLibrary.Classes
             #endregion Activation
 
             #region  Modification et Désactivation
-            if (this.TypeActivation != Action.EnumActiverDesactiver.Activer)
+            if (this.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 // Rebuilds the moments still active at this phase, with this action passed in, to
                 // confirm the target is still one of them.
-                List<Action> listeActionActives = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Moment, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> listeActionActives = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Moment, ParentPhase, ParentPhase.ParentPhasage, true, this);
                 //vérification si l'action cible existe encore avec le même indentifiant dans la liste et pointe sur les memes objets (modif-suppr.)
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(listeActionActives, this.ActionCible.Identifiant))
                     this.ActionCible = null;
@@ -181,26 +181,26 @@ namespace KRea.MainLibrary.Classes
         /// Renvoie la liste des chaines de caractère à impimer
         /// </summary>
         /// <returns>Liste contenant les informations</returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> toPrint = new List<string>();
 
             // Ligne de titre
-            toPrint.Add(string.Format("{0} n°{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), LocalizedGroup.Controls], this.NumeroAction));
+            toPrint.Add(string.Format("{0} n°{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.TypeActivation), LocalizedGroup.Controls], this.NumeroAction));
 
             switch (this.TypeActivation)
             {
                 case EnumActiverDesactiver.Activer:
                     // Informations pour une ligne active d'ActionMoment
-                    toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauApplication", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauApplication.DisplayUnitAndValue));
-                    toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.ValeurMoment", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.ValeurMoment.DisplayUnitAndValue));
+                    toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauApplication", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauApplication.DisplayUnitAndValue));
+                    toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.ValeurMoment", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.ValeurMoment.DisplayUnitAndValue));
                     break;
                 case EnumActiverDesactiver.Desactiver:
                     // Informations pour une ligne de désactivation d'une action ActionMoment, il n'y a pas de ligne de détail à afficher
                     break;
                 case EnumActiverDesactiver.Modifier:
                     // Informations pour une ligne modification d'une action ActionMoment
-                    toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.ValeurMoment", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.ValeurMoment.DisplayUnitAndValue));
+                    toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.ValeurMoment", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.ValeurMoment.DisplayUnitAndValue));
                     break;
             }
 
@@ -211,7 +211,7 @@ namespace KRea.MainLibrary.Classes
         /// Initialiser la classe à partir d'une ligne de Kpp  
         /// </summary>
         /// <param name="oLine">Ligne de Kpp</param>
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Resets type, activation and natures before the legacy values are applied.
             InitInfos();
@@ -242,9 +242,9 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
-		public override string getLocalizedActionName()
+		public override string GetLocalizedActionName()
 		{
-			return TSLocalizer.Instance["EnumComboActionsChargementsForcesMoments.Moment", LocalizedGroup.Enumerations];
+			return Project.Localizer["EnumComboActionsChargementsForcesMoments.Moment", LocalizedGroup.Enumerations];
 		}
     }
 }

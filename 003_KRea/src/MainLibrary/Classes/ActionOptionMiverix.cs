@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de type OptionMiverix concerne l'option de "culbutage" des remblais. Cette action n'est possible que dans la méthode Fellenius.
     /// </summary>
-    public class ActionOptionMiverix : Action
+    public class ActionOptionMiverix : KReaAction
     {
         /// <summary>
         /// Variable de classe permettant de définir si la position Zd est automatique ou pas
@@ -133,29 +133,29 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Récupération de la liste des string qui seront utilisées pour l'impression de la synthèse des phases
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringToPrint = new List<string>
                                              {
-                                                 string.Format("{0} ", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString())]),
-                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.SurExcavation", GetType().Name.ToString())],
-                                                 string.Format("\t{0} {1}\t{2} {3}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.SurExcavationGauche",this.GetType().Name.ToString())],
+                                                 string.Format("{0} ", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString())]),
+                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.SurExcavation", GetType().Name.ToString())],
+                                                 string.Format("\t{0} {1}\t{2} {3}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.SurExcavationGauche",this.GetType().Name.ToString())],
                                                                                      this.SurExcavationGauche.DisplayUnitAndValue,
-                                                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.SurExcavationDroite", this.GetType().Name.ToString())],
+                                                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.SurExcavationDroite", this.GetType().Name.ToString())],
                                                                                      this.SurExcavationDroite.DisplayUnitAndValue),
-                                            string.Format("\t{0} {1}",TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PointEffortPosition", GetType().Name.ToString())],
-                                                                    TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PointEffortPositionAuto.{1}", GetType().Name.ToString(), this.IsPositionZdAutomatique)])
+                                            string.Format("\t{0} {1}",Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PointEffortPosition", GetType().Name.ToString())],
+                                                                    Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PointEffortPositionAuto.{1}", GetType().Name.ToString(), this.IsPositionZdAutomatique)])
 
                                              };
             // The zD value is printed only when it is set by hand; the line above already states
             // whether it is automatic.
             if (!IsPositionZdAutomatique)
-                stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PointEffortTanchantNul", GetType().Name.ToString())], this.PointEffortTanchantNul.DisplayUnitAndValue));
+                stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PointEffortTanchantNul", GetType().Name.ToString())], this.PointEffortTanchantNul.DisplayUnitAndValue));
 
             return stringToPrint;
         }
 
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // In legacy files the parameter 9999 marks an automatic zD; any other value is taken
             // as the level.
@@ -169,9 +169,9 @@ namespace KRea.MainLibrary.Classes
                 this.PointEffortTanchantNul.Value = oLine.ParametreValueConverted(1, EnumDataType.DistanceCote);
             }
         }
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsDivers.OptionMiverix", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsDivers.OptionMiverix", LocalizedGroup.Enumerations];
         }
         public enum EnumMethodeCalculMiverix { Bishop, CalculRupture, CalculRuptureMultiSpirale }
 

@@ -1,22 +1,30 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 using System.Xml.Serialization;
-using KRea.CommonLibrary;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action pour décrire la pose d'un blindage
     /// </summary>
-    public class ActionPoseBlindage : Action
+    public class ActionPoseBlindage : KReaAction
     {
         /// <summary>
         /// Cote du niveau du pied de blindage
         /// </summary>
         public Data NiveauPiedBlindage { get; set; }
+
+        /// <summary>
+        /// Cote de la tête du blindage: the shoring runs from the head of the wall down to its foot.
+        /// </summary>
+        [XmlIgnore]
+        public Data NiveauTeteBlindage
+        {
+            get { return ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.CoteTeteEcran; }
+        }
 
         [XmlIgnore]
         public override int NumeroAction
@@ -55,7 +63,7 @@ namespace KRea.MainLibrary.Classes
 
             // Only the first reduced-thrust action of phase 0 is used as the band the shield foot
             // must fall within.
-            List<Action> actionsChargementPousseeReduite = this.ParentPhase.ParentPhasage.Phases[0].GetListeDesActionsDuType(EnumActions.PousseeReduite, null);
+            List<KReaAction> actionsChargementPousseeReduite = this.ParentPhase.ParentPhasage.Phases[0].GetListeDesActionsDuType(EnumActions.PousseeReduite, null);
             ActionPousseeReduite actionPousseeReduite = null;
             if (actionsChargementPousseeReduite != null && actionsChargementPousseeReduite.Count > 0 && actionsChargementPousseeReduite[0].TypeAction == EnumActions.PousseeReduite)
                 actionPousseeReduite = (ActionPousseeReduite)actionsChargementPousseeReduite[0];
@@ -84,25 +92,25 @@ namespace KRea.MainLibrary.Classes
             return !this.HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> toPrint = new List<string>();
 
-            toPrint.Add(string.Format("{0}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauPiedBlindage", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauPiedBlindage.DisplayUnitAndValue));
+            toPrint.Add(string.Format("{0}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauPiedBlindage", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauPiedBlindage.DisplayUnitAndValue));
 
             return toPrint;
         }
 
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Legacy column 1 holds the foot level.
             this.NiveauPiedBlindage.Value = oLine.ParametreValueConverted(1, EnumDataType.DistanceCote);
         }
 
-		public override string getLocalizedActionName()
+		public override string GetLocalizedActionName()
 		{
-			return TSLocalizer.Instance["EnumComboActionsTravaux.PoseBlindage", LocalizedGroup.Enumerations];
+			return Project.Localizer["EnumComboActionsTravaux.PoseBlindage", LocalizedGroup.Enumerations];
 		}
     }
 }

@@ -2,25 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.API;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Classes.StringWithAttributes;
-using KRea.CommonLibrary.Printing;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.ESFichiers;
-using KRea.CommonLibrary.Xml;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe représentant l'action Imposer Pression de repos
     /// </summary>
-    public class ActionPousseeButeeImposee : Action
+    public class ActionPousseeButeeImposee : KReaAction
     {
         private List<PointPressionsImposees> _PointsPressionsImposees;
 
-        public SpiruEncoder AssistantSpiru = null;
 
         #region Propriétés propres à la classe
 
@@ -87,7 +81,7 @@ namespace KRea.MainLibrary.Classes
 
             // Gathers earlier actions of this type up to this phase, so a new action can start
             // from the points already imposed on the same side instead of from an empty list.
-            List<Action> actions = this.ParentPhase.ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.PousseeButeeImposee, this.ParentPhase, ParentPhase.ParentPhasage, true, false, true, null);
+            List<KReaAction> actions = this.ParentPhase.ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.PousseeButeeImposee, this.ParentPhase, ParentPhase.ParentPhasage, true, false, true, null);
 
             if (actions.Count > 0)
             {
@@ -167,7 +161,7 @@ namespace KRea.MainLibrary.Classes
             }
             // Flags a second action of this type on the same side in the same phase. This message
             // does not change the return value either.
-            if (this.ParentPhase.ExisteAction(EnumActions.PousseeButeeImposee, this.CoteApplication, (Action)this))
+            if (this.ParentPhase.ExisteAction(EnumActions.PousseeButeeImposee, this.CoteApplication, (KReaAction)this))
                 AddError(null, "CommonErrors.CoteApplicationNonDisponible");
             return isOK;
         }
@@ -176,7 +170,7 @@ namespace KRea.MainLibrary.Classes
         /// Récupère la sortie de l'action
         /// </summary>
         /// <returns></returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringToPrint = new List<string>();
             // Built only to read the data type and unit flag of the rest pressure, which is used
@@ -184,35 +178,35 @@ namespace KRea.MainLibrary.Classes
             PointPressionsImposees pression = new PointPressionsImposees();
 
             string unitName = string.Format("[{0}]", ProgramDataTypes.Instance.GetUnitLabel(pression.PressionReposImposee.DataTypeName
-                                                                                , UnitConverter.Instance.ActiveUnitSystem
+                                                                                , UnitConverter.ActiveUnitSystem
                                                                                 , pression.PressionReposImposee.IsPerLinearUnitData));
 
             stringToPrint.Add(string.Format("{0} {1}"
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString())
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString())
                                                                                                            , LocalizedGroup.Controls]
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.Action.{0}", this.CoteApplication.ToString()), LocalizedGroup.Controls])
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.Action.{0}", this.CoteApplication.ToString()), LocalizedGroup.Controls])
                                                                                                            );
             stringToPrint.Add(string.Format("\t{0} {1} {2} = {3}"
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PressionRepos", this.GetType().Name.ToString()), LocalizedGroup.Controls]
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.p0", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PressionRepos", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.p0", this.GetType().Name.ToString()), LocalizedGroup.Controls]
                                             , this.IsPressionsReposImposees ? unitName : ""
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString()
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString()
                                                                                                            , this.IsPressionsReposImposees ? "Imposee" : "Automatique")
                                                                                                       , LocalizedGroup.Controls]
                                             ));
             stringToPrint.Add(string.Format("\t{0} {1} {2} = {3}"
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ButeeLimite", this.GetType().Name.ToString()), LocalizedGroup.Controls]
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.pb", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ButeeLimite", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.pb", this.GetType().Name.ToString()), LocalizedGroup.Controls]
                                             , this.IsButeeLimiteImposee ? unitName : ""
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString()
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString()
                                                                                                            , this.IsButeeLimiteImposee ? "Imposee" : "Automatique")
                                                                                                       , LocalizedGroup.Controls]
                                             ));
             stringToPrint.Add(string.Format("\t{0} {1} {2} = {3}\n"
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PousseeLimite", this.GetType().Name.ToString()), LocalizedGroup.Controls]
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.pa", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PousseeLimite", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.pa", this.GetType().Name.ToString()), LocalizedGroup.Controls]
                                             , this.IsPousseeLimiteImposee ? unitName : ""
-                                            , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString()
+                                            , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString()
                                                                                                            , this.IsPousseeLimiteImposee ? "Imposee" : "Automatique")
                                                                                                       , LocalizedGroup.Controls]
                                             ));
@@ -225,16 +219,16 @@ namespace KRea.MainLibrary.Classes
                 foreach (PointPressionsImposees point in PointsPressionImposees)
                 {
                     stringToPrint.Add(string.Format("{0}{1}{2}{3}{4}{5}{6}{7}"
-                                                    , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.z", this.GetType().Name.ToString())
+                                                    , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.z", this.GetType().Name.ToString())
                                                                                                   , LocalizedGroup.Controls]
                                                     , point.Niveau.DisplayUnitAndValue
-                                                    , this.IsPressionsReposImposees?"\t"+ TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.p0", this.GetType().Name.ToString())
+                                                    , this.IsPressionsReposImposees?"\t"+ Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.p0", this.GetType().Name.ToString())
                                                                                                   , LocalizedGroup.Controls]:""
                                                     , this.IsPressionsReposImposees?" = "+point.PressionReposImposee.DisplayValue:""
-                                                    , this.IsButeeLimiteImposee?"\t"+TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.pb", this.GetType().Name.ToString())
+                                                    , this.IsButeeLimiteImposee?"\t"+Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.pb", this.GetType().Name.ToString())
                                                                                                   , LocalizedGroup.Controls]:"" 
                                                     , this.IsButeeLimiteImposee?" = "+point.ButeeLimiteImposee.DisplayValue:""
-                                                    , this.IsPousseeLimiteImposee?"\t" + TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.pa", this.GetType().Name.ToString())
+                                                    , this.IsPousseeLimiteImposee?"\t" + Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.pa", this.GetType().Name.ToString())
                                                                                                   , LocalizedGroup.Controls]:""
                                                     , this.IsPousseeLimiteImposee?" = "+point.PousseeLimiteImposee.DisplayValue:""));
                 }
@@ -246,9 +240,9 @@ namespace KRea.MainLibrary.Classes
         /// récupère le nom de l'action par le service de localization
         /// </summary>
         /// <returns></returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsCaracteristiquesSols.PousseeButeeImposee", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsCaracteristiquesSols.PousseeButeeImposee", LocalizedGroup.Enumerations];
         }
         #endregion
     }

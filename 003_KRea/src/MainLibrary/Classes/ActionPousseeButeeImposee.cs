@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Forms.Panels;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de type PousseeButeeImposee concerne les pressions données directement par l'utilisateur à une paroi.
@@ -160,7 +159,7 @@ namespace KRea.MainLibrary.Classes
                     // A foundation needs at least two valid points.
                     if (IsFondation && countValidatedPoints < 2)
                     {
-                        this.AddError(null, TSLocalizer.Instance["PousseeButeeImposeePanel.fondation2AppuisMin", null], EnumErrorMessageType.Critical);
+                        this.AddError(null, Project.Localizer["PousseeButeeImposeePanel.fondation2AppuisMin", null], EnumErrorMessageType.Critical);
                     }
                 }
 
@@ -168,20 +167,20 @@ namespace KRea.MainLibrary.Classes
                 // With no valid point, a critical error is raised that does not highlight any
                 // field.
                 if (countValidatedPoints == 0)
-                    this.AddError(null, TSLocalizer.Instance["CommonErrors.DispositifVide", null], EnumErrorMessageType.Critical | EnumErrorMessageType.NotHighlighting);
+                    this.AddError(null, Project.Localizer["CommonErrors.DispositifVide", null], EnumErrorMessageType.Critical | EnumErrorMessageType.NotHighlighting);
             }
 
             // dans les 2 cas
             if (this.TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actionsPOinAns = this.ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.PousseeButeeImposee, this.ParentPhase, this.ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> actionsPOinAns = this.ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.PousseeButeeImposee, this.ParentPhase, this.ParentPhase.ParentPhasage, true, this);
 
                 // vérification sélection
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actionsPOinAns, this.ActionCible.Identifiant))
                     ActionCible = null;
 
                 if (ActionCible == null)
-                    this.AddError(null, TSLocalizer.Instance["PousseeButeeImposeePanel.AucuneSelection", null]);
+                    this.AddError(null, Project.Localizer["PousseeButeeImposeePanel.AucuneSelection", null]);
             }
 
             return !this.HasError;
@@ -190,7 +189,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Récupération de la liste des string qui seront utilisées pour l'impression de la synthèse des phases
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringToPrint = new List<string>();
 
@@ -198,46 +197,46 @@ namespace KRea.MainLibrary.Classes
             switch (TypeActivation)
             {
                 case EnumActiverDesactiver.Activer:
-                    stringToPrint.Add(string.Format("{0} {1} n°{2}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), null],
-                                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.Action.{0}", CoteApplication), null],
+                    stringToPrint.Add(string.Format("{0} {1} n°{2}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), null],
+                                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.Action.{0}", CoteApplication), null],
                                                                      NumeroAction));
-                    stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CalculPressionRepos", GetType().Name.ToString()), null],
-                                                                 TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CalculPressionRepos.{1}", GetType().Name.ToString(), CalculPressionRepos), null]));
-                    stringToPrint.Add(string.Format("\t{0}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ArbreChargement", GetType().Name.ToString()), null]));
+                    stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.CalculPressionRepos", GetType().Name.ToString()), null],
+                                                                 Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.CalculPressionRepos.{1}", GetType().Name.ToString(), CalculPressionRepos), null]));
+                    stringToPrint.Add(string.Format("\t{0}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ArbreChargement", GetType().Name.ToString()), null]));
                     foreach (PointPressionsImposees ppi in PointPressionsImposees)
                     {
-                        string newLine = string.Format("\t\t{0} {1}  ", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Niveau", GetType().Name.ToString()), null], ppi.Niveau.DisplayUnitAndValue);
+                        string newLine = string.Format("\t\t{0} {1}  ", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Niveau", GetType().Name.ToString()), null], ppi.Niveau.DisplayUnitAndValue);
                         // A negative pressure means that value was not imposed, so it is left out
                         // of the printed line.
                         if (ppi.PressionReposImposee.Value >= 0)
-                            newLine += string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PressionRepos", GetType().Name.ToString()), null], ppi.PressionReposImposee.DisplayUnitAndValue);
+                            newLine += string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PressionRepos", GetType().Name.ToString()), null], ppi.PressionReposImposee.DisplayUnitAndValue);
                         if (ppi.PousseeLimiteImposee.Value >= 0)
-                            newLine += string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PousseeLimite", GetType().Name.ToString()), null], ppi.PousseeLimiteImposee.DisplayUnitAndValue);
+                            newLine += string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PousseeLimite", GetType().Name.ToString()), null], ppi.PousseeLimiteImposee.DisplayUnitAndValue);
                         if (ppi.ButeeLimiteImposee.Value >= 0)
-                            newLine += string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ButeeLimite", GetType().Name.ToString()), null], ppi.ButeeLimiteImposee.DisplayUnitAndValue);
+                            newLine += string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ButeeLimite", GetType().Name.ToString()), null], ppi.ButeeLimiteImposee.DisplayUnitAndValue);
                         stringToPrint.Add(newLine);
                     }
                     break;
 
                 case EnumActiverDesactiver.Desactiver:
-                    stringToPrint.Add(string.Format("{0} n°{1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), null],
+                    stringToPrint.Add(string.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), null],
                                                                  NumeroAction));
                     break;
 
                 case EnumActiverDesactiver.Modifier:
-                    stringToPrint.Add(string.Format("{0} {1} n°{2}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), null],
-                                                                     TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication), null],
+                    stringToPrint.Add(string.Format("{0} {1} n°{2}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), null],
+                                                                     Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication), null],
                                                                      NumeroAction));
-                    stringToPrint.Add(string.Format("\t{0}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ArbreChargement", GetType().Name.ToString()), null]));
+                    stringToPrint.Add(string.Format("\t{0}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ArbreChargement", GetType().Name.ToString()), null]));
                     foreach (PointPressionsImposees ppi in PointPressionsImposees)
                     {
-                        string newLine = string.Format("\t\t{0} {1}  ", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Niveau", GetType().Name.ToString()), null], ppi.Niveau.DisplayUnitAndValue);
+                        string newLine = string.Format("\t\t{0} {1}  ", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Niveau", GetType().Name.ToString()), null], ppi.Niveau.DisplayUnitAndValue);
                         if (ppi.PressionReposImposee.Value >= 0)
-                            newLine += string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PressionRepos", GetType().Name.ToString()), null], ppi.PressionReposImposee.DisplayUnitAndValue);
+                            newLine += string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PressionRepos", GetType().Name.ToString()), null], ppi.PressionReposImposee.DisplayUnitAndValue);
                         if (ppi.PousseeLimiteImposee.Value >= 0)
-                            newLine += string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.PousseeLimite", GetType().Name.ToString()), null], ppi.PousseeLimiteImposee.DisplayUnitAndValue);
+                            newLine += string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.PousseeLimite", GetType().Name.ToString()), null], ppi.PousseeLimiteImposee.DisplayUnitAndValue);
                         if (ppi.ButeeLimiteImposee.Value >= 0)
-                            newLine += string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ButeeLimite", GetType().Name.ToString()), null], ppi.ButeeLimiteImposee.DisplayUnitAndValue);
+                            newLine += string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ButeeLimite", GetType().Name.ToString()), null], ppi.ButeeLimiteImposee.DisplayUnitAndValue);
                         stringToPrint.Add(newLine);
                     }
                     break;
@@ -283,9 +282,9 @@ namespace KRea.MainLibrary.Classes
                 ppi.Niveau = Data.GetInitializedData(ppi.Niveau, "z(pt)", EnumDataType.DistanceCote);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsSolPressions.PousseeButeeImposee", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsSolPressions.PousseeButeeImposee", LocalizedGroup.Enumerations];
         }
     }
 }

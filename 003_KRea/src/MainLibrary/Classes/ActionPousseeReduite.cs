@@ -1,16 +1,16 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action pour appliquer une poussée réduite
     /// </summary>
-    public class ActionPousseeReduite:Action 
+    public class ActionPousseeReduite:KReaAction 
     {
         /// <summary>
         /// Numéro de l'action
@@ -153,20 +153,20 @@ namespace KRea.MainLibrary.Classes
             return !this.HasError;
 		}
 
-        public override List<string> GetStringToPrint() 
+        public override List<string> GetStringToPrint(bool forElu) 
         {
             List<string> toPrint = new List<string>();
 
-            toPrint.Add(string.Format("{0} ", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauSuperieur.DisplayUnitAndValue));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauInferieur.DisplayUnitAndValue));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.CoefficientReducteurPoussee", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.CoefficientReducteurPoussee.DisplayUnitAndValue));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.CoefficientMultiplicateurButee", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.CoefficientMultiplicateurButee.DisplayUnitAndValue));
+            toPrint.Add(string.Format("{0} ", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauSuperieur", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauSuperieur.DisplayUnitAndValue));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.NiveauInferieur", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.NiveauInferieur.DisplayUnitAndValue));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.CoefficientReducteurPoussee", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.CoefficientReducteurPoussee.DisplayUnitAndValue));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.CoefficientMultiplicateurButee", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.CoefficientMultiplicateurButee.DisplayUnitAndValue));
 
             return toPrint;
         }
 
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Legacy columns: 1 zt, 2 zb, 3 R, 4 C.
             this.NiveauSuperieur.Value = oLine.ParametreValueConverted(1, EnumDataType.DistanceCote);
@@ -175,9 +175,9 @@ namespace KRea.MainLibrary.Classes
             this.CoefficientMultiplicateurButee.Value = oLine.ParametreValueConverted(4, EnumDataType.SansUnite);
         }
         
-		public override string getLocalizedActionName()
+		public override string GetLocalizedActionName()
 		{
-			return TSLocalizer.Instance["EnumComboActionsCaracteristiquesSols.PousseeReduite", LocalizedGroup.Enumerations];
+			return Project.Localizer["EnumComboActionsCaracteristiquesSols.PousseeReduite", LocalizedGroup.Enumerations];
 		}
     }
 }

@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action pour appliquer une pression maximale
     /// </summary>
-    public class ActionPressionMaximale:Action
+    public class ActionPressionMaximale:KReaAction
     {
         /// <summary>
         /// Pression maximum appliquée
@@ -55,26 +55,26 @@ namespace KRea.MainLibrary.Classes
             return !this.HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> toPrint = new List<string>();
 
-            toPrint.Add(string.Format("{0}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
-            toPrint.Add(string.Format("\t{0}" + " " + "{1}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PressionMax", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.PressionMax.DisplayUnitAndValue));
+            toPrint.Add(string.Format("{0}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]));
+            toPrint.Add(string.Format("\t{0}" + " " + "{1}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.PressionMax", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.PressionMax.DisplayUnitAndValue));
 
             return toPrint;
         }
 
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Legacy column 1 holds Pmax; IniData must have run, so a parameterless instance has
             // no PressionMax here.
             this.PressionMax.Value = oLine.ParametreValueConverted(1, EnumDataType.Pression);
         }
 
-		public override string getLocalizedActionName()
+		public override string GetLocalizedActionName()
 		{
-			return TSLocalizer.Instance["EnumComboActionsPhaseInitiale.PressionMaximale", LocalizedGroup.Enumerations];
+			return Project.Localizer["EnumComboActionsPhaseInitiale.PressionMaximale", LocalizedGroup.Enumerations];
 		}
 
         private void IniData()

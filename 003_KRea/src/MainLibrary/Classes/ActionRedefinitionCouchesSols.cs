@@ -3,15 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action permettant de redéfinir les caractéristiques d'un sol ou d'une couche
     /// </summary>
-    public class ActionRedefinitionCouchesSols : Action
+    public class ActionRedefinitionCouchesSols : KReaAction
     {
         /// <summary>
         /// Sol après modification des caractéristiques
@@ -273,31 +274,31 @@ namespace KRea.MainLibrary.Classes
         /// Retourne une liste de chaine de caractères qui représente les donnees de l'action pour l'impression/export
         /// </summary>
         /// <returns>Liste de chaine de caractère pour l'impression/export</returns>
-        public override List<String> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> retour = new List<string>();
             // The layout matches the print summary; every Data field of SolApresModifications is
             // read, so the property must be non-null here.
-            retour.Add(string.Format("{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name), LocalizedGroup.Controls], SolApresModifications.Nom));
-            retour.Add(string.Format("{0}\n", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name, CoteApplication), LocalizedGroup.Controls]));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.AngleFrottement", GetType().Name), LocalizedGroup.Controls], SolApresModifications.AngleFrottement.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.Cohesion", GetType().Name), LocalizedGroup.Controls], SolApresModifications.Cohesion.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.ObliquiteContraintePoussee", GetType().Name), LocalizedGroup.Controls], SolApresModifications.ObliquiteContraintePoussee.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.ObliquiteContrainteButee", GetType().Name), LocalizedGroup.Controls], SolApresModifications.ObliquiteContrainteButee.DisplayUnitAndValue));
+            retour.Add(string.Format("{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name), LocalizedGroup.Controls], SolApresModifications.Nom));
+            retour.Add(string.Format("{0}\n", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name, CoteApplication), LocalizedGroup.Controls]));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.AngleFrottement", GetType().Name), LocalizedGroup.Controls], SolApresModifications.AngleFrottement.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.Cohesion", GetType().Name), LocalizedGroup.Controls], SolApresModifications.Cohesion.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.ObliquiteContraintePoussee", GetType().Name), LocalizedGroup.Controls], SolApresModifications.ObliquiteContraintePoussee.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.ObliquiteContrainteButee", GetType().Name), LocalizedGroup.Controls], SolApresModifications.ObliquiteContrainteButee.DisplayUnitAndValue));
 
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeTerreRepos", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeTerreRepos.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeActiveHorizontale", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeActiveHorizontale.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeMinimale", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeMinimale.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseePassiveHorizontale", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseePassiveHorizontale.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientDecompression", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientDecompression.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeTerreRepos", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeTerreRepos.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeActiveHorizontale", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeActiveHorizontale.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeMinimale", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeMinimale.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseePassiveHorizontale", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseePassiveHorizontale.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientDecompression", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientDecompression.DisplayUnitAndValue));
             // The trailing newline leaves a blank line between the coefficient block and the
             // remaining values.
-            retour.Add(string.Format("\t{0} {1}\n", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientRecompression", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientRecompression.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeAppliqueCohesion", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeAppliqueCohesion.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientButeeAppliqueCohesion", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientButeeAppliqueCohesion.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.PressionLimite", GetType().Name), LocalizedGroup.Controls], SolApresModifications.PressionLimite.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientReactionHorizontal", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientReactionHorizontal.DisplayUnitAndValue));
-            retour.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.IncrementCoefficientReactionHorizontalProf", GetType().Name), LocalizedGroup.Controls], SolApresModifications.IncrementCoefficientReactionHorizontalProf.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}\n", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientRecompression", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientRecompression.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeAppliqueCohesion", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientPousseeAppliqueCohesion.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientButeeAppliqueCohesion", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientButeeAppliqueCohesion.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.PressionLimite", GetType().Name), LocalizedGroup.Controls], SolApresModifications.PressionLimite.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientReactionHorizontal", GetType().Name), LocalizedGroup.Controls], SolApresModifications.CoefficientReactionHorizontal.DisplayUnitAndValue));
+            retour.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.IncrementCoefficientReactionHorizontalProf", GetType().Name), LocalizedGroup.Controls], SolApresModifications.IncrementCoefficientReactionHorizontalProf.DisplayUnitAndValue));
             return retour;
         }
 
@@ -352,11 +353,11 @@ namespace KRea.MainLibrary.Classes
         /// Remplit les champs de l'action via les lignes correspondant aux exports version 3
         /// </summary>
         /// <param name="oLine">Ligne d'export associée à l'action</param>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             int firstWordIndex;
             double niveau;
-            switch (oLine.MotCle)
+            switch (oLine.Parametres(0))
             {
                 case "COUCHE":
                     firstWordIndex = 1;
@@ -432,11 +433,11 @@ namespace KRea.MainLibrary.Classes
         /// Retourne le libelle traduit de l'action dans la langue de la CultureInfo courante du thread
         /// </summary>
         /// <returns></returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
             // The label comes from the Enumerations group, not the Controls group used for
             // printing.
-            return TSLocalizer.Instance["EnumComboActionsCaracteristiquesSols.RedefinitionCouchesSols", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsCaracteristiquesSols.RedefinitionCouchesSols", LocalizedGroup.Enumerations];
         }
     }
 }

@@ -1,15 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Action de modification de la géométrie de l'écran
     /// </summary>
-    public class ActionRehausseEcran : Action
+    public class ActionRehausseEcran : KReaAction
     {
         #region Constantes
         /// <summary>
@@ -306,7 +307,7 @@ namespace KRea.MainLibrary.Classes
             InitDataMembers();
 
             //4.0 : masquage de l'approfondissement du jeu d'action pour la version externe
-            if (Program.ModeInterneExterne == Configuration.EnumInterne.Externe && TypeModif == EnumTypeModifGeometrieEcran.Approfondissement)
+            if (Configuration.ModeInterneExterne == Configuration.EnumInterne.Externe && TypeModif == EnumTypeModifGeometrieEcran.Approfondissement)
                 TypeModif = EnumTypeModifGeometrieEcran.Rehausse;
 
             CheckIntegrityEI();
@@ -358,29 +359,29 @@ namespace KRea.MainLibrary.Classes
         /// Permet de récupérer les chaines de caractères de cet action à imprimer 
         /// </summary>
         /// <returns>List<string></returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> listForPrint = new List<string>();
 
             //Ajout de l'intitulé de la section d'écran
-            listForPrint.Add(string.Format("{0}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeModif.ToString())), LocalizedGroup.Controls]));
+            listForPrint.Add(string.Format("{0}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeModif.ToString())), LocalizedGroup.Controls]));
             //Ajout du niveau de tete
             switch (TypeModif)
             {
                 // Only the level the user types is printed: zf for a deepening, z0 for a raise,
                 // both for a deactivation.
                 case EnumTypeModifGeometrieEcran.Approfondissement:
-                    listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.NiveauBaseSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.NiveauBaseSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                         NiveauBaseSection.DisplayUnitAndValue));
                     break;
                 case EnumTypeModifGeometrieEcran.Desactivation:
-                    listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.NiveauTeteSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.NiveauTeteSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                         NiveauTeteSection.DisplayUnitAndValue));
-                    listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.NiveauBaseSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.NiveauBaseSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                         NiveauBaseSection.DisplayUnitAndValue));
                     break;
                 case EnumTypeModifGeometrieEcran.Rehausse:
-                    listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.NiveauTeteSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.NiveauTeteSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                         NiveauTeteSection.DisplayUnitAndValue));
                     break;
             }
@@ -389,27 +390,27 @@ namespace KRea.MainLibrary.Classes
             //Ajout des autres données
             if (TypeModif != EnumTypeModifGeometrieEcran.Desactivation)
             {
-                listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.ProduitInertieSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.ProduitInertieSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                     ProduitInertieSection.DisplayUnitAndValue));
 
                 // Self weight is only printed when ULS checks are enabled in the project options.
                 if (ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)
                 {
-                    listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.PoidsPropreSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.PoidsPropreSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                         PoidsPropreSection.DisplayUnitAndValue));
                 }
 
                 if (ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.EnceinteCylindrique)
                 {
-                    listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.EnceinteCylindrique", GetType().Name.ToString())), LocalizedGroup.Controls],
-                        TSLocalizer.Instance[string.Format("CommonMessages.{0}", (EnceinteCylindrique) ? "Oui" : "Non"), LocalizedGroup.Messages]));
+                    listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.EnceinteCylindrique", GetType().Name.ToString())), LocalizedGroup.Controls],
+                        Project.Localizer[string.Format("CommonMessages.{0}", (EnceinteCylindrique) ? "Oui" : "Non"), LocalizedGroup.Messages]));
 
                     if (EnceinteCylindrique)
-                        listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.RigiditeCylindriqueSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                        listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.RigiditeCylindriqueSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                             RigiditeCylindriqueSection.DisplayUnitAndValue));
 
                     if (EnceinteCylindrique)
-                        listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.RayonSection", GetType().Name.ToString())), LocalizedGroup.Controls],
+                        listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.RayonSection", GetType().Name.ToString())), LocalizedGroup.Controls],
                             Rayon.DisplayUnitAndValue));
                 }
             }
@@ -419,7 +420,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Init d'une action à parti d'une ligne du fihcier V3
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
 
             // Old file columns: 2 is the head level, 3 the EI and 5 the Rc; there is no self
@@ -435,9 +436,9 @@ namespace KRea.MainLibrary.Classes
         /// Renvoi le nom du type d'action localise ,a utiliser dans l IHM
         /// </summary>
         /// <returns></returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsStructureEcran.RehausseEcran", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsStructureEcran.RehausseEcran", LocalizedGroup.Enumerations];
         }
         #endregion
 

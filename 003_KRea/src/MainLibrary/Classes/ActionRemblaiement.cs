@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DevExpress.XtraEditors;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Construction step that adds a backfill soil layer on one side of the wall, optionally with a
     /// slope and berm; the layer sits above the ground level left by the previous phase.
     /// </summary>
-    public class ActionRemblaiement : Action
+    public class ActionRemblaiement : KReaAction
     {
         #region Constructor
 
@@ -92,8 +92,8 @@ namespace KRea.MainLibrary.Classes
             }
 
             // check if remblaiement is placed at the right location regarding other actions
-            if (ParentPhase.ExisteAction(Action.EnumActions.Remblaiement, CoteApplication, this) ||
-                ParentPhase.ExisteAction(Action.EnumActions.ExcavationEau, CoteApplication, this))
+            if (ParentPhase.ExisteAction(EnumActions.Remblaiement, CoteApplication, this) ||
+                ParentPhase.ExisteAction(EnumActions.ExcavationEau, CoteApplication, this))
                 AddError(null, "RemblaiementPanel.CoteApplicationNonDisponible");
 
             return !HasError;
@@ -104,45 +104,45 @@ namespace KRea.MainLibrary.Classes
         /// tab-indented line per soil property, then the slope and berm lines when that option is
         /// active.
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> result = new List<string>();
 
             // Throws if SolRemblai is null, so CheckIntegrity or a constructor must have created
             // it beforehand.
-            result.Add(string.Format("{0} {1} {2}\n", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls], TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.Action.{0}", CoteApplication.ToString()), LocalizedGroup.Controls], SolRemblai.Nom));
+            result.Add(string.Format("{0} {1} {2}\n", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls], Project.Localizer[string.Format("KreaPrintSynthPhas.Action.{0}", CoteApplication.ToString()), LocalizedGroup.Controls], SolRemblai.Nom));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.NiveauToitCouche", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.NiveauToitCouche.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.NiveauToitCouche", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.NiveauToitCouche.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.AngleFrottement", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.AngleFrottement.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.AngleFrottement", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.AngleFrottement.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.Cohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.Cohesion.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.Cohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.Cohesion.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.IncrementCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.IncrementCohesion.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.IncrementCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.IncrementCohesion.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.PoidsVolumiqueDejauge", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.PoidsVolumiqueDejauge.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.PoidsVolumiqueDejauge", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.PoidsVolumiqueDejauge.DisplayUnitAndValue));
 
             // The trailing newline leaves a blank line between the unit weights and the earth
             // pressure coefficients.
-            result.Add(string.Format("\t{0} {1}\n", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.PoidsVolumiqueHumide", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.PoidsVolumiqueHumide.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}\n", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.PoidsVolumiqueHumide", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.PoidsVolumiqueHumide.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeActiveHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseeActiveHorizontale.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeActiveHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseeActiveHorizontale.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeAppliqueCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseeAppliqueCohesion.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeAppliqueCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseeAppliqueCohesion.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseePassiveHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseePassiveHorizontale.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseePassiveHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseePassiveHorizontale.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientButeeAppliqueCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientButeeAppliqueCohesion.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientButeeAppliqueCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientButeeAppliqueCohesion.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeTerreRepos", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseeTerreRepos.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientPousseeTerreRepos", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientPousseeTerreRepos.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientDecompression", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientDecompression.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientDecompression", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientDecompression.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientRecompression", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientRecompression.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientRecompression", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientRecompression.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientReactionHorizontal", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientReactionHorizontal.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.CoefficientReactionHorizontal", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.CoefficientReactionHorizontal.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Soil.IncrementCoefficientReactionHorizontalProf", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.IncrementCoefficientReactionHorizontalProf.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Soil.IncrementCoefficientReactionHorizontalProf", GetType().Name.ToString()), LocalizedGroup.Controls], SolRemblai.IncrementCoefficientReactionHorizontalProf.DisplayUnitAndValue));
 
             if (optionTalusRisberme.IsActif)
                 result.AddRange(optionTalusRisberme.GetStringToPrint());
@@ -155,9 +155,9 @@ namespace KRea.MainLibrary.Classes
         /// ignored. Parameter indexes are fixed by the legacy format, and index 6 of DEFINITION is
         /// never read.
         /// </summary>
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
-            switch (oLine.MotCle)
+            switch (oLine.Parametres(0))
             {
                 case "REMBLAI":
                     // Only the exact word INTERIEUR gives the left side; any other value,
@@ -197,9 +197,9 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsTravaux.Remblaiement", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsTravaux.Remblaiement", LocalizedGroup.Enumerations];
         }
 
         #endregion
@@ -223,12 +223,12 @@ namespace KRea.MainLibrary.Classes
 
             //calcul de la couleur du futur sol : couleur + 1 de l'action précédente
             int NbAction;
-            if (CommonLibrary.SingletonClasses.Program.ActiveProject != null)
+            if (Project.ActiveProject != null)
             {
-                int NbActionRemblai = CommonLibrary.SingletonClasses.Program.ActiveProject.ActiveDonneesProjet.Phasage.GetAllActionsOfType(EnumActions.Remblaiement).Count;
+                int NbActionRemblai = Project.ActiveProject.ActiveDonneesProjet.Phasage.GetAllActionsOfType(EnumActions.Remblaiement).Count;
                 // Example: 3 soil layers and 1 earlier backfill give 3 + 1 + 2 = 6, so each new
                 // backfill picks the next palette color after the existing soils.
-                NbAction = CommonLibrary.SingletonClasses.Program.ActiveProject.ActiveDonneesProjet.CouchesSol.Count + NbActionRemblai + 2; // +2 pour l'écran et le demi espace qui sont déjà dans le tableau de sol
+                NbAction = Project.ActiveProject.ActiveDonneesProjet.CouchesSol.Count + NbActionRemblai + 2; // +2 pour l'écran et le demi espace qui sont déjà dans le tableau de sol
             }
             else
             {
@@ -267,6 +267,12 @@ namespace KRea.MainLibrary.Classes
         public Soil SolRemblai { get; set; }
 
         public OptionTalusRisberme optionTalusRisberme { get; set; }
+
+        /// <summary>
+        /// The newer callers' name of optionTalusRisberme.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public OptionTalusRisberme OptionTalusRisberme { get { return optionTalusRisberme; } set { optionTalusRisberme = value; } }
 
         /// <summary>
         /// Renvoi le niveau d'application du travail définit par le sol au toit de la couche la plus haute impactée par l'application. Vide si aucun sol

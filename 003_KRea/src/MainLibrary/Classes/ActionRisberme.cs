@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Construction step that adds a berm defined by its base level, top width a and base width b.
     /// </summary>
-    public class ActionRisberme : Action
+    public class ActionRisberme : KReaAction
     {
         #region Propriétés
 
@@ -63,13 +63,13 @@ namespace KRea.MainLibrary.Classes
             Data tLargeurPied = Tools.CheckDataFormat(this.LargeurPied, this.ErrorMessages);
             Data tNiveauBaseRisberme = Tools.CheckDataFormat(this.NiveauBaseRisberme, this.ErrorMessages);
 
-            Action precedenteAction = this.ParentPhase.GetActionBefore(this);
+            KReaAction precedenteAction = this.ParentPhase.GetActionBefore(this);
             ActionExcavationEau actionExcavationPrecedente = null;
 
             // A berm level can only be checked against an excavation placed directly before it in
             // the same phase.
             if (precedenteAction != null
-                && precedenteAction.TypeAction == CommonLibrary.SingletonClasses.Action.EnumActions.ExcavationEau)
+                && precedenteAction.TypeAction == EnumActions.ExcavationEau)
             {
                 actionExcavationPrecedente = new ActionExcavationEau();
                 actionExcavationPrecedente = (ActionExcavationEau)precedenteAction;
@@ -118,17 +118,17 @@ namespace KRea.MainLibrary.Classes
             return !this.HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> result = new List<string>();
 
-            result.Add(string.Format("{0} ", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]));
+            result.Add(string.Format("{0} ", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauBaseRisberme", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauBaseRisberme.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauBaseRisberme", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauBaseRisberme.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.LargeurToit", GetType().Name.ToString()), LocalizedGroup.Controls], LargeurToit.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.LargeurToit", GetType().Name.ToString()), LocalizedGroup.Controls], LargeurToit.DisplayUnitAndValue));
 
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.LargeurPied", GetType().Name.ToString()), LocalizedGroup.Controls], LargeurPied.DisplayUnitAndValue));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.LargeurPied", GetType().Name.ToString()), LocalizedGroup.Controls], LargeurPied.DisplayUnitAndValue));
 
             return result;
         }
@@ -137,16 +137,16 @@ namespace KRea.MainLibrary.Classes
         /// Every legacy line overwrites all three values from parameters 2 to 4 whatever its
         /// keyword; this throws if the phase-less constructor left them null.
         /// </summary>
-        public override void InitFromOldFileDataLine(KRea.CommonLibrary.SingletonClasses.OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             NiveauBaseRisberme.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
             LargeurToit.Value = oLine.ParametreValueConverted(3, EnumDataType.DistanceCote);
             LargeurPied.Value = oLine.ParametreValueConverted(4, EnumDataType.DistanceCote);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsTravaux.Risberme", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsTravaux.Risberme", LocalizedGroup.Enumerations];
         }
 
         #endregion

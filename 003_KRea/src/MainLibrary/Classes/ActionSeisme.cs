@@ -3,16 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Seismic action of a phase: accelerations, passive limitation factor and one set of unit
     /// weights per project soil and wall side.
     /// </summary>
-    public class ActionSeisme : Action
+    public class ActionSeisme : KReaAction
     {
         #region Attributes
         private List<SeismeSoilData> _SeismeSoilData;
@@ -63,7 +64,7 @@ namespace KRea.MainLibrary.Classes
         public ActionSeisme(Phase parentPhase)
         {
             ParentPhase = parentPhase;
-            TypeAction = Action.EnumActions.Seisme;
+            TypeAction = EnumActions.Seisme;
             AccelerationVerticale = new Data("kv", EnumDataType.SansUnite2Decimales, false);
             AccelerationHorizontale = new Data("kh", EnumDataType.SansUnite2Decimales, false);
             // The limitation factor defaults to 1.
@@ -112,23 +113,23 @@ namespace KRea.MainLibrary.Classes
 
         #region Get StringToPrint
         #region Interface generale
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance[String.Format("EnumComboActionsDivers.Seisme"), LocalizedGroup.Enumerations];
+            return Project.Localizer[String.Format("EnumComboActionsDivers.Seisme"), LocalizedGroup.Enumerations];
         }
         #endregion
 
         /// <summary>
         /// Return action no anchored to print
         /// </summary>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> oStringsList = new List<string>();
 
-            oStringsList.Add(TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]);
-            oStringsList.Add(String.Format("{0} {1}\t{2} {3}\t{4} {5}", TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.AccelerationVerticale", GetType().Name.ToString()), LocalizedGroup.Controls], AccelerationVerticale.DisplayUnitAndValue,
-                TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.AccelerationHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], AccelerationHorizontale.DisplayUnitAndValue,
-                TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.FacteurLimitationButee", GetType().Name.ToString()), LocalizedGroup.Controls], FacteurLimitationButee.DisplayUnitAndValue
+            oStringsList.Add(Project.Localizer[String.Format("KreaPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]);
+            oStringsList.Add(String.Format("{0} {1}\t{2} {3}\t{4} {5}", Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.AccelerationVerticale", GetType().Name.ToString()), LocalizedGroup.Controls], AccelerationVerticale.DisplayUnitAndValue,
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.AccelerationHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], AccelerationHorizontale.DisplayUnitAndValue,
+                Project.Localizer[String.Format("KreaPrintSynthPhas.{0}.FacteurLimitationButee", GetType().Name.ToString()), LocalizedGroup.Controls], FacteurLimitationButee.DisplayUnitAndValue
                 ));
 
             return oStringsList;
@@ -168,7 +169,7 @@ namespace KRea.MainLibrary.Classes
         {
             // Rebuilds from the soils on both sides, then sorts backfill soils first and the rest
             // by top level.
-            Dictionary<Soil, Action.EnumCoteParoi> newList = GetNewListFromBothside();
+            Dictionary<Soil, EnumCoteParoi> newList = GetNewListFromBothside();
             Update(newList);
 
             SeismeSoilsData.Sort(SeismeSoilData.CompareForActionPanel);
@@ -206,17 +207,17 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Met à jour l'ensemble des sols
         /// </summary>
-        private Dictionary<Soil, Action.EnumCoteParoi> GetNewListFromBothside()
+        private Dictionary<Soil, EnumCoteParoi> GetNewListFromBothside()
         {
-            List<Soil> leftSoils = ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(Action.EnumCoteParoi.Gauche, ParentPhase.NumeroPhase, true, true, true, null);
-            List<Soil> rightSoils = ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(Action.EnumCoteParoi.Droite, ParentPhase.NumeroPhase, true, true, true, null);
-            Dictionary<Soil, Action.EnumCoteParoi> newList = new Dictionary<Soil, Action.EnumCoteParoi>();
+            List<Soil> leftSoils = ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.Gauche, ParentPhase.NumeroPhase, true, true, true, null);
+            List<Soil> rightSoils = ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.Droite, ParentPhase.NumeroPhase, true, true, true, null);
+            Dictionary<Soil, EnumCoteParoi> newList = new Dictionary<Soil, EnumCoteParoi>();
 
             foreach (Soil leftSoil in leftSoils)
             {
                 // Adding the same soil twice to the dictionary throws, so each side's list is
                 // expected to hold distinct soils.
-                newList.Add(leftSoil, Action.EnumCoteParoi.Gauche);
+                newList.Add(leftSoil, EnumCoteParoi.Gauche);
             }
 
             Soil foundSoil;
@@ -225,7 +226,7 @@ namespace KRea.MainLibrary.Classes
                 foundSoil = Soil.GetSolInListSols(rightSoil, newList.Keys.ToList());
                 if (foundSoil == null) // si le sol n'existe pas on l'ajoute
                 {
-                    newList.Add(rightSoil, Action.EnumCoteParoi.Droite);
+                    newList.Add(rightSoil, EnumCoteParoi.Droite);
                 }
                 else
                 {
@@ -233,11 +234,11 @@ namespace KRea.MainLibrary.Classes
                     // entries, one per side; otherwise a single entry marked for both sides
                     // replaces the left one.
                     if (foundSoil.isModified != rightSoil.isModified)
-                        newList.Add(rightSoil, Action.EnumCoteParoi.Droite);
+                        newList.Add(rightSoil, EnumCoteParoi.Droite);
                     else
                     {
                         newList.Remove(foundSoil);
-                        newList.Add(foundSoil, Action.EnumCoteParoi.GaucheEtDroite);
+                        newList.Add(foundSoil, EnumCoteParoi.GaucheEtDroite);
                     }
                 }
             }
@@ -247,18 +248,18 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Met à jour la liste de SeismeSoilData avec la nouvelle liste de sols
         /// </summary>
-        private void Update(Dictionary<Soil, Action.EnumCoteParoi> newList)
+        private void Update(Dictionary<Soil, EnumCoteParoi> newList)
         {
             // Mark-and-sweep: every entry is flagged stale, entries matched below are flagged
             // again, and RemoveNotUpdatedSoils drops the rest.
             SetUpdatedFromProjectSoils(false);
             List<SeismeSoilData> existingCoeffsOnMember;
             SeismeSoilData existingCoeffOnOtherSide;
-            foreach (KeyValuePair<Soil, Action.EnumCoteParoi> newelem in newList)
+            foreach (KeyValuePair<Soil, EnumCoteParoi> newelem in newList)
             {
                 existingCoeffsOnMember = GetSeismeSoilData(SeismeSoilsData, newelem.Key);
 
-                if (newelem.Value == Action.EnumCoteParoi.GaucheEtDroite)
+                if (newelem.Value == EnumCoteParoi.GaucheEtDroite)
                 {
                     if (existingCoeffsOnMember.Count >= 1)
                     {
@@ -274,7 +275,7 @@ namespace KRea.MainLibrary.Classes
                 {
                     // A soil now on one side first reuses a former both-sides entry, keeping its
                     // entered values, before looking for an entry on its own side.
-                    existingCoeffOnOtherSide = GetSeismeSoilDataForCote(newelem.Key, Action.EnumCoteParoi.GaucheEtDroite);
+                    existingCoeffOnOtherSide = GetSeismeSoilDataForCote(newelem.Key, EnumCoteParoi.GaucheEtDroite);
                     if (existingCoeffOnOtherSide != null)
                     {
                         AddOrUpdateCoeffFromSoil(existingCoeffOnOtherSide, newelem.Key, newelem.Value);
@@ -292,7 +293,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Ajoute un sol ou le met à jour s'il existe déjà
         /// </summary>
-        private void AddOrUpdateCoeffFromSoil(SeismeSoilData existingCoeff, Soil projectSoil, Action.EnumCoteParoi coteParoi)
+        private void AddOrUpdateCoeffFromSoil(SeismeSoilData existingCoeff, Soil projectSoil, EnumCoteParoi coteParoi)
         {
             if (existingCoeff == null)
             {
@@ -362,7 +363,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Retrieve le SeismeSoilData pour le couple (sol-coté)
         /// </summary>
-        public SeismeSoilData GetSeismeSoilDataForCote(Soil sol, Action.EnumCoteParoi coteParoi)
+        public SeismeSoilData GetSeismeSoilDataForCote(Soil sol, EnumCoteParoi coteParoi)
         {
             SeismeSoilData returnValue = null;
             foreach (SeismeSoilData iCoeff in SeismeSoilsData)

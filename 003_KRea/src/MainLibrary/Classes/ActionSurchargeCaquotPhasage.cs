@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Xml;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 using System.Xml.Serialization;
-using KRea.MainLibrary.Classes.CasDeCharges;
+using KReaBusinessLibrary.CasDeCharges;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     public class ActionSurchargeCaquotPhasage : ActionDesactivableCombinable
     {
@@ -108,7 +107,7 @@ namespace KRea.MainLibrary.Classes
             if (this.ParentPhase.NumeroPhase == 0)
             {
                 bool sameValue = false;
-                List<Action> acts = this.ParentPhase.ParentPhasage.GetAllActionsOfType(EnumActions.SurchargeCaquotPhasage, 0);
+                List<KReaAction> acts = this.ParentPhase.ParentPhasage.GetAllActionsOfType(EnumActions.SurchargeCaquotPhasage, 0);
                 acts.Remove(this);
                 if (acts.Count > 0)
                 {
@@ -152,7 +151,7 @@ namespace KRea.MainLibrary.Classes
             }
             if (this.TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actions = this.ParentPhase.ParentPhasage.GetActionsActivesAtPhase(this.TypeAction, this.ParentPhase, this.ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> actions = this.ParentPhase.ParentPhasage.GetActionsActivesAtPhase(this.TypeAction, this.ParentPhase, this.ParentPhase.ParentPhasage, true, this);
                 // A target that is no longer active at this phase is dropped, so the message just
                 // below reports a missing selection.
                 if (ActionCible!=null && !Tools.SearchActionInListDesactivableByGuid(actions, ActionCible.Identifiant))
@@ -167,14 +166,14 @@ namespace KRea.MainLibrary.Classes
         /// Récupère la sortie de l'action
         /// </summary>
         /// <returns></returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> stringToPrint = new List<string>();
 
-            stringToPrint.Add(string.Format("{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]
-                                                     , TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls]));
+            stringToPrint.Add(string.Format("{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}", this.GetType().Name.ToString()), LocalizedGroup.Controls]
+                                                     , Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", this.GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls]));
             
-            stringToPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ValeurSurcharge", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.ValeurSurcharge.DisplayUnitAndValue));
+            stringToPrint.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.ValeurSurcharge", this.GetType().Name.ToString()), LocalizedGroup.Controls], this.ValeurSurcharge.DisplayUnitAndValue));
             
             return stringToPrint;
         }
@@ -183,7 +182,7 @@ namespace KRea.MainLibrary.Classes
         /// Initialise une action à partir d'une ligne de fichier old
         /// </summary>
         /// <param name="oLine"></param>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Old-file lines carry only the surcharge value, in parameter 1; the level keeps its
             // initialized value.
@@ -195,9 +194,9 @@ namespace KRea.MainLibrary.Classes
         /// récupère le nom de l'action par le service de localization
         /// </summary>
         /// <returns></returns>
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsChargementsForcesMoments.SurchargeCaquot", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsChargementsForcesMoments.SurchargeCaquot", LocalizedGroup.Enumerations];
         }
     }
 

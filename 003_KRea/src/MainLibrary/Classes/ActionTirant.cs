@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using System.Windows;
 using System;
-using KRea.CommonLibrary.Classes; using KRea.CommonLibrary.SingletonClasses; using KRea.PrintingLibrary.OtherReportObjects;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales; using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Assistants;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Tie-rod action of a phase. Activer creates the tie. Modifier and Desactiver point at an
@@ -12,11 +14,11 @@ namespace KRea.MainLibrary.Classes
     /// </summary>
     public class ActionTirant : ActionDesactivable
     {
-        public Data NiveauApplication { get; set; }
+        public virtual Data NiveauApplication { get; set; }
         public Data Raideur { get; set; }
         public Data Precontrainte { get; set; }
         public Data Angle { get; set; }
-        public Action.EnumModeTravail ModeTravail { get; set; }
+        public EnumModeTravail ModeTravail { get; set; }
         public Data LongueurUtile { get; set; }
         public Data LongueurScellement { get; set; }
         public Data EffortMinimal { get; set; }
@@ -49,7 +51,7 @@ namespace KRea.MainLibrary.Classes
         /// Reads a legacy data line. Index 6 is either the "UNI" marker, which shifts the side and
         /// the two lengths one slot right, or the side flag itself.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // Must run first: it creates the Data members that the following assignments write
             // into.
@@ -260,14 +262,14 @@ namespace KRea.MainLibrary.Classes
             {
                 // The target must still be an active tie at this phase, excluding this action. If
                 // it is not, the link is cleared and reported.
-                List<Action> Actions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Tirant, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> Actions = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.Tirant, ParentPhase, ParentPhase.ParentPhasage, true, this);
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(Actions, ActionCible.Identifiant)) ActionCible = null;
                 if (ActionCible == null) AddError(null, "TirantPanel.AucuneSelection");
             }
             return !HasError;
         }
 
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {   //dans le cas où la précision du scellement est prise en compte dans la mécanique de calcul, on ne fait pas de distinction, on affiche sine die dans le synthétique ce paramètre
             
             //sinon il faut analyser pour tel projet donné s'il faut ou pas l'afficher
@@ -285,32 +287,32 @@ namespace KRea.MainLibrary.Classes
                 case EnumActiverDesactiver.Activer:
                     // Header text: localized action label, localized side, and "n°" followed by
                     // the action number.
-                    to.Add(string.Format("{0} {1} n°{2}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication), LocalizedGroup.Controls], NumeroAction));
-                    to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauApplication.DisplayUnitAndValue));
-                    to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
-                    to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
-                    to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls], Angle.DisplayUnitAndValue));
+                    to.Add(string.Format("{0} {1} n°{2}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication), LocalizedGroup.Controls], NumeroAction));
+                    to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls], NiveauApplication.DisplayUnitAndValue));
+                    to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
+                    to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
+                    to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Angle", GetType().Name.ToString()), LocalizedGroup.Controls], Angle.DisplayUnitAndValue));
                     if (isLsAffichable)
                     {
-                        to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.LongueurUtile", GetType().Name.ToString()), LocalizedGroup.Controls], LongueurUtile.DisplayUnitAndValue));
-                        to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.LongueurScellement", GetType().Name.ToString()), LocalizedGroup.Controls], LongueurScellement.DisplayUnitAndValue));
+                        to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.LongueurUtile", GetType().Name.ToString()), LocalizedGroup.Controls], LongueurUtile.DisplayUnitAndValue));
+                        to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.LongueurScellement", GetType().Name.ToString()), LocalizedGroup.Controls], LongueurScellement.DisplayUnitAndValue));
                     }
                     if (OptionElastoplastique)
                     {
-                        to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
+                        to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
                     }
                     break;
                 case EnumActiverDesactiver.Desactiver:
-                    to.Add(string.Format("{0} n°{1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
+                    to.Add(string.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
                     break;
                 case EnumActiverDesactiver.Modifier:
-                    to.Add(string.Format("{0} {1} n°{2}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication), LocalizedGroup.Controls], NumeroAction));
-                    to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
+                    to.Add(string.Format("{0} {1} n°{2}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), CoteApplication), LocalizedGroup.Controls], NumeroAction));
+                    to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Raideur", GetType().Name.ToString()), LocalizedGroup.Controls], Raideur.DisplayUnitAndValue));
                     // Prestress is printed for a modification only when it was changed.
-                    if (ChangePrecontrainte) to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
+                    if (ChangePrecontrainte) to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.Precontrainte", GetType().Name.ToString()), LocalizedGroup.Controls], Precontrainte.DisplayUnitAndValue));
                     if (OptionElastoplastique)
                     {
-                        to.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
+                        to.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.EffortMaximal", GetType().Name.ToString()), LocalizedGroup.Controls], EffortMaximal.DisplayUnitAndValue));
                     }
                     break;
             }
@@ -332,7 +334,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Each member is created only when null, so existing values are kept.
         /// </summary>
-        private void InitDataMembers()
+        protected virtual void InitDataMembers()
         {
             NiveauApplication = Data.GetInitializedData(NiveauApplication, "za", EnumDataType.DistanceCote, false);
             Raideur = Data.GetInitializedData(Raideur, "K", EnumDataType.Raideur, true);
@@ -344,25 +346,25 @@ namespace KRea.MainLibrary.Classes
             EffortMaximal = Data.GetInitializedData(EffortMaximal, "Fmax", EnumDataType.Effort, true);
         }
 
-        Action.EnumCoteParoi GetCoteApplication(int phase)
+        EnumCoteParoi GetCoteApplication(int phase)
         {
             Data b1 = null, b2 = null;
-            b1 = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(Action.EnumCoteParoi.Droite, phase, true, true);
-            b2 = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(Action.EnumCoteParoi.Gauche, phase, true, true);
+            b1 = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Droite, phase, true, true);
+            b2 = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Gauche, phase, true, true);
 
-            Action.EnumCoteParoi coteAppli;
+            EnumCoteParoi coteAppli;
             // Left wins only when its ground top is strictly above the right one. Otherwise the
             // side is Right.
             if(Tools.Point1EstAuDessusDePoint2(b2, b1))
-                coteAppli = Action.EnumCoteParoi.Gauche;
+                coteAppli = EnumCoteParoi.Gauche;
             else
-                coteAppli = Action.EnumCoteParoi.Droite;
+                coteAppli = EnumCoteParoi.Droite;
             return coteAppli;
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsAncragesEcran.Tirant", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsAncragesEcran.Tirant", LocalizedGroup.Enumerations];
 
         }
         #endregion

@@ -1,12 +1,12 @@
 #region USING_DIRECTIVES
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary;
 
 #endregion
 
-namespace KRea.MainLibrary.Classes {
+namespace KReaBusinessLibrary.Assistants {
     /// <summary>
     /// Base for the input helpers; it carries its own error list and the same event contract as
     /// Action, without project notification.

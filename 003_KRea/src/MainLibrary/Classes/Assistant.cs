@@ -1,9 +1,10 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Interfaces;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     #region Assistant Coulomb
 
@@ -206,9 +207,9 @@ namespace KRea.MainLibrary.Classes
             return !HasError;
         }
 
-        public PrintingLibrary.LineToPrintWizards.LineToPrintWizardCoulomb GetLineToPrintWizard()
+        public Printing.LineToPrintWizards.LineToPrintWizardCoulomb GetLineToPrintWizard()
         {
-            PrintingLibrary.LineToPrintWizards.LineToPrintWizardCoulomb lineWiz = new PrintingLibrary.LineToPrintWizards.LineToPrintWizardCoulomb();
+            Printing.LineToPrintWizards.LineToPrintWizardCoulomb lineWiz = new Printing.LineToPrintWizards.LineToPrintWizardCoulomb();
             lineWiz.Phi = new Data(AngleFrottementSol);
             lineWiz.Beta = new Data(InclinaisonSurfaceLibreRapportHorizontale);
             lineWiz.Lambda = new Data(AngleEcranVerticale);
@@ -223,7 +224,15 @@ namespace KRea.MainLibrary.Classes
         {
             Butee,
 
-            Poussee
+            Poussee,
+
+            // The other names the newer forms give them.
+            BUTEE = Butee,
+            Passive = Butee,
+            EtatPassif = Butee,
+            POUSSEE = Poussee,
+            Active = Poussee,
+            EtatActif = Poussee
         }
 
         #endregion
@@ -247,14 +256,14 @@ namespace KRea.MainLibrary.Classes
         public AssistantKeriselAbsiNonPesant AssistantNonPesant { get; set; }
 
         // Permet de connaitre la dernière valeur calculée (extraite interpolée ?)
-        public KeriselAbsiReader.EnumTypeResultat LastResultCalculationType { get; set; }
+        public EnumTypeResultatKerisel LastResultCalculationType { get; set; }
  #endregion Properties
 
  #region Constructors
 
         public AssistantKeriselAbsi() :base()
         {
-            LastResultCalculationType = KeriselAbsiReader.EnumTypeResultat.NonInterpole;
+            LastResultCalculationType = EnumTypeResultatKerisel.Exact;
             TypeMilieuSelectionne = EnumTypeMilieu.ButeeMilieuPesant;
             AssistantKa = new AssistantKeriselAbsiButeePoussee();
             AssistantKp = new AssistantKeriselAbsiButeePoussee();
@@ -325,7 +334,7 @@ namespace KRea.MainLibrary.Classes
         }
 
         // Renvoi La Valeur Inclinée [Ka/Ia ou Kp/Ip ou Ka/Ia,q ou Kp/Ip,q] renvoi 1 en cas d'erreur
-        public Data GetValeurRetenueInclinee(EnumTypeMilieu typeMilieu)
+        public Data GetValeurRetenueInclinee(EnumTypeMilieu typeMilieu, IKeriselAbsiReader reader = null)
         {
             // The default value is 1. It is returned unchanged when φ' ≤ 0 or when the medium does
             // not match a branch.
@@ -334,7 +343,7 @@ namespace KRea.MainLibrary.Classes
             if (typeMilieu == EnumTypeMilieu.MilieuNonPesant)
             {
                 valeur.CopyFrom(CalculateValeurRetenueInclinee(typeMilieu, AssistantNonPesant.AngleFrottementSolCalcul, AssistantNonPesant.AngleSurfaceLibreEcranCalcul,
-                    AssistantNonPesant.ObliquiteChargeQ, AssistantNonPesant.ObliquiteContraintesPousseeButee));
+                    AssistantNonPesant.ObliquiteChargeQ, AssistantNonPesant.ObliquiteContraintesPousseeButee, reader));
             }
             else
             {
@@ -345,12 +354,12 @@ namespace KRea.MainLibrary.Classes
                     // then λ and φ'. CalculateValeurRetenueInclinee passes them to the reader by
                     // position.
                     valeur.CopyFrom(CalculateValeurRetenueInclinee(typeMilieu, AssistantKa.RapportInclinaisonSurfaceLibreOASurAngleFrottementCalcul, AssistantKa.RapportObliquiteContraintesPousseeButeeSurAngleFrottementCalcul,
-                    AssistantKa.AngleEcranVerticale, AssistantKa.AngleFrottementSol));
+                    AssistantKa.AngleEcranVerticale, AssistantKa.AngleFrottementSol, reader));
                 }
                 else if (typeMilieu == EnumTypeMilieu.ButeeMilieuPesant && AssistantKp.AngleFrottementSol.Value > 0)
                 {
                     valeur.CopyFrom(CalculateValeurRetenueInclinee(typeMilieu, AssistantKp.RapportInclinaisonSurfaceLibreOASurAngleFrottementCalcul, AssistantKp.RapportObliquiteContraintesPousseeButeeSurAngleFrottementCalcul,
-                    AssistantKp.AngleEcranVerticale, AssistantKp.AngleFrottementSol));
+                    AssistantKp.AngleEcranVerticale, AssistantKp.AngleFrottementSol, reader));
                 }
             }
             return valeur;
@@ -360,11 +369,11 @@ namespace KRea.MainLibrary.Classes
         /// The horizontal value is the retained inclined value times the cosine of the obliquity.
         /// It falls back to 1 as the inclined value does.
         /// </summary>
-        public Data GetValeurRetenueHorizontale(EnumTypeMilieu typeMilieu)
+        public Data GetValeurRetenueHorizontale(EnumTypeMilieu typeMilieu, IKeriselAbsiReader reader = null)
         {
             Data valeur = new Data("kay/kpy", 1, EnumDataType.SansUnite, false);
 
-            Data valeurRetenueInclinee = GetValeurRetenueInclinee(typeMilieu);
+            Data valeurRetenueInclinee = GetValeurRetenueInclinee(typeMilieu, reader);
             if (!Data.IsNullOrVoid(valeurRetenueInclinee))
             {
                 if (typeMilieu == EnumTypeMilieu.MilieuNonPesant)
@@ -401,7 +410,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Renvoi la Valeur Retenue Inclinée [Ka/Ia ou Kp/Ip ou Ka/Ia,q ou Kp/Ip,q]  renvoi 1 en cas d'erreur
         /// </summary>
-        private Data CalculateValeurRetenueInclinee(EnumTypeMilieu typeMilieu, Data data1, Data data2, Data data3, Data data4)
+        private Data CalculateValeurRetenueInclinee(EnumTypeMilieu typeMilieu, Data data1, Data data2, Data data3, Data data4, IKeriselAbsiReader reader = null)
         {
             Data valeur = new Data("kay/kpy", EnumDataType.SansUnite, false);
 
@@ -412,7 +421,7 @@ namespace KRea.MainLibrary.Classes
                 // This records whether the reader extracted or interpolated the value, so
                 // LastResultCalculationType changes on every lookup. The out parameter replaces
                 // the empty default.
-                LastResultCalculationType = KeriselAbsiReader.Instance.GetData(typeMilieu, data1.Value, data2.Value, data3.Value, data4.Value, out valeur);
+                LastResultCalculationType = (reader ?? KRea.Files.KeriselAbsiReader.Instance).GetData(typeMilieu, data1.Value, data2.Value, data3.Value, data4.Value, out valeur);
             }
             return valeur;
         }
@@ -423,7 +432,13 @@ namespace KRea.MainLibrary.Classes
         {
             ButeeMilieuPesant,
             PousseeMilieuPesant,
-            MilieuNonPesant
+            MilieuNonPesant,
+            BUTEE = ButeeMilieuPesant,
+            POUSSEE = PousseeMilieuPesant,
+            NON_PESANT = MilieuNonPesant,
+            NonPesant = MilieuNonPesant,
+            Pousee = PousseeMilieuPesant,
+            ButeePesant = ButeeMilieuPesant
         }
         #endregion
     }
@@ -439,7 +454,7 @@ namespace KRea.MainLibrary.Classes
 
  #region Properties
 
-        public AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton CaracteristiquesEcran { get; set; }
+        public EnumCaracteristiquesEcranPieuxBeton CaracteristiquesEcran { get; set; }
         public Data ModuleYoung { get; set; }
         public Data Epaisseur { get; set; }
 
@@ -465,7 +480,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public AssistantParoiCompoParement()
         {
-            CaracteristiquesEcran = AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton.Personnalise;
+            CaracteristiquesEcran = EnumCaracteristiquesEcranPieuxBeton.Personnalise;
             ModuleYoung = new Data("E", EnumDataType.Rigidite, false);
             Epaisseur = new Data("e", EnumDataType.PetiteDistance, false);
         }
@@ -493,12 +508,53 @@ namespace KRea.MainLibrary.Classes
 
  #region Properties
 
-        public AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton CaracteristiquesPieux { get; set; }
+        public EnumCaracteristiquesEcranPieuxBeton CaracteristiquesPieux { get; set; }
         public Data ModuleYoung { get; set; }
         public Data EspacementPieux { get; set; }
         public Data DiametrePieux { get; set; }
+        /// <summary>
+        /// All the piles reach the same depth; otherwise only the primary piles (every other one,
+        /// so twice the spacing apart) go below the toe of the secondary ones.
+        /// </summary>
+        public bool PieuxMemeLongueur { get; set; }
 
  #region XmlIgnore
+
+        /// <summary>
+        /// Piles set more than 1.3 D apart do not make a continuous wall.
+        /// </summary>
+        [XmlIgnore]
+        public bool ShowWarningEspacement
+        {
+            get
+            {
+                return !(Data.IsNullOrVoid(EspacementPieux) || Data.IsNullOrVoid(DiametrePieux))
+                    && EspacementPieux.Value > 1.3 * DiametrePieux.Value / 1000;
+            }
+        }
+
+        /// <summary>
+        /// EI per metre of the whole wall (all the piles).
+        /// </summary>
+        [XmlIgnore]
+        public Data InertieEquivalente
+        {
+            get { return ProduitInertie; }
+        }
+
+        /// <summary>
+        /// EI per metre of the primary piles alone, twice the spacing apart.
+        /// </summary>
+        [XmlIgnore]
+        public Data InertieElementPrincipal
+        {
+            get
+            {
+                if (Data.IsNullOrVoid(ModuleYoung) || Data.IsNullOrVoid(EspacementPieux) || Data.IsNullOrVoid(DiametrePieux))
+                    return new Data("EI", EnumDataType.ProduitInertie, true);
+                return Tools.GetProduitInertieFrom_E_eh_D(ModuleYoung, new Data("eh", 2 * EspacementPieux.Value, EnumDataType.DistanceCote), DiametrePieux);
+            }
+        }
 
         [XmlIgnore]
         public Data ProduitInertie
@@ -524,10 +580,11 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public AssistantParoiCompoPieuxCircSectionPleine()
         {
-            CaracteristiquesPieux = AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton.Personnalise;
+            CaracteristiquesPieux = EnumCaracteristiquesEcranPieuxBeton.Personnalise;
             ModuleYoung = new Data("E", EnumDataType.Rigidite, false);
             EspacementPieux = new Data("eh", EnumDataType.DistanceCote, false);
             DiametrePieux = new Data("d", EnumDataType.PetiteDistance, false);
+            PieuxMemeLongueur = true;
         }
 
  #endregion Constructors
@@ -540,11 +597,12 @@ namespace KRea.MainLibrary.Classes
             ModuleYoung.CopyFrom(source.ModuleYoung);
             EspacementPieux.CopyFrom(source.EspacementPieux);
             DiametrePieux.CopyFrom(source.DiametrePieux);
+            PieuxMemeLongueur = source.PieuxMemeLongueur;
         }
 
-        public PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire GetLineToPrintWizard()
+        public Printing.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire GetLineToPrintWizard()
         {
-            PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire lineWiz = new PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire();
+            Printing.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire lineWiz = new Printing.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire();
             lineWiz.E1 = new Data(ModuleYoung);
             lineWiz.eh1 = new Data(EspacementPieux);
             lineWiz.d1 = new Data(DiametrePieux);
@@ -564,7 +622,7 @@ namespace KRea.MainLibrary.Classes
 
  #region Properties
 
-        public AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton TypeBeton { get; set; }
+        public EnumCaracteristiquesEcranPieuxBeton TypeBeton { get; set; }
         public Data ModuleYoungBeton { get; set; }
         public Data DiametreBeton { get; set; }
 
@@ -577,7 +635,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public AssistantParoiCompoPieuxMixtes()
         {
-            TypeBeton = AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton.Personnalise;
+            TypeBeton = EnumCaracteristiquesEcranPieuxBeton.Personnalise;
             ModuleYoungBeton = new Data("E", EnumDataType.Rigidite, false);
             DiametreBeton = new Data("d", EnumDataType.DistanceCote, false);
         }

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     public class AssistantAncrageLiaison : AssistantButonTirantAncrage
     {

@@ -1,7 +1,7 @@
 using System;
-using System.Xml.Serialization; using KRea.CommonLibrary.Classes; using KRea.CommonLibrary.SingletonClasses; using KRea.PrintingLibrary.LineToPrintWizards;
+using System.Xml.Serialization; using KReaBusinessLibrary.ConvertibleData; using KReaBusinessLibrary; using KReaBusinessLibrary.Printing.LineToPrintWizards;
  
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Wizard that derives kh from the pressuremeter modulus Em, the rheological coefficient α and

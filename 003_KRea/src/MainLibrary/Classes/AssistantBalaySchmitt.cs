@@ -1,4 +1,4 @@
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Base for Balay-Schmitt input: the layer's α coefficient and pressuremeter modulus Em, with
@@ -6,14 +6,14 @@ namespace KRea.MainLibrary.Classes
     /// </summary>
     public abstract class AssistantBalaySchmitt : Assistant
     {
-        public CommonLibrary.Classes.Data CoefficientRheologiqueCouche { get; set; }
-        public CommonLibrary.Classes.Data ModuleDeformationPressiometriqueCouche { get; set; }
+        public ConvertibleData.Data CoefficientRheologiqueCouche { get; set; }
+        public ConvertibleData.Data ModuleDeformationPressiometriqueCouche { get; set; }
         public AssistantCoefRheologiqueAlpha AssistantCoefRheologiqueAlpha { get; set; }
 
         protected AssistantBalaySchmitt()
         {
-            CoefficientRheologiqueCouche = new CommonLibrary.Classes.Data("α", KRea.CommonLibrary.Classes.EnumDataType.SansUnite, false);
-            ModuleDeformationPressiometriqueCouche = new CommonLibrary.Classes.Data("Em", KRea.CommonLibrary.Classes.EnumDataType.Pression, false);
+            CoefficientRheologiqueCouche = new ConvertibleData.Data("α", KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite, false);
+            ModuleDeformationPressiometriqueCouche = new ConvertibleData.Data("Em", KReaBusinessLibrary.ConvertibleData.EnumDataType.Pression, false);
             this.AssistantCoefRheologiqueAlpha = null;
         }
         /// <summary>

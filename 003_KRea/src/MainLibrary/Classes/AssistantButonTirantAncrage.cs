@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Shared inputs for the strut and anchor stiffness wizards: E, S, Lu and eh give K, and P

@@ -1,6 +1,7 @@
-using KRea.CommonLibrary.Classes; using KRea.CommonLibrary.SingletonClasses; using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary.ConvertibleData; using KReaBusinessLibrary; using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.DonneesInitiales;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Wizard that derives kh from chart lines in the (c, φ) plane. Line i is φ = a[i]·c + b[i] and

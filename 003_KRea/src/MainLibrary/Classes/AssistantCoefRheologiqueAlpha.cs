@@ -1,10 +1,10 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.WindowsControls;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary;
 using DevExpress.XtraBars.Docking2010.Customization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     public class AssistantCoefRheologiqueAlpha : Assistant
     {

@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Base type for active and passive earth pressure coefficient assistants; it adds no members.

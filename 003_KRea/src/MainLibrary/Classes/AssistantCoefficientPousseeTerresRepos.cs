@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     public class AssistantCoefficientPousseeTerresRepos : Assistant
     {

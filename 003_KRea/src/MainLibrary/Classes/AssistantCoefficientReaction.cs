@@ -1,10 +1,10 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.WindowsControls;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary;
 using System;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Gestion des liens entre assistants en cascade
@@ -220,9 +220,9 @@ namespace KRea.MainLibrary.Classes
         /// Returns null when the selected sub-assistant gives no line; libelle and nomSol are set
         /// only on a non-null line.
         /// </summary>
-        public PrintingLibrary.LineToPrintWizards.LineToPrintWizard GetLineToPrintWizard(string libelle, string nomSol)
+        public Printing.LineToPrintWizards.LineToPrintWizard GetLineToPrintWizard(string libelle, string nomSol)
         {
-            PrintingLibrary.LineToPrintWizards.LineToPrintWizardSols testInterf = null;
+            Printing.LineToPrintWizards.LineToPrintWizardSols testInterf = null;
             switch (AssistantSelectionne)
             {
                 case EnumAssistantCoefficientReaction.Balay:
@@ -246,7 +246,12 @@ namespace KRea.MainLibrary.Classes
         {
             Balay,
             Schmitt,
-            Chadeisson
+            Chadeisson,
+
+            // The names the newer soil forms give the assistant whose kh follows from phi and c
+            // (the Chadeisson chart): its kh is reset when phi or c changes.
+            EKam = Chadeisson,
+            AssistantHyperbole = Chadeisson
         }
     }
 }

@@ -1,29 +1,26 @@
 using System.IO;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
+    public enum EnumTypeExport
+    {
+        ImgBuffer,
+        ExcelBuffer,
+        CsvBuffer,
+        ImgFile,
+        ExcelFile
+    }
+
     /// <summary>
     /// Holds the chosen export target and the two file paths; only the path matching SelectedExport
     /// is checked.
     /// </summary>
     public class AssistantExport : Assistant
     {
-        #region Enum
-
-        public enum EnumTypeExport
-        {
-            ImgBuffer,
-            ExcelBuffer,
-            CsvBuffer,
-            ImgFile,
-            ExcelFile
-        }
-
-        #endregion
-
         #region Constructeurs
 
         /// <summary>
@@ -74,21 +71,21 @@ namespace KRea.MainLibrary.Classes
             // Directory.Exists then returns false, and the directory error is raised.
             if (SelectedExport == EnumTypeExport.ExcelFile &&
                 (ExcelFile == string.Empty || !Directory.Exists(Path.GetDirectoryName(ExcelFile))))
-                ErrorMessages.Add(TSLocalizer.Instance["AssistantExport.Directory", LocalizedGroup.Erreurs]);
+                ErrorMessages.Add(Localizer.Instance["AssistantExport.Directory", LocalizedGroup.Erreurs]);
             else if (SelectedExport == EnumTypeExport.ImgFile &&
                      (ImgFile == string.Empty || !Directory.Exists(Path.GetDirectoryName(ImgFile))))
-                ErrorMessages.Add(TSLocalizer.Instance["AssistantExport.Directory", LocalizedGroup.Erreurs]);
+                ErrorMessages.Add(Localizer.Instance["AssistantExport.Directory", LocalizedGroup.Erreurs]);
 
             // The extension test ignores case, so "a.XLS" passes; ".xlsx" and ".jpg" fail, and so
             // does a bare ".png" with an empty name.
             if (SelectedExport == EnumTypeExport.ExcelFile &&
                 (Path.GetExtension(ExcelFile).ToLowerInvariant() != ".xls" ||
                  Path.GetFileNameWithoutExtension(ExcelFile) == string.Empty))
-                ErrorMessages.Add(TSLocalizer.Instance["AssistantExport.FileName", LocalizedGroup.Erreurs]);
+                ErrorMessages.Add(Localizer.Instance["AssistantExport.FileName", LocalizedGroup.Erreurs]);
             else if (SelectedExport == EnumTypeExport.ImgFile &&
                      (Path.GetExtension(ImgFile).ToLowerInvariant() != ".png" ||
                       Path.GetFileNameWithoutExtension(ImgFile) == string.Empty))
-                ErrorMessages.Add(TSLocalizer.Instance["AssistantExport.FileName", LocalizedGroup.Erreurs]);
+                ErrorMessages.Add(Localizer.Instance["AssistantExport.FileName", LocalizedGroup.Erreurs]);
 
             return !HasError;
         }

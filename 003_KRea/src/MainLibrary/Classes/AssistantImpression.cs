@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.Resultats;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Resultats;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// XmlInclude lets a property typed as this abstract base serialize and deserialize either
@@ -53,7 +55,7 @@ namespace KRea.MainLibrary.Classes
             [XmlIgnore]
             public string LibellePhase
             {
-                get { return string.Format("{0} {1}", TSLocalizer.Instance["ImpressionForm.Control.lblPhase", LocalizedGroup.Controls], NumeroPhase); }
+                get { return string.Format("{0} {1}", Localizer.Instance["ImpressionForm.Control.lblPhase", LocalizedGroup.Controls], NumeroPhase); }
             }
 
             #endregion
@@ -97,11 +99,11 @@ namespace KRea.MainLibrary.Classes
                 get
                 {
                     string LibelleEnveloppe = string.Format("{0} {1} {2} {3}",
-                                                            TSLocalizer.Instance[
+                                                            Localizer.Instance[
                                                                 "ImpressionForm.Control.lblPhase",
                                                                 LocalizedGroup.Controls],
                                                             NumeroPhaseDebut,
-                                                            TSLocalizer.Instance["ImpressionForm.Control.lblEnveloppeA",
+                                                            Localizer.Instance["ImpressionForm.Control.lblEnveloppeA",
                                                                                  LocalizedGroup.Controls],
                                                             NumeroPhaseFin);
                     return LibelleEnveloppe;
@@ -146,17 +148,17 @@ namespace KRea.MainLibrary.Classes
         public void UpdateAssistantFromProject()
         {
             LignesParametrageImpressionParPhase.Clear();
-            foreach (Phase phase in Program.ActiveProject.ActiveDonneesProjet.Phasage.Phases)
+            foreach (Phase phase in Project.ActiveProject.ActiveDonneesProjet.Phasage.Phases)
             {
                 // Phase 0 is skipped, and so is any phase without results for the current ELU
                 // setting.
-                if (phase.NumeroPhase !=0 && phase.HasResults(Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU))
+                if (phase.NumeroPhase !=0 && phase.HasResults(Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU))
                     LignesParametrageImpressionParPhase.Add(new LigneParametrageImpressionParPhase(phase.NumeroPhase));
             }
             LignesParametrageImpressionEnveloppes.Clear();
             // Envelopes for screen 1 are always read from DonneesProjet1, whichever data set is
             // active.
-            foreach (ResultatsEnveloppe enveloppe in Program.ActiveProject.DonneesProjet1.Phasage.ResultatsEnveloppesELS)
+            foreach (ResultatsEnveloppe enveloppe in Project.ActiveProject.DonneesProjet1.Phasage.ResultatsEnveloppesELS)
             {
 
                 LignesParametrageImpressionEnveloppes.Add(
@@ -165,10 +167,10 @@ namespace KRea.MainLibrary.Classes
             }
             // The screen 2 list is rebuilt only for a double-screen project; otherwise it keeps
             // its previous rows.
-            if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 LignesParametrageImpressionEnveloppesEcran2.Clear();
-                foreach (ResultatsEnveloppe enveloppe in Program.ActiveProject.DonneesProjet2.Phasage.ResultatsEnveloppesELS)
+                foreach (ResultatsEnveloppe enveloppe in Project.ActiveProject.DonneesProjet2.Phasage.ResultatsEnveloppesELS)
                 {
                     LignesParametrageImpressionEnveloppesEcran2.Add(
                         new LigneParametrageImpressionEnveloppes(enveloppe.PhaseDebut.NumeroPhase,

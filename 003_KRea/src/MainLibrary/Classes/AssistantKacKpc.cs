@@ -1,10 +1,10 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.WindowsControls;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary;
 using System;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     public class AssistantKacKpc : Assistant
     {
@@ -169,12 +169,12 @@ namespace KRea.MainLibrary.Classes
             }
             return !HasError;
         }
-        public PrintingLibrary.LineToPrintWizards.LineToPrintWizardKacKpc GetLineToPrintWizard(bool isKac, string libelle, string nomSol)
+        public Printing.LineToPrintWizards.LineToPrintWizardKacKpc GetLineToPrintWizard(bool isKac, string libelle, string nomSol)
         {
-            PrintingLibrary.LineToPrintWizards.LineToPrintWizardKacKpc testInterf = new PrintingLibrary.LineToPrintWizards.LineToPrintWizardKacKpc();
+            Printing.LineToPrintWizards.LineToPrintWizardKacKpc testInterf = new Printing.LineToPrintWizards.LineToPrintWizardKacKpc();
             testInterf.Action = libelle;
             testInterf.NomCouche = nomSol;
-            testInterf.Coefficient = TSLocalizer.Instance[isKac ? "KReaPrintAssistantsTab.Kac" : "KReaPrintAssistantsTab.Kpc", LocalizedGroup.Controls];
+            testInterf.Coefficient = Localizer.Instance[isKac ? "KReaPrintAssistantsTab.Kac" : "KReaPrintAssistantsTab.Kpc", LocalizedGroup.Controls];
             testInterf.Phi = new Data(AngleFrottement);
             testInterf.DeltaSurPhi = new Data(isKac ? ObliquiteContraintePoussee : ObliquteContrainteButee);
             testInterf.Valeur = new Data(isKac ? Kac : Kpc);

@@ -1,8 +1,9 @@
 using System;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Holds the method chosen for Ka and for Kp and one sub-assistant per method; Coulomb keeps
@@ -17,7 +18,19 @@ namespace KRea.MainLibrary.Classes
             Aucun,
             KeriselAbsi,
             Coulomb,
-            Rankine
+            Rankine,
+
+            // The other names the newer forms give them: no assistant (a value typed by hand),
+            // the Kerisel-Absi tables, the Coulomb computation.
+            _None = Aucun,
+            MANUEL = Aucun,
+            Calcul = Aucun,
+            Tableau = KeriselAbsi,
+            Tables = KeriselAbsi,
+            Abaques = KeriselAbsi,
+            IKerisel_IAbsi = KeriselAbsi,
+            ASSISTANT_COULOMB = Coulomb,
+            AssistantSaisie = Coulomb
         }
 
         #endregion
@@ -36,10 +49,9 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Poussée
         /// </summary>
-        public Data KaNew
+        public Data KaNew(IKeriselAbsiReader reader = null)
         {
             // Returns a new Data each time; with Aucun it stays empty with no value.
-            get
             {
                 Data ka = new Data("Ka", EnumDataType.SansUnite, false);
                 
@@ -47,7 +59,7 @@ namespace KRea.MainLibrary.Classes
                 {
                     case EnumAssistantKayKpy.KeriselAbsi:
                         ka.CopyFrom(
-                            AssistantKeriselAbsi.GetValeurRetenueHorizontale(AssistantKeriselAbsi.EnumTypeMilieu.PousseeMilieuPesant));
+                            AssistantKeriselAbsi.GetValeurRetenueHorizontale(AssistantKeriselAbsi.EnumTypeMilieu.PousseeMilieuPesant, reader));
                         break;
                     case EnumAssistantKayKpy.Coulomb:
                         ka.CopyFrom(AssistantCoulombKa.ValeurHorizontale);
@@ -64,9 +76,8 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Butée
         /// </summary>
-        public Data KpNew
+        public Data KpNew(IKeriselAbsiReader reader = null)
         {
-            get
             {
                 // Same as KaNew but reads the passive (butée) values; for Rankine both come from
                 // the one shared assistant.
@@ -74,7 +85,7 @@ namespace KRea.MainLibrary.Classes
                 switch (SelectedAssistantKp)
                 {
                     case EnumAssistantKayKpy.KeriselAbsi:
-                        kp.CopyFrom(AssistantKeriselAbsi.GetValeurRetenueHorizontale(AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant));
+                        kp.CopyFrom(AssistantKeriselAbsi.GetValeurRetenueHorizontale(AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant, reader));
                         break;
                     case EnumAssistantKayKpy.Coulomb:
                         kp.CopyFrom(AssistantCoulombKp.ValeurHorizontale);
@@ -159,8 +170,8 @@ namespace KRea.MainLibrary.Classes
             // assistant.
             if (typePousseButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee && this.SelectedAssistantKa == EnumAssistantKayKpy.Aucun ) return false;
             if (typePousseButee == AssistantCoulomb.EnumAssistantCoulombType.Butee && this.SelectedAssistantKp == EnumAssistantKayKpy.Aucun) return false;
-            if (typePousseButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee && !Data.IsNullOrVoid(this.KaNew) && this.KaNew.DisplayValue == data.DisplayValue) return true;
-            if (typePousseButee == AssistantCoulomb.EnumAssistantCoulombType.Butee && !Data.IsNullOrVoid(this.KpNew) && this.KpNew.DisplayValue == data.DisplayValue) return true;
+            if (typePousseButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee && !Data.IsNullOrVoid(this.KaNew()) && this.KaNew().DisplayValue == data.DisplayValue) return true;
+            if (typePousseButee == AssistantCoulomb.EnumAssistantCoulombType.Butee && !Data.IsNullOrVoid(this.KpNew()) && this.KpNew().DisplayValue == data.DisplayValue) return true;
             return false;
         }
         /// <summary>
@@ -171,41 +182,41 @@ namespace KRea.MainLibrary.Classes
         /// <param name="libelle"></param>
         /// <param name="nomSol"></param>
         /// <returns></returns>
-        public PrintingLibrary.LineToPrintWizards.LineToPrintWizard GetLineToPrintWizard(AssistantCoulomb.EnumAssistantCoulombType typePousseeButee, 
+        public Printing.LineToPrintWizards.LineToPrintWizard GetLineToPrintWizard(AssistantCoulomb.EnumAssistantCoulombType typePousseeButee, 
             EnumAssistantKayKpy typeAssistant,
             string libelle,
             string nomSol )
         {
             // Returns null when typeAssistant is Aucun; only then are Action and NomCouche left
             // unset.
-            PrintingLibrary.LineToPrintWizards.LineToPrintWizardSols lineWizard = null;
+            Printing.LineToPrintWizards.LineToPrintWizardSols lineWizard = null;
             switch (typeAssistant)
                 {
                     case EnumAssistantKayKpy.KeriselAbsi:
                         // The detail comes from typeAssistant, but Valeur comes from
                         // SelectedAssistantKa or Kp; they disagree if the caller passes another
                         // method.
-                        MainLibrary.Classes.AssistantKeriselAbsiButeePoussee assistant = typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.AssistantKeriselAbsi.AssistantKa : this.AssistantKeriselAbsi.AssistantKp;
-                        PrintingLibrary.LineToPrintWizards.LineToPrintWizardKA lineKa = assistant.GetLineToPrintWizard();
+                        AssistantKeriselAbsiButeePoussee assistant = typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.AssistantKeriselAbsi.AssistantKa : this.AssistantKeriselAbsi.AssistantKp;
+                        Printing.LineToPrintWizards.LineToPrintWizardKA lineKa = assistant.GetLineToPrintWizard();
                         // Wrapped in a new Data so the printed line does not share the object
                         // returned by KaNew or KpNew.
-                        lineKa.Valeur = new Data(typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee?this.KaNew:this.KpNew);
-                        lineKa.Coefficient = TSLocalizer.Instance[typePousseeButee==AssistantCoulomb.EnumAssistantCoulombType.Poussee?"KReaPrintAssistantsTab.KaY":"KReaPrintAssistantsTab.KpY", LocalizedGroup.Controls];
+                        lineKa.Valeur = new Data(typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee?this.KaNew():this.KpNew());
+                        lineKa.Coefficient = Localizer.Instance[typePousseeButee==AssistantCoulomb.EnumAssistantCoulombType.Poussee?"KReaPrintAssistantsTab.KaY":"KReaPrintAssistantsTab.KpY", LocalizedGroup.Controls];
                         lineWizard = lineKa;
                         break;
                     case EnumAssistantKayKpy.Coulomb:
                         AssistantCoulomb assistantC = typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.AssistantCoulombKa: this.AssistantCoulombKp;
-                        PrintingLibrary.LineToPrintWizards.LineToPrintWizardCoulomb lineC = assistantC.GetLineToPrintWizard();
-                        lineC.Valeur = new Data(typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.KaNew : this.KpNew);
-                        lineC.Coefficient = TSLocalizer.Instance[typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? "KReaPrintAssistantsTab.KaY" : "KReaPrintAssistantsTab.KpY", LocalizedGroup.Controls];
+                        Printing.LineToPrintWizards.LineToPrintWizardCoulomb lineC = assistantC.GetLineToPrintWizard();
+                        lineC.Valeur = new Data(typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.KaNew() : this.KpNew());
+                        lineC.Coefficient = Localizer.Instance[typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? "KReaPrintAssistantsTab.KaY" : "KReaPrintAssistantsTab.KpY", LocalizedGroup.Controls];
                         lineWizard = lineC;
                         break;
                     case EnumAssistantKayKpy.Rankine:
                         // Rankine has one assistant for both cases, so the detail line is the same
                         // for poussée and butée.
-                        PrintingLibrary.LineToPrintWizards.LineToPrintWizardRankine lineR = AssistantRankine.GetLineToPrintWizard();
-                        lineR.Valeur = new Data(typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.KaNew : this.KpNew);
-                        lineR.Coefficient = TSLocalizer.Instance[typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? "KReaPrintAssistantsTab.KaY" : "KReaPrintAssistantsTab.KpY", LocalizedGroup.Controls];
+                        Printing.LineToPrintWizards.LineToPrintWizardRankine lineR = AssistantRankine.GetLineToPrintWizard();
+                        lineR.Valeur = new Data(typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? this.KaNew() : this.KpNew());
+                        lineR.Coefficient = Localizer.Instance[typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee ? "KReaPrintAssistantsTab.KaY" : "KReaPrintAssistantsTab.KpY", LocalizedGroup.Controls];
                         lineWizard = lineR;
                         break;
                 }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Kerisel-Absi inputs for a weighted soil: λ, φ', β/φ' and δ/φ', plus the default axes of the

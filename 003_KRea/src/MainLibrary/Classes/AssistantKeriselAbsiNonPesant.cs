@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Kerisel-Absi inputs for a soil with no weight: α, δ, φ' and Ω, plus the default axes of the

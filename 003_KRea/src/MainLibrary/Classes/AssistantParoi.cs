@@ -1,7 +1,7 @@
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 using System;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     /// <summary>
     /// Holds the wall definition; after UpdateFromAssistant, at most one of the three

@@ -1,10 +1,10 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.WindowsControls;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary;
 using System.Xml.Serialization;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     public class AssistantParoiCompoProfileMetallique
     {
@@ -98,7 +98,11 @@ namespace KRea.MainLibrary.Classes
             /// <summary>
             /// Identifie un profile générique (inertie).
             /// </summary>
-            ProfileBase
+            ProfileBase,
+            // Names the newer panels give the same three kinds.
+            Tube = ProfileCirculaireEtCreux,
+            Particulier = ProfilePArticulier,
+            Profile = ProfileBase
         }
         #endregion
     }

@@ -4,15 +4,15 @@ using System.Reflection;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 using DevExpress.XtraBars;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
 	/// <summary>
 	/// Wizard state for a sheet-pile screen: up to three nested series levels plus the three

@@ -1,11 +1,9 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.WindowsControls;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary;
 using System.Xml.Serialization;
-using KRea.PrintingLibrary.LineToPrintWizards;
-using KRea.ModelLibrary;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     public class AssistantTirant : AssistantButonTirantAncrage
     {

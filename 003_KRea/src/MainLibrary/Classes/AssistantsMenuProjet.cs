@@ -1,6 +1,8 @@
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Printing;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants
 {
     /// <summary>
     /// Holds the print and export assistants opened from the project menu.
@@ -44,14 +46,14 @@ namespace KRea.MainLibrary.Classes
         {
             if (this.AssistantImpression == null)
             {
-                if (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran) this.AssistantImpression = new AssistantImpressionSimpleEcran();
+                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) this.AssistantImpression = new AssistantImpressionSimpleEcran();
                 else this.AssistantImpression = new AssistantImpressionDoubleEcran();
             }
             else
             {
-                if ((this.AssistantImpression is AssistantImpressionSimpleEcran) && (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran))
+                if ((this.AssistantImpression is AssistantImpressionSimpleEcran) && (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran))
                     this.AssistantImpression = new AssistantImpressionDoubleEcran();
-                if ((this.AssistantImpression is AssistantImpressionDoubleEcran) && (Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran))
+                if ((this.AssistantImpression is AssistantImpressionDoubleEcran) && (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran))
                     this.AssistantImpression = new AssistantImpressionSimpleEcran();
             }
             // Runs after any replacement, so a newly created assistant is also filled from the

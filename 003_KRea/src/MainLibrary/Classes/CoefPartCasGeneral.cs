@@ -1,7 +1,16 @@
 using System;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
 {
 	/// <summary>
 	/// Partial factors for the general case: surcharges, moments and shear, earth and water
@@ -203,13 +212,13 @@ namespace KRea.MainLibrary.Classes
 		/// Recuperation du coef de pondération des surcharges applique au cas general
 		/// </summary>
 		/// <param name="naturePerVar">Permanente ou Variable</param>
-		public Data PonderationSurchargeCasGeneral(Action.EnumNatureChargePermanenteVariable naturePerVar)
+		public Data PonderationSurchargeCasGeneral(EnumNatureChargePermanenteVariable naturePerVar)
 		{
 			// A new Data is returned each time, so changing it has no effect on the stored factor.
 			var data = new Data("", EnumDataType.SansUnite, false);
 			
 			// Any value other than Variable is treated as permanent.
-			if (naturePerVar == Action.EnumNatureChargePermanenteVariable.Variable)
+			if (naturePerVar == EnumNatureChargePermanenteVariable.Variable)
 			{
 				data.Value = PonderationSurchargeVariable.Value;
 			}
@@ -226,11 +235,11 @@ namespace KRea.MainLibrary.Classes
 		/// </summary>
 		/// <param name="natureDefFav">Favorable ou Défavorable</param>
 		/// <param name="naturePerVar">Permanente ou Variable</param>
-		public Data PonderationSurchargeAppliqueeEcran(Action.EnumNatureChargeFavorableDefavorable natureDefFav, Action.EnumNatureChargePermanenteVariable naturePerVar)
+		public Data PonderationSurchargeAppliqueeEcran(EnumNatureChargeFavorableDefavorable natureDefFav, EnumNatureChargePermanenteVariable naturePerVar)
 		{
 			var data = new Data("", EnumDataType.SansUnite, false);
 			
-			if (naturePerVar == Action.EnumNatureChargePermanenteVariable.Variable)
+			if (naturePerVar == EnumNatureChargePermanenteVariable.Variable)
 			{
 				data.Value = PonderationSurchargeAppliqueeEcranVariable.Value;
 			}
@@ -238,7 +247,7 @@ namespace KRea.MainLibrary.Classes
 			{
 				// The favourable/unfavourable split applies only to permanent loads. Variable
 				// loads use a single factor.
-				if (natureDefFav == Action.EnumNatureChargeFavorableDefavorable.Favorable)
+				if (natureDefFav == EnumNatureChargeFavorableDefavorable.Favorable)
 				{
 					data.Value = PonderationSurchargeAppliqueeEcranPermanentFavorable.Value;
 				}

@@ -1,4 +1,14 @@
-namespace KRea.MainLibrary.Classes
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
 {
     /// <summary>
     /// Groups the partial factors that weight soil resistances together with the chosen weighting
@@ -8,19 +18,19 @@ namespace KRea.MainLibrary.Classes
     {
         #region public attributes
 
-        public KRea.CommonLibrary.SingletonClasses.ProgramCoefficientsPartiels.EnumMethodePonderationResistances MethodePonderationResistance;
+        public ProgramCoefficientsPartiels.EnumMethodePonderationResistances MethodePonderationResistance;
 
         #endregion
 
         #region Member of CalculOption
 
-        public CommonLibrary.Classes.Data PonderationCohesion { get; set; }
+        public Data PonderationCohesion { get; set; }
 
-        public CommonLibrary.Classes.Data PonderationAngleFrottement { get; set; }
+        public Data PonderationAngleFrottement { get; set; }
 
-        public CommonLibrary.Classes.Data PonderationButee { get; set; }
+        public Data PonderationButee { get; set; }
 
-        public CommonLibrary.Classes.Data PonderationResistanceAncrages { get; set; }
+        public Data PonderationResistanceAncrages { get; set; }
 
 
 
@@ -35,11 +45,11 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         private void InitProperties()
         {
-            MethodePonderationResistance = CommonLibrary.SingletonClasses.ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Kerisel;
-            PonderationCohesion = new KRea.CommonLibrary.Classes.Data("γc", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            PonderationAngleFrottement = new KRea.CommonLibrary.Classes.Data("γφ", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            PonderationButee = new KRea.CommonLibrary.Classes.Data("γpp", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            PonderationResistanceAncrages = new KRea.CommonLibrary.Classes.Data("γanc", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
+            MethodePonderationResistance = ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Kerisel;
+            PonderationCohesion = new Data("γc", EnumDataType.SansUnite2Decimales, false);
+            PonderationAngleFrottement = new Data("γφ", EnumDataType.SansUnite2Decimales, false);
+            PonderationButee = new Data("γpp", EnumDataType.SansUnite2Decimales, false);
+            PonderationResistanceAncrages = new Data("γanc", EnumDataType.SansUnite2Decimales, false);
         }
         #endregion
 

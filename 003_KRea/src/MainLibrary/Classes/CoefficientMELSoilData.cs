@@ -1,16 +1,23 @@
 using System;
 using System.Collections.Generic;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes.StringWithAttributes;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     public class CoefficientMELSoilData
     {
         public Soil SolModifie { get; set; }
-        public Action.EnumCoteParoi CoteApplication { get; set; }
+        public EnumCoteParoi CoteApplication { get; set; }
         public int NumeroSol { get; set; }
         public string NomSol
         {
@@ -22,12 +29,13 @@ namespace KRea.MainLibrary.Classes
                 // A modified soil is labelled with the wall side, because the same soil can carry
                 // different coefficients on each side.
                 if (SolModifie.isModified)
-                    name = string.Format("{0} - {1}", name, TSLocalizer.Instance[Enum.GetName(typeof(Action.EnumCoteParoi), CoteApplication), LocalizedGroup.Enumerations]);
+                    name = string.Format("{0} - {1}", name, Localizer.Instance[Enum.GetName(typeof(EnumCoteParoi), CoteApplication), LocalizedGroup.Enumerations]);
                 return name;
             }
         }
         public Data AngleFrottement { get { return SolModifie.AngleFrottement; } }
         public Data Cohesion { get { return SolModifie.Cohesion; } }
+        public Data IncrementCohesion { get { return SolModifie.IncrementCohesion; } }
         public Data CoefficientPousseePassiveHorizontale { get; set; }
         public Data CoefficientButeeAppliqueCohesion { get; set; }
         public Data ObliquiteContrainteButee { get; set; }
@@ -43,7 +51,7 @@ namespace KRea.MainLibrary.Classes
         {
             this.NumeroSol = -1;
             this.SolModifie = null;
-            this.CoteApplication = Action.EnumCoteParoi.GaucheEtDroite;
+            this.CoteApplication = EnumCoteParoi.GaucheEtDroite;
 
             this.CoefficientPousseePassiveHorizontale = new Data("kpγ(cb)", EnumDataType.SansUnite);
             this.CoefficientButeeAppliqueCohesion = new Data("kpc(cb)", EnumDataType.SansUnite);
@@ -127,11 +135,11 @@ namespace KRea.MainLibrary.Classes
             // two otherwise.
             int nbTab = inline ? 1 : 2;
 
-            stringToPrint.Add(KRea.PrintingLibrary.ToolsPrinting.addTab(string.Format("{0}\r\n", NomSol), 1));
+            stringToPrint.Add(new string('\t', 1) + string.Format("{0}\r\n", NomSol));
            
-            stringToPrint.Add(KRea.PrintingLibrary.ToolsPrinting.addTab(string.Format(model, TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ObliquiteContrainteButee", GetType().Name.ToString()), LocalizedGroup.Controls], ObliquiteContrainteButee.DisplayUnitAndValue), 2));
-            stringToPrint.Add(KRea.PrintingLibrary.ToolsPrinting.addTab(string.Format(model, TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CoefficientPousseePassiveHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], CoefficientPousseePassiveHorizontale.DisplayUnitAndValue), nbTab));
-            stringToPrint.Add(KRea.PrintingLibrary.ToolsPrinting.addTab(string.Format(model, TSLocalizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CoefficientButeeAppliqueCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], CoefficientButeeAppliqueCohesion.DisplayUnitAndValue), nbTab));
+            stringToPrint.Add(new string('\t', 2) + string.Format(model, Localizer.Instance[string.Format("KreaPrintSynthPhas.{0}.ObliquiteContrainteButee", GetType().Name.ToString()), LocalizedGroup.Controls], ObliquiteContrainteButee.DisplayUnitAndValue));
+            stringToPrint.Add(new string('\t', nbTab) + string.Format(model, Localizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CoefficientPousseePassiveHorizontale", GetType().Name.ToString()), LocalizedGroup.Controls], CoefficientPousseePassiveHorizontale.DisplayUnitAndValue));
+            stringToPrint.Add(new string('\t', nbTab) + string.Format(model, Localizer.Instance[string.Format("KreaPrintSynthPhas.{0}.CoefficientButeeAppliqueCohesion", GetType().Name.ToString()), LocalizedGroup.Controls], CoefficientButeeAppliqueCohesion.DisplayUnitAndValue));
             
 
             return stringToPrint;

@@ -1,12 +1,17 @@
 using System;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
 {
-    using CommonLibrary.Interfaces;
-    using Resources;
-    using CommonLibrary.Classes;
-    using MainLibrary.Calculations;
-    using CommonLibrary.SingletonClasses;
 
     /// <summary>
     /// Partial safety coefficients of a project, with the name of the predefined set they match, or
@@ -39,6 +44,11 @@ namespace KRea.MainLibrary.Classes
 
         public CoefficientsV4 Coefficients { get; set; }
 
+        /// <summary>
+        /// Coefficients of the limit equilibrium (MEL) checks of the console walls
+        /// </summary>
+        public CoefficientsV4 CoefficientsMEL { get; set; }
+
         #endregion
 
         #region Constructeurs
@@ -47,6 +57,7 @@ namespace KRea.MainLibrary.Classes
         {
             MethodePonderationResistance = ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Kerisel;
             Coefficients = new CoefficientsV4();
+            CoefficientsMEL = new CoefficientsV4();
         }
 
         public CoefficientsPartiels(ProgramCoefficientsPartiels.EnumCoefficientsPartiels coefficientsPartielsName)
@@ -63,6 +74,7 @@ namespace KRea.MainLibrary.Classes
         public void CopyFrom(CoefficientsPartiels source)
         {
             if (source.Coefficients != null) Coefficients.CopyFrom(source.Coefficients);
+            if (source.CoefficientsMEL != null) CoefficientsMEL.CopyFrom(source.CoefficientsMEL);
         }
 
         /// <summary>
@@ -84,9 +96,18 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public void UpdateCoefficientsPartielsNameFromPredefined()
         {
+            UpdateCoefficientsPartielsNameFromPredefined(Configuration.ProgramName);
+        }
+
+        /// <summary>
+        /// As <see cref="UpdateCoefficientsPartielsNameFromPredefined()"/>, with the predefined
+        /// sets of <paramref name="program"/> (KRea's, else PelviRen's).
+        /// </summary>
+        public void UpdateCoefficientsPartielsNameFromPredefined(Configuration.EnumProgram program)
+        {
             foreach (var couple in ProgramCoefficientsPartiels.Instance.CoefficientsPartielsDefaultValues)
             {
-                var coefficients = Program.ProgramName == Configuration.EnumProgram.KRea ? couple.Value.KReaCoefficientsPartiels : couple.Value.PelviRenCoefficientsPartiels;
+                var coefficients = program == Configuration.EnumProgram.KRea ? couple.Value.KReaCoefficientsPartiels : couple.Value.PelviRenCoefficientsPartiels;
                 if (EstEgalA(coefficients))
                 {
                     CoefficientsPartielsName = coefficients.CoefficientsPartielsName;
@@ -115,7 +136,7 @@ namespace KRea.MainLibrary.Classes
         /// SaveTo is invoked without a null check, so a subscriber must be attached before this is
         /// called; Updated is optional.
         /// </summary>
-        public void OnNeedSaveTo(KRea.CommonLibrary.Interfaces.IEventSink_Base mySinkObject)
+        public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
             SaveTo.Invoke(this);
             if (Updated != null)
@@ -125,7 +146,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// A null source type means every source is told to release its subscribers.
         /// </summary>
-        public void OnDies(KRea.CommonLibrary.Interfaces.IEventSink_Base mySinkObject, Type mySourceType)
+        public void OnDies(IEventSink_Base mySinkObject, Type mySourceType)
         {
             if (mySourceType == null || mySourceType == GetType())
             {

@@ -1,4 +1,14 @@
-namespace KRea.MainLibrary.Classes
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
 {
     /// <summary>
     /// Holds the sixteen partial safety factors of this coefficient set, each kept as a unitless
@@ -6,49 +16,53 @@ namespace KRea.MainLibrary.Classes
     /// </summary>
     public class CoefficientsV4
     {
-        public CommonLibrary.Classes.Data PressionActiveSol { get; set; }
-        public CommonLibrary.Classes.Data PressionEau { get; set; }
-        public CommonLibrary.Classes.Data PoidsPropreEcran { get; set; }
-        public CommonLibrary.Classes.Data ChargePermanenteFavSol { get; set; }
-        public CommonLibrary.Classes.Data ChargePermanenteDefSol { get; set; }
-        public CommonLibrary.Classes.Data ChargeVariableDefSol { get; set; }
-        public CommonLibrary.Classes.Data ChargePermanenteFavEcran { get; set; }
-        public CommonLibrary.Classes.Data ChargePermanenteDefEcran { get; set; }
-        public CommonLibrary.Classes.Data ChargeVariableDefEcran { get; set; }
-        public CommonLibrary.Classes.Data EffortsSollicitationsButee { get; set; }
-        public CommonLibrary.Classes.Data Cohesion { get; set; }
-        public CommonLibrary.Classes.Data AngleFrottement { get; set; }
-        public CommonLibrary.Classes.Data PressionPassiveSolPhaseDurable { get; set; }
-        public CommonLibrary.Classes.Data PressionPassiveSolPhaseProvisoire { get; set; }
-        public CommonLibrary.Classes.Data ResistanceAppuis { get; set; }
-        public CommonLibrary.Classes.Data EffortAncrageDestabilisant { get; set; }
+        public Data PressionActiveSol { get; set; }
+        public Data PressionEau { get; set; }
+        public Data PoidsPropreEcran { get; set; }
+        public Data ChargePermanenteFavSol { get; set; }
+        public Data ChargePermanenteDefSol { get; set; }
+        public Data ChargeVariableDefSol { get; set; }
+        public Data ChargePermanenteFavEcran { get; set; }
+        public Data ChargePermanenteDefEcran { get; set; }
+        public Data ChargeVariableDefEcran { get; set; }
+        public Data EffortsSollicitationsButee { get; set; }
+        public Data Cohesion { get; set; }
+        public Data AngleFrottement { get; set; }
+        public Data PressionPassiveSolPhaseDurable { get; set; }
+        public Data PressionPassiveSolPhaseProvisoire { get; set; }
+        public Data ResistanceAppuis { get; set; }
+        public Data EffortAncrageDestabilisant { get; set; }
+        public Data Gamma_Cu { get; set; }
+        public Data Gamma_Phiu { get; set; }
 
         /// <summary>
         /// Builds fresh Data objects for every factor, so any Value held before the call is lost.
         /// </summary>
         private void InitProperties()
         {
-            PressionActiveSol = new CommonLibrary.Classes.Data("YF,pa", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            PressionEau = new CommonLibrary.Classes.Data("YF,pw", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            PoidsPropreEcran = new CommonLibrary.Classes.Data("YF,W", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            ChargePermanenteFavSol = new CommonLibrary.Classes.Data("YF,Gfav", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            ChargePermanenteDefSol = new CommonLibrary.Classes.Data("YF,Gdunf", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            ChargeVariableDefSol = new CommonLibrary.Classes.Data("YF,Qunf", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
+            PressionActiveSol = new Data("YF,pa", EnumDataType.SansUnite2Decimales, false);
+            PressionEau = new Data("YF,pw", EnumDataType.SansUnite2Decimales, false);
+            PoidsPropreEcran = new Data("YF,W", EnumDataType.SansUnite2Decimales, false);
+            ChargePermanenteFavSol = new Data("YF,Gfav", EnumDataType.SansUnite2Decimales, false);
+            ChargePermanenteDefSol = new Data("YF,Gdunf", EnumDataType.SansUnite2Decimales, false);
+            ChargeVariableDefSol = new Data("YF,Qunf", EnumDataType.SansUnite2Decimales, false);
             // Shares the label "YF,Gfav" with ChargePermanenteFavSol; only the property tells the
             // soil and wall factors apart.
-            ChargePermanenteFavEcran = new CommonLibrary.Classes.Data("YF,Gfav", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            ChargePermanenteDefEcran = new CommonLibrary.Classes.Data("YF,Gunf", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
+            ChargePermanenteFavEcran = new Data("YF,Gfav", EnumDataType.SansUnite2Decimales, false);
+            ChargePermanenteDefEcran = new Data("YF,Gunf", EnumDataType.SansUnite2Decimales, false);
             // Shares the label "YF,Qunf" with ChargeVariableDefSol.
-            ChargeVariableDefEcran = new CommonLibrary.Classes.Data("YF,Qunf", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            EffortsSollicitationsButee = new CommonLibrary.Classes.Data("YE", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            Cohesion = new CommonLibrary.Classes.Data("YM,c", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            AngleFrottement = new CommonLibrary.Classes.Data("YM,phi", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            PressionPassiveSolPhaseDurable = new CommonLibrary.Classes.Data("YR,pb", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
+            ChargeVariableDefEcran = new Data("YF,Qunf", EnumDataType.SansUnite2Decimales, false);
+            EffortsSollicitationsButee = new Data("YE", EnumDataType.SansUnite2Decimales, false);
+            Cohesion = new Data("YM,c", EnumDataType.SansUnite2Decimales, false);
+            AngleFrottement = new Data("YM,phi", EnumDataType.SansUnite2Decimales, false);
+            PressionPassiveSolPhaseDurable = new Data("YR,pb", EnumDataType.SansUnite2Decimales, false);
             // Shares the label "YR,pb" with the durable-phase factor, so the two passive factors
             // cannot be told apart by label.
-            PressionPassiveSolPhaseProvisoire = new CommonLibrary.Classes.Data("YR,pb", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            ResistanceAppuis = new CommonLibrary.Classes.Data("YR,anc", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
-            EffortAncrageDestabilisant = new CommonLibrary.Classes.Data("YR,krz", KRea.CommonLibrary.Classes.EnumDataType.SansUnite2Decimales, false);
+            PressionPassiveSolPhaseProvisoire = new Data("YR,pb", EnumDataType.SansUnite2Decimales, false);
+            ResistanceAppuis = new Data("YR,anc", EnumDataType.SansUnite2Decimales, false);
+            EffortAncrageDestabilisant = new Data("YR,krz", EnumDataType.SansUnite2Decimales, false);
+            Gamma_Cu = new Data("YM,cu", EnumDataType.SansUnite2Decimales, false);
+            Gamma_Phiu = new Data("YM,phiu", EnumDataType.SansUnite2Decimales, false);
         }
 
         public CoefficientsV4()
@@ -65,6 +79,8 @@ namespace KRea.MainLibrary.Classes
             InitProperties();
 
             this.PressionActiveSol.Value = coefV4.PressionActiveSol.Value;
+            if (coefV4.Gamma_Cu != null) this.Gamma_Cu.CopyFrom(coefV4.Gamma_Cu);
+            if (coefV4.Gamma_Phiu != null) this.Gamma_Phiu.CopyFrom(coefV4.Gamma_Phiu);
             this.PressionEau.Value = coefV4.PressionEau.Value;
             this.PoidsPropreEcran.Value = coefV4.PoidsPropreEcran.Value;
             this.ChargePermanenteFavSol.Value = coefV4.ChargePermanenteFavSol.Value;
@@ -80,6 +96,30 @@ namespace KRea.MainLibrary.Classes
             this.PressionPassiveSolPhaseProvisoire.Value = coefV4.PressionPassiveSolPhaseProvisoire.Value;
             this.ResistanceAppuis.Value = coefV4.ResistanceAppuis.Value;
             this.EffortAncrageDestabilisant.Value = coefV4.EffortAncrageDestabilisant.Value;
+        }
+
+        /// <summary>
+        /// Every factor set to 1 (no weighting).
+        /// </summary>
+        public void ValeursUnitaires()
+        {
+            foreach (Data coefficient in GetCoefficients())
+                coefficient.Value = 1.0;
+        }
+
+        /// <summary>
+        /// No factor has a value (a set never filled, as older projects hold for the MEL set).
+        /// </summary>
+        public bool IsEmpty()
+        {
+            return GetCoefficients().All(c => c == null || c.IsVoid);
+        }
+
+        private IEnumerable<Data> GetCoefficients()
+        {
+            return new[] { PressionActiveSol, PressionEau, PoidsPropreEcran, ChargePermanenteFavSol, ChargePermanenteDefSol, ChargeVariableDefSol,
+                ChargePermanenteFavEcran, ChargePermanenteDefEcran, ChargeVariableDefEcran, EffortsSollicitationsButee, Cohesion, AngleFrottement,
+                PressionPassiveSolPhaseDurable, PressionPassiveSolPhaseProvisoire, ResistanceAppuis, EffortAncrageDestabilisant, Gamma_Cu, Gamma_Phiu };
         }
 
         /// <summary>

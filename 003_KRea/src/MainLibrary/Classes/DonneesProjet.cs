@@ -2,15 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes.Resultats;
-using KRea.PrintingLibrary.LineToPrintWizards;
 using DevExpress.XtraEditors;
-using KRea.CommonLibrary.GestionMessages;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+using KReaBusinessLibrary.CasDeCharges;
+using KReaBusinessLibrary.Actions.Actions3D;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
     /// <summary>
     /// Classe contenant les données d'un projet :
@@ -32,7 +38,17 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Propriétés de l'écran.
         /// </summary>
-        public ProprietesEcran ProprietesEcran { get; set; }
+        public ProprietesEcran ProprietesEcran
+        {
+            get { return _ProprietesEcran; }
+            set
+            {
+                _ProprietesEcran = value;
+                if (_ProprietesEcran != null)
+                    _ProprietesEcran.ParentDonneesProjet = this;
+            }
+        }
+        private ProprietesEcran _ProprietesEcran;
         private List<Soil> _CouchesSol;
         /// <summary>
         /// couches de sols (hors remblais).
@@ -146,7 +162,7 @@ namespace KRea.MainLibrary.Classes
             {
                 phase.ParentPhasage = _Phasage;
 
-                foreach (Action action in phase.Actions)
+                foreach (KReaAction action in phase.Actions)
                 {
                     action.ParentPhase = phase;
 
@@ -250,7 +266,7 @@ namespace KRea.MainLibrary.Classes
             }
 
             // Niveau de la nappe
-            Data nouvNiveauPhreatique = Tools.CheckDataFormat(NiveauPhreatique);
+            Data nouvNiveauPhreatique = DataHelper.CheckDataFormat(NiveauPhreatique);
             if (!Data.IsNullOrVoid(nouvNiveauPhreatique))
             {
                 // The reformatted value is written back before CheckNiveau runs, so the stored
@@ -348,7 +364,7 @@ namespace KRea.MainLibrary.Classes
         /// <param name="coteParoi"></param>
         /// <param name="aLaPhase"></param>
         /// <returns></returns>
-        public Soil GetSolALaCoteZ(Data Z, Action.EnumCoteParoi coteParoi, int aLaPhase, bool zEstUnDoublon, List<Soil> listeSols)
+        public Soil GetSolALaCoteZ(Data Z, EnumCoteParoi coteParoi, int aLaPhase, bool zEstUnDoublon, List<Soil> listeSols)
         {
             // Phase 0 or a null list falls back to the initial layers, and any list passed in is
             // ignored.
@@ -387,7 +403,7 @@ namespace KRea.MainLibrary.Classes
         /// <param name="coteParoi"></param>
         /// <param name="aLaPhase"></param>
         /// <returns></returns>
-        public Data GetSoilDataAtZ(Data Z, Soil.EnumSoilParameters parametre, Action.EnumCoteParoi coteParoi, int aLaPhase, bool zEstUnDoublon, List<Soil> geometrieSols)
+        public Data GetSoilDataAtZ(Data Z, Soil.EnumSoilParameters parametre, EnumCoteParoi coteParoi, int aLaPhase, bool zEstUnDoublon, List<Soil> geometrieSols)
         {
             Soil sol = GetSolALaCoteZ(Z, coteParoi, aLaPhase, zEstUnDoublon, geometrieSols);
 
@@ -411,9 +427,9 @@ namespace KRea.MainLibrary.Classes
             List<Soil> listeSol = new List<Soil>();
             // Fills come in phase order and are placed before the initial layers. This list is not
             // sorted by depth.
-            List<Action> listActions = this.Phasage.GetAllActionsOfType(Action.EnumActions.Remblaiement, jusquALaPhase); // trié dans l'ordre de phase !!!
+            List<KReaAction> listActions = this.Phasage.GetAllActionsOfType(EnumActions.Remblaiement, jusquALaPhase); // trié dans l'ordre de phase !!!
             ActionRemblaiement actionRemb;
-            foreach (Action action in listActions)
+            foreach (KReaAction action in listActions)
             {
                 actionRemb = (ActionRemblaiement)action;
                 listeSol.Add(actionRemb.SolRemblai);
@@ -441,19 +457,26 @@ namespace KRea.MainLibrary.Classes
         /// <param name="inclureRemblais"></param>
         /// <param name="forceNiveauHautTalus">Indique que les talus et/ou risbermes doivent être dessiné jusqu'au sol supérieur</param>
         /// <returns></returns>
-        public List<Soil> GetGeometrieSol(Action.EnumCoteParoi coteParoi, int aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool forceNiveauHautTalus = false, bool inclureSolExcaves = false)
+        public List<Soil> GetGeometrieSol(EnumCoteParoi coteParoi, int aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool forceNiveauHautTalus = false, bool inclureSolExcaves = false, bool avantLaPhase = false, bool ignorerTalusRisbermes = false, bool inclureRedefinitions = true, int numeroEcran = 0)
         {
             List<Soil> resSol = new List<Soil>();
 
-            if (coteParoi == Action.EnumCoteParoi.GaucheEtDroite)
+            // Before the phase: the geometry the phase starts from, that of the phase it follows.
+            if (avantLaPhase)
+            {
+                Phase precedente = _Phasage.Phases[aLaPhase].PreviousPhase;
+                aLaPhase = precedente == null ? 0 : precedente.NumeroPhase;
+            }
+
+            if (coteParoi == EnumCoteParoi.GaucheEtDroite)
             {
                 if (inclureSolsInitiaux)
                 {
                     // Each side is worked out separately, with excavated soils always left out,
                     // and only the soils found on both sides are kept. With inclureSolsInitiaux
                     // false, the result for both sides is always empty.
-                    List<Soil> soilGauche = GetGeometrieSol(Action.EnumCoteParoi.Gauche, aLaPhase, inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, false);
-                    List<Soil> soilDroite = GetGeometrieSol(Action.EnumCoteParoi.Droite, aLaPhase, inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, false);
+                    List<Soil> soilGauche = GetGeometrieSol(EnumCoteParoi.Gauche, aLaPhase, inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, false, false, ignorerTalusRisbermes, inclureRedefinitions, numeroEcran);
+                    List<Soil> soilDroite = GetGeometrieSol(EnumCoteParoi.Droite, aLaPhase, inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, false, false, ignorerTalusRisbermes, inclureRedefinitions, numeroEcran);
 
                     foreach (Soil sol in soilGauche)
                     {
@@ -471,7 +494,7 @@ namespace KRea.MainLibrary.Classes
             {
                 // Redefinitions are off in this call because this loop applies them itself to
                 // copies. Doing both would apply each one twice.
-                List<Soil> listeSols = GetListeSols(coteParoi, aLaPhase, inclureSolsInitiaux, false, true);
+                List<Soil> listeSols = GetListeSols(coteParoi, aLaPhase, inclureSolsInitiaux, false, true, null, numeroEcran);
 
                 // A ce stade, la liste ne contient que des sols dits "initiaux" car la liste complète est calculée plus haut
 
@@ -488,15 +511,15 @@ namespace KRea.MainLibrary.Classes
                 }
 
                 // tous les sols ont les mêmes caractéristiques des solsGeotech
-                for (int numPhase = 0; numPhase <= aLaPhase; numPhase++)
+                foreach (Phase phaseDuChemin in _Phasage.GetPhasesUpTo(_Phasage.Phases[aLaPhase]))
                 {
-                    foreach (Action action in this._Phasage.Phases[numPhase].Actions)
+                    foreach (KReaAction action in phaseDuChemin.Actions)
                     {
-                        if (!action.HasError)
+                        if (!action.HasError && AppliqueALEcran(action, numeroEcran))
                         {
-                            if (action.TypeAction == Action.EnumActions.RedefinitionCouchesSols)
+                            if (action.TypeAction == EnumActions.RedefinitionCouchesSols && inclureRedefinitions)
                             {
-                                if (action.CoteApplication == coteParoi || action.CoteApplication == Action.EnumCoteParoi.GaucheEtDroite)
+                                if (action.CoteApplication == coteParoi || action.CoteApplication == EnumCoteParoi.GaucheEtDroite)
                                 {
                                     bool ok = false;
                                     // Searches from the bottom of the list and stops at the first
@@ -521,7 +544,7 @@ namespace KRea.MainLibrary.Classes
                                     }
                                 }
                             }
-                            if (action.TypeAction == Action.EnumActions.Remblaiement && inclureRemblais)
+                            if (action.TypeAction == EnumActions.Remblaiement && inclureRemblais)
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionRemblaiement)action).SolRemblai.NiveauToitCouche.IsVoid)
                                 {
@@ -533,7 +556,7 @@ namespace KRea.MainLibrary.Classes
                                     resSol[0].Identifiant = ((ActionRemblaiement)action).SolRemblai.Identifiant;
                                 }
                             }
-                            if (action.TypeAction == Action.EnumActions.ExcavationEau && !inclureSolExcaves)
+                            if (action.TypeAction == EnumActions.ExcavationEau && !inclureSolExcaves)
                             {
                                 // An excavation with no level set changes nothing.
                                 if (action.CoteApplication == coteParoi && !((ActionExcavationEau)action).NiveauExcavation.IsVoid)
@@ -542,9 +565,9 @@ namespace KRea.MainLibrary.Classes
                                     for (int i = nSols - 1; i >= 0; i--)
                                     {
                                         Data zExacation;
-                                        if (((ActionExcavationEau)action).optionTalusRisberme != null && ((ActionExcavationEau)action).optionTalusRisberme.IsActif)
+                                        if (!ignorerTalusRisbermes && ((ActionExcavationEau)action).optionTalusRisberme != null && ((ActionExcavationEau)action).optionTalusRisberme.IsActif)
                                         {
-                                            if (((ActionExcavationEau)action).optionTalusRisberme.TypeTalusRisberme == EnumTalusRisberme.Risberme)
+                                            if (((ActionExcavationEau)action).optionTalusRisberme.TypeTalusRisberme == OptionTalusRisberme.EnumTalusRisberme.Risberme)
                                             {
                                                 // risberme : z le plus haut du dessin
                                                 zExacation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
@@ -595,10 +618,10 @@ namespace KRea.MainLibrary.Classes
             return resSol;
         }
 
-        private bool ExisteRembApresAction(int aLaPhase, Action.EnumCoteParoi coteParoi, Action action)
+        private bool ExisteRembApresAction(int aLaPhase, EnumCoteParoi coteParoi, KReaAction action)
         {
-            List<Action> actions = this.Phasage.GetActionsFromInitialPhaseToPhase(
-                Action.EnumActions.Remblaiement,
+            List<KReaAction> actions = this.Phasage.GetActionsFromInitialPhaseToPhase(
+                EnumActions.Remblaiement,
                 this.Phasage.Phases[aLaPhase],
                 this.Phasage, true, false, true, null, false);
             
@@ -613,7 +636,7 @@ namespace KRea.MainLibrary.Classes
                     else if (actions[i].ParentPhase.NumeroPhase == action.ParentPhase.NumeroPhase)
                     {
                         // si on trouve l'action finalement, c'est qu'elle est après
-                        for (Action a = action ; a != null ; a = action.ParentPhase.GetActionAfter(a))
+                        for (KReaAction a = action ; a != null ; a = action.ParentPhase.GetActionAfter(a))
                         {
                             if (a == actions[i])
                                 return true;
@@ -637,14 +660,14 @@ namespace KRea.MainLibrary.Classes
         /// <param name="inclureRedefinitions"></param>
         /// <param name="excludeAction">Indique si la liste doit exclure l'action dont la référence est passée en paramètre. Utile pour les vérifications sur la faisabilité talus / risbermes</param>
         /// <returns></returns>
-        public List<Soil> GetListeSols(Action.EnumCoteParoi coteParoi, int aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool inclureRedefinitions = true, Action excludeAction = null)
+        public List<Soil> GetListeSols(EnumCoteParoi coteParoi, int aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool inclureRedefinitions = true, KReaAction excludeAction = null, int numeroEcran = 0)
         {
             List<Soil> resSol = new List<Soil>();
 
-            if (coteParoi == Action.EnumCoteParoi.GaucheEtDroite)
+            if (coteParoi == EnumCoteParoi.GaucheEtDroite)
             {
-                List<Soil> soilGauche = GetListeSols(Action.EnumCoteParoi.Gauche, aLaPhase, inclureSolsInitiaux, inclureRemblais, inclureRedefinitions);
-                List<Soil> soilDroite = GetListeSols(Action.EnumCoteParoi.Droite, aLaPhase, inclureSolsInitiaux, inclureRemblais, inclureRedefinitions);
+                List<Soil> soilGauche = GetListeSols(EnumCoteParoi.Gauche, aLaPhase, inclureSolsInitiaux, inclureRemblais, inclureRedefinitions, null, numeroEcran);
+                List<Soil> soilDroite = GetListeSols(EnumCoteParoi.Droite, aLaPhase, inclureSolsInitiaux, inclureRemblais, inclureRedefinitions, null, numeroEcran);
 
                 foreach (Soil sol in soilGauche)
                 {
@@ -669,21 +692,21 @@ namespace KRea.MainLibrary.Classes
                     }
                 }
 
-                // The bound includes aLaPhase, so actions of the requested phase count as well.
-                for (int numPhase = 0; numPhase <= aLaPhase; numPhase++) //Modif au 08/02/2012: changement de "<" en "<=", de telle sorte que tout les remblais et les redéfinitions de sols sont pris en compte à la phase actuelle!
+                // The path ends with phase aLaPhase, so actions of the requested phase count as well.
+                foreach (Phase phaseDuChemin in _Phasage.GetPhasesUpTo(_Phasage.Phases[aLaPhase])) //Modif au 08/02/2012: changement de "<" en "<=", de telle sorte que tout les remblais et les redéfinitions de sols sont pris en compte à la phase actuelle!
                 {
-                    foreach (var action in _Phasage.Phases[numPhase].Actions)
+                    foreach (var action in phaseDuChemin.Actions)
                     {
                         // Actions with errors are always skipped. The excluded action is matched
                         // by identifier, but that exclusion is not passed on to the per-side calls
                         // made for GaucheEtDroite.
-                        if (action.HasError == false && (excludeAction == null || excludeAction.Identifiant != action.Identifiant))
+                        if (action.HasError == false && (excludeAction == null || excludeAction.Identifiant != action.Identifiant) && AppliqueALEcran(action, numeroEcran))
                         {
                             // Uses the non-short-circuit &, so the type test and the flag are both
                             // evaluated; the result is the same as with &&.
-                            if (action.TypeAction == Action.EnumActions.RedefinitionCouchesSols & inclureRedefinitions)
+                            if (action.TypeAction == EnumActions.RedefinitionCouchesSols & inclureRedefinitions)
                             {
-                                if (action.CoteApplication == coteParoi || action.CoteApplication == Action.EnumCoteParoi.GaucheEtDroite)
+                                if (action.CoteApplication == coteParoi || action.CoteApplication == EnumCoteParoi.GaucheEtDroite)
                                 {
                                     bool ok = false;
                                     for (int i = resSol.Count - 1; !ok && i >= 0; i--)
@@ -700,14 +723,14 @@ namespace KRea.MainLibrary.Classes
                                     }
                                 }
                             }
-                            if (action.TypeAction == Action.EnumActions.Remblaiement & inclureRemblais)
+                            if (action.TypeAction == EnumActions.Remblaiement & inclureRemblais)
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionRemblaiement)action).SolRemblai.NiveauToitCouche.IsVoid)
                                 {
                                     resSol.Insert(0, ((ActionRemblaiement)action).SolRemblai);
                                 }
                             }
-                            if (action.TypeAction == Action.EnumActions.ExcavationEau)
+                            if (action.TypeAction == EnumActions.ExcavationEau)
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionExcavationEau)action).NiveauExcavation.IsVoid)
                                 {
@@ -763,10 +786,10 @@ namespace KRea.MainLibrary.Classes
         /// <param name="aLaPhase">numéro de la phase à considéré</param>
         /// <param name="inclureRemblais">Indique que les remblais et sol excavés doivent être pris en compte</param>
         /// <returns></returns>
-        public Data GetNiveauSolToit(Action.EnumCoteParoi coteParoi, int aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true)
+        public Data GetNiveauSolToit(EnumCoteParoi coteParoi, int aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool forceNiveauHautTalus = false, int numeroEcran = 0)
         {
             Data result = new Data("NiveauToit", EnumDataType.DistanceCote, false);
-            List<Soil> liste = GetGeometrieSol(coteParoi, aLaPhase, inclureSolsInitiaux, inclureRemblais);
+            List<Soil> liste = GetGeometrieSol(coteParoi, aLaPhase, inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, false, false, false, true, numeroEcran);
             // With no soil on that side, the result stays empty.
             if (liste != null && liste.Count > 0)
             {
@@ -775,6 +798,95 @@ namespace KRea.MainLibrary.Classes
                 result.Value = liste[0].NiveauToitCouche.Value;
             }
             return result;
+        }
+
+        #region Formes par phase
+
+        /// <summary>
+        /// The soil geometry at the phase (see the form by phase number); no phase (the phase
+        /// before the initial one) gives that of the initial phase.
+        /// </summary>
+        public List<Soil> GetGeometrieSol(EnumCoteParoi coteParoi, Phase aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool forceNiveauHautTalus = false, bool inclureSolExcaves = false, bool avantLaPhase = false, bool ignorerTalusRisbermes = false, bool inclureRedefinitions = true, int numeroEcran = 0)
+        {
+            return GetGeometrieSol(coteParoi, NumeroDansCePhasage(aLaPhase), inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, inclureSolExcaves, avantLaPhase, ignorerTalusRisbermes, inclureRedefinitions, numeroEcran);
+        }
+
+        public List<Soil> GetListeSols(EnumCoteParoi coteParoi, Phase aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool inclureRedefinitions = true, KReaAction excludeAction = null, int numeroEcran = 0)
+        {
+            return GetListeSols(coteParoi, NumeroDansCePhasage(aLaPhase), inclureSolsInitiaux, inclureRemblais, inclureRedefinitions, excludeAction, numeroEcran);
+        }
+
+        /// <summary>
+        /// The soils present at the phase, which an action of that phase (excludeAction, left out)
+        /// can redefine.
+        /// </summary>
+        public List<Soil> GetListeSolsActifs(EnumCoteParoi coteParoi, Phase aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool inclureRedefinitions = true, KReaAction excludeAction = null, int numeroEcran = 0)
+        {
+            return GetListeSols(coteParoi, aLaPhase, inclureSolsInitiaux, inclureRemblais, inclureRedefinitions, excludeAction, numeroEcran);
+        }
+
+        public Data GetNiveauSolToit(EnumCoteParoi coteParoi, Phase aLaPhase, bool inclureSolsInitiaux = true, bool inclureRemblais = true, bool forceNiveauHautTalus = false, int numeroEcran = 0)
+        {
+            return GetNiveauSolToit(coteParoi, NumeroDansCePhasage(aLaPhase), inclureSolsInitiaux, inclureRemblais, forceNiveauHautTalus, numeroEcran);
+        }
+
+        /// <summary>
+        /// The water level of a 2D wall on that side at the phase of that index.
+        /// </summary>
+        public Data GetNiveauNappe2D(int aLaPhase, EnumCoteParoi coteParoi)
+        {
+            return GetNiveauNappe(aLaPhase, coteParoi);
+        }
+
+        /// <summary>
+        /// Number in this phasage of the phase (or of the phase of the same number of the other
+        /// wall); 0 when there is no phase.
+        /// </summary>
+        private int NumeroDansCePhasage(Phase phase)
+        {
+            return phase == null ? 0 : phase.NumeroPhase;
+        }
+
+        /// <summary>
+        /// A 3D action chosen for one wall applies only to it; the other actions apply to every
+        /// wall (numeroEcran 0: every wall).
+        /// </summary>
+        private static bool AppliqueALEcran(KReaAction action, int numeroEcran)
+        {
+            return numeroEcran == 0 || !(action is IChoiceScreen choix) || choix.NumeroEcran == 0 || choix.NumeroEcran == numeroEcran;
+        }
+
+        #endregion
+
+        #region Couches de sol
+
+        public void AddSoil(Soil soil)
+        {
+            _CouchesSol.Add(soil);
+        }
+
+        public void InsertCouchesSol(int index, Soil soil)
+        {
+            _CouchesSol.Insert(Math.Max(0, Math.Min(index, _CouchesSol.Count)), soil);
+        }
+
+        public void RemoveSoil(Soil soil)
+        {
+            _CouchesSol.Remove(soil);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The synthesis of the results of the phases (one line a phase after the initial one, then
+        /// the extremes), of the ultimate or the serviceability limit state. The synthesis of the
+        /// load combinations is not made here.
+        /// </summary>
+        public List<LigneResultatSynthese> GetListResultatsSynthese(bool elu, bool parCombinaisons = false, ICombinaisonsDecoder combinaisonsDecoder = null)
+        {
+            if (parCombinaisons)
+                throw new NotSupportedException("La synthèse des combinaisons de charges se lit par ICombinaisonsDecoder.");
+            return Tools.GetListResultatsSynthese(this, elu ? EnumTypeVerification.ELU : EnumTypeVerification.ELS);
         }
 
         public Soil GetSolInitialBySolModifie(Soil solModifie)
@@ -810,7 +922,7 @@ namespace KRea.MainLibrary.Classes
         /// <param name="includingTopCote">Indique si l'intervalle est ouvert à gauche (true => [ ) </param>
         /// <param name="includingBottomCote">Indique si l'intervalle est ouvert à droite (true => ] ) </param>
         /// <returns></returns>
-        public bool IsCoteOnEcran(Data coteZ, int numeroPhase, bool includingTopCote, bool includingBottomCote, Action excludeCurrentAction = null)
+        public bool IsCoteOnEcran(Data coteZ, int numeroPhase, bool includingTopCote, bool includingBottomCote, KReaAction excludeCurrentAction = null)
         {
             ActionRehausseEcran excludeCurrentRehause = null;
 
@@ -855,12 +967,12 @@ namespace KRea.MainLibrary.Classes
         /// <param name="duCote">L'énuméré côté paroi à rechercher (Gauche => rend la dernière action faite du côté gauche du mur, même s'il y'a une action droite en plus tardive)</param>
         /// <param name="aLaPhase">La phase de calcul en cours (on recherche l'action avant cette phase)</param>
         /// <returns></returns>
-        public T GetLastActionDutype<T>(Action.EnumActions enumType, Action.EnumCoteParoi duCote, int aLaPhase) where T : Action
+        public T GetLastActionDutype<T>(EnumActions enumType, EnumCoteParoi duCote, int aLaPhase) where T : KReaAction
         {
             // The list comes ordered by phase, so reading it from the end gives the latest action.
             // The side must match exactly: an action set for both sides is not picked for Gauche
             // or Droite.
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(enumType, aLaPhase, true);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(enumType, aLaPhase, true);
             T actionRetour;
             actionRetour = null;
 
@@ -894,9 +1006,9 @@ namespace KRea.MainLibrary.Classes
         /// <param name="aLaPhase"></param>
         /// <param name="coteParoi"></param>
         /// <returns></returns>
-        public Data GetNiveauNappe(int aLaPhase, Action.EnumCoteParoi coteParoi)
+        public Data GetNiveauNappe(int aLaPhase, EnumCoteParoi coteParoi)
         {
-            if (coteParoi == Action.EnumCoteParoi.GaucheEtDroite)
+            if (coteParoi == EnumCoteParoi.GaucheEtDroite)
             {
                 // One water level per side only; the two sides can differ.
                 throw new ArgumentException("getNiveauNappe ne peut être appelé pour coteParoi=GaucheEtDroite");
@@ -904,7 +1016,7 @@ namespace KRea.MainLibrary.Classes
             Data niveauNappe = new Data("zw", EnumDataType.DistanceCote, false);
 
             // recherche 
-            ActionHydraulique actionHydraulique = GetLastActionDutype<ActionHydraulique>(Action.EnumActions.ActionHydraulique, coteParoi, aLaPhase);
+            ActionHydraulique actionHydraulique = GetLastActionDutype<ActionHydraulique>(EnumActions.ActionHydraulique, coteParoi, aLaPhase);
 
 
             if (actionHydraulique != null)
@@ -944,13 +1056,25 @@ namespace KRea.MainLibrary.Classes
                     phase.ResultatsELU.LignesResultats.Clear();
                     phase.ResultatsELU = null;
                 }
+
+                // The 3D results read from the kernel go with the others.
+                phase.Resultats3D = null;
             }
         }
         #endregion
 
         #region ModèleImpression
 
-        public List<LineToPrintWizard> GetAllLinesToPrintWizard(LineToPrintWizard.LineToPrintType lineType)
+        /// <summary>
+        /// The same lines, as the newer printing asks for them with the Kerisel-Absi tables: the
+        /// assistants already hold the values they read from the tables.
+        /// </summary>
+        public List<LineToPrintWizard> GetAllLinesToPrintWizard(LineToPrintType lineType, IKeriselAbsiReader keriselAbsiReader)
+        {
+            return GetAllLinesToPrintWizard(lineType);
+        }
+
+        public List<LineToPrintWizard> GetAllLinesToPrintWizard(LineToPrintType lineType)
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
@@ -958,17 +1082,17 @@ namespace KRea.MainLibrary.Classes
             {
                 // The order here is the order in the report: initial layers, then redefinitions,
                 // then fills. Each one is labelled with its phase number.
-                case LineToPrintWizard.LineToPrintType.Sols:
+                case LineToPrintType.Sol:
                     retour.AddRange(GetAllLinesToPrintWizardSolsInitiaux());
                     retour.AddRange(GetAllLinesToPrintWizardSolsModificationSol());
                     retour.AddRange(GetAllLinesToPrintWizardSolsRemblais());
                     break;
-                case LineToPrintWizard.LineToPrintType.Ecran:
+                case LineToPrintType.Ecran:
                     retour.AddRange(GetAllLinesToPrintWizardEcranInitial());
                     retour.AddRange(GetAllLinesToPrintWizardModificationEcran());
                     retour.AddRange(GetAllLinesToPrintWizardRehausseEcran());
                     break;
-                case LineToPrintWizard.LineToPrintType.Ancrages:
+                case LineToPrintType.Ancrage:
                     retour.AddRange(GetAllLinesToPrintWizardTirants());
                     retour.AddRange(GetAllLinesToPrintWizardButons());
                     retour.AddRange(GetAllLinesToPrintWizardAncragesLiaison());
@@ -990,7 +1114,7 @@ namespace KRea.MainLibrary.Classes
 
             // Only PelviRen checks piles; the other programs always get an empty string, meaning
             // no error.
-            if (Program.ProgramName != Configuration.EnumProgram.PelviRen) return messageErreur;
+            if (Configuration.ProgramName != Configuration.EnumProgram.PelviRen) return messageErreur;
 
             if (this.ProprietesEcran.Sections.Count > 0 && 
                 this.ProprietesEcran.Sections[0].AssistantParoi.AssistantParoiRideauPalplanche != null)
@@ -1001,9 +1125,9 @@ namespace KRea.MainLibrary.Classes
                 // EI, or when it is zero. The comparison is exact, with no tolerance.
                 if (inertie.Value != EIPile.Value || inertie.Value == 0)
                 {
-                    messageErreur = TSLocalizer.Instance[@"CommonMessages.SelectedPileNotInDB", LocalizedGroup.Messages];
+                    messageErreur = Localizer.Instance[@"CommonMessages.SelectedPileNotInDB", LocalizedGroup.Messages];
                     var enumEcran = string.Format(@"EnumEcran.{0}", Enum.GetName(typeof(Project.EnumEcran), ecran));
-                    var nomEcran = TSLocalizer.Instance[enumEcran, LocalizedGroup.Enumerations];
+                    var nomEcran = Localizer.Instance[enumEcran, LocalizedGroup.Enumerations];
                     messageErreur = string.Format(messageErreur, nomEcran);
                 }
             }
@@ -1011,7 +1135,7 @@ namespace KRea.MainLibrary.Classes
             {
                 // No section, or no sheet-pile wizard on the first section, counts as no pile
                 // selected.
-                messageErreur = TSLocalizer.Instance[@"CommonMessages.NoPileSelected", LocalizedGroup.Messages];
+                messageErreur = Localizer.Instance[@"CommonMessages.NoPileSelected", LocalizedGroup.Messages];
             }
 
             return messageErreur;
@@ -1023,7 +1147,7 @@ namespace KRea.MainLibrary.Classes
 
             foreach (Soil sol in CouchesSol)
             {
-                retour.AddRange(sol.GetAllLinesToPrintWizard(TSLocalizer.Instance["KReaPrintAssistantsTab.SolInitial", LocalizedGroup.Controls]));
+                retour.AddRange(sol.GetAllLinesToPrintWizard(Localizer.Instance["KReaPrintAssistantsTab.SolInitial", LocalizedGroup.Controls]));
             }
 
             return retour;
@@ -1034,12 +1158,12 @@ namespace KRea.MainLibrary.Classes
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
             string messageSOuhaite;
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.Remblaiement, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.Remblaiement, -1);
             // The foreach cast relies on GetAllActionsOfType returning only fill actions for this
             // type. Passing -1 takes every phase.
             foreach (ActionRemblaiement actionRemblaiement in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", TSLocalizer.Instance["KReaPrintAssistantsTab.Remblaiement", LocalizedGroup.Controls], TSLocalizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRemblaiement.ParentPhase.NumeroPhase);
+                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.Remblaiement", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRemblaiement.ParentPhase.NumeroPhase);
 
                 retour.AddRange(actionRemblaiement.SolRemblai.GetAllLinesToPrintWizard(messageSOuhaite));
             }
@@ -1052,10 +1176,10 @@ namespace KRea.MainLibrary.Classes
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
             string messageSOuhaite;
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.RedefinitionCouchesSols, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.RedefinitionCouchesSols, -1);
             foreach (ActionRedefinitionCouchesSols actionRedef in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", TSLocalizer.Instance["KReaPrintAssistantsTab.Modification", LocalizedGroup.Controls], TSLocalizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRedef.ParentPhase.NumeroPhase);
+                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.Modification", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRedef.ParentPhase.NumeroPhase);
 
                 retour.AddRange(actionRedef.SolApresModifications.GetAllLinesToPrintWizard(messageSOuhaite));
             }
@@ -1069,7 +1193,7 @@ namespace KRea.MainLibrary.Classes
 
             foreach (SectionEcran section in this.ProprietesEcran.Sections)
             {
-                retour.Add(section.AssistantParoi.GetLineToPrintWizard(TSLocalizer.Instance["KReaPrintAssistantsTab.EcranInitial", LocalizedGroup.Controls]));
+                retour.Add(section.AssistantParoi.GetLineToPrintWizard(Localizer.Instance["KReaPrintAssistantsTab.EcranInitial", LocalizedGroup.Controls]));
             }
 
             return retour;
@@ -1080,10 +1204,10 @@ namespace KRea.MainLibrary.Classes
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
             string messageSOuhaite;
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.ModificationRaideurEcran, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.ModificationRaideurEcran, -1);
             foreach (ActionModificationRaideurEcran actionMod in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", TSLocalizer.Instance["KReaPrintAssistantsTab.ModificationRaideurEcran", LocalizedGroup.Controls], TSLocalizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
+                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.ModificationRaideurEcran", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
 
                 retour.Add(actionMod.AssistantParoi.GetLineToPrintWizard(messageSOuhaite));
             }
@@ -1096,10 +1220,10 @@ namespace KRea.MainLibrary.Classes
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
             string messageSOuhaite;
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.RehausseEcran, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.RehausseEcran, -1);
             foreach (ActionRehausseEcran actionMod in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", TSLocalizer.Instance["KReaPrintAssistantsTab.RehausseEcran", LocalizedGroup.Controls], TSLocalizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
+                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.RehausseEcran", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
 
                 retour.Add(actionMod.AssistantParoi.GetLineToPrintWizard(messageSOuhaite));
             }
@@ -1111,7 +1235,7 @@ namespace KRea.MainLibrary.Classes
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.Tirant, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.Tirant, -1);
             foreach (ActionTirant actionTirant in listeAction)
             {
                 // Actions with no wizard are left out, so the number of lines can be smaller than
@@ -1127,7 +1251,7 @@ namespace KRea.MainLibrary.Classes
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.Buton, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.Buton, -1);
             foreach (ActionButon actionButon in listeAction)
             {
                 if (actionButon.AssistantButon != null)
@@ -1141,7 +1265,7 @@ namespace KRea.MainLibrary.Classes
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            List<Action> listeAction = this.Phasage.GetAllActionsOfType(Action.EnumActions.AncrageLiaison, -1);
+            List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.AncrageLiaison, -1);
             foreach (ActionAncrageLiaison actionAncrageLiaison in listeAction)
             {
                 if (actionAncrageLiaison.AssistantAncrageLiaison != null)

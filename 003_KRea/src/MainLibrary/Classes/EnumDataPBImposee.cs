@@ -1,14 +1,22 @@
-using KRea.CommonLibrary.Interfaces;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
-    /// <summary>
-    /// Backed by int; values follow member order from zero.
-    /// </summary>
-    public enum EnumDataPBImposee : int
+    public partial class PointPressionsImposees
     {
-        PressionRepos,
-        ButeeLimite,
-        PousseeLimite
+        /// <summary>
+        /// Backed by int; values follow member order from zero.
+        /// </summary>
+        public enum EnumDataPBImposee : int
+        {
+            PressionRepos,
+            ButeeLimite,
+            PousseeLimite,
+            // Other names the newer callers give the three.
+            REPOS = PressionRepos,
+            PRepos = PressionRepos,
+            BUTEE = ButeeLimite,
+            POUSSEE = PousseeLimite,
+            PousseeLimiteImposee = PousseeLimite
+        }
     }
 }

@@ -1,11 +1,19 @@
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
-    /// <summary>
-    /// Explicit values keep stored data stable if members are reordered.
-    /// </summary>
-    public enum EnumTypeAncrageLiaison
+    public partial class ActionAncrageLiaison
     {
-        Tirant = 0,
-        Buton = 1
+        /// <summary>
+        /// Explicit values keep stored data stable if members are reordered.
+        /// </summary>
+        public enum EnumTypeAncrageLiaison
+        {
+            Tirant = 0,
+            Buton = 1,
+            // Other names the newer callers give the two.
+            TirantSeul = Tirant,
+            Ancrage = Tirant,
+            STRUT = Buton,
+            LinearStrut = Buton
+        }
     }
 }

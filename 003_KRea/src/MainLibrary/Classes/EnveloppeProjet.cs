@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// One project envelope, holding its serviceability (ELS) and ultimate (ELU) result lists.

@@ -1,14 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using KRea.CommonLibrary.Classes;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
 using System.Data.OleDb;
 using System.Globalization;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     /// <summary>
     /// Read-only view of the sheet-pile catalogue database: both Save overloads return false, so
@@ -40,6 +48,16 @@ namespace KRea.MainLibrary.Classes
         #region Méthodes
 
         #region Mise à jour du fichier xml
+
+        /// <summary>
+        /// Language of the catalogue texts (the Texts column read), set when the program starts.
+        /// </summary>
+        public void setActiveLanguage(EnumProgramLanguage language)
+        {
+            _ActiveLanguage = language;
+        }
+
+        private static EnumProgramLanguage? _ActiveLanguage;
 
         public override bool Save()
         {
@@ -314,7 +332,7 @@ namespace KRea.MainLibrary.Classes
         private static string GetTextFieldName()
         {
             string textFieldName = string.Empty;
-            switch (Program.ProgramOptions.ActiveLanguage)
+            switch (_ActiveLanguage ?? ProgramOptions.CurrentProgramOptions.ActiveLanguage)
             {
                 case EnumProgramLanguage.French:
                     textFieldName = "français";

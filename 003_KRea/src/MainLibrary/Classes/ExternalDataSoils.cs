@@ -1,11 +1,19 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     /// <summary>
     /// Library of user soils kept in Soils.xml; names are unique, matched by ordinal

@@ -1,9 +1,17 @@
-using KRea.CommonLibrary.SingletonClasses;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
 using System.Xml.Serialization;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     public class ExternalDataSteelSections : ExternalData
     {   // n'est pas une classe "serializable", exclue complètement du singleton

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
-using KRea.MainLibrary.Classes.Resultats;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.Resultats;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Serialization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Classe regroupant les différentes données d'une ligne de résultats synthèsés
@@ -72,11 +75,11 @@ namespace KRea.MainLibrary.Classes
                 string DefautButee;
                 if (VerifDefautButee)
                 {
-                    DefautButee = TSLocalizer.Instance["ResultatsForm.Control.lblResultatOk", LocalizedGroup.Controls];
+                    DefautButee = Localizer.Instance["ResultatsForm.Control.lblResultatOk", LocalizedGroup.Controls];
                 }
                 else
                 { 
-                    DefautButee = TSLocalizer.Instance["ResultatsForm.Control.lblResultatNonOk", LocalizedGroup.Controls];
+                    DefautButee = Localizer.Instance["ResultatsForm.Control.lblResultatNonOk", LocalizedGroup.Controls];
                 }
                 return DefautButee;
             }
@@ -103,11 +106,11 @@ namespace KRea.MainLibrary.Classes
                 string miverix;
                 if (VerifMiverix)
                 {
-                    miverix = TSLocalizer.Instance["ResultatsForm.Control.lblResultatOk", LocalizedGroup.Controls];
+                    miverix = Localizer.Instance["ResultatsForm.Control.lblResultatOk", LocalizedGroup.Controls];
                 }
                 else
                 {
-                    miverix = TSLocalizer.Instance["ResultatsForm.Control.lblResultatNonOk", LocalizedGroup.Controls];
+                    miverix = Localizer.Instance["ResultatsForm.Control.lblResultatNonOk", LocalizedGroup.Controls];
                 }
                 return miverix;
             }
@@ -116,7 +119,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Propriété encapsulant la liste des efforts subis par les tirants et les butons
         /// </summary>
-        public SerializableDictionary<Action, Data> ListEffortsAncrages { get; set; }
+        public SerializableDictionary<KReaAction, Data> ListEffortsAncrages { get; set; }
 
         #region Constructeurs
         /// <summary>
@@ -137,7 +140,7 @@ namespace KRea.MainLibrary.Classes
             ValeurCalculEffortTranchantMax = Data.GetInitializedData(ValeurCalculEffortTranchantMax, "V,k", EnumDataType.Effort, true );
 
             VerifVerticale = Data.GetInitializedData(VerifVerticale, "Rv,d", EnumDataType.Effort, true);
-            SerializableDictionary<Action, Data> dico = new SerializableDictionary<Action, Data>();
+            SerializableDictionary<KReaAction, Data> dico = new SerializableDictionary<KReaAction, Data>();
             ListEffortsAncrages = dico;
 
             TypeResultatELU = ResultatsELU.EnumTypeResultatELU.MEL;
@@ -151,7 +154,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public LigneResultatSynthese (int numeroPhase, Data deplacementEnTete, Data deplacementMax, Data momentMax, Data effortTranchantMax,
     Data rapportButee, ResultatsELU.EnumTypeResultatELU typeResultatELU, Data valeurCalculMomentMax, Data valeurCalculEffortTranchantMax,
-            SerializableDictionary<Action, Data> listEffortsAncrages, bool verifDefautButee, Data verifVerticale, bool verifMiverix)
+            SerializableDictionary<KReaAction, Data> listEffortsAncrages, bool verifDefautButee, Data verifVerticale, bool verifMiverix)
         {
             NumeroPhase = numeroPhase;
             DeplacementEnTete = deplacementEnTete;
@@ -171,7 +174,7 @@ namespace KRea.MainLibrary.Classes
         //constructeur de la classe en partant des résultats synthésés et des efforts ancrages 
         public LigneResultatSynthese(int numeroPhase, Data deplacementEnTete, Data deplacementMax, Data momentMax, Data effortTranchantMax,
             Data rapportButee, Data valeurCalculMomentMax, Data valeurCalculEffortTranchantMax,
-            SerializableDictionary<Action, Data> listEffortsAncrages)
+            SerializableDictionary<KReaAction, Data> listEffortsAncrages)
         {
             NumeroPhase = numeroPhase;
             DeplacementEnTete = deplacementEnTete;
@@ -199,9 +202,9 @@ namespace KRea.MainLibrary.Classes
         /// still finds its value. Returns null when no anchor matches, and iterates over
         /// ListEffortsAncrages, which must not be null.
         /// </summary>
-        public Data GetValueEffortAncrage(Action action)
+        public Data GetValueEffortAncrage(KReaAction action)
         {
-            foreach (KeyValuePair<Action, Data> keyPair in ListEffortsAncrages)
+            foreach (KeyValuePair<KReaAction, Data> keyPair in ListEffortsAncrages)
             {
                 if(keyPair.Key.Identifiant == action.Identifiant)
                     return keyPair.Value;

@@ -1,10 +1,11 @@
 using System;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary;
 using DevExpress.XtraGrid.Columns;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Lets XmlSerializer write and read the derived ELU row wherever this type is declared.
@@ -33,26 +34,64 @@ namespace KRea.MainLibrary.Classes
             ValeurCalculPressionDifferentielle, PressionVerticaleTerresCotePoussee, PressionVerticaleTerresCoteButee,
             EffortVerticalTirants, EffortVerticalForcesLineaires, ValeurCalculEffortDeVoute, ValeurCalculEffortNormal,
             ValeurContreButeeMobilisable, ValeurContreButeeActiveDisponible, 
-            ValeurContreButeePassiveDisponible
+            ValeurContreButeePassiveDisponible,
+            // The design moment and shear of the MISS check on an ELU line (LigneResultatsELU.MMiss,
+            // V_Miss), drawn beside the MEL ones in the ELU envelopes.
+            MAfissure, VAfissure,
+            // The short names the envelope charts give the columns.
+            ValeurCaracteristiqueDeplacement = Deplacement,
+            M = ValeurCaracteristiqueMomentFlechissant, V = ValeurCaracteristiqueEffortTranchant,
+            MEL = ValeurCalculMomentFlechissant, VEL = ValeurCalculEffortTranchant
         };
 
+        // The choices of the result charts. The 2D charts use the first values; the 3D sectional
+        // charts also use the values of the plates (Myy, Mxx, Nxx; Sy, Nyy) and of the beams (My, Mz;
+        // N, Vy, Vz). A radio built from a whole enum shows every value: the screens list or exclude
+        // the ones that are not theirs. The other names are those the newer screens give them.
         public enum EnumDeplacementRotation
         {
-            Deplacement, Rotation
+            Deplacement, Rotation,
+            Displacement = Deplacement, DEPLACEMENT = Deplacement, U = Deplacement, Un = Deplacement,
+            Flexion = Rotation
         }
 
         public enum EnumEffortTranchantEffortNormal
         {
-            EffortTranchant, EffortNormal
+            EffortTranchant, EffortNormal,
+            // Soil stresses of the 2D chart, never offered as a choice there.
+            AdvisedStressNormal, AdvisedStressTransverse, NoSoilStress,
+            // Normal force and the two shears of a beam section.
+            N, Vy, Vz,
+            Effort_normal = EffortNormal, Normal = EffortNormal, Nyy = EffortNormal,
+            Cisaillement = EffortTranchant, Shear = EffortTranchant, Tranchant = EffortTranchant,
+            EffortsTranchants = EffortTranchant, Effort_tranchant = EffortTranchant, Sy = EffortTranchant, SY = EffortTranchant,
+            EffortTranchantPrincipale2 = Vy, TranchantVy = Vy,
+            EffortTranchantPrincipale3 = Vz, TranchantVz = Vz
         }
 
         public enum EnumMomentEffortDeVoute
         {
-            Moment, EffortDeVoute
+            Moment, EffortDeVoute,
+            // Never offered as a choice by the 2D chart.
+            PressionTrianglaire,
+            // The second bending moment of a plate, the two bending moments of a beam section.
+            Mxx, My, Mz,
+            EffortPoussee = EffortDeVoute, EffortsDeVoute = EffortDeVoute, Nxx = EffortDeVoute,
+            MomentFlechissant = Moment, Moments = Moment, Flexion = Moment, MAxial = Moment, Myy = Moment,
+            PlaqueM2 = Moment, Moment_mYY = Moment,
+            MFlexionPrincipale2 = My, PoutreM2 = My,
+            MTorsionAxial = Mz, PoutreM3 = Mz
         }
+
+        // Differentielle: the net pressure on the wall; Decomposee: the earth and the water
+        // pressures on each side apart (with the limit pressures in 3D).
         public enum EnumPressionTerreEau
         {
-            Differentielle, Decomposee
+            Differentielle, Decomposee,
+            PressionDifferentielle = Differentielle, DifferenceTerreEau = Differentielle, Differentielles = Differentielle,
+            UnbalancedPressure = Differentielle, PressionUtile = Differentielle, DELTA = Differentielle, Joined = Differentielle,
+            Terre = Decomposee, Eau = Decomposee, TerreEtEau = Decomposee, PressionTotale = Decomposee, Limites = Decomposee,
+            NetPressure = Decomposee, Distinct = Decomposee, PressionSeparee = Decomposee, TOTAL_LABELISED = Decomposee
         }
         /// <summary>
         /// NotSet is the default both before results are loaded and for any unknown integer code.
@@ -142,6 +181,11 @@ namespace KRea.MainLibrary.Classes
         /// order is not the declaration order of the enumeration, so never cast the integer
         /// directly.
         /// </summary>
+        public static EnumEtatSol GetEtatFromInt(int etat)
+        {
+            return getEtatFromInt(etat);
+        }
+
         public static EnumEtatSol getEtatFromInt(int etat)
         {
             switch (etat)

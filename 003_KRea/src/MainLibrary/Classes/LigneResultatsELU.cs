@@ -1,10 +1,10 @@
 using System;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes.Resultats;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Classe regroupant les lignes de resultats ELU
@@ -35,6 +35,25 @@ namespace KRea.MainLibrary.Classes
         public Data ValeurCalculEffortDeVoute { get; set; }
         // propriété encapsulant les valeurs de calcul d'effort normal dans le rideau (hors voûtes)
         public Data ValeurCalculEffortNormal { get; set; }
+        /// <summary>
+        /// Design normal force, shear and moment of the MISS check at this level (read from its own
+        /// result file, interpolated on the levels it does not list).
+        /// </summary>
+        public Data N_Miss { get; set; } = new Data("N,d", EnumDataType.Effort, true);
+        public Data V_Miss { get; set; } = new Data("V,d", EnumDataType.Effort, true);
+        public Data MMiss { get; set; } = new Data("M,d", EnumDataType.Moment, true);
+
+        /// <summary>
+        /// Sets the field chosen by <paramref name="champ"/> to its value interpolated linearly on
+        /// the level between two lines that hold it; lines at the same level give the first one's value.
+        /// </summary>
+        public void InterpolateField(Func<LigneResultatsELU, Data> champ, double niveau, LigneResultatsELU ligneMin, LigneResultatsELU ligneMax)
+        {
+            double zMin = ligneMin.Niveau.Value, zMax = ligneMax.Niveau.Value;
+            double vMin = champ(ligneMin).Value, vMax = champ(ligneMax).Value;
+            champ(this).Value = zMax == zMin ? vMin : vMin + (vMax - vMin) * (niveau - zMin) / (zMax - zMin);
+        }
+
         // constructeur de la classe LigneResultatsELU
         public LigneResultatsELU()
         {
@@ -145,6 +164,12 @@ namespace KRea.MainLibrary.Classes
                     break;
                 case EnumColonnesResultats.ValeurCalculEffortNormal:
                     valeur = ValeurCalculEffortNormal;
+                    break;
+                case EnumColonnesResultats.MAfissure:
+                    valeur = MMiss;
+                    break;
+                case EnumColonnesResultats.VAfissure:
+                    valeur = V_Miss;
                     break;
                 default:
                     valeur = base.GetDataColonne(colonne);

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Starts with an empty list, so callers can add envelopes without a null check.
@@ -10,6 +10,10 @@ namespace KRea.MainLibrary.Classes
 		#region "-- public accessors --"
 
 		public List<EnveloppeProjet> lignesEnveloppesProjet { get; set; }
+
+		/// <summary>The newer name of <see cref="lignesEnveloppesProjet"/> (the same list).</summary>
+		[System.Xml.Serialization.XmlIgnore]
+		public List<EnveloppeProjet> LignesEnveloppesProjet { get { return lignesEnveloppesProjet; } set { lignesEnveloppesProjet = value; } }
 
 		#endregion
 

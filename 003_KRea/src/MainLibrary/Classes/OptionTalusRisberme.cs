@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Slope or berm option attached to an excavation or backfill action; the levels must lie
     /// within the soil range of that action.
     /// </summary>
-    public class OptionTalusRisberme
+    public partial class OptionTalusRisberme
     {
         /// <summary>
         /// Permet de savoir si l'option est active
@@ -29,7 +29,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         /// <param name="parentAction"></param>
         /// <returns></returns>
-        public EnumMethodeTalusRisberme GetMethodeTalusRisberme(Action parentAction)
+        public EnumMethodeTalusRisberme GetMethodeTalusRisberme(KReaAction parentAction)
         {
             return parentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeTalusRisberme;
         }
@@ -54,6 +54,13 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public Data aeCoefMultiplicateur { get; set; }
 
+        // The newer callers' names of the five values above (the script codecs, the kernel encoder).
+        [System.Xml.Serialization.XmlIgnore] public Data ZTete { get { return zTete; } set { zTete = value; } }
+        [System.Xml.Serialization.XmlIgnore] public Data ZBase { get { return zBase; } set { zBase = value; } }
+        [System.Xml.Serialization.XmlIgnore] public Data ADistanceTete { get { return aDistanceTete; } set { aDistanceTete = value; } }
+        [System.Xml.Serialization.XmlIgnore] public Data BDistanceBase { get { return bDistanceBase; } set { bDistanceBase = value; } }
+        [System.Xml.Serialization.XmlIgnore] public Data AeCoefMultiplicateur { get { return aeCoefMultiplicateur; } set { aeCoefMultiplicateur = value; } }
+
         /// <summary>
         /// Messages d'erreur
         /// </summary>
@@ -72,7 +79,7 @@ namespace KRea.MainLibrary.Classes
         /// Vérif des données
         /// </summary>
         /// <returns></returns>
-        public bool CheckIntegrity(Action parentAction)
+        public bool CheckIntegrity(KReaAction parentAction)
         {
             // Errors from an earlier check are cleared first; with no parent action there are no
             // bounds, so the result is false.
@@ -165,16 +172,16 @@ namespace KRea.MainLibrary.Classes
 
             if (IsActif)
             {
-                listForPrint.Add(string.Format("\t{0}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), Enum.GetName(typeof(EnumTalusRisberme), TypeTalusRisberme))), LocalizedGroup.Controls]));
-                listForPrint.Add(string.Format("\t{0} {1}\t{2} {3}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.zTete", GetType().Name.ToString())), LocalizedGroup.Controls],
+                listForPrint.Add(string.Format("\t{0}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), Enum.GetName(typeof(EnumTalusRisberme), TypeTalusRisberme))), LocalizedGroup.Controls]));
+                listForPrint.Add(string.Format("\t{0} {1}\t{2} {3}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.zTete", GetType().Name.ToString())), LocalizedGroup.Controls],
                     zTete.DisplayUnitAndValue,
-                    TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.aDistanceTete", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.aDistanceTete", GetType().Name.ToString())), LocalizedGroup.Controls],
                    aDistanceTete.DisplayUnitAndValue));
-                listForPrint.Add(string.Format("\t{0} {1}\t{2} {3}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.zBase", GetType().Name.ToString())), LocalizedGroup.Controls],
+                listForPrint.Add(string.Format("\t{0} {1}\t{2} {3}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.zBase", GetType().Name.ToString())), LocalizedGroup.Controls],
                     zBase.DisplayUnitAndValue,
-                    TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.bDistanceBase", GetType().Name.ToString())), LocalizedGroup.Controls],
+                    Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.bDistanceBase", GetType().Name.ToString())), LocalizedGroup.Controls],
                    bDistanceBase.DisplayUnitAndValue));
-                listForPrint.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[(string.Format("KreaPrintSynthPhas.{0}.aeCoefMultiplicateur", GetType().Name.ToString())), LocalizedGroup.Controls],
+                listForPrint.Add(string.Format("\t{0} {1}", Project.Localizer[(string.Format("KreaPrintSynthPhas.{0}.aeCoefMultiplicateur", GetType().Name.ToString())), LocalizedGroup.Controls],
                   aeCoefMultiplicateur.DisplayUnitAndValue));
             }
 
@@ -189,7 +196,7 @@ namespace KRea.MainLibrary.Classes
                 data.ErrorMessages.Add(message);
         }
 
-        private void getMinMaxFromParentAction(Action parentAction, out Data zMin, out Data zMax)
+        private void getMinMaxFromParentAction(KReaAction parentAction, out Data zMin, out Data zMax)
         {
             // Both start as empty placeholders so an unsupported parent type leaves them void,
             // which the caller reports as out of action.
@@ -199,10 +206,10 @@ namespace KRea.MainLibrary.Classes
             switch (parentAction.TypeAction)
             {
 
-                case Action.EnumActions.ExcavationEau:
+                case EnumActions.ExcavationEau:
                     getMinMaxFromExcavation((ActionExcavationEau)parentAction, out zMin, out zMax);
                     break;
-                case Action.EnumActions.Remblaiement:
+                case EnumActions.Remblaiement:
                     getMinMaxFromRemblaiement((ActionRemblaiement)parentAction, out zMin, out zMax);
                     break;
                 default:

@@ -1,22 +1,24 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
+using KReaBusinessLibrary.DonneesInitiales;
 
-using ToolsKReaLibrary = KRea.CommonLibrary.SingletonClasses.Tools;
+using ToolsKReaLibrary = KReaBusinessLibrary.Tools;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
+    public enum EnumCaracteristiquesEcranPieuxBeton { Personnalise, BetonALongTerme10GPa, BetonACourtTerme20GPa, BetonInstantane30GPa, Acier210GPa, MultiType, InformationsIncompletes, NonApplicable, Autre = Personnalise, AciersDuCommerceA400 = Acier210GPa };
+
     public class AssistantParoiComposite : Assistant
     {
         public EnumTypeAssistantParoiComposite TypeAssistantParoiCompositeSelectionne { get; set; }
-
-        public enum EnumCaracteristiquesEcranPieuxBeton { Personnalise, BetonALongTerme10GPa, BetonACourtTerme20GPa, BetonInstantane30GPa, Acier210GPa };
 
         public AssistantParoiCompoPieuxCircSectionPleine AssistantParoiCompoPieuxCircSectionPleine { get; set; }
 
         public AssistantParoiCompoProfileMetallique AssistantParoiCompoProfileMetallique {get; set;}
 
-        public enum EnumTypeAssistantParoiComposite { PieuxCirculaireSectionPleine, ProfilesMetalliques, PieuxMixtes };
+        public enum EnumTypeAssistantParoiComposite { PieuxCirculaireSectionPleine, ProfilesMetalliques, PieuxMixtes, PieuxCirculairesSectionPleine = PieuxCirculaireSectionPleine, ProfileMetallique = ProfilesMetalliques };
 
         public AssistantParoiCompoPieuxMixtes AssistantParoiCompoPieuxMixtes { get; set; }
 
@@ -26,11 +28,11 @@ namespace KRea.MainLibrary.Classes
         /// Derived on every read and excluded from XML, so only the inputs are persisted.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public KRea.CommonLibrary.Classes.Data ProduitInertieMoyenEcran
+        public KReaBusinessLibrary.ConvertibleData.Data ProduitInertieMoyenEcran
         {
             get
             {
-                KRea.CommonLibrary.Classes.Data produitInertieEcran = new CommonLibrary.Classes.Data("EI1", KRea.CommonLibrary.Classes.EnumDataType.ProduitInertie, true);
+                KReaBusinessLibrary.ConvertibleData.Data produitInertieEcran = new ConvertibleData.Data("EI1", KReaBusinessLibrary.ConvertibleData.EnumDataType.ProduitInertie, true);
 
                 switch (this.TypeAssistantParoiCompositeSelectionne)
                 {
@@ -46,15 +48,15 @@ namespace KRea.MainLibrary.Classes
 
                 // The facing stiffness between piles is added to the pile stiffness, and the sum
                 // is the average stiffness of the wall.
-                KRea.CommonLibrary.Classes.Data produitInertieParement = AssistantParoiCompoParement.ProduitInertieEntrePieux;
+                KReaBusinessLibrary.ConvertibleData.Data produitInertieParement = AssistantParoiCompoParement.ProduitInertieEntrePieux;
 
-                KRea.CommonLibrary.Classes.Data produitInertieMoyenEcran = new KRea.CommonLibrary.Classes.Data("EI", KRea.CommonLibrary.Classes.EnumDataType.ProduitInertie, true);
+                KReaBusinessLibrary.ConvertibleData.Data produitInertieMoyenEcran = new KReaBusinessLibrary.ConvertibleData.Data("EI", KReaBusinessLibrary.ConvertibleData.EnumDataType.ProduitInertie, true);
 
                 // If the pile part is void, the result stays void even when the facing has a
                 // value. The facing alone never produces an EI.
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(produitInertieEcran))
+                if (!ConvertibleData.Data.IsNullOrVoid(produitInertieEcran))
                 {
-                    if (!CommonLibrary.Classes.Data.IsNullOrVoid(produitInertieParement))
+                    if (!ConvertibleData.Data.IsNullOrVoid(produitInertieParement))
                         produitInertieMoyenEcran.Value = produitInertieEcran.Value + produitInertieParement.Value;
                     else
                         produitInertieMoyenEcran.Value = produitInertieEcran.Value;
@@ -139,15 +141,15 @@ namespace KRea.MainLibrary.Classes
 
             if (this.TypeAssistantParoiCompositeSelectionne == EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine)
             {
-                KRea.CommonLibrary.Classes.Data moduleYoungEcran = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxCircSectionPleine.ModuleYoung, this.ErrorMessages);
-                KRea.CommonLibrary.Classes.Data espacementPieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxCircSectionPleine.EspacementPieux, this.ErrorMessages);
-                KRea.CommonLibrary.Classes.Data diametrePieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxCircSectionPleine.DiametrePieux, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data moduleYoungEcran = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxCircSectionPleine.ModuleYoung, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data espacementPieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxCircSectionPleine.EspacementPieux, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data diametrePieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxCircSectionPleine.DiametrePieux, this.ErrorMessages);
 
                 // The checked value is written back only when parsing succeeded, so an invalid
                 // entry stays as typed and its error stays listed.
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(moduleYoungEcran)) this.AssistantParoiCompoPieuxCircSectionPleine.ModuleYoung.CopyFrom(moduleYoungEcran);
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(espacementPieux)) this.AssistantParoiCompoPieuxCircSectionPleine.EspacementPieux.CopyFrom(espacementPieux);
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(diametrePieux)) this.AssistantParoiCompoPieuxCircSectionPleine.DiametrePieux.CopyFrom(diametrePieux);
+                if (!ConvertibleData.Data.IsNullOrVoid(moduleYoungEcran)) this.AssistantParoiCompoPieuxCircSectionPleine.ModuleYoung.CopyFrom(moduleYoungEcran);
+                if (!ConvertibleData.Data.IsNullOrVoid(espacementPieux)) this.AssistantParoiCompoPieuxCircSectionPleine.EspacementPieux.CopyFrom(espacementPieux);
+                if (!ConvertibleData.Data.IsNullOrVoid(diametrePieux)) this.AssistantParoiCompoPieuxCircSectionPleine.DiametrePieux.CopyFrom(diametrePieux);
             }
             else if (this.TypeAssistantParoiCompositeSelectionne == EnumTypeAssistantParoiComposite.ProfilesMetalliques)
             {
@@ -159,19 +161,19 @@ namespace KRea.MainLibrary.Classes
                 // fields.
                 this.CheckIntegrityProfileMetallique();
 
-                KRea.CommonLibrary.Classes.Data moduleYoungBeton = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxMixtes.ModuleYoungBeton, this.ErrorMessages);
-                KRea.CommonLibrary.Classes.Data diametreBeton = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxMixtes.DiametreBeton, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data moduleYoungBeton = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxMixtes.ModuleYoungBeton, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data diametreBeton = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoPieuxMixtes.DiametreBeton, this.ErrorMessages);
 
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(moduleYoungBeton)) this.AssistantParoiCompoPieuxMixtes.ModuleYoungBeton.CopyFrom(moduleYoungBeton);
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(diametreBeton)) this.AssistantParoiCompoPieuxMixtes.DiametreBeton.CopyFrom(diametreBeton);
+                if (!ConvertibleData.Data.IsNullOrVoid(moduleYoungBeton)) this.AssistantParoiCompoPieuxMixtes.ModuleYoungBeton.CopyFrom(moduleYoungBeton);
+                if (!ConvertibleData.Data.IsNullOrVoid(diametreBeton)) this.AssistantParoiCompoPieuxMixtes.DiametreBeton.CopyFrom(diametreBeton);
             }
 
             // The facing is checked for every wall type, after the type-specific fields.
-            KRea.CommonLibrary.Classes.Data moduleParement = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoParement.ModuleYoung, this.ErrorMessages);
-            KRea.CommonLibrary.Classes.Data epaisseurParement = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoParement.Epaisseur, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data moduleParement = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoParement.ModuleYoung, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data epaisseurParement = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoParement.Epaisseur, this.ErrorMessages);
 
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(moduleParement)) this.AssistantParoiCompoParement.ModuleYoung.CopyFrom(moduleParement);
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(epaisseurParement)) this.AssistantParoiCompoParement.Epaisseur.CopyFrom(epaisseurParement);
+            if (!ConvertibleData.Data.IsNullOrVoid(moduleParement)) this.AssistantParoiCompoParement.ModuleYoung.CopyFrom(moduleParement);
+            if (!ConvertibleData.Data.IsNullOrVoid(epaisseurParement)) this.AssistantParoiCompoParement.Epaisseur.CopyFrom(epaisseurParement);
 
             return this.HasError == false;
         }
@@ -179,9 +181,9 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Renvoi le module de youg de l'écran, dans le cas des pieux manchon ou pieux à béton projetés (écrans pieux)
         /// </summary>
-        public static KRea.CommonLibrary.Classes.Data GetModuleYoungFromCaracteristiquesEcranPieuxBeton(EnumCaracteristiquesEcranPieuxBeton caracteristique)
+        public static KReaBusinessLibrary.ConvertibleData.Data GetModuleYoungFromCaracteristiquesEcranPieuxBeton(EnumCaracteristiquesEcranPieuxBeton caracteristique)
         {
-            KRea.CommonLibrary.Classes.Data moduleYoungEcran = new KRea.CommonLibrary.Classes.Data("E", KRea.CommonLibrary.Classes.EnumDataType.Rigidite, false);
+            KReaBusinessLibrary.ConvertibleData.Data moduleYoungEcran = new KReaBusinessLibrary.ConvertibleData.Data("E", KReaBusinessLibrary.ConvertibleData.EnumDataType.Rigidite, false);
 
             switch (caracteristique)
             {
@@ -210,45 +212,45 @@ namespace KRea.MainLibrary.Classes
         /// Renvoi le wizard des lignes de sortie à imprimer
         /// </summary>
         /// <returns>Wizard des lignes</returns>
-        public KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardEcran GetLineToPrintWizard()
+        public KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardEcran GetLineToPrintWizard()
         {
-            KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardEcran wizard = null;
+            KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardEcran wizard = null;
 
             if (this.TypeAssistantParoiCompositeSelectionne == EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine)
             {
-                KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire paroiComposite = this.AssistantParoiCompoPieuxCircSectionPleine.GetLineToPrintWizard();
+                KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxCirculaire paroiComposite = this.AssistantParoiCompoPieuxCircSectionPleine.GetLineToPrintWizard();
                 // Facing values are copied into new Data objects so that the print wizard never
                 // shares instances with the editable model.
-                paroiComposite.E2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoParement.ModuleYoung);
-                paroiComposite.ep2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoParement.Epaisseur);
+                paroiComposite.E2 = new ConvertibleData.Data(this.AssistantParoiCompoParement.ModuleYoung);
+                paroiComposite.ep2 = new ConvertibleData.Data(this.AssistantParoiCompoParement.Epaisseur);
                 wizard = paroiComposite;
             }
             else if (this.TypeAssistantParoiCompositeSelectionne == EnumTypeAssistantParoiComposite.ProfilesMetalliques)
             {
                 var paroiCompositeProfileMetallique = this.AssistantParoiCompoProfileMetallique.GetLineToPrintWizard();
-                paroiCompositeProfileMetallique.E2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoParement.ModuleYoung);
-                paroiCompositeProfileMetallique.ep2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoParement.Epaisseur);
+                paroiCompositeProfileMetallique.E2 = new ConvertibleData.Data(this.AssistantParoiCompoParement.ModuleYoung);
+                paroiCompositeProfileMetallique.ep2 = new ConvertibleData.Data(this.AssistantParoiCompoParement.Epaisseur);
                 wizard = paroiCompositeProfileMetallique;
             }
             else if (this.TypeAssistantParoiCompositeSelectionne == EnumTypeAssistantParoiComposite.PieuxMixtes)
             {
-                KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxMixte paroiCompositePieuxMixte = new PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxMixte();
+                KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxMixte paroiCompositePieuxMixte = new Printing.LineToPrintWizards.LineToPrintWizardParoiCompositePieuxMixte();
                 // The profile name is optional. An unselected profile prints as an empty string.
                 paroiCompositePieuxMixte.Profile = this.AssistantParoiCompoProfileMetallique.TypeProfile != null ? this.AssistantParoiCompoProfileMetallique.TypeProfile.Nom : string.Empty;
-                paroiCompositePieuxMixte.E1 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoProfileMetallique.ModuleYoung);
-                paroiCompositePieuxMixte.eh1 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoProfileMetallique.EspacementPieux);
-                paroiCompositePieuxMixte.d1 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoProfileMetallique.DiametrePieux);
-                paroiCompositePieuxMixte.ep1 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoProfileMetallique.Epaisseur);
-                paroiCompositePieuxMixte.I1 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoProfileMetallique.Inertie);
-                paroiCompositePieuxMixte.E12 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoPieuxMixtes.ModuleYoungBeton);
-                paroiCompositePieuxMixte.d2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoPieuxMixtes.DiametreBeton);
-                paroiCompositePieuxMixte.E2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoParement.ModuleYoung);
-                paroiCompositePieuxMixte.ep2 = new CommonLibrary.Classes.Data(this.AssistantParoiCompoParement.Epaisseur);
+                paroiCompositePieuxMixte.E1 = new ConvertibleData.Data(this.AssistantParoiCompoProfileMetallique.ModuleYoung);
+                paroiCompositePieuxMixte.eh1 = new ConvertibleData.Data(this.AssistantParoiCompoProfileMetallique.EspacementPieux);
+                paroiCompositePieuxMixte.d1 = new ConvertibleData.Data(this.AssistantParoiCompoProfileMetallique.DiametrePieux);
+                paroiCompositePieuxMixte.ep1 = new ConvertibleData.Data(this.AssistantParoiCompoProfileMetallique.Epaisseur);
+                paroiCompositePieuxMixte.I1 = new ConvertibleData.Data(this.AssistantParoiCompoProfileMetallique.Inertie);
+                paroiCompositePieuxMixte.E12 = new ConvertibleData.Data(this.AssistantParoiCompoPieuxMixtes.ModuleYoungBeton);
+                paroiCompositePieuxMixte.d2 = new ConvertibleData.Data(this.AssistantParoiCompoPieuxMixtes.DiametreBeton);
+                paroiCompositePieuxMixte.E2 = new ConvertibleData.Data(this.AssistantParoiCompoParement.ModuleYoung);
+                paroiCompositePieuxMixte.ep2 = new ConvertibleData.Data(this.AssistantParoiCompoParement.Epaisseur);
                 wizard = paroiCompositePieuxMixte;
             }
             // The switch covers every enum value, so wizard is set here for any value the enum
             // defines.
-            wizard.EI = new CommonLibrary.Classes.Data(this.ProduitInertieMoyenEcran);
+            wizard.EI = new ConvertibleData.Data(this.ProduitInertieMoyenEcran);
 
             return wizard;
         }
@@ -258,27 +260,27 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         private void CheckIntegrityProfileMetallique()
         {
-            KRea.CommonLibrary.Classes.Data moduleYoungProfileMetallique = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.ModuleYoung, this.ErrorMessages);
-            KRea.CommonLibrary.Classes.Data espacementPieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.EspacementPieux, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data moduleYoungProfileMetallique = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.ModuleYoung, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data espacementPieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.EspacementPieux, this.ErrorMessages);
 
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(moduleYoungProfileMetallique)) this.AssistantParoiCompoProfileMetallique.ModuleYoung.CopyFrom(moduleYoungProfileMetallique);
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(espacementPieux)) this.AssistantParoiCompoProfileMetallique.EspacementPieux.CopyFrom(espacementPieux);
+            if (!ConvertibleData.Data.IsNullOrVoid(moduleYoungProfileMetallique)) this.AssistantParoiCompoProfileMetallique.ModuleYoung.CopyFrom(moduleYoungProfileMetallique);
+            if (!ConvertibleData.Data.IsNullOrVoid(espacementPieux)) this.AssistantParoiCompoProfileMetallique.EspacementPieux.CopyFrom(espacementPieux);
 
             // Hollow circular profiles are described by diameter and thickness. The other profiles
             // are described by a given inertia, so only the fields actually used are checked.
             if (this.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux)
             {
-                KRea.CommonLibrary.Classes.Data diametrePieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.DiametrePieux, this.ErrorMessages);
-                KRea.CommonLibrary.Classes.Data epaisseur = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.Epaisseur, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data diametrePieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.DiametrePieux, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data epaisseur = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.Epaisseur, this.ErrorMessages);
 
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(diametrePieux)) this.AssistantParoiCompoProfileMetallique.DiametrePieux.CopyFrom(diametrePieux);
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(epaisseur)) this.AssistantParoiCompoProfileMetallique.Epaisseur.CopyFrom(epaisseur);
+                if (!ConvertibleData.Data.IsNullOrVoid(diametrePieux)) this.AssistantParoiCompoProfileMetallique.DiametrePieux.CopyFrom(diametrePieux);
+                if (!ConvertibleData.Data.IsNullOrVoid(epaisseur)) this.AssistantParoiCompoProfileMetallique.Epaisseur.CopyFrom(epaisseur);
             }
             else
             {
-                KRea.CommonLibrary.Classes.Data inertiePieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.Inertie, this.ErrorMessages);
+                KReaBusinessLibrary.ConvertibleData.Data inertiePieux = ToolsKReaLibrary.CheckDataFormat(this.AssistantParoiCompoProfileMetallique.Inertie, this.ErrorMessages);
 
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(inertiePieux)) this.AssistantParoiCompoProfileMetallique.Inertie.CopyFrom(inertiePieux);
+                if (!ConvertibleData.Data.IsNullOrVoid(inertiePieux)) this.AssistantParoiCompoProfileMetallique.Inertie.CopyFrom(inertiePieux);
             }
 
         }
@@ -287,27 +289,54 @@ namespace KRea.MainLibrary.Classes
     public class AssistantParoiContinue : Assistant
     {
 
-        public AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton ValeurModuleYoungPredefini { get; set; }
+        public EnumCaracteristiquesEcranPieuxBeton ValeurModuleYoungPredefini { get; set; }
 
         public bool IsEnceinteCylindrique { get; set; }
 
-        public KRea.CommonLibrary.Classes.Data ModuleYoung { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ModuleYoung { get; set; }
 
-        public KRea.CommonLibrary.Classes.Data EpaisseurEcran { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data EpaisseurEcran { get; set; }
 
-        public KRea.CommonLibrary.Classes.Data RayonEnceinteCylindrique { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data RayonEnceinteCylindrique { get; set; }
+
+        /// <summary>
+        /// Deviation of the panels of a cylindrical enclosure: the panels drift apart by d (m per m)
+        /// below the reference level z0, which thins the ring that carries the hoop force. The
+        /// wall from ztoit to zbase is cut into nSect sub-sections, each with its own Rc (see
+        /// <see cref="CalculSousSectionsDeviation"/>); w is the weight per area of the wall.
+        /// </summary>
+        public bool OptionDeviation { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data z0 { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ztoit { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data zbase { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data d { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data nSect { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data w { get; set; }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public KReaBusinessLibrary.ConvertibleData.Data Z0 { get { return z0; } set { z0 = value; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public KReaBusinessLibrary.ConvertibleData.Data Ztoit { get { return ztoit; } set { ztoit = value; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public KReaBusinessLibrary.ConvertibleData.Data Zbase { get { return zbase; } set { zbase = value; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public KReaBusinessLibrary.ConvertibleData.Data D { get { return d; } set { d = value; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public KReaBusinessLibrary.ConvertibleData.Data NSect { get { return nSect; } set { nSect = value; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public KReaBusinessLibrary.ConvertibleData.Data W { get { return w; } set { w = value; } }
 
         /// <summary>
         /// Récupérer le produit d'inertie (estimation non valable dans le cas de pieux ou micro pieux
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public KRea.CommonLibrary.Classes.Data ProduitInertie
+        public KReaBusinessLibrary.ConvertibleData.Data ProduitInertie
         {
             get 
             {
-                KRea.CommonLibrary.Classes.Data produitInertie = new CommonLibrary.Classes.Data("EI", KRea.CommonLibrary.Classes.EnumDataType.ProduitInertie, true);
+                KReaBusinessLibrary.ConvertibleData.Data produitInertie = new ConvertibleData.Data("EI", KReaBusinessLibrary.ConvertibleData.EnumDataType.ProduitInertie, true);
 
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(this.ModuleYoung) && !CommonLibrary.Classes.Data.IsNullOrVoid(this.EpaisseurEcran))
+                if (!ConvertibleData.Data.IsNullOrVoid(this.ModuleYoung) && !ConvertibleData.Data.IsNullOrVoid(this.EpaisseurEcran))
                     produitInertie.Value = this.ModuleYoung.Value * Math.Pow(this.EpaisseurEcran.Value, 3) / 12.0; 
 
                 return produitInertie;
@@ -318,20 +347,20 @@ namespace KRea.MainLibrary.Classes
         /// Récupérer la rigidité par unité de surface de l'enceinte cylindrique
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public KRea.CommonLibrary.Classes.Data  RigiditeCylindrique
+        public KReaBusinessLibrary.ConvertibleData.Data  RigiditeCylindrique
         {
             get 
             {
-                KRea.CommonLibrary.Classes.Data rigiditeCylindrique = new CommonLibrary.Classes.Data("Rc", KRea.CommonLibrary.Classes.EnumDataType.RigiditeCylindrique, true);
+                KReaBusinessLibrary.ConvertibleData.Data rigiditeCylindrique = new ConvertibleData.Data("Rc", KReaBusinessLibrary.ConvertibleData.EnumDataType.RigiditeCylindrique, true);
 
-                if (!CommonLibrary.Classes.Data.IsNullOrVoid(this.RayonEnceinteCylindrique))
+                if (!ConvertibleData.Data.IsNullOrVoid(this.RayonEnceinteCylindrique))
                 {
                     if (this.RayonEnceinteCylindrique.Value > 0.0)
                     {
                         // Ring stiffness per unit area of the cylindrical enclosure is E·e / r².
                         // Example: E = 2e7, e = 0.5, r = 10 gives 2e7 × 0.5 / 100 = 1e5. It is
                         // computed only when r > 0, so the division never sees a zero radius.
-                        if (!CommonLibrary.Classes.Data.IsNullOrVoid(this.ModuleYoung) && !CommonLibrary.Classes.Data.IsNullOrVoid(this.EpaisseurEcran)) rigiditeCylindrique.Value = this.ModuleYoung.Value * this.EpaisseurEcran.Value / Math.Pow(this.RayonEnceinteCylindrique.Value,2);
+                        if (!ConvertibleData.Data.IsNullOrVoid(this.ModuleYoung) && !ConvertibleData.Data.IsNullOrVoid(this.EpaisseurEcran)) rigiditeCylindrique.Value = this.ModuleYoung.Value * this.EpaisseurEcran.Value / Math.Pow(this.RayonEnceinteCylindrique.Value,2);
                     }
                     else
                     {
@@ -348,11 +377,52 @@ namespace KRea.MainLibrary.Classes
 
         public AssistantParoiContinue()
         {
-            this.ValeurModuleYoungPredefini = AssistantParoiComposite.EnumCaracteristiquesEcranPieuxBeton.Personnalise;
-            this.ModuleYoung = new CommonLibrary.Classes.Data("E", CommonLibrary.Classes.EnumDataType.Rigidite, false);
-            this.EpaisseurEcran = new CommonLibrary.Classes.Data("e", CommonLibrary.Classes.EnumDataType.DistanceCote, false);
-            this.RayonEnceinteCylindrique = new CommonLibrary.Classes.Data("r", CommonLibrary.Classes.EnumDataType.DistanceCote, false);
+            this.ValeurModuleYoungPredefini = EnumCaracteristiquesEcranPieuxBeton.Personnalise;
+            this.ModuleYoung = new ConvertibleData.Data("E", ConvertibleData.EnumDataType.Rigidite, false);
+            this.EpaisseurEcran = new ConvertibleData.Data("e", ConvertibleData.EnumDataType.DistanceCote, false);
+            this.RayonEnceinteCylindrique = new ConvertibleData.Data("r", ConvertibleData.EnumDataType.DistanceCote, false);
             this.IsEnceinteCylindrique = false;
+            this.OptionDeviation = false;
+            this.z0 = new ConvertibleData.Data("z0", ConvertibleData.EnumDataType.DistanceCote, false);
+            this.ztoit = new ConvertibleData.Data("zt", ConvertibleData.EnumDataType.DistanceCote, false);
+            this.zbase = new ConvertibleData.Data("zb", ConvertibleData.EnumDataType.DistanceCote, false);
+            this.d = new ConvertibleData.Data("d", ConvertibleData.EnumDataType.SansUnite, false);
+            this.nSect = new ConvertibleData.Data("n", ConvertibleData.EnumDataType.Entier, false);
+            this.w = new ConvertibleData.Data("w", ConvertibleData.EnumDataType.PoidsSurfacique, false);
+        }
+
+        /// <summary>
+        /// The sub-sections of the deviated enclosure, from ztoit down to zbase: at the base zb of
+        /// each, at the depth h below z0, the panels have drifted apart by 2·d·h, so the ring keeps
+        /// the thickness e − 2·d·h (not below 0) and Rc = E·(e − 2·d·h) / r². The levels are
+        /// elevations or depths as the project counts them.
+        /// </summary>
+        public List<AssistantDeviationResultLine> CalculSousSectionsDeviation(EnumTypeProjetCotesProfondeurs typeProjet)
+        {
+            var lignes = new List<AssistantDeviationResultLine>();
+            if (ConvertibleData.Data.IsNullOrVoid(this.ztoit) || ConvertibleData.Data.IsNullOrVoid(this.zbase) || ConvertibleData.Data.IsNullOrVoid(this.z0)
+                || ConvertibleData.Data.IsNullOrVoid(this.nSect) || ConvertibleData.Data.IsNullOrVoid(this.d) || ConvertibleData.Data.IsNullOrVoid(this.EpaisseurEcran)
+                || ConvertibleData.Data.IsNullOrVoid(this.ModuleYoung) || ConvertibleData.Data.IsNullOrVoid(this.RayonEnceinteCylindrique) || this.RayonEnceinteCylindrique.Value <= 0)
+                return lignes;
+
+            int n = (int)Math.Round(this.nSect.Value);
+            for (int i = 0; i < n; i++)
+            {
+                double zt = this.ztoit.Value + i * (this.zbase.Value - this.ztoit.Value) / n;
+                double zb = this.ztoit.Value + (i + 1) * (this.zbase.Value - this.ztoit.Value) / n;
+                double h = Math.Max(0.0, typeProjet == EnumTypeProjetCotesProfondeurs.Profondeurs ? zb - this.z0.Value : this.z0.Value - zb);
+                double epaisseur = Math.Max(0.0, this.EpaisseurEcran.Value - 2 * this.d.Value * h);
+                var ligne = new AssistantDeviationResultLine();
+                ligne.zt.Value = zt;
+                ligne.zb.Value = zb;
+                ligne.e.Value = epaisseur;
+                ligne.R.Value = this.RayonEnceinteCylindrique.Value;
+                ligne.Rc.Value = this.ModuleYoung.Value * epaisseur / Math.Pow(this.RayonEnceinteCylindrique.Value, 2);
+                if (!ConvertibleData.Data.IsNullOrVoid(this.w))
+                    ligne.w.Value = this.w.Value;
+                lignes.Add(ligne);
+            }
+            return lignes;
         }
 
         public void CopyFrom(AssistantParoiContinue source)
@@ -364,6 +434,13 @@ namespace KRea.MainLibrary.Classes
             this.EpaisseurEcran.CopyFrom(source.EpaisseurEcran);
             this.RayonEnceinteCylindrique.CopyFrom(source.RayonEnceinteCylindrique);
             this.IsEnceinteCylindrique = source.IsEnceinteCylindrique;
+            this.OptionDeviation = source.OptionDeviation;
+            this.z0.CopyFrom(source.z0);
+            this.ztoit.CopyFrom(source.ztoit);
+            this.zbase.CopyFrom(source.zbase);
+            this.d.CopyFrom(source.d);
+            this.nSect.CopyFrom(source.nSect);
+            this.w.CopyFrom(source.w);
         }
 
         /// <summary>
@@ -372,16 +449,26 @@ namespace KRea.MainLibrary.Classes
         public override bool CheckIntegrity()
         {
             this.ErrorMessages.Clear();
-            KRea.CommonLibrary.Classes.Data moduleYoung = ToolsKReaLibrary.CheckDataFormat(this.ModuleYoung, this.ErrorMessages);
-            KRea.CommonLibrary.Classes.Data rayonEcranCylindrique = ToolsKReaLibrary.CheckDataFormat(this.RayonEnceinteCylindrique, this.ErrorMessages);
-            KRea.CommonLibrary.Classes.Data epaisseurEcran = ToolsKReaLibrary.CheckDataFormat(this.EpaisseurEcran, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data moduleYoung = ToolsKReaLibrary.CheckDataFormat(this.ModuleYoung, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data rayonEcranCylindrique = ToolsKReaLibrary.CheckDataFormat(this.RayonEnceinteCylindrique, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data epaisseurEcran = ToolsKReaLibrary.CheckDataFormat(this.EpaisseurEcran, this.ErrorMessages);
 
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(moduleYoung)) this.ModuleYoung.CopyFrom(moduleYoung);
+            if (!ConvertibleData.Data.IsNullOrVoid(moduleYoung)) this.ModuleYoung.CopyFrom(moduleYoung);
             // The radius is only written back for a cylindrical enclosure. It is still
             // format-checked even when IsEnceinteCylindrique is false, so a badly formatted radius
             // can still raise an error.
-            if (this.IsEnceinteCylindrique && !CommonLibrary.Classes.Data.IsNullOrVoid(rayonEcranCylindrique)) this.RayonEnceinteCylindrique.CopyFrom(rayonEcranCylindrique);
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(epaisseurEcran)) this.EpaisseurEcran.CopyFrom(epaisseurEcran);
+            if (this.IsEnceinteCylindrique && !ConvertibleData.Data.IsNullOrVoid(rayonEcranCylindrique)) this.RayonEnceinteCylindrique.CopyFrom(rayonEcranCylindrique);
+            if (!ConvertibleData.Data.IsNullOrVoid(epaisseurEcran)) this.EpaisseurEcran.CopyFrom(epaisseurEcran);
+            if (this.OptionDeviation)
+            {
+                foreach (KReaBusinessLibrary.ConvertibleData.Data data in new[] { this.z0, this.ztoit, this.zbase, this.d, this.nSect, this.w })
+                {
+                    KReaBusinessLibrary.ConvertibleData.Data checkedData = ToolsKReaLibrary.CheckDataFormat(data, this.ErrorMessages);
+                    if (!ConvertibleData.Data.IsNullOrVoid(checkedData)) data.CopyFrom(checkedData);
+                }
+                if (!ConvertibleData.Data.IsNullOrVoid(this.nSect) && this.nSect.Value < 1)
+                    AddError(this.nSect, "AssistantParoiContinue.NSectInfUn");
+            }
             
             return this.HasError == false;
         }
@@ -391,14 +478,14 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Renvoi le wizard de lignes à imprimer pour l'écran continu
         /// </summary>
-        public  KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiContinue GetLineToPrintWizard()
+        public  KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardParoiContinue GetLineToPrintWizard()
         {
-            KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiContinue wizard = new KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardParoiContinue();
-            wizard.E = new CommonLibrary.Classes.Data(ModuleYoung);
-            wizard.r = new CommonLibrary.Classes.Data(RayonEnceinteCylindrique);
-            wizard.ep = new CommonLibrary.Classes.Data(EpaisseurEcran);
-            wizard.EI = new CommonLibrary.Classes.Data(ProduitInertie);
-            wizard.Rc = new CommonLibrary.Classes.Data(RigiditeCylindrique);
+            KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardParoiContinue wizard = new KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardParoiContinue();
+            wizard.E = new ConvertibleData.Data(ModuleYoung);
+            wizard.r = new ConvertibleData.Data(RayonEnceinteCylindrique);
+            wizard.ep = new ConvertibleData.Data(EpaisseurEcran);
+            wizard.EI = new ConvertibleData.Data(ProduitInertie);
+            wizard.Rc = new ConvertibleData.Data(RigiditeCylindrique);
 
             return wizard;
         }
@@ -406,26 +493,44 @@ namespace KRea.MainLibrary.Classes
         #endregion
     }
 
+
+    /// <summary>
+    /// One sub-section of a deviated cylindrical enclosure: its levels, the ring thickness left, the
+    /// radius, the cylindrical stiffness and the weight per area.
+    /// </summary>
+    public class AssistantDeviationResultLine
+    {
+        public KReaBusinessLibrary.ConvertibleData.Data zt { get; set; } = new ConvertibleData.Data("zt", ConvertibleData.EnumDataType.DistanceCote, false);
+        public KReaBusinessLibrary.ConvertibleData.Data zb { get; set; } = new ConvertibleData.Data("zb", ConvertibleData.EnumDataType.DistanceCote, false);
+        public KReaBusinessLibrary.ConvertibleData.Data e { get; set; } = new ConvertibleData.Data("e", ConvertibleData.EnumDataType.DistanceCote, false);
+        public KReaBusinessLibrary.ConvertibleData.Data R { get; set; } = new ConvertibleData.Data("r", ConvertibleData.EnumDataType.DistanceCote, false);
+        public KReaBusinessLibrary.ConvertibleData.Data Rc { get; set; } = new ConvertibleData.Data("Rc", ConvertibleData.EnumDataType.RigiditeCylindrique, true);
+        public KReaBusinessLibrary.ConvertibleData.Data w { get; set; } = new ConvertibleData.Data("w", ConvertibleData.EnumDataType.PoidsSurfacique, false);
+    }
+}
+
+namespace KReaBusinessLibrary.Assistants
+{
     public class AssistantRankine : AssistantCoefficientPousseeButee
     {
         /// <summary>
         /// Angle de frottement Phi
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data AngleFrottement { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data AngleFrottement { get; set; }
 
         /// <summary>
         /// Coefficient de poussé active calculé par RANKINE
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public KRea.CommonLibrary.Classes.Data CoefficientPousseeActiveHorizontale
+        public KReaBusinessLibrary.ConvertibleData.Data CoefficientPousseeActiveHorizontale
         {
             get
             {
-                KRea.CommonLibrary.Classes.Data kaGammaRANKINE = new CommonLibrary.Classes.Data("kaγ", KRea.CommonLibrary.Classes.EnumDataType.SansUnite, false);
+                KReaBusinessLibrary.ConvertibleData.Data kaGammaRANKINE = new ConvertibleData.Data("kaγ", KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite, false);
 
                 // The value stays void unless both angles are filled and φ ≥ β. A negative β down
                 // to −φ passes this test, since cos is even.
-                if (CommonLibrary.Classes.Data.IsNullOrVoid(this.InclinaisonTalus) == false && CommonLibrary.Classes.Data.IsNullOrVoid(this.AngleFrottement) == false && this.AngleFrottement.Value >= this.InclinaisonTalus.Value)
+                if (ConvertibleData.Data.IsNullOrVoid(this.InclinaisonTalus) == false && ConvertibleData.Data.IsNullOrVoid(this.AngleFrottement) == false && this.AngleFrottement.Value >= this.InclinaisonTalus.Value)
                 {
                     double betaRad = ToolsKReaLibrary.DegreesToRadians(this.InclinaisonTalus.Value);
                     double phiRad = ToolsKReaLibrary.DegreesToRadians(this.AngleFrottement.Value);
@@ -451,13 +556,13 @@ namespace KRea.MainLibrary.Classes
         /// Coefficient de poussé passive calculé par RANKINE
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public KRea.CommonLibrary.Classes.Data CoefficientPousseePassiveHorizontale
+        public KReaBusinessLibrary.ConvertibleData.Data CoefficientPousseePassiveHorizontale
         {
             get
             {
-                KRea.CommonLibrary.Classes.Data kpGammaRANKINE = new CommonLibrary.Classes.Data("kpγ", KRea.CommonLibrary.Classes.EnumDataType.SansUnite, false);
+                KReaBusinessLibrary.ConvertibleData.Data kpGammaRANKINE = new ConvertibleData.Data("kpγ", KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite, false);
 
-                if (CommonLibrary.Classes.Data.IsNullOrVoid(this.InclinaisonTalus) == false && CommonLibrary.Classes.Data.IsNullOrVoid(this.AngleFrottement) == false && this.AngleFrottement.Value >= this.InclinaisonTalus.Value)
+                if (ConvertibleData.Data.IsNullOrVoid(this.InclinaisonTalus) == false && ConvertibleData.Data.IsNullOrVoid(this.AngleFrottement) == false && this.AngleFrottement.Value >= this.InclinaisonTalus.Value)
                 {
                     double betaRad = ToolsKReaLibrary.DegreesToRadians(this.InclinaisonTalus.Value);
                     double phiRad = ToolsKReaLibrary.DegreesToRadians(this.AngleFrottement.Value);
@@ -483,15 +588,15 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Inclinaison du talus Beta
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data InclinaisonTalus { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data InclinaisonTalus { get; set; }
 
         /// <summary>
         /// Constructeur
         /// </summary>
         public AssistantRankine()
         {
-            this.AngleFrottement = new CommonLibrary.Classes.Data("φ", CommonLibrary.Classes.EnumDataType.Angle, false);
-            this.InclinaisonTalus = new CommonLibrary.Classes.Data("β", CommonLibrary.Classes.EnumDataType.Angle, false);
+            this.AngleFrottement = new ConvertibleData.Data("φ", ConvertibleData.EnumDataType.Angle, false);
+            this.InclinaisonTalus = new ConvertibleData.Data("β", ConvertibleData.EnumDataType.Angle, false);
         }
 
         /// <summary>
@@ -514,15 +619,15 @@ namespace KRea.MainLibrary.Classes
         public override bool CheckIntegrity()
         {
             this.ErrorMessages.Clear();
-            KRea.CommonLibrary.Classes.Data angleFrottement = ToolsKReaLibrary.CheckDataFormat(this.AngleFrottement, this.ErrorMessages);
-            KRea.CommonLibrary.Classes.Data inclinaisonTalus = ToolsKReaLibrary.CheckDataFormat(this.InclinaisonTalus, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data angleFrottement = ToolsKReaLibrary.CheckDataFormat(this.AngleFrottement, this.ErrorMessages);
+            KReaBusinessLibrary.ConvertibleData.Data inclinaisonTalus = ToolsKReaLibrary.CheckDataFormat(this.InclinaisonTalus, this.ErrorMessages);
 
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(angleFrottement)) this.AngleFrottement.CopyFrom(angleFrottement);
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(inclinaisonTalus)) this.InclinaisonTalus.CopyFrom(inclinaisonTalus);
+            if (!ConvertibleData.Data.IsNullOrVoid(angleFrottement)) this.AngleFrottement.CopyFrom(angleFrottement);
+            if (!ConvertibleData.Data.IsNullOrVoid(inclinaisonTalus)) this.InclinaisonTalus.CopyFrom(inclinaisonTalus);
 
             // The accepted range for β is −φ ≤ β ≤ φ. Outside it cos²β < cos²φ and the Rankine
             // square root has no real value, so the getters would leave the coefficients void.
-            if (!CommonLibrary.Classes.Data.IsNullOrVoid(angleFrottement) && !CommonLibrary.Classes.Data.IsNullOrVoid(inclinaisonTalus) && 
+            if (!ConvertibleData.Data.IsNullOrVoid(angleFrottement) && !ConvertibleData.Data.IsNullOrVoid(inclinaisonTalus) && 
                 (angleFrottement.Value < inclinaisonTalus.Value || (-1.0 * angleFrottement.Value) > inclinaisonTalus.Value)) this.AddError(this.InclinaisonTalus, "RankineForm.BetaHorsLimite");
 
             return this.HasError == false;
@@ -530,11 +635,11 @@ namespace KRea.MainLibrary.Classes
 
         #region Methodes liées à la création du wizard pour l'editeur de texte
 
-        public KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardRankine GetLineToPrintWizard()
+        public KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardRankine GetLineToPrintWizard()
         {
-            KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardRankine wizard = new KRea.PrintingLibrary.LineToPrintWizards.LineToPrintWizardRankine();
-            wizard.Phi = new CommonLibrary.Classes.Data(AngleFrottement);
-            wizard.Beta = new CommonLibrary.Classes.Data(InclinaisonTalus);
+            KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardRankine wizard = new KReaBusinessLibrary.Printing.LineToPrintWizards.LineToPrintWizardRankine();
+            wizard.Phi = new ConvertibleData.Data(AngleFrottement);
+            wizard.Beta = new ConvertibleData.Data(InclinaisonTalus);
 
             return wizard;
         }

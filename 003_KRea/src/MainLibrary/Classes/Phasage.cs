@@ -2,11 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+using KReaBusinessLibrary.Phasages;
+using KReaBusinessLibrary.CasDeCharges;
 
-using KRea.CommonLibrary.Classes;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary
 {
     /// <summary>
     /// Classe représentant le phasage d'un projet : liste des phases et résultats enveloppes associés
@@ -67,6 +78,50 @@ namespace KRea.MainLibrary.Classes
 
 
         /// <summary>
+        /// The first phase of the phasing, the root of its tree.
+        /// </summary>
+        [XmlIgnore]
+        public Phase InitialPhase
+        {
+            get { return Phases.Count > 0 ? Phases[0] : null; }
+        }
+
+        /// <summary>
+        /// The phases in the order of the phasing tree (see PhasageTree): a new list each time.
+        /// </summary>
+        public List<Phase> GetPhasesOrderedByBranchHierarchy()
+        {
+            return PhasageTree.GetPhasesOrderedByBranchHierarchy(this);
+        }
+
+        /// <summary>
+        /// Stores each phase's previous phase in PreviousPhaseID and puts Phases in the order of
+        /// the tree, so that a phase's number is its place in that order.
+        /// </summary>
+        public void UpdateBranchInfos()
+        {
+            foreach (Phase phase in Phases)
+            {
+                Phase previous = phase.PreviousPhase;
+                phase.PreviousPhaseID = previous != null ? previous.Identifiant : Guid.Empty;
+            }
+            List<Phase> ordered = GetPhasesOrderedByBranchHierarchy();
+            Phases.Clear();
+            Phases.AddRange(ordered);
+        }
+
+        /// <summary>
+        /// The phases from the initial one to the phase of this phasage that has the number of
+        /// atPhase (atPhase itself when it is not in a phasage), following the tree.
+        /// </summary>
+        public List<Phase> GetPhasesUpTo(Phase atPhase)
+        {
+            int numero = atPhase.NumeroPhase;
+            Phase target = (numero >= 0 && numero < Phases.Count) ? Phases[numero] : atPhase;
+            return target.GetAllParentPhases(true);
+        }
+
+        /// <summary>
         /// Guarantees at least one phase exists: an empty phasage gets a single initial phase, and
         /// one with phases is left unchanged.
         /// </summary>
@@ -93,7 +148,7 @@ namespace KRea.MainLibrary.Classes
             Phases.Insert(phaseIndexEnd, phaseTemp);
         }
 
-        internal Data GetNiveauNappe(int numeroPhase, Action.EnumCoteParoi duCote)
+        internal Data GetNiveauNappe(int numeroPhase, EnumCoteParoi duCote)
         {
             return ParentDonneesProjet.GetNiveauNappe(numeroPhase, duCote);
         }
@@ -105,7 +160,7 @@ namespace KRea.MainLibrary.Classes
         /// <param name="jusquALaPhase">Indice de la dernière phase où l'on recherche les actions</param>
         /// <param name="onlyActivation">Si vrai, ne revoi que les actions de création, pas les actions de désactivation</param>
         /// <returns></returns>
-        public List<Action> GetAllActionsOfType(Action.EnumActions typeAction, int jusquALaPhase = -1, bool onlyActivation = false)
+        public List<KReaAction> GetAllActionsOfType(EnumActions typeAction, int jusquALaPhase = -1, bool onlyActivation = false)
         {
             // -1 means up to the last phase. An empty phasage throws here, since Phases[-1] is out
             // of range.
@@ -116,9 +171,9 @@ namespace KRea.MainLibrary.Classes
             return GetActionsFromInitialPhaseToPhase(typeAction, Phases[jusquALaPhase], this, true, true, false, null, onlyActivation);
         }
 
-        public void DeleteAllActionsOfType(Action.EnumActions typeAction)
+        public void DeleteAllActionsOfType(EnumActions typeAction)
         {
-            Action action = null;
+            KReaAction action = null;
 
             for (int i = 0; i < Phases.Count; i++)
             {
@@ -137,11 +192,11 @@ namespace KRea.MainLibrary.Classes
         /// Méthode qui renvoie l'instance d'action dont l'identifiant (type GUID) est le paramètre
         /// </summary>
         /// <param name="identifiant">Identifiant unique (type GUID) de l'action recherchée.</param>
-        public Action GetActionInPhasageByGUID(Guid identifiant)
+        public KReaAction GetActionInPhasageByGUID(Guid identifiant)
         {
             foreach (Phase phase in Phases)
             {
-                foreach (Action action in phase.Actions)
+                foreach (KReaAction action in phase.Actions)
                 {
                     if (action.Identifiant == identifiant) return action;
                 }
@@ -168,12 +223,12 @@ namespace KRea.MainLibrary.Classes
         /// <param name="onlyActionsActives">Inclure ou pas que les actions actives</param>
         /// <param name="atCurrentAction">Si définie, l'action jusqu'à laquelle on recherche (toutes les phases sont incluses)</param>
         /// <returns></returns>
-        public List<Action> GetActionsFromInitialPhaseToPhase(Action.EnumActions typeAction, Phase atPhase, Phasage inPhasage, bool atPhaseIncluse, bool withHasError, bool onlyActionsActives = true, Action atCurrentAction = null, bool onlyActivation = false)
+        public List<KReaAction> GetActionsFromInitialPhaseToPhase(EnumActions typeAction, Phase atPhase, Phasage inPhasage, bool atPhaseIncluse, bool withHasError, bool onlyActionsActives = true, KReaAction atCurrentAction = null, bool onlyActivation = false)
         {
             ActionDesactivable action;
-            List<Action> ListeActionsBase = new List<Action>(), ListeActionsADesactiver = new List<Action>();
+            List<KReaAction> ListeActionsBase = new List<KReaAction>(), ListeActionsADesactiver = new List<KReaAction>();
 
-            foreach (Phase currentPhase in inPhasage.Phases)
+            foreach (Phase currentPhase in inPhasage.GetPhasesUpTo(atPhase))
             {
                 // With the target phase excluded, the loop stops before reading it. Phases are
                 // matched by NumeroPhase, not by reference.
@@ -181,9 +236,9 @@ namespace KRea.MainLibrary.Classes
 
                 // The list is already cut at atCurrentAction by the phase, but the check below
                 // still stops the scan at that action in every phase.
-                List<Action> mesActionsAPhaser = currentPhase.GetListeDesActionsDuType(typeAction, atCurrentAction);
+                List<KReaAction> mesActionsAPhaser = currentPhase.GetListeDesActionsDuType(typeAction, atCurrentAction);
 
-                foreach (Action currentAction in mesActionsAPhaser)
+                foreach (KReaAction currentAction in mesActionsAPhaser)
                 {
                     // Stops at the current action in whatever phase it is found, so later actions
                     // in that phase are ignored.
@@ -196,18 +251,18 @@ namespace KRea.MainLibrary.Classes
                     {
                         action = (ActionDesactivable)currentAction;
                         
-                        if (action.TypeActivation == Action.EnumActiverDesactiver.Activer)
+                        if (action.TypeActivation == EnumActiverDesactiver.Activer)
                             ListeActionsBase.Add(action);
                         else
                         {
                             // Modifier actions both remove their target and add themselves, so the
                             // modified version replaces the original. With onlyActivation set,
                             // they are skipped entirely.
-                            if (!onlyActivation || action.TypeActivation == Action.EnumActiverDesactiver.Desactiver)
+                            if (!onlyActivation || action.TypeActivation == EnumActiverDesactiver.Desactiver)
                             {
                                 ListeActionsADesactiver.Add(action.ActionCible);
                                 
-                                if (action.TypeActivation == Action.EnumActiverDesactiver.Modifier)
+                                if (action.TypeActivation == EnumActiverDesactiver.Modifier)
                                     ListeActionsBase.Add(action);
                             }
                         }
@@ -221,10 +276,10 @@ namespace KRea.MainLibrary.Classes
             if (onlyActivation && !onlyActionsActives) return ListeActionsBase;
             else
             {
-                List<Action> enPlus = new List<Action>();
+                List<KReaAction> enPlus = new List<KReaAction>();
 
                 //On supprime les éléments qui ont été désactivés
-                foreach (Action actionBase in ListeActionsBase)
+                foreach (KReaAction actionBase in ListeActionsBase)
                 {
                     if (onlyActionsActives)
                     {
@@ -246,15 +301,15 @@ namespace KRea.MainLibrary.Classes
         /// Méthode qui envoie la liste des actions activées du type demandé de ce phasage jusqu'a la phase demandée (exclue).
         /// </summary>
         /// <param name="typeAction">Type d'action recherchée.</param>
-        /// <param name="phaseincluse">La phase jusqu'a laquelle on recherche les actions est-elle incluse?</param>
-        /// <param name="atCurrentAction">Si définie, l'action jusqu'à laquelle on recherche (toutes les phases sont incluses)</param>
+        /// <param name="includingPreviousPhase">La phase jusqu'a laquelle on recherche les actions est-elle incluse?</param>
+        /// <param name="excluedAction">Si définie, l'action jusqu'à laquelle on recherche (toutes les phases sont incluses)</param>
         /// <returns></returns>
-        public List<Action> GetActionsActivesAtPhase(Action.EnumActions typeAction, Phase atPhase, Phasage inPhasage, bool phaseIncluse = false, Action atCurrentAction = null)
+        public List<KReaAction> GetActionsActivesAtPhase(EnumActions typeAction, Phase atPhase, Phasage inPhasage, bool includingPreviousPhase = false, KReaAction excluedAction = null)
         {
-            return GetActionsFromInitialPhaseToPhase(typeAction, atPhase, inPhasage, phaseIncluse, true, true, atCurrentAction);
+            return GetActionsFromInitialPhaseToPhase(typeAction, atPhase, inPhasage, includingPreviousPhase, true, true, excluedAction);
         }
 
-        public List<Action> GetActionsActivesAtSelectedPhase(Action.EnumActions typeAction, bool phaseIncluse = false, Action atCurrentAction = null)
+        public List<KReaAction> GetActionsActivesAtSelectedPhase(EnumActions typeAction, bool phaseIncluse = false, KReaAction atCurrentAction = null)
         {
             Phase phase = this.Phases[ParentDonneesProjet.ParentProject.SelectedPhaseIndex];
             return GetActionsActivesAtPhase(typeAction, phase, this, phaseIncluse, atCurrentAction);
@@ -268,25 +323,26 @@ namespace KRea.MainLibrary.Classes
         /// <param name="aLaPhase">Phase jusqu'à laquelle on recherche les actions.</param>
         /// <param name="actionCourante">Si définie, l'action jusqu'à laquelle on recherche (toutes les phases sont incluses)</param>
         /// <returns></returns>
-        public Action GetDerniereAction(Action.EnumActions typeAction, Action.EnumCoteParoi coteParoi, int aLaPhase, Action actionCourante = null)
+        public KReaAction GetDerniereAction(EnumActions typeAction, EnumCoteParoi coteParoi, int aLaPhase, KReaAction actionCourante = null)
         {
             bool trouve = false;
             bool avantLactionCourante = false;
-            int phaseIndex = aLaPhase;
-            Action actionTrouve = null;
-            Action action = null;
+            List<Phase> chemin = GetPhasesUpTo(Phases[aLaPhase]);
+            int phaseIndex = chemin.Count - 1;
+            KReaAction actionTrouve = null;
+            KReaAction action = null;
             // Phase 0 is never searched because the loop requires phaseIndex > 0, so an action
             // only in the initial phase yields null.
             while (!trouve && phaseIndex > 0)
             {
-                for (int indexAction = Phases[phaseIndex].Actions.Count - 1; indexAction >= 0; indexAction--)
+                for (int indexAction = chemin[phaseIndex].Actions.Count - 1; indexAction >= 0; indexAction--)
                 {
-                    action = Phases[phaseIndex].Actions[indexAction];
+                    action = chemin[phaseIndex].Actions[indexAction];
                     if (action.TypeAction == typeAction && avantLactionCourante == false)
                     {
                         // Matches when either side is GaucheEtDroite, so a two-sided search
                         // accepts any action of the type.
-                        if ((action.CoteApplication == coteParoi || action.CoteApplication == Action.EnumCoteParoi.GaucheEtDroite) || coteParoi == Action.EnumCoteParoi.GaucheEtDroite)
+                        if ((action.CoteApplication == coteParoi || action.CoteApplication == EnumCoteParoi.GaucheEtDroite) || coteParoi == EnumCoteParoi.GaucheEtDroite)
                         {
                             if (actionCourante != null)
                             {
@@ -321,41 +377,53 @@ namespace KRea.MainLibrary.Classes
         }
 
         /// <summary>
+        /// L'option talus / risberme de la dernière excavation du côté donné jusqu'à la phase
+        /// (null s'il n'y en a pas ou si elle n'est pas active).
+        /// </summary>
+        public OptionTalusRisberme GetDerniereOptionTalusRisberme(int aLaPhase, EnumCoteParoi coteParoi)
+        {
+            ActionExcavationEau excavation = GetDerniereAction(EnumActions.ExcavationEau, coteParoi, aLaPhase) as ActionExcavationEau;
+            if (excavation == null || excavation.optionTalusRisberme == null || !excavation.optionTalusRisberme.IsActif)
+                return null;
+            return excavation.optionTalusRisberme;
+        }
+
+        /// <summary>
         /// Méthode qui envoie la liste des actions ayant un effet de surcharge superficiels de ce phasage.
         /// </summary>
-        public List<Action> GetAllSurchargesCaquot()
+        public List<KReaAction> GetAllSurchargesCaquot()
         {
-            List<Action> ListeDesActions = new List<Action>();
+            List<KReaAction> ListeDesActions = new List<KReaAction>();
             int numero = 0;
 
             // Builds one left and one right printable surcharge per phase. Excavation and backfill
             // reset the level and set the load to zero.
-            KRea.PrintingLibrary.ActionSurchargeCaquotForPrinting actionG = new PrintingLibrary.ActionSurchargeCaquotForPrinting();
-            KRea.PrintingLibrary.ActionSurchargeCaquotForPrinting actionD = new PrintingLibrary.ActionSurchargeCaquotForPrinting();
+            KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting actionG = new KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting();
+            KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting actionD = new KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting();
 
             int lastNumPhase = -1;
             foreach (Phase currentPhase in Phases)
             {
-                foreach (Action currentAction in currentPhase.Actions)
+                foreach (KReaAction currentAction in currentPhase.Actions)
                 {
-                    if (currentAction.TypeAction != Action.EnumActions.SurchargeCaquotPhasage &&
-                        currentAction.TypeAction != Action.EnumActions.ExcavationEau &&
-                        currentAction.TypeAction != Action.EnumActions.Remblaiement) continue;
+                    if (currentAction.TypeAction != EnumActions.SurchargeCaquotPhasage &&
+                        currentAction.TypeAction != EnumActions.ExcavationEau &&
+                        currentAction.TypeAction != EnumActions.Remblaiement) continue;
 
                     // New objects are created only on the first relevant action of a phase. Later
                     // actions in the same phase update those same objects.
                     if (currentPhase.NumeroPhase != lastNumPhase)
                     {
-                        actionG = new PrintingLibrary.ActionSurchargeCaquotForPrinting();
-                        actionG.NumeroPhase = currentPhase.NumeroPhase;
+                        actionG = new KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting();
+                        actionG.NomPhase = currentPhase.NomPhase;
 
-                        actionD = new PrintingLibrary.ActionSurchargeCaquotForPrinting();
-                        actionD.NumeroPhase = currentPhase.NumeroPhase;
+                        actionD = new KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting();
+                        actionD.NomPhase = currentPhase.NomPhase;
                     }
 
-                    if (currentAction.TypeAction == Action.EnumActions.ExcavationEau)
+                    if (currentAction.TypeAction == EnumActions.ExcavationEau)
                     {
-                        if (currentAction.CoteApplication == Action.EnumCoteParoi.Gauche)
+                        if (currentAction.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             actionG.Niveau.CopyFrom(((ActionExcavationEau)currentAction).NiveauExcavation);
                             actionG.ValeurSurcharge.Value = 0;
@@ -367,9 +435,9 @@ namespace KRea.MainLibrary.Classes
                         }
                     }
 
-                    if (currentAction.TypeAction == Action.EnumActions.Remblaiement)
+                    if (currentAction.TypeAction == EnumActions.Remblaiement)
                     {
-                        if (currentAction.CoteApplication == Action.EnumCoteParoi.Gauche)
+                        if (currentAction.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             actionG.Niveau.CopyFrom(((ActionRemblaiement)currentAction).NiveauBaseRemblai);
                             actionG.ValeurSurcharge.Value = 0;
@@ -381,9 +449,9 @@ namespace KRea.MainLibrary.Classes
                         }
                     }
 
-                    if (currentAction.TypeAction == Action.EnumActions.SurchargeCaquotPhasage)
+                    if (currentAction.TypeAction == EnumActions.SurchargeCaquotPhasage)
                     {
-                        if (currentAction.CoteApplication == Action.EnumCoteParoi.Gauche)
+                        if (currentAction.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             actionG.ValeurSurcharge.CopyFrom(((ActionSurchargeCaquotPhasage)currentAction).ValeurSurcharge);
                         }
@@ -423,7 +491,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         /// <param name="typeAction">Type d'action à rechercher.</param>
         /// <returns>Renvoie true si l'action existe, false sinon.</returns>
-        public bool ExisteAction(Action.EnumActions typeAction)
+        public bool ExisteAction(EnumActions typeAction)
         {
             foreach (Phase phase in Phases)
             {
@@ -437,7 +505,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         /// <param name="action">Action à rechercher.</param>
         /// <returns>Renvoie true si l'action est désactivée ou modifiée, false sinon.</returns>
-        public bool CheckIfActionIsDesactiveOrModify(Action action)
+        public bool CheckIfActionIsDesactiveOrModify(KReaAction action)
         {
             // Only a deactivatable action can be the target of a deactivation or modification.
             if (!(action is ActionDesactivable)) return false;
@@ -446,7 +514,7 @@ namespace KRea.MainLibrary.Classes
                 ActionDesactivable actionDesactivable = null;
                 foreach (Phase phase in this.Phases)
                 {
-                    foreach (Action actionPhase in phase.Actions)
+                    foreach (KReaAction actionPhase in phase.Actions)
                     {
                         if (!(actionPhase is ActionDesactivable))
                         {
@@ -493,7 +561,7 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
-        public void UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification ELUELS)
+        public void UpdateResultatsEnveloppes(EnumTypeVerification ELUELS)
         {
             ResultatsEnveloppe enveloppe;
 
@@ -505,11 +573,11 @@ namespace KRea.MainLibrary.Classes
 
                 // Envelopes are only built when phase 1 has results for the requested state. ELU
                 // results require ELS results as well.
-                if (phaseEnd.HasResults(ELUELS == KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU))
+                if (phaseEnd.HasResults(ELUELS == EnumTypeVerification.ELU))
                 {
                     for (int i = 2; i < this.Phases.Count; i++)
                     {
-                        if (Phases[i].HasResults(ELUELS == KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU))
+                        if (Phases[i].HasResults(ELUELS == EnumTypeVerification.ELU))
                         {
                             if (Phases[i].Enveloppe)
                             {
@@ -524,7 +592,7 @@ namespace KRea.MainLibrary.Classes
 
                                 if (i + 1 < Phases.Count) phaseEnd = Phases[i + 1];
 
-                                if (ELUELS == KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS)
+                                if (ELUELS == EnumTypeVerification.ELS)
                                     this.ResultatsEnveloppesELS.Add(enveloppe);
                                 else
                                     this.ResultatsEnveloppesELU.Add(enveloppe);
@@ -535,12 +603,12 @@ namespace KRea.MainLibrary.Classes
                     // The last segment is always added and runs from the current start to the last
                     // phase. If the last phase is itself flagged, it is added twice. The lists are
                     // never cleared here, so repeated calls accumulate envelopes.
-                    if (Phases[Phases.Count - 1].HasResults(ELUELS == KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU))
+                    if (Phases[Phases.Count - 1].HasResults(ELUELS == EnumTypeVerification.ELU))
                     {
                         enveloppe = new ResultatsEnveloppe(phaseEnd, Phases[Phases.Count - 1]);
                         enveloppe.InitFromResultats(this, ELUELS);
 
-                        if (ELUELS == KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS)
+                        if (ELUELS == EnumTypeVerification.ELS)
                             this.ResultatsEnveloppesELS.Add(enveloppe);
                         else
                             this.ResultatsEnveloppesELU.Add(enveloppe);
@@ -551,7 +619,7 @@ namespace KRea.MainLibrary.Classes
 
         public void ResetCoefficientsMEL()
         {
-            List<Action> actionsCoefMEL = this.GetAllActionsOfType(Action.EnumActions.CoefficientMEL);
+            List<KReaAction> actionsCoefMEL = this.GetAllActionsOfType(EnumActions.CoefficientMEL);
             // GetAllActionsOfType throws on an empty phasage rather than returning null.
             if (actionsCoefMEL == null) return;
             foreach (ActionCoefficientMEL actionCoefMEL in actionsCoefMEL)
@@ -563,15 +631,15 @@ namespace KRea.MainLibrary.Classes
         public int CountActionAncrageLiaison(bool onlyActivation)
         {
             int compte = 0;
-            List<Action> listeActions;
+            List<KReaAction> listeActions;
             foreach (Phase phase in this.Phases)
             {
-                listeActions = phase.GetListeDesActionsDuType(Action.EnumActions.AncrageLiaison, null);
+                listeActions = phase.GetListeDesActionsDuType(EnumActions.AncrageLiaison, null);
                 foreach (ActionAncrageLiaison actionLiaison in listeActions)
                 {
                     // With onlyActivation set, deactivations are not counted but modifications
                     // are.
-                    if (onlyActivation && actionLiaison.TypeActivation == Action.EnumActiverDesactiver.Desactiver) continue;
+                    if (onlyActivation && actionLiaison.TypeActivation == EnumActiverDesactiver.Desactiver) continue;
                     compte++;
                 }
             }

@@ -1,13 +1,21 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
 using System.Xml.Serialization;
-using KRea.MainLibrary.Classes.Resultats;
-using KRea.CommonLibrary;
 using Ionic.Zip;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+using KReaBusinessLibrary.Phasages;
+using Resultats3D = KReaBusinessLibrary.Resultats.Resultats3D.Resultats3D;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary
 {
     public class Phase
     {
@@ -33,14 +41,24 @@ namespace KRea.MainLibrary.Classes
         }
 
         /// <summary>
-        /// Returns the phase just before this one in ParentPhasage.Phases, or null for the first
-        /// phase or when this phase is not in the list. Requires ParentPhasage to be set.
+        /// Identifier of the phase this one follows in the phasing tree (Guid.Empty for the initial
+        /// phase, and for the phases of older projects, which follow the list).
+        /// </summary>
+        public Guid PreviousPhaseID { get; set; }
+
+        /// <summary>
+        /// Returns the phase this one follows: the phase of PreviousPhaseID, or, when none is
+        /// stored, the nearest non-dynamic phase before this one in ParentPhasage.Phases; null for
+        /// the first phase or when this phase is not in the list. Requires ParentPhasage to be set.
         /// </summary>
         [XmlIgnore]
         public Phase PreviousPhase
         {
             get
             {
+                if (PreviousPhaseID != Guid.Empty)
+                    return ParentPhasage.GetPhaseInPhasageByGUID(PreviousPhaseID);
+
                 Phase phaseTemp = null;
 
                 foreach (Phase phase in ParentPhasage.Phases)
@@ -48,11 +66,66 @@ namespace KRea.MainLibrary.Classes
                     if (phase == this)
                         return phaseTemp;
 
-                    phaseTemp = phase;
+                    if (!phase.EstDynamique)
+                        phaseTemp = phase;
                 }
 
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Node of the phasing tree control under which this phase is shown (set by the control).
+        /// </summary>
+        [XmlIgnore]
+        public int ParentNodeId { get; set; }
+
+        /// <summary>
+        /// Name of the branch of this phase ("" before the first fork of the phasing).
+        /// </summary>
+        [XmlIgnore]
+        public string BranchName
+        {
+            get { return PhasageTree.GetBranchInfos(this).branchName; }
+        }
+
+        /// <summary>
+        /// Rank of this phase in its branch, 1 for the phase that starts it.
+        /// </summary>
+        [XmlIgnore]
+        public int PhaseNumberInBranch
+        {
+            get { return PhasageTree.GetBranchInfos(this).phaseNumberInBranch; }
+        }
+
+        /// <summary>
+        /// Position of this phase in the phasing ordered by branches (-1 when it is not in it).
+        /// </summary>
+        [XmlIgnore]
+        public int IndexInOrderedPhaseList
+        {
+            get { return ParentPhasage == null ? -1 : ParentPhasage.GetPhasesOrderedByBranchHierarchy().IndexOf(this); }
+        }
+
+        /// <summary>
+        /// Accidental phase: its actions are combined as an accidental situation.
+        /// </summary>
+        public bool IsAccidental { get; set; }
+
+        /// <summary>
+        /// The phases that follow this one (seismic ones left out); with recursif, its whole subtree.
+        /// </summary>
+        public List<Phase> GetChildren(bool recursif = false)
+        {
+            return PhasageTree.GetChildren(this, recursif);
+        }
+
+        /// <summary>
+        /// The phases from the initial one down to this one (included when selfInclusive).
+        /// </summary>
+        public List<Phase> GetAllParentPhases(bool selfInclusive)
+        {
+            return PhasageTree.GetAllParentPhases(this, selfInclusive);
         }
 
         /// <summary>
@@ -97,9 +170,9 @@ namespace KRea.MainLibrary.Classes
             {
                 int num = NumeroPhase;
                 if (num == 0)
-                    return TSLocalizer.Instance["MainForm.Control.lblPhaseInitiale", LocalizedGroup.Controls];
+                    return Localizer.Instance["MainForm.Control.lblPhaseInitiale", LocalizedGroup.Controls];
                 else
-                    return String.Format("{0} {1}", TSLocalizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], num);
+                    return String.Format("{0} {1}", Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], num);
             }
         }
 
@@ -125,15 +198,15 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// The soil side is always the opposite of the excavation side.
         /// </summary>
-        internal Action.EnumCoteParoi GetCoteTerre()
+        internal EnumCoteParoi GetCoteTerre()
         {
-            Action.EnumCoteParoi coteFouille = GetCoteFouille();
-            Action.EnumCoteParoi resultat;
+            EnumCoteParoi coteFouille = GetCoteFouille();
+            EnumCoteParoi resultat;
 
-            if (coteFouille == Action.EnumCoteParoi.Gauche)
-                resultat = Action.EnumCoteParoi.Droite;
+            if (coteFouille == EnumCoteParoi.Gauche)
+                resultat = EnumCoteParoi.Droite;
             else
-                resultat = Action.EnumCoteParoi.Gauche;
+                resultat = EnumCoteParoi.Gauche;
             
             return resultat;
         }
@@ -142,20 +215,20 @@ namespace KRea.MainLibrary.Classes
         /// The excavation side is the one whose top soil level at this phase lies lower; on equal
         /// levels, or when the right side is not lower, the left side is returned.
         /// </summary>
-        internal Action.EnumCoteParoi GetCoteFouille()
+        internal EnumCoteParoi GetCoteFouille()
         {
             Data niveauToitCoteDroit = null;
             Data niveauToitCoteGauche = null;
 
-            niveauToitCoteDroit = ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(Action.EnumCoteParoi.Droite, NumeroPhase, true, true);
-            niveauToitCoteGauche = ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(Action.EnumCoteParoi.Gauche, NumeroPhase, true, true);
+            niveauToitCoteDroit = ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Droite, NumeroPhase, true, true);
+            niveauToitCoteGauche = ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Gauche, NumeroPhase, true, true);
 
-            Action.EnumCoteParoi resultat;
+            EnumCoteParoi resultat;
 
             if (Tools.Point1EstEnDessousDePoint2(niveauToitCoteDroit, niveauToitCoteGauche))
-                resultat = Action.EnumCoteParoi.Droite;
+                resultat = EnumCoteParoi.Droite;
             else
-                resultat = Action.EnumCoteParoi.Gauche;
+                resultat = EnumCoteParoi.Gauche;
 
             return resultat;
         }
@@ -244,10 +317,10 @@ namespace KRea.MainLibrary.Classes
         {
             get
             {
-                List<Action> lstActionNonDynamiques = new List<Action>(Actions);
-                lstActionNonDynamiques.RemoveAll(n => n.TypeAction == Action.EnumActions.Seisme);
-                lstActionNonDynamiques.RemoveAll(n => n.TypeAction == Action.EnumActions.CoefficientMEL);
-                lstActionNonDynamiques.RemoveAll(n => n.TypeAction == Action.EnumActions.OptionsMiverix);
+                List<KReaAction> lstActionNonDynamiques = new List<KReaAction>(Actions);
+                lstActionNonDynamiques.RemoveAll(n => n.TypeAction == EnumActions.Seisme);
+                lstActionNonDynamiques.RemoveAll(n => n.TypeAction == EnumActions.CoefficientMEL);
+                lstActionNonDynamiques.RemoveAll(n => n.TypeAction == EnumActions.OptionsMiverix);
 
                 bool resultat = (NumeroPhase != 0 && lstActionNonDynamiques.Count == 0);
 
@@ -264,22 +337,22 @@ namespace KRea.MainLibrary.Classes
         {
             get
             {
-                bool resultat = ExisteActionDuTypeDansPhasage(Action.EnumActions.Buton);
+                bool resultat = ExisteActionDuTypeDansPhasage(EnumActions.Buton);
 
                 if (!resultat)
-                    resultat = ExisteActionDuTypeDansPhasage(Action.EnumActions.AncrageLiaison);
+                    resultat = ExisteActionDuTypeDansPhasage(EnumActions.AncrageLiaison);
 
                 if (!resultat)
-                    resultat = ExisteActionDuTypeDansPhasage(Action.EnumActions.Dalle);
+                    resultat = ExisteActionDuTypeDansPhasage(EnumActions.Dalle);
 
                 if (!resultat)
-                    resultat = ExisteActionDuTypeDansPhasage(Action.EnumActions.AppuiSurfacique);
+                    resultat = ExisteActionDuTypeDansPhasage(EnumActions.AppuiSurfacique);
 
                 if (!resultat)
-                    resultat = ExisteActionDuTypeDansPhasage(Action.EnumActions.Lierne);
+                    resultat = ExisteActionDuTypeDansPhasage(EnumActions.Lierne);
 
                 if (!resultat)
-                    resultat = ExisteActionDuTypeDansPhasage(Action.EnumActions.Encastrement);
+                    resultat = ExisteActionDuTypeDansPhasage(EnumActions.Encastrement);
                 
                 if (!resultat)
                     resultat = CheckAncrageEcranWithTirant();
@@ -288,9 +361,9 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
-        private bool ExisteActionDuTypeDansPhasage(Action.EnumActions typeAction)
+        private bool ExisteActionDuTypeDansPhasage(EnumActions typeAction)
         {
-            List<Action> actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(typeAction, this, ParentPhasage, true, true, true, null, false);
+            List<KReaAction> actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(typeAction, this, ParentPhasage, true, true, true, null, false);
             bool resultat = actions != null && actions.Count != 0;
             return resultat;
         }
@@ -321,15 +394,15 @@ namespace KRea.MainLibrary.Classes
         }
 
         /// <summary>
-        /// Envelope is allowed only for phases strictly between phase 1 and the last phase.
-        /// Example: with 5 phases, only phases 2 and 3 qualify.
+        /// Envelope is allowed only for phases strictly between phase 1 and the last phase of their
+        /// branch. Example: with 5 phases in one chain, only phases 2 and 3 qualify.
         /// </summary>
         [XmlIgnore]
         public bool CanSetEnveloppe
         {
             get
             {
-                return NumeroPhase > 1 && NumeroPhase < ParentPhasage.Phases.Count - 1;
+                return GetAllParentPhases(false).Count > 1 && GetChildren(false).Count > 0;
             }
         }
 
@@ -349,7 +422,7 @@ namespace KRea.MainLibrary.Classes
             }
         }
 
-        public List<Action> Actions { get; set; }
+        public List<KReaAction> Actions { get; set; }
 
         /// <summary>
         /// Each error is prefixed with the localized action name and translated from the error
@@ -362,13 +435,13 @@ namespace KRea.MainLibrary.Classes
             {
                 ErrorMessages messagesErreurs = new ErrorMessages();
 
-                foreach (Action action in Actions)
+                foreach (KReaAction action in Actions)
                 {
                     if (action.HasError)
                     {
                         foreach (string erreur in action.ErrorMessages)
                         {
-                            messagesErreurs.Add(String.Format("{0}: {1}", action.getLocalizedActionName(), TSLocalizer.Instance[erreur, LocalizedGroup.Erreurs]));
+                            messagesErreurs.Add(String.Format("{0}: {1}", action.GetLocalizedActionName(), Localizer.Instance[erreur, LocalizedGroup.Erreurs]));
                         }
                     }
                 }
@@ -386,7 +459,7 @@ namespace KRea.MainLibrary.Classes
                 else
                 {
                     bool hasError = false;
-                    foreach (Action action in Actions)
+                    foreach (KReaAction action in Actions)
                     {
                         if (action.HasError)
                         {
@@ -416,6 +489,44 @@ namespace KRea.MainLibrary.Classes
         public ResultatsELS ResultatsELS { get; set; }
         public ResultatsELU ResultatsELU { get; set; }
 
+        /// <summary>
+        /// Results of the phase of a 3D project (not saved: read again from the results file).
+        /// </summary>
+        [XmlIgnore]
+        public Resultats3D Resultats3D { get; set; }
+
+        [XmlIgnore]
+        public bool HasResultats3D
+        {
+            get { return Resultats3D != null; }
+        }
+
+        /// <summary>
+        /// The serviceability results of the phase are not shown: an accidental or a seismic phase
+        /// whose serviceability state the project options leave out.
+        /// </summary>
+        [XmlIgnore]
+        public bool HideELS
+        {
+            get
+            {
+                ProjectOptions options = ParentPhasage?.ParentDonneesProjet?.ParentProject?.ProjectOptions;
+                if (options == null)
+                    return false;
+                return (IsAccidental && !options.CalculateSLSPhaseAccidental) || (EstDynamique && !options.CalculateSLSPhaseSeismic);
+            }
+        }
+
+        /// <summary>
+        /// A console wall whose limit equilibrium (MEL) is computed by the D method (SSIM-MISS): its
+        /// results carry the additional SSIM lines.
+        /// </summary>
+        public bool IsMelWithSsimResult()
+        {
+            ActionCoefficientMEL actionMEL = GetActionMEL();
+            return actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD;
+        }
+
         #endregion Propriétés
 
         #region Constructeurs
@@ -427,7 +538,7 @@ namespace KRea.MainLibrary.Classes
             _NaturePhase = EnumNaturePhase.Provisoire;
             _EcranConsole = false;
             _Commentaire = string.Empty;
-            Actions = new List<Action>();
+            Actions = new List<KReaAction>();
             _Enveloppe = false;
             ResultatsELS = null;
             ResultatsELU = null;
@@ -438,10 +549,12 @@ namespace KRea.MainLibrary.Classes
         /// enclosure is cylindrical. The parent must be set before EcranAncre is read, since it
         /// queries the phasing.
         /// </summary>
-        public Phase(Phasage parentPhasage)
+        public Phase(Phasage parentPhasage, Phase previousPhase = null)
             : this()
         {
             ParentPhasage = parentPhasage;
+            if (previousPhase != null)
+                PreviousPhaseID = previousPhase.Identifiant;
 
             if (!EcranAncre && !ParentPhasage.ParentDonneesProjet.ProprietesEcran.EnceinteCylindrique)
                 _EcranConsole = true;
@@ -457,11 +570,11 @@ namespace KRea.MainLibrary.Classes
         /// When avantAction is given, only actions placed before it are considered; the scan stops
         /// at the matching identifier, and if it is not found the whole list is used.
         /// </summary>
-        public List<Action> GetListeDesActionsDuType(Action.EnumActions typeAction, Action avantAction = null)
+        public List<KReaAction> GetListeDesActionsDuType(EnumActions typeAction, KReaAction avantAction = null)
         {
-            List<Action> toReturn = new List<Action>();
+            List<KReaAction> toReturn = new List<KReaAction>();
 
-            foreach (Action action in Actions)
+            foreach (KReaAction action in Actions)
             {
                 if (avantAction != null && avantAction.Identifiant == action.Identifiant)
                 {
@@ -473,9 +586,9 @@ namespace KRea.MainLibrary.Classes
             return toReturn;
         }
 
-        public bool ExisteAction(Action.EnumActions typeAction)
+        public bool ExisteAction(EnumActions typeAction)
         {
-            foreach (Action action in Actions)
+            foreach (KReaAction action in Actions)
             {
                 if (action.TypeAction == typeAction)
                     return true;
@@ -487,9 +600,9 @@ namespace KRea.MainLibrary.Classes
         /// exceptAction is matched by identifier and skipped, so an action can test for another of
         /// the same type and side than itself.
         /// </summary>
-        public bool ExisteAction(Action.EnumActions typeAction, Action.EnumCoteParoi coteParoi, Action exceptAction = null)
+        public bool ExisteAction(EnumActions typeAction, EnumCoteParoi coteParoi, KReaAction exceptAction = null)
         {
-            foreach (Action action in Actions)
+            foreach (KReaAction action in Actions)
             {
                 if (exceptAction != null && exceptAction.Identifiant == action.Identifiant)
                 {
@@ -500,10 +613,10 @@ namespace KRea.MainLibrary.Classes
             return false;
         }
 
-        public Action GetActionBefore(Action action)
+        public KReaAction GetActionBefore(KReaAction action)
         {
-            Action actionBefore = null;
-            foreach (Action a0 in Actions)
+            KReaAction actionBefore = null;
+            foreach (KReaAction a0 in Actions)
             {
                 if (a0.Identifiant == action.Identifiant)
                     return actionBefore;
@@ -521,9 +634,9 @@ namespace KRea.MainLibrary.Classes
             ActionCoefficientMEL actionMEL = null;
             if (EcranConsole)
             {
-                if (ExisteAction(Action.EnumActions.CoefficientMEL))
+                if (ExisteAction(EnumActions.CoefficientMEL))
                 {
-                    List<Action> actions = GetListeDesActionsDuType(Action.EnumActions.CoefficientMEL);
+                    List<KReaAction> actions = GetListeDesActionsDuType(EnumActions.CoefficientMEL);
                     actionMEL = (ActionCoefficientMEL)actions[0];
                 }
             }
@@ -536,9 +649,9 @@ namespace KRea.MainLibrary.Classes
             ActionOptionMiverix actionMISS = null;
             if (!EcranConsole)
             {
-                if (ExisteAction(Action.EnumActions.OptionsMiverix))
+                if (ExisteAction(EnumActions.OptionsMiverix))
                 {
-                    List<Action> actions = GetListeDesActionsDuType(Action.EnumActions.OptionsMiverix);
+                    List<KReaAction> actions = GetListeDesActionsDuType(EnumActions.OptionsMiverix);
                     actionMISS = (ActionOptionMiverix)actions[0];
                 }
             }
@@ -546,10 +659,10 @@ namespace KRea.MainLibrary.Classes
             return actionMISS;
         }
 
-        public Action GetActionAfter(Action action)
+        public KReaAction GetActionAfter(KReaAction action)
         {
             bool getNext = false;
-            foreach (Action a0 in Actions)
+            foreach (KReaAction a0 in Actions)
             {
                 if (getNext)
                     return a0;
@@ -562,7 +675,7 @@ namespace KRea.MainLibrary.Classes
         public int GetActionIndexByGUID(Guid guid)
         {
             int nb = 0;
-            foreach (Action action in Actions)
+            foreach (KReaAction action in Actions)
             {
                 if (action.Identifiant == guid)
                     return nb;
@@ -584,7 +697,7 @@ namespace KRea.MainLibrary.Classes
         {
             bool checkOK = true;
 
-            foreach (Action action in Actions)
+            foreach (KReaAction action in Actions)
             {
                 if (!action.CheckIntegrity())
                     checkOK = false;
@@ -601,15 +714,15 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public bool CheckExistRemblaiExcavationOnBothSide()
         {
-            List<Action> actions = GetListeDesActionsDuType(Action.EnumActions.Remblaiement);
-            List<Action> actionsEau = GetListeDesActionsDuType(Action.EnumActions.ExcavationEau);
+            List<KReaAction> actions = GetListeDesActionsDuType(EnumActions.Remblaiement);
+            List<KReaAction> actionsEau = GetListeDesActionsDuType(EnumActions.ExcavationEau);
 
             if (actions.Count + actionsEau.Count == 2)
                 return true;
             else
             {
-                bool leftSide = ExisteAction(Action.EnumActions.Remblaiement, Action.EnumCoteParoi.Gauche) || ExisteAction(Action.EnumActions.ExcavationEau, Action.EnumCoteParoi.Gauche);
-                bool rightSide = ExisteAction(Action.EnumActions.Remblaiement, Action.EnumCoteParoi.Droite) || ExisteAction(Action.EnumActions.ExcavationEau, Action.EnumCoteParoi.Droite);
+                bool leftSide = ExisteAction(EnumActions.Remblaiement, EnumCoteParoi.Gauche) || ExisteAction(EnumActions.ExcavationEau, EnumCoteParoi.Gauche);
+                bool rightSide = ExisteAction(EnumActions.Remblaiement, EnumCoteParoi.Droite) || ExisteAction(EnumActions.ExcavationEau, EnumCoteParoi.Droite);
                 return leftSide && rightSide;
             }
         }
@@ -621,7 +734,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public bool CheckAncrageEcranWithTirant()
         {
-            List<Action> actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(Action.EnumActions.Tirant, this, ParentPhasage, true, true, true, null, false);
+            List<KReaAction> actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.Tirant, this, ParentPhasage, true, true, true, null, false);
             if (actions == null || actions.Count == 0)
                 return false;
             
@@ -634,7 +747,7 @@ namespace KRea.MainLibrary.Classes
                     return true;
             }
 
-            actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(Action.EnumActions.AncrageLiaison, this, ParentPhasage, true, true, true, null, false);
+            actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.AncrageLiaison, this, ParentPhasage, true, true, true, null, false);
             if (actions != null && actions.Count != 0)
                 return true;
             
@@ -647,17 +760,17 @@ namespace KRea.MainLibrary.Classes
 
         public void UpdateActionsAutomatiques()
         {
-            List<Action> actionsMEL = GetListeDesActionsDuType(Action.EnumActions.CoefficientMEL);
-            List<Action> actionsMISS = GetListeDesActionsDuType(Action.EnumActions.OptionsMiverix);
-            List<Action> actionsSeisme = GetListeDesActionsDuType(Action.EnumActions.Seisme);
+            List<KReaAction> actionsMEL = GetListeDesActionsDuType(EnumActions.CoefficientMEL);
+            List<KReaAction> actionsMISS = GetListeDesActionsDuType(EnumActions.OptionsMiverix);
+            List<KReaAction> actionsSeisme = GetListeDesActionsDuType(EnumActions.Seisme);
 
             // Phase 0 never carries the automatic actions: MEL, options and seismic actions are
             // stripped whatever the console or dynamic flags say.
             if (NumeroPhase == 0)
             {
-                Actions.RemoveAll(n => n.TypeAction == Action.EnumActions.CoefficientMEL);
-                Actions.RemoveAll(n => n.TypeAction == Action.EnumActions.OptionsMiverix);
-                Actions.RemoveAll(n => n.TypeAction == Action.EnumActions.Seisme);
+                Actions.RemoveAll(n => n.TypeAction == EnumActions.CoefficientMEL);
+                Actions.RemoveAll(n => n.TypeAction == EnumActions.OptionsMiverix);
+                Actions.RemoveAll(n => n.TypeAction == EnumActions.Seisme);
             }
             else
             {
@@ -668,10 +781,10 @@ namespace KRea.MainLibrary.Classes
                         AddNewActionCoefficientMEL();
                     else
                     {
-                        RemoveAllActionsBut(Action.EnumActions.CoefficientMEL, 1);
+                        RemoveAllActionsBut(EnumActions.CoefficientMEL, 1);
                         ((ActionCoefficientMEL)actionsMEL[0]).Update();
                     }
-                    foreach (Action actMiss in actionsMISS)
+                    foreach (KReaAction actMiss in actionsMISS)
                     {
                         Actions.Remove(actMiss);
                     }
@@ -685,9 +798,9 @@ namespace KRea.MainLibrary.Classes
                     if (actionsMISS.Count == 0)
                         AddNewActionOptionsMiverix();
                     else
-                        RemoveAllActionsBut(Action.EnumActions.OptionsMiverix, 1);
+                        RemoveAllActionsBut(EnumActions.OptionsMiverix, 1);
 
-                    foreach (Action actMEL in actionsMEL)
+                    foreach (KReaAction actMEL in actionsMEL)
                     {
                         Actions.Remove(actMEL);
                     }
@@ -700,20 +813,20 @@ namespace KRea.MainLibrary.Classes
                         AddNewActionSeisme();
                     else
                     {
-                        RemoveAllActionsBut(Action.EnumActions.Seisme, 1);
+                        RemoveAllActionsBut(EnumActions.Seisme, 1);
                         ((ActionSeisme)actionsSeisme[0]).Update();
                     }
                 }
                 else
                 {
-                    RemoveAllActionsBut(Action.EnumActions.Seisme, 0);
+                    RemoveAllActionsBut(EnumActions.Seisme, 0);
                 }
             }
         }
 
         internal void InverseAction()
         {
-            foreach (Action action in Actions)
+            foreach (KReaAction action in Actions)
             {
                 action.InverseAction();
             }
@@ -724,12 +837,12 @@ namespace KRea.MainLibrary.Classes
         /// nToKeepAtStart remain; a negative count is treated as zero. Example: three seismic
         /// actions with nToKeepAtStart = 1 removes the third, then the second.
         /// </summary>
-        private void RemoveAllActionsBut(Action.EnumActions typeAction, int nToKeepAtStart)
+        private void RemoveAllActionsBut(EnumActions typeAction, int nToKeepAtStart)
         {
             if (nToKeepAtStart < 0)
                 nToKeepAtStart = 0;
 
-            List<Action> actionMEL = GetListeDesActionsDuType(typeAction);
+            List<KReaAction> actionMEL = GetListeDesActionsDuType(typeAction);
             int nb = actionMEL.Count;
             while (nb > nToKeepAtStart)
                 Actions.Remove(actionMEL[--nb]);
@@ -764,7 +877,7 @@ namespace KRea.MainLibrary.Classes
 
         #region GetData
 
-        public Data GetNiveauNappe(Action.EnumCoteParoi duCote)
+        public Data GetNiveauNappe(EnumCoteParoi duCote)
         {
             return ParentPhasage.GetNiveauNappe(NumeroPhase, duCote);
         }
@@ -794,7 +907,11 @@ namespace KRea.MainLibrary.Classes
         public enum EnumNaturePhase
         {
             Provisoire,
-            Durable
+            Durable,
+            // Other names the callers give to these natures.
+            Construction = Provisoire,
+            CalculDeConception = Provisoire,
+            DURABLE = Durable
         }
 
         #endregion Enums

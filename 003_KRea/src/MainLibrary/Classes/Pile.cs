@@ -1,8 +1,17 @@
-using KRea.CommonLibrary.Classes;
 using System;
 using System.Collections.Generic;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     /// <summary>
     /// A sheet-pile section with its geometry and mechanical values, linked to a series through
@@ -30,7 +39,7 @@ namespace KRea.MainLibrary.Classes
             // Example: an inertia of 10 gives EI = 21.
             get
             {
-                Data d = new Data("EI", CommonLibrary.Classes.EnumDataType.ProduitInertie, true);
+                Data d = new Data("EI", EnumDataType.ProduitInertie, true);
                 if (!Data.IsNullOrVoid(Inertia))
                     d.Value = 2.1 * Inertia.Value;
                 return d;
@@ -40,11 +49,11 @@ namespace KRea.MainLibrary.Classes
 
         public Pile()
         {
-            BSyst = new Data("Bsyst", CommonLibrary.Classes.EnumDataType.PetiteDistance, false);
-            Height = new Data("Height", CommonLibrary.Classes.EnumDataType.PetiteDistance, false);
-            Inertia = new Data("Inertia", CommonLibrary.Classes.EnumDataType.Inertie, false);
-            Module = new Data("Module", CommonLibrary.Classes.EnumDataType.ModulePile, false);
-            Weight = new Data("Weight", CommonLibrary.Classes.EnumDataType.PoidsPile, false);
+            BSyst = new Data("Bsyst", EnumDataType.PetiteDistance, false);
+            Height = new Data("Height", EnumDataType.PetiteDistance, false);
+            Inertia = new Data("Inertia", EnumDataType.Inertie, false);
+            Module = new Data("Module", EnumDataType.ModulePile, false);
+            Weight = new Data("Weight", EnumDataType.PoidsPile, false);
         }
 
         /// <summary>

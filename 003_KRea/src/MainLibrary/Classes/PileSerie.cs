@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     /// <summary>
     /// A sheet-pile series with three pairs of id and text values.

@@ -1,8 +1,9 @@
 using System;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe pour les pressions résiduelles.
@@ -105,7 +106,7 @@ namespace KRea.MainLibrary.Classes
             // pressure.
             switch (_parentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient)
             {
-                case ProjectOptions.EnumModeGradient.Potentiels:
+                case EnumModeGradient.Potentiels:
                     if (PressionHydraulique != null)
                         PressionHydraulique.CopyFrom(null);
                     Data TmpPoint2 = Tools.CheckDataFormat(PotentielHydraulique, null);
@@ -126,7 +127,7 @@ namespace KRea.MainLibrary.Classes
                     break;                
                 // Any mode other than Potentiels, including an unknown value, is treated as
                 // pressure mode.
-                case ProjectOptions.EnumModeGradient.Pressions:
+                case EnumModeGradient.Pressions:
                 default:
                     if (PotentielHydraulique != null)
                         PotentielHydraulique.CopyFrom(null);
@@ -200,7 +201,7 @@ namespace KRea.MainLibrary.Classes
             // In potential mode the pressure is derived, never read. For example, a level of -5
             // with a potential of -2 and a water unit weight of 10 gives |-5 - (-2)| * 10 = 30.
             // When the potential does not lie above the level, the pressure stays 0.
-            if (projet.ProjectOptions.ModeDeDefinitionGradient == ProjectOptions.EnumModeGradient.Potentiels)
+            if (projet.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
             {
                 Data Pt = new Data("uw(pt)", 0, EnumDataType.Pression, true);
                 if(Tools.Point1EstAuDessusDePoint2(PotentielHydraulique, Niveau))
@@ -218,7 +219,7 @@ namespace KRea.MainLibrary.Classes
         /// <param name="point1">Première Pression résiduelle.</param>
         /// <param name="point2">Deuxième Pression résiduelle.</param>
         /// <returns>Retourne 1 si le point1 est en dessous du point2, -1 sinon et 0 si leurs niveaux sont confondus.</returns>
-        public static int ComparePointsByCote(KRea.MainLibrary.Classes.PointHydraulique point1, KRea.MainLibrary.Classes.PointHydraulique point2)
+        public static int ComparePointsByCote(PointHydraulique point1, PointHydraulique point2)
         {
             // Sort order: the higher level comes first and null points or null levels go to the
             // end. This ordering is what gives the points their numbers in ActionHydraulique.

@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Classe permettant de stocker un point de pressions imposées
     /// </summary>
-    public class PointPressionsImposees
+    public partial class PointPressionsImposees
     {
         /// <summary>
         /// Numéro donné pour pouvoir ordonner les points
@@ -177,7 +177,7 @@ namespace KRea.MainLibrary.Classes
 
         #region Private methods
 
-        private bool CheckPression(Data dataToCheck, Action _parentAction)
+        private bool CheckPression(Data dataToCheck, KReaAction _parentAction)
         {
             bool ret = true;
             Data dPression = Tools.CheckDataFormat(dataToCheck, null);

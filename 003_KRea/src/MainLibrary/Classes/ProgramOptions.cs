@@ -1,13 +1,22 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
 using System;
-using Hasp4Krea;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+using Hasp4KRea.Connectors;
+using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.CasDeCharges;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
     /// <summary>
     /// User program preferences, saved as XML; most setters raise Updated so subscribers can react.
@@ -21,7 +30,7 @@ namespace KRea.MainLibrary.Classes
 
         private EnumProgramLanguage _ActiveLanguage = EnumProgramLanguage.English;
 
-        private ModeConnexion _LastProtectionMode = ModeConnexion.Default;
+        private ModeConnexion _LastProtectionMode = default(ModeConnexion);
 
         public event TEventHandler<ProgramOptions> Updated;
         public event TEventHandler<ProgramOptions> SaveTo;
@@ -156,10 +165,51 @@ namespace KRea.MainLibrary.Classes
 
         #endregion
 
+        /// <summary>
+        /// Path of the external program Scage, which the projects can be exported to.
+        /// </summary>
+        public string ScagePath { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Addresses of the support, of quotation and evaluation requests (mailto: or web links).
+        /// </summary>
+        public string SupportMailAdress { get; set; } = "mailto:support@vendor.example";
+        public string QuotationUrl { get; set; } = "mailto:sales@vendor.example";
+        public string EvaluationRequestAddress { get; set; } = "mailto:sales@vendor.example";
+
+        /// <summary>
+        /// Identifier of the licence key used last (0: none), tried first at the next start.
+        /// </summary>
+        public long LastKeyId { get; set; }
+
         #region "-- Constructors --"
 
         public ProgramOptions()
         {
+        }
+
+        /// <summary>
+        /// The options of the running program (read from ProgramOptions.xml when it starts; the
+        /// defaults until then).
+        /// </summary>
+        public static ProgramOptions CurrentProgramOptions
+        {
+            get { return _CurrentProgramOptions ?? (_CurrentProgramOptions = new ProgramOptions()); }
+            set { _CurrentProgramOptions = value; }
+        }
+        private static ProgramOptions _CurrentProgramOptions;
+
+        /// <summary>
+        /// Names about the options' file, for the callers that import them with
+        /// `using static ...ProgramOptions.ProgramOption;` (the licence and project-creation
+        /// services).
+        /// </summary>
+        public static class ProgramOption
+        {
+            /// <summary>
+            /// Name of the options' file in the configuration folder.
+            /// </summary>
+            public const string ProgramOptionsFileName = "ProgramOptions.xml";
         }
         #endregion 
 
@@ -172,7 +222,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public override bool Save()
         {
-            return this.Save(Configuration.GetConfigurationFilePath("ProgramOptions.xml"));
+            return this.Save(Configuration.GetConfigurationFilePath(ProgramOption.ProgramOptionsFileName));
         }
 
         /// <summary>

@@ -8,17 +8,28 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using Ionic.Zip;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes.CasDeCharges;
-using KRea.DrawingLibrary;
 using System.IO.Compression;
-using KRea.CommonLibrary.ESFichiers;
 using DevExpress.XtraSplashScreen;
-using KRea.CommonLibrary.SingletonClasses;
 using System.Diagnostics;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
+using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.CasDeCharges;
 using Hasp4Krea;
+using Hasp4KRea.Connectors;
+using KReaBusinessLibrary.Validation;
+using KReaBusinessLibrary.Phasages;
+using KReaBusinessLibrary.Assistants.Tassement;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary
 {
     public class Project : SerializableDataCenter<Project>
 	{
@@ -30,15 +41,16 @@ namespace KRea.MainLibrary.Classes
         {
             get
             {
-                // Always built from the running assembly. The setter ignores the stored value, so
-                // a loaded file never changes it.
-                return Program.ProgramName + string.Format(" {0} {1}", TSLocalizer.Instance[@"AProposKReaForm.Control.lblVersion", LocalizedGroup.Controls], Assembly.GetExecutingAssembly().GetName().Version);
+                // The version the project was written with; a new project takes the running
+                // assembly's.
+                return _programVersion ?? Configuration.ProgramName + string.Format(" {0} {1}", Localizer.Instance[@"AProposKReaForm.Control.lblVersion", LocalizedGroup.Controls], Assembly.GetExecutingAssembly().GetName().Version);
             }
             set
             {
-                //Nothing, just to let the serializer proceed
+                _programVersion = value;
             }
         }
+        private string _programVersion;
 
         [XmlIgnore]
         public bool IsModified
@@ -81,7 +93,7 @@ namespace KRea.MainLibrary.Classes
                 if (this.HasCalculationResults)
                 {
                     hasMiverixResults = this.DonneesProjet1.HasMiverixResult;
-                    if (this.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran
+                    if (this.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran
                         && !hasMiverixResults)
                         hasMiverixResults = this.DonneesProjet2.HasMiverixResult;
                 }
@@ -152,7 +164,7 @@ namespace KRea.MainLibrary.Classes
         }
 		public AssistantsMenuProjet AssistantsMenuProjet { get; set; }
 		public DateTime DateDernierCalcul { get; set; }
-		public DrawingSettings DrawingSettings
+		public DrawingSettings.DrawingSettings DrawingSettings
 		{
 			get
 			{
@@ -172,7 +184,7 @@ namespace KRea.MainLibrary.Classes
 				bool enceinteCylindrique;
 
 	            enceinteCylindrique = this.DonneesProjet1.ProprietesEcran.EnceinteCylindrique;
-                if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+                if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
 	            {
 		            enceinteCylindrique = enceinteCylindrique || this.DonneesProjet2.ProprietesEcran.EnceinteCylindrique;
 	            }
@@ -181,12 +193,135 @@ namespace KRea.MainLibrary.Classes
 			}
 		}
 
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// The project the program works on (null before one is created or opened).
+        /// </summary>
+        public static Project ActiveProject { get; set; }
+
+        /// <summary>
+        /// The program's string tables: Project.Localizer["key", group].
+        /// </summary>
+        public static Localizer Localizer
+        {
+            get { return Localizer.Instance; }
+        }
+
+        /// <summary>
+        /// How the project is written to its file (see Save); the projects read from a file
+        /// keep the codec that read them.
+        /// </summary>
+        [XmlIgnore]
+        public IProjectCodec ProjectCodec { get; set; }
+
+        /// <summary>
+        /// Walls of a 3D project (an empty structure for the 2D projects).
+        /// </summary>
+        public Structure3D Structure3D { get; set; }
+
+        /// <summary>
+        /// Settings of the settlement assistant.
+        /// </summary>
+        public AssistantTassementParameter AssistantTassementParameter { get; set; }
+
+        /// <summary>
+        /// The 3D result views the user kept for printing (this session only: they name actions
+        /// and phases of the loaded project).
+        /// </summary>
+        [XmlIgnore]
+        public List<KReaBusinessLibrary.Snapshots.Snapshot> PrintSnapshots { get; set; } = new List<KReaBusinessLibrary.Snapshots.Snapshot>();
+
+        /// <summary>
+        /// Print settings of a 3D project (the print form keeps its choices here for the session).
+        /// </summary>
+        [XmlIgnore]
+        public KReaBusinessLibrary.Printing.Configuration.PrintOptions3D PrintOptions3D { get; set; } = new KReaBusinessLibrary.Printing.Configuration.PrintOptions3D();
+
+        /// <summary>
+        /// The 3D results' computations (iso values, sections) of this project.
+        /// </summary>
+        [XmlIgnore]
+        public KReaBusinessLibrary.Resultats.Services.ResultsService ResultsService { get; set; } = new KReaBusinessLibrary.Resultats.Services.ResultsService();
+
+        /// <summary>
+        /// Number of the wall of a 3D project the screens show (0: all the walls).
+        /// </summary>
+        [XmlIgnore]
+        public int CurrentWall { get; set; }
+
+        /// <summary>
+        /// Action selected in the screens.
+        /// </summary>
+        [XmlIgnore]
+        public KReaAction CurrentAction { get; set; }
+
+        /// <summary>
+        /// An example opened from the program's examples: it has no file of its own and is not
+        /// calculated until it is saved under a name.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsExemple { get; private set; }
+
+        /// <summary>
+        /// The checks before a calculation (CheckIntegrity) have run since it was last cleared.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsChecked { get; set; }
+
+        [XmlIgnore]
+        public int PhasesCount
+        {
+            get { return DonneesProjet1.Phasage.Phases.Count; }
+        }
+
+        /// <summary>
+        /// True when a phase is followed by several phases (a fork of the phasing).
+        /// </summary>
+        [XmlIgnore]
+        public bool HasSeveralBranches
+        {
+            get { return PhasageTree.HasSeveralBranches(DonneesProjet1.Phasage); }
+        }
+
+        /// <summary>
+        /// True when a phase after the initial one has ultimate limit state results.
+        /// </summary>
+        [XmlIgnore]
+        public bool HasEluResults
+        {
+            get { return DonneesProjet1.Phasage.Phases.Skip(1).Any(p => p.HasResults(true)); }
+        }
+
+        /// <summary>
+        /// False when the results of a phase of either wall say the calculation did not converge.
+        /// </summary>
+        [XmlIgnore]
+        public bool Converge
+        {
+            get
+            {
+                IEnumerable<Phase> phases = DonneesProjet1.Phasage.Phases;
+                if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+                    phases = phases.Concat(DonneesProjet2.Phasage.Phases);
+                return phases.Where(p => p.ResultatsELS != null).All(p => p.ResultatsELS.AConverge);
+            }
+        }
+
+        /// <summary>
+        /// Date of the last calculation as the calculation files record it.
+        /// </summary>
+        [XmlIgnore]
+        public string LastCalculation
+        {
+            get { return DateDernierCalcul.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
+        }
+
         private event EventHandler ProjectUpdated;
         private bool _isModified;
 
         private DonneesProjet _DonneesProjet1 = null;
         private DonneesProjet _DonneesProjet2 = null;
-        private DrawingSettings _DrawingSettings = null;
+        private DrawingSettings.DrawingSettings _DrawingSettings = null;
 
         //---------------------------------------------------------------------------
         public Project()
@@ -199,9 +334,23 @@ namespace KRea.MainLibrary.Classes
             DonneesProjet2 = null;
             AssistantsMenuProjet = new AssistantsMenuProjet();
             DateDernierCalcul = DateTime.MinValue;
-            DrawingSettings = new DrawingSettings(this);
+            DrawingSettings = new DrawingSettings.DrawingSettings(this);
+            // Every project has its 3D structure (empty, unused by the 2D projects), as the 3D
+            // screens and codecs read it.
+            Structure3D = new Structure3D();
             // Done through the property, so a new project starts as modified and with no results.
             IsModified = true;
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// A new project with these options, written to its file by the codec.
+        /// </summary>
+        public Project(ProjectOptions projectOptions, IProjectCodec projectCodec)
+            : this()
+        {
+            ProjectOptions = projectOptions;
+            ProjectCodec = projectCodec;
         }
 
         //---------------------------------------------------------------------------
@@ -211,7 +360,7 @@ namespace KRea.MainLibrary.Classes
             if (DonneesProjet2 != null) DonneesProjet2.InitSource();
         }
         //---------------------------------------------------------------------------
-        internal List<CasDeCharges.Famille> GetActiveFamillies()
+        public List<CasDeCharges.Famille> GetActiveFamillies()
         {
             return ProjectOptions.CombinaisonsDeCharges.GetListeFamilles();
         }
@@ -294,7 +443,7 @@ namespace KRea.MainLibrary.Classes
 
 
         //---------------------------------------------------------------------------
-        internal void CheckIntegrity()
+        public void CheckIntegrity()
         {
             HasError = false;
 
@@ -312,38 +461,157 @@ namespace KRea.MainLibrary.Classes
             // The second screen is checked only in double-wall mode. The short-circuit skips its
             // check once an error is already known.
             this.HasError = this.HasError || !DonneesProjet1.Phasage.CheckIntegrity();
-            if (this.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+            if (this.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran )
                 this.HasError = this.HasError || !DonneesProjet2.Phasage.CheckIntegrity();
+            IsChecked = true;
         }
 		
 		//---------------------------------------------------------------------------
-		public bool AddNewPhase()
+		/// <summary>
+		/// Adds a phase after parentPhase (by default after the last non-dynamic phase): when the
+		/// parent is already followed by a phase, the new one starts a branch. The second wall
+		/// gets the same phase. With selectNewPhase, the new phase becomes the selected one.
+		/// </summary>
+		public Phase AddNewPhase(Phase parentPhase = null, bool selectNewPhase = true)
 		{
-			// The phasing is capped at 100 phases. The return value of false tells the caller
-			// nothing was added.
+			// The phasing is capped at 100 phases. A null return tells the caller nothing was
+			// added.
 			if (DonneesProjet1.Phasage.Phases.Count >= 100)
-				return false;
+				return null;
 
-			DonneesProjet1.Phasage.Phases.Add(new Phase(DonneesProjet1.Phasage));
-			
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
-                DonneesProjet2.Phasage.Phases.Add(new Phase(DonneesProjet2.Phasage));
+			UpdateBranchInfos();
+			if (parentPhase == null)
+				parentPhase = DonneesProjet1.Phasage.Phases.Last(p => !p.EstDynamique);
+			int parentIndex = parentPhase.NumeroPhase;
+
+			Phase newPhase = null;
+			foreach (Phasage phasage in GetPhasages())
+			{
+				Phase phase = new Phase(phasage, phasage.Phases[parentIndex]);
+				phasage.Phases.Add(phase);
+				phasage.UpdateBranchInfos();
+				if (newPhase == null) newPhase = phase;
+			}
+
+			if (selectNewPhase)
+				SelectedPhaseIndex = newPhase.NumeroPhase;
 
             FireProjectUpdatedEvent();
 
-            return true;
-            
+            return newPhase;
+		}
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Inserts a phase between selectedPhase and the phase it follows (null for the initial
+		/// phase or when the phasing is full).
+		/// </summary>
+		public Phase InsertPhaseBeforePhase(Phase selectedPhase, bool selectNewPhase = true)
+		{
+			if (DonneesProjet1.Phasage.Phases.Count >= 100 || selectedPhase.PreviousPhase == null)
+				return null;
+
+			UpdateBranchInfos();
+			int index = selectedPhase.NumeroPhase;
+
+			Phase newPhase = null;
+			foreach (Phasage phasage in GetPhasages())
+			{
+				Phase following = phasage.Phases[index];
+				Phase phase = new Phase(phasage, following.PreviousPhase);
+				following.PreviousPhaseID = phase.Identifiant;
+				// In the list it takes the place of the phase it comes before, so the branches
+				// keep their order (the tree orders the phases that follow one phase by the list).
+				phasage.Phases.Insert(index, phase);
+				phasage.UpdateBranchInfos();
+				if (newPhase == null) newPhase = phase;
+			}
+
+			if (selectNewPhase)
+				SelectedPhaseIndex = newPhase.NumeroPhase;
+
+			UpdateProjectForIntegrity();
+			FireProjectUpdatedEvent();
+
+			return newPhase;
+		}
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Inserts a phase right after selectedPhase: the phases that followed it now follow the
+		/// new one (its seismic variants stay with it). Null when the phasing is full.
+		/// </summary>
+		public Phase InsertPhaseAfterPhase(Phase selectedPhase, bool selectNewPhase = true)
+		{
+			if (DonneesProjet1.Phasage.Phases.Count >= 100)
+				return null;
+
+			UpdateBranchInfos();
+			int index = selectedPhase.NumeroPhase;
+
+			Phase newPhase = null;
+			foreach (Phasage phasage in GetPhasages())
+			{
+				Phase previous = phasage.Phases[index];
+				List<Phase> followers = previous.GetChildren(false);
+				Phase phase = new Phase(phasage, previous);
+				foreach (Phase follower in followers)
+					follower.PreviousPhaseID = phase.Identifiant;
+				phasage.Phases.Insert(index + 1, phase);
+				phasage.UpdateBranchInfos();
+				if (newPhase == null) newPhase = phase;
+			}
+
+			if (selectNewPhase)
+				SelectedPhaseIndex = newPhase.NumeroPhase;
+
+			UpdateProjectForIntegrity();
+			FireProjectUpdatedEvent();
+
+			return newPhase;
+		}
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// The phasing of each wall of the project (the second only for a double wall).
+		/// </summary>
+		private List<Phasage> GetPhasages()
+		{
+			List<Phasage> phasages = new List<Phasage> { DonneesProjet1.Phasage };
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+				phasages.Add(DonneesProjet2.Phasage);
+			return phasages;
+		}
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Stores the phasing tree of each wall and puts its phases in the order of the tree.
+		/// </summary>
+		public void UpdateBranchInfos()
+		{
+			DonneesProjet1.Phasage.UpdateBranchInfos();
+			if (DonneesProjet2 != null)
+				DonneesProjet2.Phasage.UpdateBranchInfos();
 		}
 		
 		//---------------------------------------------------------------------------
-		public void RemovePhase(int phaseIndex)
+		/// <summary>
+		/// Removes the phase at phaseIndex (in the order of the phasing tree) from both walls; the
+		/// phases that followed it then follow its previous phase. When later actions deactivate
+		/// or modify actions of the phase, confirmCascade is asked whether they go too. Returns
+		/// the message to show, empty when there is none.
+		/// </summary>
+		public string RemovePhase(int phaseIndex, Func<string, bool> confirmCascade = null)
 		{
 			// Phase 0 can never be removed, and out-of-range indices are ignored silently.
 			if (phaseIndex <= 0 || phaseIndex >= DonneesProjet1.Phasage.Phases.Count)
-				return;
+				return string.Empty;
+			UpdateBranchInfos();
             #region : Check actions avant de supprimer
+			if (!RemoveActionsCiblantLaPhase(phaseIndex, confirmCascade))
+				return string.Empty;
 			string erreurKey = string.Empty;
-			foreach (Action a in DonneesProjet1.Phasage.Phases[phaseIndex].Actions)
+			foreach (KReaAction a in DonneesProjet1.Phasage.Phases[phaseIndex].Actions)
 			{
                 if(a is ActionDesactivable)
                 {
@@ -352,26 +620,24 @@ namespace KRea.MainLibrary.Classes
                     // side effect of the check.
                     if(!CheckProjectIntegrityOnAction(a, false, out erreurKey))
                     {
-                        Tools.ShowMessageBox(TSLocalizer.Instance[erreurKey, LocalizedGroup.Erreurs], MessageBoxButtons.OK);
                         // If any single action is blocked, the whole removal is abandoned. Checks
                         // that passed before it may already have taken effect.
-                        return;
+                        return Localizer.Instance[erreurKey, LocalizedGroup.Erreurs];
                     }
                 }
 			}
 			
 			// Screen 2 phases are read at the same index as screen 1. Both phasings are expected
 			// to stay the same length.
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
 			{
-				foreach (Action a in DonneesProjet2.Phasage.Phases[phaseIndex].Actions)
+				foreach (KReaAction a in DonneesProjet2.Phasage.Phases[phaseIndex].Actions)
 				{
 					if (a is ActionDesactivable)
 					{
 						if (!this.CheckProjectIntegrityOnAction(a, false, out erreurKey))
 						{
-							Tools.ShowMessageBox(TSLocalizer.Instance[erreurKey, LocalizedGroup.Erreurs], MessageBoxButtons.OK);
-							return;
+							return Localizer.Instance[erreurKey, LocalizedGroup.Erreurs];
 						}
 					}
 				}
@@ -384,14 +650,48 @@ namespace KRea.MainLibrary.Classes
             else
                 SelectedPhaseIndex = phaseIndex;
 
-            // Enlever la phase dans les deux projets (Ecran 1 et Ecran 2)
-            DonneesProjet1.Phasage.Phases.RemoveAt(phaseIndex);
-            if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
-                DonneesProjet2.Phasage.Phases.RemoveAt(phaseIndex);
+            // Enlever la phase dans les deux projets (Ecran 1 et Ecran 2); ses suivantes
+            // suivent désormais sa phase précédente
+            foreach (Phasage phasage in GetPhasages())
+            {
+                Phase removed = phasage.Phases[phaseIndex];
+                foreach (Phase follower in phasage.Phases.Where(p => p.PreviousPhase == removed).ToList())
+                    follower.PreviousPhaseID = removed.PreviousPhaseID;
+                phasage.Phases.RemoveAt(phaseIndex);
+                phasage.UpdateBranchInfos();
+            }
             
             UpdateProjectForIntegrity();
             FireProjectUpdatedEvent();
+            return string.Empty;
         }
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// The actions of later phases that deactivate or modify an action of the phase would be
+		/// left without their target: with the user's agreement (confirmCascade) they are
+		/// removed too. False when the user refuses.
+		/// </summary>
+		private bool RemoveActionsCiblantLaPhase(int phaseIndex, Func<string, bool> confirmCascade)
+		{
+			List<KReaAction> dependantes = new List<KReaAction>();
+			foreach (Phasage phasage in GetPhasages())
+			{
+				List<KReaAction> actionsPhase = phasage.Phases[phaseIndex].Actions;
+				foreach (Phase phase in phasage.Phases)
+				{
+					if (phase == phasage.Phases[phaseIndex]) continue;
+					dependantes.AddRange(phase.Actions.OfType<ActionDesactivable>().Where(a => a.ActionCible != null && actionsPhase.Any(c => c.Identifiant == a.ActionCible.Identifiant)));
+				}
+			}
+			if (dependantes.Count == 0)
+				return true;
+			if (confirmCascade == null || !confirmCascade(Localizer.Instance["MainForm.ConfirmDeleteCascadeActionDesactivable", LocalizedGroup.Messages]))
+				return false;
+			foreach (KReaAction action in dependantes)
+				action.ParentPhase.Actions.Remove(action);
+			return true;
+		}
 		//---------------------------------------------------------------------------
 		public void MovePhaseFromTo(int phaseIndexStart, int phaseIndexEnd)
 		{
@@ -401,10 +701,30 @@ namespace KRea.MainLibrary.Classes
                 || phaseIndexEnd <= 0 || phaseIndexEnd >= DonneesProjet1.Phasage.Phases.Count )
 				return;
 
-            DonneesProjet1.Phasage.MovePhase(phaseIndexStart, phaseIndexEnd);
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
-				DonneesProjet2.Phasage.MovePhase(phaseIndexStart, phaseIndexEnd);
-			SelectedPhaseIndex = phaseIndexEnd;
+            // In the phasing tree the phase leaves its place (the phases that followed it follow
+            // its previous phase) and comes before the phase that has the end index once it is
+            // gone, or after the last phase.
+            UpdateBranchInfos();
+            Phase movedPhase = DonneesProjet1.Phasage.Phases[phaseIndexStart];
+            foreach (Phasage phasage in GetPhasages())
+            {
+                Phase moved = phasage.Phases[phaseIndexStart];
+                foreach (Phase follower in phasage.Phases.Where(p => p.PreviousPhase == moved).ToList())
+                    follower.PreviousPhaseID = moved.PreviousPhaseID;
+                phasage.Phases.RemoveAt(phaseIndexStart);
+                phasage.UpdateBranchInfos();
+                if (phaseIndexEnd < phasage.Phases.Count)
+                {
+                    Phase following = phasage.Phases[phaseIndexEnd];
+                    moved.PreviousPhaseID = following.PreviousPhaseID;
+                    following.PreviousPhaseID = moved.Identifiant;
+                }
+                else
+                    moved.PreviousPhaseID = phasage.Phases.Last(p => !p.EstDynamique).Identifiant;
+                phasage.Phases.Add(moved);
+                phasage.UpdateBranchInfos();
+            }
+			SelectedPhaseIndex = movedPhase.NumeroPhase;
 
             FireProjectUpdatedEvent();
 		}
@@ -414,12 +734,14 @@ namespace KRea.MainLibrary.Classes
             if (DonneesProjet2 == null)
                 return;
 
-            // Screen 2 gets one empty phase for each screen 1 phase, named after it. Any actions
-            // already in screen 2 are lost.
+            // Screen 2 gets one empty phase for each screen 1 phase, named after it and placed in
+            // the same phasing tree. Any actions already in screen 2 are lost.
+            DonneesProjet1.Phasage.UpdateBranchInfos();
             DonneesProjet2.Phasage.Phases.Clear();
             foreach (Phase p in DonneesProjet1.Phasage.Phases)
             {
-                Phase p2 = new Phase(DonneesProjet2.Phasage);
+                Phase previous = p.PreviousPhase;
+                Phase p2 = new Phase(DonneesProjet2.Phasage, previous == null ? null : DonneesProjet2.Phasage.Phases[previous.NumeroPhase]);
                 DonneesProjet2.Phasage.Phases.Add(p2);
 				p2.NomPhaseSaisi = p.NomPhase;
             }
@@ -433,12 +755,12 @@ namespace KRea.MainLibrary.Classes
             DonneesProjet1.Phasage.ResultatsEnveloppesELU.Clear();
 
             // créé les résultats
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran)
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
 			{
                 // créé les enveloppes
-				DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS);
+				DonneesProjet1.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELS);
 				if (this.ProjectOptions.EffectuerVerificationsELU)
-					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU);
+					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELU);
 			}
 			else
 			{
@@ -447,12 +769,12 @@ namespace KRea.MainLibrary.Classes
 				DonneesProjet2.Phasage.ResultatsEnveloppesELU.Clear();
 				DonneesProjet2.Phasage.ImportAskedEnv(DonneesProjet1.Phasage);
 				// créé les enveloppes
-				DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS);
-				DonneesProjet2.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS);
+				DonneesProjet1.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELS);
+				DonneesProjet2.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELS);
 				if (ProjectOptions.EffectuerVerificationsELU)
 				{
-					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU);
-					DonneesProjet2.Phasage.UpdateResultatsEnveloppes(KRea.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU);
+					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELU);
+					DonneesProjet2.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELU);
 				}
 			}
         }
@@ -461,15 +783,34 @@ namespace KRea.MainLibrary.Classes
 		{
 			DonneesProjet1.ClearAllResults();
 			// In double-wall mode, screen 2 must exist.
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
 				DonneesProjet2.ClearAllResults();
+			ResultsService?.ClearResults();
 		}
 
 		//---------------------------------------------------------------------------
-		public void CheckSelectedPiles(out string errorMessageEcran1, out string errorMessageEcran2)
+		/// <summary>
+		/// Clears the results; with withResults3D, the mesh of the 3D walls goes too (a project saved under a new name, or read from another format).
+		/// </summary>
+		public void ClearAllResults(bool withResults3D)
 		{
+			ClearAllResults();
+			if (!withResults3D)
+				return;
+			if (Structure3D != null)
+				Structure3D.MeshResults = null;
+		}
+
+		//---------------------------------------------------------------------------
+		public void CheckSelectedPiles(out string errorMessageEcran1, out string errorMessageEcran2, bool checkPiles = true)
+		{
+			// The piles are checked only by the programs that have them.
+			errorMessageEcran2 = string.Empty;
+			errorMessageEcran1 = string.Empty;
+			if (!checkPiles)
+				return;
 			errorMessageEcran1 = DonneesProjet1.CheckSelectedPiles(Project.EnumEcran.Ecran1);
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && DonneesProjet2 != null)
 				errorMessageEcran2 = DonneesProjet2.CheckSelectedPiles(Project.EnumEcran.Ecran2);
 			else
 				errorMessageEcran2 = string.Empty;
@@ -481,13 +822,20 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         /// <param name="protection">Clé logicielle de protection</param>
         /// <param name="splashScreenManager">Classe AF gérant l'ouverture et la fermeture de la fenêtre wait (peut être null)</param>
-        /// <returns></returns>
-        public bool Calcule(Hasp4KReaConnect protection, SplashScreenManager splashScreenManager)
+        /// <param name="decoder">Lecture des résultats du moteur (null : les résultats ne sont pas chargés)</param>
+        /// <param name="encoder">Écriture des fichiers d'entrée du moteur</param>
+        /// <param name="keepTempFiles">Garde le dossier de calcul après l'archivage des résultats</param>
+        /// <param name="outputFolder">Si défini, le calcul est fait dans ce dossier et les résultats ne sont ni chargés ni archivés</param>
+        /// <returns>Le message à afficher, vide si le calcul a réussi</returns>
+        public string Calcule(IHasp4KReaConnect protection, SplashScreenManager splashScreenManager, IResultDecoder decoder, IProjectEncoder encoder, bool keepTempFiles, string outputFolder = null)
         {
             bool success = false;
+            string message = string.Empty;
             try
             {
-                if (protection.isLoggedIn)
+                if (IsExemple)
+                    return Localizer.Instance["MainForm.CalculImpossibleExemple"];
+                if (protection != null && protection.IsLoggedIn)
                 {
                     // met à jour le projet
                     CheckIntegrity();
@@ -499,8 +847,7 @@ namespace KRea.MainLibrary.Classes
 
                     if (this.HasError)
                     {
-                        Tools.ShowMessageBox(Path.GetFileName(Program.ActiveProject.ProjectFilePath) + @" - " + TSLocalizer.Instance[@"MainForm.CalculImpossibleErreur", LocalizedGroup.Erreurs], MessageBoxButtons.OK);
-                        return false;
+                        return Path.GetFileName(ProjectFilePath) + @" - " + Localizer.Instance[@"MainForm.CalculImpossibleErreur", LocalizedGroup.Erreurs];
                     }
 
                     string checkBeforeCalculationWarning;
@@ -516,15 +863,16 @@ namespace KRea.MainLibrary.Classes
 						if (splashScreenManager != null)
 						{
 							splashScreenManager.ShowWaitForm();
-							splashScreenManager.SendCommand(CalculationWaitForm.WaitFormCommand.Init, true);
+							splashScreenManager.SendCommand(WaitFormCommand.InitForm, true);
 						}
 						#endregion
 
-						string strCalculFilePath = Tools.GetCalculationFilePathWithoutExtension(ProjectFilePath);
+						string strCalculFilePath = string.IsNullOrEmpty(outputFolder)
+							? Tools.GetCalculationFilePathWithoutExtension(ProjectFilePath)
+							: Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(ProjectFilePath));
 						
 						#region: On encode les données du projet
-						k0Encoder crEncoder = k0Encoder.GetNewInstance(this, strCalculFilePath);
-						crEncoder.Encode();
+						encoder.Encode(this, strCalculFilePath);
 						#endregion
 						
 						string strProgramDirectory = null;
@@ -536,17 +884,15 @@ namespace KRea.MainLibrary.Classes
 						string strCodeBaseCalculateur = objAppName.CodeBase;
 						strProgramDirectory	= Path.GetDirectoryName(strCodeBaseCalculateur);
 
-						// CodeBase is a file URI, so after GetDirectoryName the path starts with
-						// the six characters "file:\". Stripping them leaves a plain local
-						// directory path.
-						strProgramDirectory = strProgramDirectory.Substring(6);
+						// CodeBase is a file URI: its local path gives the directory of the program.
+						strProgramDirectory = Path.GetDirectoryName(new Uri(strCodeBaseCalculateur).LocalPath);
 						#endregion
 
 						#region: On indique le chemin d'accès aux fichiers externes au K-Rea (ecran.exe)
 						// The engine reads its input location from inputEcran.txt in the program
 						// directory. The file holds the quoted calculation path plus ".ik001" and
 						// is written in code page 1252.
-						File.WriteAllText(strProgramDirectory + @"\inputEcran.txt", "\""+ strCalculFilePath +".ik001\"",System.Text.Encoding.GetEncoding(1252));
+						File.WriteAllText(Path.Combine(strProgramDirectory, "inputEcran.txt"), "\""+ strCalculFilePath +".ik001\"",System.Text.Encoding.GetEncoding(1252));
 						// This changes the current directory for the whole process, not just for
 						// the engine. The engine is started by bare file name, so it is looked up
 						// from this directory.
@@ -560,12 +906,9 @@ namespace KRea.MainLibrary.Classes
 
 						// The engine executable depends on the protection connection mode. Any
 						// mode not listed keeps ecran_mono.exe.
-						switch (Program.Protection.modeDeConnexion)
+						switch (protection.ModeDeConnexion)
 						{
-							case ModeConnexion.NET_PRO: executable = "ecran_am.exe"; break;
-							case ModeConnexion.MONOPOSTE: executable = "ecran_mono.exe"; break;
-							case ModeConnexion.NET: executable = "ecran_net.exe"; break;
-							case ModeConnexion.MACHINE_VIRTUELLE: executable = "ecran_ldk.exe"; break;
+							case ModeConnexion.KReaLDK: executable = "ecran_ldk.exe"; break;
 						}
 
 						ProcessStartInfo objStartInfo = new ProcessStartInfo
@@ -578,10 +921,23 @@ namespace KRea.MainLibrary.Classes
 						};
 
 						prProcess = Process.Start(objStartInfo);
+						_calculationProcess = prProcess;
+
+						// The engine's output is shown in the wait window as it comes.
+						if (prProcess != null)
+						{
+							prProcess.OutputDataReceived += (sender, e) =>
+							{
+								if (e.Data != null && splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+									splashScreenManager.SendCommand(WaitFormCommand.UpdateCalculationOutput, e.Data);
+							};
+							prProcess.BeginOutputReadLine();
+						}
 
 						bool bWaitExitOK = false;
 						if (prProcess != null)
 							bWaitExitOK = prProcess.WaitForExit(300000);
+						_calculationProcess = null;
 
 						if (!bWaitExitOK)
 						{
@@ -593,6 +949,7 @@ namespace KRea.MainLibrary.Classes
 
 							Exception crCalculProcessError = new Exception("Process ecran.exe not completed");
 							ExceptionManager.ManageException(crCalculProcessError, Logger.Level.ERROR);
+							message = Path.GetFileName(ProjectFilePath) + @" - " + Localizer.Instance[@"MainForm.CalculNonTermine", LocalizedGroup.Messages];
 							success = false;
 						}
 						else if (prProcess.ExitCode != 0)
@@ -600,7 +957,7 @@ namespace KRea.MainLibrary.Classes
 							if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
 								splashScreenManager.CloseWaitForm();
 
-							Tools.ShowMessageBox(Path.GetFileName(Program.ActiveProject.ProjectFilePath) + @" - " + string.Format(TSLocalizer.Instance[@"CalculsDoubleRideaux.IntroMessageErreur", LocalizedGroup.Messages], prProcess.ExitCode), MessageBoxButtons.OK);
+							message = Path.GetFileName(ProjectFilePath) + @" - " + string.Format(Localizer.Instance[@"CalculsDoubleRideaux.IntroMessageErreur", LocalizedGroup.Messages], prProcess.ExitCode);
 
 							Exception crExternalProcessError = new Exception("Le moteur a renvoyé le code d'erreur suivant : " + prProcess.ExitCode);
 							ExceptionManager.ManageException(crExternalProcessError, Logger.Level.INFO);
@@ -615,58 +972,95 @@ namespace KRea.MainLibrary.Classes
 
 						#region: On Charge les résultats
 
-						if (success)
+						if (success && decoder != null && string.IsNullOrEmpty(outputFolder))
 						{
-							k0Decoder decoder = k0Decoder.GetNewInstance(Program.ActiveProject, Tools.GetCalculationFilePathWithoutExtension(Program.ActiveProject.ProjectFilePath));
-							success = decoder.ChargeResultatsProjet();
+							success = decoder.ChargeResultatsProjet(this);
 
 						}
                         #endregion
 
                         #region: On construit les enveloppes
 
-                        if (success)
+                        if (success && decoder != null && string.IsNullOrEmpty(outputFolder))
                         {
-                            Program.ActiveProject.CreateEnveloppes();
+                            CreateEnveloppes();
 
-							SyntheseEncoder.GenereFichierSyntheseResultat(Program.ActiveProject, strCalculFilePath + "_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.XML);
+							SyntheseEncoder.GenereFichierSyntheseResultat(this, strCalculFilePath + "_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.XML);
 						}
-						else
+						else if (string.IsNullOrEmpty(outputFolder))
 						{
-							Program.ActiveProject.ClearAllResults();
+							ClearAllResults();
 						}
 						#endregion
 
 						// The calculation directory is archived whenever the engine exited within
 						// the timeout, including a nonzero exit code. A timed-out run is never
 						// archived.
-						if (bWaitExitOK)
+						if (bWaitExitOK && string.IsNullOrEmpty(outputFolder))
+						{
 							this.SaveTmpResultsToZip();
+							if (!keepTempFiles)
+								Directory.Delete(Tools.GetCalculationDirectoryPath(ProjectFilePath), true);
+						}
 
 						if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
 							splashScreenManager.CloseWaitForm();
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(checkBeforeCalculationWarning))
-                            Tools.ShowMessageBox(checkBeforeCalculationWarning, MessageBoxButtons.OK);
-                        if (!string.IsNullOrEmpty(checkBeforeCalculationError))
-                            Tools.ShowMessageBox(checkBeforeCalculationError, MessageBoxButtons.OK);
+                        message = string.Join(Environment.NewLine, new[] { checkBeforeCalculationWarning, checkBeforeCalculationError }.Where(m => !string.IsNullOrEmpty(m)));
                    }
+                }
+                else
+                {
+                    // Without a licence the calculation is not run.
+                    message = Localizer.Instance[@"MainForm.CalculImpossibleLicence", LocalizedGroup.Messages];
                 }
             }
             catch (Exception excp)
             {
                 success = false;
-                KRea.CommonLibrary.SingletonClasses.ExceptionManager.ManageException(excp, KRea.CommonLibrary.SingletonClasses.Logger.Level.ERROR);
+                ExceptionManager.ManageException(excp, Logger.Level.ERROR);
+                message = excp.Message;
             }
             finally
             {
+				_calculationProcess = null;
 				if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
 					splashScreenManager.CloseWaitForm();
 			}
-            return success;
+            return message;
         }
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// The engine process of the running calculation (null when none runs).
+		/// </summary>
+		private static Process _calculationProcess;
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Stops the engine of the running calculation; the calculation then ends as failed.
+		/// </summary>
+		public static void CancelCalculation()
+		{
+			Process process = _calculationProcess;
+			if (process != null && !process.HasExited)
+				process.Kill();
+		}
+
+		//---------------------------------------------------------------------------
+		/// <summary>
+		/// Loads the results of the last calculation through the decoder and builds the
+		/// envelopes; false when they could not be loaded.
+		/// </summary>
+		public bool ChargeResultats(IResultDecoder decoder)
+		{
+			bool success = decoder.ChargeResultatsProjet(this);
+			if (success)
+				CreateEnveloppes();
+			return success;
+		}
 		//---------------------------------------------------------------------------
 		/// <summary>
 		/// Zip le dossier de résultat d'un calcul
@@ -677,7 +1071,7 @@ namespace KRea.MainLibrary.Classes
 			string directoryToZip = Tools.GetCalculationDirectoryPath(ProjectFilePath);
 
 			// BestSpeed compression is used. The comment records when the archive was made.
-			using (ZipFile zip = new ZipFile())
+			using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
 			{
 				zip.CompressionLevel = Ionic.Zlib.CompressionLevel.BestSpeed;
                 zip.UseUnicodeAsNecessary = true;
@@ -695,6 +1089,9 @@ namespace KRea.MainLibrary.Classes
 		/// </summary>
 		private void UnzipTmpResultIfExist()
 		{
+			// A file written without its own path (no calculation beside it) has nothing to unpack.
+			if (string.IsNullOrEmpty(ProjectFilePath))
+				return;
 			string zipFileName = Tools.GetFilePathWithoutExtension(ProjectFilePath) + "." + Configuration.GetResultFileExtension();
 			string directoryToZip = Tools.GetCalculationDirectoryPath(ProjectFilePath);
 
@@ -706,7 +1103,7 @@ namespace KRea.MainLibrary.Classes
 				if (!baseFullPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
 					baseFullPath += Path.DirectorySeparatorChar;
 
-				using (ZipFile zip = ZipFile.Read(zipFileName))
+				using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(zipFileName))
 				{
 					foreach (ZipEntry e in zip)
 					{
@@ -728,7 +1125,7 @@ namespace KRea.MainLibrary.Classes
 			if (selectedPhaseIndex < DonneesProjet1.Phasage.Phases.Count)
 			{
                 DonneesProjet1.Phasage.Phases[selectedPhaseIndex].NaturePhase = naturePhase;
-                if ( ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+                if ( ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran )
                     DonneesProjet2.Phasage.Phases[selectedPhaseIndex].NaturePhase = naturePhase;
             }
 		}
@@ -746,12 +1143,130 @@ namespace KRea.MainLibrary.Classes
 		}
 		
         //---------------------------------------------------------------------------
+        public void SetPhaseAccidental(int selectedPhaseIndex, bool isAccidental)
+        {
+            foreach (Phasage phasage in GetPhasages())
+            {
+                if (selectedPhaseIndex < phasage.Phases.Count)
+                    phasage.Phases[selectedPhaseIndex].IsAccidental = isAccidental;
+            }
+            FireProjectUpdatedEvent();
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// The tab name of the phase at that index of the phasing ("P03").
+        /// </summary>
+        public string GetPhaseStringFromIndex(int phaseIndex)
+        {
+            List<Phase> phases = DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
+            return phaseIndex >= 0 && phaseIndex < phases.Count ? phases[phaseIndex].NomPhasePourOnglet : string.Empty;
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Moves the action to targetPhase (a phase of the first wall: an action of the second
+        /// wall goes to the phase of the same number there). An action both walls share moves on
+        /// both.
+        /// </summary>
+        public void MoveAction(KReaAction action, Phase targetPhase)
+        {
+            Phase sourcePhase = action.ParentPhase;
+            int sourceIndex = sourcePhase.NumeroPhase;
+            int targetIndex = targetPhase.NumeroPhase;
+            if (sourceIndex == targetIndex)
+                return;
+            foreach (Phasage phasage in GetPhasages())
+            {
+                Phase source = phasage.Phases[sourceIndex];
+                if (!source.Actions.Contains(action))
+                    continue;
+                source.Actions.Remove(action);
+                phasage.Phases[targetIndex].Actions.Add(action);
+                if (source == sourcePhase)
+                    action.ParentPhase = phasage.Phases[targetIndex];
+            }
+            UpdateProjectForIntegrity();
+            FireProjectUpdatedEvent();
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Unit of the kind of value in the project's unit system, e.g. "kN/m".
+        /// </summary>
+        public string GetUnitLabel(EnumDataType dataType, bool isPerLinearUnitData = false)
+        {
+            return ProgramDataTypes.Instance.GetUnitLabel(dataType, ProjectOptions.UnitSystem, isPerLinearUnitData);
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Changes every level of the project between elevations and depths below refValue: a
+        /// level z becomes refValue - z (soil roofs, water levels, wall head and sections, the
+        /// levels of the actions and of the 3D walls).
+        /// </summary>
+        public void Transpose(double refValue)
+        {
+            foreach (DonneesProjet donneesProjet in new[] { DonneesProjet1, DonneesProjet2 })
+            {
+                if (donneesProjet == null) continue;
+                foreach (Soil soil in donneesProjet.CouchesSol)
+                    soil.NiveauToitCouche.Transpose(refValue);
+                donneesProjet.NiveauPhreatique?.Transpose(refValue);
+                donneesProjet.ProprietesEcran.CoteTeteEcran?.Transpose(refValue);
+                donneesProjet.ProprietesEcran.CotePiedEcran?.Transpose(refValue);
+                foreach (SectionEcran section in donneesProjet.ProprietesEcran.Sections)
+                    section.CoteSection.Transpose(refValue);
+                foreach (Phase phase in donneesProjet.Phasage.Phases)
+                    foreach (KReaAction action in phase.Actions)
+                        action.Transpose(refValue);
+            }
+            if (Structure3D != null)
+            {
+                Structure3D.CoteTete.Transpose(refValue);
+                foreach (Section3D section in Structure3D.Sections)
+                    section.BaseSection.Transpose(refValue);
+            }
+            IsModified = true;
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// Marks the project as an example of the program (see IsExemple).
+        /// </summary>
+        public void SetExemple()
+        {
+            IsExemple = true;
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// A double wall, a 3D project or the ultimate limit state checks need the complete
+        /// version of the licence.
+        /// </summary>
+        public bool NeedCompleteVersion()
+        {
+            return ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran
+                || ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D
+                || ProjectOptions.EffectuerVerificationsELU;
+        }
+
+        //---------------------------------------------------------------------------
+        /// <summary>
+        /// The zip of the calculation results beside the project file.
+        /// </summary>
+        public string GetResultFilePath()
+        {
+            return Tools.GetFilePathWithoutExtension(ProjectFilePath) + "." + Configuration.GetResultFileExtension();
+        }
+
+        //---------------------------------------------------------------------------
         public void SetPhaseDynamique(int selectedPhaseIndex, bool estDynamique)
         {
             if (selectedPhaseIndex < DonneesProjet1.Phasage.Phases.Count)
             {
                DonneesProjet1.Phasage.Phases[selectedPhaseIndex].EstDynamique = estDynamique;
-               if ( ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+               if ( ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran )
                     DonneesProjet2.Phasage.Phases[selectedPhaseIndex].EstDynamique = estDynamique;
            }
         }
@@ -777,6 +1292,8 @@ namespace KRea.MainLibrary.Classes
                 // Corriger le problème de doublons de guid entre ecran 1 et 2.
                 RemoveActionsDoublonsBetweenEcran1Ecran2();
             }
+            // The phasing tree of older files follows the list of phases: it is stored now.
+            UpdateBranchInfos();
 		}
 
         //---------------------------------------------------------------------------
@@ -829,10 +1346,10 @@ namespace KRea.MainLibrary.Classes
 		public void InverseModele()
 		{
             #region -- Traitement du phasage
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran )
 			{
 				// corrige les cotes des appuis
-				List<Action> appuis = DonneesProjet1.Phasage.GetAllActionsOfType( Action.EnumActions.AncrageLiaison, -1, false );
+				List<KReaAction> appuis = DonneesProjet1.Phasage.GetAllActionsOfType( EnumActions.AncrageLiaison, -1, false );
 				// Anchor levels are corrected on screen 1 before the swap, so the corrected
 				// anchors end up on screen 2.
 				foreach( ActionAncrageLiaison appui in appuis )
@@ -867,7 +1384,7 @@ namespace KRea.MainLibrary.Classes
 		}
 		
         //---------------------------------------------------------------------------
-		private void SaveProjectToFile( string filePath )
+		internal void SaveProjectToFile( string filePath )
 		{
 			// Clears read-only and other attributes so that FileMode.Create can overwrite an
 			// existing file.
@@ -888,10 +1405,15 @@ namespace KRea.MainLibrary.Classes
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                SaveProjectToFile(iStrFilePath);
+                // The project's codec writes the file; without one, the project's own XML is
+                // written.
+                if (ProjectCodec != null)
+                    ProjectCodec.SaveToFile(this, iStrFilePath);
+                else
+                    SaveProjectToFile(iStrFilePath);
 
                 // Ajout du fichier dans les récents
-                Program.ProgramOptions.AddRecentOpenedProject(iStrFilePath);
+                ProgramOptions.CurrentProgramOptions.AddRecentOpenedProject(iStrFilePath);
 
                 IsModified = false;
                 
@@ -922,7 +1444,31 @@ namespace KRea.MainLibrary.Classes
         /// <param name="isAddingAction">Définit si l'action donnée est en cours d'ajout</param>
         /// <param name="errorMessage">Message d'erreur à afficher</param>
         /// <returns>True si l'opération est possible, False sinon</returns>
-        public bool CheckProjectIntegrityOnAction(Action action, bool isAddingAction, out string errorMessage)
+        /// <summary>
+        /// As <see cref="CheckProjectIntegrityOnAction(KReaAction, bool, out string)"/>; on a
+        /// removal, when later actions deactivate or modify the action, confirmCascade is asked
+        /// (with the message to show) whether they go too: yes removes them and the check goes on,
+        /// no (or no confirmCascade) leaves the older answer (the removal is refused).
+        /// </summary>
+        public bool CheckProjectIntegrityOnAction(KReaAction action, bool isAddingAction, Func<string, bool> confirmCascade, out string errorMessage)
+        {
+            if (!isAddingAction && confirmCascade != null && action is ActionDesactivable && action.ParentPhase?.ParentPhasage != null)
+            {
+                Phasage phasage = action.ParentPhase.ParentPhasage;
+                List<ActionDesactivable> dependantes = phasage.Phases
+                    .SelectMany(p => p.Actions.OfType<ActionDesactivable>())
+                    .Where(a => a != action && a.ActionCible != null && a.ActionCible.Identifiant == action.Identifiant)
+                    .ToList();
+                if (dependantes.Count > 0 && confirmCascade(Localizer.Instance["MainForm.ConfirmDeleteCascadeActionDesactivable", LocalizedGroup.Messages]))
+                {
+                    foreach (ActionDesactivable dependante in dependantes)
+                        dependante.ParentPhase?.Actions.Remove(dependante);
+                }
+            }
+            return CheckProjectIntegrityOnAction(action, isAddingAction, out errorMessage);
+        }
+
+        public bool CheckProjectIntegrityOnAction(KReaAction action, bool isAddingAction, out string errorMessage)
         {
             errorMessage = string.Empty;
             
@@ -930,18 +1476,18 @@ namespace KRea.MainLibrary.Classes
             {
             	switch( action.TypeAction )
             	{
-            		case Action.EnumActions.AncrageLiaison:
+            		case EnumActions.AncrageLiaison:
             			// The same action instance is also added to screen 2, at the currently
             			// selected phase rather than at the action's own phase.
             			this.DonneesProjet2.Phasage.Phases[ SelectedPhaseIndex ].Actions.Add( action );
             			break;
-            		case Action.EnumActions.PoseBlindage:
+            		case EnumActions.PoseBlindage:
             			// PoseBlindage requires a PousseeReduite action in phase 0 of the same
             			// phasing.
-            			if (!action.ParentPhase.ParentPhasage.Phases[0].ExisteAction(Action.EnumActions.PousseeReduite))
+            			if (!action.ParentPhase.ParentPhasage.Phases[0].ExisteAction(EnumActions.PousseeReduite))
 							errorMessage = "MainForm.AddPoseBlindageActionMissPousseeReduite";
             			break;
-            		case Action.EnumActions.Dalle:
+            		case EnumActions.Dalle:
             			this.DonneesProjet2.Phasage.Phases[ SelectedPhaseIndex ].Actions.Add( action );
             			break;
             	}
@@ -961,19 +1507,19 @@ namespace KRea.MainLibrary.Classes
                 {
                 	switch( action.TypeAction )
 		            {
-		                case Action.EnumActions.Dalle:
+		                case EnumActions.Dalle:
 		                    DonneesProjet2.Phasage.Phases[SelectedPhaseIndex].Actions.Remove(action);
 		                    break;
-		                case Action.EnumActions.AncrageLiaison:
+		                case EnumActions.AncrageLiaison:
 							DonneesProjet2.Phasage.Phases[ SelectedPhaseIndex ].Actions.Remove( action );
 		                    break;
-		                case Action.EnumActions.PousseeReduite:
+		                case EnumActions.PousseeReduite:
 	                        // PousseeReduite cannot be removed while any PoseBlindage exists in
 	                        // the phasing.
-	                        if (action.ParentPhase.ParentPhasage.ExisteAction(Action.EnumActions.PoseBlindage))
+	                        if (action.ParentPhase.ParentPhasage.ExisteAction(EnumActions.PoseBlindage))
 	                            errorMessage = "MainForm.RemovePousseeReduiteWithPoseBlindage";
 		                    break;
-		                case Action.EnumActions.ExcavationEau:
+		                case EnumActions.ExcavationEau:
 		                    break;
 		            }
                 }
@@ -989,7 +1535,7 @@ namespace KRea.MainLibrary.Classes
         public void UpdateProjectForIntegrity()
         {
             DonneesProjet1.Phasage.UpdateActionsAutomatiques();
-			if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+			if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran )
 				DonneesProjet2.Phasage.UpdateActionsAutomatiques();
 		}
 		//---------------------------------------------------------------------------
@@ -1001,7 +1547,7 @@ namespace KRea.MainLibrary.Classes
             int actionIndex = -1;
             foreach (Phase p in DonneesProjet1.Phasage.Phases)
             {
-                foreach (Action a in p.Actions)
+                foreach (KReaAction a in p.Actions)
                 {
                     // NumeroPhase is used directly as an index into screen 2's phases. This
                     // assumes phase numbers match list positions and that both phasings have the
@@ -1031,7 +1577,7 @@ namespace KRea.MainLibrary.Classes
                 UpgradeDonneesProjet(DonneesProjet2);
 
 			// mise à jour des options
-            if (ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran )
+            if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran )
 				UpgradeDistanceEcran(DonneesProjet1);
             if (ProjectOptions.EffectuerVerificationsELU)
                 UpgradeOptionsELU(DonneesProjet1);
@@ -1047,7 +1593,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeOptionsELU(DonneesProjet donneesProjet)
         {
-            List<Action> coefficientsMEL = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.CoefficientMEL, -1, false);
+            List<KReaAction> coefficientsMEL = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.CoefficientMEL, -1, false);
             foreach (ActionCoefficientMEL mel in coefficientsMEL)
             {
                 mel.CheckIntegrity();
@@ -1105,8 +1651,8 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeRisbermes(DonneesProjet donneesProjet)
         {
-            List<Action> risbermes = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Risberme, -1, false);
-            foreach (Action risberme in risbermes)
+            List<KReaAction> risbermes = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.Risberme, -1, false);
+            foreach (KReaAction risberme in risbermes)
             {
                 // Berm actions are dropped entirely, with no replacement.
                 risberme.ParentPhase.Actions.Remove(risberme);
@@ -1116,11 +1662,11 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeRehausses(DonneesProjet donneesProjet)
         {
-            List<Action> rehausses = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.RehausseEcran, -1, false);
+            List<KReaAction> rehausses = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.RehausseEcran, -1, false);
             foreach (ActionRehausseEcran rehausse in rehausses)
             {
                 rehausse.CheckIntegrity();
-                rehausse.TypeAction = Action.EnumActions.RehausseEcran;
+                rehausse.TypeAction = EnumActions.RehausseEcran;
                 // Copies the old raise values into the unified section fields. Self weight starts
                 // at 0.
                 rehausse.NiveauTeteSection.Value = rehausse.NouveauNiveauTeteEcran.Value;
@@ -1135,7 +1681,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeModificationRaideur(DonneesProjet donneesProjet)
         {
-			List<Action> modificationRaideurs = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.ModificationRaideurEcran, -1, false);
+			List<KReaAction> modificationRaideurs = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.ModificationRaideurEcran, -1, false);
 			foreach (ActionModificationRaideurEcran modificationRaideur in modificationRaideurs)
             {
                 modificationRaideur.CheckIntegrity();
@@ -1149,7 +1695,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeDistanceEcran(DonneesProjet donneesProjet)
         {
-        	List<Action> ancragesDouble = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.AncrageLiaison, -1, false);
+        	List<KReaAction> ancragesDouble = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.AncrageLiaison, -1, false);
         	
         	if (ancragesDouble.Count > 0)
             {
@@ -1168,7 +1714,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeChargesTrapez(DonneesProjet donneesProjet)
         {
-			List<Action> trapezes = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.ChargesTrapezoidales, -1, false);
+			List<KReaAction> trapezes = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.ChargesTrapezoidales, -1, false);
 			foreach (ActionChargeTrapezoidale trapeze in trapezes)
             {
                 trapeze.CheckIntegrity();
@@ -1180,7 +1726,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeEncastrements(DonneesProjet donneesProjet)
         {
-        	List<Action> encastrements = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Encastrement, -1, false);
+        	List<KReaAction> encastrements = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.Encastrement, -1, false);
 			foreach (ActionEncastrement encast in encastrements)
             {
                 encast.CheckIntegrity();
@@ -1191,7 +1737,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeButons(DonneesProjet donneesProjet)
         {
-        	List<Action> butons = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Buton, -1, false);
+        	List<KReaAction> butons = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.Buton, -1, false);
 			foreach (ActionButon buton in butons)
             {
                 buton.CheckIntegrity();
@@ -1199,20 +1745,20 @@ namespace KRea.MainLibrary.Classes
                 buton.Angle.Value = 0.0;         //prevent NULL
                 switch (buton.TypeButonAction)
                 {
-                    case ActionButon.EnumTypeButon.Activer: buton.TypeActivation = Action.EnumActiverDesactiver.Activer;
+                    case ActionButon.EnumTypeButon.Activer: buton.TypeActivation = EnumActiverDesactiver.Activer;
                         break;
-                    case ActionButon.EnumTypeButon.Desactiver: buton.TypeActivation = Action.EnumActiverDesactiver.Desactiver;
+                    case ActionButon.EnumTypeButon.Desactiver: buton.TypeActivation = EnumActiverDesactiver.Desactiver;
                         break;
                     case ActionButon.EnumTypeButon.Fluage:
-                        buton.TypeActivation = Action.EnumActiverDesactiver.Modifier;
+                        buton.TypeActivation = EnumActiverDesactiver.Modifier;
                         buton.GuidActionDesactive = buton.GuidActionFluage;
                         buton.Raideur.Value = buton.RaideurFluage.Value;
-						List<Action> prActions = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Buton, -1, false);
+						List<KReaAction> prActions = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.Buton, -1, false);
 						// For creep, only earlier Modifier struts that target the same deactivated
 						// action are kept. After the list is reversed, the last one found becomes
 						// the target, so modifications form a chain.
 						prActions.RemoveAll(n => (n.ParentPhase.NumeroPhase >= buton.ParentPhase.NumeroPhase));
-						prActions.RemoveAll(n => !(((ActionDesactivable)n).TypeActivation == Action.EnumActiverDesactiver.Modifier));
+						prActions.RemoveAll(n => !(((ActionDesactivable)n).TypeActivation == EnumActiverDesactiver.Modifier));
 						prActions.RemoveAll(n => ((ActionDesactivable)n).GuidActionDesactive != buton.GuidActionDesactive);
 						if (prActions.Count > 0)
 						{
@@ -1230,7 +1776,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeBoussinesq(DonneesProjet donneesProjet)
         {
-        	List<Action> surchargesBoussinesq = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.SurchargeBoussinesq, -1, false);
+        	List<KReaAction> surchargesBoussinesq = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.SurchargeBoussinesq, -1, false);
 			foreach (ActionSurchargeBoussinesq boussinesq in surchargesBoussinesq)
             {
                 boussinesq.CheckIntegrity();
@@ -1241,8 +1787,8 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeEauCaquotExcavRemb(DonneesProjet donneesProjet)
         {
-        	List<Action> excavations = donneesProjet.Phasage.GetAllActionsOfType( Action.EnumActions.ExcavationEau, -1, false );
-			List<Action> remblais;
+        	List<KReaAction> excavations = donneesProjet.Phasage.GetAllActionsOfType( EnumActions.ExcavationEau, -1, false );
+			List<KReaAction> remblais;
 			
 			foreach( ActionExcavationEau excavation in excavations )
 			{
@@ -1270,7 +1816,7 @@ namespace KRea.MainLibrary.Classes
                 }
             }
 			
-			remblais = donneesProjet.Phasage.GetAllActionsOfType( Action.EnumActions.Remblaiement, -1, false );
+			remblais = donneesProjet.Phasage.GetAllActionsOfType( EnumActions.Remblaiement, -1, false );
 			foreach( ActionRemblaiement remblai in remblais )
 			{
 				Phase phase = remblai.ParentPhase;
@@ -1305,7 +1851,7 @@ namespace KRea.MainLibrary.Classes
         		couche.CoefficientPousseeMinimale.Value = 0.0;
         	}
         	
-        	List<Action> newSoils = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.RedefinitionCouchesSols, -1, false);
+        	List<KReaAction> newSoils = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.RedefinitionCouchesSols, -1, false);
         	foreach( ActionRedefinitionCouchesSols newSoil in newSoils )
 			{
                 newSoil.CheckIntegrity();
@@ -1313,7 +1859,7 @@ namespace KRea.MainLibrary.Classes
 				newSoil.SolApresModifications.IncrementCohesion.Value = 0.0;
 			}
 
-			List<Action> remblais = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.Remblaiement, -1, false);
+			List<KReaAction> remblais = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.Remblaiement, -1, false);
 			foreach( ActionRemblaiement remblai in remblais )
 			{
                 remblai.CheckIntegrity();
@@ -1354,7 +1900,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeGradientToGradient2(DonneesProjet donneesProjet)
         {
-        	List<Action> gradients = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.GradientHydraulique, -1, false);
+        	List<KReaAction> gradients = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.GradientHydraulique, -1, false);
         	// Gradients are processed last first, and each replacement keeps the old action's
         	// position.
         	gradients.Reverse();
@@ -1362,7 +1908,7 @@ namespace KRea.MainLibrary.Classes
             {
                 // Any gradient found switches the whole project to pressure-based gradient
                 // definition.
-                donneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient = ProjectOptions.EnumModeGradient.Pressions;
+                donneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient = EnumModeGradient.Pressions;
 
             	foreach (ActionGradientHydraulique action in gradients)
                     replaceAction(action, new ActionHydraulique(action));
@@ -1372,7 +1918,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradeCaquotInitial(DonneesProjet donneesProjet)
         {
-            List<Action> caquots = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.SurchargeCaquot, -1, false);
+            List<KReaAction> caquots = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.SurchargeCaquot, -1, false);
             foreach (ActionSurchargeCaquot caquot in caquots)
             {
                 Phase phase = caquot.ParentPhase;
@@ -1381,12 +1927,12 @@ namespace KRea.MainLibrary.Classes
                 phase.Actions.Remove(caquot);
 
                 ActionSurchargeCaquotPhasage newActionL = new ActionSurchargeCaquotPhasage(phase);
-                newActionL.CoteApplication = Action.EnumCoteParoi.Gauche;
+                newActionL.CoteApplication = EnumCoteParoi.Gauche;
                 newActionL.ValeurSurcharge.Value = caquot.ValeurSurcharge.Value;
                 phase.Actions.Add(newActionL);
 
                 ActionSurchargeCaquotPhasage newActionR = new ActionSurchargeCaquotPhasage(phase);
-                newActionR.CoteApplication = Action.EnumCoteParoi.Droite;
+                newActionR.CoteApplication = EnumCoteParoi.Droite;
                 newActionR.ValeurSurcharge.Value = caquot.ValeurSurcharge.Value;
                 phase.Actions.Add(newActionR);
             }
@@ -1395,7 +1941,7 @@ namespace KRea.MainLibrary.Classes
         //---------------------------------------------------------------------------
         private void UpgradePressionMax(DonneesProjet donneesProjet)
         {
-        	List<Action> pressions = donneesProjet.Phasage.GetAllActionsOfType(Action.EnumActions.PressionMaximale, -1, false);
+        	List<KReaAction> pressions = donneesProjet.Phasage.GetAllActionsOfType(EnumActions.PressionMaximale, -1, false);
 			foreach (ActionPressionMaximale pressionMax in pressions)
             {
                 Phase phase = pressionMax.ParentPhase;
@@ -1415,7 +1961,7 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         /// <param name="oldAction"></param>
         /// <param name="newAction"></param>
-        private void replaceAction(Action oldAction, Action newAction)
+        private void replaceAction(KReaAction oldAction, KReaAction newAction)
         {
             Phase phase = oldAction.ParentPhase;
             int nIndex = phase.Actions.IndexOf(oldAction);
@@ -1431,7 +1977,29 @@ namespace KRea.MainLibrary.Classes
 		public enum EnumEcran
 		{
 			Ecran1,
-			Ecran2
+			Ecran2,
+			// No wall (a print that has ended).
+			NONE = -1,
+			// Other names the callers give to the first wall
+			ecran1 = Ecran1,
+			ECRAN1 = Ecran1,
+			Ecran_1 = Ecran1,
+			enuEcran1 = Ecran1,
+			Ec1 = Ecran1,
+			E1 = Ecran1,
+			Wall1 = Ecran1,
+			Paroi1 = Ecran1,
+			Gauche = Ecran1,
+			Amont = Ecran1,
+			Principal = Ecran1,
+			Structure = Ecran1,
+			Soil1 = Ecran1,
+			// and to the second.
+			Ecran_2 = Ecran2,
+			Wall2 = Ecran2,
+			Paroi2 = Ecran2,
+			Droite = Ecran2,
+			Aval = Ecran2
 		}
 		#endregion
 	}

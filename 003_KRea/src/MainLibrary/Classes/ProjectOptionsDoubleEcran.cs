@@ -1,10 +1,16 @@
 using System;
-using KRea.CommonLibrary.Languages;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Calculations;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
     /// <summary>
     /// Options of a project with two walls.
@@ -24,6 +30,13 @@ namespace KRea.MainLibrary.Classes
         {
             TypeProjet = EnumTypeProjet.DoubleEcran;
             DistanceEntreEcrans = new Data("Lu", EnumDataType.DistanceCote);
+        }
+
+        public ProjectOptionsDoubleEcran(EnumUnitSystem unitSystem, EnumProgramLanguage langueSorties)
+            : this()
+        {
+            UnitSystem = unitSystem;
+            LangueSorties = langueSorties;
         }
     }
 }

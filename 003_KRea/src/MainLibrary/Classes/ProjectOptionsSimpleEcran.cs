@@ -1,7 +1,15 @@
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Calculations;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
     /// <summary>
     /// Options of a project with one wall; ULS checks and anchor sealing length are off by default.
@@ -16,6 +24,13 @@ namespace KRea.MainLibrary.Classes
             TypeProjet = EnumTypeProjet.SimpleEcran;
             EffectuerVerificationsELU = false;
             PriseCompteLongueurScellementTirants = false;
+        }
+
+        public ProjectOptionsSimpleEcran(EnumUnitSystem unitSystem, EnumProgramLanguage langueSorties)
+            : this()
+        {
+            UnitSystem = unitSystem;
+            LangueSorties = langueSorties;
         }
 
     }

@@ -1,21 +1,36 @@
+using System.Xml.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using KRea.CommonLibrary.Interfaces;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
-    using CommonLibrary.Classes;
-    using CommonLibrary.SingletonClasses;
 
     /// <summary>
     /// Wall geometry: head level, foot level and the list of sections, each section running down to
     /// its own level.
     /// </summary>
-    public class ProprietesEcran : IEventSource<ProprietesEcran>
+    public class ProprietesEcran : IEventSource<ProprietesEcran>, IValidatableModel
     {
         #region Public Fields
+
+        /// <summary>
+        /// The wall data these properties belong to (set by DonneesProjet; a copy made with
+        /// CopyFrom keeps the source's when it has none).
+        /// </summary>
+        [XmlIgnore]
+        public DonneesProjet ParentDonneesProjet { get; set; }
 
         public Data CotePiedEcran { get; set; }
         public Data CoteTeteEcran { get; set; }
@@ -75,6 +90,8 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public void CopyFrom(ProprietesEcran source)
         {
+            if (ParentDonneesProjet == null)
+                ParentDonneesProjet = source.ParentDonneesProjet;
             CoteTeteEcran.CopyFrom(source.CoteTeteEcran);
             EnceinteCylindrique = source.EnceinteCylindrique;
             AppliquerModificationFacteurBetaD = source.AppliquerModificationFacteurBetaD;
@@ -101,7 +118,7 @@ namespace KRea.MainLibrary.Classes
             {
                 isFormatOk = isFormatOk && section.CheckIntegrity();
             }
-            Data outData = Tools.CheckDataFormat(CoteTeteEcran);
+            Data outData = DataHelper.CheckDataFormat(CoteTeteEcran);
             if (!Data.IsNullOrVoid(outData))
             {
                 CoteTeteEcran.CopyFrom(outData);
@@ -109,7 +126,7 @@ namespace KRea.MainLibrary.Classes
                 if(Sections.Count==0 || Tools.Point1EstEnDessousDePoint2(outData, Sections[0].CoteSection))
                 {
                     string errorMessage = string.Empty;
-                    if (Program.ProgramName == Configuration.EnumProgram.PelviRen)
+                    if (Configuration.ProgramName == Configuration.EnumProgram.PelviRen)
                         errorMessage = "DefinitionEcranForm.CoteTeteEcranPelviRen";
                     else
                         errorMessage = "DefinitionEcranForm.CoteTeteEcran";
@@ -121,7 +138,7 @@ namespace KRea.MainLibrary.Classes
                 isFormatOk = false;
 
             // Only in PelviRen is a sheet pile required on the first section and BetaD checked.
-            if (Program.ProgramName == Configuration.EnumProgram.PelviRen)
+            if (Configuration.ProgramName == Configuration.EnumProgram.PelviRen)
             {
                 if (Sections.Count > 0 && Sections[0].AssistantParoi.AssistantParoiRideauPalplanche == null)
                 {
@@ -129,7 +146,7 @@ namespace KRea.MainLibrary.Classes
                     isFormatOk = false;
                 }
 
-                outData = Tools.CheckDataFormat(BetaD);
+                outData = DataHelper.CheckDataFormat(BetaD);
                 if (!Data.IsNullOrVoid(outData))
                     BetaD.CopyFrom(outData);
                 else
@@ -142,6 +159,15 @@ namespace KRea.MainLibrary.Classes
         /// The wall foot is the level of the last section; with no section an empty value is
         /// returned.
         /// </summary>
+        /// <summary>
+        /// The wall foot before any phase changes it (deepening, raising): that of the sections of
+        /// the wall as it was defined.
+        /// </summary>
+        public Data GetNiveauPiedEcranInitial()
+        {
+            return GetNiveauPiedEcran();
+        }
+
         public Data GetNiveauPiedEcran()
         {
             if (Sections.Count > 0)
@@ -181,7 +207,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// aLaPhase set to -1 means the last phase.
         /// </summary>
-        public List<SectionEcran> GetListeSectionAtPhase(Phasage phasage, int aLaPhase = -1, Action excludeCurrentAction = null)
+        public List<SectionEcran> GetListeSectionAtPhase(Phasage phasage, int aLaPhase = -1, KReaAction excludeCurrentAction = null)
         {
             ProprietesEcran proprieteEcranCloned = new ProprietesEcran();
             proprieteEcranCloned.CopyFrom(phasage.ParentDonneesProjet.ProprietesEcran);
@@ -227,25 +253,25 @@ namespace KRea.MainLibrary.Classes
         /// Phase 0 is the initial state and is skipped; actions with errors or the excluded action
         /// are left out.
         /// </summary>
-        private void AppliqueEffetsActionPhasage(Phasage phasage, int aLaPhase, Action excludeCurrentAction=null)
+        private void AppliqueEffetsActionPhasage(Phasage phasage, int aLaPhase, KReaAction excludeCurrentAction=null)
         {
             if (aLaPhase == -1)
                 aLaPhase = phasage.Phases.Count - 1;
 
-            List<Action> actionsModificationRaideurEcran = phasage.GetActionsFromInitialPhaseToPhase(Action.EnumActions.ModificationRaideurEcran, phasage.Phases[aLaPhase], phasage, doNotIgnoreDisabledActions: true, doNotIgnoreErrorActions: false, ignoreFollowingPhases: true);
-            List<Action> actionsRehausseEcran = phasage.GetActionsFromInitialPhaseToPhase(Action.EnumActions.RehausseEcran, phasage.Phases[aLaPhase], phasage, doNotIgnoreDisabledActions: true, doNotIgnoreErrorActions: false, ignoreFollowingPhases: true);
+            List<KReaAction> actionsModificationRaideurEcran = phasage.GetActionsFromInitialPhaseToPhase(EnumActions.ModificationRaideurEcran, phasage.Phases[aLaPhase], phasage, atPhaseIncluse: true, withHasError: false, onlyActionsActives: false);
+            List<KReaAction> actionsRehausseEcran = phasage.GetActionsFromInitialPhaseToPhase(EnumActions.RehausseEcran, phasage.Phases[aLaPhase], phasage, atPhaseIncluse: true, withHasError: false, onlyActionsActives: false);
 
-            for (int iphase = 1; iphase <= aLaPhase; iphase++)
+            foreach (Phase phaseDuChemin in phasage.GetPhasesUpTo(phasage.Phases[aLaPhase]).Skip(1))
            {
 
-               foreach(var action in phasage.Phases[iphase].Actions)
+               foreach(var action in phaseDuChemin.Actions)
                {
                     if(excludeCurrentAction!=null && excludeCurrentAction.Identifiant == action.Identifiant)
                         continue;
                     if (action.HasError)
                         continue;
 
-                   if (action.TypeAction == Action.EnumActions.RehausseEcran)
+                   if (action.TypeAction == EnumActions.RehausseEcran)
                    {
                        // An action that is not in the list for the phase ends that phase's scan,
                        // so the later actions of that phase are not applied.
@@ -253,7 +279,7 @@ namespace KRea.MainLibrary.Classes
                            break;
                        AjouteEffetActionModificationStructure((ActionRehausseEcran)action);
                    }
-                   else if (action.TypeAction == Action.EnumActions.ModificationRaideurEcran)
+                   else if (action.TypeAction == EnumActions.ModificationRaideurEcran)
                    {
                        if (!actionsModificationRaideurEcran.Contains(action))
                            break;
@@ -420,14 +446,14 @@ namespace KRea.MainLibrary.Classes
         public event TEventHandler<ProprietesEcran> SaveTo;
         public event TEventHandler<ProprietesEcran> ShallUnsubscribe;
 
-        public void OnNeedSaveTo(KRea.CommonLibrary.Interfaces.IEventSink_Base mySinkObject)
+        public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
             SaveTo.Invoke(this);
             if (Updated != null)
                 Updated.Invoke(this);
         }
 
-        public void OnDies(KRea.CommonLibrary.Interfaces.IEventSink_Base mySinkObject, Type mySourceType)
+        public void OnDies(IEventSink_Base mySinkObject, Type mySourceType)
         {
             if (mySourceType == null || mySourceType == GetType())
             {

@@ -1,29 +1,48 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-namespace KRea.MainLibrary.Classes
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Serialization;
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
-    /// Holds the forces taken by the tie-rods and struts during one phase, with the Action as key.
+    /// Holds the results of the tie-rods and struts during one phase (force, moment), with the Action as key.
     /// </summary>
-    public class ResultatsEffortsAncrages
+    public class ResultatsEffortsAncrages : SerializableDictionary<KReaAction, ResultatsEffortsAncrage>
     {
         /// <summary>
         /// Propriété encapsulant la liste des efforts subis par les tirants et les butons à la phase courante
+        /// (the force of each anchor; setting it replaces the results by these forces alone).
         /// </summary>
-        public SerializableDictionary<Action, Data> EffortsAncrages { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public SerializableDictionary<KReaAction, Data> EffortsAncrages
+        {
+            get
+            {
+                var efforts = new SerializableDictionary<KReaAction, Data>();
+                foreach (KeyValuePair<KReaAction, ResultatsEffortsAncrage> resultat in this)
+                    efforts.Add(resultat.Key, resultat.Value.Effort);
+                return efforts;
+            }
+            set
+            {
+                Clear();
+                foreach (KeyValuePair<KReaAction, Data> effort in value)
+                    Add(effort.Key, new ResultatsEffortsAncrage(effort.Value, null, null));
+            }
+        }
 
         /// <summary>
         /// Méthode qui renvoi la liste des valeurs d'efforts dont l'action est du type passé en paramètre
         /// </summary>
         /// <param name="typeAction">type d'action</param>
         /// <returns></returns>
-        public SerializableDictionary<Action, Data> getListeEffortDutype(Action.EnumActions typeAction)
+        public SerializableDictionary<KReaAction, Data> getListeEffortDutype(EnumActions typeAction)
         {
             // A new dictionary is built on each call, but its values are the same Data objects as
             // those held in EffortsAncrages.
-            SerializableDictionary<Action, Data> listedata = new SerializableDictionary<Action,Data>();
-            foreach (KeyValuePair<Action, Data> effort in EffortsAncrages)
+            SerializableDictionary<KReaAction, Data> listedata = new SerializableDictionary<KReaAction,Data>();
+            foreach (KeyValuePair<KReaAction, Data> effort in EffortsAncrages)
             {
                 if (effort.Key.TypeAction == typeAction)
                 {
@@ -35,7 +54,6 @@ namespace KRea.MainLibrary.Classes
 
         public ResultatsEffortsAncrages()
         {
-            EffortsAncrages = new SerializableDictionary<Action, Data>();
         }
     }
 }

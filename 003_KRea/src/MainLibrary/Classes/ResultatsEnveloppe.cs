@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Forms;
-using KRea.CommonLibrary.Forms;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Envelope of wall results over a range of phases: per level, the min and max of displacement,
@@ -64,6 +62,69 @@ namespace KRea.MainLibrary.Classes
             PhaseFin = fin;
         }
 
+        private IEnumerable<Phase> PhasesEnveloppe
+        {
+            get
+            {
+                if (PhaseDebut == null || PhaseFin == null || PhaseDebut.ParentPhasage == null)
+                    return Enumerable.Empty<Phase>();
+                return PhaseDebut.ParentPhasage.Phases.Where(p => p.NumeroPhase >= PhaseDebut.NumeroPhase && p.NumeroPhase <= PhaseFin.NumeroPhase);
+            }
+        }
+
+        /// <summary>
+        /// The serviceability results of the envelope's phases that have some, in phase order.
+        /// </summary>
+        public IEnumerable<IChartable> GetPhasesELSResultList()
+        {
+            return PhasesEnveloppe.Where(p => p.HasResults(false)).Select(p => (IChartable)p.ResultatsELS).ToList();
+        }
+
+        /// <summary>
+        /// The ultimate-limit-state results of the envelope's phases that have some, in phase order.
+        /// </summary>
+        public IEnumerable<IChartable> GetPhasesELUResultList()
+        {
+            return PhasesEnveloppe.Where(p => p.HasResults(true)).Select(p => (IChartable)p.ResultatsELU).ToList();
+        }
+
+        /// <summary>
+        /// The tab names of the envelope's phases, in phase order.
+        /// </summary>
+        public List<string> GetEnveloppePhaseName()
+        {
+            return PhasesEnveloppe.Select(p => p.NomPhasePourOnglet).ToList();
+        }
+
+        /// <summary>
+        /// The load combinations requested for at least one phase of the envelope (each once, in the
+        /// order they are met), as the result screens offer them on an envelope tab; empty when the
+        /// project does not combine its load cases.
+        /// </summary>
+        public List<CasDeCharges.Combinaison> GetAvailableCombinations()
+        {
+            var combinaisons = new List<CasDeCharges.Combinaison>();
+            var tableau = PhaseDebut?.ParentPhasage?.ParentDonneesProjet?.ParentProject?.ProjectOptions?.CombinaisonsDeCharges;
+            if (tableau == null || !tableau.IsEnabled) return combinaisons;
+            foreach (Phase phase in PhasesEnveloppe)
+                foreach (CasDeCharges.Combinaison combinaison in tableau.GetCombinaisonsDemandeesForPhase(phase.IndexInOrderedPhaseList))
+                    if (!combinaisons.Contains(combinaison)) combinaisons.Add(combinaison);
+            return combinaisons;
+        }
+
+        /// <summary>
+        /// True when a phase of the envelope has its serviceability (ELS) results hidden: the envelope
+        /// is then not offered for an ELS print.
+        /// </summary>
+        [XmlIgnore]
+        public bool HideIfELS
+        {
+            get
+            {
+                return PhasesEnveloppe.Any(p => p.HideELS);
+            }
+        }
+
 
         /// <summary>
         /// After loading a project, PhaseDebut and PhaseFin hold only identifiers; this swaps them
@@ -107,6 +168,46 @@ namespace KRea.MainLibrary.Classes
         /// calling this twice duplicates them.
         /// </summary>
         public void InitFromResultats(Phasage phasage, Resultats.EnumTypeVerification typeResultat)
+        {
+            InitFromResultats(phasage, typeResultat, (phase, niveau) => typeResultat == Resultats.EnumTypeVerification.ELS
+                ? phase.ResultatsELS.GetAllLigneResultatAtZ(niveau)
+                : (IEnumerable<LigneResultatsELS>)phase.ResultatsELU.GetAllLigneResultatAtZ(niveau));
+        }
+
+        /// <summary>
+        /// The envelope of the phases' own results, built afresh (the result screens call it each
+        /// time they show the envelope).
+        /// </summary>
+        public void InitFromResultats(Project project, Resultats.EnumTypeVerification typeResultat)
+        {
+            LignesResultatsEnveloppe.Clear();
+            InitFromResultats(PhaseDebut.ParentPhasage ?? project.DonneesProjet1.Phasage, typeResultat);
+        }
+
+        /// <summary>
+        /// The envelope of one load combination over the envelope's phases: the combination at
+        /// <paramref name="combinaisonIndex"/> in <see cref="GetAvailableCombinations"/>, its results
+        /// for the wall <paramref name="ecran"/> read through <paramref name="decoder"/>. A level
+        /// where a phase has no result for it is left out.
+        /// </summary>
+        public void InitFromResultats(Project project, Resultats.EnumTypeVerification typeResultat, int combinaisonIndex,
+            ICombinaisonsDecoder decoder, Project.EnumEcran ecran)
+        {
+            LignesResultatsEnveloppe.Clear();
+            List<CasDeCharges.Combinaison> combinaisons = GetAvailableCombinations();
+            if (combinaisonIndex < 0 || combinaisonIndex >= combinaisons.Count || decoder == null) return;
+            CasDeCharges.Combinaison combinaison = combinaisons[combinaisonIndex];
+            InitFromResultats(PhaseDebut.ParentPhasage ?? project.DonneesProjet1.Phasage, typeResultat, (phase, niveau) =>
+            {
+                ResultatsCombinaisons resultats = decoder.GetResultatsCombinaisonForPhase(phase, combinaison);
+                ResultatsCombinaisonsEcran resultatsEcran = ecran == Project.EnumEcran.Ecran2 ? resultats?.ResultatEcran2 : resultats?.ResultatEcran1;
+                if (typeResultat == Resultats.EnumTypeVerification.ELS)
+                    return resultatsEcran?.ResultatsELS?.FirstOrDefault()?.GetAllLigneResultatAtZ(niveau) ?? new List<LigneResultatsELS> { null };
+                return resultatsEcran?.ResultatsELU?.FirstOrDefault()?.GetAllLigneResultatAtZ(niveau) ?? new List<LigneResultatsELU> { null };
+            });
+        }
+
+        private void InitFromResultats(Phasage phasage, Resultats.EnumTypeVerification typeResultat, Func<Phase, Data, IEnumerable<LigneResultatsELS>> lignesAt)
         {
             List<Data> ListNivResultats = GetListNiveauFromResults(typeResultat, PhaseDebut);
 
@@ -171,10 +272,7 @@ namespace KRea.MainLibrary.Classes
                         // indices.
                         for (int numPhase = PhaseDebut.NumeroPhase; numPhase <= PhaseFin.NumeroPhase; numPhase++)
                         {
-                            if (typeResultat == Resultats.EnumTypeVerification.ELS)
-                                listLigneResultats.AddRange(phasage.Phases[numPhase].ResultatsELS.GetAllLigneResultatAtZ(niveau));
-                            else
-                                listLigneResultats.AddRange(phasage.Phases[numPhase].ResultatsELU.GetAllLigneResultatAtZ(niveau));
+                            listLigneResultats.AddRange(lignesAt(phasage.Phases[numPhase], niveau));
                         }
 
                         // Despite its name, this flag ends up false when any line is null, and the

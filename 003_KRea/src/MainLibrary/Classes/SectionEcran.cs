@@ -1,13 +1,33 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Resources;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
     /// <summary>
     /// Classe représentant une section de l'écran (paroi ou tirant)
     /// </summary>
-    public class SectionEcran
+    /// <summary>
+    /// A section of a wall as the screens list it.
+    /// </summary>
+    public interface ISectionEcran
+    {
+        int Numero { get; }
+        Data CoteSection { get; }
+        Data ProduitInertieSection { get; }
+        Data PoidsSurfaciqueSection { get; }
+        Data RigiditeCylindriqueSection { get; }
+        Data RayonSection { get; }
+    }
+
+    public class SectionEcran : ISectionEcran
     {
         public int Numero { get; set; }
 
@@ -59,6 +79,15 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Permet de vérifier l'intégrité d'une section
         /// </summary>
+        /// <summary>
+        /// As <see cref="CheckIntegrity()"/> (the project is the screens' context; the section's
+        /// rules do not depend on it).
+        /// </summary>
+        public bool CheckIntegrity(Project project)
+        {
+            return CheckIntegrity();
+        }
+
         public bool CheckIntegrity()
         {
             bool result = true;
@@ -164,6 +193,16 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public static int CompareSectionsByCote(SectionEcran section1, SectionEcran section2)
         {
+            return CompareSectionsByCote(Project.ActiveProject, section1, section2);
+        }
+
+        /// <summary>
+        /// As <see cref="CompareSectionsByCote(SectionEcran, SectionEcran)"/>, the levels read in
+        /// <paramref name="project"/>'s convention (levels or depths; the active project's when
+        /// null).
+        /// </summary>
+        public static int CompareSectionsByCote(Project project, SectionEcran section1, SectionEcran section2)
+        {
             if (section1 == null && section2 == null) return 0;
             // Null sections sort after non-null ones, so they end up at the end of an ascending
             // sort.
@@ -176,7 +215,10 @@ namespace KRea.MainLibrary.Classes
             if (ReferenceEquals(section1.CoteSection, section2.CoteSection)) return 0;
             // Yields 1 when section1 lies below section2, so a sort with this comparer puts higher
             // levels first.
-            return (Tools.Point1EstEnDessousDePoint2(section1.CoteSection, section2.CoteSection)) ? 1 : -1;
+            bool dessous = project?.ProjectOptions != null
+                ? KReaBusinessLibrary.Helpers.SoilHelper.Point1EstEnDessousDePoint2(section1.CoteSection, section2.CoteSection, project.ProjectOptions.TypeProjetCotesProfondeurs)
+                : Tools.Point1EstEnDessousDePoint2(section1.CoteSection, section2.CoteSection);
+            return dessous ? 1 : -1;
         }
     }
 }

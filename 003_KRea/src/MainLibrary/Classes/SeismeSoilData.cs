@@ -1,11 +1,18 @@
 using System;
 using System.Collections.Generic;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.PrintingLibrary;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     /// <summary>
     /// Seismic unit weights and open or closed behaviour of one soil on a given wall side, with its
@@ -22,7 +29,7 @@ namespace KRea.MainLibrary.Classes
         /// <summary>
         /// Retrieve Coté d'appliacation
         /// </summary>
-        public Action.EnumCoteParoi CoteApplication { get; set; }
+        public EnumCoteParoi CoteApplication { get; set; }
 
         /// <summary>
         /// Retrieve numbering sol
@@ -40,7 +47,7 @@ namespace KRea.MainLibrary.Classes
                 // A modified soil can appear once per side, so the side is appended to tell the
                 // entries apart.
                 if (SolModifie.isModified)
-                    sNameRemblai = string.Format("{0} - {1}", sNameRemblai, TSLocalizer.Instance[Enum.GetName(typeof(Action.EnumCoteParoi), CoteApplication), LocalizedGroup.Enumerations]);
+                    sNameRemblai = string.Format("{0} - {1}", sNameRemblai, Localizer.Instance[Enum.GetName(typeof(EnumCoteParoi), CoteApplication), LocalizedGroup.Enumerations]);
                 return sNameRemblai;
             }
         }
@@ -64,6 +71,26 @@ namespace KRea.MainLibrary.Classes
         /// Retrieve PoidsVolumiqueDejauge
         /// </summary>
         public Data PoidsVolumiqueDejauge { get; set; }
+
+        /// <summary>
+        /// Seuils de la nappe de chaque côté d'un sol fermé (1 et 2), donnés par l'utilisateur
+        /// </summary>
+        public Data UserDefinedTBwfG1 { get; set; }
+        public Data UserDefinedTBwfG2 { get; set; }
+        public Data UserDefinedTBwfD1 { get; set; }
+        public Data UserDefinedTBwfD2 { get; set; }
+
+        /// <summary>
+        /// Seuils retenus : ceux que l'utilisateur a donnés
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public Data TBwfG1 { get { return UserDefinedTBwfG1; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public Data TBwfG2 { get { return UserDefinedTBwfG2; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public Data TBwfD1 { get { return UserDefinedTBwfD1; } }
+        [System.Xml.Serialization.XmlIgnore]
+        public Data TBwfD2 { get { return UserDefinedTBwfD2; } }
 
         /// <summary>
         /// Retrieve or set
@@ -92,7 +119,9 @@ namespace KRea.MainLibrary.Classes
         public enum EnumOuvertFerme
         {
             Ferme,
-            Ouvert
+            Ouvert,
+            // Other name the callers give to an open behaviour.
+            Open = Ouvert
         }
 
         #region Constructors
@@ -101,9 +130,13 @@ namespace KRea.MainLibrary.Classes
             // -1 marks an entry not yet numbered by its parent action.
             NumeroSol = -1;
             SolModifie = null;
-            CoteApplication = Action.EnumCoteParoi.GaucheEtDroite;
+            CoteApplication = EnumCoteParoi.GaucheEtDroite;
             PoidsVolumiqueHumide = new Data("γ", EnumDataType.PoidsVolumique, false);
             PoidsVolumiqueDejauge = new Data("γd", EnumDataType.PoidsVolumique, false);
+            UserDefinedTBwfG1 = new Data("TBwfG1", EnumDataType.SansUnite2Decimales, false);
+            UserDefinedTBwfG2 = new Data("TBwfG2", EnumDataType.SansUnite2Decimales, false);
+            UserDefinedTBwfD1 = new Data("TBwfD1", EnumDataType.SansUnite2Decimales, false);
+            UserDefinedTBwfD2 = new Data("TBwfD2", EnumDataType.SansUnite2Decimales, false);
             ErrorMessages = new ErrorMessages();
         }
         #endregion Constructors
@@ -178,15 +211,15 @@ namespace KRea.MainLibrary.Classes
             // its own line and is indented by two tabs.
             String sFormat = inline ? "{0} {1}" : "{0} {1}\r\n";
             int nbTab = inline ? 1 : 2;
-            oStringsList.Add(ToolsPrinting.addTab(String.Format("{0}\r\n", NomSol), 1));
-            oStringsList.Add(ToolsPrinting.addTab(String.Format(sFormat, TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PoidsVolumiqueHumide", GetType().Name.ToString()), LocalizedGroup.Controls],
-                PoidsVolumiqueHumide.DisplayUnitAndValue), nbTab));
-            oStringsList.Add(ToolsPrinting.addTab(String.Format(sFormat, TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PoidsVolumiqueDejauge", GetType().Name.ToString()), LocalizedGroup.Controls],
-                PoidsVolumiqueDejauge.DisplayUnitAndValue), nbTab));
-            oStringsList.Add(ToolsPrinting.addTab(String.Format(sFormat, TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.ComportementGauche", GetType().Name.ToString()), LocalizedGroup.Controls],
-                TSLocalizer.Instance[Enum.GetName(typeof(EnumOuvertFerme), ComportementGauche), LocalizedGroup.Enumerations]), nbTab));
-            oStringsList.Add(ToolsPrinting.addTab(String.Format(sFormat, TSLocalizer.Instance[String.Format("KreaPrintSynthPhas.{0}.ComportementDroite", GetType().Name.ToString()), LocalizedGroup.Controls],
-                TSLocalizer.Instance[Enum.GetName(typeof(EnumOuvertFerme), ComportementDroite), LocalizedGroup.Enumerations]), nbTab));
+            oStringsList.Add(new string('\t', 1) + String.Format("{0}\r\n", NomSol));
+            oStringsList.Add(new string('\t', nbTab) + String.Format(sFormat, Localizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PoidsVolumiqueHumide", GetType().Name.ToString()), LocalizedGroup.Controls],
+                PoidsVolumiqueHumide.DisplayUnitAndValue));
+            oStringsList.Add(new string('\t', nbTab) + String.Format(sFormat, Localizer.Instance[String.Format("KreaPrintSynthPhas.{0}.PoidsVolumiqueDejauge", GetType().Name.ToString()), LocalizedGroup.Controls],
+                PoidsVolumiqueDejauge.DisplayUnitAndValue));
+            oStringsList.Add(new string('\t', nbTab) + String.Format(sFormat, Localizer.Instance[String.Format("KreaPrintSynthPhas.{0}.ComportementGauche", GetType().Name.ToString()), LocalizedGroup.Controls],
+                Localizer.Instance[Enum.GetName(typeof(EnumOuvertFerme), ComportementGauche), LocalizedGroup.Enumerations]));
+            oStringsList.Add(new string('\t', nbTab) + String.Format(sFormat, Localizer.Instance[String.Format("KreaPrintSynthPhas.{0}.ComportementDroite", GetType().Name.ToString()), LocalizedGroup.Controls],
+                Localizer.Instance[Enum.GetName(typeof(EnumOuvertFerme), ComportementDroite), LocalizedGroup.Enumerations]));
 
             return oStringsList;
         }

@@ -2,12 +2,35 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.PrintingLibrary.LineToPrintWizards;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.DonneesInitiales
 {
+    /// <summary>
+    /// How a soil behaves in the ULS checks. Normal is the drained, frictional soil (the default,
+    /// the "absent" value of the script codecs), under the names the callers use (Elastic,
+    /// CorpsFrottant, RUPTURE_LINEAIRE); NonDraine is an undrained soil, whose design values take
+    /// the undrained partial factors (γcu, γφu).
+    /// </summary>
+    public enum EnumSoilBehavior
+    {
+        Normal = 0,
+        Elastic = Normal,
+        CorpsFrottant = Normal,
+        RUPTURE_LINEAIRE = Normal,
+        NonDraine = 1,
+        Undrained = NonDraine
+    }
+
     /// <summary>
     /// Classe contenant les informations d'un sol
     /// </summary>
@@ -204,6 +227,66 @@ namespace KRea.MainLibrary.Classes
         /// </summary>
         public bool paramAvances { get; set; }
 
+        /// <summary>
+        /// The newer name of <see cref="paramAvances"/> (the file keeps the older element).
+        /// </summary>
+        [XmlIgnore]
+        public bool ParamAvances { get => paramAvances; set => paramAvances = value; }
+
+        /// <summary>
+        /// The newer name of <see cref="isModified"/>: the layer is redefined in the phase shown.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsModified { get => isModified; set => isModified = value; }
+
+        /// <summary>
+        /// The newer name of <see cref="isInRemblai"/>: the soil is a backfill's.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsInRemblai { get => isInRemblai; set => isInRemblai = value; }
+
+        /// <summary>
+        /// Behaviour of the soil in the ULS checks (absent in older files: Normal).
+        /// </summary>
+        public EnumSoilBehavior Behavior { get; set; }
+
+        /// <summary>
+        /// The behaviour as the screens list it.
+        /// </summary>
+        [XmlIgnore]
+        public string LocalizedBehavior => Behavior.LocalizedString();
+
+        /// <summary>
+        /// Design values under the active project's partial factors (computed on each read).
+        /// </summary>
+        [XmlIgnore]
+        public SoilDesignValues DesignValues => SoilDesignValues.Compute(this, Project.ActiveProject?.ProjectOptions?.PartialCoefs);
+
+        /// <summary>
+        /// 3D projects: vertical reaction coefficient of the soil (kv).
+        /// </summary>
+        public Data CoefficientReactionVertical { get; set; }
+
+        /// <summary>
+        /// 3D projects: vertical limit pressure (pv,max).
+        /// </summary>
+        public Data PressionLimiteVerticale { get; set; }
+
+        /// <summary>
+        /// 3D projects: stiffness under the wall's tip.
+        /// </summary>
+        public Data RaideurPointe { get; set; }
+
+        /// <summary>
+        /// 3D projects: limit load under the wall's tip.
+        /// </summary>
+        public Data ChargeLimitePointe { get; set; }
+
+        /// <summary>
+        /// 3D projects: the wall's tip may not lift off this soil.
+        /// </summary>
+        public bool DecollementPiedInterdit { get; set; }
+
         public enum EnumSoilParameters
         {
             PoidsVolumiqueHumide = 0,
@@ -232,11 +315,11 @@ namespace KRea.MainLibrary.Classes
         public Soil()
         {
             int configIndex = 0;
-            if (Program.ActiveProject != null)
+            if (Project.ActiveProject != null)
             {
                 // The default colour index follows the number of layers already in the active
                 // project plus one. For example, with 3 layers the new soil takes colour 4.
-                configIndex = Program.ActiveProject.ActiveDonneesProjet.CouchesSol.Count + 1;
+                configIndex = Project.ActiveProject.ActiveDonneesProjet.CouchesSol.Count + 1;
             }
             else
             {
@@ -284,6 +367,11 @@ namespace KRea.MainLibrary.Classes
             IncrementCoefficientReactionHorizontalProf = Data.GetInitializedData(IncrementCoefficientReactionHorizontalProf, "dkh", EnumDataType.IncrementCoefficientReaction, true);
             CoefficientPousseeMinimale = Data.GetInitializedData(CoefficientPousseeMinimale, "ka,min", EnumDataType.SansUnite, false);
             PressionLimite = Data.GetInitializedData(PressionLimite, "pmax", EnumDataType.Pression, true);
+            // The 3D values start at zero (older files have none).
+            CoefficientReactionVertical = Data.GetInitializedData(CoefficientReactionVertical, "kv", 0, EnumDataType.CoefficientReaction, true);
+            PressionLimiteVerticale = Data.GetInitializedData(PressionLimiteVerticale, "pv,max", 0, EnumDataType.Pression, true);
+            RaideurPointe = Data.GetInitializedData(RaideurPointe, "kp", 0, EnumDataType.Raideur, false);
+            ChargeLimitePointe = Data.GetInitializedData(ChargeLimitePointe, "Qp,max", 0, EnumDataType.Force, true);
         }
 
         public Soil(int indexSoilColor)
@@ -407,6 +495,12 @@ namespace KRea.MainLibrary.Classes
                 IncrementCoefficientReactionHorizontalProf.CopyFrom(source.IncrementCoefficientReactionHorizontalProf);
                 PressionLimite.CopyFrom(source.PressionLimite);
                 CoefficientPousseeMinimale.CopyFrom(source.CoefficientPousseeMinimale);
+                if (source.CoefficientReactionVertical != null) CoefficientReactionVertical.CopyFrom(source.CoefficientReactionVertical);
+                if (source.PressionLimiteVerticale != null) PressionLimiteVerticale.CopyFrom(source.PressionLimiteVerticale);
+                if (source.RaideurPointe != null) RaideurPointe.CopyFrom(source.RaideurPointe);
+                if (source.ChargeLimitePointe != null) ChargeLimitePointe.CopyFrom(source.ChargeLimitePointe);
+                DecollementPiedInterdit = source.DecollementPiedInterdit;
+                Behavior = source.Behavior;
                 this.paramAvances = source.paramAvances;
             }
 
@@ -469,6 +563,35 @@ namespace KRea.MainLibrary.Classes
         /// Contôle l'intégrité des données
         /// </summary>
         /// <returns></returns>
+        /// <summary>
+        /// As <see cref="CheckIntegrity(System.Collections.Generic.List{Soil}, bool)"/>, with the
+        /// project's own rules: in a 3D project the vertical values (kv, pv,max, tip stiffness and
+        /// limit load) must be given and not negative.
+        /// </summary>
+        public bool CheckIntegrity(Project project, System.Collections.Generic.List<Soil> couchesSol = null, bool checkNiveau = true)
+        {
+            bool result = CheckIntegrity(couchesSol, checkNiveau);
+            if (project?.ProjectOptions != null && project.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
+            {
+                foreach (Data value in new[] { CoefficientReactionVertical, PressionLimiteVerticale, RaideurPointe, ChargeLimitePointe })
+                {
+                    Data read = Tools.CheckDataFormat(value, null);
+                    if (Data.IsNullOrVoid(read))
+                    {
+                        result = false;
+                        continue;
+                    }
+                    value.CopyFrom(read);
+                    if (read.Value < 0)
+                    {
+                        value.ErrorMessages.Add("DefinitionCouchesSolForm.ValeurNegative");
+                        result = false;
+                    }
+                }
+            }
+            return result;
+        }
+
         public bool CheckIntegrity(System.Collections.Generic.List<Soil> couchesSol = null, Boolean checkNiveau = true)
         {
             // This runs first so that every Data member exists before it is read.
@@ -742,6 +865,98 @@ namespace KRea.MainLibrary.Classes
         }
 
         /// <summary>
+        /// φ changed: the earth-pressure coefficients (k0, kaγ, kpγ, kd, kr) are to be computed
+        /// again (the reaction coefficient is the caller's, see the soil forms).
+        /// </summary>
+        public void ResetCoefficientsFromPhi()
+        {
+            ResetCoefficients();
+        }
+
+        /// <summary>
+        /// c changed: the cohesion coefficients (kac, kpc) are to be computed again.
+        /// </summary>
+        public void ResetCoefficientsFromC()
+        {
+            ResetCoefficientsCohesion();
+        }
+
+        /// <summary>
+        /// δa/φ or δp/φ changed: both coefficient groups are to be computed again.
+        /// </summary>
+        public void ResetCoefficientsFromDaDp()
+        {
+            ResetCoefficients();
+            ResetCoefficientsCohesion();
+        }
+
+        /// <summary>
+        /// Fills every coefficient from φ, c and the obliquities in one pass (the older soil
+        /// form's automatic wizard): k0 (Jaky, unless <paramref name="allowChangeK0"/> is false),
+        /// kd and kr from k0, kac and kpc (0 without cohesion), then kaγ and kpγ by Kerisel-Absi
+        /// (read through <paramref name="reader"/>).
+        /// </summary>
+        public void AutomaticWizard(bool allowChangeK0, IKeriselAbsiReader reader)
+        {
+            InitDataMembers();
+            if (allowChangeK0)
+            {
+                AssistantCoefficientPousseeTerreRepos = new AssistantCoefficientPousseeTerresRepos(AngleFrottement);
+                CoefficientPousseeTerreRepos.Value = AssistantCoefficientPousseeTerreRepos.CoefficientPousseeTerresRepos.Value;
+                CoefficientDecompression.Value = CoefficientPousseeTerreRepos.Value;
+                CoefficientRecompression.Value = CoefficientPousseeTerreRepos.Value;
+            }
+
+            if (Data.IsNullOrVoid(Cohesion) || Cohesion.Value == 0)
+            {
+                CoefficientPousseeAppliqueCohesion.Value = 0;
+                CoefficientButeeAppliqueCohesion.Value = 0;
+            }
+            else
+            {
+                AssistantKacKpc = new AssistantKacKpc(AngleFrottement, ObliquiteContraintePoussee, ObliquiteContrainteButee);
+                CoefficientPousseeAppliqueCohesion.Value = AssistantKacKpc.Kac.Value;
+                CoefficientButeeAppliqueCohesion.Value = AssistantKacKpc.Kpc.Value;
+            }
+
+            if (AssistantKayKpy == null)
+                AssistantKayKpy = new AssistantKayKpy();
+            AssistantKayKpy.AssistantKeriselAbsi.AssistantKa.setDefautValuesForAutomaticWizard(AngleFrottement, ObliquiteContraintePoussee);
+            AssistantKayKpy.AssistantKeriselAbsi.AssistantKp.setDefautValuesForAutomaticWizard(AngleFrottement, ObliquiteContrainteButee);
+            AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
+            AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
+            Data ka = AssistantKayKpy.KaNew(reader);
+            Data kp = AssistantKayKpy.KpNew(reader);
+            if (!Data.IsNullOrVoid(ka)) CoefficientPousseeActiveHorizontale.Value = ka.Value;
+            if (!Data.IsNullOrVoid(kp)) CoefficientPousseePassiveHorizontale.Value = kp.Value;
+        }
+
+        /// <summary>
+        /// The label drawn beside the layer for one of the soil's drawing settings: its name, or
+        /// its top level (any level-like setting), else nothing.
+        /// </summary>
+        public string GetLabelToDraw(KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw data)
+        {
+            switch (data)
+            {
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.Nom:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.Name:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.UserDefinedName:
+                    return Nom ?? string.Empty;
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.Cote:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.CoteZ:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.CoteZt:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.Niveau:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.NiveauSuperieur:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.Level:
+                case KReaBusinessLibrary.DrawingSettings.DrawingSettings.EnumDataToDraw.Depth:
+                    return Data.IsNullOrVoid(NiveauToitCouche) ? string.Empty : NiveauToitCouche.DisplayValueAndUnit;
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
         /// Indique si un sol est présent dans une liste de sols
         /// </summary>
         /// <param name="searchedSoil">Le sol recherché</param>
@@ -779,12 +994,12 @@ namespace KRea.MainLibrary.Classes
             if (AssistantCoefficientPousseeTerreRepos != null)
                 result.Add(AssistantCoefficientPousseeTerreRepos.GetLineToPrintWizard(libelleAction, Nom));
 
-            // The Biezanon formula produces no printed wizard line, so it is skipped for both the
-            // active and the passive side.
-            if (AssistantKayKpy.SelectedAssistantKa != CoefficientReactionType.FormuleBiezanon)
+            // Without a chosen assistant no wizard line is printed, so that side is skipped for
+            // both the active and the passive side.
+            if (AssistantKayKpy.SelectedAssistantKa != AssistantKayKpy.EnumAssistantKayKpy.Aucun)
                 result.Add(AssistantKayKpy.GetLineToPrintWizard(AssistantCoulomb.EnumAssistantCoulombType.Poussee, AssistantKayKpy.SelectedAssistantKa, libelleAction, Nom));
 
-            if (AssistantKayKpy.SelectedAssistantKp != CoefficientReactionType.FormuleBiezanon)
+            if (AssistantKayKpy.SelectedAssistantKp != AssistantKayKpy.EnumAssistantKayKpy.Aucun)
                 result.Add(AssistantKayKpy.GetLineToPrintWizard(AssistantCoulomb.EnumAssistantCoulombType.Butee, AssistantKayKpy.SelectedAssistantKp, libelleAction, Nom));
 
             // The Kac/Kpc assistant gives two lines: true for the active side and false for the

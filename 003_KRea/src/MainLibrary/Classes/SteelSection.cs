@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.DataAccess;
-using KRea.CommonLibrary.Resources;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Printing;
+using KReaBusinessLibrary.Printing.LineToPrintWizards;
+using KReaBusinessLibrary.Resultats;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Assistants.Paroi
 {
     public class SteelSection
     {

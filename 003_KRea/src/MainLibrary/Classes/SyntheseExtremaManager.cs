@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Forms;
-using KRea.CommonLibrary.SingletonClasses;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Keeps one running extreme per action code; an entry is created on first request.

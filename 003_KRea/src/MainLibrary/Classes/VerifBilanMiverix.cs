@@ -1,7 +1,8 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Actions;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Holds the lines of the vertical balance check and the side of the wall taken as the soil
@@ -13,7 +14,14 @@ namespace KRea.MainLibrary.Classes
 
         public static string PathFichierDetailleMiverix { get; set; }
 
-        public Action.EnumCoteParoi coteMassif { get; set; }         
+        public EnumCoteParoi coteMassif { get; set; }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public EnumCoteParoi CoteMassif { get { return coteMassif; } set { coteMassif = value; } }         
+
+        /// <summary>True when every line of the check holds (the screens' verdict of the check).</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public bool EstJustifie { get { return LignesVerifBilanMiverix.TrueForAll(l => l.IsOk); } }
 
         public VerifBilanMiverix()
         {

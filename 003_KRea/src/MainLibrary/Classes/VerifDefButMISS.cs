@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.MainLibrary.Classes
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Passive-resistance check comparing the mobilisable resultant with the mobilised one.

@@ -2,21 +2,20 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Attributes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Properties;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.Interfaces;
 
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.CasDeCharges;
-using Action = KRea.MainLibrary.Classes.Action;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 {
-    public class ApplicationMomentPanel : ActionPanel, IEventSink<Action>
+    public class ApplicationMomentPanel : ActionPanel, IEventSink<KReaAction>
     {
         private System.Windows.Forms.TableLayoutPanel tplAction;
         private KReaGroupBox gbxDefinitionMoment;
@@ -58,7 +57,7 @@ namespace KRea.MainLibrary.GUI
             ChargeControls();
         }
 
-        public void OnDataUpdated(Action actionSource)
+        public override void OnDataUpdated(KReaAction actionSource)
         {
           base.OnDataUpdated(actionSource);
           IsPanelLoading = true;
@@ -69,16 +68,16 @@ namespace KRea.MainLibrary.GUI
 
           // The target list is filled before the switch. Desactiver and Modifier select their
           // target in it, and AfficheMasqueControls reads its item count.
-          Tools.CreateComboBoxDesactivation(this.cmbNumAction, Action.EnumActions.Moment, GenerateDesactivationComboString, actionSource,false);
+          Tools.CreateComboBoxDesactivation(this.cmbNumAction, EnumActions.Moment, GenerateDesactivationComboString, actionSource,false);
 
-          CasDeChargesIHMTools.OnICombinableDataUpdated(Program.ActiveProject, cmbFamilly, action);                    
+          CasDeChargesIhmTools.OnICombinableDataUpdated(Project.ActiveProject, cmbFamilly, action);                    
 
           switch (action.TypeActivation)
           {
-              case Action.EnumActiverDesactiver.Activer:
+              case EnumActiverDesactiver.Activer:
                   this.InitFromAction(action);
                    break;
-              case Action.EnumActiverDesactiver.Desactiver:
+              case EnumActiverDesactiver.Desactiver:
                   // Without a target the combo is left empty and flagged so the user has to pick
                   // one.
                   if (action.ActionCible != null)
@@ -91,7 +90,7 @@ namespace KRea.MainLibrary.GUI
                       this.cmbNumAction.SetError("ApplicationMomentPanel.AucuneSelection");
                   }
                   break;
-              case Action.EnumActiverDesactiver.Modifier:
+              case EnumActiverDesactiver.Modifier:
                   if (action.ActionCible != null)
                   {
                       this.InitFromAction(action);
@@ -115,37 +114,37 @@ namespace KRea.MainLibrary.GUI
           IsPanelLoading = false;
         }    
 
-        public void OnSaveToData(KRea.MainLibrary.Classes.Action actionSource)
+        public override void OnSaveToData(KReaAction actionSource)
         {
                 base.OnSaveToData(actionSource); 
                 ActionMoment action = (ActionMoment) actionSource;
 
                 // With no mode selected, the previous TypeActivation is kept.
                 if (this.ctlActivationDesactivationRadio.SelectedItem != null)
-                        action.TypeActivation = (Action.EnumActiverDesactiver)this.ctlActivationDesactivationRadio.SelectedItem;                
+                        action.TypeActivation = (EnumActiverDesactiver)this.ctlActivationDesactivationRadio.SelectedItem;                
 
                 // The target is cleared first so that an Activer action is always saved without
                 // one. Only Desactiver and Modifier set it again below.
                 action.ActionCible = null;
                 // In Desactiver the level, value and nature keep their earlier values.
-                if (action.TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+                if (action.TypeActivation != EnumActiverDesactiver.Desactiver)
                 {
                     action.NiveauApplication.SaveInputValue(this.txtMomentZ.Text);
                     action.ValeurMoment.SaveInputValue(this.txtMomentM.Text);
 
                     if (ctlNatureActionRadio.SelectedItem != null)
-                        action.NatureSurchargePermanenteVariable = (Action.EnumNatureChargePermanenteVariable)this.ctlNatureActionRadio.SelectedItem;
+                        action.NatureSurchargePermanenteVariable = (EnumNatureChargePermanenteVariable)this.ctlNatureActionRadio.SelectedItem;
 
                     if (ctlFavorableDefavorableRadio.SelectedItem != null)
-                        action.NatureSurchargeFavorableDefavorable = (Action.EnumNatureChargeFavorableDefavorable)this.ctlFavorableDefavorableRadio.SelectedItem;                    
+                        action.NatureSurchargeFavorableDefavorable = (EnumNatureChargeFavorableDefavorable)this.ctlFavorableDefavorableRadio.SelectedItem;                    
                 }                
 
                 // The family is saved only in Activer, the only mode where its box can be shown.
-                if (action.TypeActivation == Action.EnumActiverDesactiver.Activer)
-                   CasDeChargesIHMTools.OnICombinableSaveToData(Program.ActiveProject, cmbFamilly, action);                
+                if (action.TypeActivation == EnumActiverDesactiver.Activer)
+                   CasDeChargesIhmTools.OnICombinableSaveToData(Project.ActiveProject, cmbFamilly, action);                
                 
 
-                if (action.TypeActivation == Action.EnumActiverDesactiver.Desactiver || action.TypeActivation == Action.EnumActiverDesactiver.Modifier)
+                if (action.TypeActivation == EnumActiverDesactiver.Desactiver || action.TypeActivation == EnumActiverDesactiver.Modifier)
                 {
                     if (cmbNumAction.SelectedItemValue != null)
                         action.ActionCible = (ActionDesactivable)this.cmbNumAction.SelectedItemValue;
@@ -157,7 +156,7 @@ namespace KRea.MainLibrary.GUI
         /// <summary>
         /// Undoes the subscription made in the constructor.
         /// </summary>
-        public void OnShallUnsubscribe(Action actionSource)
+        public void OnShallUnsubscribe(KReaAction actionSource)
         {
             Tools.UnSubscribeSinkFromSource(this, actionSource);
         }
@@ -168,28 +167,28 @@ namespace KRea.MainLibrary.GUI
         /// &lt;value&gt;". For a moment numbered 3 in phase 2, it starts "3 (… 2)". A null action
         /// gives an empty string.
         /// </summary>
-        private string GenerateDesactivationComboString(Action action)
+        private string GenerateDesactivationComboString(KReaAction action)
         {
             if (action == null) return string.Empty;
             var actionMoment = (ActionMoment)action;
-            return $"{actionMoment.NumeroAction} ({TSLocalizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages]} {actionMoment.ParentPhase.NumeroPhase}) {TSLocalizer.Instance["ApplicationMomentPanel.Control.txtMomentZ", LocalizedGroup.Controls]} {actionMoment.NiveauApplication.DisplayValueAndUnit} | {TSLocalizer.Instance["ApplicationMomentPanel.Control.txtMomentM", LocalizedGroup.Controls]} {actionMoment.ValeurMoment.DisplayValueAndUnit}";
+            return $"{actionMoment.NumeroAction} ({Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages]} {actionMoment.ParentPhase.NumeroPhase}) {Localizer.Instance["ApplicationMomentPanel.Control.txtMomentZ", LocalizedGroup.Controls]} {actionMoment.NiveauApplication.DisplayValueAndUnit} | {Localizer.Instance["ApplicationMomentPanel.Control.txtMomentM", LocalizedGroup.Controls]} {actionMoment.ValeurMoment.DisplayValueAndUnit}";
         }
 
         private void ChargeControls()
         {
-          Tools.CreateRadioGroupFromEnum(typeof(Action.EnumNatureChargePermanenteVariable), ctlNatureActionRadio);
-          Tools.CreateRadioGroupFromEnum(typeof(Action.EnumNatureChargeFavorableDefavorable), ctlFavorableDefavorableRadio);
+          Tools.CreateRadioGroupFromEnum(typeof(EnumNatureChargePermanenteVariable), ctlNatureActionRadio);
+          Tools.CreateRadioGroupFromEnum(typeof(EnumNatureChargeFavorableDefavorable), ctlFavorableDefavorableRadio);
 
-            var activer = TSLocalizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
-            var desactiver = TSLocalizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
-            var modifier = TSLocalizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
+            var activer = Localizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
+            var desactiver = Localizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
+            var modifier = Localizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
 
             var activerdDesactiver = new string[] { activer, desactiver, modifier };
                     // The labels pair with Enum.GetValues by position, and GetValues returns
                     // values in ascending numeric order, so this array must list Activer,
                     // Desactiver, Modifier in that order. The item indexes used in
                     // AfficheMasqueControls depend on it too.
-                    Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio, Enum.GetValues(typeof(Action.EnumActiverDesactiver)), activerdDesactiver);
+                    Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio, Enum.GetValues(typeof(EnumActiverDesactiver)), activerdDesactiver);
         }
 
         private void AfficheMasqueControls(ActionMoment source)
@@ -201,21 +200,21 @@ namespace KRea.MainLibrary.GUI
           
             switch (source.TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                         this.gbxDefinitionMoment.Visible = true;
                         this.selectionPanel.Visible = false;
                         // The load-case family appears only when combinations are enabled and the
                         // selected phase is not the first one (index 0).
-                        this.gbxCasDeCharge.Visible = Program.ActiveProject.ProjectOptions.CombinaisonsDeCharges.IsEnabled && Program.ActiveProject.SelectedPhaseIndex > 0;
+                        this.gbxCasDeCharge.Visible = Project.ActiveProject.ProjectOptions.CombinaisonsDeCharges.IsEnabled && Project.ActiveProject.SelectedPhaseIndex > 0;
                         this.txtMomentZ.Visible = true;
-                        this.lblNature.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
+                        this.lblNature.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
                         this.ctlNatureActionRadio.Visible = this.lblNature.Visible;
                         // This needs the nature radio to have a selection. InitFromAction sets one
                         // just before.
-                        this.ctlFavorableDefavorableRadio.Visible = this.ctlNatureActionRadio.Visible && this.ctlNatureActionRadio.SelectedItem.Equals(Action.EnumNatureChargePermanenteVariable.Permanente);
+                        this.ctlFavorableDefavorableRadio.Visible = this.ctlNatureActionRadio.Visible && this.ctlNatureActionRadio.SelectedItem.Equals(EnumNatureChargePermanenteVariable.Permanente);
             
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                         this.gbxDefinitionMoment.Visible = false;
                         this.selectionPanel.Visible = true;
                         // This mode overrides the count check above and keeps both items enabled
@@ -224,16 +223,16 @@ namespace KRea.MainLibrary.GUI
                         this.ctlActivationDesactivationRadio.Properties.Items[2].Enabled = true;
                         this.gbxCasDeCharge.Visible = false;
                         break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                         this.gbxDefinitionMoment.Visible = true;
                         this.selectionPanel.Visible = true;
                         this.gbxCasDeCharge.Visible = false;
                         // The level is hidden but still holds the target's level, and OnSaveToData
                         // writes it back. A modification therefore keeps the target's level.
                         this.txtMomentZ.Visible = false;
-                        this.lblNature.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
+                        this.lblNature.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
                         this.ctlNatureActionRadio.Visible = this.lblNature.Visible;
-                        this.ctlFavorableDefavorableRadio.Visible = this.ctlNatureActionRadio.Visible && this.ctlNatureActionRadio.SelectedItem.Equals(Action.EnumNatureChargePermanenteVariable.Permanente);
+                        this.ctlFavorableDefavorableRadio.Visible = this.ctlNatureActionRadio.Visible && this.ctlNatureActionRadio.SelectedItem.Equals(EnumNatureChargePermanenteVariable.Permanente);
                     break;                
                 default:
                     break;
@@ -244,8 +243,8 @@ namespace KRea.MainLibrary.GUI
         {
             if (source == null)
             {
-                this.ctlNatureActionRadio.SelectedItem = Action.EnumNatureChargePermanenteVariable.Permanente;
-                this.ctlFavorableDefavorableRadio.SelectedItem = Action.EnumNatureChargePermanenteVariable.Variable;
+                this.ctlNatureActionRadio.SelectedItem = EnumNatureChargePermanenteVariable.Permanente;
+                this.ctlFavorableDefavorableRadio.SelectedItem = EnumNatureChargePermanenteVariable.Variable;
                 this.txtMomentZ.Text = string.Empty;
                 this.txtMomentM.Text = string.Empty;
             }
@@ -253,11 +252,11 @@ namespace KRea.MainLibrary.GUI
             {
                 // This reads the mode radio, not source.TypeActivation, so the radio must be set
                 // first, as OnDataUpdated does.
-                if ((Action.EnumActiverDesactiver)this.ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Activer)
+                if ((EnumActiverDesactiver)this.ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer)
                 {
                     this.txtMomentZ.SetValueFromSource(source.NiveauApplication);
                 }
-                else if ((Action.EnumActiverDesactiver)this.ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Modifier && source.ActionCible != null)
+                else if ((EnumActiverDesactiver)this.ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier && source.ActionCible != null)
                 {
                     // In Modifier the level comes from the targeted moment. The value and nature
                     // come from this action.
@@ -288,25 +287,25 @@ namespace KRea.MainLibrary.GUI
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ApplicationMomentPanel));
             this.tplAction = new System.Windows.Forms.TableLayoutPanel();
-            this.gbxCasDeCharge = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.gbxCasDeCharge = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.panelFamilly = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbFamilly = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblFamilly = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.gbxDefinitionMoment = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.panelFamilly = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbFamilly = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblFamilly = new KRea.Gui.Common.Controls.KReaLabel();
+            this.gbxDefinitionMoment = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpDefinitionAncrage = new System.Windows.Forms.TableLayoutPanel();
-            this.txtMomentM = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.ctlFavorableDefavorableRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.ctlNatureActionRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.lblNature = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.lblNumMoment = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtMomentZ = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.gbxActivationDesactivation = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.txtMomentM = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.ctlFavorableDefavorableRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.ctlNatureActionRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.lblNature = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.lblNumMoment = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtMomentZ = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.gbxActivationDesactivation = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpActivationDesactivation = new System.Windows.Forms.TableLayoutPanel();
-            this.ctlActivationDesactivationRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.selectionPanel = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbNumAction = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblNumAction = new KRea.CommonLibrary.GUI.KReaLabel();
+            this.ctlActivationDesactivationRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.selectionPanel = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbNumAction = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblNumAction = new KRea.Gui.Common.Controls.KReaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.gbxAction)).BeginInit();
             this.gbxAction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxAction.Properties)).BeginInit();
@@ -428,10 +427,10 @@ namespace KRea.MainLibrary.GUI
             // lblFamilly
             // 
             this.lblFamilly.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblFamilly.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblFamilly.DataTypeName = EnumDataType.SansUnite;
             this.lblFamilly.IsLocalized = true;
             this.lblFamilly.Location = new System.Drawing.Point(2, 5);
-            this.lblFamilly.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblFamilly.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblFamilly.Name = "lblFamilly";
             this.lblFamilly.Size = new System.Drawing.Size(46, 13);
             this.lblFamilly.TabIndex = 0;
@@ -483,15 +482,15 @@ namespace KRea.MainLibrary.GUI
             // txtMomentM
             // 
             this.txtMomentM.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtMomentM.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtMomentM.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtMomentM.IsKeyUpManaged = false;
             this.txtMomentM.IsLocalized = true;
             this.txtMomentM.IsReadOnly = false;
             this.txtMomentM.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Default;
-            this.txtMomentM.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtMomentM.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtMomentM.LabelText = "M_";
             this.txtMomentM.LabelUnitWidth = 55;
-            this.txtMomentM.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtMomentM.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtMomentM.LabelWidth = 40;
             this.txtMomentM.Location = new System.Drawing.Point(2, 52);
             this.txtMomentM.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -537,15 +536,15 @@ namespace KRea.MainLibrary.GUI
             // lblNature
             // 
             this.lblNature.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblNature.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblNature.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblNature.IsKeyUpManaged = false;
             this.lblNature.IsLocalized = true;
             this.lblNature.IsReadOnly = true;
             this.lblNature.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Default;
-            this.lblNature.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNature.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNature.LabelText = "Nature_";
             this.lblNature.LabelUnitWidth = 55;
-            this.lblNature.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNature.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNature.LabelWidth = 80;
             this.lblNature.Location = new System.Drawing.Point(2, 77);
             this.lblNature.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -560,15 +559,15 @@ namespace KRea.MainLibrary.GUI
             // lblNumMoment
             // 
             this.lblNumMoment.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblNumMoment.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblNumMoment.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblNumMoment.IsKeyUpManaged = false;
             this.lblNumMoment.IsLocalized = true;
             this.lblNumMoment.IsReadOnly = true;
             this.lblNumMoment.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Default;
-            this.lblNumMoment.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumMoment.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumMoment.LabelText = "Charge n°_";
             this.lblNumMoment.LabelUnitWidth = 55;
-            this.lblNumMoment.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumMoment.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumMoment.LabelWidth = 80;
             this.lblNumMoment.Location = new System.Drawing.Point(2, 2);
             this.lblNumMoment.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -583,16 +582,16 @@ namespace KRea.MainLibrary.GUI
             // txtMomentZ
             // 
             this.txtMomentZ.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtMomentZ.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtMomentZ.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtMomentZ.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtMomentZ.IsKeyUpManaged = false;
             this.txtMomentZ.IsLocalized = true;
             this.txtMomentZ.IsReadOnly = false;
             this.txtMomentZ.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Default;
-            this.txtMomentZ.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtMomentZ.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtMomentZ.LabelText = "zt_";
             this.txtMomentZ.LabelUnitWidth = 55;
-            this.txtMomentZ.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtMomentZ.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtMomentZ.LabelWidth = 40;
             this.txtMomentZ.Location = new System.Drawing.Point(2, 27);
             this.txtMomentZ.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -683,10 +682,10 @@ namespace KRea.MainLibrary.GUI
             // lblNumAction
             // 
             this.lblNumAction.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblNumAction.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblNumAction.DataTypeName = EnumDataType.SansUnite;
             this.lblNumAction.IsLocalized = true;
             this.lblNumAction.Location = new System.Drawing.Point(2, 5);
-            this.lblNumAction.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumAction.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumAction.Name = "lblNumAction";
             this.lblNumAction.Size = new System.Drawing.Size(56, 13);
             this.lblNumAction.TabIndex = 0;

@@ -1,4 +1,11 @@
-namespace KRea.MainLibrary.GUI
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+namespace KRea.Gui.ActionPanels.AncragesEcran
 {
     partial class AppuiSurfaciquePanel
     {
@@ -28,26 +35,26 @@ namespace KRea.MainLibrary.GUI
         private void InitializeComponent()
         {
             this.tplAction = new System.Windows.Forms.TableLayoutPanel();
-            this.gbxDefinitionAncrage = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.gbxDefinitionAncrage = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpDefinitionAncrage = new System.Windows.Forms.TableLayoutPanel();
-            this.txtAncrageZinf = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.chkModeCompression = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.chkPrecontrainte = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.chkModeTraction = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.txtAncrageP = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncragePmax = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.lblAncrageNumero = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.chkParamAvances = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.ctlCoteAncrageRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.txtAncrageZsup = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncrageKs = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncragePmin = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.gbxActivationDesactivation = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.txtAncrageZinf = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.chkModeCompression = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.chkPrecontrainte = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.chkModeTraction = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.txtAncrageP = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncragePmax = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.lblAncrageNumero = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.chkParamAvances = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.ctlCoteAncrageRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.txtAncrageZsup = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncrageKs = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncragePmin = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.gbxActivationDesactivation = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpActivationDesactivation = new System.Windows.Forms.TableLayoutPanel();
-            this.ctlActivationDesactivationRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.selectionPanel = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbNumAction = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblNumAction = new KRea.CommonLibrary.GUI.KReaLabel();
+            this.ctlActivationDesactivationRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.selectionPanel = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbNumAction = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblNumAction = new KRea.Gui.Common.Controls.KReaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.gbxAction)).BeginInit();
             this.gbxAction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxAction.Properties)).BeginInit();
@@ -163,16 +170,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageZinf
             // 
             this.txtAncrageZinf.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageZinf.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageZinf.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageZinf.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageZinf.IsKeyUpManaged = false;
             this.txtAncrageZinf.IsLocalized = true;
             this.txtAncrageZinf.IsReadOnly = false;
             this.txtAncrageZinf.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtAncrageZinf.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageZinf.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageZinf.LabelText = "zinf_";
             this.txtAncrageZinf.LabelUnitWidth = 55;
-            this.txtAncrageZinf.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageZinf.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageZinf.LabelWidth = 40;
             this.txtAncrageZinf.Location = new System.Drawing.Point(1, 69);
             this.txtAncrageZinf.Margin = new System.Windows.Forms.Padding(1);
@@ -211,16 +218,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageP
             // 
             this.txtAncrageP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageP.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageP.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageP.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageP.IsKeyUpManaged = false;
             this.txtAncrageP.IsLocalized = true;
             this.txtAncrageP.IsReadOnly = false;
             this.txtAncrageP.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtAncrageP.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageP.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageP.LabelText = "P_";
             this.txtAncrageP.LabelUnitWidth = 55;
-            this.txtAncrageP.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageP.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageP.LabelWidth = 40;
             this.txtAncrageP.Location = new System.Drawing.Point(1, 138);
             this.txtAncrageP.Margin = new System.Windows.Forms.Padding(1);
@@ -234,16 +241,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncragePmax
             // 
             this.txtAncragePmax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncragePmax.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncragePmax.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncragePmax.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncragePmax.IsKeyUpManaged = false;
             this.txtAncragePmax.IsLocalized = true;
             this.txtAncragePmax.IsReadOnly = false;
             this.txtAncragePmax.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtAncragePmax.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncragePmax.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncragePmax.LabelText = "Pmax_";
             this.txtAncragePmax.LabelUnitWidth = 55;
-            this.txtAncragePmax.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncragePmax.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncragePmax.LabelWidth = 70;
             this.txtAncragePmax.Location = new System.Drawing.Point(1, 235);
             this.txtAncragePmax.Margin = new System.Windows.Forms.Padding(1);
@@ -257,16 +264,16 @@ namespace KRea.MainLibrary.GUI
             // lblAncrageNumero
             // 
             this.lblAncrageNumero.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblAncrageNumero.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblAncrageNumero.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblAncrageNumero.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblAncrageNumero.IsKeyUpManaged = false;
             this.lblAncrageNumero.IsLocalized = true;
             this.lblAncrageNumero.IsReadOnly = true;
             this.lblAncrageNumero.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblAncrageNumero.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblAncrageNumero.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblAncrageNumero.LabelText = "Ancrage n°_";
             this.lblAncrageNumero.LabelUnitWidth = 55;
-            this.lblAncrageNumero.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblAncrageNumero.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblAncrageNumero.LabelWidth = 80;
             this.lblAncrageNumero.Location = new System.Drawing.Point(1, 1);
             this.lblAncrageNumero.Margin = new System.Windows.Forms.Padding(1);
@@ -307,16 +314,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageZsup
             // 
             this.txtAncrageZsup.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageZsup.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageZsup.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageZsup.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageZsup.IsKeyUpManaged = false;
             this.txtAncrageZsup.IsLocalized = true;
             this.txtAncrageZsup.IsReadOnly = false;
             this.txtAncrageZsup.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtAncrageZsup.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageZsup.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageZsup.LabelText = "zsup_";
             this.txtAncrageZsup.LabelUnitWidth = 55;
-            this.txtAncrageZsup.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageZsup.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageZsup.LabelWidth = 40;
             this.txtAncrageZsup.Location = new System.Drawing.Point(1, 47);
             this.txtAncrageZsup.Margin = new System.Windows.Forms.Padding(1);
@@ -330,16 +337,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageKs
             // 
             this.txtAncrageKs.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageKs.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageKs.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageKs.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageKs.IsKeyUpManaged = false;
             this.txtAncrageKs.IsLocalized = true;
             this.txtAncrageKs.IsReadOnly = false;
             this.txtAncrageKs.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtAncrageKs.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageKs.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageKs.LabelText = "Ks_";
             this.txtAncrageKs.LabelUnitWidth = 55;
-            this.txtAncrageKs.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageKs.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageKs.LabelWidth = 40;
             this.txtAncrageKs.Location = new System.Drawing.Point(1, 91);
             this.txtAncrageKs.Margin = new System.Windows.Forms.Padding(1);
@@ -353,16 +360,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncragePmin
             // 
             this.txtAncragePmin.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncragePmin.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncragePmin.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncragePmin.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncragePmin.IsKeyUpManaged = false;
             this.txtAncragePmin.IsLocalized = true;
             this.txtAncragePmin.IsReadOnly = false;
             this.txtAncragePmin.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtAncragePmin.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncragePmin.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncragePmin.LabelText = "Pmin_";
             this.txtAncragePmin.LabelUnitWidth = 55;
-            this.txtAncragePmin.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncragePmin.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncragePmin.LabelWidth = 70;
             this.txtAncragePmin.Location = new System.Drawing.Point(1, 257);
             this.txtAncragePmin.Margin = new System.Windows.Forms.Padding(1);
@@ -453,10 +460,10 @@ namespace KRea.MainLibrary.GUI
             // lblNumAction
             // 
             this.lblNumAction.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblNumAction.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblNumAction.DataTypeName = EnumDataType.SansUnite;
             this.lblNumAction.IsLocalized = true;
             this.lblNumAction.Location = new System.Drawing.Point(2, 5);
-            this.lblNumAction.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumAction.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumAction.Name = "lblNumAction";
             this.lblNumAction.Size = new System.Drawing.Size(48, 13);
             this.lblNumAction.TabIndex = 0;
@@ -500,25 +507,25 @@ namespace KRea.MainLibrary.GUI
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tplAction;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxDefinitionAncrage;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxDefinitionAncrage;
         private System.Windows.Forms.TableLayoutPanel tlpDefinitionAncrage;
-        private KRea.CommonLibrary.GUI.KReaCheckBox chkModeCompression;
-        private KRea.CommonLibrary.GUI.KReaCheckBox chkPrecontrainte;
-        private KRea.CommonLibrary.GUI.KReaCheckBox chkModeTraction;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtAncrageP;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtAncragePmax;
-        private KRea.CommonLibrary.GUI.KReaLabelValue lblAncrageNumero;
-        private KRea.CommonLibrary.GUI.KReaCheckBox chkParamAvances;
-        private KRea.CommonLibrary.GUI.KReaRadioButton ctlCoteAncrageRadio;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtAncrageZsup;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtAncrageKs;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtAncragePmin;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxActivationDesactivation;
+        private KRea.Gui.Common.Controls.KReaCheckBox chkModeCompression;
+        private KRea.Gui.Common.Controls.KReaCheckBox chkPrecontrainte;
+        private KRea.Gui.Common.Controls.KReaCheckBox chkModeTraction;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtAncrageP;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtAncragePmax;
+        private KRea.Gui.Common.Controls.KReaLabelValue lblAncrageNumero;
+        private KRea.Gui.Common.Controls.KReaCheckBox chkParamAvances;
+        private KRea.Gui.Common.Controls.KReaRadioButton ctlCoteAncrageRadio;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtAncrageZsup;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtAncrageKs;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtAncragePmin;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxActivationDesactivation;
         private System.Windows.Forms.TableLayoutPanel tlpActivationDesactivation;
-        private KRea.CommonLibrary.GUI.KReaRadioButton ctlActivationDesactivationRadio;
-        private KRea.CommonLibrary.GUI.KReaPanel selectionPanel;
-        private KRea.CommonLibrary.GUI.KReaComboBox cmbNumAction;
-        private KRea.CommonLibrary.GUI.KReaLabel lblNumAction;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtAncrageZinf;
+        private KRea.Gui.Common.Controls.KReaRadioButton ctlActivationDesactivationRadio;
+        private KRea.Gui.Common.Controls.KReaPanel selectionPanel;
+        private KRea.Gui.Common.Controls.KReaComboBox cmbNumAction;
+        private KRea.Gui.Common.Controls.KReaLabel lblNumAction;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtAncrageZinf;
     }
 }

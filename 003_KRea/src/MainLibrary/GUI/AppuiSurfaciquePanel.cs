@@ -1,23 +1,24 @@
 using System.Windows.Forms;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes;
 using KRea.Properties;
 using System;
-using Action = KRea.MainLibrary.Classes.Action;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.ActionPanels.AncragesEcran
 {
     /// <summary>
     /// Contrôle utilisateur de saisie des paramètres des actions sous un appui surfacique.
     /// </summary>
-    public partial class AppuiSurfaciquePanel : ActionPanel, IEventSink<Action>
+    public partial class AppuiSurfaciquePanel : ActionPanel, IEventSink<KReaAction>
     {
         #region Variables membres privées
 
-        private Action.EnumActions _TypeAction;
+        private EnumActions _TypeAction;
 
         #endregion Variables membres privées
 
@@ -46,7 +47,7 @@ namespace KRea.MainLibrary.GUI
         /// Méthode gérant le titrage du Panel + Maj du contrôle des contrôles liés à la source de donnée.
         /// </summary>
         /// <param name="source">Source de données qui alimente le panel</param>
-        private void InitPanel(Action source)
+        private void InitPanel(KReaAction source)
         {
             //- Titrage
             this.gbxAction.Text = "Definition d'un appui surfacique_";
@@ -60,7 +61,7 @@ namespace KRea.MainLibrary.GUI
         /// Méthode de mise à jour des contrôles.
         /// </summary>
         /// <param name="actionSource"></param>
-        public void OnDataUpdated(Action actionSource)
+        public override void OnDataUpdated(KReaAction actionSource)
         {
             base.OnDataUpdated(actionSource);
             // The loading flag stays set while every control is refilled and is cleared only at
@@ -81,12 +82,12 @@ namespace KRea.MainLibrary.GUI
             // be set to TypeActivation just above before this switch runs.
             switch (action.TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     //- Mise à jour des valeurs d'ancrage;
                     this.InitFromAction(action);
                     break;
 
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     if (action.ActionCible != null)
                     {
                         //- Sélection de l'ancrage à désactiver
@@ -100,7 +101,7 @@ namespace KRea.MainLibrary.GUI
                         this.cmbNumAction.SetError("AppuiSurfaciquePanel.AucuneSelection");
                     }
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     if (action.ActionCible != null)
                     {
                         //- Mise à jour des valeurs d'ancrage;
@@ -120,7 +121,7 @@ namespace KRea.MainLibrary.GUI
             this.AfficheMasqueControls(action);
 
             //- Affectation de l'image de l'apui surfacique
-            if (actionSource.CoteApplication == Action.EnumCoteParoi.Gauche)
+            if (actionSource.CoteApplication == EnumCoteParoi.Gauche)
                 this.pbxAction.Image = Resources.Action_AppuiSurfaciqueInt;
             else
                 this.pbxAction.Image = Resources.Action_AppuiSurfaciqueExt;
@@ -133,7 +134,7 @@ namespace KRea.MainLibrary.GUI
         /// Méthode de mise à jour des données.
         /// </summary>
         /// <param name="actionSource"></param>
-        public void OnSaveToData(Action actionSource)
+        public override void OnSaveToData(KReaAction actionSource)
         {
             base.OnSaveToData(actionSource);
             ActionAppuiSurfacique action = (ActionAppuiSurfacique)actionSource;
@@ -150,20 +151,20 @@ namespace KRea.MainLibrary.GUI
             // decides which fields are saved below.
             if (ctlActivationDesactivationRadio.SelectedItem != null)
             {
-                action.TypeActivation = (Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem;
+                action.TypeActivation = (EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem;
             }
 
             //- Paramètres à saisir
             action.ActionCible = null;
             // In Desactiver no parameter is read back, so the action keeps whatever levels,
             // stiffness and prestress it already held.
-            if (action.TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+            if (action.TypeActivation != EnumActiverDesactiver.Desactiver)
             {
                 action.NiveauSuperieur.SaveInputValue(this.txtAncrageZsup.Text);
                 action.NiveauInferieur.SaveInputValue(this.txtAncrageZinf.Text);
                 // ChangePrecontrainte is written only in Modifier. In Activer the stored flag is
                 // left as it was, while the prestress value itself is always saved.
-                if(action.TypeActivation == Action.EnumActiverDesactiver.Modifier)
+                if(action.TypeActivation == EnumActiverDesactiver.Modifier)
                     action.ChangePrecontrainte = this.chkPrecontrainte.Checked;
                 action.Precontrainte.SaveInputValue(this.txtAncrageP.Text);
                 action.RaideurSurfacique.SaveInputValue(this.txtAncrageKs.Text);
@@ -171,7 +172,7 @@ namespace KRea.MainLibrary.GUI
                 // With no side selected the action keeps its current side.
                 if (ctlCoteAncrageRadio.SelectedItem != null)
                 {
-                    action.CoteApplication = (Action.EnumCoteParoi)ctlCoteAncrageRadio.SelectedItem;
+                    action.CoteApplication = (EnumCoteParoi)ctlCoteAncrageRadio.SelectedItem;
                 }
 
                 action.TravailEnTraction = this.chkModeTraction.Checked;
@@ -188,7 +189,7 @@ namespace KRea.MainLibrary.GUI
             }
             // Only Desactiver and Modifier point at a target. For Activer the target stays null,
             // as cleared above.
-            if (action.TypeActivation != Action.EnumActiverDesactiver.Activer)
+            if (action.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 // An empty combo selection saves a null target even in Desactiver or Modifier.
                 if (cmbNumAction.SelectedItemValue != null)
@@ -204,7 +205,7 @@ namespace KRea.MainLibrary.GUI
         /// Méthode se désabonnant de la source de données lors de sa destruction.
         /// </summary>
         /// <param name="actionSource"></param>
-        public void OnShallUnsubscribe(Action actionSource)
+        public void OnShallUnsubscribe(KReaAction actionSource)
         {
             // The panel stops receiving updates from this action once unsubscribed.
             this.UnSubscribeSinkFromSource(actionSource);
@@ -220,17 +221,17 @@ namespace KRea.MainLibrary.GUI
         /// Méthode en charge du mapping des contrôle. Permet la maj et la sauvegarde des données.
         /// </summary>
         /// <param name="source">Source de données</param>
-        private void ChargeControls(Action source)
+        private void ChargeControls(KReaAction source)
         {
             Tools.CreateGaucheDroiteRadioGroupAccordingToProjectType(this.ctlCoteAncrageRadio, source.GetNumEcran());
 
-            string activer = TSLocalizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
-            string desactiver = TSLocalizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
-            string modifier = TSLocalizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
+            string activer = Localizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
+            string desactiver = Localizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
+            string modifier = Localizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
             // Labels are paired with Enum.GetValues by position, in the order Activer, Desactiver,
             // Modifier. AfficheMasqueControls depends on Items[1] and Items[2] being Desactiver
             // and Modifier.
-            Tools.CreateRadioGroupFromArrays(this.ctlActivationDesactivationRadio, Enum.GetValues(typeof(Action.EnumActiverDesactiver)), new string[] { activer, desactiver, modifier });
+            Tools.CreateRadioGroupFromArrays(this.ctlActivationDesactivationRadio, Enum.GetValues(typeof(EnumActiverDesactiver)), new string[] { activer, desactiver, modifier });
         }
 
         /// <summary>
@@ -249,7 +250,7 @@ namespace KRea.MainLibrary.GUI
             //- On affiche les paramètres en fonction du choix de type d'appui
             switch (source.TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     this.selectionPanel.Visible = false;
                     this.gbxDefinitionAncrage.Visible = true;
                     this.gbxDefinitionAncrage.Update();
@@ -268,13 +269,13 @@ namespace KRea.MainLibrary.GUI
                     this.txtAncrageP.Visible = true;
                     break;
                 // Deactivation only needs the target choice, so the definition group is hidden.
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     this.selectionPanel.Visible = true;
                     //- Pas de changement de la nature de l'ancrage
                     this.gbxDefinitionAncrage.Visible = false;
 
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     this.selectionPanel.Visible = true;
                     //- Définition d'un nouvel ancrage
                     this.gbxDefinitionAncrage.Visible = true;
@@ -307,7 +308,7 @@ namespace KRea.MainLibrary.GUI
         /// </summary>
         /// <param name="action">Object kreaAction convertible en KreaActionAppuiSurfacique</param>
         /// <returns>La chaîne de caractères résultante</returns>
-        public string GenerateDesactivationComboString(Action action)
+        public string GenerateDesactivationComboString(KReaAction action)
         {
             // A null entry yields an empty string rather than throwing.
             if (action == null)
@@ -318,15 +319,15 @@ namespace KRea.MainLibrary.GUI
             // angle.
             return String.Format("{0} ({1} {2}) {3} {4} | {5} {6} | {7} {8} | {9} {10}",
                 a.NumeroAction,
-                TSLocalizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages],
+                Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages],
                 a.ParentPhase.NumeroPhase,
-                TSLocalizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageZsup", LocalizedGroup.Controls],
+                Localizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageZsup", LocalizedGroup.Controls],
                 a.NiveauSuperieur.DisplayValueAndUnit,
-                TSLocalizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageZinf", LocalizedGroup.Controls],
+                Localizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageZinf", LocalizedGroup.Controls],
                 a.NiveauInferieur.DisplayValueAndUnit,
-                TSLocalizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageKs", LocalizedGroup.Controls],
+                Localizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageKs", LocalizedGroup.Controls],
                 a.RaideurSurfacique.DisplayValueAndUnit,
-                TSLocalizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageAlpha", LocalizedGroup.Controls],
+                Localizer.Instance["AppuiSurfaciquePanel.Control.txtAncrageAlpha", LocalizedGroup.Controls],
                 a.Angle.DisplayValueAndUnit);
         }
         /// <summary>
@@ -338,7 +339,7 @@ namespace KRea.MainLibrary.GUI
             // A null action resets the fields to empty values, left side and compression only.
             if (action == null)
             {
-                ctlCoteAncrageRadio.SelectedItem = Action.EnumCoteParoi.Gauche;
+                ctlCoteAncrageRadio.SelectedItem = EnumCoteParoi.Gauche;
                 txtAncrageKs.Text = string.Empty;
                 txtAncrageZsup.Text = string.Empty;
                 txtAncrageZinf.Text = string.Empty;
@@ -353,7 +354,7 @@ namespace KRea.MainLibrary.GUI
             }
             // Unboxing the selected item requires the radio to hold a value. A null selection
             // throws NullReferenceException here.
-            if((Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Activer)
+            if((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer)
             {
                 // The support number is shown only when activating a new support.
                 lblAncrageNumero.Text = action.NumeroAction.ToString();
@@ -363,7 +364,7 @@ namespace KRea.MainLibrary.GUI
                 chkModeTraction.Checked = action.TravailEnTraction;
                 chkModeCompression.Checked = action.TravailEnCompression;
             }
-            else if((Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Modifier && action.ActionCible != null)
+            else if((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier && action.ActionCible != null)
             {
                 // In Modifier the side, levels and modes come from the target support, not from
                 // the modifying action. This keeps the hidden fields consistent with what is being

@@ -1,22 +1,24 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using KRea.CommonLibrary.GUI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using KRea.MainLibrary.Classes;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Data;
 using KRea.Properties;
-using Action = KRea.MainLibrary.Classes.Action;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Assistants;
+using KRea.Gui.Forms;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.ActionPanels.AncragesEcran
 {
-    public class ButonPanel : ActionPanel, IEventSink<MainLibrary.Classes.Action>
+    public class ButonPanel : ActionPanel, IEventSink<KReaAction>
     {
 
         #region Private fields
@@ -24,7 +26,7 @@ namespace KRea.MainLibrary.GUI
         /// <summary>
         /// This is kept only to be passed to the assistant dialog.
         /// </summary>
-        private Action.EnumActions _TypeAction;
+        private EnumActions _TypeAction;
         private AssistantButon _AssistantButon = null;
         private KReaButton btnAssistant;
         private System.ComponentModel.IContainer components = null;
@@ -61,7 +63,7 @@ namespace KRea.MainLibrary.GUI
             OnDataUpdated( actionButon );
         }
 
-        private void InitPanel( Classes.Action source )
+        private void InitPanel( KReaAction source )
         {
             // set the caption
             gbxAction.Text = "Definition d'un buton_";
@@ -77,7 +79,7 @@ namespace KRea.MainLibrary.GUI
         /// Called when [source updated].
         /// </summary>
         /// <param name="actionSource">The data source.</param>
-        public void OnDataUpdated( Classes.Action actionSource )
+        public void OnDataUpdated( KReaAction actionSource )
         {
             base.OnDataUpdated( actionSource );
 
@@ -96,15 +98,15 @@ namespace KRea.MainLibrary.GUI
             // The combo must be filled before the switch below selects a target by its identifier,
             // and before AfficheMasqueControls enables the Désactiver and Modifier items by its
             // item count.
-            Tools.CreateComboBoxDesactivation( cmbNumAction, Action.EnumActions.Buton,GenerateDesactivationComboString, actionSource , false );
+            Tools.CreateComboBoxDesactivation( cmbNumAction, EnumActions.Buton,GenerateDesactivationComboString, actionSource , false );
 
             switch( source.TypeActivation )
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     InitFromAction( source );
                     break;
 
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     if (source.ActionCible != null)
                     {
                         cmbNumAction.SelectionneActionByGuid(source.ActionCible.Identifiant);
@@ -118,7 +120,7 @@ namespace KRea.MainLibrary.GUI
                     }
                     break;
 
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     if (source.ActionCible != null)
                     {
                         InitFromAction(source);
@@ -136,7 +138,7 @@ namespace KRea.MainLibrary.GUI
             // runs after them.
             AfficheMasqueControls( source );
 
-            if( actionSource.CoteApplication == Classes.Action.EnumCoteParoi.Gauche )
+            if( actionSource.CoteApplication == EnumCoteParoi.Gauche )
                 pbxAction.Image = Resources.Action_ButonGauche;
             else
                 pbxAction.Image = Resources.Action_ButonDroite;
@@ -151,7 +153,7 @@ namespace KRea.MainLibrary.GUI
         /// Called when [save to data].
         /// </summary>
         /// <param name="actionSource">The data source.</param>
-        public void OnSaveToData( Classes.Action actionSource )
+        public void OnSaveToData( KReaAction actionSource )
         {
             base.OnSaveToData( actionSource );
 
@@ -169,7 +171,7 @@ namespace KRea.MainLibrary.GUI
             }
 
             if( ctlActivationDesactivationRadio.SelectedItem != null )
-                source.TypeActivation = ( Classes.Action.EnumActiverDesactiver )ctlActivationDesactivationRadio.SelectedItem; 
+                source.TypeActivation = ( EnumActiverDesactiver )ctlActivationDesactivationRadio.SelectedItem; 
 
             // The target is cleared first, so only a type whose underlying value is non-zero gets
             // a target from the combo at the end.
@@ -177,19 +179,19 @@ namespace KRea.MainLibrary.GUI
 
             // A deactivation stores nothing but its target, so the earlier strut values stay as
             // they were.
-            if( source.TypeActivation != Classes.Action.EnumActiverDesactiver.Desactiver )
+            if( source.TypeActivation != EnumActiverDesactiver.Desactiver )
             {
                 source.Raideur.SaveInputValue( txtAncrageK.Text );
                 source.NiveauApplication.SaveInputValue( txtAncrageZa.Text );
                 // The change-prestress flag is stored only in Modifier mode. The prestress value
                 // itself is stored for both Activer and Modifier.
-                if( source.TypeActivation == Classes.Action.EnumActiverDesactiver.Modifier )
+                if( source.TypeActivation == EnumActiverDesactiver.Modifier )
                     source.ChangePrecontrainte = chkPrecontrainte.Checked;
                 source.Precontrainte.SaveInputValue( txtAncrageP.Text );
 
                 if( ctlCoteAncrageRadio.SelectedItem != null )
                 {
-                    source.CoteApplication = ( Classes.Action.EnumCoteParoi )ctlCoteAncrageRadio.SelectedItem;
+                    source.CoteApplication = ( EnumCoteParoi )ctlCoteAncrageRadio.SelectedItem;
                 }
 
 
@@ -233,7 +235,7 @@ namespace KRea.MainLibrary.GUI
         /// Called when [should unsubscribe].
         /// </summary>
         /// <param name="actionSource">The data source.</param>
-        public void OnShallUnsubscribe( Action actionSource )
+        public void OnShallUnsubscribe( KReaAction actionSource )
         {
             Tools.UnSubscribeSinkFromSource( this , actionSource );
         }
@@ -243,7 +245,7 @@ namespace KRea.MainLibrary.GUI
         /// za -4.00 m | K 5000 kN/m". The action must be an ActionButon with a ParentPhase. A null
         /// action gives an empty string.
         /// </summary>
-        public string GenerateDesactivationComboString( Classes.Action action )
+        public string GenerateDesactivationComboString( KReaAction action )
         {
             if( action == null )
                 return String.Empty;
@@ -252,9 +254,9 @@ namespace KRea.MainLibrary.GUI
                 ActionButon buton = ( ActionButon )action;
                 return string.Format( "{0} ({1} {2}) {3} {4} | {5} {6}" ,
                     buton.NumeroAction ,
-                    TSLocalizer.Instance["CommonMessages.Phase" , LocalizedGroup.Messages] , buton.ParentPhase.NumeroPhase ,
-                    TSLocalizer.Instance["ButonPanel.Control.txtAncrageZa" , LocalizedGroup.Controls] , buton.NiveauApplication.DisplayValueAndUnit ,
-                    TSLocalizer.Instance["ButonPanel.Control.txtAncrageK" , LocalizedGroup.Controls] , buton.Raideur.DisplayValueAndUnit );
+                    Project.Localizer["CommonMessages.Phase" , LocalizedGroup.Messages] , buton.ParentPhase.NumeroPhase ,
+                    Project.Localizer["ButonPanel.Control.txtAncrageZa" , LocalizedGroup.Controls] , buton.NiveauApplication.DisplayValueAndUnit ,
+                    Project.Localizer["ButonPanel.Control.txtAncrageK" , LocalizedGroup.Controls] , buton.Raideur.DisplayValueAndUnit );
             }
         }
 
@@ -265,18 +267,18 @@ namespace KRea.MainLibrary.GUI
         /// <summary>
         /// Initialises combos and texts according to a divers data structure
         /// </summary>
-        private void ChargeControls( Classes.Action source )
+        private void ChargeControls( KReaAction source )
         {
             Tools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteAncrageRadio, source.GetNumEcran());
 
-            string str1 = TSLocalizer.Instance["EnumActiverDesactiver.Activer" , LocalizedGroup.Enumerations];
-            string str2 = TSLocalizer.Instance["EnumActiverDesactiver.Desactiver" , LocalizedGroup.Enumerations];
-            string str3 = TSLocalizer.Instance["EnumActiverDesactiver.Modifier" , LocalizedGroup.Enumerations];
+            string str1 = Project.Localizer["EnumActiverDesactiver.Activer" , LocalizedGroup.Enumerations];
+            string str2 = Project.Localizer["EnumActiverDesactiver.Desactiver" , LocalizedGroup.Enumerations];
+            string str3 = Project.Localizer["EnumActiverDesactiver.Modifier" , LocalizedGroup.Enumerations];
 
             // Enum.GetValues returns the values sorted by their underlying value, so the label
             // array must stay in that order. AfficheMasqueControls also relies on Désactiver and
             // Modifier being items 1 and 2.
-            Tools.CreateRadioGroupFromArrays( ctlActivationDesactivationRadio , Enum.GetValues( typeof( Action.EnumActiverDesactiver ) ) , new string[] { str1 , str2 , str3 } );
+            Tools.CreateRadioGroupFromArrays( ctlActivationDesactivationRadio , Enum.GetValues( typeof( EnumActiverDesactiver ) ) , new string[] { str1 , str2 , str3 } );
         }
 
         /// <summary>
@@ -293,7 +295,7 @@ namespace KRea.MainLibrary.GUI
 
             switch( source.TypeActivation )
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     selectionPanel.Visible = false;
                     gbxDefinitionAncrage.Visible = true;
                     gbxDefinitionAncrage.Update();
@@ -314,12 +316,12 @@ namespace KRea.MainLibrary.GUI
 
                     break;
 
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     selectionPanel.Visible = true;
                     gbxDefinitionAncrage.Visible = false;
                     break;
 
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     selectionPanel.Visible = true;
                     gbxDefinitionAncrage.Visible = true;
 
@@ -354,13 +356,13 @@ namespace KRea.MainLibrary.GUI
         /// Initialises action datas form action object -- used to transfer values from deactivated anchor during its deactivation process.
         /// </summary>
         /// <param name="action">The strut action.</param>
-        private void InitFromAction( Classes.ActionButon action )
+        private void InitFromAction( ActionButon action )
         {
             // A null action resets the fields to defaults, working in compression on the left
             // side.
             if( action == null )
             {
-                ctlCoteAncrageRadio.SelectedItem = Classes.Action.EnumCoteParoi.Gauche;
+                ctlCoteAncrageRadio.SelectedItem = EnumCoteParoi.Gauche;
                 txtAncrageZa.Text = String.Empty;
                 txtAncrageK.Text = String.Empty;
                 txtAncrageP.Text = String.Empty;
@@ -376,7 +378,7 @@ namespace KRea.MainLibrary.GUI
                 // For Activer, the side, level, angle and modes come from this action. For
                 // Modifier, they come from the targeted strut, because those fields are hidden and
                 // not editable in that mode.
-                if( ( Classes.Action.EnumActiverDesactiver )ctlActivationDesactivationRadio.SelectedItem == Classes.Action.EnumActiverDesactiver.Activer )
+                if( ( EnumActiverDesactiver )ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer )
                 {
                     lblAncrageNumero.Text = action.NumeroAction.ToString();
                     ctlCoteAncrageRadio.SelectedItem = action.CoteApplication;
@@ -385,7 +387,7 @@ namespace KRea.MainLibrary.GUI
                     chkModeTraction.Checked = action.TravailEnTraction;
                     chkModeCompression.Checked = action.TravailEnCompression;
                 }
-                else if( ( Classes.Action.EnumActiverDesactiver )ctlActivationDesactivationRadio.SelectedItem == Classes.Action.EnumActiverDesactiver.Modifier && action.ActionCible != null )
+                else if( ( EnumActiverDesactiver )ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier && action.ActionCible != null )
                 {
                     // The target is cast to ActionButon, because only struts are listed in the
                     // combo.
@@ -471,28 +473,28 @@ namespace KRea.MainLibrary.GUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnAssistant = new KRea.CommonLibrary.GUI.KReaButton();
+            this.btnAssistant = new KRea.Gui.Common.Controls.KReaButton();
             this.tplAction = new System.Windows.Forms.TableLayoutPanel();
-            this.gbxDefinitionAncrage = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.gbxDefinitionAncrage = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpDefinitionAncrage = new System.Windows.Forms.TableLayoutPanel();
-            this.chkModeCompression = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.chkPrecontrainte = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.chkModeTraction = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.txtAncrageP = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncrageFmax = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.lblAncrageNumero = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.chkParamAvances = new KRea.CommonLibrary.GUI.KReaCheckBox();
-            this.ctlCoteAncrageRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.txtAncrageZa = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncrageK = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncrageFmin = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtAncrageAlpha = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.gbxActivationDesactivation = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.chkModeCompression = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.chkPrecontrainte = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.chkModeTraction = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.txtAncrageP = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncrageFmax = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.lblAncrageNumero = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.chkParamAvances = new KRea.Gui.Common.Controls.KReaCheckBox();
+            this.ctlCoteAncrageRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.txtAncrageZa = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncrageK = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncrageFmin = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtAncrageAlpha = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.gbxActivationDesactivation = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpActivationDesactivation = new System.Windows.Forms.TableLayoutPanel();
-            this.ctlActivationDesactivationRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.selectionPanel = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbNumAction = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblNumAction = new KRea.CommonLibrary.GUI.KReaLabel();
+            this.ctlActivationDesactivationRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.selectionPanel = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbNumAction = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblNumAction = new KRea.Gui.Common.Controls.KReaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.gbxAction)).BeginInit();
             this.gbxAction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxAction.Properties)).BeginInit();
@@ -642,16 +644,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageP
             // 
             this.txtAncrageP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageP.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageP.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageP.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageP.IsKeyUpManaged = false;
             this.txtAncrageP.IsLocalized = true;
             this.txtAncrageP.IsReadOnly = false;
             this.txtAncrageP.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtAncrageP.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageP.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageP.LabelText = "P_";
             this.txtAncrageP.LabelUnitWidth = 55;
-            this.txtAncrageP.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageP.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageP.LabelWidth = 40;
             this.txtAncrageP.Location = new System.Drawing.Point(2, 123);
             this.txtAncrageP.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -665,16 +667,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageFmax
             // 
             this.txtAncrageFmax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageFmax.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageFmax.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageFmax.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageFmax.IsKeyUpManaged = false;
             this.txtAncrageFmax.IsLocalized = true;
             this.txtAncrageFmax.IsReadOnly = false;
             this.txtAncrageFmax.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtAncrageFmax.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageFmax.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageFmax.LabelText = "Fadm,cp_";
             this.txtAncrageFmax.LabelUnitWidth = 55;
-            this.txtAncrageFmax.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageFmax.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageFmax.LabelWidth = 70;
             this.txtAncrageFmax.Location = new System.Drawing.Point(2, 270);
             this.txtAncrageFmax.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -688,16 +690,16 @@ namespace KRea.MainLibrary.GUI
             // lblAncrageNumero
             // 
             this.lblAncrageNumero.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblAncrageNumero.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblAncrageNumero.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblAncrageNumero.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblAncrageNumero.IsKeyUpManaged = false;
             this.lblAncrageNumero.IsLocalized = true;
             this.lblAncrageNumero.IsReadOnly = true;
             this.lblAncrageNumero.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.lblAncrageNumero.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblAncrageNumero.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblAncrageNumero.LabelText = "Ancrage n°_";
             this.lblAncrageNumero.LabelUnitWidth = 55;
-            this.lblAncrageNumero.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblAncrageNumero.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblAncrageNumero.LabelWidth = 80;
             this.lblAncrageNumero.Location = new System.Drawing.Point(2, 2);
             this.lblAncrageNumero.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -738,16 +740,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageZa
             // 
             this.txtAncrageZa.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageZa.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageZa.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageZa.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageZa.IsKeyUpManaged = false;
             this.txtAncrageZa.IsLocalized = true;
             this.txtAncrageZa.IsReadOnly = false;
             this.txtAncrageZa.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtAncrageZa.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageZa.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageZa.LabelText = "za_";
             this.txtAncrageZa.LabelUnitWidth = 55;
-            this.txtAncrageZa.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageZa.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageZa.LabelWidth = 40;
             this.txtAncrageZa.Location = new System.Drawing.Point(2, 50);
             this.txtAncrageZa.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -761,16 +763,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageK
             // 
             this.txtAncrageK.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageK.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageK.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageK.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageK.IsKeyUpManaged = false;
             this.txtAncrageK.IsLocalized = true;
             this.txtAncrageK.IsReadOnly = false;
             this.txtAncrageK.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtAncrageK.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageK.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageK.LabelText = "K_";
             this.txtAncrageK.LabelUnitWidth = 55;
-            this.txtAncrageK.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageK.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageK.LabelWidth = 40;
             this.txtAncrageK.Location = new System.Drawing.Point(2, 74);
             this.txtAncrageK.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -784,16 +786,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageFmin
             // 
             this.txtAncrageFmin.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageFmin.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageFmin.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageFmin.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageFmin.IsKeyUpManaged = false;
             this.txtAncrageFmin.IsLocalized = true;
             this.txtAncrageFmin.IsReadOnly = false;
             this.txtAncrageFmin.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtAncrageFmin.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageFmin.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageFmin.LabelText = "Fadm,tr_";
             this.txtAncrageFmin.LabelUnitWidth = 55;
-            this.txtAncrageFmin.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageFmin.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageFmin.LabelWidth = 70;
             this.txtAncrageFmin.Location = new System.Drawing.Point(2, 246);
             this.txtAncrageFmin.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -807,16 +809,16 @@ namespace KRea.MainLibrary.GUI
             // txtAncrageAlpha
             // 
             this.txtAncrageAlpha.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtAncrageAlpha.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtAncrageAlpha.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtAncrageAlpha.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtAncrageAlpha.IsKeyUpManaged = false;
             this.txtAncrageAlpha.IsLocalized = true;
             this.txtAncrageAlpha.IsReadOnly = false;
             this.txtAncrageAlpha.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtAncrageAlpha.LabelMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageAlpha.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageAlpha.LabelText = "α_";
             this.txtAncrageAlpha.LabelUnitWidth = 55;
-            this.txtAncrageAlpha.LabelValueMessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtAncrageAlpha.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtAncrageAlpha.LabelWidth = 40;
             this.txtAncrageAlpha.Location = new System.Drawing.Point(2, 147);
             this.txtAncrageAlpha.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -907,10 +909,10 @@ namespace KRea.MainLibrary.GUI
             // lblNumAction
             // 
             this.lblNumAction.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblNumAction.DataTypeName = CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblNumAction.DataTypeName = EnumDataType.SansUnite;
             this.lblNumAction.IsLocalized = true;
             this.lblNumAction.Location = new System.Drawing.Point(2, 5);
-            this.lblNumAction.MessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumAction.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumAction.Name = "lblNumAction";
             this.lblNumAction.Size = new System.Drawing.Size(49, 13);
             this.lblNumAction.TabIndex = 0;

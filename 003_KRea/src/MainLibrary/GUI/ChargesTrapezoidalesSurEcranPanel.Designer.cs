@@ -1,4 +1,12 @@
-namespace KRea.MainLibrary.GUI
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
+namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 {
     partial class ChargesTrapezoidalesSurEcranPanel
     {
@@ -25,29 +33,29 @@ namespace KRea.MainLibrary.GUI
         private void InitializeComponent()
         {
             this.tplAction = new System.Windows.Forms.TableLayoutPanel();
-            this.gbxNatureAction = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.gbxNatureAction = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.ctlFavorableDefavorableRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.ctlNatureActionRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.gbxCasDeCharge = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.ctlFavorableDefavorableRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.ctlNatureActionRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.gbxCasDeCharge = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.panelFamilly = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbFamilly = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblFamilly = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.gbxDefinitionCharge = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.panelFamilly = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbFamilly = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblFamilly = new KRea.Gui.Common.Controls.KReaLabel();
+            this.gbxDefinitionCharge = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpDefinitionAncrage = new System.Windows.Forms.TableLayoutPanel();
-            this.txtChargeQhb = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.lblNumCharge = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtChargeQht = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtChargeZt = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtChargeZb = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtChargeAlpha = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.gbxActivationDesactivation = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.txtChargeQhb = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.lblNumCharge = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtChargeQht = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtChargeZt = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtChargeZb = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtChargeAlpha = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.gbxActivationDesactivation = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpActivationDesactivation = new System.Windows.Forms.TableLayoutPanel();
-            this.ctlActivationDesactivationRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.selectionPanel = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbNumAction = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblNumAction = new KRea.CommonLibrary.GUI.KReaLabel();
+            this.ctlActivationDesactivationRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.selectionPanel = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbNumAction = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblNumAction = new KRea.Gui.Common.Controls.KReaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.gbxAction)).BeginInit();
             this.gbxAction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxAction.Properties)).BeginInit();
@@ -237,11 +245,11 @@ namespace KRea.MainLibrary.GUI
             // lblFamilly
             // 
             this.lblFamilly.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblFamilly.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblFamilly.DataTypeName = EnumDataType.SansUnite;
             this.lblFamilly.IsLocalized = true;
             this.lblFamilly.IsPerSystemUnitData = false;
             this.lblFamilly.Location = new System.Drawing.Point(2, 5);
-            this.lblFamilly.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblFamilly.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblFamilly.Name = "lblFamilly";
             this.lblFamilly.Size = new System.Drawing.Size(46, 13);
             this.lblFamilly.TabIndex = 0;
@@ -290,16 +298,16 @@ namespace KRea.MainLibrary.GUI
             // txtChargeQhb
             // 
             this.txtChargeQhb.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtChargeQhb.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtChargeQhb.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtChargeQhb.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtChargeQhb.IsKeyUpManaged = false;
             this.txtChargeQhb.IsLocalized = true;
             this.txtChargeQhb.IsReadOnly = false;
             this.txtChargeQhb.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtChargeQhb.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeQhb.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeQhb.LabelText = "qhb_";
             this.txtChargeQhb.LabelUnitWidth = 55;
-            this.txtChargeQhb.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeQhb.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeQhb.LabelWidth = 40;
             this.txtChargeQhb.Location = new System.Drawing.Point(2, 126);
             this.txtChargeQhb.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -313,15 +321,15 @@ namespace KRea.MainLibrary.GUI
             // lblNumCharge
             // 
             this.lblNumCharge.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblNumCharge.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblNumCharge.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblNumCharge.IsKeyUpManaged = false;
             this.lblNumCharge.IsLocalized = true;
             this.lblNumCharge.IsReadOnly = true;
             this.lblNumCharge.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblNumCharge.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumCharge.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumCharge.LabelText = "Charge n°_";
             this.lblNumCharge.LabelUnitWidth = 55;
-            this.lblNumCharge.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumCharge.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumCharge.LabelWidth = 80;
             this.lblNumCharge.Location = new System.Drawing.Point(2, 2);
             this.lblNumCharge.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -336,16 +344,16 @@ namespace KRea.MainLibrary.GUI
             // txtChargeQht
             // 
             this.txtChargeQht.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtChargeQht.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtChargeQht.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtChargeQht.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtChargeQht.IsKeyUpManaged = false;
             this.txtChargeQht.IsLocalized = true;
             this.txtChargeQht.IsReadOnly = false;
             this.txtChargeQht.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtChargeQht.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeQht.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeQht.LabelText = "qht_";
             this.txtChargeQht.LabelUnitWidth = 55;
-            this.txtChargeQht.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeQht.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeQht.LabelWidth = 40;
             this.txtChargeQht.Location = new System.Drawing.Point(2, 101);
             this.txtChargeQht.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -359,16 +367,16 @@ namespace KRea.MainLibrary.GUI
             // txtChargeZt
             // 
             this.txtChargeZt.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtChargeZt.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtChargeZt.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtChargeZt.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtChargeZt.IsKeyUpManaged = false;
             this.txtChargeZt.IsLocalized = true;
             this.txtChargeZt.IsReadOnly = false;
             this.txtChargeZt.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtChargeZt.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeZt.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeZt.LabelText = "zt_";
             this.txtChargeZt.LabelUnitWidth = 55;
-            this.txtChargeZt.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeZt.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeZt.LabelWidth = 40;
             this.txtChargeZt.Location = new System.Drawing.Point(2, 27);
             this.txtChargeZt.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -382,16 +390,16 @@ namespace KRea.MainLibrary.GUI
             // txtChargeZb
             // 
             this.txtChargeZb.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtChargeZb.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtChargeZb.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtChargeZb.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtChargeZb.IsKeyUpManaged = false;
             this.txtChargeZb.IsLocalized = true;
             this.txtChargeZb.IsReadOnly = false;
             this.txtChargeZb.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtChargeZb.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeZb.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeZb.LabelText = "zb_";
             this.txtChargeZb.LabelUnitWidth = 55;
-            this.txtChargeZb.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeZb.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeZb.LabelWidth = 40;
             this.txtChargeZb.Location = new System.Drawing.Point(2, 52);
             this.txtChargeZb.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -405,16 +413,16 @@ namespace KRea.MainLibrary.GUI
             // txtChargeAlpha
             // 
             this.txtChargeAlpha.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtChargeAlpha.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtChargeAlpha.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtChargeAlpha.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtChargeAlpha.IsKeyUpManaged = false;
             this.txtChargeAlpha.IsLocalized = true;
             this.txtChargeAlpha.IsReadOnly = false;
             this.txtChargeAlpha.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.txtChargeAlpha.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeAlpha.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeAlpha.LabelText = "α_";
             this.txtChargeAlpha.LabelUnitWidth = 55;
-            this.txtChargeAlpha.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtChargeAlpha.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtChargeAlpha.LabelWidth = 40;
             this.txtChargeAlpha.Location = new System.Drawing.Point(2, 77);
             this.txtChargeAlpha.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -505,11 +513,11 @@ namespace KRea.MainLibrary.GUI
             // lblNumAction
             // 
             this.lblNumAction.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblNumAction.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblNumAction.DataTypeName = EnumDataType.SansUnite;
             this.lblNumAction.IsLocalized = true;
             this.lblNumAction.IsPerSystemUnitData = false;
             this.lblNumAction.Location = new System.Drawing.Point(2, 5);
-            this.lblNumAction.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumAction.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumAction.Name = "lblNumAction";
             this.lblNumAction.Size = new System.Drawing.Size(56, 13);
             this.lblNumAction.TabIndex = 0;
@@ -560,28 +568,28 @@ namespace KRea.MainLibrary.GUI
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tplAction;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxDefinitionCharge;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxDefinitionCharge;
         private System.Windows.Forms.TableLayoutPanel tlpDefinitionAncrage;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtChargeAlpha;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxActivationDesactivation;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtChargeAlpha;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxActivationDesactivation;
         private System.Windows.Forms.TableLayoutPanel tlpActivationDesactivation;
-        private KRea.CommonLibrary.GUI.KReaRadioButton ctlActivationDesactivationRadio;
-        private KRea.CommonLibrary.GUI.KReaPanel selectionPanel;
-        private KRea.CommonLibrary.GUI.KReaComboBox cmbNumAction;
-        private KRea.CommonLibrary.GUI.KReaLabel lblNumAction;
-        private KRea.CommonLibrary.GUI.KReaLabelValue lblNumCharge;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtChargeQht;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtChargeZt;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtChargeZb;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtChargeQhb;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxCasDeCharge;
+        private KRea.Gui.Common.Controls.KReaRadioButton ctlActivationDesactivationRadio;
+        private KRea.Gui.Common.Controls.KReaPanel selectionPanel;
+        private KRea.Gui.Common.Controls.KReaComboBox cmbNumAction;
+        private KRea.Gui.Common.Controls.KReaLabel lblNumAction;
+        private KRea.Gui.Common.Controls.KReaLabelValue lblNumCharge;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtChargeQht;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtChargeZt;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtChargeZb;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtChargeQhb;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxCasDeCharge;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private KRea.CommonLibrary.GUI.KReaPanel panelFamilly;
-        private KRea.CommonLibrary.GUI.KReaComboBox cmbFamilly;
-        private KRea.CommonLibrary.GUI.KReaLabel lblFamilly;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxNatureAction;
+        private KRea.Gui.Common.Controls.KReaPanel panelFamilly;
+        private KRea.Gui.Common.Controls.KReaComboBox cmbFamilly;
+        private KRea.Gui.Common.Controls.KReaLabel lblFamilly;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxNatureAction;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private KRea.CommonLibrary.GUI.KReaRadioButton ctlFavorableDefavorableRadio;
-        private KRea.CommonLibrary.GUI.KReaRadioButton ctlNatureActionRadio;
+        private KRea.Gui.Common.Controls.KReaRadioButton ctlFavorableDefavorableRadio;
+        private KRea.Gui.Common.Controls.KReaRadioButton ctlNatureActionRadio;
     }
 }

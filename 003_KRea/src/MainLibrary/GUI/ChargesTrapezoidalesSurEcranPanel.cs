@@ -1,21 +1,22 @@
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.CasDeCharges;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Action = KRea.MainLibrary.Classes.Action;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 {
     /// <summary>
     /// Panel pour la definition des charges trapezoidales sur ecran
     /// </summary>
 
-    public partial class ChargesTrapezoidalesSurEcranPanel : ActionPanel, IEventSink<Classes.Action>
+    public partial class ChargesTrapezoidalesSurEcranPanel : ActionPanel, IEventSink<KReaAction>
     {
         /// <summary>
         /// Constructeur
@@ -47,7 +48,7 @@ namespace KRea.MainLibrary.GUI
         /// <summary>
         /// Mise à jour graphique suite à un evennement
         /// </summary>
-        public new void OnDataUpdated(Classes.Action actionSource)
+        public new void OnDataUpdated(KReaAction actionSource)
         {
             //S'assure que l'initialisation est correctement balisée
             base.OnDataUpdated(actionSource);
@@ -62,8 +63,8 @@ namespace KRea.MainLibrary.GUI
             // The combo is filled before the switch, because SelectionneActionByGuid looks up its
             // entries and AfficheMasqueControls enables Desactiver and Modifier from its item
             // count.
-            Tools.CreateComboBoxDesactivation(cmbNumAction, Action.EnumActions.ChargesTrapezoidales, GenerateDesactivationComboString, actionSource, false);
-            CasDeChargesIHMTools.OnICombinableDataUpdated(Program.ActiveProject, cmbFamilly, chargeTrapez);
+            Tools.CreateComboBoxDesactivation(cmbNumAction, EnumActions.ChargesTrapezoidales, GenerateDesactivationComboString, actionSource, false);
+            CasDeChargesIhmTools.OnICombinableDataUpdated(Project.ActiveProject, cmbFamilly, chargeTrapez);
 
             //Defini l'image de fond
             pbxAction.Image = Properties.Resources.Action_ChargesTrapezoidalesInt;
@@ -73,10 +74,10 @@ namespace KRea.MainLibrary.GUI
             {
                 // InitFromAction reads the activation radio, not TypeActivation, so the radio must
                 // already be set above.
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     InitFromAction(chargeTrapez);
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     if (chargeTrapez.ActionCible != null)
                         cmbNumAction.SelectionneActionByGuid(chargeTrapez.ActionCible.Identifiant);
                     else
@@ -87,7 +88,7 @@ namespace KRea.MainLibrary.GUI
                         cmbNumAction.SetError("ButonPanel.AucuneSelection");
                     }
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     if (chargeTrapez.ActionCible != null)
                     {
                         // In Modifier, InitFromAction takes the levels and angle from the target
@@ -112,20 +113,20 @@ namespace KRea.MainLibrary.GUI
             IsPanelLoading = false;
         }
 
-        public new void OnSaveToData(Classes.Action actionSource)
+        public new void OnSaveToData(KReaAction actionSource)
         {
             base.OnSaveToData(actionSource);
 
             //Met a jour les informations simples
             ActionChargeTrapezoidale chargeTrapez = (ActionChargeTrapezoidale)actionSource;
             if (ctlActivationDesactivationRadio.SelectedItem != null)
-                chargeTrapez.TypeActivation = (Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem;
+                chargeTrapez.TypeActivation = (EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem;
             // The target is reset first so that an action saved as Activer never keeps a target
             // left from an earlier mode.
             chargeTrapez.ActionCible = null;
 
             //Met a jour les information specifiques au type de charge active
-            if (chargeTrapez.TypeActivation != Action.EnumActiverDesactiver.Desactiver)
+            if (chargeTrapez.TypeActivation != EnumActiverDesactiver.Desactiver)
             {
                 // In Modifier, zt, zb and alpha are hidden but still saved from their boxes, which
                 // InitFromAction filled from the target action.
@@ -136,17 +137,17 @@ namespace KRea.MainLibrary.GUI
                 chargeTrapez.Angle.SaveInputValue(txtChargeAlpha.Text);
                 // A radio with no selection leaves the stored nature unchanged.
                 if (ctlNatureActionRadio.SelectedItem != null)
-                    chargeTrapez.NatureChargePermanenteVariable = (Action.EnumNatureChargePermanenteVariable)ctlNatureActionRadio.SelectedItem;
+                    chargeTrapez.NatureChargePermanenteVariable = (EnumNatureChargePermanenteVariable)ctlNatureActionRadio.SelectedItem;
                 if (ctlFavorableDefavorableRadio.SelectedItem != null)
-                    chargeTrapez.NatureChargeFavorableDefavorable = (Action.EnumNatureChargeFavorableDefavorable)ctlFavorableDefavorableRadio.SelectedItem;
+                    chargeTrapez.NatureChargeFavorableDefavorable = (EnumNatureChargeFavorableDefavorable)ctlFavorableDefavorableRadio.SelectedItem;
             }
 
             //Met a jour les information des cas de charges
-            if (chargeTrapez.TypeActivation == Action.EnumActiverDesactiver.Activer)
-                CasDeChargesIHMTools.OnICombinableSaveToData(Program.ActiveProject, cmbFamilly, chargeTrapez);
+            if (chargeTrapez.TypeActivation == EnumActiverDesactiver.Activer)
+                CasDeChargesIhmTools.OnICombinableSaveToData(Project.ActiveProject, cmbFamilly, chargeTrapez);
 
             //Met a jour l'action cible
-            if (chargeTrapez.TypeActivation != Action.EnumActiverDesactiver.Activer)
+            if (chargeTrapez.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 // With nothing selected, SelectedItemValue is null and the cast keeps it null, so
                 // the action is left without a target.
@@ -157,7 +158,7 @@ namespace KRea.MainLibrary.GUI
         /// <summary>
         /// Pairs with the subscription made in the constructor.
         /// </summary>
-        public new void OnShallUnsubscribe(Classes.Action actionSource)
+        public new void OnShallUnsubscribe(KReaAction actionSource)
         {
             Tools.UnSubscribeSinkFromSource(this, actionSource);
         }
@@ -168,7 +169,7 @@ namespace KRea.MainLibrary.GUI
         /// </summary>
         /// <param name="action"></param>
         /// <returns></returns>
-        public string GenerateDesactivationComboString(Classes.Action action)
+        public string GenerateDesactivationComboString(KReaAction action)
         {
             // A null action gives an empty entry instead of throwing.
             if (action == null)
@@ -179,12 +180,12 @@ namespace KRea.MainLibrary.GUI
                 ActionChargeTrapezoidale chargeTrapez = (ActionChargeTrapezoidale)action;
                 //Construit la chaine de description de la charge
                 string formatedString = string.Format("{0} ({1} {2}) : {3} {4} ; {5} {6} ; {7} {8} ; {9} {10} ; {11} {12}", chargeTrapez.NumeroAction,
-                        TSLocalizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], chargeTrapez.ParentPhase.NumeroPhase,
-                        TSLocalizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeZt", LocalizedGroup.Controls], chargeTrapez.NiveauHautTrapeze.DisplayValueAndUnit,
-                        TSLocalizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeZb", LocalizedGroup.Controls], chargeTrapez.NiveauBasTrapeze.DisplayValueAndUnit,
-                        TSLocalizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeAlpha", LocalizedGroup.Controls], chargeTrapez.Angle.DisplayValueAndUnit,
-                        TSLocalizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeQht", LocalizedGroup.Controls], chargeTrapez.ValeurChargeZt.DisplayValueAndUnit,
-                        TSLocalizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeQhb", LocalizedGroup.Controls], chargeTrapez.ValeurChargeZb.DisplayValueAndUnit);
+                        Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], chargeTrapez.ParentPhase.NumeroPhase,
+                        Localizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeZt", LocalizedGroup.Controls], chargeTrapez.NiveauHautTrapeze.DisplayValueAndUnit,
+                        Localizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeZb", LocalizedGroup.Controls], chargeTrapez.NiveauBasTrapeze.DisplayValueAndUnit,
+                        Localizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeAlpha", LocalizedGroup.Controls], chargeTrapez.Angle.DisplayValueAndUnit,
+                        Localizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeQht", LocalizedGroup.Controls], chargeTrapez.ValeurChargeZt.DisplayValueAndUnit,
+                        Localizer.Instance["ChargesTrapezoidalesSurEcranPanel.Control.txtChargeQhb", LocalizedGroup.Controls], chargeTrapez.ValeurChargeZb.DisplayValueAndUnit);
                 // The entry reads number, phase label and phase number, then zt, zb, alpha, qht
                 // and qhb, each as label then value with unit, separated by semicolons. For
                 // example: "4 (Phase 2) : zt ... ; zb ... ; ...". ParentPhase must be set, or
@@ -199,20 +200,20 @@ namespace KRea.MainLibrary.GUI
         private void ChargeControls()
         {
             //Charge les choix de la nature de l'action
-            Tools.CreateRadioGroupFromEnum(typeof(Action.EnumNatureChargePermanenteVariable), ctlNatureActionRadio);
-            Tools.CreateRadioGroupFromEnum(typeof(Action.EnumNatureChargeFavorableDefavorable), ctlFavorableDefavorableRadio);
+            Tools.CreateRadioGroupFromEnum(typeof(EnumNatureChargePermanenteVariable), ctlNatureActionRadio);
+            Tools.CreateRadioGroupFromEnum(typeof(EnumNatureChargeFavorableDefavorable), ctlFavorableDefavorableRadio);
 
             // Defini les libelles des enums specifiques a ce panel
-            string libelleActiver = TSLocalizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
+            string libelleActiver = Localizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
             // These labels are matched by position to Enum.GetValues, which returns members in
             // numeric order. Reordering or adding enum members therefore shifts the labels, and it
             // also shifts the item indices used in AfficheMasqueControls.
-            string libelleDesactiver = TSLocalizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
-            string libelleModifier = TSLocalizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
+            string libelleDesactiver = Localizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
+            string libelleModifier = Localizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
 
             // Charge les couples de valeurs possible
             Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio,
-                                                Enum.GetValues(typeof(Action.EnumActiverDesactiver)),
+                                                Enum.GetValues(typeof(EnumActiverDesactiver)),
                                                 new[] { libelleActiver, libelleDesactiver, libelleModifier });
         }
 
@@ -229,25 +230,25 @@ namespace KRea.MainLibrary.GUI
             ctlActivationDesactivationRadio.Properties.Items[2].Enabled = cmbNumAction.Properties.Items.Count > 0;
             switch (charge.TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     gbxDefinitionCharge.Visible = true;
                     selectionPanel.Visible = false;
                     // The load case group appears only when load combinations are enabled and the
                     // selected phase index is above zero.
-                    gbxCasDeCharge.Visible = Program.ActiveProject.ProjectOptions.CombinaisonsDeCharges.IsEnabled && Program.ActiveProject.SelectedPhaseIndex > 0;
+                    gbxCasDeCharge.Visible = Project.ActiveProject.ProjectOptions.CombinaisonsDeCharges.IsEnabled && Project.ActiveProject.SelectedPhaseIndex > 0;
                     txtChargeZb.Visible = true;
                     txtChargeZt.Visible = true;
                     txtChargeAlpha.Visible = true;
                     // Nature of the action is asked only when ELU checks are enabled.
-                    gbxNatureAction.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
+                    gbxNatureAction.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     gbxDefinitionCharge.Visible = false;
                     selectionPanel.Visible = true;
                     gbxCasDeCharge.Visible = false;
                     gbxNatureAction.Visible = false;
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     gbxDefinitionCharge.Visible = true;
                     selectionPanel.Visible = true;
                     gbxCasDeCharge.Visible = false;
@@ -256,7 +257,7 @@ namespace KRea.MainLibrary.GUI
                     txtChargeZb.Visible = false;
                     txtChargeZt.Visible = false;
                     txtChargeAlpha.Visible = false;
-                    gbxNatureAction.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
+                    gbxNatureAction.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
                     break;
             }
         }
@@ -270,8 +271,8 @@ namespace KRea.MainLibrary.GUI
             //Si pas d'objet controle nul, vide les valeur et quitte
             if (chargeTrapez == null)
             {
-                ctlNatureActionRadio.SelectedItem = Action.EnumNatureChargePermanenteVariable.Permanente;
-                ctlFavorableDefavorableRadio.SelectedItem = Action.EnumNatureChargePermanenteVariable.Variable;
+                ctlNatureActionRadio.SelectedItem = EnumNatureChargePermanenteVariable.Permanente;
+                ctlFavorableDefavorableRadio.SelectedItem = EnumNatureChargePermanenteVariable.Variable;
                 txtChargeZb.Text = string.Empty;
                 txtChargeZt.Text = string.Empty;
                 txtChargeAlpha.Text = string.Empty;
@@ -281,14 +282,14 @@ namespace KRea.MainLibrary.GUI
             else
             {
                 //Si l'action associe est une definition, charge les informations de son action associee
-                if ((Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Activer)
+                if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer)
                 {
                     //Valeurs de charge trapez
                     txtChargeZb.SetValueFromSource(chargeTrapez.NiveauBasTrapeze);
                     txtChargeZt.SetValueFromSource(chargeTrapez.NiveauHautTrapeze);
                     txtChargeAlpha.SetValueFromSource(chargeTrapez.Angle);
                 }
-                else if ((Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Modifier && chargeTrapez.ActionCible != null)
+                else if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier && chargeTrapez.ActionCible != null)
                 {
                     //Valeurs de charge trapez
                     txtChargeZb.SetValueFromSource(((ActionChargeTrapezoidale)chargeTrapez.ActionCible).NiveauBasTrapeze);

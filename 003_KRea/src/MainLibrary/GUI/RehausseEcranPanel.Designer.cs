@@ -1,4 +1,14 @@
-namespace KRea.MainLibrary.GUI
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KRea.Gui.Forms;
+namespace KRea.Gui.ActionPanels
 {
     partial class RehausseEcranPanel
     {
@@ -28,9 +38,9 @@ namespace KRea.MainLibrary.GUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.gbxEcran = new KRea.CommonLibrary.GUI.KReaGroupBox();
-            this.lblEcranZ0 = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.ctlEcranListControl = new KRea.CommonLibrary.GUI.KReaGridControl();
+            this.gbxEcran = new KRea.Gui.Common.Controls.KReaGroupBox();
+            this.lblEcranZ0 = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.ctlEcranListControl = new KRea.Gui.Common.Controls.KReaGridControl();
             this.ctlEcranList = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.ctlColEcranNumeroSection = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ctlColEcranCoteSection = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -38,17 +48,17 @@ namespace KRea.MainLibrary.GUI
             this.ctlColEcranPoidsPropre = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ctlColEcranRigidite = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ctlColEcranRayon = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.txtRc = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtEi = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtZ0 = new KRea.CommonLibrary.GUI.KReaLabelValue();
+            this.txtRc = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtEi = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtZ0 = new KRea.Gui.Common.Controls.KReaLabelValue();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
-            this.gbxDefinition = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.gbxDefinition = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tlpDefinitionAncrage = new System.Windows.Forms.TableLayoutPanel();
-            this.txtPP = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.ctlTypeModif = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.txtZf = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.btnAssistant = new KRea.CommonLibrary.GUI.KReaButton();
-            this.txtR = new KRea.CommonLibrary.GUI.KReaLabelValue();
+            this.txtPP = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.ctlTypeModif = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.txtZf = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.btnAssistant = new KRea.Gui.Common.Controls.KReaButton();
+            this.txtR = new KRea.Gui.Common.Controls.KReaLabelValue();
             ((System.ComponentModel.ISupportInitialize)(this.gbxAction)).BeginInit();
             this.gbxAction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxAction.Properties)).BeginInit();
@@ -98,15 +108,15 @@ namespace KRea.MainLibrary.GUI
             // lblEcranZ0
             // 
             this.lblEcranZ0.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblEcranZ0.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblEcranZ0.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblEcranZ0.IsKeyUpManaged = false;
             this.lblEcranZ0.IsLocalized = true;
             this.lblEcranZ0.IsReadOnly = true;
             this.lblEcranZ0.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
-            this.lblEcranZ0.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblEcranZ0.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblEcranZ0.LabelText = "z0_";
             this.lblEcranZ0.LabelUnitWidth = 55;
-            this.lblEcranZ0.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblEcranZ0.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblEcranZ0.LabelWidth = 18;
             this.lblEcranZ0.Location = new System.Drawing.Point(4, 23);
             this.lblEcranZ0.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -201,15 +211,15 @@ namespace KRea.MainLibrary.GUI
             // txtRc
             // 
             this.txtRc.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtRc.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtRc.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtRc.IsKeyUpManaged = false;
             this.txtRc.IsLocalized = true;
             this.txtRc.IsReadOnly = false;
             this.txtRc.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtRc.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtRc.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtRc.LabelText = "Rc_";
             this.txtRc.LabelUnitWidth = 55;
-            this.txtRc.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtRc.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtRc.LabelWidth = 25;
             this.txtRc.Location = new System.Drawing.Point(2, 168);
             this.txtRc.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -223,15 +233,15 @@ namespace KRea.MainLibrary.GUI
             // txtEi
             // 
             this.txtEi.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtEi.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtEi.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtEi.IsKeyUpManaged = false;
             this.txtEi.IsLocalized = true;
             this.txtEi.IsReadOnly = false;
             this.txtEi.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtEi.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtEi.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtEi.LabelText = "EI_";
             this.txtEi.LabelUnitWidth = 55;
-            this.txtEi.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtEi.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtEi.LabelWidth = 25;
             this.txtEi.Location = new System.Drawing.Point(2, 120);
             this.txtEi.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -245,15 +255,15 @@ namespace KRea.MainLibrary.GUI
             // txtZ0
             // 
             this.txtZ0.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtZ0.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtZ0.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtZ0.IsKeyUpManaged = false;
             this.txtZ0.IsLocalized = true;
             this.txtZ0.IsReadOnly = false;
             this.txtZ0.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtZ0.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtZ0.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtZ0.LabelText = "z0_";
             this.txtZ0.LabelUnitWidth = 55;
-            this.txtZ0.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtZ0.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtZ0.LabelWidth = 25;
             this.txtZ0.Location = new System.Drawing.Point(2, 72);
             this.txtZ0.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -327,15 +337,15 @@ namespace KRea.MainLibrary.GUI
             // txtPP
             // 
             this.txtPP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtPP.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtPP.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtPP.IsKeyUpManaged = false;
             this.txtPP.IsLocalized = true;
             this.txtPP.IsReadOnly = false;
             this.txtPP.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtPP.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtPP.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtPP.LabelText = "PP_";
             this.txtPP.LabelUnitWidth = 55;
-            this.txtPP.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtPP.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtPP.LabelWidth = 25;
             this.txtPP.Location = new System.Drawing.Point(2, 144);
             this.txtPP.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -368,15 +378,15 @@ namespace KRea.MainLibrary.GUI
             // txtZf
             // 
             this.txtZf.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtZf.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtZf.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtZf.IsKeyUpManaged = false;
             this.txtZf.IsLocalized = true;
             this.txtZf.IsReadOnly = false;
             this.txtZf.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtZf.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtZf.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtZf.LabelText = "zf_";
             this.txtZf.LabelUnitWidth = 55;
-            this.txtZf.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtZf.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtZf.LabelWidth = 25;
             this.txtZf.Location = new System.Drawing.Point(2, 96);
             this.txtZf.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -401,15 +411,15 @@ namespace KRea.MainLibrary.GUI
             // txtR
             // 
             this.txtR.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtR.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtR.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtR.IsKeyUpManaged = false;
             this.txtR.IsLocalized = true;
             this.txtR.IsReadOnly = false;
             this.txtR.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtR.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtR.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtR.LabelText = "R_";
             this.txtR.LabelUnitWidth = 55;
-            this.txtR.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtR.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtR.LabelWidth = 40;
             this.txtR.Location = new System.Drawing.Point(2, 192);
             this.txtR.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
@@ -447,26 +457,26 @@ namespace KRea.MainLibrary.GUI
 
         #endregion
 
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxEcran;
-        private KRea.CommonLibrary.GUI.KReaGridControl ctlEcranListControl;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxEcran;
+        private KRea.Gui.Common.Controls.KReaGridControl ctlEcranListControl;
         private DevExpress.XtraGrid.Views.Grid.GridView ctlEcranList;
         private DevExpress.XtraGrid.Columns.GridColumn ctlColEcranCoteSection;
         private DevExpress.XtraGrid.Columns.GridColumn ctlColEcranEi;
         private DevExpress.XtraGrid.Columns.GridColumn ctlColEcranRigidite;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtRc;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtEi;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtZ0;
-        private KRea.CommonLibrary.GUI.KReaLabelValue lblEcranZ0;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtRc;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtEi;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtZ0;
+        private KRea.Gui.Common.Controls.KReaLabelValue lblEcranZ0;
         private DevExpress.XtraGrid.Columns.GridColumn ctlColEcranNumeroSection;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxDefinition;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxDefinition;
         private System.Windows.Forms.TableLayoutPanel tlpDefinitionAncrage;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtR;
-        private KRea.CommonLibrary.GUI.KReaButton btnAssistant;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtZf;
-        private KRea.CommonLibrary.GUI.KReaRadioButton ctlTypeModif;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtR;
+        private KRea.Gui.Common.Controls.KReaButton btnAssistant;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtZf;
+        private KRea.Gui.Common.Controls.KReaRadioButton ctlTypeModif;
         private DevExpress.XtraGrid.Columns.GridColumn ctlColEcranRayon;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtPP;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtPP;
         private DevExpress.XtraGrid.Columns.GridColumn ctlColEcranPoidsPropre;
     }
 }

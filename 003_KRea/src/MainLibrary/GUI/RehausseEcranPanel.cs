@@ -3,20 +3,22 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using KRea.CommonLibrary.BusinessObjects;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.HaspLibrary;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Managers;
 using KRea.Properties;
 using DevExpress.XtraGrid.Views.Grid;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KRea.Gui.Forms;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.ActionPanels
 {
-    public partial class RehausseEcranPanel : ActionPanel, IEventSink<Classes.Action>
+    public partial class RehausseEcranPanel : ActionPanel, IEventSink<KReaAction>
     {
         /// <summary>
         /// Working copy of the wizard settings. It is loaded from the action in OnDataUpdated and
@@ -27,7 +29,7 @@ namespace KRea.MainLibrary.GUI
         public RehausseEcranPanel(ActionRehausseEcran actionRehausseEcran)
         {
             InitializeComponent();
-            Tools.SubscribeSinkToSource<Classes.Action>(this, actionRehausseEcran);
+            Tools.SubscribeSinkToSource<KReaAction>(this, actionRehausseEcran);
             AddValueUpdatedHandler(this, ValueUpdatedEvent);
             // InitPanel runs first because it builds the radio group items; OnDataUpdated then
             // selects one of them.
@@ -46,7 +48,7 @@ namespace KRea.MainLibrary.GUI
 
         #region IControl implementation
 
-        public void OnDataUpdated(Classes.Action actionSource)
+        public override void OnDataUpdated(KReaAction actionSource)
         {
             base.OnDataUpdated(actionSource);
             try
@@ -104,14 +106,14 @@ namespace KRea.MainLibrary.GUI
             }
             catch (Exception ex)
             {
-                KRea.CommonLibrary.SingletonClasses.ExceptionManager.ManageException(ex, CommonLibrary.SingletonClasses.Logger.Level.ERROR);
+                ExceptionManager.ManageException(ex, Logger.Level.ERROR);
                 // The flag is also cleared on failure; if it stayed true, later user changes of
                 // type would no longer clear the levels.
                 IsPanelLoading = false;
             }
         }
 
-        public void OnSaveToData(Classes.Action actionSource)
+        public override void OnSaveToData(KReaAction actionSource)
         {
             base.OnSaveToData(actionSource);
             // All six values are saved from their text, including those of hidden fields.
@@ -135,9 +137,9 @@ namespace KRea.MainLibrary.GUI
         /// <summary>
         /// Counterpart of the subscription made in the constructor.
         /// </summary>
-        public void OnShallUnsubscribe(Classes.Action actionSource)
+        public void OnShallUnsubscribe(KReaAction actionSource)
         {
-            Tools.UnSubscribeSinkFromSource<Classes.Action>(this, actionSource);
+            Tools.UnSubscribeSinkFromSource<KReaAction>(this, actionSource);
         }
         #endregion
 
@@ -145,7 +147,7 @@ namespace KRea.MainLibrary.GUI
         {
             try
             {
-                using (DefinitionEcranForm frmDefEcran = new DefinitionEcranForm(Program.ActiveProject, false, true, _TempAssistant))
+                using (DefinitionEcranForm frmDefEcran = new DefinitionEcranForm(Project.ActiveProject, false, true, _TempAssistant))
                 {
                     if ((frmDefEcran.ShowDialog()) == DialogResult.OK)
                     {
@@ -169,7 +171,7 @@ namespace KRea.MainLibrary.GUI
             catch (Exception ex)
             {
 
-                ExceptionManager.ManageException(ex, CommonLibrary.SingletonClasses.Logger.Level.ERROR);
+                ExceptionManager.ManageException(ex, Logger.Level.ERROR);
             }
         }
 
@@ -179,16 +181,16 @@ namespace KRea.MainLibrary.GUI
         {
             // The three designer items are replaced here. Internal mode offers raising and
             // deepening, and any other mode offers raising only.
-            if (Program.ModeInterneExterne == Configuration.EnumInterne.Interne)
+            if (Configuration.ModeInterneExterne == Configuration.EnumInterne.Interne)
             {
-                string strRehausse = TSLocalizer.Instance["EnumTypeModifGeometrieEcran.Rehausse", LocalizedGroup.Enumerations];
-                string strApprof = TSLocalizer.Instance["EnumTypeModifGeometrieEcran.Approfondissement", LocalizedGroup.Enumerations];
+                string strRehausse = Localizer.Instance["EnumTypeModifGeometrieEcran.Rehausse", LocalizedGroup.Enumerations];
+                string strApprof = Localizer.Instance["EnumTypeModifGeometrieEcran.Approfondissement", LocalizedGroup.Enumerations];
                 Tools.CreateRadioGroupFromArrays(ctlTypeModif, new ActionRehausseEcran.EnumTypeModifGeometrieEcran[] { ActionRehausseEcran.EnumTypeModifGeometrieEcran.Rehausse, ActionRehausseEcran.EnumTypeModifGeometrieEcran.Approfondissement }, new string[] { strRehausse, strApprof });
 
             }
             else
             {
-                string strRehausse = TSLocalizer.Instance["EnumTypeModifGeometrieEcran.Rehausse", LocalizedGroup.Enumerations];
+                string strRehausse = Localizer.Instance["EnumTypeModifGeometrieEcran.Rehausse", LocalizedGroup.Enumerations];
                 Tools.CreateRadioGroupFromArrays(ctlTypeModif, new ActionRehausseEcran.EnumTypeModifGeometrieEcran[] { ActionRehausseEcran.EnumTypeModifGeometrieEcran.Rehausse }, new string[] { strRehausse });
             }
 
@@ -234,7 +236,7 @@ namespace KRea.MainLibrary.GUI
 
             // The self-weight column is shown only when the project option
             // EffectuerVerificationsELU is on.
-            ctlColEcranPoidsPropre.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
+            ctlColEcranPoidsPropre.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
         }
 
         private void ChargeGridEcranListControl(ActionRehausseEcran actionRehausseEcran)

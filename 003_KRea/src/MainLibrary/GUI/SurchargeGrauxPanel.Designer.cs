@@ -1,4 +1,12 @@
-namespace KRea.MainLibrary.GUI
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
+namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 {
     partial class SurchargeGrauxPanel
     {
@@ -28,36 +36,36 @@ namespace KRea.MainLibrary.GUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblTgJ = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.lblTgI = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.gbxNatureAction = new KRea.CommonLibrary.GUI.KReaGroupBox();
-            this.ctlNatureActionRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.gbxDefinitionSurcharge = new KRea.CommonLibrary.GUI.KReaGroupBox();
-            this.lblSurchargeNumero = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtSurchargeQ = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtSurchargeAlphaB = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtSurchargeAlphaA = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtSurchargeL = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtSurchargeX = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtSurchargeZ = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.ctlCoteParoiRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.tgPanel = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.gbxImport = new KRea.CommonLibrary.GUI.KReaGroupBox();
-            this.btnTransfererCharge = new KRea.CommonLibrary.GUI.KReaButton();
-            this.cmbCharges = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblProprieteCharge = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.gbxActivationDesactivation = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.lblTgJ = new KRea.Gui.Common.Controls.KReaLabel();
+            this.lblTgI = new KRea.Gui.Common.Controls.KReaLabel();
+            this.gbxNatureAction = new KRea.Gui.Common.Controls.KReaGroupBox();
+            this.ctlNatureActionRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.gbxDefinitionSurcharge = new KRea.Gui.Common.Controls.KReaGroupBox();
+            this.lblSurchargeNumero = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtSurchargeQ = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtSurchargeAlphaB = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtSurchargeAlphaA = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtSurchargeL = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtSurchargeX = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtSurchargeZ = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.ctlCoteParoiRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.tgPanel = new KRea.Gui.Common.Controls.KReaPanel();
+            this.gbxImport = new KRea.Gui.Common.Controls.KReaGroupBox();
+            this.btnTransfererCharge = new KRea.Gui.Common.Controls.KReaButton();
+            this.cmbCharges = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblProprieteCharge = new KRea.Gui.Common.Controls.KReaLabel();
+            this.gbxActivationDesactivation = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.selectionPanel = new KRea.CommonLibrary.GUI.KReaPanel();
+            this.selectionPanel = new KRea.Gui.Common.Controls.KReaPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.cmbNumAction = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblNumAction = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.ctlActivationDesactivationRadio = new KRea.CommonLibrary.GUI.KReaRadioButton();
-            this.gbxCasDeCharge = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.cmbNumAction = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblNumAction = new KRea.Gui.Common.Controls.KReaLabel();
+            this.ctlActivationDesactivationRadio = new KRea.Gui.Common.Controls.KReaRadioButton();
+            this.gbxCasDeCharge = new KRea.Gui.Common.Controls.KReaGroupBox();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
-            this.panelFamilly = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.cmbFamilly = new KRea.CommonLibrary.GUI.KReaComboBox();
-            this.lblFamilly = new KRea.CommonLibrary.GUI.KReaLabel();
+            this.panelFamilly = new KRea.Gui.Common.Controls.KReaPanel();
+            this.cmbFamilly = new KRea.Gui.Common.Controls.KReaComboBox();
+            this.lblFamilly = new KRea.Gui.Common.Controls.KReaLabel();
             this.tplAction = new System.Windows.Forms.TableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.gbxAction)).BeginInit();
             this.gbxAction.SuspendLayout();
@@ -123,11 +131,11 @@ namespace KRea.MainLibrary.GUI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblTgJ.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblTgJ.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
-            this.lblTgJ.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblTgJ.DataTypeName = EnumDataType.SansUnite;
             this.lblTgJ.IsLocalized = true;
             this.lblTgJ.IsPerSystemUnitData = false;
             this.lblTgJ.Location = new System.Drawing.Point(136, 3);
-            this.lblTgJ.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.lblTgJ.MessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.lblTgJ.Name = "lblTgJ";
             this.lblTgJ.Size = new System.Drawing.Size(136, 13);
             this.lblTgJ.TabIndex = 4;
@@ -139,11 +147,11 @@ namespace KRea.MainLibrary.GUI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblTgI.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblTgI.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
-            this.lblTgI.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblTgI.DataTypeName = EnumDataType.SansUnite;
             this.lblTgI.IsLocalized = true;
             this.lblTgI.IsPerSystemUnitData = false;
             this.lblTgI.Location = new System.Drawing.Point(3, 3);
-            this.lblTgI.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.lblTgI.MessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.lblTgI.Name = "lblTgI";
             this.lblTgI.Size = new System.Drawing.Size(138, 13);
             this.lblTgI.TabIndex = 3;
@@ -197,15 +205,15 @@ namespace KRea.MainLibrary.GUI
             // lblSurchargeNumero
             // 
             this.lblSurchargeNumero.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.lblSurchargeNumero.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.lblSurchargeNumero.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.lblSurchargeNumero.IsKeyUpManaged = false;
             this.lblSurchargeNumero.IsLocalized = true;
             this.lblSurchargeNumero.IsReadOnly = true;
             this.lblSurchargeNumero.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.lblSurchargeNumero.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblSurchargeNumero.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblSurchargeNumero.LabelText = "Surcharge n°_";
             this.lblSurchargeNumero.LabelUnitWidth = 55;
-            this.lblSurchargeNumero.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblSurchargeNumero.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblSurchargeNumero.LabelWidth = 80;
             this.lblSurchargeNumero.Location = new System.Drawing.Point(5, 22);
             this.lblSurchargeNumero.Margin = new System.Windows.Forms.Padding(2);
@@ -220,15 +228,15 @@ namespace KRea.MainLibrary.GUI
             // txtSurchargeQ
             // 
             this.txtSurchargeQ.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtSurchargeQ.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtSurchargeQ.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtSurchargeQ.IsKeyUpManaged = false;
             this.txtSurchargeQ.IsLocalized = true;
             this.txtSurchargeQ.IsReadOnly = false;
             this.txtSurchargeQ.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtSurchargeQ.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeQ.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeQ.LabelText = "q_";
             this.txtSurchargeQ.LabelUnitWidth = 55;
-            this.txtSurchargeQ.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeQ.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeQ.LabelWidth = 50;
             this.txtSurchargeQ.Location = new System.Drawing.Point(15, 198);
             this.txtSurchargeQ.Margin = new System.Windows.Forms.Padding(2);
@@ -242,15 +250,15 @@ namespace KRea.MainLibrary.GUI
             // txtSurchargeAlphaB
             // 
             this.txtSurchargeAlphaB.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtSurchargeAlphaB.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtSurchargeAlphaB.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtSurchargeAlphaB.IsKeyUpManaged = false;
             this.txtSurchargeAlphaB.IsLocalized = true;
             this.txtSurchargeAlphaB.IsReadOnly = false;
             this.txtSurchargeAlphaB.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtSurchargeAlphaB.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeAlphaB.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeAlphaB.LabelText = "αb_";
             this.txtSurchargeAlphaB.LabelUnitWidth = 55;
-            this.txtSurchargeAlphaB.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeAlphaB.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeAlphaB.LabelWidth = 18;
             this.txtSurchargeAlphaB.Location = new System.Drawing.Point(15, 173);
             this.txtSurchargeAlphaB.Margin = new System.Windows.Forms.Padding(2);
@@ -264,15 +272,15 @@ namespace KRea.MainLibrary.GUI
             // txtSurchargeAlphaA
             // 
             this.txtSurchargeAlphaA.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtSurchargeAlphaA.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtSurchargeAlphaA.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtSurchargeAlphaA.IsKeyUpManaged = false;
             this.txtSurchargeAlphaA.IsLocalized = true;
             this.txtSurchargeAlphaA.IsReadOnly = false;
             this.txtSurchargeAlphaA.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtSurchargeAlphaA.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeAlphaA.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeAlphaA.LabelText = "αa_";
             this.txtSurchargeAlphaA.LabelUnitWidth = 55;
-            this.txtSurchargeAlphaA.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeAlphaA.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeAlphaA.LabelWidth = 18;
             this.txtSurchargeAlphaA.Location = new System.Drawing.Point(15, 148);
             this.txtSurchargeAlphaA.Margin = new System.Windows.Forms.Padding(2);
@@ -286,15 +294,15 @@ namespace KRea.MainLibrary.GUI
             // txtSurchargeL
             // 
             this.txtSurchargeL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtSurchargeL.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtSurchargeL.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtSurchargeL.IsKeyUpManaged = false;
             this.txtSurchargeL.IsLocalized = true;
             this.txtSurchargeL.IsReadOnly = false;
             this.txtSurchargeL.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtSurchargeL.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeL.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeL.LabelText = "L_";
             this.txtSurchargeL.LabelUnitWidth = 55;
-            this.txtSurchargeL.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeL.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeL.LabelWidth = 50;
             this.txtSurchargeL.Location = new System.Drawing.Point(15, 123);
             this.txtSurchargeL.Margin = new System.Windows.Forms.Padding(2);
@@ -308,15 +316,15 @@ namespace KRea.MainLibrary.GUI
             // txtSurchargeX
             // 
             this.txtSurchargeX.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtSurchargeX.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtSurchargeX.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtSurchargeX.IsKeyUpManaged = false;
             this.txtSurchargeX.IsLocalized = true;
             this.txtSurchargeX.IsReadOnly = false;
             this.txtSurchargeX.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtSurchargeX.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeX.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeX.LabelText = "x (>0)_";
             this.txtSurchargeX.LabelUnitWidth = 55;
-            this.txtSurchargeX.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeX.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeX.LabelWidth = 50;
             this.txtSurchargeX.Location = new System.Drawing.Point(15, 98);
             this.txtSurchargeX.Margin = new System.Windows.Forms.Padding(2);
@@ -330,15 +338,15 @@ namespace KRea.MainLibrary.GUI
             // txtSurchargeZ
             // 
             this.txtSurchargeZ.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtSurchargeZ.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtSurchargeZ.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtSurchargeZ.IsKeyUpManaged = false;
             this.txtSurchargeZ.IsLocalized = true;
             this.txtSurchargeZ.IsReadOnly = false;
             this.txtSurchargeZ.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.txtSurchargeZ.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeZ.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeZ.LabelText = "z_";
             this.txtSurchargeZ.LabelUnitWidth = 55;
-            this.txtSurchargeZ.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtSurchargeZ.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtSurchargeZ.LabelWidth = 50;
             this.txtSurchargeZ.Location = new System.Drawing.Point(15, 73);
             this.txtSurchargeZ.Margin = new System.Windows.Forms.Padding(2);
@@ -419,11 +427,11 @@ namespace KRea.MainLibrary.GUI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblProprieteCharge.Appearance.ForeColor = System.Drawing.Color.Black;
             this.lblProprieteCharge.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.lblProprieteCharge.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblProprieteCharge.DataTypeName = EnumDataType.SansUnite;
             this.lblProprieteCharge.IsLocalized = true;
             this.lblProprieteCharge.IsPerSystemUnitData = false;
             this.lblProprieteCharge.Location = new System.Drawing.Point(16, 26);
-            this.lblProprieteCharge.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblProprieteCharge.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblProprieteCharge.Name = "lblProprieteCharge";
             this.lblProprieteCharge.Size = new System.Drawing.Size(227, 26);
             this.lblProprieteCharge.TabIndex = 8;
@@ -503,11 +511,11 @@ namespace KRea.MainLibrary.GUI
             // 
             this.lblNumAction.Appearance.ForeColor = System.Drawing.Color.Black;
             this.lblNumAction.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
-            this.lblNumAction.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblNumAction.DataTypeName = EnumDataType.SansUnite;
             this.lblNumAction.IsLocalized = true;
             this.lblNumAction.IsPerSystemUnitData = false;
             this.lblNumAction.Location = new System.Drawing.Point(3, 3);
-            this.lblNumAction.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblNumAction.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblNumAction.Name = "lblNumAction";
             this.lblNumAction.Size = new System.Drawing.Size(56, 13);
             this.lblNumAction.TabIndex = 0;
@@ -593,11 +601,11 @@ namespace KRea.MainLibrary.GUI
             // lblFamilly
             // 
             this.lblFamilly.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblFamilly.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblFamilly.DataTypeName = EnumDataType.SansUnite;
             this.lblFamilly.IsLocalized = true;
             this.lblFamilly.IsPerSystemUnitData = false;
             this.lblFamilly.Location = new System.Drawing.Point(2, 5);
-            this.lblFamilly.MessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblFamilly.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblFamilly.Name = "lblFamilly";
             this.lblFamilly.Size = new System.Drawing.Size(46, 13);
             this.lblFamilly.TabIndex = 0;

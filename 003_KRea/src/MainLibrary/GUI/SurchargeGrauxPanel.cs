@@ -2,18 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.Interfaces;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.CasDeCharges;
 using KRea.Properties;
-using Action = KRea.MainLibrary.Classes.Action;
+using KRea.Customization;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Common.Panels;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.CasDeCharges;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 {
-    public partial class SurchargeGrauxPanel : ActionPanel, IEventSink<Action>
+    public partial class SurchargeGrauxPanel : ActionPanel, IEventSink<KReaAction>
     {
         private KReaGroupBox gbxNatureAction;
         private KReaGroupBox gbxDefinitionSurcharge;
@@ -67,12 +68,12 @@ namespace KRea.MainLibrary.GUI
             ChargeControls(actionSurchargeGraux);
         }
 
-        #region interface IEventSink<Action> Membres
+        #region interface IEventSink<KReaAction> Membres
         /// <summary>
         /// Déclenchée quand la source de ce panel a vu son Enum ActionMode changer. Souvent c'est une action sur l'UI qui l'a déclenché quand il vaut Creation
         /// </summary>
         /// <param name="actionSource">l'ActionSurchargeGraux qui déclenche le changement</param>
-        public void OnDataUpdated(Action actionSource)
+        public override void OnDataUpdated(KReaAction actionSource)
         {
             base.OnDataUpdated(actionSource);
 
@@ -89,14 +90,14 @@ namespace KRea.MainLibrary.GUI
             Tools.CreateComboBoxDesactivation(cmbNumAction, actionSource.TypeAction, GenerateDesactivationComboString, actionSource, true);
 
             //Récupère la Famille demandée pour l'action si elle existe, Créé la liste déroulante des Families et les renseigne
-            CasDeChargesIHMTools.OnICombinableDataUpdated(Program.ActiveProject, cmbFamilly, actionSG);
+            CasDeChargesIhmTools.OnICombinableDataUpdated(Project.ActiveProject, cmbFamilly, actionSG);
 
             switch (actionSG.TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     InitFromAction(actionSG);
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     if (actionSG.ActionCible != null)
                         cmbNumAction.SelectionneActionByGuid(actionSG.ActionCible.Identifiant);
                     else
@@ -108,7 +109,7 @@ namespace KRea.MainLibrary.GUI
                     }
 
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     if (actionSG.ActionCible != null)
                     {
                         InitFromAction(actionSG); 
@@ -124,7 +125,7 @@ namespace KRea.MainLibrary.GUI
             }
 
             // A null side is treated as left for the picture.
-            if (ctlCoteParoiRadio.SelectedItem == null || ctlCoteParoiRadio.SelectedItem.Equals(Action.EnumCoteParoi.Gauche))
+            if (ctlCoteParoiRadio.SelectedItem == null || ctlCoteParoiRadio.SelectedItem.Equals(EnumCoteParoi.Gauche))
                 pbxAction.Image = Resources.Action_SurchargeGrauxInt;
             else
                 pbxAction.Image = Resources.Action_SurchargeGrauxExt;
@@ -137,26 +138,26 @@ namespace KRea.MainLibrary.GUI
         /// Sauvegarde l'état du panel courant dans l'ActionSurchargeGraux
         /// </summary>
         /// <param name="actionSource">l'action dans laquelle on va enregistrer les données</param>
-        public void OnSaveToData(Action actionSource)
+        public override void OnSaveToData(KReaAction actionSource)
         {
             base.OnSaveToData(actionSource);
             ActionSurchargeGraux actionSG = (ActionSurchargeGraux)actionSource;
 
             // With no selection the previous TypeActivation is kept.
             if (ctlActivationDesactivationRadio.SelectedItem!=null)
-                actionSG.TypeActivation = (Action.EnumActiverDesactiver) ctlActivationDesactivationRadio.SelectedItem;
+                actionSG.TypeActivation = (EnumActiverDesactiver) ctlActivationDesactivationRadio.SelectedItem;
 
             // The target is cleared first so an Activer load never keeps a target. Desactiver and
             // Modifier set it again from the combo below.
             actionSG.ActionCible = null;
 
-            if(actionSG.TypeActivation==Action.EnumActiverDesactiver.Activer)
+            if(actionSG.TypeActivation==EnumActiverDesactiver.Activer)
             {
                 actionSG.NiveauApplication.SaveInputValue(txtSurchargeZ.Text);
 
                 if(ctlCoteParoiRadio.SelectedItem!=null)
                 {
-                    Action.EnumCoteParoi newCoteParoi = (Action.EnumCoteParoi) ctlCoteParoiRadio.SelectedItem;
+                    EnumCoteParoi newCoteParoi = (EnumCoteParoi) ctlCoteParoiRadio.SelectedItem;
                     if(newCoteParoi != actionSG.CoteApplication)
                     {
                         Data valeurActuelleSol = actionSG.ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(actionSG.CoteApplication, actionSG.ParentPhase.NumeroPhase, true, true);
@@ -189,9 +190,9 @@ namespace KRea.MainLibrary.GUI
                 actionSG.ValeurSurcharge.SaveInputValue(txtSurchargeQ.Text);
 
                 if (ctlNatureActionRadio.SelectedItem != null)
-                    actionSG.NatureSurcharge = (Action.EnumNatureChargePermanenteVariable)ctlNatureActionRadio.SelectedItem;
+                    actionSG.NatureSurcharge = (EnumNatureChargePermanenteVariable)ctlNatureActionRadio.SelectedItem;
 
-                CasDeChargesIHMTools.OnICombinableSaveToData(Program.ActiveProject,cmbFamilly, actionSG);
+                CasDeChargesIhmTools.OnICombinableSaveToData(Project.ActiveProject,cmbFamilly, actionSG);
             }
             else
             {
@@ -203,17 +204,17 @@ namespace KRea.MainLibrary.GUI
 
                 // Modifier writes only q and the nature. The geometry belongs to the target load
                 // and is left as saved.
-                if (actionSG.TypeActivation == Action.EnumActiverDesactiver.Modifier)
+                if (actionSG.TypeActivation == EnumActiverDesactiver.Modifier)
                 {
                     actionSG.ValeurSurcharge.SaveInputValue(txtSurchargeQ.Text);
 
                     if (ctlNatureActionRadio.SelectedItem != null)
-                        actionSG.NatureSurcharge = (Action.EnumNatureChargePermanenteVariable)ctlNatureActionRadio.SelectedItem;
+                        actionSG.NatureSurcharge = (EnumNatureChargePermanenteVariable)ctlNatureActionRadio.SelectedItem;
                 }
             }        
         }
 
-        public void OnShallUnsubscribe(Action actionSource)
+        public void OnShallUnsubscribe(KReaAction actionSource)
         {
             Tools.UnSubscribeSinkFromSource(this, actionSource);
         }
@@ -229,13 +230,13 @@ namespace KRea.MainLibrary.GUI
         private void ChargeControls(ActionSurchargeGraux actionSurchargeGraux)
         {
             //Enum Nature de l'action
-            Tools.CreateRadioGroupFromEnum(typeof(Action.EnumNatureChargePermanenteVariable), ctlNatureActionRadio);
+            Tools.CreateRadioGroupFromEnum(typeof(EnumNatureChargePermanenteVariable), ctlNatureActionRadio);
 
             //Coté de la paroi (radiobutton)
             Tools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteParoiRadio, actionSurchargeGraux.GetNumEcran());
 
 
-            List<Action> liste = actionSurchargeGraux.ParentPhase.ParentPhasage.GetAllActionsOfType(Action.EnumActions.SurchargeGraux, actionSurchargeGraux.ParentPhase.NumeroPhase, false);
+            List<KReaAction> liste = actionSurchargeGraux.ParentPhase.ParentPhasage.GetAllActionsOfType(EnumActions.SurchargeGraux, actionSurchargeGraux.ParentPhase.NumeroPhase, false);
             // The load being edited is removed so it cannot be offered as its own import source.
             if (liste.Contains(actionSurchargeGraux))
                 liste.Remove(actionSurchargeGraux);
@@ -244,10 +245,10 @@ namespace KRea.MainLibrary.GUI
             Tools.CreateComboBoxActions(cmbCharges, liste);
 
             //Enum Activer/Désactiver
-            string activer = TSLocalizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
-            string desactiver = TSLocalizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
-            string modifier = TSLocalizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
-            Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio, Enum.GetValues(typeof(Action.EnumActiverDesactiver)), new[] { activer, desactiver, modifier });
+            string activer = Localizer.Instance["EnumActiverDesactiver.Activer", LocalizedGroup.Enumerations];
+            string desactiver = Localizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
+            string modifier = Localizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
+            Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio, Enum.GetValues(typeof(EnumActiverDesactiver)), new[] { activer, desactiver, modifier });
         }
 
         private void AfficheMasqueControls(ActionSurchargeGraux source)
@@ -258,7 +259,7 @@ namespace KRea.MainLibrary.GUI
             ctlActivationDesactivationRadio.Properties.Items[2].Enabled = cmbNumAction.Properties.Items.Count > 0;
             switch (source.TypeActivation)
             {
-                case Action.EnumActiverDesactiver.Activer:
+                case EnumActiverDesactiver.Activer:
                     gbxDefinitionSurcharge.Visible = true;
                     ctlCoteParoiRadio.Visible = true;
                     txtSurchargeZ.Visible = true;
@@ -270,21 +271,21 @@ namespace KRea.MainLibrary.GUI
                     lblSurchargeNumero.Visible = true;
                     selectionPanel.Visible = false;
                     // The nature group follows the project option for ELU checks.
-                    gbxNatureAction.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU; 
+                    gbxNatureAction.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU; 
                     // The import box shows only when the combo holds more than one entry.
                     gbxImport.Visible = cmbCharges.Properties.Items.Count > 1;
                     // The load-case family applies only when load combinations are enabled and the
                     // selected phase index is above 0.
-                    gbxCasDeCharge.Visible = Program.ActiveProject.ProjectOptions.CombinaisonsDeCharges.IsEnabled && Program.ActiveProject.SelectedPhaseIndex > 0;
+                    gbxCasDeCharge.Visible = Project.ActiveProject.ProjectOptions.CombinaisonsDeCharges.IsEnabled && Project.ActiveProject.SelectedPhaseIndex > 0;
                     break;
-                case Action.EnumActiverDesactiver.Desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     selectionPanel.Visible = true;
                     gbxDefinitionSurcharge.Visible = false;
                     gbxNatureAction.Visible = false;
                     gbxImport.Visible = false;
                     gbxCasDeCharge.Visible = false;
                     break;
-                case Action.EnumActiverDesactiver.Modifier:
+                case EnumActiverDesactiver.Modifier:
                     gbxDefinitionSurcharge.Visible = true;
                     // Modifier hides the geometry and shows only q, matching what OnSaveToData
                     // writes in that mode.
@@ -298,7 +299,7 @@ namespace KRea.MainLibrary.GUI
                     lblSurchargeNumero.Visible = false;
                     gbxCasDeCharge.Visible = false;
                     selectionPanel.Visible = true;
-                    gbxNatureAction.Visible = Program.ActiveProject.ProjectOptions.EffectuerVerificationsELU; 
+                    gbxNatureAction.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU; 
                     gbxImport.Visible = cmbCharges.Properties.Items.Count > 1;
                     break;
             }
@@ -314,9 +315,9 @@ namespace KRea.MainLibrary.GUI
             // values). The transfer button uses this when nothing is selected.
             if (surchargeGraux == null)
             {
-                ctlCoteParoiRadio.SelectedItem = Action.EnumCoteParoi.Gauche;
+                ctlCoteParoiRadio.SelectedItem = EnumCoteParoi.Gauche;
 
-                ctlNatureActionRadio.SelectedItem = Action.EnumNatureChargePermanenteVariable.Permanente;
+                ctlNatureActionRadio.SelectedItem = EnumNatureChargePermanenteVariable.Permanente;
 
                 txtSurchargeZ.Text = string.Empty;
                 txtSurchargeL.Text = string.Empty;
@@ -330,7 +331,7 @@ namespace KRea.MainLibrary.GUI
                 // In Activer the geometry comes from this load. In Modifier it comes from the
                 // target, which is cast to ActionSurchargeGraux. The number, nature and q always
                 // come from this load.
-                if ((Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Activer)
+                if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer)
                 {
                     ctlCoteParoiRadio.SelectedItem = surchargeGraux.CoteApplication;
                     txtSurchargeZ.SetValueFromSource(surchargeGraux.NiveauApplication);
@@ -339,7 +340,7 @@ namespace KRea.MainLibrary.GUI
                     txtSurchargeAlphaA.SetValueFromSource(surchargeGraux.AngleConstantFormuleTangente);
                     txtSurchargeAlphaB.SetValueFromSource(surchargeGraux.ProportionnaliteTangenteAngleFrottement);
                 }
-                else if ((Action.EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == Action.EnumActiverDesactiver.Modifier && surchargeGraux.ActionCible != null)
+                else if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier && surchargeGraux.ActionCible != null)
                 {
                     ctlCoteParoiRadio.SelectedItem = surchargeGraux.ActionCible.CoteApplication;
                     txtSurchargeZ.SetValueFromSource(((ActionSurchargeGraux)surchargeGraux.ActionCible).NiveauApplication);
@@ -379,7 +380,7 @@ namespace KRea.MainLibrary.GUI
         /// (Phase 2) z -1.00 m : x 0.50 m; L 2.00 m; q 10.00 kPa", where the labels are the
         /// localized texts of the keys.
         /// </summary>
-        public string GenerateDesactivationComboString(Action action)
+        public string GenerateDesactivationComboString(KReaAction action)
         {
             // A null action gives an empty string.
             if (action == null)
@@ -387,7 +388,7 @@ namespace KRea.MainLibrary.GUI
 
             // Every action passed here must be an ActionSurchargeGraux, or the cast throws.
             ActionSurchargeGraux surchargeGraux = (ActionSurchargeGraux)action;
-            return string.Format("{0} ({1} {2}) {3} {4} : {5} {6}; {7} {8}; {9} {10}", surchargeGraux.NumeroAction,TSLocalizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], surchargeGraux.ParentPhase.NumeroPhase, TSLocalizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeZ", LocalizedGroup.Controls], surchargeGraux.NiveauApplication.DisplayValueAndUnit, TSLocalizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeX", LocalizedGroup.Controls], surchargeGraux.DistanceEcran.DisplayValueAndUnit, TSLocalizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeL", LocalizedGroup.Controls], surchargeGraux.LargeurApplication.DisplayValueAndUnit, TSLocalizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeQ", LocalizedGroup.Controls], surchargeGraux.ValeurSurcharge.DisplayValueAndUnit);
+            return string.Format("{0} ({1} {2}) {3} {4} : {5} {6}; {7} {8}; {9} {10}", surchargeGraux.NumeroAction,Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], surchargeGraux.ParentPhase.NumeroPhase, Localizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeZ", LocalizedGroup.Controls], surchargeGraux.NiveauApplication.DisplayValueAndUnit, Localizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeX", LocalizedGroup.Controls], surchargeGraux.DistanceEcran.DisplayValueAndUnit, Localizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeL", LocalizedGroup.Controls], surchargeGraux.LargeurApplication.DisplayValueAndUnit, Localizer.Instance["SurchargeBoussinesqPanel.Control.txtSurchargeQ", LocalizedGroup.Controls], surchargeGraux.ValeurSurcharge.DisplayValueAndUnit);
         }
     }
 }

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace KRea.PrintingLibrary.Configuration
+namespace KRea.PrintingLibrary.Utils
 {
     /// <summary>
     /// Fixed page and chart layout values shared by the print layouts.

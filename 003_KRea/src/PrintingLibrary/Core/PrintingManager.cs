@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using KRea.PrintingLibrary.Documents;
 using KRea.PrintingLibrary.Factories;
 

@@ -28,6 +28,14 @@ namespace KRea.PrintingLibrary.Documents
 
         protected DonneesProjet DonneesProjet { get; set; }
 
+        /// <summary>
+        /// The names under which part of the pages call the members above.
+        /// </summary>
+        protected DonneesProjet _DonneesProjet { get => DonneesProjet; set => DonneesProjet = value; }
+        protected void printCartouche(IPrintPageEventArgs e, string title, bool doubleEcran = false, bool adjustMargin = true) => PrintCartouche(e, title, doubleEcran, adjustMargin);
+        protected void printColumns(IPrintPageEventArgs e, int nbCol) => PrintColumns(e, nbCol);
+        protected void printChartLegend(IPrintPageEventArgs e, bool showAdditionalSSIMResults) => PrintChartLegend(e, showAdditionalSSIMResults);
+
         internal int PageIndex { get; set; }
 
         protected KReaPrintTemplate()
@@ -52,7 +60,10 @@ namespace KRea.PrintingLibrary.Documents
         protected void PrintCartouche(IPrintPageEventArgs e,
                                       string title,
                                       bool doubleEcran = false,
-                                      bool adjustMargin = true)
+                                      bool adjustMargin = true,
+                                      bool cartoucheNumPageVisible = true,
+                                      bool bPrintFooter = true,
+                                      bool bPrintHeader = true)
         {
             // This must run first, because GetlblSubCartouche reads _correctedCartouche to measure
             // the space left for the directory.
@@ -75,13 +86,16 @@ namespace KRea.PrintingLibrary.Documents
                                                  _correctedCartouche.Y + _correctedCartouche.Height - ConfigPrinting.HeightFooterPage,
                                                  ConfigPrinting.FooterPageNumWitdh,
                                                  ConfigPrinting.HeightFooterPage);
-            ToolsPrinting.DrawString(e, $"Page : {PageIndex}", cartoucheFooterRight, FontsConfigPrinting.FooterPageFont, SformatsConfigPrinting.LineLowerFormat);
+            if (cartoucheNumPageVisible)
+                ToolsPrinting.DrawString(e, $"Page : {PageIndex}", cartoucheFooterRight, FontsConfigPrinting.FooterPageFont, SformatsConfigPrinting.LineLowerFormat);
 
             // Everything drawn after this point is measured from the reduced height, so the frame
             // and the footer band sit above the page-number strip.
             _correctedCartouche.Height -= ConfigPrinting.HeightFooterPage;
             e.Graphics.DrawRectangle(PensConfigPrinting.FinePen, _correctedCartouche);
 
+            if (bPrintHeader)
+            {
             // Logo KRea
             Rectangle cartoucheLogo = new(_correctedCartouche.X, _correctedCartouche.Y, width / 2, ConfigPrinting.VersionHeight);
             ToolsPrinting.DrawImage(e, LogoAppli, cartoucheLogo, Borders.Bottom | Borders.Top | Borders.Left);
@@ -132,6 +146,8 @@ namespace KRea.PrintingLibrary.Documents
                                      new Padding(ConfigPrinting.TitleLeftPadding, 0, 0, 0),
                                      PensConfigPrinting.FinePen);
 
+            }
+
             // Title of the print
             Rectangle rectTitle = new(_correctedCartouche.X,
                                       _correctedCartouche.Y + ConfigPrinting.VersionHeight,
@@ -139,6 +155,8 @@ namespace KRea.PrintingLibrary.Documents
                                       ConfigPrinting.TitleHeight);
             ToolsPrinting.DrawRectangle(e, rectTitle, Borders.All);
 
+            if (bPrintFooter)
+            {
             // KRea footer
             Rectangle cartoucheMark = new(_correctedCartouche.X,
                                           _correctedCartouche.Y + _correctedCartouche.Height - ConfigPrinting.FooterHeight,
@@ -190,6 +208,8 @@ namespace KRea.PrintingLibrary.Documents
                                                  _correctedCartouche.Width - 3 * width,
                                                  ConfigPrinting.FooterHeight);
                 ToolsPrinting.DrawImage(e, Properties.Resources.LogoNewSolnerexHigh, cartoucheMarkNTS, Borders.All, PensConfigPrinting.InvisiblePen);
+            }
+
             }
 
             // The draw area is computed after the cartouche and the title last, so the convergence

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants.Tassement;
-using KReaBusinessLibrary.Localization;
+using LocalizedGroup = KReaBusinessLibrary.Localization.LocalizedGroup;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 using KRea.Gui.Forms;
 using KRea.PrintingLibrary.Base;

@@ -1,9 +1,7 @@
-using KRea.PrintingLibrary.Documents.Arrangement;
 using KRea.PrintingLibrary.Documents.GeneralData;
 using KRea.PrintingLibrary.Documents.Synthesis;
 using KRea.PrintingLibrary.Documents.Tables;
 using KRea.PrintingLibrary.Documents.Verification;
-using KRea.PrintingLibrary.LineToPrintKRea;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.DonneesInitiales;
@@ -11,7 +9,6 @@ using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Printing.LineToPrintWizards;
 using KReaBusinessLibrary.Resultats;
-using KReaBusinessLibrary.Services.Assistants.Renforts;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Linq;

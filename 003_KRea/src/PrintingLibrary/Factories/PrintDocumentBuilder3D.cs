@@ -5,13 +5,10 @@ using KRea.PrintingLibrary.Documents.Results;
 using KRea.PrintingLibrary.Documents.Snapshots;
 using KRea.PrintingLibrary.Documents.Synthesis;
 using KRea.PrintingLibrary.Documents.Verification;
-using KRea.PrintingLibrary.LineToPrintKRea;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Printing.LineToPrintWizards;
-using KReaBusinessLibrary.Project3D;
-using KReaBusinessLibrary.Services.Assistants.Renforts;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -155,7 +152,7 @@ namespace KRea.PrintingLibrary.Factories
                 {
                     // Each result kind whose flag is set in ResultToPrint adds two pages per
                     // selected wall: a graph (false), then a table (true).
-                    foreach (var sectionalResult in Enum.GetValues<KReaBusinessLibrary.Actions.Enums.EnumCoupeResultats>())
+                    foreach (var sectionalResult in Enum.GetValues(typeof(KReaBusinessLibrary.Actions.Enums.EnumCoupeResultats)).Cast<KReaBusinessLibrary.Actions.Enums.EnumCoupeResultats>())
                     {
                         if (_options.CoupeResultats.ResultToPrint.HasFlag(sectionalResult))
                         {

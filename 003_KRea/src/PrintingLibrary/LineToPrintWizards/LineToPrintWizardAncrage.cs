@@ -1,7 +1,7 @@
 using System;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     /// <summary>
     /// Anchor assistant row; the two concrete anchor types print the same six properties.

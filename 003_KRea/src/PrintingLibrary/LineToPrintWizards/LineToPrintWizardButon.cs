@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardButon : LineToPrintWizardAncrage
     {
@@ -9,15 +9,15 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// Same columns and widths as the bonded anchor table; each name must match a property
         /// declared on the anchor base.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-			List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
-			lp.Add(new PropertiesToDisplay("Numero", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("E", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("S", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Lu", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Eh", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("K", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+			List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>();
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Numero", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("E", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("S", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Lu", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Eh", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("K", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
 			return lp;        
         }
     }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardCoulomb : LineToPrintWizardSols
     {
@@ -17,17 +16,17 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// Action and NomCouche take the wider first-column width; their properties are not
         /// declared here and must exist on the soil base for the grid to fill them.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
-            lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Coefficient", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Phi", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Beta", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Lambda", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("DeltaSurPhi", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("Valeur", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>();
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("NomCouche", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Coefficient", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Phi", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Beta", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Lambda", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("DeltaSurPhi", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Valeur", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return lp;
         }
     }

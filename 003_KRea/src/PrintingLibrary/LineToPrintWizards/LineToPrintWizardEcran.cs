@@ -1,8 +1,7 @@
 using System;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     /// <summary>
     /// Wall assistant row; every wall table ends with the EI column taken from here.

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardK0 : LineToPrintWizardSols
     {
@@ -15,15 +14,15 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// Action and layer name use the wider first width; the other four columns use the standard
         /// assistant width.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
-            lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Phi", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Beta", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Roc", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("K0", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>();
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("NomCouche", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Phi", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Beta", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Roc", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("K0", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return lp;
         }
     }

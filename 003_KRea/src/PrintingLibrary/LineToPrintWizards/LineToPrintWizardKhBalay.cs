@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardKhBalay : LineToPrintWizardSols
     {
@@ -15,15 +14,15 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// Property names are case sensitive, so "a" and "kh" must keep the same case as the
         /// properties.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
-            lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Em", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Alpha", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("a", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("kh", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>();
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("NomCouche", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Em", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Alpha", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("a", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("kh", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return lp;
         }
     }

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardKhChadeisson : LineToPrintWizardSols
     {
@@ -12,14 +11,14 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// <summary>
         /// The lowercase "c" entry must match the property name exactly for the grid to find it.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
-            lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("c", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Phi", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("kh", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>();
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("NomCouche", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("c", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Phi", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("kh", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return lp;            
         }
     }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardKhSchmitt : LineToPrintWizardSols
     {
@@ -14,15 +13,15 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// <summary>
         /// EI here is this class's own property, not the one from the wall base.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>();
-            lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Em", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("Alpha", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("EI", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            lp.Add(new PropertiesToDisplay("kh", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>();
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("NomCouche", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Em", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Alpha", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("EI", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            lp.Add(new PropertiesToDisplay.PropertiesToDisplay("kh", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return lp;
         }
     }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using KRea.CommonLibrary.Classes;
-using KRea.MainLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardParoiCompositePieuxCirculaire : LineToPrintWizardEcran
     {
@@ -17,16 +16,16 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// Only Action takes the wide first width, since wall rows have no layer name; EI, from the
         /// base class, comes last.
         /// </summary>
-        protected override List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-			List<PropertiesToDisplay> lp = new List<PropertiesToDisplay>() ;
-			lp.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("E1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("eh1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("d1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("E2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("ep2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-			lp.Add(new PropertiesToDisplay("EI", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+			List<IPropertiesToDisplay> lp = new List<IPropertiesToDisplay>() ;
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("E1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("eh1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("d1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("E2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("ep2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+			lp.Add(new PropertiesToDisplay.PropertiesToDisplay("EI", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return lp;
         }
     }

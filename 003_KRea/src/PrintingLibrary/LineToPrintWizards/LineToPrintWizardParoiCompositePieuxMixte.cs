@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardParoiCompositePieuxMixte : LineToPrintWizardEcran
     {
@@ -20,28 +20,28 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// of this class or of its base classes, so renaming a property means changing its string
         /// here too.
         /// </summary>
-        protected override System.Collections.Generic.List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override System.Collections.Generic.List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            System.Collections.Generic.List<PropertiesToDisplay> result = new System.Collections.Generic.List<PropertiesToDisplay>();
+            System.Collections.Generic.List<IPropertiesToDisplay> result = new System.Collections.Generic.List<IPropertiesToDisplay>();
             
             // Action and Profile get the wider first-column width. The numeric columns after them
             // use the narrower data width.
-            result.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Profile", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Profile", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
             
-            result.Add(new PropertiesToDisplay("E1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("eh1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("d1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("ep1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("I1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("E12", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("d2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("E2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("ep2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("eh1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("d1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("ep1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("I1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E12", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("d2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("ep2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             
             // EI is listed last, after the per-part values. No EI property is declared in this
             // class, so it has to be supplied by a base class.
-            result.Add(new PropertiesToDisplay("EI", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("EI", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return result;
         }
     }

@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardParoiCompositeProfileMetallique : LineToPrintWizardEcran
     {
@@ -17,23 +17,23 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// This is the same layout as the mixed piles composite wall without E12 and d2. Keep the
         /// two column lists in step when a shared column changes.
         /// </summary>
-        protected override System.Collections.Generic.List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override System.Collections.Generic.List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            System.Collections.Generic.List<PropertiesToDisplay> result = new System.Collections.Generic.List<PropertiesToDisplay>();
+            System.Collections.Generic.List<IPropertiesToDisplay> result = new System.Collections.Generic.List<IPropertiesToDisplay>();
                         
-            result.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Profile", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Profile", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
             
-            result.Add(new PropertiesToDisplay("E1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("eh1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("d1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("ep1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("I1", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("E2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("ep2", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("eh1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("d1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("ep1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("I1", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("ep2", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             
             // EI closes the row. It is not declared here.
-            result.Add(new PropertiesToDisplay("EI", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("EI", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return result;
         }
     }

@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardParoiContinue : LineToPrintWizardEcran
     {
@@ -13,19 +13,19 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// EI sits between ep and Rc, so the printed order is not the order the properties are
         /// declared in.
         /// </summary>
-        protected override System.Collections.Generic.List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override System.Collections.Generic.List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            System.Collections.Generic.List<PropertiesToDisplay> result = new System.Collections.Generic.List<PropertiesToDisplay>();
+            System.Collections.Generic.List<IPropertiesToDisplay> result = new System.Collections.Generic.List<IPropertiesToDisplay>();
 
-            result.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
             
-            result.Add(new PropertiesToDisplay("E", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("r", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("ep", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("r", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("ep", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
 
-            result.Add(new PropertiesToDisplay("EI", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("EI", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             // Rc is printed after EI, even though it is declared with the other values.
-            result.Add(new PropertiesToDisplay("Rc", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Rc", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return result;
         }
     }

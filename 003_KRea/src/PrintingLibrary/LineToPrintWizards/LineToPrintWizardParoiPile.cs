@@ -1,4 +1,4 @@
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardParoiPile : LineToPrintWizardEcran
     {
@@ -8,17 +8,17 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// <summary>
         /// This pile wall row has only text columns (Type, Section) besides Action, and then EI.
         /// </summary>
-        protected override System.Collections.Generic.List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override System.Collections.Generic.List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            System.Collections.Generic.List<PropertiesToDisplay> result = new System.Collections.Generic.List<PropertiesToDisplay>();
+            System.Collections.Generic.List<IPropertiesToDisplay> result = new System.Collections.Generic.List<IPropertiesToDisplay>();
             
-            result.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
             // Type and Section are strings, so they take the wider first-column width, like
             // Action.
-            result.Add(new PropertiesToDisplay("Type", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Section", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Type", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Section", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
                     
-            result.Add(new PropertiesToDisplay("EI", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("EI", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return result;
         }
     }

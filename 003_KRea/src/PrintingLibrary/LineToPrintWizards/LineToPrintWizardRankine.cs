@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardRankine : LineToPrintWizardSols
     {
@@ -13,17 +13,17 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// A soil-layer row always starts with Action and NomCouche, both inherited from
         /// LineToPrintWizardSols, in the wider width. The coefficient columns follow.
         /// </summary>
-        protected override System.Collections.Generic.List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override System.Collections.Generic.List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            System.Collections.Generic.List<PropertiesToDisplay> result = new System.Collections.Generic.List<PropertiesToDisplay>();
+            System.Collections.Generic.List<IPropertiesToDisplay> result = new System.Collections.Generic.List<IPropertiesToDisplay>();
             
-            result.Add(new PropertiesToDisplay("Action", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("NomCouche", ConfigPrinting._FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Action", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("NomCouche", ConfigPrinting.FirstEnteteDataAssistantWidth, TypCell.unique));
 
-            result.Add(new PropertiesToDisplay("Coefficient", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Phi", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Beta", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Valeur", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Coefficient", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Phi", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Beta", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Valeur", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             return result;
         }
     }

@@ -1,6 +1,6 @@
 using System;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     /// <summary>
     /// Base for the soil wizard rows. It holds the columns common to every layer row, which

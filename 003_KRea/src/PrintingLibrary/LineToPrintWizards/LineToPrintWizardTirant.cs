@@ -1,6 +1,6 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     public class LineToPrintWizardTirant : LineToPrintWizardAncrage
     {
@@ -16,27 +16,27 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// LineToPrintWizardAncrage or above. Only Tp, F, Y, DeltaE, PIn and POut are tie-back
         /// specific.
         /// </summary>
-        protected override System.Collections.Generic.List<PropertiesToDisplay> GetPropertiesToDisplay()
+        protected override System.Collections.Generic.List<IPropertiesToDisplay> GetPropertiesToDisplay()
         {
-            System.Collections.Generic.List<PropertiesToDisplay> result = new System.Collections.Generic.List<PropertiesToDisplay>();
+            System.Collections.Generic.List<IPropertiesToDisplay> result = new System.Collections.Generic.List<IPropertiesToDisplay>();
 
             // Unlike the wall and soil rows, every column uses the data width, including the
             // leading Numero.
-            result.Add(new PropertiesToDisplay("Numero", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("E", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("S", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Numero", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("E", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("S", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             
-            result.Add(new PropertiesToDisplay("Lu", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Eh", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Tp", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("F", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("Y", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("DeltaE", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("PIn", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Lu", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Eh", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Tp", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("F", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("Y", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("DeltaE", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("PIn", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
             // K is placed between PIn and POut, so the printed order differs from the declaration
             // order.
-            result.Add(new PropertiesToDisplay("K", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
-            result.Add(new PropertiesToDisplay("POut", ConfigPrinting._EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("K", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
+            result.Add(new PropertiesToDisplay.PropertiesToDisplay("POut", ConfigPrinting.EnteteDataAssistantWidth, TypCell.unique));
 
             return result;
         }

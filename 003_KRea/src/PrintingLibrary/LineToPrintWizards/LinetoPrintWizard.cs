@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace KRea.PrintingLibrary.LineToPrintWizards
+namespace KReaBusinessLibrary.Printing.LineToPrintWizards
 {
     /// <summary>
     /// Base for the rows of the input-assistant parameter tables; each subclass lists the columns
@@ -13,21 +13,11 @@ namespace KRea.PrintingLibrary.LineToPrintWizards
         /// Makes a throwaway instance only to read the column list, so T needs a public
         /// parameterless constructor.
         /// </summary>
-        public static List<PropertiesToDisplay> GetPropertiesToDisplay<T> () where T : LineToPrintWizard  {
+        public static List<IPropertiesToDisplay> GetPropertiesToDisplay<T> () where T : LineToPrintWizard  {
             T t = Activator.CreateInstance<T>() ;
             return t.GetPropertiesToDisplay() ;
         }
 
-        protected abstract List<PropertiesToDisplay> GetPropertiesToDisplay() ;
-    
-        /// <summary>
-        /// The three assistant groups: soil, wall and anchor.
-        /// </summary>
-        public enum LineToPrintType : int
-        {
-            Sols,
-            Ecran,
-            Ancrages
-        }
+        protected abstract List<IPropertiesToDisplay> GetPropertiesToDisplay() ;
     }
 }

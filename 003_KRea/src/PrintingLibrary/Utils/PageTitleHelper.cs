@@ -3,9 +3,7 @@ using KReaBusinessLibrary.Printing;
 using KRea.ChartTools;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary.CasDeCharges;
-using KReaBusinessLibrary.Resultats.ResultatsELU;
-using KReaBusinessLibrary.Resultats.Affichables;
-using KReaBusinessLibrary.Resultats.Serialization;
+using static KReaBusinessLibrary.Resultats.ResultatsELU;
 
 namespace KRea.PrintingLibrary.Utils
 {

@@ -32,7 +32,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Draws the title at the top of the area and returns the area shrunk by titleHeight, so
         /// the caller continues below the title.
         /// </summary>
-        internal static Rectangle DrawTitle(IPrintPageEventArgs e, Rectangle rectangle, int titleHeight, string libelleTitle, Font titleFont, Padding padding)
+        internal static Rectangle DrawTitle(this IPrintPageEventArgs e, Rectangle rectangle, int titleHeight, string libelleTitle, Font titleFont, Padding padding = default)
         {
             // The title width comes from ConfigPrinting, not from the passed rectangle.
             var rectTitle = new Rectangle(rectangle.X, rectangle.Y, ConfigPrinting.TitleTabWidth, titleHeight);
@@ -46,7 +46,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Each header is two stacked cells: the label in the header font above, the unit in the
         /// data font below.
         /// </summary>
-        internal static void DrawEnteteCell(IPrintPageEventArgs e, List<EnteteCell> list)
+        internal static void DrawEnteteCell(this IPrintPageEventArgs e, List<EnteteCell> list)
         {
             foreach (var cells in list)
             {
@@ -78,7 +78,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Draws rows starting at currentIndexTodraw until the next row would not fit above
         /// rectangle.Bottom, then reports the first undrawn index through newCurrentIndexTodraw.
         /// </summary>
-        internal static void DrawDatas(IPrintPageEventArgs e, Rectangle rectangle, PrintGrid grid, int currentIndexTodraw, out int newCurrentIndexTodraw, Font font = null)
+        internal static void DrawDatas(this IPrintPageEventArgs e, Rectangle rectangle, PrintGrid grid, int currentIndexTodraw, out int newCurrentIndexTodraw, Font font = null)
         {
             // Assume another page is needed; only reaching past the last row index clears this.
             e.HasMorePages = true;
@@ -108,7 +108,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Draws the footer label and the screen head value side by side at lastRowY; the returned
         /// rectangle is moved down by the footer height but keeps its height.
         /// </summary>
-        internal static void DrawFooter(IPrintPageEventArgs e, Rectangle rectangle, DonneesProjet donneesProjet, int lastRowY, string libelleFooter, out Rectangle newRectangle)
+        internal static void DrawFooter(this IPrintPageEventArgs e, Rectangle rectangle, DonneesProjet donneesProjet, int lastRowY, string libelleFooter, out Rectangle newRectangle)
         {
             var rectFooter = new Rectangle(rectangle.X, lastRowY, ConfigPrinting.FooterTabEnteteWidth, ConfigPrinting.FooterTabHeigth);
             DrawString(e, libelleFooter, rectFooter, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty);
@@ -215,7 +215,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Borders is handled as a set of flags: All draws one rectangle, otherwise flags are taken
         /// from the highest value down and subtracted as drawn.
         /// </summary>
-        internal static void DrawRectangle(IPrintPageEventArgs e, Rectangle rectangle, Borders bordures, Pen typBordures = null)
+        internal static void DrawRectangle(this IPrintPageEventArgs e, Rectangle rectangle, Borders bordures, Pen typBordures = null)
         {
             typBordures = typBordures ?? PensConfigPrinting.FinePen;
             if (bordures == Borders.All) e.Graphics.DrawRectangle(typBordures, rectangle);
@@ -257,7 +257,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Same as the other overload but fills the background first so the border lines stay on
         /// top of the fill.
         /// </summary>
-        internal static void DrawRectangle(IPrintPageEventArgs e, Rectangle rectangle, Borders bordures, Color backColor, Pen typBordures = null)
+        internal static void DrawRectangle(this IPrintPageEventArgs e, Rectangle rectangle, Borders bordures, Color backColor, Pen typBordures = null)
         {
             e.Graphics.FillRectangle(new SolidBrush(backColor), rectangle);
             typBordures = typBordures ?? PensConfigPrinting.FinePen;
@@ -297,14 +297,14 @@ namespace KRea.PrintingLibrary.Utils
         /// <summary>
         /// Borders are drawn before the text so the text is never covered by them.
         /// </summary>
-        internal static void DrawString(IPrintPageEventArgs e, string text, Rectangle rectangle, Font font, StringFormat stringFormat, Borders bordures, Pen typBordures = null)
+        internal static void DrawString(this IPrintPageEventArgs e, string text, Rectangle rectangle, Font font, StringFormat stringFormat, Borders bordures, Pen typBordures = null)
         {
             typBordures = typBordures ?? PensConfigPrinting.FinePen;
             DrawRectangle(e, rectangle, bordures, typBordures);
             e.Graphics.DrawString(text, font, PensConfigPrinting.DefaultBrush, rectangle, stringFormat);
         }
 
-        internal static void DrawString(IPrintPageEventArgs e, string text, Rectangle rectangle, Font font, StringFormat stringFormat, Borders bordures, Color backColor, Pen typBordures = null)
+        internal static void DrawString(this IPrintPageEventArgs e, string text, Rectangle rectangle, Font font, StringFormat stringFormat, Borders bordures, Color backColor, Pen typBordures = null)
         {
             typBordures = typBordures ?? PensConfigPrinting.FinePen;
             DrawRectangle(e, rectangle, bordures, backColor, typBordures);
@@ -316,7 +316,7 @@ namespace KRea.PrintingLibrary.Utils
         /// With a pen the full rectangle gets a border; the padding then shrinks only the text area
         /// inside it.
         /// </summary>
-        internal static void DrawString(IPrintPageEventArgs e, string text, Rectangle rectangle, Font font, StringFormat stringFormat, Padding padding, Pen typBordures = null, Brush brush = null)
+        internal static void DrawString(this IPrintPageEventArgs e, string text, Rectangle rectangle, Font font, StringFormat stringFormat, Padding padding = default, Pen typBordures = null, Brush brush = null)
         {
             if (typBordures != null) DrawRectangle(e, rectangle, Borders.All, typBordures);
             if (padding != Padding.Empty) rectangle = new Rectangle(rectangle.X + padding.Left, rectangle.Y + padding.Top, rectangle.Width - padding.Left - padding.Right, rectangle.Height - padding.Top - padding.Bottom);
@@ -325,10 +325,18 @@ namespace KRea.PrintingLibrary.Utils
         }
 
         /// <summary>
+        /// Indents a text by nbTab tabulations; the page string formats set the tab stops.
+        /// </summary>
+        internal static string AddTab(this string src, int nbTab = 1)
+        {
+            return new string('\t', nbTab) + src;
+        }
+
+        /// <summary>
         /// Width and height lose only right and bottom; left and top move the rectangle without
         /// shrinking it.
         /// </summary>
-        internal static Rectangle SetRectangleMargin(Rectangle rectangle, int top, int left, int right = 0, int bottom = 0)
+        internal static Rectangle SetRectangleMargin(this Rectangle rectangle, int top, int left, int right = 0, int bottom = 0)
         {
             rectangle.X += left;
             rectangle.Y += top;
@@ -363,7 +371,7 @@ namespace KRea.PrintingLibrary.Utils
         /// Cuts to nbCaract characters including "...", backing up to the last space before the
         /// cut. E.g. "hello world foo" with 10 ends at "hello...".
         /// </summary>
-        internal static string TruncateString(string src, int nbCaract)
+        internal static string TruncateString(this string src, int nbCaract)
         {
             if (src.Length > nbCaract)
             {

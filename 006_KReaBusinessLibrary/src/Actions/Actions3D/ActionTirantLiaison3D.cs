@@ -12,9 +12,9 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
         //Commun
         /// <summary>
-        /// Raideur du tirant.
+        /// Rigidité axiale (ES) du tirant.
         /// </summary>
-        public Data RaideurK { get; set; }
+        public Data RigiditeAxiale { get; set; }
         /// <summary>
         /// Modifier la precontrainte.
         /// </summary>
@@ -131,10 +131,10 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
         private void CheckMechData()
         {
-            var verifiedRaideurK = DataHelper.CheckDataFormat(RaideurK, ErrorMessages);
-            if (!verifiedRaideurK.IsNullOrVoid())
+            var verifiedRigiditeAxiale = DataHelper.CheckDataFormat(RigiditeAxiale, ErrorMessages);
+            if (!verifiedRigiditeAxiale.IsNullOrVoid())
             {
-                RaideurK.CopyFrom(verifiedRaideurK);
+                RigiditeAxiale.CopyFrom(verifiedRigiditeAxiale);
             }
             var verifiedTemp3D = DataHelper.CheckDataFormat(Temperature, ErrorMessages);
             if (!verifiedTemp3D.IsNullOrVoid())
@@ -205,7 +205,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             Temperature = DataHelper.GetInitializedData(Temperature, "T", EnumDataType.Temperature);
             CoefficientDilatationThermiqueLineique = DataHelper.GetInitializedData(CoefficientDilatationThermiqueLineique, "α", EnumDataType.ParVariationTemperature);
 
-            RaideurK = DataHelper.GetInitializedData(RaideurK, "K", EnumDataType.Raideur);
+            RigiditeAxiale = DataHelper.GetInitializedData(RigiditeAxiale, "ES", EnumDataType.Effort);
             Precontrainte = DataHelper.GetInitializedData(Precontrainte, "P", EnumDataType.Effort);
             EffortAdmissibleTraction = DataHelper.GetInitializedData(EffortAdmissibleTraction, "Fadm,tr", EnumDataType.Effort);
         }
@@ -218,7 +218,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             {
                 case EnumActiverDesactiver.Activer:
                     stringToReturn.Add($"{localizer[$"KreaPrintSynthPhas.{GetType().Name}.Activer", LocalizedGroup.Controls]} n°{NumeroAction}");
-                    stringToReturn.Add("\tK = " + RaideurK.DisplayValueAndUnit);
+                    stringToReturn.Add("\tES = " + RigiditeAxiale.DisplayValueAndUnit);
                     if (ModifierPrecontrainte) stringToReturn.Add("\tP = " + Precontrainte.DisplayValueAndUnit);
                     if (ModifierComportementElasto) stringToReturn.Add("\tFadm,tr = " + EffortAdmissibleTraction.DisplayValueAndUnit);
                     break;
@@ -279,7 +279,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             action.CoefficientDilatationThermiqueLineique.CopyFrom(CoefficientDilatationThermiqueLineique);
 
             // Stiffness is zeroed on purpose so the fake activation adds no rigidity of its own.
-            action.RaideurK.Value = 0;
+            action.RigiditeAxiale.Value = 0;
             action.IsFakeActivation = true;
 
             return action;

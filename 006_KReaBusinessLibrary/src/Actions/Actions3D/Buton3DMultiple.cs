@@ -30,7 +30,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public List<ActionDesactivable> GetActions()
             => Lines
                .Where(line => line?.ButonAction != null)
-               .Select(line => line.ButonAction)
+               .Select(line => (ActionDesactivable)line.ButonAction)
                .ToList();
 
         #region Méthodes publiques

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.ParameterIntegrityValidation;
 using KReaBusinessLibrary.Serialization;
 using KReaBusinessLibrary.Services.Assistants;
 

@@ -1,7 +1,6 @@
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.ParameterIntegrityValidation;
 using KReaBusinessLibrary.Serialization;
 using KReaBusinessLibrary.Services.Assistants;
 

@@ -1,6 +1,5 @@
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.ParameterIntegrityValidation;
 
 namespace KReaBusinessLibrary.Assistants.Tassement
 {

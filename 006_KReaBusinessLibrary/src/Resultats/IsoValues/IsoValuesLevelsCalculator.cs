@@ -1,4 +1,3 @@
-using KReaBusinessLibrary.DataVerif.Results;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using KRea.CommonLibrary.Interfaces;
+using KReaBusinessLibrary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 
-namespace KRea.CommonLibrary.GUI.Controls
+namespace KRea.Gui.Common.Controls
 {
     /// <summary>
     /// Same event plumbing as ActionPanel, but without the closing switch, the loading check or the

@@ -4,11 +4,13 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.MainLibrary.Classes;
+using KRea.Gui.Common.Controls;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.CommonLibrary.GUI.Controls
+namespace KRea.Gui.AssistantEcranPanels
 {
     /// <summary>
     /// Panel for choosing a sheet-pile section in three steps: main series, up to two levels of
@@ -45,6 +47,12 @@ namespace KRea.CommonLibrary.GUI.Controls
         private KReaLabel lblEI;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private KReaLabel lblEIValue;
+        private KReaButton btnPilesTransferer;
+
+        /// <summary>
+        /// Raised by the transfer button: the screen holding the panel then takes GetResults().
+        /// </summary>
+        public event EventHandler OnTransferButtonClick;
 
         /// <summary>
         /// The panel owns this instance. Data from outside is copied into it and copied out of it,
@@ -310,6 +318,13 @@ namespace KRea.CommonLibrary.GUI.Controls
             cmbC1.ValueUpdated += cmbC1_ValueUpdated;
             cmbC2.ValueUpdated += cmbC2_ValueUpdated;
             cmbCF.ValueUpdated += cmbCF_ValueUpdated;
+
+            btnPilesTransferer.Click += btnPilesTransferer_Click;
+        }
+
+        private void btnPilesTransferer_Click(object sender, EventArgs e)
+        {
+            OnTransferButtonClick?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -593,7 +608,7 @@ namespace KRea.CommonLibrary.GUI.Controls
                                                                   ? (Pile)cmbCF.SelectedItemValue
                                                                   : null;
             }
-            string TypeDescription = string.Format("{0} {1}", TSLocalizer.Instance["DefinitionEcranForm.Type", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.Type);
+            string TypeDescription = string.Format("{0} {1}", Localizer.Instance["DefinitionEcranForm.Type", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.Type);
 
             string NomSection = string.Empty;
             string Description = string.Empty;
@@ -602,7 +617,7 @@ namespace KRea.CommonLibrary.GUI.Controls
             // type line and EI are still refreshed.
             if (_AssistantParoiRideauPalplanche.SelectedPile != null)
             {
-                NomSection = string.Format("{0} {1}", TSLocalizer.Instance["DefinitionEcranForm.Section", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.NomSection);
+                NomSection = string.Format("{0} {1}", Localizer.Instance["DefinitionEcranForm.Section", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.NomSection);
                 // In imperial units each value is followed by its unconverted value in
                 // parentheses, as in "B = <converted> ( <unconverted> )". {8} starts with a line
                 // break, so height comes on its own line after weight. Height is left out in
@@ -613,16 +628,16 @@ namespace KRea.CommonLibrary.GUI.Controls
                                             "{6}{7}{8}{9}\r\n" + //G
                                             "\r\n" +
                                             "{10}", //Prod
-                                            string.Format("{0} = {1}", TSLocalizer.Instance["DefinitionEcranForm.B", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.BSyst.DisplayValueAndUnit),
-                                            UnitConverter.Instance.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.BSyst.DisplayValueAndUnitWithoutConvert) : string.Empty,
-                                            string.Format("{0} = {1}", TSLocalizer.Instance["DefinitionEcranForm.I", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Inertia.DisplayValueAndUnit),
-                                            UnitConverter.Instance.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Inertia.DisplayValueAndUnitWithoutConvert) : string.Empty,
-                                            string.Format("{0} = {1}", TSLocalizer.Instance["DefinitionEcranForm.W", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Module.DisplayValueAndUnit),
-                                            UnitConverter.Instance.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Module.DisplayValueAndUnitWithoutConvert) : string.Empty,
-                                            string.Format("{0} = {1}", TSLocalizer.Instance["DefinitionEcranForm.G", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Weight.DisplayValueAndUnit),
-                                            UnitConverter.Instance.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Weight.DisplayValueAndUnitWithoutConvert) : string.Empty,
-                                            _AssistantParoiRideauPalplanche.IsCombineCalcule ? string.Empty : string.Format("\r\n{0} = {1}", TSLocalizer.Instance["DefinitionEcranForm.H", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Height.DisplayValueAndUnit),
-                                            _AssistantParoiRideauPalplanche.IsCombineCalcule ? string.Empty : UnitConverter.Instance.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Height.DisplayValueAndUnitWithoutConvert) : string.Empty,
+                                            string.Format("{0} = {1}", Localizer.Instance["DefinitionEcranForm.B", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.BSyst.DisplayValueAndUnit),
+                                            UnitConverter.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.BSyst.DisplayValueAndUnitWithoutConvert) : string.Empty,
+                                            string.Format("{0} = {1}", Localizer.Instance["DefinitionEcranForm.I", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Inertia.DisplayValueAndUnit),
+                                            UnitConverter.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Inertia.DisplayValueAndUnitWithoutConvert) : string.Empty,
+                                            string.Format("{0} = {1}", Localizer.Instance["DefinitionEcranForm.W", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Module.DisplayValueAndUnit),
+                                            UnitConverter.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Module.DisplayValueAndUnitWithoutConvert) : string.Empty,
+                                            string.Format("{0} = {1}", Localizer.Instance["DefinitionEcranForm.G", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Weight.DisplayValueAndUnit),
+                                            UnitConverter.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Weight.DisplayValueAndUnitWithoutConvert) : string.Empty,
+                                            _AssistantParoiRideauPalplanche.IsCombineCalcule ? string.Empty : string.Format("\r\n{0} = {1}", Localizer.Instance["DefinitionEcranForm.H", LocalizedGroup.Messages], _AssistantParoiRideauPalplanche.SelectedPile.Height.DisplayValueAndUnit),
+                                            _AssistantParoiRideauPalplanche.IsCombineCalcule ? string.Empty : UnitConverter.ActiveUnitSystem == EnumUnitSystem.Imperial ? string.Format(" ( {0} )", _AssistantParoiRideauPalplanche.SelectedPile.Height.DisplayValueAndUnitWithoutConvert) : string.Empty,
                                             _AssistantParoiRideauPalplanche.SelectedPile.Prod);
             }
 
@@ -660,6 +675,7 @@ namespace KRea.CommonLibrary.GUI.Controls
         {
             this.MainPanel = new KReaPanel();
             this.cataloguePalplanchePanel = new KReaPanel();
+            this.btnPilesTransferer = new KReaButton();
             this.lblCataloguePalplanche = new KReaLabel();
             this.pbxRideauPalplanche = new KReaPictureEdit();
             this.gbxRideauPalplanche = new KReaGroupBox();
@@ -743,6 +759,7 @@ namespace KRea.CommonLibrary.GUI.Controls
             this.cataloguePalplanchePanel.Appearance.Options.UseBackColor = true;
             this.cataloguePalplanchePanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.cataloguePalplanchePanel.Controls.Add(this.lblCataloguePalplanche);
+            this.cataloguePalplanchePanel.Controls.Add(this.btnPilesTransferer);
             this.cataloguePalplanchePanel.Location = new System.Drawing.Point(1, 3);
             this.cataloguePalplanchePanel.Name = "cataloguePalplanchePanel";
             this.cataloguePalplanchePanel.Size = new System.Drawing.Size(534, 27);
@@ -755,14 +772,25 @@ namespace KRea.CommonLibrary.GUI.Controls
             this.lblCataloguePalplanche.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.lblCataloguePalplanche.Appearance.ForeColor = System.Drawing.Color.Black;
             this.lblCataloguePalplanche.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.lblCataloguePalplanche.DataTypeName = CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblCataloguePalplanche.DataTypeName = EnumDataType.SansUnite;
             this.lblCataloguePalplanche.IsLocalized = true;
             this.lblCataloguePalplanche.Location = new System.Drawing.Point(170, 6);
-            this.lblCataloguePalplanche.MessageType = KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblCataloguePalplanche.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblCataloguePalplanche.Name = "lblCataloguePalplanche";
             this.lblCataloguePalplanche.Size = new System.Drawing.Size(198, 13);
             this.lblCataloguePalplanche.TabIndex = 0;
             this.lblCataloguePalplanche.Text = "Catalogue des palplanches PriroNor_";
+
+            // 
+            // btnPilesTransferer
+            // 
+            this.btnPilesTransferer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPilesTransferer.IsLocalized = true;
+            this.btnPilesTransferer.Location = new System.Drawing.Point(457, 1);
+            this.btnPilesTransferer.Name = "btnPilesTransferer";
+            this.btnPilesTransferer.Size = new System.Drawing.Size(75, 25);
+            this.btnPilesTransferer.TabIndex = 1;
+            this.btnPilesTransferer.Text = "Transférer_";
 
             // 
             // pbxRideauPalplanche
@@ -803,10 +831,10 @@ namespace KRea.CommonLibrary.GUI.Controls
             this.lblEIValue.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblEIValue.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
             this.lblEIValue.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblEIValue.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.DistanceCote;
+            this.lblEIValue.DataTypeName = EnumDataType.DistanceCote;
             this.lblEIValue.IsLocalized = false;
             this.lblEIValue.Location = new System.Drawing.Point(5, 23);
-            this.lblEIValue.MessageType = KReaLabel.EnumMessageType.InfoMessage;
+            this.lblEIValue.MessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.lblEIValue.Name = "lblEIValue";
             this.lblEIValue.Size = new System.Drawing.Size(119, 19);
             this.lblEIValue.TabIndex = 27;
@@ -816,10 +844,10 @@ namespace KRea.CommonLibrary.GUI.Controls
             // 
             this.lblEI.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblEI.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
-            this.lblEI.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblEI.DataTypeName = EnumDataType.SansUnite;
             this.lblEI.IsLocalized = true;
             this.lblEI.Location = new System.Drawing.Point(7, 6);
-            this.lblEI.MessageType = KReaLabel.EnumMessageType.InfoMessage;
+            this.lblEI.MessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.lblEI.Name = "lblEI";
             this.lblEI.Size = new System.Drawing.Size(19, 13);
             this.lblEI.TabIndex = 3;
@@ -883,10 +911,10 @@ namespace KRea.CommonLibrary.GUI.Controls
             // lblC1
             // 
             this.lblC1.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblC1.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblC1.DataTypeName = EnumDataType.SansUnite;
             this.lblC1.IsLocalized = false;
             this.lblC1.Location = new System.Drawing.Point(3, 1);
-            this.lblC1.MessageType = KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblC1.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblC1.Name = "lblC1";
             this.lblC1.Size = new System.Drawing.Size(20, 13);
             this.lblC1.TabIndex = 14;
@@ -924,10 +952,10 @@ namespace KRea.CommonLibrary.GUI.Controls
             // lblC2
             // 
             this.lblC2.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblC2.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblC2.DataTypeName = EnumDataType.SansUnite;
             this.lblC2.IsLocalized = false;
             this.lblC2.Location = new System.Drawing.Point(3, 1);
-            this.lblC2.MessageType = KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblC2.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblC2.Name = "lblC2";
             this.lblC2.Size = new System.Drawing.Size(20, 13);
             this.lblC2.TabIndex = 4;
@@ -965,10 +993,10 @@ namespace KRea.CommonLibrary.GUI.Controls
             // lblCF
             // 
             this.lblCF.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblCF.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblCF.DataTypeName = EnumDataType.SansUnite;
             this.lblCF.IsLocalized = false;
             this.lblCF.Location = new System.Drawing.Point(3, 1);
-            this.lblCF.MessageType = KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblCF.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblCF.Name = "lblCF";
             this.lblCF.Size = new System.Drawing.Size(53, 13);
             this.lblCF.TabIndex = 16;
@@ -1096,10 +1124,10 @@ namespace KRea.CommonLibrary.GUI.Controls
             // lblInfo
             // 
             this.lblInfo.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.lblInfo.DataTypeName = KRea.CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblInfo.DataTypeName = EnumDataType.SansUnite;
             this.lblInfo.IsLocalized = true;
             this.lblInfo.Location = new System.Drawing.Point(5, 48);
-            this.lblInfo.MessageType = KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblInfo.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(27, 13);
             this.lblInfo.TabIndex = 1;

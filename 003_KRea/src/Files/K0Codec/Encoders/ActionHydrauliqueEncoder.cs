@@ -17,9 +17,9 @@ namespace KRea.Files.K0Codec.Encoders
 
             // Header line: wall index, side (1 left, 2 right), then the number of point lines that
             // follow.
-            result.Add($"{indiceEcran} {(actionHydraulique.CoteApplication == EnumCotesActions.Gauche ? 1 : 2)} {actionHydraulique.PointsHydrauliques.Count}");
+            result.Add($"{indiceEcran} {(actionHydraulique.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2)} {actionHydraulique.PointsHydrauliques.Count}");
 
-            bool isGradientPotentiel = actionHydraulique.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiel;
+            bool isGradientPotentiel = actionHydraulique.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == KReaBusinessLibrary.DonneesInitiales.EnumModeGradient.Potentiel;
 
             foreach (PointHydraulique pointHydraulique in actionHydraulique.PointsHydrauliques)
             {

@@ -13,7 +13,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             List<string> result = [];
 
-            bool ancrageHorizonatl = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == DonneesInitiales.EnumMethodeAncrage.Horizontal;
+            bool ancrageHorizonatl = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.Horizontal;
 
             if (indiceEcran == 1)
             {

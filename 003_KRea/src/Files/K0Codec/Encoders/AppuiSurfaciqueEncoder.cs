@@ -12,7 +12,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             ActionAppuiSurfacique actionAS = (ActionAppuiSurfacique)action;
 
-            bool AncrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == DonneesInitiales.EnumMethodeAncrage.Horizontal;
+            bool AncrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.Horizontal;
 
             List<string> result = new List<string>();
 
@@ -23,7 +23,7 @@ namespace KRea.Files.K0Codec.Encoders
                 soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data(actionAS.NiveauInferieur));
 
                 // Last field is 1 if anchoring is horizontal or prestress is unchanged, else 2.
-                result.Add($"{actionAS.NumeroAction + idOffset} {indiceEcran} {(actionAS.CoteApplication == EnumCotesActions.Gauche ? 1 : 2)} {actionAS.NiveauSuperieur.ToStringExportsCalcul()} {actionAS.NiveauInferieur.ToStringExportsCalcul()} {actionAS.Angle.ToStringExportsCalcul()} {(actionAS.ModeTravail == EnumModeTravail.Compression ? 1 : 2)} {actionAS.ParentPhase.IndexInOrderedPhaseList} {(AncrageHorizontal || !actionAS.ChangePrecontrainte ? 1 : 2)}");
+                result.Add($"{actionAS.NumeroAction + idOffset} {indiceEcran} {(actionAS.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2)} {actionAS.NiveauSuperieur.ToStringExportsCalcul()} {actionAS.NiveauInferieur.ToStringExportsCalcul()} {actionAS.Angle.ToStringExportsCalcul()} {(actionAS.ModeTravail == EnumModeTravail.Compression ? 1 : 2)} {actionAS.ParentPhase.IndexInOrderedPhaseList} {(AncrageHorizontal || !actionAS.ChangePrecontrainte ? 1 : 2)}");
             }
             else
             {

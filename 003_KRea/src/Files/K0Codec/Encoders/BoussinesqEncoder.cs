@@ -21,7 +21,7 @@ namespace KRea.Files.K0Codec.Encoders
 
                 // Fourth field is 0 only when the action belongs to the first ordered phase, else
                 // 1. The line always ends with 0.
-                result.Add($"{actionBoussinesq.NumeroAction + idOffset} {indiceEcran} {(actionBoussinesq.CoteApplication == EnumCotesActions.Gauche ? 1 : 2)} {((actionBoussinesq.ParentPhase.IndexInOrderedPhaseList == 0) ? 0 : 1)} {actionBoussinesq.NiveauApplication.ToStringExportsCalcul()} {actionBoussinesq.DistanceEcran.ToStringExportsCalcul()} {actionBoussinesq.LargeurApplication.ToStringExportsCalcul()} {0}");
+                result.Add($"{actionBoussinesq.NumeroAction + idOffset} {indiceEcran} {(actionBoussinesq.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2)} {((actionBoussinesq.ParentPhase.IndexInOrderedPhaseList == 0) ? 0 : 1)} {actionBoussinesq.NiveauApplication.ToStringExportsCalcul()} {actionBoussinesq.DistanceEcran.ToStringExportsCalcul()} {actionBoussinesq.LargeurApplication.ToStringExportsCalcul()} {0}");
             }
             else
             {

@@ -1,9 +1,6 @@
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.DonneesInitiales.PressionEau;
-using KReaBusinessLibrary.DonneesInitiales.Sol;
-using KReaBusinessLibrary.DonneesInitiales.StructureMetier;
 using System.Collections.Generic;
 
 namespace KRea.Files.K0Codec.Encoders

@@ -17,7 +17,7 @@ namespace KRea.Files.K0Codec.Encoders
                 soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new KReaBusinessLibrary.ConvertibleData.Data(surcharge.NiveauApplication));
                 // Side is written as 1 for AMONT and 2 otherwise. The next flag is 0 only when the
                 // parent phase is first in the ordered phase list.
-                lines.Add($"{surcharge.NumeroAction+idOffset} {indiceEcran} {(surcharge.CoteApplication == EnumCoteAction.AMONT ? 1 : 2)} {(surcharge.ParentPhase.IndexInOrderedPhaseList==0?0:1)} {surcharge.NiveauApplication.ToStringExportsCalcul()} {surcharge.DistanceEcran.ToStringExportsCalcul()} {surcharge.LargeurApplication.ToStringExportsCalcul()} {surcharge.AngleConstantFormuleTangente.ToStringExportsCalcul()} {surcharge.ProportionnaliteTangenteAngleFrottement.ToStringExportsCalcul()}");
+                lines.Add($"{surcharge.NumeroAction+idOffset} {indiceEcran} {(surcharge.CoteApplication == EnumCoteParoi.Amont ? 1 : 2)} {(surcharge.ParentPhase.IndexInOrderedPhaseList==0?0:1)} {surcharge.NiveauApplication.ToStringExportsCalcul()} {surcharge.DistanceEcran.ToStringExportsCalcul()} {surcharge.LargeurApplication.ToStringExportsCalcul()} {surcharge.AngleConstantFormuleTangente.ToStringExportsCalcul()} {surcharge.ProportionnaliteTangenteAngleFrottement.ToStringExportsCalcul()}");
             }
             else
             {

@@ -50,5 +50,10 @@ namespace KRea.Files.K0Codec.Encoders
         /// </summary>
         internal static IEnumerable<string> Encode(KReaAction action, int indiceEcran, int idOffset, SoilManager soilManager, LoadsManager loadsManager, bool avantPhasage) => Encoders[action.TypeAction].Encode(action, indiceEcran, idOffset, soilManager, loadsManager, avantPhasage);
 
+        /// <summary>
+        /// Whether the kernel takes actions of this type (the others are not written).
+        /// </summary>
+        internal static bool HasEncoder(EnumActions typeAction) => Encoders.ContainsKey(typeAction);
+
     }
 }

@@ -27,7 +27,7 @@ public static class CodecUtility
     /// when bounded by whitespace, a non-word character or the line edges. A key such as "Sol|Soil"
     /// adds both of its aliases as separate alternatives.
     /// </summary>
-    public static string InstructionsRegex { get => @"(?i)(?<=\s|^|\W)" + string.Join('|', CodecUtility.AllInstructions) + @"(?=\s|$|\W)"; }
+    public static string InstructionsRegex { get => @"(?i)(?<=\s|^|\W)" + string.Join("|", CodecUtility.AllInstructions) + @"(?=\s|$|\W)"; }
     public static string CommentsRegex { get => @"(\/\/.+?$|\/\*.+?\*\/)"; }
     public static string StringRegex { get => "\".+?\""; }
     public static string ColorRegex { get => "#([a-f0-9]{6})"; }
@@ -43,7 +43,7 @@ public static class CodecUtility
             .Concat(matchingInstruction3DCodec.Keys.ToArray())
             .Concat([LemInstruction, SsimInstruction])
             .ToArray()
-            .OrderDescending()
+            .OrderByDescending(s => s)
             .ToArray();
     }
 
@@ -821,7 +821,7 @@ public static class CodecUtility
                                     { EnumActions.AppuiSurfacique, SurfaceSupportCodec },
                                     { EnumActions.LiaisonRaide, LinLinkCodec },
                                     { EnumActions.RenvoiTerre, SlabCodec },
-                                    { EnumActions.ForcePonctuelle, ForceCodec },
+                                    { EnumActions.ForceLineaire, ForceCodec },
                                     { EnumActions.MomentPonctuel, MomentCodec},
                                     { EnumActions.ChargeTrapèze, TrapLoadCodec },
                                     { EnumActions.OptionsMEL, LEMOptionCodec },

@@ -1,6 +1,5 @@
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Solveurs;
 
 namespace KRea.Files.ScriptCodec.Helpers;
 

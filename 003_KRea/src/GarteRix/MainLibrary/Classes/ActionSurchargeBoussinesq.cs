@@ -1,15 +1,14 @@
-namespace GarteRix.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     using System;
     using System.Collections.Generic;
     using System.Xml.Serialization;
 
-    using CommonLibrary.Classes;
-    using CommonLibrary.SingletonClasses;
+    using KReaBusinessLibrary.ConvertibleData;
+    using KReaBusinessLibrary.Localization;
 
-    using MainLibrary.Properties;
 
-    using MainLibrary.Classes.CasDeCharges;
+    using KReaBusinessLibrary.CasDeCharges;
 
     /// <summary>
     /// Classe représentant une action sur une paroi de type Surcharge Boussinesq
@@ -41,7 +40,7 @@ namespace GarteRix.MainLibrary.Classes
         /// <summary>
         /// Obtient ou défini la nature de la surcharge (permanente ou variable)
         /// </summary>
-        public Action.EnumNatureChargePermanenteVariable NatureSurcharge { get; set; }
+        public EnumNatureChargePermanenteVariable NatureSurcharge { get; set; }
 
         /// <summary>
         /// Obtient le numéro de l'action dans la synthèse actions du phasage
@@ -255,7 +254,7 @@ namespace GarteRix.MainLibrary.Classes
             // phase; a target that is no longer active is dropped and reported as missing.
             if (TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actionsPhasesTemp = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(TypeAction, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> actionsPhasesTemp = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(TypeAction, ParentPhase, ParentPhase.ParentPhasage, true, this);
 
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actionsPhasesTemp, ActionCible.Identifiant))
                     ActionCible = null;
@@ -272,7 +271,7 @@ namespace GarteRix.MainLibrary.Classes
         /// Méthode permettant d'obtenir la liste des chaînes de charactères pour l'impression des valeurs dans la synthèse
         /// </summary>
         /// <returns>La liste des chaînes de charactères pour l'impression des valeurs dans la synthèse</returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> result = new List<string>();
 
@@ -282,40 +281,40 @@ namespace GarteRix.MainLibrary.Classes
             {
                 case EnumActiverDesactiver.Activer:
                     result.Add(string.Format("{0} {1} n°{2}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls],
                                              NumeroAction));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              NiveauApplication.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.DistanceEcran", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.DistanceEcran", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              DistanceEcran.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ParametreCorrecteur", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ParametreCorrecteur", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              ParametreCorrecteur.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.LargeurApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.LargeurApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              LargeurApplication.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              ValeurSurcharge.DisplayUnitAndValue));
                     break;
                 // Assumes ActionCible is set, as CheckIntegrity requires; printing an unvalidated
                 // deactivation with no target throws.
                 case EnumActiverDesactiver.Desactiver:
                     result.Add(string.Format("{0} n°{1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), EnumActiverDesactiver.Desactiver), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), EnumActiverDesactiver.Desactiver), LocalizedGroup.Controls],
                                              ActionCible.NumeroAction));
                     break;
                 // A modification prints only the new q, under the target's number.
                 case EnumActiverDesactiver.Modifier:
                     result.Add(string.Format("{0} {1} n°{2}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls],
                                              ActionCible.NumeroAction));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              ValeurSurcharge.DisplayUnitAndValue));
                     break;
             }
@@ -328,7 +327,7 @@ namespace GarteRix.MainLibrary.Classes
         /// is the SUPERPOSER keyword. Example: without it q=2, x=3, L=4, z=5, nature flag=7; with
         /// it q=3, x=4, L=5, z=6, flag=8.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             // indice du paramètre de la valeur de la surcharge (décalé d'un cran si la ligne contient SUPERPOSER)
             int nLigneDecValeurs = 2;
@@ -360,9 +359,9 @@ namespace GarteRix.MainLibrary.Classes
             }
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsChargementsForcesMoments.SurchargeBoussinesq", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsChargementsForcesMoments.SurchargeBoussinesq", LocalizedGroup.Enumerations];
         }
 
         #endregion

@@ -1,18 +1,17 @@
-namespace GarteRix.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     using System;
     using System.Collections.Generic;
     using System.Xml.Serialization;
 
-    using CommonLibrary.Classes;
-    using CommonLibrary.SingletonClasses;
+    using KReaBusinessLibrary.ConvertibleData;
+    using KReaBusinessLibrary.Localization;
 
-    using MainLibrary.Properties;
 
     /// <summary>
     /// Classe représentant une action sur une paroi de type Surcharge de Caquot
     /// </summary>
-    public class ActionSurchargeCaquot : Action
+    public class ActionSurchargeCaquot : KReaAction
     {
         #region Méthodes
         /// <summary>
@@ -114,13 +113,13 @@ namespace GarteRix.MainLibrary.Classes
         /// Méthode permettant d'obtenir la liste des chaînes de charactères pour l'impression des valeurs dans la synthèse
         /// </summary>
         /// <returns>La liste des chaînes de charactères pour l'impression des valeurs dans la synthèse</returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> result = new List<string>();
 
             // Only the label and q are printed, with no side or number.
-            result.Add(string.Format("{0} ", TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]));
-            result.Add(string.Format("\t{0} {1}", TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls], ValeurSurcharge.DisplayUnitAndValue));
+            result.Add(string.Format("{0} ", Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls]));
+            result.Add(string.Format("\t{0} {1}", Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls], ValeurSurcharge.DisplayUnitAndValue));
 
             return result;
         }
@@ -128,15 +127,15 @@ namespace GarteRix.MainLibrary.Classes
         /// <summary>
         /// InitInfo runs first so q exists before the legacy value at index 1 is written into it.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             InitInfo();
             ValeurSurcharge.Value = oLine.ParametreValueConverted(1, EnumDataType.Pression);
         }
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsPhaseInitiale.SurchargeCaquot", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsPhaseInitiale.SurchargeCaquot", LocalizedGroup.Enumerations];
         }
         #endregion
     }

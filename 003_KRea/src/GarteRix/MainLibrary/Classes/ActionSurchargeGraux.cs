@@ -1,15 +1,14 @@
-namespace GarteRix.MainLibrary.Classes
+namespace KReaBusinessLibrary.Actions
 {
     using System;
     using System.Collections.Generic;
     using System.Xml.Serialization;
 
-    using CommonLibrary.Classes;
-    using CommonLibrary.SingletonClasses;
+    using KReaBusinessLibrary.ConvertibleData;
+    using KReaBusinessLibrary.Localization;
 
-    using MainLibrary.Properties;
 
-    using MainLibrary.Classes.CasDeCharges;
+    using KReaBusinessLibrary.CasDeCharges;
 
     /// <summary>
     /// Classe représentant une action sur une paroi de type Surcharge Graux
@@ -50,7 +49,7 @@ namespace GarteRix.MainLibrary.Classes
         /// <summary>
         /// Obtient ou défini la nature de la surcharge (permanente ou variable)
         /// </summary>
-        public Action.EnumNatureChargePermanenteVariable NatureSurcharge { get; set; }
+        public EnumNatureChargePermanenteVariable NatureSurcharge { get; set; }
 
         /// <summary>
         /// Obtient le numéro de l'action dans la synthèse actions du phasage
@@ -240,7 +239,7 @@ namespace GarteRix.MainLibrary.Classes
             // phase; otherwise the target is cleared and an error is raised.
             if (TypeActivation != EnumActiverDesactiver.Activer)
             {
-                List<Action> actionsPhasesTemp = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(TypeAction, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> actionsPhasesTemp = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(TypeAction, ParentPhase, ParentPhase.ParentPhasage, true, this);
 
                 if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(actionsPhasesTemp, ActionCible.Identifiant))
                     ActionCible = null;
@@ -256,7 +255,7 @@ namespace GarteRix.MainLibrary.Classes
         /// Méthode permettant d'obtenir la liste des chaînes de charactères pour l'impression des valeurs dans la synthèse
         /// </summary>
         /// <returns>La liste des chaînes de charactères pour l'impression des valeurs dans la synthèse</returns>
-        public override List<string> GetStringToPrint()
+        public override List<string> GetStringToPrint(bool forElu)
         {
             // Unlike the Boussinesq load, the Activer and Modifier headers print no action number.
             List<string> result = new List<string>();
@@ -265,40 +264,40 @@ namespace GarteRix.MainLibrary.Classes
             {
                 case EnumActiverDesactiver.Activer:
                     result.Add(string.Format("{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls]));
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls]));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.NiveauApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              NiveauApplication.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.DistanceEcran", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.DistanceEcran", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              DistanceEcran.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.LargeurApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.LargeurApplication", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              LargeurApplication.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.AngleConstantFormuleTangente", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.AngleConstantFormuleTangente", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              AngleConstantFormuleTangente.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ProportionnaliteTangenteAngleFrottement", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ProportionnaliteTangenteAngleFrottement", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              ProportionnaliteTangenteAngleFrottement.DisplayUnitAndValue));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              ValeurSurcharge.DisplayUnitAndValue));
                     break;
                 // Relies on a target being set, as CheckIntegrity enforces; a missing target
                 // throws here.
                 case EnumActiverDesactiver.Desactiver:
                     result.Add(string.Format("{0} n°{1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), EnumActiverDesactiver.Desactiver), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), EnumActiverDesactiver.Desactiver), LocalizedGroup.Controls],
                                              ActionCible.NumeroAction));
                     break;
                 case EnumActiverDesactiver.Modifier:
                     result.Add(string.Format("{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls]));
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), this.CoteApplication), LocalizedGroup.Controls]));
                     result.Add(string.Format("\t{0} {1}",
-                                             TSLocalizer.Instance[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
+                                             Project.Localizer[string.Format("GarterixPrintSynthPhas.{0}.ValeurSurcharge", GetType().Name.ToString()), LocalizedGroup.Controls],
                                              ValeurSurcharge.DisplayUnitAndValue));
                     break;
             }
@@ -310,7 +309,7 @@ namespace GarteRix.MainLibrary.Classes
         /// Legacy layout at fixed indexes: q=2, x=3, L=4, z=5, αa=6, αb=7, nature flag=9; there is
         /// no SUPERPOSER shift for this load.
         /// </summary>
-        public override void InitFromOldFileDataLine(OldFileDataLine oLine)
+        public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
             NiveauApplication.Value = oLine.ParametreValueConverted(5, EnumDataType.DistanceCote);
             DistanceEcran.Value = oLine.ParametreValueConverted(3, EnumDataType.DistanceCote);
@@ -341,9 +340,9 @@ namespace GarteRix.MainLibrary.Classes
 
         #endregion
 
-        public override string getLocalizedActionName()
+        public override string GetLocalizedActionName()
         {
-            return TSLocalizer.Instance["EnumComboActionsChargementsForcesMoments.SurchargeGraux", LocalizedGroup.Enumerations];
+            return Project.Localizer["EnumComboActionsChargementsForcesMoments.SurchargeGraux", LocalizedGroup.Enumerations];
         }
     }
 }

@@ -533,7 +533,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     _assistantAncrageLiaison = new AssistantAncrageLiaison();
                 }
                 double result;
-                if (double.TryParse(txtAncrageAlpha.Text, System.Globalization.CultureInfo.CurrentCulture, out result))
+                if (double.TryParse(txtAncrageAlpha.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out result))
                 {
                     double val = Math.Cos(Convert.ToDouble(txtAncrageAlpha.Text, System.Globalization.CultureInfo.CurrentCulture) * Math.PI / 180);
                     if (val != 0)

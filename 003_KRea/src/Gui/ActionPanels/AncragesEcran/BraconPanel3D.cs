@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using KRea.Gui.Common;
 using KRea.Gui.Common.Panels;
-using KRea.Gui.Customization;
-using KRea.Gui.Option;
 
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
@@ -46,10 +44,10 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             // typed against 0.01 matches, while 0.0101 clears it.
             if (cmbCatalogBeam.SelectedItemValue is BeamData beam && !_lierneUpdated)
             {
-                if (double.TryParse(txtSection.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var section) &&
-                    double.TryParse(txtInertieTorsion.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var inertieTorsion) &&
-                    double.TryParse(txtInertieFlexionVerticale.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var inertieVerticale) &&
-                    double.TryParse(txtInertieFlexionHorizontale.Text, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var inertieHorizontale))
+                if (double.TryParse(txtSection.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var section) &&
+                    double.TryParse(txtInertieTorsion.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var inertieTorsion) &&
+                    double.TryParse(txtInertieFlexionVerticale.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var inertieVerticale) &&
+                    double.TryParse(txtInertieFlexionHorizontale.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out var inertieHorizontale))
                 {
                     if ((section != beam.Section ||
                          inertieTorsion != beam.InertieTorsion ||

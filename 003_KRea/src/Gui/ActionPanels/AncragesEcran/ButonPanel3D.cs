@@ -10,6 +10,7 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
 namespace KRea.Gui.ActionPanels.AncragesEcran
 {

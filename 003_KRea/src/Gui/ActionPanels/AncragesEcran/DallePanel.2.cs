@@ -12,7 +12,6 @@ using KRea.Gui.Common.Panels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Geometry;
 using KReaBusinessLibrary.Localization;
 
 namespace KRea.Gui.ActionPanels.AncragesEcran

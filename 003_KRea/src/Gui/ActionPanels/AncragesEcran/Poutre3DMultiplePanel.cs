@@ -2,17 +2,11 @@ using System;
 using System.Windows.Forms;
 using KRea.Gui.Common.Panels;
 using DevExpress.XtraGrid.Views.Grid;
-using KRea.Gui.Common.Definitions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using System.ComponentModel;
 using KRea.Gui.Common.Controls;
-using KReaBusinessLibrary.Tests.Actions.Actions3D;
-using KReaBusinessLibrary.Actions.Actions2D;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Actions.Actions2D.Core;
-using KReaBusinessLibrary.Actions.Actions2D.TypePlateau;
-using KReaBusinessLibrary.Definitions;
 using KReaBusinessLibrary.Actions;
 
 

@@ -6,18 +6,14 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Assistants;
-using KReaBusinessLibrary.Gui;
 using KRea.Gui.Common.Controls;
-using KReaBusinessLibrary.ParametresGeneraux;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.ConvertibleData;
 using KRea.Gui.Common.Panels;
-using KRea.Gui.Common.Tools;
 using KRea.Gui.Forms;
 using KRea.Customization;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
-using KReaBusinessLibrary.Results;
 
 namespace KRea.Gui.ActionPanels.AncragesEcran
 {

@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using static KReaBusinessLibrary.Actions.ActionSeisme;
-using KReaBusinessLibrary.Functions.Geotech;
 
 namespace KRea.Gui.ActionPanels.Automatique
 {
@@ -106,7 +105,7 @@ namespace KRea.Gui.ActionPanels.Automatique
 
         public static string EnumOuvertFermeConverter(SeismeSoilData.EnumOuvertFerme value)
         {
-            return ((Enum)value).LocalizedString();
+            return value.LocalizedString();
         }
 
         /// <summary>

@@ -58,11 +58,11 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             // enter the model.
             ctlPointsListControl.InitGrid(DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus, true, _currentAction, OnEditedRow);
 
-            this.ctlCoteParoiRadio.CreateGaucheDroiteRadioGroupAccordingToProjectType(source.GetNumEcran());
+            GuiTools.CreateGaucheDroiteRadioGroupAccordingToProjectType(this.ctlCoteParoiRadio, source.GetNumEcran());
 
-            this.ctlPressionRepos.CreateRadioGroupFromEnum(typeof(Forms.Enums.EnumModeDefinitionPressionImposee), null);
-            this.ctlButeeImposee.CreateRadioGroupFromEnum(typeof(Forms.Enums.EnumModeDefinitionPressionImposee), null);
-            this.ctlPousseeImposee.CreateRadioGroupFromEnum(typeof(Forms.Enums.EnumModeDefinitionPressionImposee), null);
+            GuiTools.CreateRadioGroupFromEnum(typeof(Forms.Enums.EnumModeDefinitionPressionImposee), this.ctlPressionRepos, null);
+            GuiTools.CreateRadioGroupFromEnum(typeof(Forms.Enums.EnumModeDefinitionPressionImposee), this.ctlButeeImposee, null);
+            GuiTools.CreateRadioGroupFromEnum(typeof(Forms.Enums.EnumModeDefinitionPressionImposee), this.ctlPousseeImposee, null);
 
             this.ChargeGridListControl();
             this.IsPanelLoading = false;
@@ -146,7 +146,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
         }
         private void AfficheMasqueControl(KReaAction source)
         {
-            this.ctlCoteParoiRadio.UpdateTexteGaucheDroiteRadioGroupAccordingToProjectType(source.GetNumEcran());
+            GuiTools.UpdateTexteGaucheDroiteRadioGroupAccordingToProjectType(this.ctlCoteParoiRadio, source.GetNumEcran());
 
             // The cast assumes every radio group already has a selection; OnDataUpdated sets all
             // three just before this is called.
@@ -236,7 +236,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
                 // Lines are split on '\n' only, so Windows line endings leave a trailing '\r' on
                 // each line; the header test trims it, the data lines keep it. Empty lines are
                 // dropped, so blank lines never count toward the two-line minimum.
-                string[] data = Clipboard.GetText(TextDataFormat.Text).Split('\n', StringSplitOptions.RemoveEmptyEntries);
+                string[] data = Clipboard.GetText(TextDataFormat.Text).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 return data;
             }
             else return null;

@@ -351,7 +351,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
         {
             // Lines keep any trailing '\r' because only '\n' is split on. The header test trims
             // it. Returns null when the clipboard holds no text.
-            return Clipboard.GetText(TextDataFormat.Text).Split('\n', StringSplitOptions.RemoveEmptyEntries);
+            return Clipboard.GetText(TextDataFormat.Text).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
         return null;
     }

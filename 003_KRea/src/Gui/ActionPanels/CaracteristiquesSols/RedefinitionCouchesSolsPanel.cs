@@ -12,9 +12,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Paroi;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Project;
-using KReaBusinessLibrary.Ressources;
-using KRea.Gui.ActionPanels.Tirants;
 using KReaBusinessLibrary.ConvertibleData;
 
 namespace KRea.Gui.ActionPanels.CaracteristiquesSols
@@ -207,7 +204,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             // Reached only when cmbSol has a value, yet reads SolAModifier from the action, which
             // is set only by OnSaveToData; the phase-0 layer is looked up by the same Identifiant.
             // If no initial layer matches, the assistant opens on a blank Soil.
-            Soil soil = lstSols.FindFirst(n => n.Identifiant == actionRedefinitionCouchesSols.SolAModifier.Identifiant);
+            Soil soil = lstSols.FirstOrDefault(n => n.Identifiant == actionRedefinitionCouchesSols.SolAModifier.Identifiant);
 			var newSoil = new Soil();
             if (soil != null) newSoil.CopyFrom(soil, true, true);
 
@@ -230,7 +227,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             // Looks up the same layer in the previous phase's geometry on the saved
             // CoteApplication side; if that phase has no such layer the click does nothing and no
             // dialog opens.
-            Soil sol = soils.FindFirst(n => n.Identifiant == actionRedefinitionCouchesSols.SolAModifier.Identifiant);
+            Soil sol = soils.FirstOrDefault(n => n.Identifiant == actionRedefinitionCouchesSols.SolAModifier.Identifiant);
             if (sol == null)
                 return;
 

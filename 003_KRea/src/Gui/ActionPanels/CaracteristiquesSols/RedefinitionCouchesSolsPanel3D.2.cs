@@ -8,7 +8,6 @@ using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Assistants.Paroi;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Panels;
-using KRea.Gui.Controls;
 using KRea.Gui.Forms;
 using KRea.Gui.ViewModels;
 using DevExpress.XtraEditors;
@@ -317,7 +316,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
 
             var lesSols = _action.ParentPhase.ParentPhasage
                 .ParentDonneesProjet.GetSolsEtRemblaisInitiaux();
-            var solPh0 = lesSols.FindFirst(s => s.Identifiant == solRef.Identifiant);
+            var solPh0 = lesSols.FirstOrDefault(s => s.Identifiant == solRef.Identifiant);
             // If the layer is not among the initial soils and fills, the button does nothing.
             if (solPh0 == null) return;
 
@@ -380,7 +379,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
                         projet.GetGeometrieSol(EnumCoteParoi.GaucheDansQuatrieme, phasePrec, true, true, false, false, false, false, true, ecranCourant)
                                .Concat(projet.GetGeometrieSol(EnumCoteParoi.DroiteDansQuatrieme, phasePrec, true, true, false, false, false, false, true, ecranCourant))
                        };
-                      solPrec = lesSoils.FindFirst(s => s.Identifiant == solRef.Identifiant);
+                      solPrec = lesSoils.FirstOrDefault(s => s.Identifiant == solRef.Identifiant);
                  // If the layer is found neither in a previous action nor in the previous-phase
                  // geometry, nothing is edited.
                  if (solPrec == null) return;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using KRea.PanelForms;
 using DevExpress.XtraEditors.Controls;
 using KReaBusinessLibrary;
 using KRea.Gui.Common.Panels;

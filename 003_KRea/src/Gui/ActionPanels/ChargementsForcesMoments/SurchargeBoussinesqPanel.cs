@@ -7,7 +7,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Localization;
 using KRea.Customization;
 using KRea.Gui.Common.Controls;
-using KRea.Gui.Project;
 
 namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 {
@@ -16,7 +15,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
     /// Désactiver targets an earlier load. Modifier targets an earlier load and changes its
     /// intensity, αe and nature.
     /// </summary>
-    public class SurchargeBoussinesqPanel : KRea.Gui.Common.Panels.ActionPanel, IEventSink<KReaAction>
+    public partial class SurchargeBoussinesqPanel : KRea.Gui.Common.Panels.ActionPanel, IEventSink<KReaAction>
     {
         private readonly ActionSoilLevelHelper _levelHelper;
 
@@ -409,7 +408,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
         private void SetAEFieldFromWizard()
         {
             double x;
-            if (Double.TryParse(txtSurchargeX.Text, System.Globalization.CultureInfo.CurrentCulture, out x))
+            if (Double.TryParse(txtSurchargeX.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out x))
                 txtSurchargeAE.Text = Convert.ToString((x + 2.0) / (x + 1.0), System.Globalization.CultureInfo.CurrentCulture);
             else
             {

@@ -4,7 +4,6 @@ using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Panels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
-using KReaBusinessLibrary.Containers;
 using KReaBusinessLibrary.Localization;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraRichEdit;
 using KRea.Customization;
 using KRea.Gui.Common.Controls;
-using KRea.Gui.Common.Controls.KReaControlExtender;
 using KRea.Gui.Common.Panels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;

@@ -7,8 +7,6 @@ using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Panels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
-using KReaBusinessLibrary.Actions.Obsoletes;
-using KReaBusinessLibrary.Resources;
 
 namespace KRea.Gui.ActionPanels.PhaseInitiale
 {

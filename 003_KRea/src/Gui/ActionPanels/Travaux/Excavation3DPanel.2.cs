@@ -3,9 +3,7 @@ using KRea.Gui.Common.Controls;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
-using KReaBusinessLibrary.Gestion_phasage;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Gestion_phasage.Forces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using KRea.Customization;
 using KRea.Properties;
-using KReaBusinessLibrary.Scripting;
 using DevExpress.Utils;
 
 namespace KRea.Gui.ActionPanels.Travaux

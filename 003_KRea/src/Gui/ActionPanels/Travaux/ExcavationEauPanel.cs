@@ -6,7 +6,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KRea.Customization;
 using KRea.Properties;
-using KRea.Tools;
 using KRea.Gui.Common.Panels;
 
 namespace KRea.Gui.ActionPanels.Travaux

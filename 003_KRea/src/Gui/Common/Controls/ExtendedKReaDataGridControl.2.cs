@@ -495,7 +495,7 @@ namespace KRea.Gui.Common.Controls
             if (string.IsNullOrEmpty(clipboardText)) return;
 
             // Diviser en lignes (gérer les différents types de retour à la ligne)
-            string[] rows = clipboardText.Replace("\r\n", "\n").Split('\n', StringSplitOptions.RemoveEmptyEntries);
+            string[] rows = clipboardText.Replace("\r\n", "\n").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             if (rows.Length == 0) return;
 
             // Obtenir les colonnes éditables
@@ -580,7 +580,7 @@ namespace KRea.Gui.Common.Controls
                 }
 
                 // Diviser la ligne en cellules
-                string[] rowData = dataRows[i].Split('\t', StringSplitOptions.None);
+                string[] rowData = dataRows[i].Split(new[] { '\t' }, StringSplitOptions.None);
 
                 // Mettre à jour les propriétés de l'objet modèle
                 int maxCols = Math.Min(editableColumns.Count - startCol, rowData.Length);

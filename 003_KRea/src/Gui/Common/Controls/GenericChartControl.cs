@@ -40,6 +40,14 @@ namespace KRea.Gui.Common.Controls
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Same as <see cref="DrawChartAsync"/>, under the name some screens call.
+        /// </summary>
+        public Task DrawChart(GenericChart chart, string name)
+        {
+            return DrawChartAsync(chart, name);
+        }
+
         public async Task DrawChartAsync(GenericChart chart, string name)
         {
             // Nothing is drawn or stored unless a chart and a non-empty name are given and the

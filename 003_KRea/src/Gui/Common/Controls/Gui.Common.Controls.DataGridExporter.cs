@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Localization;
 using KRea.CommonLibrary;
+using KRea.CommonLibrary.Classes;
 using KRea.Customization;
 using KRea.Files;
 

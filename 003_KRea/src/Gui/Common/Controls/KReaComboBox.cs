@@ -173,6 +173,22 @@ namespace KRea.Gui.Common.Controls
         }
 
         /// <summary>
+        /// Selects the first item whose label is <paramref name="description"/>, as the user would;
+        /// nothing changes when no label matches.
+        /// </summary>
+        public void SelectItemByDescription(string description)
+        {
+            for (int i = 0; i < Properties.Items.Count; i++)
+            {
+                if (Properties.Items[i].Description == description)
+                {
+                    this.SelectedIndex = i;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
         /// Picks the first item only when nothing is selected and the list is not empty.
         /// </summary>
         public void ResetIfVoid()

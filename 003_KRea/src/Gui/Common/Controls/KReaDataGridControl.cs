@@ -11,16 +11,13 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
-using KRea.CommonLibrary.Utils;
 using KRea.Customization;
 using KRea.Gui.Forms;
-using KRea.Resources;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -115,6 +112,21 @@ namespace KRea.Gui.Common.Controls
                         e.Info = new ToolTipControlInfo(superTip, text.Trim()) { ImmediateToolTip = true };
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// True when one of the parents is being designed (as Control.IsAncestorSiteInDesignMode of later
+        /// .NET versions).
+        /// </summary>
+        private bool IsAncestorSiteInDesignMode
+        {
+            get
+            {
+                for (Control parent = Parent; parent != null; parent = parent.Parent)
+                    if (parent.Site != null && parent.Site.DesignMode)
+                        return true;
+                return false;
             }
         }
 

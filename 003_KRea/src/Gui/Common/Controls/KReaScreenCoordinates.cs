@@ -8,12 +8,8 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Actions.Enums;
-using KReaBusinessLibrary.Actions.EventArguments;
-using KReaBusinessLibrary.Aerodynamic;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Enums;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Structure;
 
 namespace KRea.Gui.Common.Controls
 {
@@ -396,7 +392,7 @@ namespace KRea.Gui.Common.Controls
 
         }
 
-        public event Action<IEventSinkBase> NeedSaveTo;
+        public event SinkEventHandler NeedSaveTo;
 
         /// <summary>
         /// Fonction ou notifier les abonnés de la mise a jour de la cible
@@ -411,7 +407,7 @@ namespace KRea.Gui.Common.Controls
            MainForm.Instance.UpdateDrawingPanel();
          }
 
-        public event Action<IEventSinkBase, Type> Dies;
+        public event SinkEventHandlerWithType Dies;
 
 
         /// <summary>

@@ -1,14 +1,11 @@
 using DevExpress.XtraEditors.Controls;
 using KRea.Customization;
 using KRea.Gui.Common.Controls;
-using KRea.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.LoadGeneration;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Meshing;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -20,7 +20,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using Win32;
+using static KRea.Gui.Forms.MainFormControls.Win32;
 
 namespace KRea.Gui.Forms.MainFormControls {
     public class ScriptEditorControl : UserControl {
@@ -161,7 +161,7 @@ namespace KRea.Gui.Forms.MainFormControls {
             // Chaînes de textes dans le texte
             foreach (Match m in stringMatches) {
                 // Check if str is not in comment 
-                if (comMatches.Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index))) { continue; }
+                if (comMatches.Cast<Match>().Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index))) { continue; }
                 ColorMatch(colorColor_, par, m);
                 doneMatches.Add(m);
                 coloredMatches.Add(m);
@@ -170,7 +170,7 @@ namespace KRea.Gui.Forms.MainFormControls {
             foreach (Match m in colorsMatches) {
                 // Check if str is not in comment or in string
                 if (coloredMatches.Any(s => s.Index < m.Index && (s.Index + s.Length > m.Index + m.Length))) { continue; }
-                if (comMatches.Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
+                if (comMatches.Cast<Match>().Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
                 Color? c = ColorTranslator.FromHtml(m.Value);
                 ColorDescriptor cd = rtfDoc.CreateColor(c.Value);
                 // The literal is shown on a swatch of its own colour, with white or black text by
@@ -187,8 +187,8 @@ namespace KRea.Gui.Forms.MainFormControls {
             foreach (Match m in numsMatches) {
                 // Check if str is not in string 
                 if (coloredMatches.Any(s => s.Index < m.Index && (s.Index + s.Length > m.Index + m.Length))) { continue; }
-                if (comMatches.Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
-                if (colorsMatches.Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
+                if (comMatches.Cast<Match>().Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
+                if (colorsMatches.Cast<Match>().Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
                 ColorMatch(commentColor_, par, m);
                 doneMatches.Add(m);
             }
@@ -198,7 +198,7 @@ namespace KRea.Gui.Forms.MainFormControls {
                 // Check if str is not in string
                 if (coloredMatches.Any(s => s.Index < m.Index && (s.Index + s.Length > m.Index + m.Length))) { continue; }
                 // Check if str is not in comment
-                if (comMatches.Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
+                if (comMatches.Cast<Match>().Any(s => s.Index < m.Index && (s.Index + s.Length >= m.Index + m.Length))) { continue; }
                 ColorMatch(actionColor_, par, m);
                 doneMatches.Add(m);
             }

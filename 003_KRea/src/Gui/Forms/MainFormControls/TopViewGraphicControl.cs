@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Charts.Native;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using Hasp;
 using KRea.ChartTools;
 using KRea.Gui.Forms.ResultsForm.Results3DControls;
 using KReaBusinessLibrary;
@@ -162,7 +161,7 @@ public class TopViewGraphicControl : UserControl
         return true;
     }
 
-    public void RefreshTopView(Project project, Structure3D structure3D, Phase phase, CoordinatesKey? resultPosition,
+    public void RefreshTopView(Project project, Structure3D structure3D, Phase phase = null, CoordinatesKey? resultPosition = null,
         int? currentWall = null, bool showWallArrow = true)
     {
         _currentProject = project;

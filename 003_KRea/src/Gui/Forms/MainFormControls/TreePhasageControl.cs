@@ -13,13 +13,11 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 
-using KRea.Controller.ModValidator;
 using KRea.Customization;
 using KRea.Gui.Common.Controls;
 
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.ModeleFile;
 
 using Phase = KReaBusinessLibrary.Phase;
 

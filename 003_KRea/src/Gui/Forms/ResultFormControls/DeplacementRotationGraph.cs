@@ -7,9 +7,6 @@ using KReaBusinessLibrary.Resultats;
 using KRea.ChartTools;
 using KRea.Gui.Common;
 using KRea.Gui.Forms.ResultFormControls;
-using KRea.Gui.Forms.Utilitaires;
-using KRea.Gui.Forms.Utilitaires.Enums;
-using KRea.KGui.Forms.MainForms;
 
 namespace KRea.Gui.Forms.ResultFormControls
 {

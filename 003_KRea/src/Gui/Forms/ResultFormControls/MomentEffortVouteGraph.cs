@@ -44,9 +44,9 @@ public class MomentEffortVouteGraph : ResultGraphWithMinMax, IFillableFromResult
         if (DesignMode) return;
 
         IsLoading = true;
-        // PressionTrianglaire is excluded from the radio choices. IsLoading is set around filling
+        // PressionTrianglaire and the 3D values (Mxx, My, Mz) are excluded from the radio choices. IsLoading is set around filling
         // and selecting so those changes are flagged as initialization.
-        GuiTools.CreateRadioGroupFromEnum(typeof(EnumMomentEffortDeVoute), RadioSelector, new List<Enum> { EnumMomentEffortDeVoute.PressionTrianglaire });
+        GuiTools.CreateRadioGroupFromEnum(typeof(EnumMomentEffortDeVoute), RadioSelector, new List<Enum> { EnumMomentEffortDeVoute.PressionTrianglaire, EnumMomentEffortDeVoute.Mxx, EnumMomentEffortDeVoute.My, EnumMomentEffortDeVoute.Mz });
         RadioSelector.SelectedItem = EnumMomentEffortDeVoute.MomentFlechissant;
         IsLoading = false;
     }

@@ -1,6 +1,5 @@
 using DevExpress.XtraCharts;
 using KReaBusinessLibrary.Resultats;
-using KReaBusinessLibrary.Sols;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -76,7 +75,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 
             // IsLoading stays true while the group is built and its default is chosen.
             IsLoading = true;
-            KRea.Utilities.GuiTools.CreateRadioGroupFromEnum(typeof(LigneResultatsELS.EnumPressionTerreEau), RadioSelector, null);
+            GuiTools.CreateRadioGroupFromEnum(typeof(LigneResultatsELS.EnumPressionTerreEau), RadioSelector, null);
             RadioSelector.SelectedItem = LigneResultatsELS.EnumPressionTerreEau.TerreEtEau;
             IsLoading = false;
         }

@@ -1,6 +1,5 @@
 using DevExpress.XtraTab;
 using KRea.DrawingLibrary.Drawing3DChart;
-using FSharp.Core;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Common.Forms;
 using KRea.Gui.Forms.ResultsForm;
@@ -27,7 +26,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             InitializeComponent();
             formInitialized = false;
 
-            tabSections.Padding = Padding.Empty;
+            tabSections.Padding = System.Windows.Forms.Padding.Empty;
 
             var phasesOrdonnees = KReaBusinessLibrary.Project.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
             // RemoveAt(0) throws if the ordered phase list is empty.
@@ -106,7 +105,7 @@ namespace KRea.Gui.Forms.ResultFormControls
         {
             var donneesProjet = Project.ActiveProject.DonneesProjet1;
             // The grid is built from the whole project's data, so no phase is passed.
-            synthesisResultPanel1.Init(new SynthesisResults3DFormater(donneesProjet), phase: null);
+            synthesisResultPanel1.Init(new SynthesisResults3DFormater(donneesProjet), null);
         }
         private void RefreshPlotMesh3D()
         {

@@ -14,8 +14,6 @@ using KRea.ChartTools;
 using KRea.Gui.Common;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms.ResultFormControls;
-using KRea.Gui.Forms.Utilitaires.Enums;
-using KRea.KGui.Forms.MainForms;
 using Environment = System.Environment;
 
 namespace KRea.Gui.Forms.ResultFormControls

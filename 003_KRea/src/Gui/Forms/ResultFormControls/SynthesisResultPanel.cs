@@ -1,6 +1,4 @@
 using KRea.Gui.Forms.ControlsManager;
-using KreaBusinessLibrary.Services;
-using KReaBusinessLibrary.Annotations;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Resultats;
 using System.ComponentModel;
@@ -42,8 +40,8 @@ namespace KRea.Gui.Forms.ResultFormControls
             // present.
             if (syntheseEcran1 != null && syntheseEcran2 != null)
             {
-                readOnlyGrid1.SetTitle(Localizer["EnumEcran.Ecran1", LocalizedGroup.Default]);
-                readOnlyGrid2.SetTitle(Localizer["EnumEcran.Ecran2", LocalizedGroup.Default]);
+                readOnlyGrid1.SetTitle(KReaBusinessLibrary.Project.Localizer["EnumEcran.Ecran1", LocalizedGroup.Default]);
+                readOnlyGrid2.SetTitle(KReaBusinessLibrary.Project.Localizer["EnumEcran.Ecran2", LocalizedGroup.Default]);
             }
             else
             {

@@ -1,6 +1,4 @@
-using KRea.Gui.Forms.ControlsManager;
 using KRea.Gui.Forms.ResultsForm.Results2DControls;
-using KRea.Gui.Tools;
 using KReaBusinessLibrary.Resultats;
 using DevExpress.XtraPrinting;
 using System;
@@ -78,7 +76,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             // The three listed enum members are left out of the radio choices.
             GuiTools.CreateRadioGroupFromEnum(
                 typeof(LigneResultatsELS.EnumEffortTranchantEffortNormal),
-                RadioSelector, new List<Enum>() { LigneResultatsELS.EnumEffortTranchantEffortNormal.AdvisedStressTransverse, LigneResultatsELS.EnumEffortTranchantEffortNormal.AdvisedStressNormal, LigneResultatsELS.EnumEffortTranchantEffortNormal.NoSoilStress }
+                RadioSelector, new List<Enum>() { LigneResultatsELS.EnumEffortTranchantEffortNormal.AdvisedStressTransverse, LigneResultatsELS.EnumEffortTranchantEffortNormal.AdvisedStressNormal, LigneResultatsELS.EnumEffortTranchantEffortNormal.NoSoilStress, LigneResultatsELS.EnumEffortTranchantEffortNormal.N, LigneResultatsELS.EnumEffortTranchantEffortNormal.Vy, LigneResultatsELS.EnumEffortTranchantEffortNormal.Vz }
                 );
 
             // Shear is the default selection. IsLoading stays set until that selection has been

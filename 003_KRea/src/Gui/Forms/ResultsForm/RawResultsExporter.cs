@@ -1,5 +1,6 @@
 using ClosedXML.Excel;
 using KReaBusinessLibrary;
+using ConvertibleData = KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KReaBusinessLibrary.Resultats.Services;
 using System;
@@ -500,8 +501,8 @@ namespace KRea.Gui.Forms.ResultsForm
             var columns = new List<ColumnDef>
             {
                 new ColumnDef(localizer["Resultats3DForm.Control.SynthesisGridView.colC0", KReaBusinessLibrary.Localization.LocalizedGroup.Resultats], typeof(string)),
-                new ColumnDef("UMin (" + MainForm.ActiveProject.GetUnitLabel(ConvertibleData.EnumDataType.Displacement) + ")", typeof(double)),
-                new ColumnDef("UMax (" + MainForm.ActiveProject.GetUnitLabel(ConvertibleData.EnumDataType.Displacement) + ")", typeof(double)),
+                new ColumnDef("UMin (" + MainForm.ActiveProject.GetUnitLabel(KReaBusinessLibrary.ConvertibleData.EnumDataType.Displacement) + ")", typeof(double)),
+                new ColumnDef("UMax (" + MainForm.ActiveProject.GetUnitLabel(KReaBusinessLibrary.ConvertibleData.EnumDataType.Displacement) + ")", typeof(double)),
                 new ColumnDef("NxxMin", typeof(double)),
                 new ColumnDef("NxxMax", typeof(double)),
                 new ColumnDef("NyyMin", typeof(double)),

@@ -1,25 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using KRea.CommonLibrary.Interfaces;
+using KReaBusinessLibrary;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.GUI;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
-using KRea.CommonLibrary.SingletonClasses;
-using DevExpress.XtraGrid.Columns;
-using KRea.CommonLibrary.Classes;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.Painter;
-using DevExpress.XtraGrid;
-using KRea.CommonLibrary.GUI.Grid;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout.Handler;
-using DevExpress.XtraGrid.Views.Layout;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
 
-namespace KRea.MainLibrary.Classes.CasDeCharges
+namespace KReaBusinessLibrary.CasDeCharges
 {
     public static class CasDeChargesIHMTools
     {
@@ -44,67 +33,6 @@ namespace KRea.MainLibrary.Classes.CasDeCharges
             }
 
             return _isValid;
-        }
-
-        /// <summary>
-        /// Méthode commune à appeler lors du OnObjectChanged des éléments chargés
-        /// </summary>
-        public static void OnICombinableDataUpdated(Project projet, KReaComboBox cmbFamilly, ICombinable objCombinable)
-        {
-            if (projet.ProjectOptions.CombinaisonsDeCharges.IsEnabled)
-            {
-                // The combo box is filled before the selection is set, because selecting a value
-                // needs that item to be in the list already.
-                FillComboWithFamillies(cmbFamilly, projet);
-                UpdateComboWithFamillyField(cmbFamilly, objCombinable.Familly);
-            }
-        }
-
-        public static void OnICombinableSaveToData(Project projet, KReaComboBox cmbFamilly, ICombinable objCombinable)
-        {
-            if (projet.ProjectOptions.CombinaisonsDeCharges.IsEnabled)
-            {
-                // This stores whatever is selected. With no selection, the cast yields null.
-                objCombinable.Familly = (Famille)cmbFamilly.SelectedItemValue;
-            }
-        }
-
-        private static void FillComboWithFamillies(KReaComboBox comboBox, Project projet)
-        {
-            List<Famille> lstFamilles = projet.GetActiveFamillies();
-
-            // IsControlLoading is set to true while the items are rebuilt and reset at the end, so
-            // the steps in between run with the flag on.
-            comboBox.IsControlLoading = true;
-            comboBox.Properties.Items.Clear();
-            comboBox.Properties.Items.BeginUpdate();
-            foreach (Famille iFam in lstFamilles)
-            {
-                ImageComboBoxItem item = new ImageComboBoxItem();
-                item.Value = iFam;
-                item.Description = iFam.Nom;
-                comboBox.Properties.Items.Add(item);
-            }
-            comboBox.Properties.Items.EndUpdate();
-            // The fill ends with nothing selected. The caller sets the selection afterwards.
-            comboBox.SelectedIndex = -1;
-            comboBox.IsControlLoading = false;
-        }
-
-        private static void UpdateComboWithFamillyField(KReaComboBox cmbFamilly, Famille familly)
-        {
-            if (familly != null)
-            {
-                cmbFamilly.SelectedItemValue = familly;
-                cmbFamilly.SetError(string.Empty);
-            }
-            else
-            {
-                cmbFamilly.SelectedIndex = -1;
-                // When no family is selected, an error key is shown on the combo box instead of
-                // leaving it blank without a message.
-                cmbFamilly.SetError("CommonErrors.AucuneSelectionFamille");
-            }
         }
     }
 
@@ -158,7 +86,7 @@ namespace KRea.MainLibrary.Classes.CasDeCharges
             }
         }
 
-        public static void InitTableauCombinaisonsFromPhasage(TableauCombinaisons source, Phasage phasage)
+        public static void InitTableauCombinaisonsFromPhasage(TableauCombinaisons source, Phasage phasage, string nomFamille = "Famille", string nomCombinaison = "Comb")
         {
             // Clear replaces every list with a new one, so the table is rebuilt from scratch.
             source.Clear();
@@ -175,15 +103,15 @@ namespace KRea.MainLibrary.Classes.CasDeCharges
             }
 
             //Creation des familles de base
-            source.CreateNewFamilly();
-            source.CreateNewFamilly();
-            source.CreateNewFamilly();
-            source.CreateNewFamilly();
-            source.CreateNewFamilly();
+            source.CreateNewFamilly(nomFamille);
+            source.CreateNewFamilly(nomFamille);
+            source.CreateNewFamilly(nomFamille);
+            source.CreateNewFamilly(nomFamille);
+            source.CreateNewFamilly(nomFamille);
 
             //Creation des combinaisons de base
-            source.CreateNewCombinaison();
-            source.CreateNewCombinaison();
+            source.CreateNewCombinaison(nomCombinaison);
+            source.CreateNewCombinaison(nomCombinaison);
         }
         
     }
@@ -429,13 +357,13 @@ namespace KRea.MainLibrary.Classes.CasDeCharges
         /// <summary>
         /// Ajoute une nouvelle famille (ligne de coef) de combinaison
         /// </summary>
-        public void CreateNewFamilly()
+        public void CreateNewFamilly(string nom = "Famille")
         {
             // The new family's Numero is its one-based position, which is what GetCoeffCient and
             // RemoveFamily index by.
             int index = Familles.Count + 1;
 
-            Famille newFamille = new Famille(index, String.Format("Famille {0}", index));
+            Famille newFamille = new Famille(index, String.Format("{0} {1}", nom, index));
             Familles.Add(newFamille);
             TableauCombinaisonsRow newRow = new TableauCombinaisonsRow(newFamille);
 
@@ -451,11 +379,11 @@ namespace KRea.MainLibrary.Classes.CasDeCharges
         /// <summary>
         /// Ajoute une nouvelle combinaison (colonne)
         /// </summary>
-        public void CreateNewCombinaison()
+        public void CreateNewCombinaison(string nom = "Comb")
         {
             int index = Combinaisons.Count + 1;
 
-            Combinaison newCombinaison = new Combinaison(index, String.Format("Comb {0}", index));
+            Combinaison newCombinaison = new Combinaison(index, String.Format("{0} {1}", nom, index));
             Combinaisons.Add(newCombinaison);
 
             foreach (TableauCombinaisonsRow row in CoefficientsCombinaisons)

@@ -1,4 +1,4 @@
-namespace KRea.MainLibrary.Classes.CasDeCharges
+namespace KReaBusinessLibrary.CasDeCharges
 {
     /// <summary>
     /// Items grouped by family when combined.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     public  class ResultatsCombinaisons
     {
@@ -9,11 +9,13 @@ namespace KRea.MainLibrary.Classes.Resultats
          /// </summary>
          internal bool HasResults(bool ELU)
         {
-            return resultatEcran1.HasResults(ELU);
+            return ResultatEcran1.HasResults(ELU);
         }
 
-        internal ResultatsCombinaisonsEcran resultatEcran1 { get; set; }
-        internal ResultatsCombinaisonsEcran resultatEcran2 { get; set; }
+        public ResultatsCombinaisonsEcran ResultatEcran1 { get; set; }
+        public ResultatsCombinaisonsEcran ResultatEcran2 { get; set; }
+        internal ResultatsCombinaisonsEcran resultatEcran1 { get { return ResultatEcran1; } set { ResultatEcran1 = value; } }
+        internal ResultatsCombinaisonsEcran resultatEcran2 { get { return ResultatEcran2; } set { ResultatEcran2 = value; } }
 
 
         internal void CalculeEnveloppe()
@@ -22,14 +24,14 @@ namespace KRea.MainLibrary.Classes.Resultats
 
         public ResultatsCombinaisons()
         {
-            this.resultatEcran1 = new ResultatsCombinaisonsEcran();
-            this.resultatEcran2 = new ResultatsCombinaisonsEcran();
+            this.ResultatEcran1 = new ResultatsCombinaisonsEcran();
+            this.ResultatEcran2 = new ResultatsCombinaisonsEcran();
         }
     }
 
-    internal class ResultatsCombinaisonsEcran
+    public class ResultatsCombinaisonsEcran
     {
-        internal bool HasResults(bool ELU)
+        public bool HasResults(bool ELU)
         {
             // ELU results count as present only when ELS results also exist for that screen.
             if (ELU)
@@ -38,11 +40,11 @@ namespace KRea.MainLibrary.Classes.Resultats
                 return this.ResultatsELS != null && this.ResultatsELS.Count > 0;
         }
 
-        internal List<ResultatsELS> ResultatsELS { get; set; }
-        internal List<ResultatsELU> ResultatsELU { get; set; }
+        public List<ResultatsELS> ResultatsELS { get; set; }
+        public List<ResultatsELU> ResultatsELU { get; set; }
         
-        internal List<ResultatsEnveloppe> ResultatsEnveloppesELS { get; set; }
-        internal List<ResultatsEnveloppe> ResultatsEnveloppesELU { get; set; }
+        public List<ResultatsEnveloppe> ResultatsEnveloppesELS { get; set; }
+        public List<ResultatsEnveloppe> ResultatsEnveloppesELU { get; set; }
 
 
         internal void CalculeEnveloppe()

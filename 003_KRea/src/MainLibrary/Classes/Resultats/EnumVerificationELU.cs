@@ -1,4 +1,4 @@
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Ultimate limit state checks; values follow member order from zero.
@@ -7,6 +7,15 @@ namespace KRea.MainLibrary.Classes.Resultats
     {
         DefautButee,
         BilanVertical,
-        BilanMiverix
+        BilanMiverix,
+
+        // The names the newer screens give them (STR: the check the screens open on, as the older
+        // main form opened on DefautButee).
+        Butee = DefautButee,
+        STR = DefautButee,
+        Vert = BilanVertical,
+        Vertical = BilanVertical,
+        Vertigineux = BilanVertical,
+        Miverix = BilanMiverix
     }
 }

@@ -2,9 +2,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Ultimate-limit-state result row that adds three counter-thrust columns: mobilisable,

@@ -1,11 +1,11 @@
 #region USING_DIRECTIVES
 
 using System;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 
 #endregion
 
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// One level of the envelope, holding the minimum and maximum characteristic displacement,
@@ -30,7 +30,13 @@ namespace KRea.MainLibrary.Classes.Resultats
             ValeurCalculMomentFlechissantMin,
             ValeurCalculMomentFlechissantMax,
             ValeurCalculEffortTranchantMin,
-            ValeurCalculEffortTranchantMax
+            ValeurCalculEffortTranchantMax,
+            // The names the envelope charts give them (ELS: characteristic values; ELU: design values).
+            EnvDeplMin = ValeurCaracteristiqueDeplacementMin, EnvDeplMax = ValeurCaracteristiqueDeplacementMax,
+            EnvMEffInstMin = ValeurCaracteristiqueMomentFlechissantMin, EnvMEffInstMax = ValeurCaracteristiqueMomentFlechissantMax,
+            VEffInstMin = ValeurCaracteristiqueEffortTranchantMin, VEffInstMax = ValeurCaracteristiqueEffortTranchantMax,
+            EnvAfissureMin = ValeurCalculMomentFlechissantMin, EnvAfissureMax = ValeurCalculMomentFlechissantMax,
+            EnvVAffissureMin = ValeurCalculEffortTranchantMin, EnvVAffissureMax = ValeurCalculEffortTranchantMax
         }
 
         #endregion

@@ -1,7 +1,7 @@
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 using System.Xml.Serialization;
 
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// One row of the deep-anchorage stability check for a given situation; the values are filled

@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Serialization;
 
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Base for one analysis's results, one line of type T per level; new() lets lookups return an
     /// empty line when a level is not found.
     /// </summary>
-    public abstract class Resultats<T> where T: LigneResultatsELS, new()
+    public abstract class Resultats<T> : IChartable where T: LigneResultatsELS, new()
     {
         #region Constantes
 
@@ -72,7 +74,7 @@ namespace KRea.MainLibrary.Classes.Resultats
             // side by default.
             get
             {
-                if(coteButee == Action.EnumCoteParoi.Gauche)
+                if(coteButee == EnumCoteParoi.Gauche)
                 {
                     return ValeurCaracteristiqueResultanteButeeMobiliseeGauche;
                 }
@@ -93,7 +95,7 @@ namespace KRea.MainLibrary.Classes.Resultats
             // everything else returns the right one.
             get
             {
-                if (coteButee == Action.EnumCoteParoi.Gauche)
+                if (coteButee == EnumCoteParoi.Gauche)
                 {
                     return RapportButeesCaracteristiquesGauche;
                 }
@@ -113,7 +115,7 @@ namespace KRea.MainLibrary.Classes.Resultats
         {
             get
             {
-                if (coteButee == Action.EnumCoteParoi.Gauche)
+                if (coteButee == EnumCoteParoi.Gauche)
                 {
                     return ValeurCaracteristiqueResultanteButeeMobilisableGauche;
                 }
@@ -134,7 +136,10 @@ namespace KRea.MainLibrary.Classes.Resultats
         /// Serialised with the results, so a manual side choice survives reload until
         /// ActualiseCoteButee runs again.
         /// </summary>
-        public Action.EnumCoteParoi coteButee { get; set; }
+        public EnumCoteParoi coteButee { get; set; }
+
+        [XmlIgnore]
+        public EnumCoteParoi CoteButee { get { return coteButee; } set { coteButee = value; } }
 
         // Valeur caractéristique minimale du déplacement horizontale
         public Data ValeurCaracteristiqueDeplacementMin { get; set; }
@@ -279,9 +284,9 @@ namespace KRea.MainLibrary.Classes.Resultats
         /// <summary>
         /// Any side other than Gauche writes the right value, matching the getters above.
         /// </summary>
-        public void setValeurCaracteristiqueResultanteButeeMobilisable(Action.EnumCoteParoi coteButee, double valeur)
+        public void setValeurCaracteristiqueResultanteButeeMobilisable(EnumCoteParoi coteButee, double valeur)
         {
-            if (coteButee == Action.EnumCoteParoi.Gauche)
+            if (coteButee == EnumCoteParoi.Gauche)
             {
                 ValeurCaracteristiqueResultanteButeeMobilisableGauche.Value = valeur;
             }else
@@ -290,9 +295,9 @@ namespace KRea.MainLibrary.Classes.Resultats
             }
         }
 
-        public void setValeurCaracteristiqueResultanteButeeMobilisee(Action.EnumCoteParoi coteButee, double valeur)
+        public void setValeurCaracteristiqueResultanteButeeMobilisee(EnumCoteParoi coteButee, double valeur)
         {
-            if (coteButee == Action.EnumCoteParoi.Gauche)
+            if (coteButee == EnumCoteParoi.Gauche)
             {
                 ValeurCaracteristiqueResultanteButeeMobiliseeGauche.Value = valeur;
             }
@@ -428,20 +433,22 @@ namespace KRea.MainLibrary.Classes.Resultats
         public void UpdateReferencesAfterProjectLoad(Phasage phasage)
         {
             // On reconstruit les efforts d'ancrage
-            if (ResultatsEffortsAncrages.EffortsAncrages.Count > 0)
+            if (ResultatsEffortsAncrages.Count > 0)
             {
-                Action laAction = null;
+                KReaAction laAction = null;
                 // on remplace les effort globaux
-                SerializableDictionary<Action, Data> NouvelleListeEffort = new SerializableDictionary<Action, Data>();
-                foreach (KeyValuePair<Action, Data> effortAncrage in ResultatsEffortsAncrages.EffortsAncrages)
+                var NouvelleListeEffort = new List<KeyValuePair<KReaAction, ResultatsEffortsAncrage>>();
+                foreach (KeyValuePair<KReaAction, ResultatsEffortsAncrage> effortAncrage in ResultatsEffortsAncrages)
                 {
                     // on recupere l'action du phasage et on la remplace dans la liste
                     laAction = phasage.GetActionInPhasageByGUID(effortAncrage.Key.Identifiant);
                     // Add throws if two keys resolve to the same Action; a key not found is added
                     // as whatever GetActionInPhasageByGUID returns.
-                    NouvelleListeEffort.Add(laAction, effortAncrage.Value);
+                    NouvelleListeEffort.Add(new KeyValuePair<KReaAction, ResultatsEffortsAncrage>(laAction, effortAncrage.Value));
                 }
-                ResultatsEffortsAncrages.EffortsAncrages = NouvelleListeEffort;
+                ResultatsEffortsAncrages.Clear();
+                foreach (var effortAncrage in NouvelleListeEffort)
+                    ResultatsEffortsAncrages.Add(effortAncrage.Key, effortAncrage.Value);
             }
         }
 
@@ -464,6 +471,36 @@ namespace KRea.MainLibrary.Classes.Resultats
                 i++;
             }
             return toReturn;
+        }
+
+        /// <summary>
+        /// The level of the first line: a chart starts there unless told otherwise.
+        /// </summary>
+        [XmlIgnore]
+        public Data StartValue
+        {
+            get { return LignesResultats.Count > 0 ? new Data(LignesResultats[0].Niveau) : null; }
+        }
+
+        /// <summary>
+        /// The [level, value] pairs from the line at <paramref name="startValue"/> onwards (all the
+        /// lines when no line stands at that level).
+        /// </summary>
+        public double[][] GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats dataToReturn, Data startValue)
+        {
+            double[][] toReturn = GetDataDictionaryForchart(dataToReturn);
+            int index = Data.IsNullOrVoid(startValue) ? -1 : LignesResultats.FindIndex(lg => lg.Niveau.Value == startValue.Value);
+            return index > 0 ? toReturn.Skip(index).ToArray() : toReturn;
+        }
+
+        public EnumDataType GetColumnDataType(LigneResultatsELS.EnumColonnesResultats dataToReturn)
+        {
+            return new T().GetDataColonne(dataToReturn).DataTypeName;
+        }
+
+        public bool IsPerUnitArea(LigneResultatsELS.EnumColonnesResultats dataToReturn)
+        {
+            return new T().GetDataColonne(dataToReturn).IsPerLinearUnitData;
         }
 
         public double GetNiveauMinMax(bool isNiveauMin)
@@ -502,7 +539,7 @@ namespace KRea.MainLibrary.Classes.Resultats
             if(parentPhase!= null)
             {
                 // Only the first CoefficientMEL action of the phase is considered.
-                List<Action> listeCoefs = parentPhase.GetListeDesActionsDuType(Action.EnumActions.CoefficientMEL, null);
+                List<KReaAction> listeCoefs = parentPhase.GetListeDesActionsDuType(EnumActions.CoefficientMEL, null);
                 if (listeCoefs.Count > 0)
                 {
                     ActionCoefficientMEL leCoefMel = (ActionCoefficientMEL)listeCoefs[0];
@@ -520,11 +557,11 @@ namespace KRea.MainLibrary.Classes.Resultats
                 // left, e.g. right 0.4 and left 0.6 select Droite.
                 if(RapportButeesCaracteristiquesDroite.Value < RapportButeesCaracteristiquesGauche.Value)
                 {
-                    coteButee = Action.EnumCoteParoi.Droite;
+                    coteButee = EnumCoteParoi.Droite;
                 }
                 else
                 {
-                    coteButee = Action.EnumCoteParoi.Gauche;
+                    coteButee = EnumCoteParoi.Gauche;
                 }
             }
         }

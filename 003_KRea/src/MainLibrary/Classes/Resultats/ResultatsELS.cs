@@ -1,4 +1,4 @@
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Service-state results reuse the generic results container with ELS rows and add no

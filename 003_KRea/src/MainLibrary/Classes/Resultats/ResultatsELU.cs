@@ -1,17 +1,14 @@
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary.ConvertibleData;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using KRea.CommonLibrary.GUI.Grid;
-using KRea.MainLibrary.Classes.Resultats.EC7;
-using KRea.CommonLibrary.Classes.GetPropertyMethod;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 
-namespace KRea.MainLibrary.Classes.Resultats
+namespace KReaBusinessLibrary.Resultats
 {
     /// <summary>
     /// Parent de la classe des résultats à l'ELU.
@@ -27,58 +24,62 @@ namespace KRea.MainLibrary.Classes.Resultats
         public enum EnumTypeResultatELU
         {
             MISS = 0,
-            MEL = 1
+            MEL = 1,
+            NON_CALCULE = 2,
+            Global = 3,
+            SectionCritique = 4,
+            Augmentation = 5
         }
 
         /// <summary>
         /// ValeurCalcul du moment fléchissant mini à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculMomentFlechissantMin { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculMomentFlechissantMin { get; set; }
 
         /// <summary>
         /// ValeurCalcul du moment fléchissant max à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculMomentFlechissantMax { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculMomentFlechissantMax { get; set; }
 
         /// <summary>
         /// ValeurCalcul de l'effort tranchant mini à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculEffortTranchantMin { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculEffortTranchantMin { get; set; }
 
         /// <summary>
         /// ValeurCalcul de l'effort tranchant max à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculEffortTranchantMax { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculEffortTranchantMax { get; set; }
 
         /// <summary>
         /// ValeurCalcul de l'effort de voûte mini à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculEffortDeVouteMin { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculEffortDeVouteMin { get; set; }
 
         /// <summary>
         /// ValeurCalcul de l'effort de voûte max à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculEffortDeVouteMax { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculEffortDeVouteMax { get; set; }
 
         /// <summary>
         /// ValeurCalcul de l'effort normal mini à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculEffortNormalMin { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculEffortNormalMin { get; set; }
 
         /// <summary>
         /// ValeurCalcul de l'effort normal max à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculEffortNormalMax { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculEffortNormalMax { get; set; }
 
         /// <summary>
         /// ValeurCalcul de la pression différentielle mini à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculPressionDifferentielleMin { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculPressionDifferentielleMin { get; set; }
 
         /// <summary>
         /// ValeurCalcul de la pression différentielle max à tous les niveaux
         /// </summary>
-        public KRea.CommonLibrary.Classes.Data ValeurCalculPressionDifferentielleMax { get; set; }
+        public KReaBusinessLibrary.ConvertibleData.Data ValeurCalculPressionDifferentielleMax { get; set; }
 
         /// <summary>
         /// Constructeur
@@ -88,16 +89,16 @@ namespace KRea.MainLibrary.Classes.Resultats
             // Each Min/Max pair shares one symbol, data type and flag, so both ends of a range are
             // displayed and converted the same way. Moments and forces pass true; pressures and
             // the vault force pass false.
-            ValeurCalculPressionDifferentielleMin = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculPressionDifferentielleMin, "Pd,k", EnumDataType.Pression, false);
-            ValeurCalculPressionDifferentielleMax = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculPressionDifferentielleMax, "Pd,k", EnumDataType.Pression, false);
-            ValeurCalculMomentFlechissantMin = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculMomentFlechissantMin, "M,k", EnumDataType.Moment, true);
-            ValeurCalculMomentFlechissantMax = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculMomentFlechissantMax, "M,k", EnumDataType.Moment, true);
-            ValeurCalculEffortTranchantMin = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculEffortTranchantMin, "V,k", EnumDataType.Effort, true);
-            ValeurCalculEffortTranchantMax = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculEffortTranchantMax, "V,k", EnumDataType.Effort, true);
-            ValeurCalculEffortDeVouteMin = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculEffortDeVouteMin, "fV,k", EnumDataType.Pression, false);
-            ValeurCalculEffortDeVouteMax = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculEffortDeVouteMax, "fV,k", EnumDataType.Pression, false);
-            ValeurCalculEffortNormalMin = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculEffortNormalMin, "fN,k", EnumDataType.Effort, true);
-            ValeurCalculEffortNormalMax = KRea.CommonLibrary.Classes.Data.GetInitializedData(ValeurCalculEffortNormalMax, "fN,k", EnumDataType.Effort, true);
+            ValeurCalculPressionDifferentielleMin = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculPressionDifferentielleMin, "Pd,k", EnumDataType.Pression, false);
+            ValeurCalculPressionDifferentielleMax = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculPressionDifferentielleMax, "Pd,k", EnumDataType.Pression, false);
+            ValeurCalculMomentFlechissantMin = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculMomentFlechissantMin, "M,k", EnumDataType.Moment, true);
+            ValeurCalculMomentFlechissantMax = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculMomentFlechissantMax, "M,k", EnumDataType.Moment, true);
+            ValeurCalculEffortTranchantMin = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculEffortTranchantMin, "V,k", EnumDataType.Effort, true);
+            ValeurCalculEffortTranchantMax = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculEffortTranchantMax, "V,k", EnumDataType.Effort, true);
+            ValeurCalculEffortDeVouteMin = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculEffortDeVouteMin, "fV,k", EnumDataType.Pression, false);
+            ValeurCalculEffortDeVouteMax = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculEffortDeVouteMax, "fV,k", EnumDataType.Pression, false);
+            ValeurCalculEffortNormalMin = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculEffortNormalMin, "fN,k", EnumDataType.Effort, true);
+            ValeurCalculEffortNormalMax = KReaBusinessLibrary.ConvertibleData.Data.GetInitializedData(ValeurCalculEffortNormalMax, "fN,k", EnumDataType.Effort, true);
         }
 
         /// <summary>

@@ -1,9 +1,6 @@
-using MeasurementSystem;
-using MeasurementSystem.Units;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.ConvertibleData.Measurements;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Services;
 using System;

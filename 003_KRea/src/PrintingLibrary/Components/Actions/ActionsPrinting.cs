@@ -5,13 +5,11 @@ using System.Text;
 using System.Windows.Forms;
 using KRea.Gui.Forms;
 using KRea.PrintingLibrary.Base;
-using KRea.PrintingLibrary.Components.SectionSelectingList;
 using KRea.PrintingLibrary.Components.Synthesis;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Phases;
 using KReaBusinessLibrary.Printing;
 
 namespace KRea.PrintingLibrary.Components.Actions;

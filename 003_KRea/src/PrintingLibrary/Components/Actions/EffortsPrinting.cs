@@ -2,16 +2,12 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Printing;
 using KRea.PrintingLibrary.Utils;
-using KReaBusinessLibrary.Projects.Configurations;
 using KReaBusinessLibrary.ConvertibleData;
-using MeasurementSystem;
 using KReaBusinessLibrary.Resultats;
 using KReaBusinessLibrary.Serialization;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MeasurementSystem.Units;
-using KReaBusinessLibrary.Projects;
 using KRea.PrintingLibrary.Base;
 
 namespace KRea.PrintingLibrary.Components.Actions

@@ -7,15 +7,14 @@ using KRea.PrintingLibrary.Documents.Base;
 using KRea.PrintingLibrary.Rendering.Grid;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary.Printing;
+using PropertiesToDisplay = KReaBusinessLibrary.Printing.PropertiesToDisplay;
 using System.Linq;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.DonneesInitiales;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Phases;
 using System.ComponentModel;
-using KReaBusinessLibrary.Report;
 
 namespace KRea.PrintingLibrary.Components.Actions;
 

@@ -1,5 +1,6 @@
 using DevExpress.XtraPrintingLinks;
 using KRea.PrintingLibrary.Base;
+using KRea.PrintingLibrary.Documents.GeneralData;
 using KRea.PrintingLibrary.Documents.Base;
 using KRea.PrintingLibrary.Rendering.Grid;
 using KRea.PrintingLibrary.Utils;

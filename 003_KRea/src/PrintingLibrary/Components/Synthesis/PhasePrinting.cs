@@ -1,5 +1,4 @@
 using System.Drawing;
-using KRea.DevexControls.Controls;
 using KRea.DrawingLibrary;
 using KRea.Gui.Forms;
 using KRea.PrintingLibrary.Base;
@@ -192,7 +191,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                 using var bitmap = new Bitmap(drawingPanel.Width, drawingPanel.Height);
                 drawingPanel.DrawToBitmap(bitmap, new Rectangle(0, 0, drawingPanel.Width, drawingPanel.Height));
 
-                ToolsPrinting.DrawImage(e, bitmap, GetCurrentRectangle(), Utils.Borders.All, PensConfigPrinting.InvisiblePen);
+                ToolsPrinting.DrawImage(e, bitmap, GetCurrentRectangle(), Borders.All, PensConfigPrinting.InvisiblePen);
 
                 DrawingArea.ShowULSElements = true;
             }

@@ -4,7 +4,6 @@ using System.Linq;
 using KRea.Gui.Forms;
 using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Documents.Base;
-using KRea.PrintingLibrary.Rendering.Components.PrintingObjects;
 using KRea.PrintingLibrary.Rendering.Grid;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
@@ -13,7 +12,7 @@ using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.PropertiesToDisplay;
 using KReaBusinessLibrary.Resultats;
-using KReaBusinessLibrary.Resultats.ResultatsELU;
+using static KReaBusinessLibrary.Resultats.ResultatsELU;
 
 namespace KRea.PrintingLibrary.Components.Synthesis
 {

@@ -10,7 +10,6 @@ using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
-using KReaBusinessLibrary.Enums.Generals;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.PropertiesToDisplay;

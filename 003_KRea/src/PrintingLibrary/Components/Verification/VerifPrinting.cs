@@ -9,7 +9,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.DonneesInitiales.CoefPartiels;
-using KReaBusinessLibrary.DonneesInitiales.Features;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Resultats;
 using KRea.Gui.Forms;

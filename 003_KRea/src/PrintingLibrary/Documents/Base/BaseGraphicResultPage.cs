@@ -8,14 +8,12 @@ using KRea.PrintingLibrary.Base;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.Configuration;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using KRea.ChartTools;
 using KRea.Gui.Forms;
-using KRea.Gui.Utils;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.CasDeCharges;
-using KReaBusinessLibrary.Configuration;
 
 namespace KRea.PrintingLibrary.Documents.Base;
 /// <summary>

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using KRea.Files;
-using KRea.Files.Assistants;
 using KRea.Gui.Forms;
 using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Components.GeneralData;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Identification;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.LineToPrintWizards;

@@ -1,10 +1,10 @@
 using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Components.GeneralData;
-using KReaBusinessLibrary.Groupes.GeneralData;
+using KReaBusinessLibrary;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.LineToPrintWizards;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -5,14 +5,13 @@ using KRea.Gui.Forms;
 using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Components.Actions;
 using KRea.PrintingLibrary.Documents.Base;
-using KRea.PrintingLibrary.Rendering.Tab;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 namespace KRea.PrintingLibrary.Documents.GeneralData;
 

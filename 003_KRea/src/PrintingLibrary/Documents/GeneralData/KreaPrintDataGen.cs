@@ -11,10 +11,10 @@ using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Localization;
+using LocalizedGroup = KReaBusinessLibrary.Localization.LocalizedGroup;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Printing.PropertiesToDisplay;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 namespace KRea.PrintingLibrary.Documents.GeneralData
 {
@@ -279,7 +279,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                                 // try block, and filled with the layer colour.
                                 cell = new Cell(pt,
                                                 soil.GetType().GetProperty(propertyToDisplay.Property).GetValue(soil, null).ToString(),
-                                                Utils.Borders.All,
+                                                Borders.All,
                                                 new Size(propertyToDisplay.Width, propertyToDisplay.Height),
                                                 soil.Couleur,
                                                 SformatsConfigPrinting.CenterStringFormat,
@@ -288,7 +288,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                             }
                             else
                             {
-                                cell = new Cell(pt, data.DisplayValue, Utils.Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
+                                cell = new Cell(pt, data.DisplayValue, Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
                             }
 
                             cells.Add(cell);
@@ -439,7 +439,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                             {
                                 cell = new Cell(pt,
                                                 obj?.ToString()??"",
-                                                Utils.Borders.All,
+                                                Borders.All,
                                                 new Size(propertyToDisplay.Width, propertyToDisplay.Height),
                                                 isFirst? soil.Couleur:Color.Empty,
                                                 SformatsConfigPrinting.CenterStringFormat,
@@ -448,7 +448,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                             }
                             else
                             {
-                                cell = new Cell(pt, data.DisplayValue, Utils.Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
+                                cell = new Cell(pt, data.DisplayValue, Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
                             }
 
                             cells.Add(cell);

@@ -8,7 +8,7 @@ using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.CasDeCharges;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Resultats.LigneResultatsELS;
+using static KReaBusinessLibrary.Resultats.LigneResultatsELS;
 using Rectangle = System.Drawing.Rectangle;
 
 namespace KRea.PrintingLibrary.Documents.Graphics

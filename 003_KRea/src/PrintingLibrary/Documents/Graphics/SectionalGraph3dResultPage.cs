@@ -8,7 +8,7 @@ using KReaBusinessLibrary.Actions.Enums;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Resultats.LigneResultatsELS;
+using static KReaBusinessLibrary.Resultats.LigneResultatsELS;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KReaBusinessLibrary.Resultats.Services;
 using System.Drawing;

@@ -15,7 +15,6 @@ using KReaBusinessLibrary.Resultats;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KReaBusinessLibrary.Resultats.Services;
 using KReaBusinessLibrary.Snapshots;
-using KReaBusinessLibrary2.Primitifs2D;
 using Point = KReaBusinessLibrary.Resultats.Resultats3D.EffortsPointPlaque;
 
 namespace KRea.PrintingLibrary.Documents.Graphics

@@ -4,7 +4,6 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Printing;
 using KReaBusinessLibrary.Snapshots;
 using KRea.PrintingLibrary.Base;
-using KRea.PrintingLibrary.Components.Cartouche;
 using System.Drawing;
 
 namespace KRea.PrintingLibrary.Documents.Snapshots

@@ -14,7 +14,6 @@ using PdfSharpCore.Pdf.Content.Objects;
 using System;
 using System.Drawing;
 using System.Linq;
-using System.IO.Enumeration;
 using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 

@@ -2,13 +2,12 @@ using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Components.Synthesis;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;
-using KReaBusinessLibrary.Localization;
+using LocalizedGroup = KReaBusinessLibrary.Localization.LocalizedGroup;
 using KReaBusinessLibrary.Printing;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using static KRea.Gui.Forms.MainForm;
 using static KReaBusinessLibrary.Project;
 
 namespace KRea.PrintingLibrary.Documents.Synthesis

@@ -3,9 +3,8 @@ using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Components;
 using KRea.PrintingLibrary.Components.Tables;
 using KRea.PrintingLibrary.Utils;
-using KReaBusinessLibrary.Modeles;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 namespace KRea.PrintingLibrary.Documents.Tables;
 

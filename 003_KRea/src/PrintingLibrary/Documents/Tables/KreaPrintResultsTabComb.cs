@@ -14,7 +14,7 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using KReaBusinessLibrary.Serialization;
 using KReaBusinessLibrary.Printing.PropertiesToDisplay;
 using KReaBusinessLibrary.Resultats;

@@ -9,9 +9,9 @@ using DevExpress.XtraCharts;
 
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Assistants.Tassement;
-using KReaBusinessLibrary.Localization;
+using LocalizedGroup = KReaBusinessLibrary.Localization.LocalizedGroup;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using KReaBusinessLibrary.Services.Assistants.Tassement;
 
 using KRea.Gui.Forms;

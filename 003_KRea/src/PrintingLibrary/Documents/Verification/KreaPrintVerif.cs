@@ -5,9 +5,10 @@ using KRea.PrintingLibrary.Components;
 using KRea.PrintingLibrary.Components.Tables;
 using KRea.PrintingLibrary.Components.Verification;
 using KRea.PrintingLibrary.Utils;
+using KReaBusinessLibrary;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 namespace KRea.PrintingLibrary.Documents.Verification;
 
@@ -63,7 +64,7 @@ class KreaPrintVerif : KReaPrintTemplate
     protected override void PrintContent(IPrintPageEventArgs e)
     {
         //On effectue le dessin du cartouche en première ligne.
-        printCartouche(e, ActiveProject.Localizer["KreaPrintVerif.LblTitleGeneral", LocalizedGroup.Printing], true, true);
+        printCartouche(e, Project.Localizer["KreaPrintVerif.LblTitleGeneral", LocalizedGroup.Printing], true, true);
 
         DrawArea = CartoucheDrawAera;
 
@@ -116,7 +117,7 @@ class KreaPrintVerif : KReaPrintTemplate
             {
                 DrawSeparators(e);
 
-                PrintTitle(e, ActiveProject.Localizer["KreaPrintVerif.LblTitleResults", LocalizedGroup.Printing]);
+                PrintTitle(e, Project.Localizer["KreaPrintVerif.LblTitleResults", LocalizedGroup.Printing]);
                 _needDisplayTitleVerif = false;
             }
 

@@ -133,12 +133,12 @@ public static class AssistantTassementKernel
             He: phase.He!.Value,
             B: ecran.PresenceCoucheArgileMolle ? ecran.B!.Value : 0d,
             Ymax: phase.Ymax!.Value / 1000d,
-            SmaxSurYmax: ecran.SmaxSurYmax!.Value,
+            RapportTassement: ecran.SmaxSurYmax!.Value,
             ProfondeurSubstratumConnue: ecran.ProfondeurSubstratumConnue,
             Hg: ecran.ProfondeurSubstratumConnue ? ecran.Hg!.Value : 0d,
             PresenceCoucheArgileMolle: ecran.PresenceCoucheArgileMolle,
             Hf: ecran.PresenceCoucheArgileMolle ? ecran.Hf!.Value : 0d,
-            Appui: phase.ConditionsAppui);
+            ConditionsAppui: phase.ConditionsAppui);
         return true;
     }
 
@@ -156,7 +156,7 @@ public static class AssistantTassementKernel
         input = new ZhangInput(
             He: phase.He!.Value,
             Ymax: phase.Ymax!.Value / 1000d,
-            SmaxSurYmax: ecran.SmaxSurYmax!.Value,
+            RapportTassement: ecran.SmaxSurYmax!.Value,
             TypeCuvette: ecran.TypeCuvette);
         return true;
     }

@@ -18,7 +18,7 @@ public static class CloughORourkeCalculator
             new(0d, maxValue)
         };
 
-        if (input.TypeSol == EnumTypeSolTassement.ArgilePlusDouceQueTresRaide)
+        if (input.TypeSol == EnumTypeSolTassement.Sable)
         {
             // A triangle running from the maximum at the wall to zero at 2·He.
             points.Add(new PointTassement(2d * input.He, 0d));

@@ -26,9 +26,9 @@ public static class OuCalculator
 
         var points = new List<PointTassement>();
 
-        // Walls propped only at their toe give a peak at the wall; otherwise the peak sits at x2 /
+        // Cantilever walls (EcranConsole) give a peak at the wall; otherwise the peak sits at x2 /
         // 3 with half of it at the wall.
-        if (input.ConditionsAppui == EnumConditionsAppuiTassement.AppuyeesSurleursPiedsUniquement)
+        if (input.ConditionsAppui == EnumConditionsAppuiTassement.EcranConsole)
         {
             points.Add(new PointTassement(0, tassementMaximal));
             // Every case keeps one sixth of the peak at x2 and zero settlement at 2 * x2.

@@ -26,7 +26,7 @@ public static class ZhangCalculator
 
     private static double ComputeTassement(ZhangInput input, double tassementMaximal, double x)
     {
-        if (input.TypeCuvette == EnumTypeCuvetteTassement.Batiment)
+        if (input.TypeCuvette == EnumTypeCuvetteTassement.BatiSurFondationsSuperficielles)
         {
             // A He of zero makes x / He infinite or NaN in every branch.
             return 1000 * tassementMaximal * (0.75 + x / input.He) * Math.Exp(-SolnerexMathHelper.Pow(0.75 + x / input.He, 2) / 4.5) / 0.9;

@@ -53,7 +53,7 @@ public class PartialFactorsCodec : ActionCodec<ActionCoefficientPartiels>
                 // The first instruction fills the Coefficients list. Any other word that got past
                 // the loop test fills CoefficientsMEL.
                 var coefs = instruction == _ssimInstruction ? action.PersonalizedPartialCoef.Coefficients : action.PersonalizedPartialCoef.CoefficientsMEL;
-                _ = PartialFactorsHelpers.DecodeCoefLine(state.CurrentLine, instruction, coefs, state.CurrentLineIndex);
+                PartialFactorsHelpers.DecodeCoefLine(state.CurrentLine, instruction, coefs, state.CurrentLineIndex);
             }
         }
     }

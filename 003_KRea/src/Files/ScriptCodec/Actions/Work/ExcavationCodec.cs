@@ -251,7 +251,7 @@ namespace KRea.Files.ScriptCodec.Actions.Work
             var data = project.DonneesProjet1;
             // The new layer's number is one past the current count, so layers are numbered 1, 2,
             // 3… in script order.
-            var soil = new DonneesInitiales.Soil(data.CouchesSol.Count + 1);
+            var soil = new KReaBusinessLibrary.DonneesInitiales.Soil(data.CouchesSol.Count + 1);
 
             try
             {
@@ -347,7 +347,7 @@ namespace KRea.Files.ScriptCodec.Actions.Work
             {
                 // An existing backfill soil is reused and only the fields read here are
                 // overwritten.
-                action.SolRemblai = new DonneesInitiales.Soil();
+                action.SolRemblai = new KReaBusinessLibrary.DonneesInitiales.Soil();
             }
             action.SolRemblai.IsInRemblai = true;
             int wNom = 2 + wordOffset;
@@ -395,14 +395,14 @@ namespace KRea.Files.ScriptCodec.Actions.Work
         {
             // The soil is looked up among the layers present on this side at this phase, so
             // earlier modifications are taken into account. An unknown name is a parsing error.
-            var layers = action.ParentPhase.ParentPhasage.ParentDonneesProjet.GetGeometrieSol(action.CoteApplication, action.ParentPhase);
+            var layers = action.ParentPhase.ParentPhasage.ParentDonneesProjet.GetGeometrieSol(action.CoteApplication, action.ParentPhase.NumeroPhase);
 
             string soilName = state.CurrentLine.GetWordStringContent(2 + wordOffset);
             var soil = layers.Find(s => s.Nom == soilName);
             if (soil == null)
                 throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), $"{instruction} \"{CodecUtility.Localize("Name")}\" ...");
 
-            action.SolApresModifications = new DonneesInitiales.Soil();
+            action.SolApresModifications = new KReaBusinessLibrary.DonneesInitiales.Soil();
             action.SolAModifier = soil;
             // The modified soil starts as a copy of the current one, so the properties that follow
             // in the script only override what they name.
@@ -412,13 +412,13 @@ namespace KRea.Files.ScriptCodec.Actions.Work
             action.SolApresModifications.Identifiant = soil.Identifiant;
             // The 3D variant applies the Rankine roughness correction and writes the geotechnical
             // increments. The non-3D variant does neither.
-            SoilPropertiesHelper.DecodeSoilProperties(state, action.SolApresModifications, $"{instruction} \"{CodecUtility.Localize("Name")}\"", 3 + wordOffset, correctionRugositeRankineSiNecessaire: true);
+            SoilPropertiesHelper.DecodeSoilProperties(state, action.SolApresModifications, $"{instruction} \"{CodecUtility.Localize("Name")}\"", 3 + wordOffset, is3D: true);
         }
 
         protected override void EncodeProperties(StringBuilder line, ActionRedefinitionCouchesSols3D action)
         {
             line.Append($" \"{action.SolApresModifications.Nom}\"");
-            SoilPropertiesHelper.EncodeSoilProperties(action.SolApresModifications, line, "    ", addIncrementsGeotechniques: true);
+            SoilPropertiesHelper.EncodeSoilProperties(action.SolApresModifications, line, "    ", is3D: true);
         }
 
         protected override ActionRedefinitionCouchesSols3D GetNewAction(Phase parentPhase) => new ActionRedefinitionCouchesSols3D(parentPhase);
@@ -436,27 +436,27 @@ namespace KRea.Files.ScriptCodec.Actions.Work
 
         protected override void DecodeProperties(IV5ScriptDecoderState state, ActionRedefinitionCouchesSols action, int wordOffset)
         {
-            var layers = action.ParentPhase.ParentPhasage.ParentDonneesProjet.GetGeometrieSol(action.CoteApplication, action.ParentPhase);
+            var layers = action.ParentPhase.ParentPhasage.ParentDonneesProjet.GetGeometrieSol(action.CoteApplication, action.ParentPhase.NumeroPhase);
 
             string soilName = state.CurrentLine.GetWordStringContent(2 + wordOffset);
             var soil = layers.Find(s => s.Nom == soilName);
             if (soil == null)
                 throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), $"{instruction} \"{CodecUtility.Localize("Name")}\" ...");
 
-            action.SolApresModifications = new DonneesInitiales.Soil();
+            action.SolApresModifications = new KReaBusinessLibrary.DonneesInitiales.Soil();
             action.SolAModifier = soil;
             action.SolApresModifications.CopyFrom(soil, isUsedToDefineAction: true, leftToo: false);
             action.SolApresModifications.IsModified = true;
             action.SolApresModifications.Identifiant = soil.Identifiant;
             // No Rankine correction and no geotechnical increments here, unlike the 3D variant;
             // the encoder below matches this.
-            SoilPropertiesHelper.DecodeSoilProperties(state, action.SolApresModifications, $"{instruction} \"{CodecUtility.Localize("Name")}\"", 3 + wordOffset, correctionRugositeRankineSiNecessaire: false);
+            SoilPropertiesHelper.DecodeSoilProperties(state, action.SolApresModifications, $"{instruction} \"{CodecUtility.Localize("Name")}\"", 3 + wordOffset, is3D: false);
         }
 
         protected override void EncodeProperties(StringBuilder line, ActionRedefinitionCouchesSols action)
         {
             line.Append($" \"{action.SolApresModifications.Nom}\"");
-            SoilPropertiesHelper.EncodeSoilProperties(action.SolApresModifications, line, "    ", addIncrementsGeotechniques: false);
+            SoilPropertiesHelper.EncodeSoilProperties(action.SolApresModifications, line, "    ", is3D: false);
         }
 
         protected override ActionRedefinitionCouchesSols GetNewAction(Phase parentPhase) => new ActionRedefinitionCouchesSols(parentPhase);

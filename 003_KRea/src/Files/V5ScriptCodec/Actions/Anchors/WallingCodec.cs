@@ -1,10 +1,10 @@
-using KRea.Files.V5ScriptCodec.Actions;
-using KRea.Files.V5ScriptCodec.Helpers;
+using KRea.Files.ScriptCodec.Actions;
+using KRea.Files.ScriptCodec.Helpers;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using System.Text;
 
-namespace KRea.Files.V5ScriptCodec.Actions.Anchors
+namespace KRea.Files.ScriptCodec.Actions.Anchors
 {
     /// <summary>
     /// Codec for circular walling lines; optional words are positional, so a later word can be
@@ -17,9 +17,9 @@ namespace KRea.Files.V5ScriptCodec.Actions.Anchors
             instruction = CodecUtility.WallingInstruction.GetLocalizedInstruction();
         }
 
-        protected override string actionProperties => "Za R ES [P Traction Compression [FadmTr Fadm,cp]]";
+        protected override string ActionProperties => "Za R ES [P Traction Compression [FadmTr Fadm,cp]]";
 
-        protected override string modificationProperties => "ES [P [Fadm,tr Fadm,cp]]";
+        protected override string ModificationProperties => "ES [P [Fadm,tr Fadm,cp]]";
 
         protected override void DecodeActivationProperties(IV5ScriptDecoderState state, ActionLierne action, int wordOffset)
         {

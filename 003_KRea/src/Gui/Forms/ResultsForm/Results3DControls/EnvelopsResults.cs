@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Helpers;
 using KRea.Gui.Common.Controls;
-using KRea.Gui.Controls;
 using KRea.Gui.Forms.ResultFormControls;
-using KRea.Gui.Result;
 
 namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 {

@@ -8,7 +8,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Enums;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Snapshots;
-using KRea.Gui.Components.Common;
 using KRea.Gui.Common.Controls;
 
 namespace KRea.Gui.Forms.ResultsForm.Results3DControls

@@ -1,3 +1,4 @@
+using System.Drawing;
 using KRea.PrintingLibrary.Base;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
@@ -141,7 +142,7 @@ public static class IsoValuesHelper
     }
 
     public static void DrawIsoValues(IGraphics g, System.Drawing.RectangleF bounds, IsoValuesData? isoData,
-        EnumTypeResultIso enumTypeResultIso, System.Drawing.RectangleF drawingRect, bool shouldInverse)
+        EnumTypeResultIso enumTypeResultIso, System.Drawing.RectangleF drawingRect, bool invertY)
     {
 
         // Zero-sized bounds return here before ConvertToScreenCoordinates would divide by zero. An
@@ -149,7 +150,7 @@ public static class IsoValuesHelper
         if (bounds.Width == 0 || bounds.Height == 0 || isoData?.IsoLevels == null || isoData.IsoLevels.Count == 0) return;
 
         var isoValueZoneMap = new List<Tuple<IsoLevel, PointF[]>>();
-        CalculateIsoValues(isoData, enumTypeResultIso, isoValueZoneMap, bounds, drawingRect, shouldInverse);
+        CalculateIsoValues(isoData, enumTypeResultIso, isoValueZoneMap, bounds, drawingRect, invertY);
 
         // Zones are painted in the order the calculator produced them, so later zones cover
         // earlier ones where they overlap.

@@ -5,6 +5,7 @@ using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Meshers;
+using KReaBusinessLibrary.Meshers.Models;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KReaBusinessLibrary.Snapshots;
 using System;

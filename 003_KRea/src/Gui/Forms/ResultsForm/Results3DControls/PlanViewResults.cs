@@ -11,9 +11,6 @@ using KReaBusinessLibrary.Actions.Enums;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KReaBusinessLibrary.Snapshots;
-using KReaBusinessLibrary.Structures3D.PlateSystemE;
-using KReaBusinessLibrary.Structures3D.PlateSystemE.Constraints;
-using KReaBusinessLibrary.Structures3D.PlateSystemE.Elements;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors.Controls;
 
@@ -50,6 +47,11 @@ public partial class PlanViewResults : UserControl
 
     private System.ComponentModel.IContainer components = null;
     private bool _isInitialized = false;
+
+    /// <summary>
+    /// The phase the results form opened on: selected first in the phase combo.
+    /// </summary>
+    private Phase _initialPhase;
 
     public PlanViewResults()
     {
@@ -155,7 +157,7 @@ public partial class PlanViewResults : UserControl
 
     #region menu
 
-    public void CreateMenu(TableLayoutPanel menu)
+    public void CreateMenu(TableLayoutPanel menu, Phase currentPhase)
     {
         // The menu is built only once. A second call would add the groups and the event handlers
         // again.
@@ -163,6 +165,7 @@ public partial class PlanViewResults : UserControl
         {
             return;
         }
+        _initialPhase = currentPhase;
         menu.SuspendLayout();
         // Clear the existing columns
         menu.ColumnStyles.Clear();
@@ -349,7 +352,7 @@ public partial class PlanViewResults : UserControl
         // init radio buttons et combobox avec les valeurs par défaut        
         _rdxChoixActionLierne.SelectedItem = EnumScreenAction.AfficherResultatPourUneHauteur;
         // Phase is read back from this same combo.
-        _cmbPhases.SelectedItemValue = Phase;
+        _cmbPhases.SelectedItemValue = _initialPhase;
         _cmbGrandeur.SelectedItemValue = EnumSubResults3D.Deplacement;
 
         var choixRecherche = (EnumScreenAction)_rdxChoixActionLierne.SelectedItem;
@@ -657,6 +660,42 @@ public partial class PlanViewResults : UserControl
         RefreshPlanViewResults();
     }
 
+    /// <summary>
+    /// Offers the quantities of the chosen search: at a height, the displacements of the plates
+    /// (and the forces of the beams when the phase has some); on a tie beam, its forces. The
+    /// quantity shown stays selected when it is still offered, else the first one is taken.
+    /// </summary>
+    private void UpdateSubResultComboBox(Phase phase, EnumScreenAction choixRecherche)
+    {
+        var beamEfforts = new[]
+        {
+            EnumSubResults3D.EffortsPoutreN, EnumSubResults3D.EffortsPoutreVy, EnumSubResults3D.EffortsPoutreVz,
+            EnumSubResults3D.EffortsPoutreMy, EnumSubResults3D.EffortsPoutreMz
+        };
+        var values = new List<EnumSubResults3D>();
+        if (choixRecherche == EnumScreenAction.AfficherResultatPourUneHauteur)
+        {
+            values.AddRange(new[]
+            {
+                EnumSubResults3D.DisplacementX, EnumSubResults3D.DeltaDisplacementX,
+                EnumSubResults3D.DisplacementY, EnumSubResults3D.DeltaDisplacementY
+            });
+            if (phase?.Resultats3D?.EffortsPoutres?.Any() == true)
+            {
+                values.AddRange(beamEfforts);
+            }
+        }
+        else
+        {
+            values.AddRange(beamEfforts);
+        }
+
+        var current = _cmbGrandeur.SelectedItemValue;
+        GuiTools.CreateComboBoxFromArray(_cmbGrandeur, values.Cast<object>().ToArray(),
+            values.Select(v => v.GetLocalizedStringWithUnit(MainForm.ActiveProject)).ToArray());
+        _cmbGrandeur.SelectedItemValue = current is EnumSubResults3D selected && values.Contains(selected) ? selected : values[0];
+    }
+
     private void UpdateNiveauxComboBox(Phase currentPhase)
     {
         // NaN marks "nothing selected" because a double cannot be null. IsNaN is needed since NaN
@@ -669,7 +708,7 @@ public partial class PlanViewResults : UserControl
 
         // Utilisation d'un HashSet pour éliminer les cotes dupliquées
         var hashNiveaux = new HashSet<double>();
-        hashNiveaux.AddRange(
+        hashNiveaux.UnionWith(
             currentPhase.
             Resultats3D.DeplacementsPlaques.
             Select(d => d.Z.ValueForChartControl).

@@ -9,7 +9,6 @@ using DevExpress.XtraLayout;
 using KRea.Gui.Common.Controls;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Resultats;
-using KReaBusinessLibrary.Resultats.FoncesPortantes;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using System;
 using System.Collections.Generic;
@@ -20,7 +19,6 @@ using System.Linq;
 using System.Windows.Forms;
 using KReaBusinessLibrary.Snapshots;
 using KReaBusinessLibrary.ConvertibleData;
-using Calcul_KRea_Dotnet.Drawing2D;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 

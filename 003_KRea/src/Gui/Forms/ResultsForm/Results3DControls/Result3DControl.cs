@@ -7,7 +7,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Enums;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Resultats.Resultats3D;
-using KReaBusinessLibrary.Result3DInterpreter.InterpolationData;
 using KReaBusinessLibrary.Snapshots;
 
 namespace KRea.Gui.Forms.ResultsForm.Results3DControls;

@@ -2,11 +2,10 @@ using KRea.ChartTools;
 using KRea.Gui.Forms.ResultFormControls;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Resultats.LigneResultatsELS;
+using static KReaBusinessLibrary.Resultats.LigneResultatsELS;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KReaBusinessLibrary.Resultats.Services;
 using KReaBusinessLibrary.Snapshots;
-using KReaBusinessLibrary.Structure3D;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -107,7 +106,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            {
                                                                EnumMomentEffortDeVoute.My,
                                                                EnumMomentEffortDeVoute.Mz,
-                                                               EnumMomentEffortDeVoute.Nxx
+                                                               EnumMomentEffortDeVoute.Nxx,
+                                                               EnumMomentEffortDeVoute.PressionTrianglaire // 2D only
                                                            });
                 
                 resultGraphWithMinMax2.RadioSelector.SelectedItem = EnumMomentEffortDeVoute.Myy;
@@ -120,7 +120,11 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            {
                                                                EnumEffortTranchantEffortNormal.N,
                                                                EnumEffortTranchantEffortNormal.Vy,
-                                                               EnumEffortTranchantEffortNormal.Vz
+                                                               EnumEffortTranchantEffortNormal.Vz,
+                                                               // 2D only
+                                                               EnumEffortTranchantEffortNormal.AdvisedStressNormal,
+                                                               EnumEffortTranchantEffortNormal.AdvisedStressTransverse,
+                                                               EnumEffortTranchantEffortNormal.NoSoilStress
                                                            });
 
                 resultGraphWithMinMax3.RadioSelector.SelectedItem = EnumEffortTranchantEffortNormal.Sy;
@@ -141,7 +145,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            {
                                                                EnumMomentEffortDeVoute.Myy,
                                                                EnumMomentEffortDeVoute.Mxx,
-                                                               EnumMomentEffortDeVoute.Nxx
+                                                               EnumMomentEffortDeVoute.Nxx,
+                                                               EnumMomentEffortDeVoute.PressionTrianglaire // 2D only
                                                            });
 
                 resultGraphWithMinMax2.RadioSelector.SelectedItem = EnumMomentEffortDeVoute.My;
@@ -153,7 +158,11 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            new List<System.Enum>
                                                            {
                                                                EnumEffortTranchantEffortNormal.Sy,
-                                                               EnumEffortTranchantEffortNormal.Nyy
+                                                               EnumEffortTranchantEffortNormal.Nyy,
+                                                               // 2D only
+                                                               EnumEffortTranchantEffortNormal.AdvisedStressNormal,
+                                                               EnumEffortTranchantEffortNormal.AdvisedStressTransverse,
+                                                               EnumEffortTranchantEffortNormal.NoSoilStress
                                                            });
 
                 resultGraphWithMinMax3.RadioSelector.SelectedItem = EnumEffortTranchantEffortNormal.N;
@@ -390,7 +399,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         {
             // Both values use two decimals in the current culture, for example "Min -1.23  -  Max
             // 4.56" with localized labels.
-            return $"{Localizer["Resultats2DForm.Control.Min", LocalizedGroup.Gui]} {min:F2}  -  {Localizer["Resultats2DForm.Control.Max", LocalizedGroup.Gui]} {max:F2}";
+            return $"{Project.Localizer["Resultats2DForm.Control.Min", LocalizedGroup.Gui]} {min:F2}  -  {Project.Localizer["Resultats2DForm.Control.Max", LocalizedGroup.Gui]} {max:F2}";
         }
 
         private void UpdateLabelRapportButees(Phase phase, int selectedWall, Coordinates coordinatesKeyButees)
@@ -405,7 +414,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
                 txtRapportButees.Visible = true;
                 // The ratio is shown with three decimals, so 1.5 becomes 1.500.
-                txtRapportButees.Text = $"{Localizer["Resultats3DForm.Control.txtRapportButees", LocalizedGroup.Gui]} {rapportButees:f3}";
+                txtRapportButees.Text = $"{Project.Localizer["Resultats3DForm.Control.txtRapportButees", LocalizedGroup.Gui]} {rapportButees:f3}";
             }
             else
                 txtRapportButees.Visible = false;
@@ -447,7 +456,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             OnDataChanged?.Invoke();
         }
 
-        internal void RefreshTopView(Project project, Phase currentPhase, CoordinatesKey coordinates, int currentWall)
+        internal void RefreshTopView(Project project, Phase currentPhase, CoordinatesKey? coordinates = null, int? currentWall = null)
         {
             // A collapsed top-view panel is not redrawn, so it shows old content until a refresh
             // arrives while it is expanded.

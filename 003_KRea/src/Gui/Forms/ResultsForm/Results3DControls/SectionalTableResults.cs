@@ -13,7 +13,6 @@ using KReaBusinessLibrary.Resultats;
 using KReaBusinessLibrary.Resultats.Resultats3D;
 using KRea.Gui.Common.Controls;
 using KRea.ChartTools;
-using KReaBusinessLibrary.Elements;
 
 namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 {

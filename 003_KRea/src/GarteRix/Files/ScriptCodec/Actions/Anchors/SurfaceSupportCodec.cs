@@ -1,9 +1,9 @@
 using System.Text;
-using GarteRix.Files.ScriptCodec.Helpers;
-using GarteRixBusinessLibrary;
-using GarteRixBusinessLibrary.Actions;
+using KRea.Files.ScriptCodec.Helpers;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
 
-namespace GarteRix.Files.ScriptCodec.Actions.Anchors;
+namespace KRea.Files.ScriptCodec.Actions.Anchors;
 
 /// <summary>
 /// Codec for surface support lines: top and bottom levels, surface stiffness and an optional

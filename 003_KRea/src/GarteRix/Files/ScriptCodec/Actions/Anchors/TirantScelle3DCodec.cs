@@ -1,10 +1,10 @@
 using System.Text;
-using GarteRix.Files.ScriptCodec.Helpers;
-using GarteRixBusinessLibrary;
-using GarteRixBusinessLibrary.Actions;
-using GarteRixBusinessLibrary.Actions.Actions3D;
+using KRea.Files.ScriptCodec.Helpers;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Actions.Actions3D;
 
-namespace GarteRix.Files.ScriptCodec.Actions.Anchors;
+namespace KRea.Files.ScriptCodec.Actions.Anchors;
 
 /// <summary>
 /// Codec for grouted anchors: side, point, stiffness, prestress, plan angle, vertical inclination

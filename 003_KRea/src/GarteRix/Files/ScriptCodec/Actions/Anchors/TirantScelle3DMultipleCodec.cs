@@ -1,8 +1,8 @@
-using GarteRix.Files.ScriptCodec.Helpers;
-using GarteRixBusinessLibrary;
-using GarteRixBusinessLibrary.Actions.Actions3D;
+using KRea.Files.ScriptCodec.Helpers;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions.Actions3D;
 
-namespace GarteRix.Files.ScriptCodec.Actions.Anchors;
+namespace KRea.Files.ScriptCodec.Actions.Anchors;
 
 /// <summary>
 /// Codec for anchor groups: decodes as one anchor and encodes each member as its own anchor line.

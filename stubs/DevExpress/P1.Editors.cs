@@ -96,6 +96,7 @@ namespace DevExpress.XtraEditors
         private string _toolTip = string.Empty;
         private ToolTipController _toolTipController;
         private ToolTipIconType _toolTipIconType;
+        private SuperToolTip _superTip;
         private Control _inner;
 
         public BaseControl()
@@ -136,11 +137,32 @@ namespace DevExpress.XtraEditors
             set { _toolTipIconType = value; UpdateToolTip(); }
         }
 
+        /// <summary>A tooltip of several items, shown (one item a line) when ToolTip is empty; items added later show too.</summary>
+        public SuperToolTip SuperTip
+        {
+            get { return _superTip; }
+            set
+            {
+                if (_superTip == value) return;
+                if (_superTip != null) _superTip.Items.Changed -= SuperTipItemsChanged;
+                _superTip = value;
+                if (value != null) value.Items.Changed += SuperTipItemsChanged;
+                UpdateToolTip();
+            }
+        }
+
+        private void SuperTipItemsChanged(object sender, EventArgs e) { UpdateToolTip(); }
+
+        private string DisplayedToolTip
+        {
+            get { return string.IsNullOrEmpty(_toolTip) && _superTip != null ? _superTip.ToString() : _toolTip; }
+        }
+
         private ToolTipController EffectiveController { get { return _toolTipController ?? ToolTipController.DefaultController; } }
 
         private void UpdateToolTip()
         {
-            SetToolTipOn(EffectiveController, _toolTip);
+            SetToolTipOn(EffectiveController, DisplayedToolTip);
             if (_toolTipIconType != ToolTipIconType.None) EffectiveController.SetToolTipIconType(this, _toolTipIconType);
         }
 
@@ -173,7 +195,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(inner);
             inner.TabStop = TabStop;
             SetStyle(ControlStyles.Selectable, false);
-            if (!string.IsNullOrEmpty(_toolTip)) EffectiveController.SetToolTip(inner, _toolTip);
+            if (!string.IsNullOrEmpty(DisplayedToolTip)) EffectiveController.SetToolTip(inner, DisplayedToolTip);
         }
 
         protected override void OnGotFocus(EventArgs e)

@@ -329,6 +329,17 @@ namespace DevExpress.Utils
         public int Add(ToolTipItem item) { return List.Add(item); }
 
         public void Add(string text) { List.Add(new ToolTipItem { Text = text }); }
+
+        /// <summary>Raised when items are added or removed (a control showing the tooltip updates its text).</summary>
+        internal event EventHandler Changed;
+
+        protected override void OnInsertComplete(int index, object value) { base.OnInsertComplete(index, value); OnChanged(); }
+
+        protected override void OnRemoveComplete(int index, object value) { base.OnRemoveComplete(index, value); OnChanged(); }
+
+        protected override void OnClearComplete() { base.OnClearComplete(); OnChanged(); }
+
+        private void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
     }
 
     /// <summary>What a control shows as a tooltip at a point: an object key, a text or a super tooltip.</summary>

@@ -834,7 +834,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get { return _editable; } set { _editable = value; _view.LayoutChanged(); } }
         public DefaultBoolean AllowAddRows { get { return _allowAddRows; } set { _allowAddRows = value; _view.LayoutChanged(); } }
         public DefaultBoolean AllowDeleteRows { get { return _allowDeleteRows; } set { _allowDeleteRows = value; _view.LayoutChanged(); } }
-        public bool AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
     }
 

@@ -243,6 +243,13 @@ namespace DevExpress.XtraTab
 
         public new XtraTabPageCollection TabPages { get; private set; }
 
+        /// <summary>The space inside the control's edges (the TabControl's own Padding, a Point, is the tabs' text margin).</summary>
+        public new Padding Padding
+        {
+            get { return ((Control)this).Padding; }
+            set { ((Control)this).Padding = value; }
+        }
+
         public CustomHeaderButtonCollection CustomHeaderButtons { get; private set; }
 
         public TabButtonShowMode HeaderButtonsShowMode

@@ -6,6 +6,11 @@ using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Resultats.Services;
+using KReaBusinessLibrary.Meshers;
+using KReaBusinessLibrary.Meshers.Models;
+using KReaBusinessLibrary.Actions.Actions3D;
+using KReaBusinessLibrary.Actions;
+using System.Linq;
 using Xunit;
 
 namespace FilesTests
@@ -46,6 +51,61 @@ namespace FilesTests
             Assert.Equal(0.004, phase.Resultats3D.UMax.Value);
             Assert.Equal(0.4, phase.Resultats3D.EcransButee[new Coordinates(0, 5)]);
             Assert.False(project.DonneesProjet1.Phasage.InitialPhase.Resultats3D.HasData);
+        }
+
+        [Fact]
+        public void A_3D_calculation_writes_the_mesh_the_phasing_and_the_surcharges_of_the_kernel()
+        {
+            Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
+            Project.ActiveProject = project;
+            project.InitSource();
+            string folder = Path.Combine(Path.GetTempPath(), "filestests" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            project.ProjectFilePath = Path.Combine(folder, "Fouille3D.kbv");
+            project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
+            Phase phase = project.AddNewPhase();
+
+            // A wall plate of four nodes, a tie rod between two of them, both active in phase 1.
+            var n1 = new PopulatedMeshNode(1, 0, 0, 0); var n2 = new PopulatedMeshNode(2, 1, 0, 0);
+            var n3 = new PopulatedMeshNode(3, 1, 0, -1); var n4 = new PopulatedMeshNode(4, 0, 0, -1);
+            var quad = new PopulatedMeshQuad(1, n1, n2, n3, n4) { IsActif = true };
+            var tirant = new PopulatedMeshTieRod(1, n1, n3) { IsActif = true };
+            var mesh = new MesherResults();
+            mesh.PopulatedMeshNodes.AddRange(new[] { n1, n2, n3, n4 });
+            mesh.PopulatedMeshQuads.Add(quad);
+            mesh.QuadToScreens[1] = 1;
+            mesh.PopulatedMeshTieRods.Add(tirant);
+            mesh.ActionGeometries.Lnn2GeometryKernelRef[1] = 12;
+            var resultats = new PhasageResults();
+            resultats.Quads.Add(quad);
+            resultats.TieRods.Add(tirant);
+            mesh.PhasageResults[phase.Identifiant] = resultats;
+            project.Structure3D = new Structure3D { MeshResults = mesh };
+
+            // A Caquot surcharge of 10 on all the walls from phase 1.
+            var caquot = new ActionSurchargeCaquot3D(phase) { TypeActivation = EnumActiverDesactiver.Debut };
+            caquot.ValeurSurcharge.Value = 10;
+            caquot.NiveauApplication.Value = 0;
+            phase.Actions.Add(caquot);
+
+            string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+            KReaBusinessLibrary.Resultats.IProjectEncoder encoder = EncoderHelper.ProjectEncoder(project);
+            encoder.Encode(project, calcul);
+
+            Assert.IsType<K1Encoder>(encoder);
+            string dossier = Path.GetDirectoryName(calcul);
+            // Nodes, no edge, no triangle, the quad with its wall.
+            Assert.Equal(new[] { "4", "1 0 0 0", "2 1 0 0", "3 1 0 -1", "4 0 0 -1", "0", "0", "1", "1 2 1 4 3 1" }, File.ReadAllLines(Path.Combine(dossier, "0_maill.txt")));
+            string[] phasage = File.ReadAllLines(Path.Combine(dossier, "0_phasage.txt"));
+            // Phase 1: the tie rod under its kernel reference, no waling, no triangle, the quad.
+            Assert.Equal("1", phasage[0]);
+            Assert.StartsWith("12 1 3 1 ", phasage[1]);
+            Assert.Equal(new[] { "0", "0", "1" }, phasage.Skip(2).Take(3));
+            string[] surcharges = File.ReadAllLines(Path.Combine(dossier, "0_surcharge.txt"));
+            Assert.Equal("1", surcharges[0]);
+            Assert.StartsWith($"{caquot.NumeroAction} ", surcharges[1]);
+            Assert.Contains($"{caquot.NumeroAction} 10", surcharges);
+            Assert.True(File.Exists(Path.Combine(dossier, "kernelref.bin")));
         }
     }
 }

@@ -123,7 +123,7 @@ namespace KRea.Protection
 
             // The key is saved every time licence info is shown, so the next start tries this key
             // first.
-            currentProgramOptions.LastProtectionMode = ModeConnexion.Hasp;
+            currentProgramOptions.LastProtectionMode = ModeConnexion.KReaLDK;
             currentProgramOptions.LastKeyId          = protection.CurrentProduct.KeyId;
             currentProgramOptions.Save();
 

@@ -15,7 +15,7 @@ namespace KRea.Protection
         {
             Hasp4KReaConnect proKRea = new Hasp4KReaConnect();
 
-            proKRea.LogINLegacy(ModeConnexion.GetProtectionKeyId, ScopeConnexion.Bidimensional);
+            proKRea.LogINLegacy(ModeConnexion.PelviRen, ScopeConnexion.None);
 
             return proKRea;
         }
@@ -30,12 +30,12 @@ namespace KRea.Protection
 
         public static bool ConnectProtectionKRea()
         {
-            // Tries LDK with no scope first, then with Tridimensional; returns true if either
-            // login succeeds.
-            bool lDK = Protection.LogINLegacy(ModeConnexion.LDK, ScopeConnexion.NoScope);
+            // Tries LDK with no scope first, then the local licence manager alone; returns true if
+            // either login succeeds.
+            bool lDK = Protection.LogINLegacy(ModeConnexion.KReaLDK, ScopeConnexion.None);
             if (!lDK)
             {
-                lDK = Protection.LogINLegacy(ModeConnexion.LDK, ScopeConnexion.Tridimensional);
+                lDK = Protection.LogINLegacy(ModeConnexion.KReaLDK, ScopeConnexion.LocalOnly);
             }
             return lDK;
         }

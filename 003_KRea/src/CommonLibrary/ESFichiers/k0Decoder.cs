@@ -28,7 +28,7 @@ namespace KRea.Files.K0Codec
             this.project = project;
             this.fileToload = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
             if (!File.Exists(fileToload + ".ok011") && File.Exists(project.GetResultFilePath()))
-                System.IO.Compression.ZipFile.ExtractToDirectory(project.GetResultFilePath(), Path.GetDirectoryName(fileToload));
+                using (var archive = Ionic.Zip.ZipFile.Read(project.GetResultFilePath())) archive.ExtractAll(Path.GetDirectoryName(fileToload), Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
             return ChargeResultatsProjet();
         }
 

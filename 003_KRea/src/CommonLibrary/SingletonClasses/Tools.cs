@@ -1028,9 +1028,9 @@ private static string formatInLine(Action action) {
             string processId = p.Id.ToString();
             // The layout is <temp>\Solnerex\K-Rea v4\<pid>\<project name>\. The process id keeps
             // running instances apart, and two projects with the same file name in one process
-            // share a folder. GetDirectoryName on the path ending in '\' gives the folder itself,
+            // share a folder. GetDirectoryName on the path ending in a separator gives the folder itself,
             // which is created when missing.
-            string result = string.Format("{0}{1}\\", GetPIDCalculationPath(), Path.GetFileNameWithoutExtension(filePath));
+            string result = GetPIDCalculationPath() + Path.GetFileNameWithoutExtension(filePath) + Path.DirectorySeparatorChar;
             if (!Directory.Exists(Path.GetDirectoryName(result)))
                 Directory.CreateDirectory(Path.GetDirectoryName(result));
 
@@ -1042,9 +1042,9 @@ private static string formatInLine(Action action) {
         {
             Process p = Process.GetCurrentProcess();
             string processId = p.Id.ToString();
-            // Per-process root deleted by CleanCalculationPath. The path ends with a backslash,
+            // Per-process root deleted by CleanCalculationPath. The path ends with a separator,
             // and callers append to it directly.
-            string result = string.Format("{0}{1}{2}\\", Path.GetTempPath(), @"Solnerex\K-Rea v4\", processId);
+            string result = Path.Combine(Path.GetTempPath(), "Solnerex", "K-Rea v4", processId) + Path.DirectorySeparatorChar;
 
             return result;
         }

@@ -25,7 +25,7 @@ public class Res3DDecoder : IResultDecoder
         {
             string dossier = Tools.GetCalculationDirectoryPath(project.ProjectFilePath);
             if (!File.Exists(Path.Combine(dossier, "RES01.txt")) && File.Exists(project.GetResultFilePath()))
-                System.IO.Compression.ZipFile.ExtractToDirectory(project.GetResultFilePath(), dossier);
+                using (var archive = Ionic.Zip.ZipFile.Read(project.GetResultFilePath())) archive.ExtractAll(dossier, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
             if (!File.Exists(Path.Combine(dossier, "RES01.txt")))
                 return false;
 

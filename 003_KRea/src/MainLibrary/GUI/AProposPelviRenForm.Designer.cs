@@ -1,4 +1,4 @@
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.Forms
 {
     partial class AProposPelviRenForm
     {
@@ -28,16 +28,16 @@ namespace KRea.MainLibrary.GUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.pbxLogoAm = new KRea.CommonLibrary.GUI.KReaPictureEdit();
-            this.pbxLogoSolnerex = new KRea.CommonLibrary.GUI.KReaPictureEdit();
-            this.pbxLogiciel = new KRea.CommonLibrary.GUI.KReaPictureEdit();
-            this.ctlMainPanel = new KRea.CommonLibrary.GUI.KReaPanel();
-            this.lblVersion = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.btnInfoSysteme = new KRea.CommonLibrary.GUI.KReaButton();
-            this.lblLogiciel = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.btnOk = new KRea.CommonLibrary.GUI.KReaButton();
-            this.lblCredit = new KRea.CommonLibrary.GUI.KReaLabel();
-            this.lblCopyright = new KRea.CommonLibrary.GUI.KReaLabel();
+            this.pbxLogoAm = new KRea.Gui.Common.Controls.KReaPictureEdit();
+            this.pbxLogoSolnerex = new KRea.Gui.Common.Controls.KReaPictureEdit();
+            this.pbxLogiciel = new KRea.Gui.Common.Controls.KReaPictureEdit();
+            this.ctlMainPanel = new KRea.Gui.Common.Controls.KReaPanel();
+            this.lblVersion = new KRea.Gui.Common.Controls.KReaLabel();
+            this.btnInfoSysteme = new KRea.Gui.Common.Controls.KReaButton();
+            this.lblLogiciel = new KRea.Gui.Common.Controls.KReaLabel();
+            this.btnOk = new KRea.Gui.Common.Controls.KReaButton();
+            this.lblCredit = new KRea.Gui.Common.Controls.KReaLabel();
+            this.lblCopyright = new KRea.Gui.Common.Controls.KReaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.pbxLogoAm.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxLogoSolnerex.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxLogiciel.Properties)).BeginInit();
@@ -116,10 +116,10 @@ namespace KRea.MainLibrary.GUI
             this.lblVersion.Appearance.ForeColor = System.Drawing.Color.Black;
             this.lblVersion.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblVersion.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblVersion.DataTypeName = CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblVersion.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
             this.lblVersion.IsLocalized = true;
             this.lblVersion.Location = new System.Drawing.Point(248, 9);
-            this.lblVersion.MessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblVersion.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblVersion.Name = "lblVersion";
             this.lblVersion.Size = new System.Drawing.Size(161, 13);
             this.lblVersion.TabIndex = 1;
@@ -142,10 +142,10 @@ namespace KRea.MainLibrary.GUI
             this.lblLogiciel.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblLogiciel.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(65)))), ((int)(((byte)(10)))));
             this.lblLogiciel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.lblLogiciel.DataTypeName = CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblLogiciel.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
             this.lblLogiciel.IsLocalized = true;
             this.lblLogiciel.Location = new System.Drawing.Point(12, 57);
-            this.lblLogiciel.MessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.lblLogiciel.MessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.lblLogiciel.Name = "lblLogiciel";
             this.lblLogiciel.Size = new System.Drawing.Size(400, 13);
             this.lblLogiciel.TabIndex = 2;
@@ -168,10 +168,10 @@ namespace KRea.MainLibrary.GUI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblCredit.Appearance.ForeColor = System.Drawing.Color.Black;
             this.lblCredit.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.lblCredit.DataTypeName = CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblCredit.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
             this.lblCredit.IsLocalized = true;
             this.lblCredit.Location = new System.Drawing.Point(11, 82);
-            this.lblCredit.MessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblCredit.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblCredit.Name = "lblCredit";
             this.lblCredit.Size = new System.Drawing.Size(400, 26);
             this.lblCredit.TabIndex = 10;
@@ -184,10 +184,10 @@ namespace KRea.MainLibrary.GUI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblCopyright.Appearance.ForeColor = System.Drawing.Color.Black;
             this.lblCopyright.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.lblCopyright.DataTypeName = CommonLibrary.Classes.EnumDataType.SansUnite;
+            this.lblCopyright.DataTypeName = KReaBusinessLibrary.ConvertibleData.EnumDataType.SansUnite;
             this.lblCopyright.IsLocalized = true;
             this.lblCopyright.Location = new System.Drawing.Point(11, 239);
-            this.lblCopyright.MessageType = CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.lblCopyright.MessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.lblCopyright.Name = "lblCopyright";
             this.lblCopyright.Size = new System.Drawing.Size(281, 26);
             this.lblCopyright.TabIndex = 3;
@@ -214,16 +214,16 @@ namespace KRea.MainLibrary.GUI
 
         #endregion
 
-        private CommonLibrary.GUI.KReaPictureEdit pbxLogoSolnerex;
-        private CommonLibrary.GUI.KReaPictureEdit pbxLogiciel;
-        private CommonLibrary.GUI.KReaPictureEdit pbxLogoAm;
-        private CommonLibrary.GUI.KReaPanel ctlMainPanel;
-        private CommonLibrary.GUI.KReaLabel lblVersion;
-        private CommonLibrary.GUI.KReaButton btnInfoSysteme;
-        private CommonLibrary.GUI.KReaLabel lblLogiciel;
-        private CommonLibrary.GUI.KReaButton btnOk;
-        private CommonLibrary.GUI.KReaLabel lblCredit;
-        private CommonLibrary.GUI.KReaLabel lblCopyright;
+        private KRea.Gui.Common.Controls.KReaPictureEdit pbxLogoSolnerex;
+        private KRea.Gui.Common.Controls.KReaPictureEdit pbxLogiciel;
+        private KRea.Gui.Common.Controls.KReaPictureEdit pbxLogoAm;
+        private KRea.Gui.Common.Controls.KReaPanel ctlMainPanel;
+        private KRea.Gui.Common.Controls.KReaLabel lblVersion;
+        private KRea.Gui.Common.Controls.KReaButton btnInfoSysteme;
+        private KRea.Gui.Common.Controls.KReaLabel lblLogiciel;
+        private KRea.Gui.Common.Controls.KReaButton btnOk;
+        private KRea.Gui.Common.Controls.KReaLabel lblCredit;
+        private KRea.Gui.Common.Controls.KReaLabel lblCopyright;
 
         
     }

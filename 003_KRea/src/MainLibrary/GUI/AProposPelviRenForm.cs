@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.GUI;
-using KRea.CommonLibrary.Classes;
+using KReaBusinessLibrary;
+using KRea.Gui.Common.Forms;
+using KReaBusinessLibrary.Localization;
   
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.Forms
 {
   public partial class AProposPelviRenForm : DialogForm
   {
@@ -31,7 +31,7 @@ namespace KRea.MainLibrary.GUI
     private void AProposPelviRenForm_Load(object sender, EventArgs e)
     {
       // Infos au sujet du logiciel
-      lblVersion.Text = String.Format("{0} {1}", TSLocalizer.Instance["AProposPelviRenForm.Control.lblVersion", LocalizedGroup.Controls], System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+      lblVersion.Text = String.Format("{0} {1}", Project.Localizer["AProposPelviRenForm.Control.lblVersion", LocalizedGroup.Controls], System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
       // Drops the bold style set in the designer but keeps the same font family and size.
       lblLogiciel.Font = new Font(lblLogiciel.Font, FontStyle.Regular);
     }

@@ -1,4 +1,4 @@
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.Forms
 {
     partial class AssistantKacKpcForm
     {
@@ -17,27 +17,27 @@ namespace KRea.MainLibrary.GUI
 
         private void InitializeComponent()
         {
-            this.btnQuitter = new KRea.CommonLibrary.GUI.KReaButton();
-            this.btnTransferer = new KRea.CommonLibrary.GUI.KReaButton();
-            this.txtDeltaAPhi = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtDeltaPPhi = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtPhi = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtDeltaA = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtDeltaP = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtKac = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.txtKpc = new KRea.CommonLibrary.GUI.KReaLabelValue();
-            this.layoutData = new KRea.CommonLibrary.GUI.KReaLayout();
+            this.btnQuitter = new KRea.Gui.Common.Controls.KReaButton();
+            this.btnTransferer = new KRea.Gui.Common.Controls.KReaButton();
+            this.txtDeltaAPhi = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtDeltaPPhi = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtPhi = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtDeltaA = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtDeltaP = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtKac = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.txtKpc = new KRea.Gui.Common.Controls.KReaLabelValue();
+            this.layoutData = new KRea.Gui.Common.Controls.KReaLayout();
             this.layoutDataGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutDataDeltaAPhi = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutDataDeltaPPhi = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutDataPhi = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutDataDeltaA = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutDataDeltaP = new DevExpress.XtraLayout.LayoutControlItem();
-            this.layoutResultat = new KRea.CommonLibrary.GUI.KReaLayout();
+            this.layoutResultat = new KRea.Gui.Common.Controls.KReaLayout();
             this.layoutResultatGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutResultatKac = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutResultatKpc = new DevExpress.XtraLayout.LayoutControlItem();
-            this.gbxKacKpc = new KRea.CommonLibrary.GUI.KReaGroupBox();
+            this.gbxKacKpc = new KRea.Gui.Common.Controls.KReaGroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.layoutData)).BeginInit();
             this.layoutData.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.layoutDataGroup)).BeginInit();
@@ -85,14 +85,14 @@ namespace KRea.MainLibrary.GUI
             // 
             this.txtDeltaAPhi.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtDeltaAPhi.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtDeltaAPhi.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtDeltaAPhi.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtDeltaAPhi.IsKeyUpManaged = true;
             this.txtDeltaAPhi.IsLocalized = true;
             this.txtDeltaAPhi.IsReadOnly = false;
-            this.txtDeltaAPhi.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaAPhi.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaAPhi.LabelText = "δa/Φ'_";
             this.txtDeltaAPhi.LabelUnitWidth = 5;
-            this.txtDeltaAPhi.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaAPhi.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaAPhi.LabelWidth = 270;
             this.txtDeltaAPhi.Location = new System.Drawing.Point(3, 3);
             this.txtDeltaAPhi.Margin = new System.Windows.Forms.Padding(2);
@@ -107,14 +107,14 @@ namespace KRea.MainLibrary.GUI
             // 
             this.txtDeltaPPhi.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtDeltaPPhi.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtDeltaPPhi.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtDeltaPPhi.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtDeltaPPhi.IsKeyUpManaged = true;
             this.txtDeltaPPhi.IsLocalized = true;
             this.txtDeltaPPhi.IsReadOnly = false;
-            this.txtDeltaPPhi.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaPPhi.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaPPhi.LabelText = "δp/Φ'_";
             this.txtDeltaPPhi.LabelUnitWidth = 5;
-            this.txtDeltaPPhi.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaPPhi.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaPPhi.LabelWidth = 270;
             this.txtDeltaPPhi.Location = new System.Drawing.Point(3, 29);
             this.txtDeltaPPhi.Margin = new System.Windows.Forms.Padding(2);
@@ -129,14 +129,14 @@ namespace KRea.MainLibrary.GUI
             // 
             this.txtPhi.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtPhi.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtPhi.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtPhi.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtPhi.IsKeyUpManaged = true;
             this.txtPhi.IsLocalized = true;
             this.txtPhi.IsReadOnly = false;
-            this.txtPhi.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtPhi.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtPhi.LabelText = "Φ : Angle de frottement_";
             this.txtPhi.LabelUnitWidth = 5;
-            this.txtPhi.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtPhi.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtPhi.LabelWidth = 270;
             this.txtPhi.Location = new System.Drawing.Point(3, 55);
             this.txtPhi.Margin = new System.Windows.Forms.Padding(2);
@@ -151,15 +151,15 @@ namespace KRea.MainLibrary.GUI
             // 
             this.txtDeltaA.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtDeltaA.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtDeltaA.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtDeltaA.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtDeltaA.Enabled = false;
             this.txtDeltaA.IsKeyUpManaged = true;
             this.txtDeltaA.IsLocalized = true;
             this.txtDeltaA.IsReadOnly = false;
-            this.txtDeltaA.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaA.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaA.LabelText = "δa : Oblique de la contrainte de pousse par rapport à la normale à l'ecran_";
             this.txtDeltaA.LabelUnitWidth = 5;
-            this.txtDeltaA.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaA.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaA.LabelWidth = 270;
             this.txtDeltaA.Location = new System.Drawing.Point(3, 81);
             this.txtDeltaA.Margin = new System.Windows.Forms.Padding(2);
@@ -174,15 +174,15 @@ namespace KRea.MainLibrary.GUI
             // 
             this.txtDeltaP.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtDeltaP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtDeltaP.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtDeltaP.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtDeltaP.Enabled = false;
             this.txtDeltaP.IsKeyUpManaged = true;
             this.txtDeltaP.IsLocalized = true;
             this.txtDeltaP.IsReadOnly = false;
-            this.txtDeltaP.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaP.LabelMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaP.LabelText = "δp : Oblique de la contrainte de butee par rapport à la normale à l'ecran_";
             this.txtDeltaP.LabelUnitWidth = 5;
-            this.txtDeltaP.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.SimpleMessage;
+            this.txtDeltaP.LabelValueMessageType = KRea.Customization.EnumMessageType.SimpleMessage;
             this.txtDeltaP.LabelWidth = 270;
             this.txtDeltaP.Location = new System.Drawing.Point(3, 121);
             this.txtDeltaP.Margin = new System.Windows.Forms.Padding(2);
@@ -196,15 +196,15 @@ namespace KRea.MainLibrary.GUI
             // txtKac
             // 
             this.txtKac.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtKac.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtKac.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtKac.Enabled = false;
             this.txtKac.IsKeyUpManaged = false;
             this.txtKac.IsLocalized = true;
             this.txtKac.IsReadOnly = true;
-            this.txtKac.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.txtKac.LabelMessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.txtKac.LabelText = "kac_";
             this.txtKac.LabelUnitWidth = 0;
-            this.txtKac.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.txtKac.LabelValueMessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.txtKac.LabelWidth = 30;
             this.txtKac.Location = new System.Drawing.Point(3, 3);
             this.txtKac.Margin = new System.Windows.Forms.Padding(2);
@@ -219,15 +219,15 @@ namespace KRea.MainLibrary.GUI
             // txtKpc
             // 
             this.txtKpc.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.txtKpc.ControlsOrientation = KRea.CommonLibrary.GUI.KReaLabelValue.EnumControlsOrientation.Horizontal;
+            this.txtKpc.ControlsOrientation = KRea.Gui.Common.Controls.KReaLabelValue.EnumControlsOrientation.Horizontal;
             this.txtKpc.Enabled = false;
             this.txtKpc.IsKeyUpManaged = false;
             this.txtKpc.IsLocalized = true;
             this.txtKpc.IsReadOnly = true;
-            this.txtKpc.LabelMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.txtKpc.LabelMessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.txtKpc.LabelText = "kpc_";
             this.txtKpc.LabelUnitWidth = 0;
-            this.txtKpc.LabelValueMessageType = KRea.CommonLibrary.GUI.KReaLabel.EnumMessageType.InfoMessage;
+            this.txtKpc.LabelValueMessageType = KRea.Customization.EnumMessageType.InfoMessage;
             this.txtKpc.LabelWidth = 30;
             this.txtKpc.Location = new System.Drawing.Point(3, 30);
             this.txtKpc.Margin = new System.Windows.Forms.Padding(2);
@@ -427,26 +427,26 @@ namespace KRea.MainLibrary.GUI
 
         #endregion
 
-        private KRea.CommonLibrary.GUI.KReaButton btnQuitter;
-        private KRea.CommonLibrary.GUI.KReaButton btnTransferer;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtDeltaAPhi;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtDeltaPPhi;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtPhi;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtDeltaA;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtDeltaP;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtKac;
-        private KRea.CommonLibrary.GUI.KReaLabelValue txtKpc;
-        private KRea.CommonLibrary.GUI.KReaLayout layoutData;
+        private KRea.Gui.Common.Controls.KReaButton btnQuitter;
+        private KRea.Gui.Common.Controls.KReaButton btnTransferer;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtDeltaAPhi;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtDeltaPPhi;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtPhi;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtDeltaA;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtDeltaP;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtKac;
+        private KRea.Gui.Common.Controls.KReaLabelValue txtKpc;
+        private KRea.Gui.Common.Controls.KReaLayout layoutData;
         private DevExpress.XtraLayout.LayoutControlGroup layoutDataGroup;
         private DevExpress.XtraLayout.LayoutControlItem layoutDataDeltaAPhi;
         private DevExpress.XtraLayout.LayoutControlItem layoutDataDeltaPPhi;
         private DevExpress.XtraLayout.LayoutControlItem layoutDataPhi;
         private DevExpress.XtraLayout.LayoutControlItem layoutDataDeltaA;
         private DevExpress.XtraLayout.LayoutControlItem layoutDataDeltaP;
-        private KRea.CommonLibrary.GUI.KReaLayout layoutResultat;
+        private KRea.Gui.Common.Controls.KReaLayout layoutResultat;
         private DevExpress.XtraLayout.LayoutControlGroup layoutResultatGroup;
         private DevExpress.XtraLayout.LayoutControlItem layoutResultatKac;
         private DevExpress.XtraLayout.LayoutControlItem layoutResultatKpc;
-        private KRea.CommonLibrary.GUI.KReaGroupBox gbxKacKpc;
+        private KRea.Gui.Common.Controls.KReaGroupBox gbxKacKpc;
     }
 }

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
-using KRea.CommonLibrary.GUI;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.StaticClasses;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Interfaces;
+using KRea.Gui.Common.Forms;
+using KReaBusinessLibrary.Assistants;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
-namespace KRea.MainLibrary.GUI
+namespace KRea.Gui.Forms
 {
     public partial class AssistantKacKpcForm : AssistantForm, IEventSink<Assistant>
     {
@@ -93,7 +93,7 @@ namespace KRea.MainLibrary.GUI
         void AssistantKacKpcForm_Load(object sender, EventArgs e)
         {
             if (!_CalculKacKpc)
-                this.Text = string.Format("{0}", TSLocalizer.Instance["AssistantKacKpcForm.Control.AssistantKpcForm", LocalizedGroup.Controls]);
+                this.Text = string.Format("{0}", Project.Localizer["AssistantKacKpcForm.Control.AssistantKpcForm", LocalizedGroup.Controls]);
         }
 
         private void btnQuitter_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ using KRea.Gui.Forms;
 using KRea.Gui.ViewModels;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 namespace KRea.Services.ProjectCreation
 {

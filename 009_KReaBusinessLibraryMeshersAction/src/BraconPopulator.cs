@@ -166,6 +166,7 @@ internal class BraconPopulator : ActionPopulatorBase
         var phasagePunctualForce = punctualForce.Clone();
         phasagePunctualForce.IsActif = State != ActionState.Deleted;
         currentPhasageResults.PunctualForces.Add(phasagePunctualForce);
+        mesherResults.ActionGeometries.RecordPunctualForce(phasagePunctualForce.Index);
     }
 
     /// <summary>

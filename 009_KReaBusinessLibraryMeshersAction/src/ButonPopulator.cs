@@ -88,6 +88,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             }
 
             currentPhasageResults.TieRods.Add(currentTieRod);
+            mesherResults.ActionGeometries.RecordTieRod(currentTieRod.Index);
             mesherResults.ActionGeometries.AddActionGeometriesIndex(_butonAction, new List<int>() { currentTieRod.Index });
         }
 

@@ -65,6 +65,7 @@ internal class ForcePonctuellePopulator : ActionPopulatorBase {
 			populatedPunctualForceClone.IsActif = State != ActionState.Deleted;
 
 			currentPhasageResults.PunctualForces.Add(populatedPunctualForceClone);
+			mesherResults.ActionGeometries.RecordPunctualForce(populatedPunctualForceClone.Index);
 		}
 	}
 }

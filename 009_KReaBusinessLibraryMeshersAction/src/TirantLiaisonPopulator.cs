@@ -115,6 +115,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                 // Deleted rods are kept in the phase with IsActif false.
                 newTieRod.IsActif = State != ActionState.Deleted;
                 currentPhasageResults.TieRods.Add(newTieRod);
+                mesherResults.ActionGeometries.RecordTieRod(newTieRod.Index);
                 mesherResults.ActionGeometries.AddActionGeometriesIndex(_tirantLiaisonAction,
                     new List<int>() { newTieRod.Index });
             }

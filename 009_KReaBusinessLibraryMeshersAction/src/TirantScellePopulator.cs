@@ -81,6 +81,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                     copy.IsActif = State != ActionState.Deleted;
 
                     currentPhasageResults.Nodes.Add(copy);
+                    mesherResults.ActionGeometries.RecordAnchoredNode(copy.Index);
                     indexes.Add(copy.Index);
                 }
             }

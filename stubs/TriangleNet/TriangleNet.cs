@@ -1,5 +1,6 @@
 // Stand-in for Triangle.NET (the TriangleNet 2D mesh library), which is not served here. Only the types
-// and members that 005_MesherService calls are here, and they triangulate for real with own code:
+// and members that 005_MesherService and the 3D slab drawing (vertices and closing segments, IMesh) call
+// are here, and they triangulate for real with own code:
 // each contour that is not added as a hole is meshed with the contours directly inside it as
 // openings (holes are bridged to the outline, then the polygon is cut by ear clipping), so the
 // contour edges are always kept as triangle edges. Edges are then flipped until the triangulation
@@ -26,6 +27,26 @@ namespace TriangleNet.Geometry
 
         public double X { get; }
         public double Y { get; }
+
+        /// <summary>
+        /// The vertex's index in the mesh it belongs to.
+        /// </summary>
+        public int ID { get; set; }
+    }
+
+    /// <summary>
+    /// An edge between two vertices of a polygon.
+    /// </summary>
+    public class Segment
+    {
+        public Segment(Vertex v0, Vertex v1)
+        {
+            V0 = v0;
+            V1 = v1;
+        }
+
+        internal Vertex V0 { get; }
+        internal Vertex V1 { get; }
     }
 
     /// <summary>
@@ -53,10 +74,55 @@ namespace TriangleNet.Geometry
             _contours.Add((contour, hole));
         }
 
+        private readonly List<Segment> _segments = new List<Segment>();
+
+        /// <summary>
+        /// A vertex of the polygon; it belongs to the ring its segments close.
+        /// </summary>
+        public void Add(Vertex vertex)
+        {
+        }
+
+        /// <summary>
+        /// An edge of the polygon: the segments that chain end to start make closed rings, each meshed
+        /// like a contour (the vertices are those already added; insert is accepted and not used).
+        /// </summary>
+        public void Add(Segment segment, bool insert)
+        {
+            _segments.Add(segment);
+        }
+
         public Mesh Triangulate(ConstraintOptions options, QualityOptions quality)
         {
             var builder = new MeshBuilder(options ?? new ConstraintOptions(), quality ?? new QualityOptions());
-            return builder.Build(_contours);
+            var contours = new List<(Contour contour, bool hole)>(_contours);
+            foreach (var ring in Rings(_segments))
+                contours.Add((new Contour(ring), false));
+            return builder.Build(contours);
+        }
+
+        /// <summary>
+        /// The closed rings the segments make, each from a segment's start along the segments that
+        /// start where the previous one ends.
+        /// </summary>
+        private static IEnumerable<List<Vertex>> Rings(List<Segment> segments)
+        {
+            var left = new List<Segment>(segments);
+            while (left.Count > 0)
+            {
+                var ring = new List<Vertex> { left[0].V0 };
+                Vertex end = left[0].V1;
+                left.RemoveAt(0);
+                while (end != ring[0])
+                {
+                    int next = left.FindIndex(seg => seg.V0 == end);
+                    if (next < 0) break;
+                    ring.Add(end);
+                    end = left[next].V1;
+                    left.RemoveAt(next);
+                }
+                yield return ring;
+            }
         }
     }
 
@@ -152,6 +218,11 @@ namespace TriangleNet.Geometry
             Refine();
 
             var mesh = new Mesh();
+            for (int i = 0; i < _points.Count; i++)
+            {
+                _points[i].ID = i;
+                mesh.Vertices.Add(_points[i]);
+            }
             foreach (var t in _triangles.Where(t => t != null))
                 mesh.Triangles.Add(new Triangle(_points[t[0]], _points[t[1]], _points[t[2]]));
             return mesh;
@@ -483,6 +554,16 @@ namespace TriangleNet.Meshing
         public double MinimumAngle { get; set; }
         public double MaximumArea { get; set; }
     }
+
+    /// <summary>
+    /// A triangulation: its vertices (with their ID, the index the triangles give) and triangles.
+    /// </summary>
+    public interface IMesh
+    {
+        ICollection<Geometry.Vertex> Vertices { get; }
+
+        ICollection<Topology.Triangle> Triangles { get; }
+    }
 }
 
 namespace TriangleNet.Topology
@@ -497,13 +578,20 @@ namespace TriangleNet.Topology
         }
 
         public Geometry.Vertex GetVertex(int index) => _vertices[index];
+
+        /// <summary>
+        /// The index, in the mesh, of the triangle's vertex (0, 1 or 2).
+        /// </summary>
+        public int GetVertexID(int index) => _vertices[index].ID;
     }
 }
 
 namespace TriangleNet
 {
-    public class Mesh
+    public class Mesh : Meshing.IMesh
     {
+        public ICollection<Geometry.Vertex> Vertices { get; } = new List<Geometry.Vertex>();
+
         public ICollection<Triangle> Triangles { get; } = new List<Triangle>();
     }
 }

@@ -96,6 +96,29 @@ namespace BusinessLibraryTests
             Assert.Equal(-6, excavation.NiveauExcavation.Value, 6);
         }
 
+        [Fact]
+        public void A_pasted_diagram_fills_the_imposed_pressures_by_level_and_leaves_out_the_negative_ones()
+        {
+            Project project = new Project();
+            // Levels are compared as the active project gives them (levels or depths).
+            Project.ActiveProject = project;
+            Phasage phasage = NewPhasage(project, 2);
+            ActionPousseeButeeImposee imposee = new ActionPousseeButeeImposee(phasage.Phases[1]);
+
+            int leftOut = imposee.ImportDiagramFromString(new[] { "-1\t10", "-2;20,5", "-3 -4" }, PointPressionsImposees.EnumDataPBImposee.Pb);
+            Assert.Equal(1, leftOut);
+            Assert.True(imposee.IsButeeLimiteImposee);
+            Assert.Equal(2, imposee.PointsPressionImposees.Count);
+
+            // A second diagram at a level already there completes that point.
+            imposee.ImportDiagramFromString(new[] { "-2 7" }, PointPressionsImposees.EnumDataPBImposee.Pa);
+            PointPressionsImposees point = Assert.Single(imposee.PointsPressionImposees, p => p.Niveau.Value == -2);
+            Assert.Equal(20.5, point.ButeeLimiteImposee.Value, 6);
+            Assert.Equal(7, point.PousseeLimiteImposee.Value, 6);
+
+            Assert.Throws<FormatException>(() => imposee.ImportDiagramFromString(new[] { "-5" }, PointPressionsImposees.EnumDataPBImposee.Pa));
+        }
+
         /// <summary>
         /// A 3D project on a rectangular excavation (four walls, numbered from the wall along X),
         /// with one wall section from its base to its top, meshed every metre.
@@ -157,6 +180,8 @@ namespace BusinessLibraryTests
             PhasageResults atPhase = results.PhasageResults[phase.Identifiant];
             Assert.True(Assert.Single(atPhase.TieRods).IsActif);
             Assert.Contains(rod.Index, results.ActionGeometries.GetActionGeometriesIndex(strut));
+            // The kernel's phasing file numbers the rod by its reference (PhasageEncoder looks it up).
+            Assert.Equal(1, results.ActionGeometries.Lnn2GeometryKernelRef[rod.Index]);
 
             // The slab is a plate numbered after the four walls, its elements at its level.
             int plate = results.ActionScreenDictionary[slab.Identifiant];

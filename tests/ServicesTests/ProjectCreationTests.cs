@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using KRea.Files;
 using KRea.Services.ProjectCreation;
 using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using Xunit;

@@ -35,7 +35,7 @@ namespace  KRea.ChartTools
 
             // Handlers and unit lookups are attached only at runtime; Dispose detaches them under
             // the same condition.
-            if ( Program.IsRuntime )
+            if ( IsRuntime )
             {
                 int horizontalPrecision = ProgramDataTypes.Instance.GetPrecision( EnumDataType.Elevation , UnitConverter.ActiveUnitSystem );
                 string horizontalUnit = ProgramDataTypes.Instance.GetUnitLabel( EnumDataType.Elevation , UnitConverter.ActiveUnitSystem , false );
@@ -49,6 +49,18 @@ namespace  KRea.ChartTools
             }
         }
 
+        /// <summary>
+        /// Program.IsRuntime: true once the program's start has run (KReaChart.Program.cs reads it).
+        /// </summary>
+        private bool IsRuntime { get { bool isRuntime = false; ReadIsRuntime( ref isRuntime ); return isRuntime; } }
+
+        partial void ReadIsRuntime( ref bool isRuntime );
+
+        /// <summary>
+        /// The evaluation/demonstration watermark (KReaChart.Program.cs draws it with the licence state).
+        /// </summary>
+        partial void PaintFilligrane( PaintEventArgs e );
+
         public void SetCustomPaintAction(Action<CustomChartPaintEventArgs> customPaintAction)
         {
             _customPaintAction = customPaintAction;
@@ -60,14 +72,14 @@ namespace  KRea.ChartTools
 
         private void DrawFilligrane( object? sender , PaintEventArgs e )
         {
-            e.Graphics.DrawFilligrane( e.ClipRectangle.Width , e.ClipRectangle.Height );
+            PaintFilligrane( e );
         }
 
         private void OnCustomPaint(object? sender, PaintEventArgs e)
         {
             if ( _customPaintAction is not null && chartControl.Diagram is XYDiagram xyDiagram )
             {
-                var customPaintEventArgs = new CustomChartPaintEventArgs( e.Graphics , xyDiagram , e.ClipRectangle );
+                var customPaintEventArgs = new CustomChartPaintEventArgs( new DXCustomPaintEventArgs( e.Graphics , e.ClipRectangle ) , xyDiagram );
                 _customPaintAction.Invoke( customPaintEventArgs );
             }
         }
@@ -186,7 +198,7 @@ namespace  KRea.ChartTools
             chartControl.PaletteName = "KReaLinesColors";
         }
 
-        public void EnableZoomingAndScrolling(bool enable)
+        public void EnableZoomingAndScrolling(bool enable = true)
         {
             var xyDiagram = (XYDiagram)chartControl.Diagram;
             xyDiagram.EnableAxisXScrolling = enable;
@@ -397,7 +409,7 @@ namespace  KRea.ChartTools
         /// Scales the axes so that one unit has the same pixel length on X and Y, using the current
         /// control size. It must be called again after a resize for the scale to hold.
         /// </summary>
-        public void OrthonormalizeGraph( Bounds domainBounds , bool isReverseY , int axisLeftMargin = AXIS_LEFT_MARGIN , int axiBottomMargin = AXIS_BOTTOM_MARGE )
+        public void OrthonormalizeGraph( Bounds domainBounds , bool isReverseY = false , int topMargin = AXIS_LEFT_MARGIN , int bottomMargin = AXIS_BOTTOM_MARGE )
         {
             double domainYMax = domainBounds.YMax;
             double domainYMin = domainBounds.YMin;
@@ -427,10 +439,10 @@ namespace  KRea.ChartTools
             absDomainWidth = Math.Abs( domainXMax - domainXMin );
 
             // espace dispnible pour le chart
-            int availableWidth = Width - axisLeftMargin;
+            int availableWidth = Width;
             // These sizes come from the whole user control, not the plot area, so titles, legend
             // and axis labels are only allowed for through the two margin parameters.
-            int availableHeight = Height - axiBottomMargin;
+            int availableHeight = Height - topMargin - bottomMargin;
 
             // verif ok 
             if ( availableWidth <= 0 || availableHeight <= 0 ) return;
@@ -480,7 +492,7 @@ namespace  KRea.ChartTools
         {
             if (disposing)
             {
-                if ( Program.IsRuntime )
+                if ( IsRuntime )
                 {
                     chartControl.CustomDrawCrosshair -= ChartControl1_CustomDrawCrosshair;
                     chartControl.Paint -= DrawFilligrane;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Actions.PointPressionsImposees;
+using static KReaBusinessLibrary.Actions.PointPressionsImposees;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Actions;
 using KRea.DrawingLibrary.Drawing2D;

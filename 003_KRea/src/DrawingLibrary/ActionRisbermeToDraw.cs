@@ -1,6 +1,5 @@
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Sol;
 using System;
 
 namespace KRea.DrawingLibrary

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.Phases;
 using System.Xml.Serialization;
 
 namespace KRea.DrawingLibrary

@@ -48,7 +48,9 @@ namespace KReaBusinessLibrary.DrawingSettings
             Remblaiement,
             SOIL,
             Soil,
-            SphereAppui
+            SphereAppui,
+            // The arrows of a trapezoidal load (its renderer reads the placements of its labels here).
+            ChargeTrapèzeFlèche = ChargeTrapezoidale
         }
 
         public enum EnumDataToDraw

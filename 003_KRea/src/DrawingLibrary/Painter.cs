@@ -19,6 +19,7 @@ using Actions3D = KReaBusinessLibrary.Actions.Actions3D;
 using KRea.DrawingLibrary.Drawing2D;
 using KRea.DrawingLibrary.Drawing2D.ActionRenderer;
 using KRea.DrawingLibrary.Drawing3DChart.Model;
+using TirantLiaison3DRenderer = KRea.DrawingLibrary.Drawing2D.ActionRenderer.TirantLiaison3DRenderer;
 using KRea.Gui.Forms;
 namespace KRea.DrawingLibrary
 {

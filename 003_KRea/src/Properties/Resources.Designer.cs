@@ -104,6 +104,14 @@ namespace KRea.Properties {
             }
         }
 
+        /// <summary>
+        ///   The images read by their path (./Resources/Images/...): the program's own resources hold each one under
+        ///   that path.
+        /// </summary>
+        private static System.IO.Stream GetResourceStream(System.Uri uri) {
+            return ResourceManager.GetStream(uri.OriginalString.Substring(2), resourceCulture);
+        }
+
         internal static System.Drawing.Bitmap Action_Approfondissement {
             get {
                 object obj = ResourceManager.GetObject("Action_Approfondissement", resourceCulture);
@@ -1571,14 +1579,63 @@ namespace KRea.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap Action_Spiru_Pa_Talus_Droite {
+            get {
+                object obj = ResourceManager.GetObject("Action_Spiru_Pa_Talus_Droite", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Exports {
+            get {
+                object obj = ResourceManager.GetObject("Exports", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Exports2 {
+            get {
+                object obj = ResourceManager.GetObject("Exports2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap PhaseAddt {
+            get {
+                object obj = ResourceManager.GetObject("PhaseAddt", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap PhaseDelete {
+            get {
+                object obj = ResourceManager.GetObject("PhaseDelete", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap PhaseMoveNext {
+            get {
+                object obj = ResourceManager.GetObject("PhaseMoveNext", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap PhaseMovePrevious {
+            get {
+                object obj = ResourceManager.GetObject("PhaseMovePrevious", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap Action_Buton3D {
             get {
                 if ((_bitmapActionButon3D == null)) {
                     string relativePath = "./Resources/Images/Actions/Buton3D.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionButon3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionButon3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionButon3D;
             }
@@ -1589,9 +1646,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionPoutre3D == null)) {
                     string relativePath = "./Resources/Images/Actions/poutre.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionPoutre3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionPoutre3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionPoutre3D;
             }
@@ -1602,10 +1659,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionTirantLiaison3D == null)) {
                     string relativePath = "./Resources/Images/Actions/tirantLiai.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionTirantLiaison3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionTirantLiaison3D;
             }
@@ -1616,10 +1673,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionExcavationExt == null)) {
                     string relativePath = "./Resources/Images/Actions/excavationExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionExcavationExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionExcavationExt;
             }
@@ -1630,10 +1687,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionExcavationInt == null)) {
                     string relativePath = "./Resources/Images/Actions/excavationInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionExcavationInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionExcavationInt;
             }
@@ -1644,10 +1701,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionRemblaiementExt == null)) {
                     string relativePath = "./Resources/Images/Actions/rbExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionRemblaiementExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionRemblaiementExt;
             }
@@ -1658,10 +1715,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionRemblaiementInt == null)) {
                     string relativePath = "./Resources/Images/Actions/rbInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionRemblaiementInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionRemblaiementInt;
             }
@@ -1672,9 +1729,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionNappeExt == null)) {
                     string relativePath = "./Resources/Images/Actions/nappeExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionNappeExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionNappeExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionNappeExt;
             }
@@ -1685,9 +1742,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionNappeInt == null)) {
                     string relativePath = "./Resources/Images/Actions/nappeInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionNappeInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionNappeInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionNappeInt;
             }
@@ -1698,9 +1755,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionGradPotExt == null)) {
                     string relativePath = "./Resources/Images/Actions/hwInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionGradPotExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionGradPotExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionGradPotExt;
             }
@@ -1711,9 +1768,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionGradPotInt == null)) {
                     string relativePath = "./Resources/Images/Actions/hwExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionGradPotInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionGradPotInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionGradPotInt;
             }
@@ -1724,10 +1781,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionGradPressExt == null)) {
                     string relativePath = "./Resources/Images/Actions/presExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionGradPressExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionGradPressExt;
             }
@@ -1738,10 +1795,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionGradPressInt == null)) {
                     string relativePath = "./Resources/Images/Actions/presInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionGradPressInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionGradPressInt;
             }
@@ -1752,10 +1809,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionModificationCaractEcran == null)) {
                     string relativePath = "./Resources/Images/Actions/chgtPropEcran.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionModificationCaractEcran = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionModificationCaractEcran;
             }
@@ -1766,9 +1823,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionlierne3D == null)) {
                     string relativePath = "./Resources/Images/Actions/lierne.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionlierne3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionlierne3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionlierne3D;
             }
@@ -1779,10 +1836,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionTirantAncrageExt == null)) {
                     string relativePath = "./Resources/Images/Actions/tirantExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionTirantAncrageExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionTirantAncrageExt;
             }
@@ -1793,10 +1850,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionTirantAncrageInt == null)) {
                     string relativePath = "./Resources/Images/Actions/tirantInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionTirantAncrageInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionTirantAncrageInt;
             }
@@ -1807,9 +1864,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionBracon == null)) {
                     string relativePath = "./Resources/Images/Actions/bracon.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionBracon = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionBracon = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionBracon;
             }
@@ -1820,9 +1877,9 @@ namespace KRea.Properties {
                 if ((_bitmapButonSimplifie == null)) {
                     string relativePath = "./Resources/Images/Actions/ButonSimplifie3D.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapButonSimplifie = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapButonSimplifie = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapButonSimplifie;
             }
@@ -1833,9 +1890,9 @@ namespace KRea.Properties {
                 if ((_bitmapButon3DSimple == null)) {
                     string relativePath = "./Resources/Images/Actions/buton.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapButon3DSimple = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapButon3DSimple = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapButon3DSimple;
             }
@@ -1846,9 +1903,9 @@ namespace KRea.Properties {
                 if ((_bitmapDalle3D == null)) {
                     string relativePath = "./Resources/Images/Actions/dalle.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapDalle3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapDalle3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapDalle3D;
             }
@@ -1859,9 +1916,9 @@ namespace KRea.Properties {
                 if ((_bitmapRadier3D == null)) {
                     string relativePath = "./Resources/Images/Actions/radier3d.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapRadier3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapRadier3D = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapRadier3D;
             }
@@ -1872,9 +1929,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionCaquotExt == null)) {
                     string relativePath = "./Resources/Images/Actions/caquotExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionCaquotExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionCaquotExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionCaquotExt;
             }
@@ -1885,9 +1942,9 @@ namespace KRea.Properties {
                 if ((_bitmapActionCaquotInt == null)) {
                     string relativePath = "./Resources/Images/Actions/caquotInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
-                    _bitmapActionCaquotInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(streamInf.Stream));
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
+                    _bitmapActionCaquotInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(stream));
                 }
                 return _bitmapActionCaquotInt;
             }
@@ -1898,10 +1955,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionBoussinesqExt == null)) {
                     string relativePath = "./Resources/Images/Actions/boussiExt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionBoussinesqExt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionBoussinesqExt;
             }
@@ -1912,10 +1969,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionBoussinesqInt == null)) {
                     string relativePath = "./Resources/Images/Actions/boussiInt.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionBoussinesqInt = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionBoussinesqInt;
             }
@@ -1926,10 +1983,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionChargeSurfacique == null)) {
                     string relativePath = "./Resources/Images/Actions/forcesurfacique.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionChargeSurfacique = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionChargeSurfacique;
             }
@@ -1940,10 +1997,10 @@ namespace KRea.Properties {
                 if ((_bitmapActionForcePonctuelle == null)) {
                     string relativePath = "./Resources/Images/Actions/forcPonct.png";
                     System.Uri uri = new System.Uri(relativePath, System.UriKind.Relative);
-                    System.Windows.Resources.StreamResourceInfo streamInf =
-                        System.Windows.Application.GetResourceStream(uri);
+                    System.IO.Stream stream =
+                        GetResourceStream(uri);
                     _bitmapActionForcePonctuelle = (System.Drawing.Bitmap)(System.Drawing.Image.FromStream(
-                                streamInf.Stream));
+                                stream));
                 }
                 return _bitmapActionForcePonctuelle;
             }

@@ -44,6 +44,15 @@ namespace Hasp4Krea
 
         public DateTime ExpirationDate => _expirationDate;
 
+        /// <summary>
+        /// The names the program's newer screens use for the same logins: LT is the main login,
+        /// Complete the add-on (double rideau) login.
+        /// </summary>
+        public bool IsLoggedInLT => IsLoggedIn;
+        public bool IsLoggedInComplete => IsLoggedInDoubleRideau;
+        public bool TryLogInComplete() => TryLogInDoubleRideau();
+        public void LogOutComplete() => LogOutDoubleRideau();
+
         public string GetExpirationDate(CultureInfo cultureInfo)
         {
             // Years from 2030 on mean no expiry was read, since 2030-12-31 is the default, so an

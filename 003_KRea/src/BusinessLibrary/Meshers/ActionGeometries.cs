@@ -36,6 +36,41 @@ namespace KReaBusinessLibrary.Meshers
         }
 
         /// <summary>
+        /// Gives the anchored node its kernel reference, its rank among the anchored nodes (from 1),
+        /// the first time a phase holds it; the same node keeps its reference in the later phases.
+        /// </summary>
+        public int RecordAnchoredNode(int nodeIndex)
+        {
+            return Record(NodeGeometryKernelRef, nodeIndex);
+        }
+
+        /// <summary>
+        /// The same for a tie rod (a strut, a link) among the tie rods.
+        /// </summary>
+        public int RecordTieRod(int tieRodIndex)
+        {
+            return Record(Lnn2GeometryKernelRef, tieRodIndex);
+        }
+
+        /// <summary>
+        /// The same for a node carrying a point force among those nodes.
+        /// </summary>
+        public int RecordPunctualForce(int nodeIndex)
+        {
+            return Record(PunctualForceKernelRef, nodeIndex);
+        }
+
+        private static int Record(Dictionary<int, int> kernelRefs, int index)
+        {
+            if (!kernelRefs.TryGetValue(index, out int kernelRef))
+            {
+                kernelRef = kernelRefs.Count + 1;
+                kernelRefs[index] = kernelRef;
+            }
+            return kernelRef;
+        }
+
+        /// <summary>
         /// Adds the indexes to those already recorded for the action.
         /// </summary>
         public void AddActionGeometriesIndex(KReaAction action, List<int> indexes)

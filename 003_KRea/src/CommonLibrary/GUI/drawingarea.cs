@@ -1,18 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using KRea.DrawingLibrary;
-using KRea.CommonLibrary.SingletonClasses;
 using System.ComponentModel;
 using System.Windows.Forms;
-using KRea.CommonLibrary.Classes;
-using KRea.DrawingLibrary.DrawingComputationData;
-using KRea.AnalysisLibrary.Multfor;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.Classes.Project;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Printing;
+using static KReaBusinessLibrary.Project;
 
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.DrawingLibrary
 {
     /// <summary>
     /// One drawing zone. It paints the project data chosen by Ecran and shows the cursor's
@@ -23,6 +21,8 @@ namespace KRea.CommonLibrary.GUI
         #region Variables
 
         public static bool ForPrinting = false;
+        // Whether the ULS elements (the over-excavations) are drawn; the printed pages of some checks turn them off.
+        public static bool ShowULSElements = true;
         protected Painter painter;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel CursorCoordinatesStatusLabel;
@@ -69,36 +69,32 @@ namespace KRea.CommonLibrary.GUI
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (Program.ActiveProject == null)
+            if (Project.ActiveProject == null)
                 return;
 
             // In single-screen projects the second area stays blank; returning here also skips the
             // unit label and strip colour updates.
-            if (Ecran == EnumEcran.Ecran2 && Program.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran)
+            if (Ecran == EnumEcran.Ecran2 && Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
                 return;
 
             base.OnPaint(e);
 
             // Refreshed on every paint, so a change of unit system shows once the area repaints.
-            UnitSystemStatusLabel.Text = ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.DistanceCote, UnitConverter.Instance.ActiveUnitSystem, false);
+            UnitSystemStatusLabel.Text = ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.DistanceCote, UnitConverter.ActiveUnitSystem, false);
 
             if (painter != null)
             {
-                var form = FindForm();
+                // The main form's table no longer shrinks the drawing area, which keeps the default font.
                 bool isMinimizedTable = false;
-                // Before the control has a parent form, FindForm is null and the default font is
-                // used. Any hosting form must be a MainForm, since the cast is direct.
-                if (form != null)
-                    isMinimizedTable = ((MainLibrary.GUI.MainForm)form).DrawingAreaDisplayState != MainLibrary.GUI.MainForm.DrawingAreaDisplayStateEnum.Normal;
                 //Si la table ctldataTable est petite, on prend une police réduite pour écrire la légende
                 if (isMinimizedTable)
-                    UpdateFont(Painter.MinimizedFont);
+                    UpdateFont(ConfigPrinting.MinimizedFont);
                 // The painter keeps its font between calls, so the reduced font is restored right
                 // after. The strip height is taken off the target rectangle, e.g. 341 px minus 22
                 // px gives 319 px of drawing.
-                painter.DrawArea(isMinimizedTable, Ecran == EnumEcran.Ecran1 ? Program.ActiveProject.DonneesProjet1 : Program.ActiveProject.DonneesProjet2, e.Graphics, new Rectangle(ClientRectangle.Location, new Size(ClientRectangle.Width, ClientRectangle.Height - statusStrip1.Height)));
+                painter.DrawArea(isMinimizedTable, Ecran == EnumEcran.Ecran1 ? Project.ActiveProject.DonneesProjet1 : Project.ActiveProject.DonneesProjet2, e.Graphics, new Rectangle(ClientRectangle.Location, new Size(ClientRectangle.Width, ClientRectangle.Height - statusStrip1.Height)), ShowULSElements);
                 if (isMinimizedTable)
-                    UpdateFont(Painter.DefaultFont);
+                    UpdateFont(ConfigPrinting.DefaultFont);
             }
 
             statusStrip1.BackColor = GetBackColorForArea(Ecran);
@@ -107,7 +103,7 @@ namespace KRea.CommonLibrary.GUI
 
         private void DrawingAreaMouseMove(object sender, MouseEventArgs e)
         {
-            if (painter == null || (Program.ActiveProject == null))
+            if (painter == null || (Project.ActiveProject == null))
                 return;
             var p = painter.ScreenToAreaPoint(new Point(e.X, e.Y));
 
@@ -117,7 +113,7 @@ namespace KRea.CommonLibrary.GUI
 
             // Depth projects show the opposite sign, e.g. an area Y of -3.5 displays as 3.5.
             double valueY = p.Y;
-            if (Program.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
+            if (Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
                 valueY = -valueY;
             Data d = new Data("y", valueY, EnumDataType.DistanceCote, false);            
             
@@ -146,17 +142,6 @@ namespace KRea.CommonLibrary.GUI
         }
 
 
-
-        /// <summary>
-        /// The double-click is only forwarded when the host is a MainForm.
-        /// </summary>
-        private void DrawingArea_DoubleClick(object sender, EventArgs e)
-        {
-            var form = FindForm();
-            MainLibrary.GUI.MainForm main = form as MainLibrary.GUI.MainForm;
-            if (main != null)
-                main.ctlDrawingPanel_DoubleClick(sender, e);
-        }
 
         public void UpdateLeftRightMargin(int newMarginPixels)
         {
@@ -225,7 +210,6 @@ namespace KRea.CommonLibrary.GUI
             this.DoubleBuffered = true;
             this.Name = "DrawingArea";
             this.Size = new System.Drawing.Size(579, 341);
-            this.DoubleClick += new System.EventHandler(this.DrawingArea_DoubleClick);
             this.MouseLeave += new System.EventHandler(this.DrawingAreaMouseLeave);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DrawingAreaMouseMove);
             this.statusStrip1.ResumeLayout(false);

@@ -1,14 +1,9 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using KRea.DrawingLibrary;
-using KRea.CommonLibrary.SingletonClasses;
-using KRea.CommonLibrary.Classes;
-using KRea.DrawingLibrary.DrawingComputationData;
-using KRea.MainLibrary.Classes.Project;
-using KRea.MainLibrary.Classes;
+using static KReaBusinessLibrary.Project;
 
-namespace KRea.CommonLibrary.GUI
+namespace KRea.DrawingLibrary
 {
     /// <summary>
     /// Two DrawingAreas in a two-column table. The right column can be collapsed to leave the whole
@@ -39,6 +34,15 @@ namespace KRea.CommonLibrary.GUI
             // first project data.
             drawingArea1.Ecran = EnumEcran.Ecran1;
             drawingArea2.Ecran = EnumEcran.Ecran2;
+
+            // A double-click on either area is the panel's double-click for its host.
+            drawingArea1.DoubleClick += DrawingArea_DoubleClick;
+            drawingArea2.DoubleClick += DrawingArea_DoubleClick;
+        }
+
+        private void DrawingArea_DoubleClick(object sender, System.EventArgs e)
+        {
+            OnDoubleClick(e);
         }
 
         public void ShowHideDrawingArea2(bool show)

@@ -1,22 +1,23 @@
 using System;
 using System.Linq;
-using EnumPressionTerreEau = KRea.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau;
-using ResultatsELS = KRea.MainLibrary.Classes.ResultatsELS;
-using EnumDeplacementRotation = KRea.MainLibrary.Classes.LigneResultatsELS.EnumDeplacementRotation;
-using EnumMomentEffortDeVoute = KRea.MainLibrary.Classes.LigneResultatsELS.EnumMomentEffortDeVoute;
-using EnumEffortTranchantEffortNormal = KRea.MainLibrary.Classes.LigneResultatsELS.EnumEffortTranchantEffortNormal;
-using ResultatsELUMEL = KRea.MainLibrary.Classes.Resultats.ResultatsELUMEL;
-using ResultatsELUMISS = KRea.MainLibrary.Classes.Resultats.ResultatsELUMISS;
-using EnumTypeVerification = KRea.MainLibrary.Classes.Resultats.EnumTypeVerification;
-using Data = KRea.CommonLibrary.Classes.Data;
-using KRea.CommonLibrary.GUI;
+using EnumPressionTerreEau = KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumPressionTerreEau;
+using ResultatsELS = KReaBusinessLibrary.Resultats.ResultatsELS;
+using EnumDeplacementRotation = KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumDeplacementRotation;
+using EnumMomentEffortDeVoute = KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumMomentEffortDeVoute;
+using EnumEffortTranchantEffortNormal = KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumEffortTranchantEffortNormal;
+using ResultatsELUMEL = KReaBusinessLibrary.Resultats.ResultatsELUMEL;
+using ResultatsELUMISS = KReaBusinessLibrary.Resultats.ResultatsELUMISS;
+using Data = KReaBusinessLibrary.ConvertibleData.Data;
+using Tools = KReaBusinessLibrary.Tools;
+using Configuration = KReaBusinessLibrary.Configuration;
+using KRea.Gui.Forms;
 
-namespace KRea.CommonLibrary.SingletonClasses
+namespace KRea.ChartTools
 {
   /// <summary>
   /// Collection contenant les diagrammes de résultats ELS / ELU
   /// </summary>
-  internal class ChartCollection
+  internal partial class ChartCollection
   {
     /// <summary>
     /// Holds the three or four result charts of one screen, so that a single set of bounds can be
@@ -41,6 +42,31 @@ namespace KRea.CommonLibrary.SingletonClasses
       this.ctlChartEffortTranchantPhase = ctlChartEffortTranchantPhase;
       this.ctlChartMomentPhase = ctlChartMomentPhase;
       this.ctlChartPressionsTerreEauPhase = ctlChartPressionsTerreEauPhase;
+    }
+
+    /// <summary>
+    /// Draws the results the context holds (one wall, or both grouped) on the charts: titles, curves,
+    /// colours and axis ranges, in the colours of the program's configuration.
+    /// </summary>
+    public void Render(ChartDrawingContext context)
+    {
+      var gfxConfig = new ChartGraphicConfig(IsEls(context) ? Configuration.ChartLineDefaultColor : Configuration.ChartLineEC7Color,
+        Configuration.ChartLineDecomposeeColor, Configuration.ChartLineValeurCalculColor, Configuration.ChartLineGroupColor);
+      // The decomposed MEL curves take the calculation colour, as on the older results screen.
+      var dataEcran = context.DisplayType == EnumEcranDessinMainForm.Ecran2 ? context.DataEcran2 : context.DataEcran1;
+      if (!IsEls(context) && dataEcran?.ResultatsELU is ResultatsELUMEL)
+        gfxConfig.chartLineDecomposeeColor = Configuration.ChartLineDecomposeeCalculColor;
+      InitChartPhase(this, gfxConfig, context);
+    }
+
+    /// <summary>
+    /// The serviceability results alone are drawn for the ELS views; every other view draws the
+    /// ultimate results (MEL or MISS).
+    /// </summary>
+    internal static bool IsEls(ChartDrawingContext context)
+    {
+      return context.TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS
+        || context.TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELS;
     }
   }
 
@@ -89,21 +115,21 @@ namespace KRea.CommonLibrary.SingletonClasses
       Data minData;
       // For ELU, this is true only when both the ELS and the ELU results are present and have
       // lines. Without results, the bounds keep their current values.
-      if (inputData.HasResults(context.typeVerification == EnumTypeVerification.ELU))
+      if (inputData.HasResults(!ChartCollection.IsEls(context)))
       {
         #region  Init min max values when ELS
 
-        if (context.typeVerification == EnumTypeVerification.ELS)
+        if (ChartCollection.IsEls(context))
         {
           var resultatsELS = inputData.ResultatsELS;
-          if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+          if (context.DeplacementRotation == EnumDeplacementRotation.Deplacement)
             dValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurCaracteristiqueDeplacementMin,
               resultatsELS.ValeurCaracteristiqueDeplacementMax, dValue);
           else
             dValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurRotationMin,
               resultatsELS.ValeurRotationMax, dValue);
 
-          if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+          if (context.MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
             mValue = GetChartBoundsFromMinMaxData(
               resultatsELS.ValeurCaracteristiqueMomentFlechissantMin,
               resultatsELS.ValeurCaracteristiqueMomentFlechissantMax, mValue);
@@ -111,7 +137,7 @@ namespace KRea.CommonLibrary.SingletonClasses
             mValue = GetChartBoundsFromMinMaxData(resultatsELS.ValeurCaracteristiqueEffortDeVouteMin,
               resultatsELS.ValeurCaracteristiqueEffortDeVouteMax, mValue);
 
-          if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+          if (context.EffortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
             eValue = GetChartBoundsFromMinMaxData(
               resultatsELS.ValeurCaracteristiqueEffortTranchantMin,
               resultatsELS.ValeurCaracteristiqueEffortTranchantMax, eValue);
@@ -121,7 +147,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 
           // For separate earth and water pressures, both curves share one axis. For each end, the
           // larger absolute value of earth and water is kept, so neither curve is clipped.
-          if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+          if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
           {
             pValue = GetChartBoundsFromMinMaxData(
               resultatsELS.ValeurCaracteristiquePressionDifferentielleMin,
@@ -154,21 +180,21 @@ namespace KRea.CommonLibrary.SingletonClasses
             // later phase raises it.
             dValue = 0.0;
 
-            if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+            if (context.MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
               mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculMomentFlechissantMin,
                 resultatsELUMEL.ValeurCalculMomentFlechissantMax, mValue);
             else
               mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortDeVouteMin,
                 resultatsELUMEL.ValeurCalculEffortDeVouteMax, mValue);
 
-            if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+            if (context.EffortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
               eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortTranchantMin,
                 resultatsELUMEL.ValeurCalculEffortTranchantMax, eValue);
             else
               eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortNormalMin,
                 resultatsELUMEL.ValeurCalculEffortNormalMax, eValue);
 
-            if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+            if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
             {
               pValue = GetChartBoundsFromMinMaxData(
                 resultatsELUMEL.ValeurCalculPressionDifferentielleMin,
@@ -188,7 +214,7 @@ namespace KRea.CommonLibrary.SingletonClasses
           {
             var resultatsELUMISS = (ResultatsELUMISS)inputData.ResultatsELU;
 
-            if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+            if (context.DeplacementRotation == EnumDeplacementRotation.Deplacement)
               dValue = GetChartBoundsFromMinMaxData(resultatsELUMISS.ValeurCaracteristiqueDeplacementMin,
                 resultatsELUMISS.ValeurCaracteristiqueDeplacementMax, dValue);
             else
@@ -197,7 +223,7 @@ namespace KRea.CommonLibrary.SingletonClasses
 
             // For this result type, both the characteristic and the design curves are drawn. Their
             // extremes are merged by absolute value so that a single axis holds both.
-            if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+            if (context.MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
             {
               minData = Tools.GetMaxAbsoluteValueFromDatas(
                 resultatsELUMISS.ValeurCaracteristiqueMomentFlechissantMin,
@@ -220,7 +246,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                 maxData, mValue);
             }
 
-            if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+            if (context.EffortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
             {
               minData = Tools.GetMaxAbsoluteValueFromDatas(
                 resultatsELUMISS.ValeurCaracteristiqueEffortTranchantMin,
@@ -243,7 +269,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                 maxData, eValue);
             }
 
-            if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+            if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
             {
               pValue = GetChartBoundsFromMinMaxData(
                 resultatsELUMISS.ValeurCalculPressionDifferentielleMin,
@@ -271,18 +297,19 @@ namespace KRea.CommonLibrary.SingletonClasses
       // When the project asks for the same horizontal scale, every phase of the phasing is folded
       // into the running maxima, including the phase already handled above. All phase charts then
       // end up with identical widths, apart from the compounding margin.
-      if (Program.ActiveProject.ProjectOptions.MemeEchelleHorizontale)
+      if (MainForm.ActiveProject.ProjectOptions.MemeEchelleHorizontale)
       {
-        foreach (var iPhase in context.phase.ParentPhasage.Phases)
+        var donneesProjet = context.DisplayType == EnumEcranDessinMainForm.Ecran2 ? MainForm.ActiveProject.DonneesProjet2 : MainForm.ActiveProject.DonneesProjet1;
+        foreach (var iPhase in donneesProjet.Phasage.Phases)
         {
-          if (context.typeVerification.Equals(EnumTypeVerification.ELS))
+          if (ChartCollection.IsEls(context))
           {
             // The argument is false in this ELS branch, so only the ELS results are required here.
-            if (iPhase.HasResults(context.typeVerification == EnumTypeVerification.ELU))
+            if (iPhase.HasResults(false))
             {
               var iResult = iPhase.ResultatsELS;
 
-              if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+              if (context.DeplacementRotation == EnumDeplacementRotation.Deplacement)
               {
                 dValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueDeplacementMin,
                   iResult.ValeurCaracteristiqueDeplacementMax, dValue);
@@ -293,7 +320,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                   iResult.ValeurRotationMax, dValue);
               }
 
-              if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+              if (context.MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
               {
                 mValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueMomentFlechissantMin,
                   iResult.ValeurCaracteristiqueMomentFlechissantMax, mValue);
@@ -304,7 +331,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                   iResult.ValeurCaracteristiqueEffortDeVouteMax, mValue);
               }
 
-              if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+              if (context.EffortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
               {
                 eValue = GetChartBoundsFromMinMaxData(iResult.ValeurCaracteristiqueEffortTranchantMin,
                   iResult.ValeurCaracteristiqueEffortTranchantMax, eValue);
@@ -315,7 +342,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                   iResult.ValeurCaracteristiqueEffortNormalMax, eValue);
               }
 
-              if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+              if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
               {
                 pValue = GetChartBoundsFromMinMaxData(
                   iResult.ValeurCaracteristiquePressionDifferentielleMin,
@@ -334,7 +361,7 @@ namespace KRea.CommonLibrary.SingletonClasses
           }
           else
           {
-            if (iPhase.HasResults(context.typeVerification == EnumTypeVerification.ELU))
+            if (iPhase.HasResults(true))
             {
               if (iPhase.ResultatsELU is ResultatsELUMEL)
               {
@@ -351,7 +378,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                 eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortTranchantMin,
                   resultatsELUMEL.ValeurCalculEffortTranchantMax, eValue);
 
-                if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+                if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
                 {
                   pValue = GetChartBoundsFromMinMaxData(
                     resultatsELUMEL.ValeurCalculPressionDifferentielleMin,
@@ -373,7 +400,7 @@ namespace KRea.CommonLibrary.SingletonClasses
               {
                 ResultatsELUMISS resultatsELUMISS = (ResultatsELUMISS)iPhase.ResultatsELU;
 
-                if (context.deplacementRotation == EnumDeplacementRotation.Deplacement)
+                if (context.DeplacementRotation == EnumDeplacementRotation.Deplacement)
                 {
                   dValue = GetChartBoundsFromMinMaxData(resultatsELUMISS.ValeurCaracteristiqueDeplacementMin,
                     resultatsELUMISS.ValeurCaracteristiqueDeplacementMax, dValue);
@@ -384,7 +411,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                     resultatsELUMISS.ValeurRotationMax, dValue);
                 }
 
-                if (context.momentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+                if (context.MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
                 {
                   minData = Tools.GetMaxAbsoluteValueFromDatas(
                     resultatsELUMISS.ValeurCaracteristiqueMomentFlechissantMin,
@@ -407,7 +434,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                     maxData, mValue);
                 }
 
-                if (context.effortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+                if (context.EffortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
                 {
                   minData = Tools.GetMaxAbsoluteValueFromDatas(
                     resultatsELUMISS.ValeurCaracteristiqueEffortTranchantMin,
@@ -430,7 +457,7 @@ namespace KRea.CommonLibrary.SingletonClasses
                     maxData, eValue);
                 }
 
-                if (context.pressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
+                if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
                 {
                   pValue = GetChartBoundsFromMinMaxData(
                     resultatsELUMISS.ValeurCaracteristiquePressionDifferentielleMin,
@@ -486,104 +513,14 @@ namespace KRea.CommonLibrary.SingletonClasses
     /// </summary>
     public void ApplyToChartCollection(ChartCollection chartCollection, ChartDrawingContext context)
     {
-      chartCollection.ctlChartDeplacementPhase.SetAxisMinMaxValues(-dValue, dValue, niveauMin, niveauMax, context.isReversed);
-      chartCollection.ctlChartMomentPhase.SetAxisMinMaxValues(-mValue, mValue, niveauMin, niveauMax, context.isReversed);
-      chartCollection.ctlChartEffortTranchantPhase.SetAxisMinMaxValues(-eValue, eValue, niveauMin, niveauMax, context.isReversed);
+      chartCollection.ctlChartDeplacementPhase.SetAxisMinMaxValues(-dValue, dValue, niveauMin, niveauMax, context.IsReversed);
+      chartCollection.ctlChartMomentPhase.SetAxisMinMaxValues(-mValue, mValue, niveauMin, niveauMax, context.IsReversed);
+      chartCollection.ctlChartEffortTranchantPhase.SetAxisMinMaxValues(-eValue, eValue, niveauMin, niveauMax, context.IsReversed);
 
       // The pressure chart is optional. When it is null, it is skipped, and pValue is computed but
       // not applied.
       if (chartCollection.ctlChartPressionsTerreEauPhase != null)
-        chartCollection.ctlChartPressionsTerreEauPhase.SetAxisMinMaxValues(-pValue, pValue, niveauMin, niveauMax, context.isReversed);
+        chartCollection.ctlChartPressionsTerreEauPhase.SetAxisMinMaxValues(-pValue, pValue, niveauMin, niveauMax, context.IsReversed);
     }
-  }
-
-  /// <summary>
-  /// Describes which quantity each chart shows and which limit state applies. Those choices decide
-  /// which result fields feed the axis bounds.
-  /// </summary>
-  internal class ChartDrawingContext
-  {
-    public EnumPressionTerreEau pressionTerreEau { get; set; }
-
-    public EnumDeplacementRotation deplacementRotation { get; set; }
-
-    public EnumMomentEffortDeVoute momentEffortDeVoute { get; set; }
-
-    public EnumEffortTranchantEffortNormal effortTranchantEffortNormal { get; set; }
-
-    public EnumTypeVerification typeVerification { get; set; }
-
-    public string source { get; set; }
-
-    public bool isReversed { get; set; }
-
-    /// <summary>
-    /// The default is false, so a context built without setting this flag draws a single chart.
-    /// </summary>
-    public bool isGroupedChart { get; set; }
-
-    public ChartInputData dataEcran1 { get; set; }
-
-    public ChartInputData dataEcran2 { get; set; }
-
-    /// <summary>
-    /// The phase's ParentPhasage supplies the list of phases that are scanned for a common scale.
-    /// </summary>
-    public KRea.MainLibrary.Classes.Phase phase { get; set; }
-
-    public ChartDrawingContext()
-    {
-      isGroupedChart = false;
-    }
-  }
-
-  /// <summary>
-  /// Classe de config pour le tracé des courbes
-  /// </summary>
-  internal class ChartGraphicConfig
-  {
-    #region DefaultColors
-
-    public System.Drawing.Color[] chartLineDefaultColor { get; set; }
-
-    #endregion DefaultColors
-
-    public System.Drawing.Color[] chartLineDecomposeeColor { get; set; }
-
-    public System.Drawing.Color[] chartLineValeurCalculColor { get; set; }
-
-    public System.Drawing.Color[] chartLineGroupColor { get; set; }
-
-    public ChartGraphicConfig(System.Drawing.Color[] chartLineDefaultColor, System.Drawing.Color[] chartLineDecomposeeColor,
-      System.Drawing.Color[] chartLineValeurCalculColor, System.Drawing.Color[] chartLineGroupColor)
-    {
-      this.chartLineDefaultColor = chartLineDefaultColor;
-      this.chartLineDecomposeeColor = chartLineDecomposeeColor;
-      this.chartLineValeurCalculColor = chartLineValeurCalculColor;
-      this.chartLineGroupColor = chartLineGroupColor;
-    }
-  }
-
-  /// <summary>
-  /// The ELS and ELU results of one screen. The ELU object is either ResultatsELUMEL or
-  /// ResultatsELUMISS, and it is tested in that order elsewhere.
-  /// </summary>
-  internal class ChartInputData
-  {
-    /// <summary>
-    /// With ELU set to true, the ELS results are required as well, because the ELS results also
-    /// supply the vertical range.
-    /// </summary>
-    internal bool HasResults(bool ELU)
-    {
-      if (ELU)
-        return ResultatsELS != null && ResultatsELS.LignesResultats.Count > 0 && ResultatsELU != null && ResultatsELU.LignesResultats.Count > 0;
-      else
-        return ResultatsELS != null && ResultatsELS.LignesResultats.Count > 0;
-    }
-
-    internal ResultatsELS ResultatsELS { get; set; }
-
-    internal KRea.MainLibrary.Classes.Resultats.ResultatsELU ResultatsELU { get; set; }
   }
 }

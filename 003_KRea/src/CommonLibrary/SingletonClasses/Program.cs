@@ -3,39 +3,44 @@ using System.IO;
 using System.Windows.Forms;
 using Hasp4Krea;
 using KRea.CommonLibrary.Classes;
-using KRea.CommonLibrary.GUI;
-using KRea.MainLibrary.Classes;
-using KRea.MainLibrary.GUI;
-using KRea.MainLibrary.GUI.Forms;
+using KRea.Customization;
+using KRea.Gui.Common.Forms;
+using KRea.Gui.Forms;
+using KRea.Protection;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 
 
 namespace KRea.CommonLibrary.SingletonClasses
 {
-    public static class Program
+    public static partial class Program
     {
-        public static Hasp4KReaConnect Protection;
-        private static KRea.MainLibrary.Classes.Project _ActiveProject = null;
-        public static ProgramOptions ProgramOptions { get; set; }
+        public static Hasp4KReaConnect Protection { get => ProtectionHelper.Protection; set => ProtectionHelper.Protection = value; }
+        public static ProgramOptions ProgramOptions { get => ProgramOptions.CurrentProgramOptions; set => ProgramOptions.CurrentProgramOptions = value; }
         public static BaseForm SplashScreen { get; set; }
-        public static MainForm MainForm { get; set; }
+        public static MainForm MainForm { get => KRea.Gui.Forms.MainForm.Instance; set => KRea.Gui.Forms.MainForm.Instance = value; }
 
         // Nom du programme par défaut
-        public static Configuration.EnumProgram ProgramName = Configuration.EnumProgram.KRea;
-        public static Configuration.EnumInterne ModeInterneExterne;
+        public static Configuration.EnumProgram ProgramName { get => Configuration.ProgramName; set => Configuration.ProgramName = value; }
+        public static Configuration.EnumInterne ModeInterneExterne { get => Configuration.ModeInterneExterne; set => Configuration.ModeInterneExterne = value; }
 
         [STAThread]
         private static void Main(string[] args)
         {
             try
             {
+                IsRuntime = true;
                 // connect protection
                 if (ProgramName == Configuration.EnumProgram.PelviRen)
                 {
                     // The login result is not checked here, so startup continues whether or not
                     // the dongle login succeeds.
-                    Protection = new Hasp4KReaConnect();
-                    bool result = Protection.LogIN(ModeConnexion.Full, ScopeConnexion.Reseau);
+                    Protection = ProtectionHelper.InitProtectPelviRen();
                 }
+                // The splash screen searches the licence with this connector (not logged in yet).
+                else Protection = ProtectionHelper.InitProtectKRea();
 
                 Logger.Instance.Log(Logger.Level.INFO, "Démarrage de l'application");
 
@@ -80,8 +85,8 @@ namespace KRea.CommonLibrary.SingletonClasses
                 else
                 {
                     // Lancer l'application en mode interface utilisateur
-                    if (ProgramName == Configuration.EnumProgram.KRea) SplashScreen = new SplashScreenKReaForm();
-                    else SplashScreen = new SplashScreenPelviRenForm();
+                    if (ProgramName == Configuration.EnumProgram.KRea) SplashScreen = new SplashScreenKReaForm(args);
+                    else SplashScreen = new SplashScreenPelviRenForm(args);
 
                     Application.Run(SplashScreen);
                 }
@@ -110,17 +115,13 @@ namespace KRea.CommonLibrary.SingletonClasses
         private static void ExecuteValidation(string extension)
         {
 
-            Protection = new Hasp4KReaConnect();
-            bool result = Protection.LogIN(ModeConnexion.ModeValidationServeurDedie, ScopeConnexion.Local);
-            if (!result) result = Protection.LogIN(ModeConnexion.ModeValidationServeurDedie, ScopeConnexion.MachineDistante);
-            if (!result) result = Protection.LogIN(ModeConnexion.Base, ScopeConnexion.Local);
-            if (!result) result = Protection.LogIN(ModeConnexion.ModeValidationSansServeurDedie, ScopeConnexion.Local);
+            bool result = ProtectionHelper.ConnectProtectionKRea();
 
 
             if (result)
             {
                 EcranValidationForm MonEcran = new EcranValidationForm();
-                MonEcran.projectExtension = extension;
+                MonEcran.ProjectExtension = extension;
                 Application.Run(MonEcran);
             }
         }
@@ -146,19 +147,18 @@ namespace KRea.CommonLibrary.SingletonClasses
         }
 
         #region ActiveProject
-        public static KRea.MainLibrary.Classes.Project ActiveProject
+        public static Project ActiveProject
         {
-            get { return _ActiveProject; }
+            get { return Project.ActiveProject; }
         }
 
         /// <summary>
         /// Subscribes the main form only for a non-null project; passing null just clears the
         /// reference, so callers must unsubscribe first, as UnloadActiveProject does.
         /// </summary>
-        public static void SetActiveProject(KRea.MainLibrary.Classes.Project project)
+        public static void SetActiveProject(Project project)
         {
-            _ActiveProject = project;
-            if (project != null) SuscribeMainFormToProject();
+            KRea.Gui.Forms.MainForm.SetActiveProject(project);
         }
         #endregion
 
@@ -168,7 +168,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         /// </summary>
         public static void SwitchCurrentLanguage(EnumProgramLanguage selectedLanguage)
         {
-            TSLocalizer.Instance.Load(selectedLanguage);
+            Localizer.Instance.Load(selectedLanguage);
             ProgramOptions.ActiveLanguage = selectedLanguage;
             ProgramOptions.Save();
         }
@@ -257,7 +257,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         public static void CreateNewProject()
         {
             UnloadActiveProject();
-            SetActiveProject(new KRea.MainLibrary.Classes.Project());
+            SetActiveProject(new Project());
             ActiveProject.InitSource();
         }
 
@@ -266,7 +266,7 @@ namespace KRea.CommonLibrary.SingletonClasses
         {
             if (!File.Exists(filePath)) return false;
 
-            var projectOpen = KRea.MainLibrary.Classes.Project.FactoryFromFile(filePath);
+            var projectOpen = Project.FactoryFromFile(filePath);
             if (projectOpen == null) return false;
 
             // The project becomes active before extension handling, because the steps below all
@@ -314,31 +314,11 @@ namespace KRea.CommonLibrary.SingletonClasses
         }
 
         /// <summary>
-        /// Unsubscribing has to run while the old project is still active, since it reads
-        /// ActiveProject to find what to detach from.
+        /// The main form detaches itself from the old project before it is released.
         /// </summary>
         public static void UnloadActiveProject()
         {
-            UnsuscribeMainFormToProject();
-            SetActiveProject(null);
-        }
-
-        /// <summary>
-        /// Does nothing until MainForm exists, so a project loaded before the form is created is
-        /// not subscribed by this call.
-        /// </summary>
-        private static void SuscribeMainFormToProject()
-        {
-            if (ActiveProject == null || MainForm == null) return;
-            MainForm.ctlDrawingSettingsPanel.SuscribeToSource(ActiveProject.DrawingSettings);
-            ActiveProject.SuscribeToSource(MainForm.MainForm_ProjectUpdated);
-        }
-
-        private static void UnsuscribeMainFormToProject()
-        {
-            if (ActiveProject == null || MainForm == null) return;
-            MainForm.ctlDrawingSettingsPanel.UnsuscribeFromSource(ActiveProject.DrawingSettings);
-            ActiveProject.UnsuscribeFromSource(MainForm.MainForm_ProjectUpdated);
+            KRea.Gui.Forms.MainForm.UnloadActiveProject();
         }
         #endregion
     }

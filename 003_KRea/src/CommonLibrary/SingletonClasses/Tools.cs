@@ -1070,7 +1070,7 @@ private static string formatInLine(Action action) {
 
 
         // Retourne le Data dont la valeur est la plus grande en absolue
-        internal static Data GetMaxAbsoluteValueFromDatas(Data[] data)
+        internal static Data GetMaxAbsoluteValueFromDatas(params Data[] data)
         {
             // Returns the item with the largest absolute chart value. On a tie the later item
             // wins, because the check uses ==. An empty array returns a new default Data. NaN is

@@ -5,7 +5,6 @@ using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.DrawingSettings;
-using KReaBusinessLibrary.Geometry2d;
 using KReaBusinessLibrary.Helpers;
 using KReaBusinessLibrary.Serialization;
 using System.Drawing;
@@ -164,9 +163,17 @@ namespace KRea.DrawingLibrary.Drawing2D
 
                     // Iterating backwards keeps, for each side, the last matching action in the
                     // list and removes the earlier ones. Removing while iterating forwards would
-                    // skip elements. Both lists are cast to ActionHydraulique, so an action of
-                    // another type throws InvalidCastException.
-                    ActionHydraulique hydraulique = (ActionHydraulique)_ActionsHydrauliqueToDraw[i];
+                    // skip elements.
+                    KReaAction hydraulique = _ActionsHydrauliqueToDraw[i];
+                    // An excavation under water gives its side's water level too, with no gradient.
+                    Data niveauNappe = hydraulique is ActionHydraulique actionHydraulique ? actionHydraulique.NiveauNappe : ((ActionExcavationEau)hydraulique).NiveauNappe;
+                    bool gradient = hydraulique is ActionHydraulique { gradient: true };
+                    // An excavation given no water level sets none.
+                    if (DataHelper.IsNullOrVoid(niveauNappe))
+                    {
+                        _ActionsHydrauliqueToDraw.RemoveAt(i);
+                        continue;
+                    }
 
                     if (hydraulique.CoteApplication == EnumCoteParoi.GAUCHE)
                     {
@@ -177,11 +184,11 @@ namespace KRea.DrawingLibrary.Drawing2D
                         else
                         {
                             _NiveauPhreatiqueGaucheToDraw = new Data();
-                            _NiveauPhreatiqueGaucheToDraw.CopyFrom(hydraulique.NiveauNappe);
+                            _NiveauPhreatiqueGaucheToDraw.CopyFrom(niveauNappe);
 
                             // A non-gradient action only supplies the water level, so it leaves
                             // the draw list. A gradient action stays so it can still be drawn.
-                            if (!hydraulique.gradient)
+                            if (!gradient)
                             {
                                 _ActionsHydrauliqueToDraw.Remove(hydraulique);
                             }
@@ -196,9 +203,9 @@ namespace KRea.DrawingLibrary.Drawing2D
                         else
                         {
                             _NiveauPhreatiqueDroiteToDraw = new Data();
-                            _NiveauPhreatiqueDroiteToDraw.CopyFrom(hydraulique.NiveauNappe);
+                            _NiveauPhreatiqueDroiteToDraw.CopyFrom(niveauNappe);
 
-                            if (!hydraulique.gradient)
+                            if (!gradient)
                             {
                                 _ActionsHydrauliqueToDraw.Remove(hydraulique);
                             }
@@ -230,10 +237,13 @@ namespace KRea.DrawingLibrary.Drawing2D
             List<KReaAction> hydrauliques = ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.ActionHydraulique, false);
             hydrauliques.AddRange(ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.ACTION_EXCAVATION_EAU, false));
 
-            foreach (ActionHydraulique action in hydrauliques)
+            foreach (KReaAction hydraulique in hydrauliques)
             {
+                // An excavation under water has a water level and no hydraulic points.
+                ActionHydraulique action = hydraulique as ActionHydraulique;
+                Data niveauNappe = action != null ? action.NiveauNappe : ((ActionExcavationEau)hydraulique).NiveauNappe;
 
-                foreach (PointHydraulique pntHyd in action.PointsHydrauliques)
+                foreach (PointHydraulique pntHyd in action?.PointsHydrauliques ?? new List<PointHydraulique>())
                 {
 
                     // The first pressure found seeds the maximum, so negative values can still
@@ -259,10 +269,10 @@ namespace KRea.DrawingLibrary.Drawing2D
 
                 // The helper is used instead of comparing values directly because "above" depends
                 // on whether levels are entered as altitudes or depths.
-                if (SoilHelper.Point1EstAuDessusDePoint2(action.NiveauNappe, donneesProjet.ProprietesEcran.GetNiveauPiedEcranInitial(), donneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs))
+                if (!DataHelper.IsNullOrVoid(niveauNappe) && SoilHelper.Point1EstAuDessusDePoint2(niveauNappe, donneesProjet.ProprietesEcran.GetNiveauPiedEcranInitial(), donneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs))
                 {
                     bas.Value = Math.Abs(donneesProjet.ProprietesEcran.GetNiveauPiedEcranInitial().Value -
-                        action.NiveauNappe.Value) * donneesProjet.ParentProject.ProjectOptions.PoidsVolumiqueEau.Value;
+                        niveauNappe.Value) * donneesProjet.ParentProject.ProjectOptions.PoidsVolumiqueEau.Value;
                 }
 
                 if (_NiveauPressionsHorizontalesMax.Value < bas.Value)
@@ -384,7 +394,7 @@ namespace KRea.DrawingLibrary.Drawing2D
         {
             // Pour les calculs on utilise Z ou Y positif vers le haut.. Si c'est en profondeur -Z est utilisé
 
-            if (data.DataTypeName == EnumDataType.ALTITUDE)
+            if (data.UnitDataTypeName == Data.GetUnitDataTypeName(EnumDataType.ALTITUDE))
             {
                 // With depth input, values grow downwards, so they are negated for drawing, where
                 // Y grows upwards. With no active project the value is returned unchanged.

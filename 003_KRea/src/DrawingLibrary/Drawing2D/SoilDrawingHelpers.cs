@@ -3,8 +3,6 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.DrawingSettings;
-using KReaBusinessLibrary.LoadEditor;
-using KReaBusinessLibrary.Materials;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

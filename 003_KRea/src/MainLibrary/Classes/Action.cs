@@ -221,7 +221,6 @@ namespace KReaBusinessLibrary.Actions
 	// Other spellings of the same actions.
 	ActionNone = NotSet,
 	None = NotSet,
-	ACTION_SURCHARGE_CAQUOT = SurchargeCaquot,
 	ActionSurchargeCaquot = SurchargeCaquot,
 	Caquot = SurchargeCaquot,
 	SURCHARGE_CAQUOT = SurchargeCaquot,
@@ -230,6 +229,9 @@ namespace KReaBusinessLibrary.Actions
 	StableReduite = PousseeReduite,
 	PressionMax = PressionMaximale,
 	ActionSurchargeCaquotPhasage = SurchargeCaquotPhasage,
+	// The kernel encoder's phasing file and the loads' print: the Caquot loads are the phased ones
+	// (the project upgrade turns the older initial ones into them).
+	ACTION_SURCHARGE_CAQUOT = SurchargeCaquotPhasage,
 	ACTION_SURCHARGE_BOUSSINESQ = SurchargeBoussinesq,
 	ActionSurchageBoussinesq = SurchargeBoussinesq,
 	ActionSurchargeBoussinesq = SurchargeBoussinesq,
@@ -437,6 +439,11 @@ namespace KReaBusinessLibrary.Actions
 	ChargeTrapèze = ChargesTrapezoidales,
 	PressionsImposées = PousseeButeeImposee,
 	PressionsImposées3D = PousseeButeeImposee3D,
+	// The drawing's names of the Caquot strip surcharge and the Graux (Föppl) surcharge, the printing's
+	// name of the grouted 3D tie-back.
+	SurchargeLinéaireCaquot = SurchargeCaquot,
+	SurchargeLinéaireFoppl = SurchargeGraux,
+	TirantScellé3D = TirantScelle3D,
 	}
 	public enum EnumActiverDesactiver
 	{
@@ -609,7 +616,13 @@ namespace KReaBusinessLibrary.Actions
 	[System.Xml.Serialization.XmlInclude(typeof(ActionTirantScelle3D))]
 	[System.Xml.Serialization.XmlInclude(typeof(Buton3DMultiple))]
 	[System.Xml.Serialization.XmlInclude(typeof(ChargeSurfacique3D))]
-	public abstract class KReaAction : IEventSource<KReaAction>
+	[System.Xml.Serialization.XmlInclude(typeof(ActionCoefficientPartiels))]
+	[System.Xml.Serialization.XmlInclude(typeof(ActionPousseeButeeImposee3d))]
+	[System.Xml.Serialization.XmlInclude(typeof(ActionRedefinitionCouchesSols3D))]
+	[System.Xml.Serialization.XmlInclude(typeof(Poutre3DMultiple))]
+	[System.Xml.Serialization.XmlInclude(typeof(ForcePonctuelle3DMultiple))]
+	[System.Xml.Serialization.XmlInclude(typeof(TirantScelle3DMultiple))]
+	public abstract class KReaAction : IEventSource<KReaAction>, IValidatableModel, IPrintableAction
 	{
 
 		#region Membres internes
@@ -900,6 +913,15 @@ namespace KReaBusinessLibrary.Actions
 
 		public abstract bool CheckIntegrity();
 		public abstract List<String> GetStringToPrint(bool forElu);
+
+		/// <summary>
+		/// The lines printed under the action's own lines (a table per soil, ...); none unless the
+		/// action has such a table.
+		/// </summary>
+		public virtual List<String> GetSubStringToPrint(bool inline = true)
+		{
+			return new List<String>();
+		}
 
 		/// <summary>
 		/// Name of the action type in the program's language.

@@ -48,6 +48,12 @@ namespace KReaBusinessLibrary.Actions
         /// Nature de la charge (favorable ou defavorable)
         /// </summary>
         public EnumNatureChargeFavorableDefavorable NatureChargeFavorableDefavorable { get; set; }
+
+        /// <summary>
+        /// The favourable or unfavourable nature as the loads' table of the print shows it.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string NatureChargeFavorableDefavorableStrForTablePrint { get { return NatureChargeFavorableDefavorable.LocalizedString(); } }
         /// <summary>
         /// Numéro de l'action dans la phase
         /// </summary>

@@ -11,7 +11,7 @@ namespace KReaBusinessLibrary.Actions
     /// <summary>
     /// Définit les paramètres de Coefficients modifies
     /// </summary>
-    public class ActionCoefficientMEL : KReaAction
+    public class ActionCoefficientMEL : KReaAction, IAutomaticAction
     {
         #region variables non sérialisables
         /// <summary>
@@ -23,7 +23,10 @@ namespace KReaBusinessLibrary.Actions
             // Other names of the two methods in the newer codecs (F: the F-method tables file.ok072; D: the
             // "fiche D" computation checked by VerifDefButMEL.MethodeDReussie).
             MEL = MethodeF, OEDRAZO = MethodeF, ETABLISSEMENT_COEF_LIMITE = MethodeF,
-            MEF = MethodeD, METHODE_SSIM_MISS = MethodeD, LEMFicheD = MethodeD
+            MEF = MethodeD, METHODE_SSIM_MISS = MethodeD, LEMFicheD = MethodeD,
+            // The screens' and the printing's names: the D method is the computed one (Calcul, "Derocher"),
+            // the F method the regulatory one it falls back to.
+            Calcul = MethodeD, Derocher = MethodeD, Reglementaire = MethodeF
         }
 
         /// <summary>
@@ -38,7 +41,7 @@ namespace KReaBusinessLibrary.Actions
         {
             PiedEcran = 0, NiveauZcPlusSecurite = 1, NiveauPersonnalise = 2,
             // Other names of the level given by NiveauBaseFiche in the newer codecs.
-            Definie = NiveauPersonnalise, HauteurLibre = NiveauPersonnalise
+            Definie = NiveauPersonnalise, HauteurLibre = NiveauPersonnalise, Predefini = NiveauPersonnalise
         }
         #endregion
 
@@ -102,6 +105,11 @@ namespace KReaBusinessLibrary.Actions
         /// choix méthode de calcul Entre F et D 
         /// </summary>
         public bool MethodeAutomatique { get; set; }
+
+        /// <summary>
+        /// Shows the results of the MISS (SSIM) calculation beside the MEL ones.
+        /// </summary>
+        public bool ShowSSIMResults { get; set; }
 
         /// <summary>
         /// Liste <see cref="CoefficientMELSoilData"/>
@@ -549,6 +557,11 @@ namespace KReaBusinessLibrary.Actions
         /// Retourne la liste des parametres des Coefficients modifiés dans un ordre d'impression
         /// </summary>
         /// <returns></returns>
+        public override List<string> GetSubStringToPrint(bool inline = true)
+        {
+            return GetStringSubToPrint(inline);
+        }
+
         public List<string> GetStringSubToPrint(bool inline)
         {
             List<string> list = new List<string>();

@@ -99,6 +99,16 @@ namespace KReaBusinessLibrary.Actions
         public virtual bool HasCurrentDoubleActivation => false;
 
         /// <summary>
+        /// The actions of this type that this one may modify or deactivate: those still active at its
+        /// phase (the phase included), up to this action when it is already in the phase.
+        /// </summary>
+        public System.Collections.Generic.List<ActionDesactivable> GetDesactivableActions()
+        {
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<ActionDesactivable>(
+                this.ParentPhase.ParentPhasage.GetActionsActivesAtPhase(this.TypeAction, this.ParentPhase, this.ParentPhase.ParentPhasage, true, this)));
+        }
+
+        /// <summary>
         /// First step of a two-step activation; an action computed in one step is its own first step.
         /// </summary>
         public virtual KReaAction GetInitialAction()

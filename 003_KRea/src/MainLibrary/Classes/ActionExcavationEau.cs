@@ -38,6 +38,15 @@ namespace KReaBusinessLibrary.Actions
         [System.Xml.Serialization.XmlIgnore]
         public OptionTalusRisberme OptionTalusRisberme { get { return optionTalusRisberme; } set { optionTalusRisberme = value; } }
 
+        /// <summary>
+        /// The warning the panel shows under the slope or berm (see OptionTalusRisberme.GetSoilWarning).
+        /// </summary>
+        [XmlIgnore]
+        public string SoilWarning { get { return optionTalusRisberme == null ? string.Empty : optionTalusRisberme.GetSoilWarning(this); } }
+
+        [XmlIgnore]
+        public bool SoilWarningVisible { get { return !string.IsNullOrEmpty(SoilWarning); } }
+
  
 
         public Data NiveauNappe { get; set; }

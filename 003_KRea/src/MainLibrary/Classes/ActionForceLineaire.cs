@@ -73,6 +73,12 @@ namespace KReaBusinessLibrary.Actions
 
         public EnumNatureChargeFavorableDefavorable NatureSurchargeDefavorableFavorable { get; set; }
 
+        /// <summary>
+        /// The favourable or unfavourable nature as the loads' table of the print shows it.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string NatureSurchargeDefavorableFavorableStrForTablePrint { get { return NatureSurchargeDefavorableFavorable.LocalizedString(); } }
+
         #endregion
 
 

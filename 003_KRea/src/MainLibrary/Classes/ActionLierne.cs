@@ -8,7 +8,7 @@ namespace KReaBusinessLibrary.Actions
     /// <summary>
     /// Action de type Lier, concerne les butonnages, les ancrages et les vérins sur N paroi (liaison de sol en fait)
     /// </summary>
-    public class ActionLierne : ActionDesactivable
+    public class ActionLierne : ActionDesactivable, IDrawableLierne
     {
         #region Constructors
 
@@ -67,6 +67,12 @@ namespace KReaBusinessLibrary.Actions
         /// Data de la Rigidité Cylindrique
         /// </summary>
         public Data RigiditeCylindrique { get; set; }
+
+        /// <summary>
+        /// The newer callers' name of RigiditeCylindrique (the script codecs).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public Data RigiditeOrthoradiale { get { return RigiditeCylindrique; } set { RigiditeCylindrique = value; } }
 
         /// <summary>
         /// Data de la Precontrainte

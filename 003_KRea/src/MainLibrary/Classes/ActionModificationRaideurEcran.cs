@@ -71,6 +71,12 @@ namespace KReaBusinessLibrary.Actions
         public bool EnceinteCylindrique { get { return ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.EnceinteCylindrique; } }
 
         public AssistantParoi AssistantParoi { get; set; }
+
+        /// <summary>
+        /// True when the new stiffness comes from the continuous-wall wizard with its deviation option.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public bool IsDeviationWizardActivated { get { return AssistantParoi != null && AssistantParoi.AssistantParoiContinue != null && AssistantParoi.AssistantParoiContinue.OptionDeviation; } }
         #endregion members
 
         #region constructors

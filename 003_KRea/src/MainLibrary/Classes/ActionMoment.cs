@@ -50,6 +50,12 @@ namespace KReaBusinessLibrary.Actions
         /// </summary>
         public EnumNatureChargeFavorableDefavorable NatureSurchargeFavorableDefavorable { get; set; }
 
+        /// <summary>
+        /// The favourable or unfavourable nature as the loads' table of the print shows it.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string NatureSurchargeFavorableDefavorableStrForTablePrint { get { return NatureSurchargeFavorableDefavorable.LocalizedString(); } }
+
         public ActionMoment() { }
 
         /// <summary>

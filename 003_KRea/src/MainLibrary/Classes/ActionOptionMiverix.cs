@@ -8,7 +8,7 @@ namespace KReaBusinessLibrary.Actions
     /// <summary>
     /// Action de type OptionMiverix concerne l'option de "culbutage" des remblais. Cette action n'est possible que dans la méthode Fellenius.
     /// </summary>
-    public class ActionOptionMiverix : KReaAction
+    public class ActionOptionMiverix : KReaAction, IAutomaticAction
     {
         /// <summary>
         /// Variable de classe permettant de définir si la position Zd est automatique ou pas
@@ -173,7 +173,15 @@ namespace KReaBusinessLibrary.Actions
         {
             return Project.Localizer["EnumComboActionsDivers.OptionMiverix", LocalizedGroup.Enumerations];
         }
-        public enum EnumMethodeCalculMiverix { Bishop, CalculRupture, CalculRuptureMultiSpirale }
+        public enum EnumMethodeCalculMiverix
+        {
+            Bishop, CalculRupture, CalculRuptureMultiSpirale,
+            // The newer code's names of the same three methods (the options form, the script codec, the
+            // checks); Jelinek is the third one, which KRea leaves disabled.
+            KReaOriginal = Bishop, METHODE_2D = Bishop, CercleNormal = Bishop, AnalytiqueExacte = Bishop,
+            CalculRuptureAM = CalculRupture, Approximative = CalculRupture,
+            KReaThreePhase = CalculRuptureMultiSpirale, Jelinek = CalculRuptureMultiSpirale, JELINEK = CalculRuptureMultiSpirale
+        }
 
         /// <summary>
         /// Méthode calcul de Miverix pour la paroi en cours

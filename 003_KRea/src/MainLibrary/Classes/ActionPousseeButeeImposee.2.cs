@@ -81,7 +81,7 @@ namespace KReaBusinessLibrary.Actions
 
             // Gathers earlier actions of this type up to this phase, so a new action can start
             // from the points already imposed on the same side instead of from an empty list.
-            List<KReaAction> actions = this.ParentPhase.ParentPhasage.GetActionsFromInitialPhaseToPhase(EnumActions.PousseeButeeImposee, this.ParentPhase, ParentPhase.ParentPhasage, true, false, true, null);
+            List<KReaAction> actions = this.ParentPhase.ParentPhasage.GetActionsFromInitialPhaseToPhase(this.TypeAction, this.ParentPhase, ParentPhase.ParentPhasage, true, false, true, null);
 
             if (actions.Count > 0)
             {
@@ -110,6 +110,65 @@ namespace KReaBusinessLibrary.Actions
                 }
             }
         }
+        /// <summary>
+        /// Reads a diagram pasted from another program, one point a line: its level then the pressure
+        /// (separated by spaces, tabs or ';', the decimal mark '.' or ','). The pressure goes to the
+        /// point of that level, or to a new point whose other pressures are 0; that pressure becomes
+        /// imposed. A negative pressure is not read (counted in the result).
+        /// </summary>
+        /// <returns>The number of points left out</returns>
+        /// <exception cref="FormatException">A line does not hold two numbers.</exception>
+        public int ImportDiagramFromString(IEnumerable<string> lines, PointPressionsImposees.EnumDataPBImposee typePression)
+        {
+            int invalidPoints = 0;
+            List<double[]> read = new List<double[]>();
+            foreach (string line in lines)
+            {
+                string[] words = line.Split(new[] { ' ', '\t', ';', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0)
+                    continue;
+                if (words.Length < 2)
+                    throw new FormatException(line);
+                read.Add(new[] { ParseDiagramNumber(words[0]), ParseDiagramNumber(words[1]) });
+            }
+
+            if (this.PointsPressionImposees == null)
+                this.PointsPressionImposees = new List<PointPressionsImposees>();
+            foreach (double[] couple in read)
+            {
+                if (couple[1] < 0)
+                {
+                    invalidPoints++;
+                    continue;
+                }
+                PointPressionsImposees point = this.PointsPressionImposees.FirstOrDefault(p => !Data.IsNullOrVoid(p.Niveau) && Tools.IsAlmostEqualTo(p.Niveau.Value, couple[0]));
+                if (point == null)
+                {
+                    point = new PointPressionsImposees(couple[0], 0, 0, 0);
+                    this.PointsPressionImposees.Add(point);
+                }
+                point.GetData(typePression).Value = couple[1];
+            }
+
+            switch (typePression)
+            {
+                case PointPressionsImposees.EnumDataPBImposee.PressionRepos:
+                    this.IsPressionsReposImposees = true;
+                    break;
+                case PointPressionsImposees.EnumDataPBImposee.ButeeLimite:
+                    this.IsButeeLimiteImposee = true;
+                    break;
+                case PointPressionsImposees.EnumDataPBImposee.PousseeLimite:
+                    this.IsPousseeLimiteImposee = true;
+                    break;
+            }
+            return invalidPoints;
+        }
+
+        private static double ParseDiagramNumber(string word)
+        {
+            return double.Parse(word.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+        }
         #endregion
         #region Override de Action
 
@@ -121,9 +180,7 @@ namespace KReaBusinessLibrary.Actions
         {
             get
             {
-                // Numbering is counted against the ActionHydraulique type argument, not against
-                // this action's own type.
-                return this.GetNumeroActionInPhasage<ActionHydraulique>();
+                return this.GetNumeroActionInPhasage<ActionPousseeButeeImposee>();
             }
         }
 
@@ -161,7 +218,7 @@ namespace KReaBusinessLibrary.Actions
             }
             // Flags a second action of this type on the same side in the same phase. This message
             // does not change the return value either.
-            if (this.ParentPhase.ExisteAction(EnumActions.PousseeButeeImposee, this.CoteApplication, (KReaAction)this))
+            if (this.ParentPhase.ExisteAction(this.TypeAction, this.CoteApplication, (KReaAction)this))
                 AddError(null, "CommonErrors.CoteApplicationNonDisponible");
             return isOK;
         }

@@ -42,6 +42,12 @@ namespace KReaBusinessLibrary.Actions
         public Data CoefficientMultiplicateurButee { get; set; }
 
         /// <summary>
+        /// The wizard that computed the coefficients from the soil cohesion (kept to open it again
+        /// with the same inputs); none until it is used.
+        /// </summary>
+        public KReaBusinessLibrary.Assistants.AssistantRC AssistantRC { get; set; }
+
+        /// <summary>
         /// Coefficient multiplicateur de ReducteurPoussee * MultiplicateurButee réduite
         /// </summary>
         [XmlIgnore]

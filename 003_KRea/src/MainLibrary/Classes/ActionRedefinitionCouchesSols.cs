@@ -12,7 +12,7 @@ namespace KReaBusinessLibrary.Actions
     /// <summary>
     /// Action permettant de redéfinir les caractéristiques d'un sol ou d'une couche
     /// </summary>
-    public class ActionRedefinitionCouchesSols : KReaAction
+    public class ActionRedefinitionCouchesSols : KReaAction, ISoilAction
     {
         /// <summary>
         /// Sol après modification des caractéristiques
@@ -274,6 +274,21 @@ namespace KReaBusinessLibrary.Actions
         /// Retourne une liste de chaine de caractères qui représente les donnees de l'action pour l'impression/export
         /// </summary>
         /// <returns>Liste de chaine de caractère pour l'impression/export</returns>
+        /// <summary>
+        /// The design values of the action's soil under the project's partial factors (null without a soil).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public SoilDesignValues DesignValues { get { return SolApresModifications == null ? null : SolApresModifications.DesignValues; } }
+
+        /// <summary>
+        /// The lines of the design values, printed after the action's lines.
+        /// </summary>
+        public List<string> GetStringSubToPrint(bool inline)
+        {
+            SoilDesignValues designValues = DesignValues;
+            return designValues == null ? new List<string>() : designValues.GetStringToPrint();
+        }
+
         public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> retour = new List<string>();

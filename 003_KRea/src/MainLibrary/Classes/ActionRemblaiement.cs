@@ -13,7 +13,7 @@ namespace KReaBusinessLibrary.Actions
     /// Construction step that adds a backfill soil layer on one side of the wall, optionally with a
     /// slope and berm; the layer sits above the ground level left by the previous phase.
     /// </summary>
-    public class ActionRemblaiement : KReaAction
+    public class ActionRemblaiement : KReaAction, ISoilAction
     {
         #region Constructor
 
@@ -104,6 +104,21 @@ namespace KReaBusinessLibrary.Actions
         /// tab-indented line per soil property, then the slope and berm lines when that option is
         /// active.
         /// </summary>
+        /// <summary>
+        /// The design values of the action's soil under the project's partial factors (null without a soil).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public SoilDesignValues DesignValues { get { return SolRemblai == null ? null : SolRemblai.DesignValues; } }
+
+        /// <summary>
+        /// The lines of the design values, printed after the action's lines.
+        /// </summary>
+        public List<string> GetStringSubToPrint(bool inline)
+        {
+            SoilDesignValues designValues = DesignValues;
+            return designValues == null ? new List<string>() : designValues.GetStringToPrint();
+        }
+
         public override List<string> GetStringToPrint(bool forElu)
         {
             List<string> result = new List<string>();
@@ -273,6 +288,15 @@ namespace KReaBusinessLibrary.Actions
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
         public OptionTalusRisberme OptionTalusRisberme { get { return optionTalusRisberme; } set { optionTalusRisberme = value; } }
+
+        /// <summary>
+        /// The warning the panel shows under the slope or berm (see OptionTalusRisberme.GetSoilWarning).
+        /// </summary>
+        [XmlIgnore]
+        public string SoilWarning { get { return optionTalusRisberme == null ? string.Empty : optionTalusRisberme.GetSoilWarning(this); } }
+
+        [XmlIgnore]
+        public bool SoilWarningVisible { get { return !string.IsNullOrEmpty(SoilWarning); } }
 
         /// <summary>
         /// Renvoi le niveau d'application du travail définit par le sol au toit de la couche la plus haute impactée par l'application. Vide si aucun sol

@@ -13,8 +13,18 @@ namespace KReaBusinessLibrary.Actions
     /// Seismic action of a phase: accelerations, passive limitation factor and one set of unit
     /// weights per project soil and wall side.
     /// </summary>
-    public class ActionSeisme : KReaAction
+    public class ActionSeisme : KReaAction, IAutomaticAction
     {
+        /// <summary>
+        /// How the water thresholds zwf of the dynamic calculation are set: by the program, or given
+        /// by the user (with each open soil's TBwf values).
+        /// </summary>
+        public enum SeismicCalculationMode
+        {
+            Automatic,
+            UserDefinedTWThreshold
+        }
+
         #region Attributes
         private List<SeismeSoilData> _SeismeSoilData;
 
@@ -27,6 +37,45 @@ namespace KReaBusinessLibrary.Actions
         /// Si on Impose une limitation des déplacements par butée à l'interprétation Sap.
         /// </summary>
         public Data FacteurLimitationButee { get; set; }
+
+        /// <summary>
+        /// Shows (and applies) the advanced parameters below; without them the program's defaults hold.
+        /// </summary>
+        public bool ShowAdvancedParameters { get; set; }
+
+        public SeismicCalculationMode CalculationMode { get; set; }
+
+        /// <summary>
+        /// True when the user gives the thresholds: advanced parameters on, user-defined mode.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsUserDefined => ShowAdvancedParameters && CalculationMode == SeismicCalculationMode.UserDefinedTWThreshold;
+
+        /// <summary>
+        /// The water threshold levels the user gives, on the left (G) and right (D) sides.
+        /// </summary>
+        public Data UserDefinedZwfG1 { get; set; }
+        public Data UserDefinedZwfG2 { get; set; }
+        public Data UserDefinedZwfD1 { get; set; }
+        public Data UserDefinedZwfD2 { get; set; }
+
+        /// <summary>
+        /// The water threshold levels in force (those the user gives), as SeismeSoilData's TBwf.
+        /// </summary>
+        [XmlIgnore] public Data ZwfG1 { get { return UserDefinedZwfG1; } }
+        [XmlIgnore] public Data ZwfG2 { get { return UserDefinedZwfG2; } }
+        [XmlIgnore] public Data ZwfD1 { get { return UserDefinedZwfD1; } }
+        [XmlIgnore] public Data ZwfD2 { get { return UserDefinedZwfD2; } }
+
+        /// <summary>
+        /// Correction factor of the grouted tie-backs' stiffness under the earthquake (1 by default).
+        /// </summary>
+        public Data AnchorConstantStiffness { get; set; }
+
+        /// <summary>
+        /// Multiplier of the variable loads under the earthquake (1 by default; with the ULS checks).
+        /// </summary>
+        public Data ReducCoefVariableLoads { get; set; }
 
         /// <summary>
         /// Retrieve the numbering of ground seism
@@ -69,6 +118,7 @@ namespace KReaBusinessLibrary.Actions
             AccelerationHorizontale = new Data("kh", EnumDataType.SansUnite2Decimales, false);
             // The limitation factor defaults to 1.
             FacteurLimitationButee = new Data("XP", 1d, EnumDataType.SansUnite2Decimales, false);
+            InitAdvancedParameters();
 
             SeismeSoilsData = new List<SeismeSoilData>();
         }
@@ -99,6 +149,21 @@ namespace KReaBusinessLibrary.Actions
             if (!Data.IsNullOrVoid(facteurLimitationButee))
                 FacteurLimitationButee.CopyFrom(facteurLimitationButee);
 
+            // Files written before the advanced parameters get them with their defaults.
+            InitAdvancedParameters();
+            if (ShowAdvancedParameters)
+            {
+                List<Data> advanced = new List<Data> { AnchorConstantStiffness, ReducCoefVariableLoads };
+                if (IsUserDefined)
+                    advanced.AddRange(new[] { UserDefinedZwfG1, UserDefinedZwfG2, UserDefinedZwfD1, UserDefinedZwfD2 });
+                foreach (Data data in advanced)
+                {
+                    Data checkedData = Tools.CheckDataFormat(data, ErrorMessages);
+                    if (!Data.IsNullOrVoid(checkedData))
+                        data.CopyFrom(checkedData);
+                }
+            }
+
             // Each soil is checked on its own and its errors are merged here, so one bad soil
             // fails the whole action.
             foreach (SeismeSoilData soilData in SeismeSoilsData)
@@ -110,6 +175,21 @@ namespace KReaBusinessLibrary.Actions
             return !HasError;
         }
         #endregion Check Integrity
+
+        /// <summary>
+        /// Creates the advanced parameters that are missing: both factors at 1, the thresholds void.
+        /// </summary>
+        private void InitAdvancedParameters()
+        {
+            if (AnchorConstantStiffness == null)
+                AnchorConstantStiffness = new Data("Ka", 1d, EnumDataType.SansUnite2Decimales, false);
+            if (ReducCoefVariableLoads == null)
+                ReducCoefVariableLoads = new Data("ψ", 1d, EnumDataType.SansUnite2Decimales, false);
+            UserDefinedZwfG1 = UserDefinedZwfG1 ?? new Data("zwfG1", EnumDataType.DistanceCote, false);
+            UserDefinedZwfG2 = UserDefinedZwfG2 ?? new Data("zwfG2", EnumDataType.DistanceCote, false);
+            UserDefinedZwfD1 = UserDefinedZwfD1 ?? new Data("zwfD1", EnumDataType.DistanceCote, false);
+            UserDefinedZwfD2 = UserDefinedZwfD2 ?? new Data("zwfD2", EnumDataType.DistanceCote, false);
+        }
 
         #region Get StringToPrint
         #region Interface generale
@@ -138,6 +218,11 @@ namespace KReaBusinessLibrary.Actions
         /// <summary>
         /// Return subList no anchored to print
         /// </summary>
+        public override List<string> GetSubStringToPrint(bool inline = true)
+        {
+            return GetStringSubToPrint(inline);
+        }
+
         public List<string> GetStringSubToPrint(bool inline)
         {
             List<string> oStringsList = new List<string>();

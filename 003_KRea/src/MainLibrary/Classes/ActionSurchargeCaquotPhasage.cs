@@ -9,7 +9,7 @@ using KReaBusinessLibrary.CasDeCharges;
 
 namespace KReaBusinessLibrary.Actions
 {
-    public class ActionSurchargeCaquotPhasage : ActionDesactivableCombinable
+    public class ActionSurchargeCaquotPhasage : ActionDesactivableCombinable, IActionSurcharge
     {
         private void InitInfo()
         {
@@ -43,6 +43,12 @@ namespace KReaBusinessLibrary.Actions
         public Data NiveauApplication { get; set; }
         public Data ValeurSurcharge { get; set; }
         public EnumNatureChargePermanenteVariable NatureSurchargePermanenteVariable { get; set; }
+
+        /// <summary>
+        /// True for a surcharge the program created (the initial phase's pair); the panel clears it
+        /// as soon as the user changes its side or value.
+        /// </summary>
+        public bool IsAutomaticallyGenerated { get; set; }
         
         #endregion
 
@@ -94,6 +100,20 @@ namespace KReaBusinessLibrary.Actions
 
         #endregion
 
+        /// <summary>
+        /// In the initial phase the surcharge must exist as a second action of this type with the
+        /// same value (one per side): false when the first other one found differs or there is none.
+        /// True in the other phases.
+        /// </summary>
+        public bool CheckInitial()
+        {
+            if (this.ParentPhase.NumeroPhase != 0)
+                return true;
+            List<KReaAction> acts = this.ParentPhase.ParentPhasage.GetAllActionsOfType(EnumActions.SurchargeCaquotPhasage, 0);
+            acts.Remove(this);
+            return acts.Count > 0 && ((ActionSurchargeCaquotPhasage)acts[0]).ValeurSurcharge.Value == ValeurSurcharge.Value;
+        }
+
         public override bool CheckIntegrity()
         {
             // Re-creates missing members, because actions loaded from XML or old files may lack
@@ -104,19 +124,8 @@ namespace KReaBusinessLibrary.Actions
             // In the initial phase the surcharge must exist as a second action of this type with
             // the same value. The first other action found is compared, and having no other action
             // is also an error.
-            if (this.ParentPhase.NumeroPhase == 0)
-            {
-                bool sameValue = false;
-                List<KReaAction> acts = this.ParentPhase.ParentPhasage.GetAllActionsOfType(EnumActions.SurchargeCaquotPhasage, 0);
-                acts.Remove(this);
-                if (acts.Count > 0)
-                {
-                    ActionSurchargeCaquotPhasage act = (ActionSurchargeCaquotPhasage)acts[0];
-                    sameValue = act.ValeurSurcharge.Value == ValeurSurcharge.Value;
-                }
-                if (!sameValue)
-                    AddError(null, "SurchargeCaquotPanel.DeuxCotePhaseInitiale");
-            }
+            if (!this.CheckInitial())
+                AddError(null, "SurchargeCaquotPanel.DeuxCotePhaseInitiale");
             
 
             if (this.TypeActivation == EnumActiverDesactiver.Activer || this.TypeActivation == EnumActiverDesactiver.Modifier)

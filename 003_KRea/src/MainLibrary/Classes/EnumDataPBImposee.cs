@@ -16,7 +16,13 @@ namespace KReaBusinessLibrary.Actions
             PRepos = PressionRepos,
             BUTEE = ButeeLimite,
             POUSSEE = PousseeLimite,
-            PousseeLimiteImposee = PousseeLimite
+            PousseeLimiteImposee = PousseeLimite,
+            // The panels' names of the imported diagrams: pb the limit passive one, pa the limit active one.
+            ButeeLimiteImposee = ButeeLimite,
+            Pb = ButeeLimite,
+            Pbimposee = ButeeLimite,
+            Pa = PousseeLimite,
+            Paimposee = PousseeLimite
         }
     }
 }

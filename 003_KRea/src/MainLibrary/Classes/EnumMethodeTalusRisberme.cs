@@ -11,14 +11,24 @@ namespace KReaBusinessLibrary.Actions
             MethodeSimplifiee = 1,
             CalculALaRupturePlan = 2,
             CalculALaRuptureArc = 3,
-            ThreePhase = 4,
-            ElastoplastiqueAvecReduction = 5,
-            Vertical = 6,
-            TalusPresqueVertical = 7,
-            SymetriqueMobilisable = 8,
-            Identique = 9,
-            Horizontal = 10,
-            Culmann = 11
+            // The newer code's names of the same four methods (the kernel encoders switch on one name
+            // per method and write code value + 1; the script codec and the options form name the others).
+            Identique = SurchargesEquivalentes,
+            AUBRIAU_SOLLOGOUB = SurchargesEquivalentes,
+            ThreePhase_LiquidusVasygroup = SurchargesEquivalentes,
+            SymetriqueMobilise = SurchargesEquivalentes,
+            Horizontal = MethodeSimplifiee,
+            MANDEL_SALENCON = MethodeSimplifiee,
+            SymetriqueMobilisable = MethodeSimplifiee,
+            Vertical = CalculALaRupturePlan,
+            INTERPOLATION = CalculALaRupturePlan,
+            ThreePhase_KReaOld = CalculALaRupturePlan,
+            Culmann = CalculALaRupturePlan,
+            TalusPresqueVertical = CalculALaRuptureArc,
+            AUSSOURD = CalculALaRuptureArc,
+            ThreePhase_TalusResults = CalculALaRuptureArc,
+            Coquard = CalculALaRuptureArc,
+            ElastoplastiqueAvecReduction = CalculALaRuptureArc
         }
     }
 }

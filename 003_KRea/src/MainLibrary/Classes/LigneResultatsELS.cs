@@ -80,7 +80,9 @@ namespace KReaBusinessLibrary.Resultats
             MomentFlechissant = Moment, Moments = Moment, Flexion = Moment, MAxial = Moment, Myy = Moment,
             PlaqueM2 = Moment, Moment_mYY = Moment,
             MFlexionPrincipale2 = My, PoutreM2 = My,
-            MTorsionAxial = Mz, PoutreM3 = Mz
+            MTorsionAxial = Mz, PoutreM3 = Mz,
+            // The 3D wall chart's second moment choice (it plots Nxx, in the unit of the sliding force).
+            Torseur = Mxx
         }
 
         // Differentielle: the net pressure on the wall; Decomposee: the earth and the water

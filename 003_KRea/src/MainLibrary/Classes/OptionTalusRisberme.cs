@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.DonneesInitiales;
 
 namespace KReaBusinessLibrary.Actions
 {
@@ -60,6 +61,43 @@ namespace KReaBusinessLibrary.Actions
         [System.Xml.Serialization.XmlIgnore] public Data ADistanceTete { get { return aDistanceTete; } set { aDistanceTete = value; } }
         [System.Xml.Serialization.XmlIgnore] public Data BDistanceBase { get { return bDistanceBase; } set { bDistanceBase = value; } }
         [System.Xml.Serialization.XmlIgnore] public Data AeCoefMultiplicateur { get { return aeCoefMultiplicateur; } set { aeCoefMultiplicateur = value; } }
+
+        /// <summary>
+        /// Angle of the slope or berm face with the horizontal, in degrees, from its two levels and
+        /// its two distances to the wall (90 when both distances are equal); void until all four are given.
+        /// </summary>
+        [XmlIgnore]
+        public Data Angle
+        {
+            get
+            {
+                Data angle = new Data("β", EnumDataType.Angle, false);
+                if (Data.IsNullOrVoid(zTete) || Data.IsNullOrVoid(zBase) || Data.IsNullOrVoid(aDistanceTete) || Data.IsNullOrVoid(bDistanceBase))
+                    return angle;
+                angle.Value = Math.Atan2(Math.Abs(zTete.Value - zBase.Value), Math.Abs(aDistanceTete.Value - bDistanceBase.Value)) * 180.0 / Math.PI;
+                return angle;
+            }
+        }
+
+        /// <summary>
+        /// The warning the action panels show under an active slope or berm whose face crosses a soil
+        /// layer roof of the ground it is cut in (the ground of the previous phase on that side):
+        /// the face then holds several soils. Empty when there is nothing to say.
+        /// </summary>
+        public string GetSoilWarning(KReaAction parentAction)
+        {
+            if (!IsActif || parentAction == null || parentAction.ParentPhase == null || Data.IsNullOrVoid(zTete) || Data.IsNullOrVoid(zBase))
+                return string.Empty;
+            List<Soil> sols = parentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.GetGeometrieSol(parentAction.CoteApplication, parentAction.ParentPhase.NumeroPhase - 1, true, true);
+            foreach (Soil sol in sols)
+            {
+                if (!Data.IsNullOrVoid(sol.NiveauToitCouche)
+                    && Tools.Point1EstEnDessousDePoint2(sol.NiveauToitCouche, zTete)
+                    && Tools.Point1EstAuDessusDePoint2(sol.NiveauToitCouche, zBase))
+                    return Project.Localizer["OptionTalusRisberme.TalusPlusieursCouches", LocalizedGroup.Messages];
+            }
+            return string.Empty;
+        }
 
         /// <summary>
         /// Messages d'erreur
@@ -207,9 +245,11 @@ namespace KReaBusinessLibrary.Actions
             {
 
                 case EnumActions.ExcavationEau:
+                case EnumActions.Excavation3D:
                     getMinMaxFromExcavation((ActionExcavationEau)parentAction, out zMin, out zMax);
                     break;
                 case EnumActions.Remblaiement:
+                case EnumActions.Remblaiement3D:
                     getMinMaxFromRemblaiement((ActionRemblaiement)parentAction, out zMin, out zMax);
                     break;
                 default:

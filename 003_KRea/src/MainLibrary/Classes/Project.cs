@@ -894,8 +894,8 @@ namespace KReaBusinessLibrary
 						// is written in code page 1252.
 						File.WriteAllText(Path.Combine(strProgramDirectory, "inputEcran.txt"), "\""+ strCalculFilePath +".ik001\"",System.Text.Encoding.GetEncoding(1252));
 						// This changes the current directory for the whole process, not just for
-						// the engine. The engine is started by bare file name, so it is looked up
-						// from this directory.
+						// the engine. The engine is started from this directory (by its full path:
+						// Mono does not look a bare file name up in the current directory).
 						Directory.SetCurrentDirectory(strProgramDirectory);
 						#endregion
 
@@ -913,7 +913,7 @@ namespace KReaBusinessLibrary
 
 						ProcessStartInfo objStartInfo = new ProcessStartInfo
 						{
-							FileName = executable,
+							FileName = Path.Combine(strProgramDirectory, executable),
 							Arguments = "",
 							UseShellExecute = false,
 							RedirectStandardOutput = true,

@@ -48,6 +48,33 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         /// </summary>
         public ScreenPointCoordinates Noeud2 { get; set; } = new ScreenPointCoordinates();
 
+        /// <summary>
+        /// Stiffness of the link: its axial stiffness ES over its length between the two nodes
+        /// (void when the nodes coincide or are not placed).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public Data RaideurK
+        {
+            get
+            {
+                Data raideur = new Data("K", EnumDataType.Raideur, false);
+                Project project = ParentPhase?.ParentPhasage?.ParentDonneesProjet?.ParentProject ?? Project.ActiveProject;
+                if (project?.Structure3D != null)
+                {
+                    Noeud1.EnsureGlobalCoordinates(project);
+                    Noeud2.EnsureGlobalCoordinates(project);
+                }
+                if (DataHelper.IsNullOrVoid(RigiditeAxiale) || DataHelper.IsNullOrVoid(Noeud1.GlobalX) || DataHelper.IsNullOrVoid(Noeud2.GlobalX))
+                    return raideur;
+                double? k = Tools.ComputeRaideurK(new Meshers.Models.Point3D(Noeud1.GlobalX.Value, Noeud1.GlobalY.Value, Noeud1.LevelPoint.Value),
+                                                  new Meshers.Models.Point3D(Noeud2.GlobalX.Value, Noeud2.GlobalY.Value, Noeud2.LevelPoint.Value),
+                                                  RigiditeAxiale.Value);
+                if (k.HasValue)
+                    raideur.Value = k.Value;
+                return raideur;
+            }
+        }
+
         #endregion
 
         #region Constructeurs

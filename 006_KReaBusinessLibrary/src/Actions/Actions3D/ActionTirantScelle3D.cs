@@ -24,6 +24,12 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public ScreenPointCoordinates Noeud { get; set; } = new ScreenPointCoordinates();
 
         /// <summary>
+        /// The side of the anchor as the anchors' table of the print shows it.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string CoteApplicationDisplay => Project.Localizer[$"KreaPrintSynthPhas.Action.{CoteApplication}", LocalizedGroup.Controls];
+
+        /// <summary>
         /// A grouted anchor is always treated as activated in two steps, whatever the project
         /// options.
         /// </summary>

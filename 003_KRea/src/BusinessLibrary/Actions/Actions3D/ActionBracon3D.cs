@@ -47,6 +47,17 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
         public bool TravailTraction { get; set; } = true;
 
+        /// <summary>
+        /// "Yes" or "No" for TravailTraction, as the anchors' table of the print shows it.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string TravailTractionDisplay => Project.Localizer[string.Format("CommonMessages.{0}", TravailTraction ? "Oui" : "Non"), LocalizedGroup.Messages];
+
+        /// <summary>
+        /// The catalogue beam the section and inertias were taken from (none when typed in).
+        /// </summary>
+        public Referential.BeamData SelectedBeamData { get; set; }
+
         public ActionBracon3D()
         {
             InitDataMembers();

@@ -7,7 +7,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
     /// <summary>
     /// A waling along every wall at one level, meshed as edges carrying its section, inertias and material.
     /// </summary>
-    public class ActionLierne3D : ActionDesactivable
+    public class ActionLierne3D : ActionDesactivable, IDrawableLierne
     {
         public Data NiveauApplication { get; set; }
 
@@ -28,6 +28,27 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public Data InertieFlexionHorizontale { get; set; }
 
         public Data CoefficientDilatationThermiqueLineique { get; set; }
+
+        /// <summary>
+        /// True when the horizontal and torsion inertias and Poisson's ratio are given; without them
+        /// they are the vertical inertia and 0.2 (the script codecs write them only when given).
+        /// </summary>
+        public bool ParametresAvances { get; set; } = true;
+
+        /// <summary>
+        /// The stiffness the 2D drawing shows beside the waling: a 3D waling has no ring stiffness,
+        /// its axial stiffness E.S is shown (void until both are given).
+        /// </summary>
+        Data IDrawableLierne.RigiditeCylindrique
+        {
+            get
+            {
+                Data raideur = new Data("ES", EnumDataType.Effort, false);
+                if (!DataHelper.IsNullOrVoid(ModuleYoung) && !DataHelper.IsNullOrVoid(Section))
+                    raideur.Value = ModuleYoung.Value * Section.Value;
+                return raideur;
+            }
+        }
 
 
         public ActionLierne3D()

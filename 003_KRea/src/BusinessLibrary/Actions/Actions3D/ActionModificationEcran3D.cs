@@ -7,7 +7,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
     /// <summary>
     /// Changes the walls between two levels: their stiffness is multiplied by a factor, their weight and temperature replaced.
     /// </summary>
-    public class ActionModificationEcran3D : ActionDesactivable, IChoiceMultipleScreen
+    public class ActionModificationEcran3D : ActionDesactivable, IChoiceMultipleScreen, IChoiceScreen
     {
         public Data NiveauSuperieur { get; set; }
 
@@ -22,6 +22,17 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public List<int> NumerosEcrans { get; set; } = new List<int>();
 
         public bool EstTousLesEcrans => NumerosEcrans == null || NumerosEcrans.Count == 0;
+
+        /// <summary>
+        /// The one-wall form of the selection (the one-wall panels, the drawing): the wall when one
+        /// alone is chosen, 0 for all.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public int NumeroEcran
+        {
+            get { return NumerosEcrans != null && NumerosEcrans.Count == 1 ? NumerosEcrans[0] : 0; }
+            set { NumerosEcrans = value == 0 ? new List<int>() : new List<int> { value }; }
+        }
 
         public ActionModificationEcran3D()
         {

@@ -37,6 +37,12 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
         public bool TravailTraction { get; set; } = true;
 
+        /// <summary>
+        /// "Yes" or "No" for TravailTraction, as the anchors' table of the print shows it.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string TravailTractionDisplay => Project.Localizer[string.Format("CommonMessages.{0}", TravailTraction ? "Oui" : "Non"), LocalizedGroup.Messages];
+
         public ActionPoutre3D()
         {
             InitDataMembers();

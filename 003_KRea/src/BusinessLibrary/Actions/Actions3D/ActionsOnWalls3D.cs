@@ -18,6 +18,19 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public int NumeroEcran { get; set; }
 
         /// <summary>
+        /// The base of the backfill on the wall: the ground top on its side at the end of the
+        /// previous phase, on that wall (0: all walls); void when there is no ground.
+        /// </summary>
+        public ConvertibleData.Data GetNiveauBaseRemblaiPourEcran(int numeroEcran)
+        {
+            ConvertibleData.Data result = new ConvertibleData.Data("zb", ConvertibleData.EnumDataType.DistanceCote, false);
+            ConvertibleData.Data niveau = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(CoteApplication, ParentPhase.NumeroPhase - 1, true, true, false, numeroEcran);
+            if (!ConvertibleData.DataHelper.IsNullOrVoid(niveau))
+                result.Value = niveau.Value;
+            return result;
+        }
+
+        /// <summary>
         /// Only the levels move.
         /// </summary>
         public override void Transpose(double refValue)

@@ -7,7 +7,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
     /// <summary>
     /// A surface load on the walls between two levels, varying linearly from its value at the bottom to its value at the top.
     /// </summary>
-    public class ChargeSurfacique3D : ActionDesactivable, IChoiceMultipleScreen
+    public class ChargeSurfacique3D : ActionDesactivable, IChoiceMultipleScreen, IChoiceScreen
     {
         public Data NiveauHautTrapeze { get; set; }
 
@@ -20,6 +20,27 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public List<int> NumerosEcrans { get; set; } = new List<int>();
 
         public bool EstTousLesEcrans => NumerosEcrans == null || NumerosEcrans.Count == 0;
+
+        /// <summary>
+        /// The one-wall form of the selection (the one-wall panels, the drawing): the wall when one
+        /// alone is chosen, 0 for all.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public int NumeroEcran
+        {
+            get { return NumerosEcrans != null && NumerosEcrans.Count == 1 ? NumerosEcrans[0] : 0; }
+            set { NumerosEcrans = value == 0 ? new List<int>() : new List<int> { value }; }
+        }
+
+        /// <summary>
+        /// Inclination of the load on the wall (0: normal to it).
+        /// </summary>
+        public Data Angle { get; set; }
+
+        /// <summary>
+        /// Permanent or variable load, for the ultimate limit state combinations.
+        /// </summary>
+        public EnumNatureChargePermanenteVariable NatureChargePermanenteVariable { get; set; }
 
         public ChargeSurfacique3D()
         {
@@ -42,6 +63,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             NiveauBasTrapeze = DataHelper.GetInitializedData(NiveauBasTrapeze, "zb", EnumDataType.DistanceCote, false);
             ValeurChargeZt = DataHelper.GetInitializedData(ValeurChargeZt, "qt", 0d, EnumDataType.Pression, false);
             ValeurChargeZb = DataHelper.GetInitializedData(ValeurChargeZb, "qb", 0d, EnumDataType.Pression, false);
+            Angle = DataHelper.GetInitializedData(Angle, "β", 0d, EnumDataType.Angle, false);
         }
 
         /// <summary>

@@ -25,6 +25,15 @@ namespace KReaBusinessLibrary.Actions.Actions3D
     {
         int NumeroEcran { get; }
 
+        /// <summary>
+        /// Inclination of the tie-back in the vertical plane of the wall and in the horizontal plane.
+        /// </summary>
+        ConvertibleData.Data Angle { get; }
+
+        ConvertibleData.Data InclinaisonTirantPlanVertical { get; }
+
+        EnumCoteParoi CoteApplication { get; }
+
         ScreenPointCoordinates Noeud { get; set; }
     }
 }

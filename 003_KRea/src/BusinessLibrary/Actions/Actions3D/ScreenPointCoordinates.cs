@@ -113,6 +113,17 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             CoupleEcran = source.CoupleEcran;
         }
 
+        /// <summary>
+        /// Takes the point of another action (a modification takes the points of the activation it
+        /// changes), then fills its plan coordinates from its wall in the project when they are missing.
+        /// </summary>
+        public void CopyFrom(ScreenPointCoordinates source, Project project)
+        {
+            CopyFrom(source);
+            if (project?.Structure3D != null)
+                EnsureGlobalCoordinates(project);
+        }
+
         #region INTERFACE : IEventSource
 
         public event TEventHandler<ScreenPointCoordinates> Updated;

@@ -13,7 +13,13 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             Y = new Data("Y", EnumDataType.Length, false);
             LengthX = new Data("Lx", EnumDataType.Length, false);
             LengthY = new Data("Ly", EnumDataType.Length, false);
+            Index = new Data("n", EnumDataType.Entier, false);
         }
+
+        /// <summary>
+        /// Number of the opening in its slab, from 1.
+        /// </summary>
+        public Data Index { get; set; }
 
         public Data X { get; set; }
 

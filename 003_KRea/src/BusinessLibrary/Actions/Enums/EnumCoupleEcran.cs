@@ -6,6 +6,10 @@ namespace KReaBusinessLibrary.Actions.Enums
     public enum EnumCoupleEcran
     {
         X,
-        Y
+        Y,
+        // The coordinates control's names: the point lies on the first wall of the pair (abscissa
+        // along X) or on the second (along Y).
+        ECRAN1 = X,
+        ECRAN2 = Y
     }
 }

@@ -8,7 +8,7 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DrawingSettings;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 using KReaBusinessLibrary.Serialization;
 
 namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer

@@ -3,7 +3,7 @@ using System.Drawing;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DrawingSettings;
-using KReaBusinessLibrary.Project;
+using static KReaBusinessLibrary.Project;
 
 namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 {

@@ -1,6 +1,7 @@
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Meshers.Models;
 using Plotly.NET;
+using Color = Plotly.NET.Color;
 
 namespace KRea.DrawingLibrary.Drawing3DChart.Model
 {

@@ -1,5 +1,6 @@
 using KReaBusinessLibrary.Actions;
 using Plotly.NET;
+using Color = Plotly.NET.Color;
 
 namespace KRea.DrawingLibrary.Drawing3DChart.Model
 {

@@ -1,5 +1,6 @@
 using KReaBusinessLibrary.Actions;
 using Plotly.NET;
+using Color = Plotly.NET.Color;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -247,10 +248,10 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
             var mesh = Chart3D.Chart.Mesh3D<double, double, double, double, double, double, double>(
                x, y, z,
                i, j, k,
-               name: actionName,
-               flatShading: false,
-               opacity: 0.5,
-               color: color
+               Name: actionName,
+               FlatShading: false,
+               Opacity: 0.5,
+               Color: color
            );
 
             // --- Ajout des contours des triangles en couleur distincte ---

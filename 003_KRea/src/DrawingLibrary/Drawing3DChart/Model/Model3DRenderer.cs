@@ -1,4 +1,3 @@
-using KRea.DrawingLibrary.Drawing3DChart.Display;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;

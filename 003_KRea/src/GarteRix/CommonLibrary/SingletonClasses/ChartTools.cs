@@ -1,15 +1,15 @@
 using DevExpress.XtraCharts;
 
-using GarteRix.CommonLibrary.Classes;
-using GarteRix.CommonLibrary.Classes.Resultats;
-using GarteRix.CommonLibrary.Controls;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Resultats;
 
-namespace GarteRix.CommonLibrary.SingletonClasses
+namespace KRea.ChartTools
 {
     /// <summary>
-    /// Static helper that fills the phase result charts from one or two screens of results.
+    /// Static helpers that fill the phase result charts from one or two screens of results.
     /// </summary>
-    internal static class ChartTools
+    internal partial class ChartCollection
     {
         #region Constants
         /// <summary>
@@ -51,40 +51,40 @@ namespace GarteRix.CommonLibrary.SingletonClasses
             ChartCollectionMinMaxValues minMaxValues = new ChartCollectionMinMaxValues();
 
             //Ajoute les lignes aux courbes
-            if (context.dataEcran1 != null && context.dataEcran1.HasResults(context.typeVerification == GarteRix.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU))
+            if (context.DataEcran1 != null && context.DataEcran1.HasResults(!IsEls(context)))
             {
                 // Curves of the first screen are added to the same charts as those of the second
                 // screen. Both screens therefore share one set of charts, and each adds its own
                 // lines to it.
-                InitChartPhaseFromChartInputData(context.dataEcran1, gfxConfig, chartCollection, context, false);
+                InitChartPhaseFromChartInputData(context.DataEcran1, gfxConfig, chartCollection, context, false);
 
                 //Ajuste la plage de valeurs des axes en fonction des résultats
-                minMaxValues.InitFromChartInputData(context.dataEcran1, context);
+                minMaxValues.InitFromChartInputData(context.DataEcran1, context);
             }
 
             // The ELU flag passed to HasResults depends on the check type, so a screen with only
             // ELS results is skipped during an ELU check, and the reverse.
-            if (context.dataEcran2 != null && context.dataEcran2.HasResults(context.typeVerification == GarteRix.MainLibrary.Classes.Resultats.EnumTypeVerification.ELU))
+            if (context.DataEcran2 != null && context.DataEcran2.HasResults(!IsEls(context)))
             {
-                InitChartPhaseFromChartInputData(context.dataEcran2, gfxConfig, chartCollection, context, false);
+                InitChartPhaseFromChartInputData(context.DataEcran2, gfxConfig, chartCollection, context, false);
 
                 //Ajuste la plage de valeurs des axes en fonction des résultats
-                minMaxValues.InitFromChartInputData(context.dataEcran2, context);
+                minMaxValues.InitFromChartInputData(context.DataEcran2, context);
             }
 
             // Grouped colours apply only when both screens are present, whatever their results.
             // They are set after the curves are added, so they replace the colours chosen per
             // result type.
-            if (context.dataEcran1 != null && context.dataEcran2 != null)
+            if (context.DataEcran1 != null && context.DataEcran2 != null)
             {
-                if (context.isGroupedChart)
+                if (context.IsGroupedChart)
                 {
                     chartCollection.ctlChartDeplacementPhase.SetLineColors(gfxConfig.chartLineGroupColor);
 
                     // Moment and shear charts get the group colours only in ELS. In ELU they keep
                     // the colours set while the curves were added, such as the calculation-value
                     // colour for MEL.
-                    if (context.typeVerification == GarteRix.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS)
+                    if (IsEls(context))
                     {
                         chartCollection.ctlChartMomentPhase.SetLineColors(gfxConfig.chartLineGroupColor);
                         chartCollection.ctlChartEffortTranchantPhase.SetLineColors(gfxConfig.chartLineGroupColor);
@@ -95,7 +95,7 @@ namespace GarteRix.CommonLibrary.SingletonClasses
             // Axis ranges are applied as soon as one screen object exists, even if HasResults was
             // false for both. In that case minMaxValues was never fed, and its starting values are
             // what get applied.
-            if (context.dataEcran1 != null || context.dataEcran2 != null)
+            if (context.DataEcran1 != null || context.DataEcran2 != null)
                 minMaxValues.ApplyToChartCollection(chartCollection, context);
         }
         #endregion Internal Methods
@@ -120,19 +120,19 @@ namespace GarteRix.CommonLibrary.SingletonClasses
             // false, so the width is 2 everywhere.
             int thickness = thin ? 1 : 2;// Thickness
 
-            if (context.typeVerification.Equals(GarteRix.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS))
+            if (IsEls(context))
             {
                 // HasResults(false) tests the ELS results, and only they are read in this branch.
                 // HasResults(true) guards the ELU branch in the same way.
                 if (chartData.HasResults(false))
                 {
                     //Ajoute la courbe de deplacement
-                    if (context.deplacementRotation == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumDeplacementRotation.Deplacement)
+                    if (context.DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
                         chartCollection.ctlChartDeplacementPhase.AddLine(
                             EnumDataType.PetiteDistance,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.Deplacement),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Deplacement),
                             DashStyle.Solid,
                             thickness
                         );
@@ -140,19 +140,19 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         chartCollection.ctlChartDeplacementPhase.AddLine(
                             EnumDataType.Rotation,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.Rotation),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Rotation),
                             DashStyle.Solid,
                             thickness
                         );
 
                     //Ajoute la courbe de moment ou d'effort
-                    if (context.momentEffortDeVoute == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
+                    if (context.MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
                         chartCollection.ctlChartMomentPhase.AddLine(
                             EnumDataType.Moment,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant),
                             DashStyle.Solid,
                             thickness
                         );
@@ -160,19 +160,19 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         chartCollection.ctlChartMomentPhase.AddLine(
                             EnumDataType.Effort,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortDeVoute),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortDeVoute),
                             DashStyle.Solid,
                             thickness
                         );
 
                     //Ajoute la courbe d'effort tranchant ou normal
-                    if (context.effortTranchantEffortNormal == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
+                    if (context.EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
                         chartCollection.ctlChartEffortTranchantPhase.AddLine(
                             EnumDataType.Effort,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant),
                             DashStyle.Solid,
                             thickness
                         );
@@ -180,8 +180,8 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         chartCollection.ctlChartEffortTranchantPhase.AddLine(
                             EnumDataType.Effort,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortNormal),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortNormal),
                             DashStyle.Solid,
                             thickness
                         );
@@ -193,12 +193,12 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         // drawn: earth on the left and on the right as solid lines, water on the
                         // left and on the right as dotted lines. The legend text names the side to
                         // tell them apart.
-                        if (context.pressionTerreEau.Equals(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau.Differentielle))
+                        if (context.PressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle))
                             chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                             EnumDataType.Pression,
                             EnumDataType.DistanceCote,
-                            TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                            chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionDifferentielle),
+                            Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                            chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionDifferentielle),
                             DashStyle.Solid,
                             2
                         );
@@ -209,32 +209,32 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                 EnumDataType.Pression,
                                 EnumDataType.DistanceCote,
-                                string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
-                                chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche),
+                                string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
+                                chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche),
                                 DashStyle.Solid,
                                 2
                             );
                             chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                 EnumDataType.Pression,
                                 EnumDataType.DistanceCote,
-                                string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
-                                chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite),
+                                string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
+                                chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite),
                                 DashStyle.Solid,
                                 2
                             );
                             chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                 EnumDataType.Pression,
                                 EnumDataType.DistanceCote,
-                                string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
-                                chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche),
+                                string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
+                                chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche),
                                 DashStyle.Dot,
                                 2
                             );
                             chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                 EnumDataType.Pression,
                                 EnumDataType.DistanceCote,
-                                string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
-                                chartData.ResultatsELS.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite),
+                                string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
+                                chartData.ResultatsELS.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite),
                                 DashStyle.Dot,
                                 2
                             );
@@ -251,7 +251,7 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                     chartData.ResultatsELU.UpdateMinMaxValeurCalcul();
 
                     //Fait apparaitre toutes les courbes pour la verification MEL, deux courbes pour la verification MISS
-                    if (chartData.ResultatsELU is GarteRix.MainLibrary.Classes.Resultats.ResultatsELUMEL)
+                    if (chartData.ResultatsELU is ResultatsELUMEL)
                     {
                         // MEL colours every chart with the calculation-value colour before adding
                         // its single curve per chart. This replaces the default colour that
@@ -263,17 +263,17 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         // The pressure chart is recoloured only in differential mode. In
                         // decomposed mode it keeps the decomposed colour from InitGraphColors,
                         // which tells the earth and water curves apart.
-                        if (context.pressionTerreEau.Equals(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau.Differentielle) && chartCollection.ctlChartPressionsTerreEauPhase != null)
+                        if (context.PressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle) && chartCollection.ctlChartPressionsTerreEauPhase != null)
                             chartCollection.ctlChartPressionsTerreEauPhase.SetLineColors(gfxConfig.chartLineValeurCalculColor);
 
 
                         //Ajoute la courbe de déplacement ou de rotation
-                        if (context.deplacementRotation == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumDeplacementRotation.Deplacement)
+                        if (context.DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
                             chartCollection.ctlChartDeplacementPhase.AddLine(
                                 EnumDataType.PetiteDistance,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.Deplacement),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Deplacement),
                                 DashStyle.Solid,
                                 2
                             );
@@ -281,19 +281,19 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartDeplacementPhase.AddLine(
                                 EnumDataType.Rotation,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.Rotation),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Rotation),
                                 DashStyle.Solid,
                                 2
                             );
 
                         //Ajoute la courbe de moment ou de effortDeVoute
-                        if (context.momentEffortDeVoute == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
+                        if (context.MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
                             chartCollection.ctlChartMomentPhase.AddLine(
                                 EnumDataType.Moment,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant),
                                 DashStyle.Solid,
                                 2
                             );
@@ -301,19 +301,19 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartMomentPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortDeVoute),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortDeVoute),
                                 DashStyle.Solid,
                                 2
                             );
 
                         //Ajoute la courbe d'effort tranchant ou d'effort normal
-                        if (context.effortTranchantEffortNormal == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
+                        if (context.EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
                             chartCollection.ctlChartEffortTranchantPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant),
                                 DashStyle.Solid,
                                 2
                             );
@@ -321,8 +321,8 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartEffortTranchantPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortNormal),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortNormal),
                                 DashStyle.Solid,
                                 2
                             );
@@ -334,12 +334,12 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             // Differential mode draws one curve from the calculation column. The
                             // decomposed curves below read the characteristic columns for each
                             // side.
-                            if (context.pressionTerreEau.Equals(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau.Differentielle))
+                            if (context.PressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle))
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculPressionDifferentielle),
+                                    Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculPressionDifferentielle),
                                     DashStyle.Solid,
                                     2
                                 );
@@ -348,32 +348,32 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche),
                                     DashStyle.Solid,
                                     2
                                 );
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite),
                                     DashStyle.Solid,
                                     2
                                 );
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche),
                                     DashStyle.Dot,
                                     2
                                 );
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite),
                                     DashStyle.Dot,
                                     2
                                 );
@@ -381,15 +381,15 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         }
                     }
                     //MISS => L'informatique fait un calcul à chaque élément, on trace les courbes pour les valeurs non décomposés pondérées
-                    else if (chartData.ResultatsELU is GarteRix.MainLibrary.Classes.Resultats.ResultatsELUMISS)
+                    else if (chartData.ResultatsELU is ResultatsELUMISS)
                     {
                         //Ajoute la courbe de déplacement ou de rotation
-                        if (context.deplacementRotation == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumDeplacementRotation.Deplacement)
+                        if (context.DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
                             chartCollection.ctlChartDeplacementPhase.AddLine(
                                 EnumDataType.PetiteDistance,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.Deplacement),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Deplacement),
                                 DashStyle.Solid,
                                 2
                             );
@@ -397,14 +397,14 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartDeplacementPhase.AddLine(
                                 EnumDataType.Rotation,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.Rotation),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.Rotation),
                                 DashStyle.Solid,
                                 2
                             );
 
                         //Ajoute la courbe de moment ou de efotDeVoute
-                        if (context.momentEffortDeVoute == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
+                        if (context.MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
                         {
                             // MISS draws two curves per force chart: the characteristic value
                             // first, then the calculation value. Each carries its own legend
@@ -412,8 +412,8 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartMomentPhase.AddLine(
                                 EnumDataType.Moment,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant),
                                 DashStyle.Solid,
                                 2
                             );
@@ -422,8 +422,8 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartMomentPhase.AddLine(
                                 EnumDataType.Moment,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant),
+                                Localizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant),
                                 DashStyle.Solid,
                                 2
                             );
@@ -434,38 +434,38 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartMomentPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortDeVoute),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortDeVoute),
                                 DashStyle.Solid,
                                 2
                             );
                             chartCollection.ctlChartMomentPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortDeVoute),
+                                Localizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortDeVoute),
                                 DashStyle.Solid,
                                 2
                             );
                         }
 
                         //Ajoute la courbe d'effort tranchant ou normal
-                        if (context.effortTranchantEffortNormal == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
+                        if (context.EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
                         {
                             // Shear pair: characteristic value, then calculation value.
                             chartCollection.ctlChartEffortTranchantPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant),
                                 DashStyle.Solid,
                                 2
                             );
                             chartCollection.ctlChartEffortTranchantPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant),
+                                Localizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant),
                                 DashStyle.Solid,
                                 2
                             );
@@ -476,16 +476,16 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                             chartCollection.ctlChartEffortTranchantPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortNormal),
+                                Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortNormal),
                                 DashStyle.Solid,
                                 2
                             );
                             chartCollection.ctlChartEffortTranchantPhase.AddLine(
                                 EnumDataType.Effort,
                                 EnumDataType.DistanceCote,
-                                TSLocalizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
-                                chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortNormal),
+                                Localizer.Instance["CommonMessages.ValeurCalcul", LocalizedGroup.Messages],
+                                chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortNormal),
                                 DashStyle.Solid,
                                 2
                             );
@@ -495,12 +495,12 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                         // differential mode, four in decomposed mode.
                         if (chartCollection.ctlChartPressionsTerreEauPhase != null)
                         {
-                            if (context.pressionTerreEau.Equals(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau.Differentielle))
+                            if (context.PressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle))
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCalculPressionDifferentielle),
+                                    Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages],
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCalculPressionDifferentielle),
                                     DashStyle.Solid,
                                     2
                                 );
@@ -509,32 +509,32 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche),
                                     DashStyle.Solid,
                                     2
                                 );
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurCaracteristique", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleDroite),
                                     DashStyle.Solid,
                                     2
                                 );
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Gauche", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche),
                                     DashStyle.Dot,
                                     2
                                 );
                                 chartCollection.ctlChartPressionsTerreEauPhase.AddLine(
                                     EnumDataType.Pression,
                                     EnumDataType.DistanceCote,
-                                    string.Format("{0} ({1})", TSLocalizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], TSLocalizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
-                                    chartData.ResultatsELU.GetDataDictionaryForchart(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite),
+                                    string.Format("{0} ({1})", Localizer.Instance["CommonMessages.ValeurEau", LocalizedGroup.Messages], Localizer.Instance["EnumCoteParoi.Droite", LocalizedGroup.Enumerations]),
+                                    chartData.ResultatsELU.GetDataDictionaryForchart(LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauDroite),
                                     DashStyle.Dot,
                                     2
                                 );
@@ -568,9 +568,9 @@ namespace GarteRix.CommonLibrary.SingletonClasses
                 // The pressure colour depends on the mode. Differential mode uses the default
                 // colour in ELS and the calculation colour in any other check type. Decomposed
                 // mode always uses the decomposed colour, whatever the check type.
-                if (context.pressionTerreEau.Equals(GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumPressionTerreEau.Differentielle))
+                if (context.PressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle))
                 {
-                    if (context.typeVerification == GarteRix.MainLibrary.Classes.Resultats.EnumTypeVerification.ELS)
+                    if (IsEls(context))
                     {
                         chartCollection.ctlChartPressionsTerreEauPhase.SetLineColors(gfxConfig.chartLineDefaultColor);
                     }
@@ -588,47 +588,47 @@ namespace GarteRix.CommonLibrary.SingletonClasses
 
         /// <summary>
         /// Sets each chart title as "localized name [unit]". The localization key is prefixed with
-        /// context.source, so each caller can supply its own wording. The unit label follows the
+        /// context.Source, so each caller can supply its own wording. The unit label follows the
         /// active unit system.
         /// </summary>
         private static void SetChartsTitle(ChartCollection chartCollection, ChartDrawingContext context)
         {
             // The displacement chart title switches between displacement and rotation, matching
             // the curve chosen in InitChartPhaseFromChartInputData.
-            if (context.deplacementRotation == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumDeplacementRotation.Deplacement)
+            if (context.DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
                 chartCollection.ctlChartDeplacementPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartDeplacementPhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.PetiteDistance, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: false))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartDeplacementPhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.PetiteDistance, UnitConverter.ActiveUnitSystem, false))
                 );
             else
                 chartCollection.ctlChartDeplacementPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartRotationPhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Rotation, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: false))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartRotationPhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Rotation, UnitConverter.ActiveUnitSystem, false))
                 );
 
-            // The moment title has a space before the unit symbol. The arch force title uses the
-            // pressure unit with no space before the symbol.
-            if (context.momentEffortDeVoute == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
+            // The moment title has a unit per length of wall. The arch force title uses the
+            // pressure unit.
+            if (context.MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
                 chartCollection.ctlChartMomentPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartMomentPhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Moment, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: true))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartMomentPhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Moment, UnitConverter.ActiveUnitSystem, true))
                 );
             else
                 chartCollection.ctlChartMomentPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortDeVoutePhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pression, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: false))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartEffortDeVoutePhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pression, UnitConverter.ActiveUnitSystem, false))
                 );
 
             // Shear and normal force both use the force unit. Only the localized name differs.
-            if (context.effortTranchantEffortNormal == GarteRix.MainLibrary.Classes.LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
+            if (context.EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
                 chartCollection.ctlChartEffortTranchantPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortTranchantPhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: true))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartEffortTranchantPhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.ActiveUnitSystem, true))
                 );
             else
                 chartCollection.ctlChartEffortTranchantPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartEffortNormalPhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: true))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartEffortNormalPhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Effort, UnitConverter.ActiveUnitSystem, true))
                 );
 
             // The pressure title is set only when the pressure chart exists.
             if (chartCollection.ctlChartPressionsTerreEauPhase != null)
                 chartCollection.ctlChartPressionsTerreEauPhase.SetTitle(
-                    string.Format("{0} [{1}]", TSLocalizer.Instance[string.Format("{0}.Control.ctlChartPressionsTerreEauPhase", context.source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pression, UnitConverter.Instance.ActiveUnitSystem, addSpaceBeforeUnitSymbol: true))
+                    string.Format("{0} [{1}]", Localizer.Instance[string.Format("{0}.Control.ctlChartPressionsTerreEauPhase", context.Source), LocalizedGroup.Controls], ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pression, UnitConverter.ActiveUnitSystem, false))
                 );
         }
         #endregion Private Methods

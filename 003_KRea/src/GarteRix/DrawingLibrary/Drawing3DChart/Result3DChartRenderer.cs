@@ -1,18 +1,19 @@
-using GarteRixBusinessLibrary;
-using GarteRixBusinessLibrary.Actions.Enums;
-using GarteRixBusinessLibrary.ConvertibleData;
-using GarteRixBusinessLibrary.DonneesInitiales;
-using GarteRixBusinessLibrary.Helpers;
-using GarteRixBusinessLibrary.Meshers;
-using GarteRixBusinessLibrary.Meshers.Models;
-using GarteRixBusinessLibrary.Resultats.Resultats3D;
-using GarteRixBusinessLibrary.Snapshots;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions.Enums;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Helpers;
+using KReaBusinessLibrary.Meshers;
+using KReaBusinessLibrary.Meshers.Models;
+using KReaBusinessLibrary.Resultats.Resultats3D;
+using KReaBusinessLibrary.Snapshots;
 using Plotly.NET;
+using Color = Plotly.NET.Color;
 using Plotly.NET.LayoutObjects;
-using Plotly.NET.StyleParam;
+using static Plotly.NET.StyleParam;
 using Plotly.NET.TraceObjects;
 
-namespace GarteRix.DrawingLibrary.Drawing3DChart;
+namespace KRea.DrawingLibrary.Drawing3DChart;
 
 public static class Result3DChartRenderer
 {
@@ -304,9 +305,9 @@ public static class Result3DChartRenderer
                         break;
                 }
 
-                X.Add(r.X);
-                Y.Add(r.Y);
-                Z.Add(r.Z);
+                X.Add(r.X.Value);
+                Y.Add(r.Y.Value);
+                Z.Add(r.Z.Value);
                 Values.Add(val);
                 Text.Add($"Val: {val:F2}");
             }
@@ -365,7 +366,7 @@ public static class Result3DChartRenderer
 
         chart
             .WithZAxisStyle(
-                Title.init("z"),
+                Chart3D.Title("z"),
                 scalesCommon
             );
 
@@ -376,7 +377,7 @@ public static class Result3DChartRenderer
                 Color: dynamicColor, // Couleurs basées sur les valeurs
                 Colorscale: Colorscale.NewCustom(colorscale), // Colormap avec les valeurs dynamiques
                 ShowScale: true,
-                ColorBar: ColorBar.init<double, double>(Len: 0.7, XPad: 20, Title: Title.init(ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.XYZ_COORDINATES_Meter_Millimeter, UnitConverter.ActiveUnitSystem, false))) // Barre de couleurs
+                ColorBar: Chart3D.ColorBar(0.7, 20, Chart3D.Title(ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.XYZ_COORDINATES_Meter_Millimeter, UnitConverter.ActiveUnitSystem, false))) // Barre de couleurs
             );
 
         return chart;
@@ -414,7 +415,7 @@ public static class Result3DChartRenderer
         // Nodes use a small fixed marker size, with no colour scale, so they do not hide the
         // edges.
         charts.Add(Chart3D.Chart.Scatter3D<double, double, double, string>(
-            X, Y, Z, mode: Mode.Markers, Marker: Marker.init(Size: 4)));
+            X, Y, Z, mode: Mode.Markers, Marker: Chart3D.Marker(4)));
 
         // Inactive edges are skipped. Each active edge becomes its own two-point line trace.
         foreach (var meshSegment in mesh.PopulatedMeshEdges.Where(e=>e.IsActif))

@@ -13,8 +13,22 @@ namespace KReaBusinessLibrary.Actions
     /// <summary>
     /// Classe représentant une action sur une paroi de type Surcharge Boussinesq
     /// </summary>
-    public class ActionSurchargeBoussinesq : ActionDesactivableCombinable
+    public class ActionSurchargeBoussinesq : ActionDesactivableCombinable, IActionSurcharge
     {
+        /// <summary>
+        /// Behaviour of the soil under the load: elastic, or elasto-plastic.
+        /// </summary>
+        public enum EnumNatureBoussinesq
+        {
+            Elastique,
+            Elastoplastique
+        }
+
+        /// <summary>
+        /// Behaviour of the soil under the load (elastic unless chosen otherwise).
+        /// </summary>
+        public EnumNatureBoussinesq NatureBoussinesq { get; set; }
+
         #region Propriétés
 
         /// <summary>

@@ -1,18 +1,19 @@
-using GarteRixBusinessLibrary;
-using GarteRixBusinessLibrary.Meshers.Models;
-using GarteRixBusinessLibrary.Actions;
-using GarteRixBusinessLibrary.Actions.Actions3D;
-using GarteRixBusinessLibrary.DonneesInitiales;
-using GarteRixBusinessLibrary.Helpers;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Meshers.Models;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Actions.Actions3D;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Helpers;
 using Plotly.NET;
-using Plotly.NET.StyleParam;
+using static Plotly.NET.StyleParam;
 using Plotly.NET.TraceObjects;
-using PlotlyChart3D = Plotly.NET.Chart3D.Chart;
+using PlotlyChart3D = KRea.DrawingLibrary.Drawing3DChart.Chart3D.Chart;
+using PlotlyMesh3D = KRea.DrawingLibrary.Drawing3DChart.Chart3D.Chart;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace GarteRix.DrawingLibrary.Drawing3DChart.Model
+namespace KRea.DrawingLibrary.Drawing3DChart.Model
 {
     /// <summary>
     /// Builds Plotly 3D traces for the wall view and converts wall-local positions into global
@@ -46,7 +47,7 @@ namespace GarteRix.DrawingLibrary.Drawing3DChart.Model
             var j = new List<double>(new double[] { 1, 3 });
             var k = new List<double>(new double[] { 2, 0 });
 
-            var chart = PlotlyChart3D.Mesh3D<double, double, double, double, double, double, double>(
+            var chart = PlotlyMesh3D.Mesh3D<double, double, double, double, double, double, double>(
                                x,
                                y,
                                z,
@@ -71,7 +72,7 @@ namespace GarteRix.DrawingLibrary.Drawing3DChart.Model
             var j = new List<double> { 1 };
             var k = new List<double> { 2 };
 
-            var chart = PlotlyChart3D.Mesh3D<double, double, double, double, double, double, double>(
+            var chart = PlotlyMesh3D.Mesh3D<double, double, double, double, double, double, double>(
                 x, y, z,
                 i: i, j: j, k: k,
                 Name: name,
@@ -89,16 +90,16 @@ namespace GarteRix.DrawingLibrary.Drawing3DChart.Model
             return new Point3D(0.5 * (corner1.X + corner2.X), 0.5 * (corner1.Y + corner2.Y), 0.5 * (corner1.Z + corner2.Z));
         }
 
-        public static GenericChart DrawLabel(Point3D p, string text, double zOffset = 0)
+        public static GenericChart DrawLabel(Point3D p, string text, double channeling = 0)
         {
             var chart = PlotlyChart3D.Point3D<double, double, double,string>(
                                new[] { p.X },
                                new[] { p.Y },
-                               new[] { p.Z + zOffset },
+                               new[] { p.Z + channeling },
                                Text: text,
                                TextPosition: TextPosition.MiddleCenter)
-                       .WithMarker(Plotly.NET.TraceObjects.Marker.init(
-                                   Size: 0));
+                       .WithMarker(Chart3D.Marker(
+                                   0));
 
             return chart;
         }
@@ -493,7 +494,7 @@ namespace GarteRix.DrawingLibrary.Drawing3DChart.Model
                 k.Add(nextIdx + 1);
             }
 
-            var chart = PlotlyChart3D.Mesh3D<double, double, double, double, double, double, double>(
+            var chart = PlotlyMesh3D.Mesh3D<double, double, double, double, double, double, double>(
                 x, y, z, i: i, j: j, k: k,
                 Color: color, Name: name, Opacity: 0.8);
 

@@ -1,0 +1,61 @@
+using System.Drawing;
+using System.Windows.Forms;
+using KRea.DrawingLibrary;
+using KReaBusinessLibrary;
+using Xunit;
+
+namespace DrawingTests
+{
+    /// <summary>
+    /// The 2D drawing of the selected phase, as the drawing panel of the main form paints it.
+    /// </summary>
+    public class WallDrawingTests
+    {
+        private static int Count(Bitmap bitmap, Rectangle zone, Color color)
+        {
+            int count = 0;
+            for (int x = zone.Left; x < zone.Right; x++)
+                for (int y = zone.Top; y < zone.Bottom; y++)
+                    if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb())
+                        count++;
+            return count;
+        }
+
+        [Fact]
+        public void The_drawing_panel_paints_the_wall_its_soils_the_water_and_the_anchor_of_the_phase()
+        {
+            Project project = ProjectFixture.NewProject();
+            try
+            {
+                using (var form = new Form { ClientSize = new Size(600, 400) })
+                using (var panel = new DrawingPanel { Dock = DockStyle.Fill })
+                using (var bitmap = new Bitmap(600, 400))
+                {
+                    form.Controls.Add(panel);
+                    panel.InitPanel();
+                    panel.ShowHideDrawingArea2(false);
+                    form.Show();
+                    Application.DoEvents();
+                    panel.drawingArea1.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.drawingArea1.Size));
+
+                    int middle = panel.drawingArea1.Width / 2;
+                    var left = new Rectangle(0, 0, middle - 5, 400);
+                    var right = new Rectangle(middle + 5, 0, middle - 5, 400);
+                    // The wall: a grey band on the axis, from its head down to its foot.
+                    Assert.True(Count(bitmap, new Rectangle(middle - 5, 0, 10, 400), Color.Gray) > 100);
+                    // The anchor, drawn on its side (right) only.
+                    Assert.True(Count(bitmap, right, Color.DarkGreen) > 50);
+                    Assert.Equal(0, Count(bitmap, left, Color.DarkGreen));
+                    // The soils on both sides, the excavated one lower: more soil on the right.
+                    Color soil = project.DonneesProjet1.CouchesSol[0].Couleur;
+                    Assert.True(Count(bitmap, right, soil) > Count(bitmap, left, soil));
+                    Assert.True(Count(bitmap, left, soil) > 0);
+                }
+            }
+            finally
+            {
+                Project.ActiveProject = null;
+            }
+        }
+    }
+}

@@ -1430,6 +1430,7 @@ namespace DevExpress.XtraEditors
     {
         private string _toolTip = string.Empty;
         private ToolTipController _toolTipController;
+        private SuperToolTip _superTip;
 
         public SimpleButton()
         {
@@ -1462,7 +1463,7 @@ namespace DevExpress.XtraEditors
         public string ToolTip
         {
             get { return _toolTip; }
-            set { _toolTip = value ?? string.Empty; (_toolTipController ?? ToolTipController.DefaultController).SetToolTip(this, _toolTip); }
+            set { _toolTip = value ?? string.Empty; UpdateToolTip(); }
         }
 
         public ToolTipController ToolTipController
@@ -1474,6 +1475,28 @@ namespace DevExpress.XtraEditors
                 _toolTipController = value;
                 ToolTip = _toolTip;
             }
+        }
+
+        /// <summary>A tooltip of several items, shown (one item a line) when ToolTip is empty; items added later show too.</summary>
+        public SuperToolTip SuperTip
+        {
+            get { return _superTip; }
+            set
+            {
+                if (_superTip == value) return;
+                if (_superTip != null) _superTip.Items.Changed -= SuperTipItemsChanged;
+                _superTip = value;
+                if (value != null) value.Items.Changed += SuperTipItemsChanged;
+                UpdateToolTip();
+            }
+        }
+
+        private void SuperTipItemsChanged(object sender, EventArgs e) { UpdateToolTip(); }
+
+        private void UpdateToolTip()
+        {
+            string text = string.IsNullOrEmpty(_toolTip) && _superTip != null ? _superTip.ToString() : _toolTip;
+            (_toolTipController ?? ToolTipController.DefaultController).SetToolTip(this, text);
         }
 
         internal void UpdateImage()

@@ -7,6 +7,9 @@ using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 
+// The drawings read the active project (a static of the program): the tests run one after the other.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DrawingTests
 {
     /// <summary>

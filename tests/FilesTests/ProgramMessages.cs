@@ -1,5 +1,8 @@
 using KReaBusinessLibrary;
 
+// The program keeps its active project and options in statics: the tests run one after the other.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FilesTests
 {
     internal static class ProgramMessages

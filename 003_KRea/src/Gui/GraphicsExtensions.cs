@@ -9,7 +9,7 @@ namespace KRea.Gui
     {
         /// <summary>
         /// Draws nothing when logged in with a non-evaluation product; shows "Demonstration" when
-        /// not logged in, or in Soap mode with no product.
+        /// not logged in, or in a legacy (KReaLDK) login with no product.
         /// </summary>
         public static void DrawFilligrane(this Graphics graphics, int width, int height)
         {
@@ -21,7 +21,7 @@ namespace KRea.Gui
             }
             else
             {
-                if (ProtectionHelper.Protection.ModeDeConnexion == Hasp4KRea.Connectors.ModeConnexion.Soap && ProtectionHelper.Protection?.CurrentProduct == null)
+                if (ProtectionHelper.Protection.ModeDeConnexion == Hasp4KRea.Connectors.ModeConnexion.KReaLDK && ProtectionHelper.Protection?.CurrentProduct == null)
                 {
                     message = "Demonstration";
                 }

@@ -367,14 +367,11 @@ namespace KReaBusinessLibrary.ConvertibleData
         public DataTypeUnitSystemDetail GetDataTypeUnitSystemDetail(EnumDataType dataType, EnumUnitSystem unitSystemName)
         {
             // The lookup goes through the shared Instance, not this, so a separately constructed
-            // ProgramDataTypes still answers from the singleton's table. The Dictionary indexer
-            // throws KeyNotFoundException for an unregistered EnumDataType, so it never yields
-            // null here.
-            // Other names of a kind (e.g. Elevation for DistanceCote) are looked up as that kind.
-            DataType tempDataType = ProgramDataTypes.Instance.DataTypes[Data.GetUnitDataTypeName(dataType)];
-            // With the table built by the constructor, no stored DataType is null, so this branch
-            // only matters if DataTypes is later filled with null values through its public
-            // setter.
+            // ProgramDataTypes still answers from the singleton's table.
+            // Other names of a kind (e.g. Elevation for DistanceCote) are looked up as that kind; the
+            // names that stand for no kind (None, STRING, String, ...: text without unit) find none.
+            DataType tempDataType;
+            ProgramDataTypes.Instance.DataTypes.TryGetValue(Data.GetUnitDataTypeName(dataType), out tempDataType);
             if (tempDataType != null)
                 return tempDataType.DataTypeUnitSystemDetails[unitSystemName];
             // Callers treat null as "no unit": GetUnitLabel turns it into an empty label, and
@@ -389,7 +386,7 @@ namespace KReaBusinessLibrary.ConvertibleData
         /// <returns></returns>
         public string GetUnitLabel(EnumDataType dataType, EnumUnitSystem unitSystemName, bool isPerLinearUnit = false)
         {
-            // This can throw for an unknown kind or unit system before any fallback applies,
+            // This can throw for an unknown unit system before any fallback applies,
             // because the lookup underneath uses dictionary indexers.
             DataTypeUnitSystemDetail dTUSD = GetDataTypeUnitSystemDetail(dataType, unitSystemName);
             // When no detail is found, the label is empty. An empty label also blocks the

@@ -326,6 +326,8 @@ namespace KReaBusinessLibrary
 
         public static void CreateRadioGroupFromArrays(KReaRadioButton radioGroup, Array values, string[] description)
         {
+            // An enum's aliases give Enum.GetValues one entry per name; each value is paired once.
+            values = values.Cast<object>().Distinct().ToArray();
             radioGroup.IsControlLoading = true;
             radioGroup.Properties.Items.Clear();
 

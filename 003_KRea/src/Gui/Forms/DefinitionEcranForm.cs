@@ -40,7 +40,7 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
     #endregion
 
     #region Constructor
-    public DefinitionEcranForm(Project projet, bool isOpenedForNewProject, bool isOpenedFromActions, AssistantParoi assistantAction = null)
+    public DefinitionEcranForm(Project projet, bool isOpenedForNewProject, bool isOpenedFromActions = false, AssistantParoi assistantAction = null)
     {
         InitializeComponent();
         _projet = projet;

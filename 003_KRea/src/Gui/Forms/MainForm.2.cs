@@ -10,6 +10,7 @@ using KRea.Gui.ActionPanels.AncragesEcran;
 using KRea.Gui.ActionPanels.Automatique;
 using KRea.Gui.ActionPanels.CaracteristiquesSols;
 using KRea.Gui.ActionPanels.ChargementsForcesMoments;
+using KRea.Gui.ActionPanels.FacteurBetaD;
 using KRea.Gui.ActionPanels.Hydraulique;
 using KRea.Gui.ActionPanels.PhaseInitiale;
 using KRea.Gui.ActionPanels.Travaux;
@@ -48,6 +49,7 @@ namespace KRea.Gui.Forms
                     newPanel = new PressionMaximalePanel((ActionPressionMaximale)action);
                     break;
                 case EnumActions.SurchargeCaquot:
+                case EnumActions.SurchargeCaquotPhasage:
                     newPanel = new SurchargeCaquotPhasagePanel((ActionSurchargeCaquotPhasage)action);
                     break;
                 case EnumActions.SurchargeBoussinesq:

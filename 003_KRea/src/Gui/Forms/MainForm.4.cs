@@ -336,6 +336,16 @@ namespace KRea.Gui.Forms
         {
             modelAndResultsControl.UpdateDrawingPanel();
         }
+
+        /// <summary>
+        /// After an action panel saved into its action (ActionPanel): checks the project again and marks the
+        /// phases and actions in error (the action panel itself is kept).
+        /// </summary>
+        internal void UpdateMainFormFromErrors()
+        {
+            treePhasageControl1.UpdateTreeControlFromProject();
+            if (!IsActionPanelChanging) phasePanel1.UpdatePhasePanel(false);
+        }
         #endregion
 
         #region Update PanelAction

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using KReaBusinessLibrary;
-using System.ComponentModel.DataAnnotations.Schema;
 using DevExpress.XtraSplashScreen;
 
 #endregion

@@ -12,7 +12,13 @@ namespace KReaBusinessLibrary.Assistants
         ExcelBuffer,
         CsvBuffer,
         ImgFile,
-        ExcelFile
+        ExcelFile,
+        // the names the data grid's export menu uses (KReaDataGridControl)
+        ClipboardCsv = CsvBuffer,
+        ClipboardExcel = ExcelBuffer,
+        FileExcel = ExcelFile,
+        ClipboardImage = ImgBuffer,
+        FileImage = ImgFile
     }
 
     /// <summary>

@@ -517,7 +517,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                     {
                         if (!action.HasError && AppliqueALEcran(action, numeroEcran))
                         {
-                            if (action.TypeAction == EnumActions.RedefinitionCouchesSols && inclureRedefinitions)
+                            if (action is ActionRedefinitionCouchesSols && inclureRedefinitions)
                             {
                                 if (action.CoteApplication == coteParoi || action.CoteApplication == EnumCoteParoi.GaucheEtDroite)
                                 {
@@ -544,7 +544,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                                     }
                                 }
                             }
-                            if (action.TypeAction == EnumActions.Remblaiement && inclureRemblais)
+                            if (action is ActionRemblaiement && inclureRemblais)
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionRemblaiement)action).SolRemblai.NiveauToitCouche.IsVoid)
                                 {
@@ -556,7 +556,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                                     resSol[0].Identifiant = ((ActionRemblaiement)action).SolRemblai.Identifiant;
                                 }
                             }
-                            if (action.TypeAction == EnumActions.ExcavationEau && !inclureSolExcaves)
+                            if (action is ActionExcavationEau && !inclureSolExcaves)
                             {
                                 // An excavation with no level set changes nothing.
                                 if (action.CoteApplication == coteParoi && !((ActionExcavationEau)action).NiveauExcavation.IsVoid)
@@ -704,7 +704,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                         {
                             // Uses the non-short-circuit &, so the type test and the flag are both
                             // evaluated; the result is the same as with &&.
-                            if (action.TypeAction == EnumActions.RedefinitionCouchesSols & inclureRedefinitions)
+                            if (action is ActionRedefinitionCouchesSols & inclureRedefinitions)
                             {
                                 if (action.CoteApplication == coteParoi || action.CoteApplication == EnumCoteParoi.GaucheEtDroite)
                                 {
@@ -723,14 +723,14 @@ namespace KReaBusinessLibrary.DonneesInitiales
                                     }
                                 }
                             }
-                            if (action.TypeAction == EnumActions.Remblaiement & inclureRemblais)
+                            if (action is ActionRemblaiement & inclureRemblais)
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionRemblaiement)action).SolRemblai.NiveauToitCouche.IsVoid)
                                 {
                                     resSol.Insert(0, ((ActionRemblaiement)action).SolRemblai);
                                 }
                             }
-                            if (action.TypeAction == EnumActions.ExcavationEau)
+                            if (action is ActionExcavationEau)
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionExcavationEau)action).NiveauExcavation.IsVoid)
                                 {

@@ -8,7 +8,7 @@ using ToolsKReaLibrary = KReaBusinessLibrary.Tools;
 
 namespace KReaBusinessLibrary.Assistants.Paroi
 {
-    public enum EnumCaracteristiquesEcranPieuxBeton { Personnalise, BetonALongTerme10GPa, BetonACourtTerme20GPa, BetonInstantane30GPa, Acier210GPa, MultiType, InformationsIncompletes, NonApplicable, Autre = Personnalise, AciersDuCommerceA400 = Acier210GPa };
+    public enum EnumCaracteristiquesEcranPieuxBeton { Personnalise, BetonALongTerme10GPa, BetonACourtTerme20GPa, BetonInstantane30GPa, Acier210GPa, MultiType, InformationsIncompletes, NonApplicable, Autre = Personnalise, AciersDuCommerceA400 = Acier210GPa, EcranBeton30000 = BetonInstantane30GPa };
 
     public class AssistantParoiComposite : Assistant
     {

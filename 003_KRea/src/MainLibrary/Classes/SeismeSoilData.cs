@@ -167,6 +167,29 @@ namespace KReaBusinessLibrary.Actions
         }
 
         /// <summary>
+        /// The same check within its seismic action: when the action takes the user's thresholds,
+        /// those of each open side (TBwf G1/G2 on the left, D1/D2 on the right) are checked too.
+        /// </summary>
+        public bool CheckIntegrity(ActionSeisme parentAction)
+        {
+            CheckIntegrity();
+            if (parentAction == null || !parentAction.IsUserDefined)
+                return !HasError;
+            List<Data> seuils = new List<Data>();
+            if (ComportementGauche == EnumOuvertFerme.Ouvert)
+                seuils.AddRange(new[] { UserDefinedTBwfG1, UserDefinedTBwfG2 });
+            if (ComportementDroite == EnumOuvertFerme.Ouvert)
+                seuils.AddRange(new[] { UserDefinedTBwfD1, UserDefinedTBwfD2 });
+            foreach (Data seuil in seuils)
+            {
+                Data verifie = Tools.CheckDataFormat(seuil, ErrorMessages);
+                if (!Data.IsNullOrVoid(verifie))
+                    seuil.CopyFrom(verifie);
+            }
+            return !HasError;
+        }
+
+        /// <summary>
         /// Methode Publique qui ajoute un message d'erreur dans le tableau des erreurs (ErrorMessages) de la classe
         /// et éventuellement dans un CDataUI
         /// </summary>

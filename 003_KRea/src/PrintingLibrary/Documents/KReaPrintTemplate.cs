@@ -411,7 +411,8 @@ namespace KRea.PrintingLibrary.Documents
             // printable width is NaN.
             if (e.PageSettings != null && !double.IsNaN(e.PageSettings.PrintableArea.Width))
             {
-                printableArea = e.PageSettings!.PrintableArea;
+                // Mono leaves PrintableArea empty (no hard margins known): the whole sheet is printable.
+                printableArea = e.PageSettings!.PrintableArea.IsEmpty ? new RectangleF(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height) : e.PageSettings!.PrintableArea;
                 // Width and height are taken from PrintableArea's height and width, and X and Y
                 // likewise swapped, so the cartouche is laid out on transposed axes. The
                 // MarginBounds branch below keeps them as they are.

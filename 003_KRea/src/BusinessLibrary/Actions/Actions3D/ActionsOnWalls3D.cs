@@ -67,7 +67,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
     /// <summary>
     /// A Caquot surcharge behind one of the 3D walls or all of them (wall number 0).
     /// </summary>
-    public class ActionSurchargeCaquot3D : ActionSurchargeCaquotPhasage, IChoiceScreen
+    public class ActionSurchargeCaquot3D : ActionSurchargeCaquotPhasage, IChoiceScreen, IChoiceMultipleScreen
     {
         public ActionSurchargeCaquot3D()
         {
@@ -79,7 +79,16 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             TypeAction = EnumActions.SurchargeCaquot3D;
         }
 
-        public int NumeroEcran { get; set; }
+        /// <summary>
+        /// The one-wall form of NumerosEcrans (the one-wall panel, the drawing): the wall when one
+        /// alone is chosen, 0 for all.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public int NumeroEcran
+        {
+            get { return NumerosEcrans != null && NumerosEcrans.Count == 1 ? NumerosEcrans[0] : 0; }
+            set { NumerosEcrans = value == 0 ? new System.Collections.Generic.List<int>() : new System.Collections.Generic.List<int> { value }; }
+        }
 
         /// <summary>
         /// The walls the surcharge lies behind (the script codecs, the 3D kernel encoder); none
@@ -110,7 +119,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
     /// <summary>
     /// A Boussinesq surcharge behind one of the 3D walls or all of them (wall number 0).
     /// </summary>
-    public class ActionSurchargeBoussinesq3D : ActionSurchargeBoussinesq, IChoiceScreen
+    public class ActionSurchargeBoussinesq3D : ActionSurchargeBoussinesq, IChoiceScreen, IChoiceMultipleScreen
     {
         public ActionSurchargeBoussinesq3D()
         {
@@ -122,7 +131,16 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             TypeAction = EnumActions.SurchargeBoussinesq3D;
         }
 
-        public int NumeroEcran { get; set; }
+        /// <summary>
+        /// The one-wall form of NumerosEcrans (the one-wall panel, the drawing): the wall when one
+        /// alone is chosen, 0 for all.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public int NumeroEcran
+        {
+            get { return NumerosEcrans != null && NumerosEcrans.Count == 1 ? NumerosEcrans[0] : 0; }
+            set { NumerosEcrans = value == 0 ? new System.Collections.Generic.List<int>() : new System.Collections.Generic.List<int> { value }; }
+        }
 
         /// <summary>
         /// The walls the surcharge lies behind (the script codecs, the 3D kernel encoder); none

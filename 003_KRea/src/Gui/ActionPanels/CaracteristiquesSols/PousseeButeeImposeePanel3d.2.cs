@@ -110,7 +110,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
         // IsPanelLoading stays set while the controls are filled, and the import handlers check
         // it.
         base.IsPanelLoading = true;
-        ctlPointsListControl.InitGrid(DrawFocusRectStyle.RowFocus, active: true, _currentAction, OnEditedRow, deleteRows: true);
+        ctlPointsListControl.InitGrid(DrawFocusRectStyle.RowFocus, true, _currentAction, OnEditedRow);
         GuiTools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteParoiRadio, _currentAction.GetNumEcran());
         GuiTools.CreateRadioGroupFromEnum(typeof(EnumModeDefinitionPressionImposee), ctlPressionRepos);
         GuiTools.CreateRadioGroupFromEnum(typeof(EnumModeDefinitionPressionImposee), ctlButeeImposee);

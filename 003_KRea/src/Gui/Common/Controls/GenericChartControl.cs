@@ -127,7 +127,7 @@ namespace KRea.Gui.Common.Controls
         }
 
         /// <summary>
-        /// Returns "Demonstration" when not logged in, or in physical mode with no current product.
+        /// Returns "Demonstration" when not logged in, or in a legacy (KReaLDK) login with no current product.
         /// Returns "Evaluation" for an evaluation product, and null otherwise.
         /// </summary>
         private static string GetWatermarkText()
@@ -135,7 +135,7 @@ namespace KRea.Gui.Common.Controls
             if (!ProtectionHelper.Protection.IsLoggedInLT)
                 return "Demonstration";
 
-            if (ProtectionHelper.Protection.ModeDeConnexion == ModeConnexion.Physical &&
+            if (ProtectionHelper.Protection.ModeDeConnexion == ModeConnexion.KReaLDK &&
                 ProtectionHelper.Protection?.CurrentProduct == null)
                 return "Demonstration";
 

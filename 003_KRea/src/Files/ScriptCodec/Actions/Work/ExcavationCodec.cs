@@ -406,7 +406,7 @@ namespace KRea.Files.ScriptCodec.Actions.Work
             action.SolAModifier = soil;
             // The modified soil starts as a copy of the current one, so the properties that follow
             // in the script only override what they name.
-            action.SolApresModifications.CopyFrom(soil, isUsedToDefineAction: true, leftToo: false);
+            action.SolApresModifications.CopyFrom(soil);
             action.SolApresModifications.IsModified = true;
             // The original identifier is kept so the modified soil still points to the same layer.
             action.SolApresModifications.Identifiant = soil.Identifiant;
@@ -445,7 +445,7 @@ namespace KRea.Files.ScriptCodec.Actions.Work
 
             action.SolApresModifications = new KReaBusinessLibrary.DonneesInitiales.Soil();
             action.SolAModifier = soil;
-            action.SolApresModifications.CopyFrom(soil, isUsedToDefineAction: true, leftToo: false);
+            action.SolApresModifications.CopyFrom(soil);
             action.SolApresModifications.IsModified = true;
             action.SolApresModifications.Identifiant = soil.Identifiant;
             // No Rankine correction and no geotechnical increments here, unlike the 3D variant;

@@ -84,8 +84,14 @@ namespace KRea.Files.K0Codec
                     WriteEcran(lines, ecran, donnees, soilManager);
             }
 
+            // The geometry file also runs the loads' encoders, without writing their lines: they cut
+            // the wall at the loads' levels and keep the active surface loads written after each phase.
+            if (WithGeometry)
+                foreach (var (action, ecran) in GetActions(IsEffort))
+                    K0EncoderProvider.Encode(action, ecran, GetIdOffset(action, ecran), soilManager, loadsManager, true).ToList();
+
             Comment(lines, "Définitions des actions (type, nombre de lignes)");
-            foreach (var groupe in GetActions().GroupBy(a => a.action.TypeAction))
+            foreach (var groupe in GetActions(IsWritten).GroupBy(a => a.action.TypeAction))
             {
                 var groupeLines = new List<string>();
                 foreach (var (action, ecran) in groupe)
@@ -103,9 +109,10 @@ namespace KRea.Files.K0Codec
                 for (int ecran = 1; ecran <= _nbEcrans; ecran++)
                 {
                     if (numPhase >= _phases[ecran - 1].Count) continue;
-                    foreach (KReaAction action in _phases[ecran - 1][numPhase].Actions.Where(a => IsWritten(a.TypeAction)))
+                    foreach (KReaAction action in _phases[ecran - 1][numPhase].Actions.Where(a => IsWritten(a.TypeAction) || (WithGeometry && K0EncoderProvider.HasEncoder(a.TypeAction))))
                     {
                         var actionLines = K0EncoderProvider.Encode(action, ecran, GetIdOffset(action, ecran), soilManager, loadsManager, false).ToList();
+                        if (!IsWritten(action.TypeAction)) continue;
                         blocs.Add($"{ecran} {(int)action.TypeAction} {actionLines.Count}");
                         blocs.AddRange(actionLines);
                         nbBlocs++;
@@ -161,15 +168,15 @@ namespace KRea.Files.K0Codec
         }
 
         /// <summary>
-        /// The actions written, wall by wall in phase order, that are activations (a change or a
-        /// removal names the action it targets).
+        /// The actions of the given types, wall by wall in phase order, that are activations (a
+        /// change or a removal names the action it targets).
         /// </summary>
-        private IEnumerable<(KReaAction action, int ecran)> GetActions()
+        private IEnumerable<(KReaAction action, int ecran)> GetActions(System.Func<EnumActions, bool> ofType)
         {
             for (int ecran = 1; ecran <= _nbEcrans; ecran++)
                 foreach (Phase phase in _phases[ecran - 1])
                     foreach (KReaAction action in phase.Actions)
-                        if (IsWritten(action.TypeAction) && (!(action is ActionDesactivable desactivable) || desactivable.TypeActivation == EnumActiverDesactiver.Activer))
+                        if (ofType(action.TypeAction) && (!(action is ActionDesactivable desactivable) || desactivable.TypeActivation == EnumActiverDesactiver.Activer))
                             yield return (action, ecran);
         }
 

@@ -14,7 +14,7 @@ namespace KRea.Files.ScriptCodec.Actions
     public abstract class SideActionCodec<T> : BaseActioncodec, IV5ScriptCodec where T : KReaAction
     {
         /// <summary>
-        /// When false, Droite is rejected on decode.
+        /// When false, both sides (GaucheEtDroite) is rejected on decode.
         /// </summary>
         protected bool allowLeftAndRight = false;
         /// <summary>
@@ -96,7 +96,7 @@ namespace KRea.Files.ScriptCodec.Actions
                 actionToAdd.CoteApplication = state.CurrentLine.GetWordAsEnum<EnumCoteParoi>(1 + wordOffset);
                 if (!allowLeftAndRight)
                 {
-                    if (actionToAdd.CoteApplication == EnumCoteParoi.Droite)
+                    if (actionToAdd.CoteApplication == EnumCoteParoi.GaucheEtDroite)
                     {
                         throw new KeyNotFoundException();
                     }

@@ -51,9 +51,9 @@ namespace KRea.Files.ScriptCodec.Actions
                     // The side is read before the optional name. That is why the name check looks
                     // at word 3 + wordOffset instead of 2.
                     actionToAdd.CoteApplication = state.CurrentLine.GetWordAsEnum<EnumCoteParoi>(2 + wordOffset);
-                    // Droite is refused on activation here. KeyNotFoundException sends it to the
-                    // generic catch, which reports the activation mask.
-                    if (actionToAdd.CoteApplication == EnumCoteParoi.Droite)
+                    // A new action takes one side: both sides is refused. KeyNotFoundException sends
+                    // it to the generic catch, which reports the activation mask.
+                    if (actionToAdd.CoteApplication == EnumCoteParoi.GaucheEtDroite)
                     {
                         throw new KeyNotFoundException();
                     }

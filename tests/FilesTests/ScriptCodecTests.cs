@@ -1,0 +1,75 @@
+using System.IO;
+using System.Linq;
+using KRea.Files;
+using KRea.Files.ScriptCodec;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
+using Xunit;
+
+namespace FilesTests
+{
+    /// <summary>
+    /// The project script (the script editor's text): a project written by the script codec and
+    /// read back.
+    /// </summary>
+    public class ScriptCodecTests
+    {
+        static ScriptCodecTests() => ProgramMessages.KeepInTheLog();
+
+        [Fact]
+        public void A_project_written_as_a_script_is_read_back_with_the_same_content()
+        {
+            ProgramOptions.CurrentProgramOptions = new ProgramOptions { DefaultUnitSystem = EnumUnitSystem.MetricSystem1_KN, ActiveLanguage = EnumProgramLanguage.French };
+            Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
+            Project.ActiveProject = project;
+            project.InitSource();
+            project.DonneesProjet1.CouchesSol.Add(new Soil(0, 18, 10, 30, 0, 0, 0, 0, 0.5, 1, 1, 0.33, 3, 0, 0, 20000, 0, 0.1, 10000) { Nom = "Sable" });
+            project.DonneesProjet1.CouchesSol.Add(new Soil(-6, 20, 11, 25, 10, 0, 0, 0, 0.6, 1, 1, 0.4, 2.5, 1.2, 3.1, 15000, 0, 0.1, 10000) { Nom = "Argile" });
+            project.DonneesProjet1.NiveauPhreatique.Value = -2;
+            ProprietesEcran ecran = project.DonneesProjet1.ProprietesEcran;
+            ecran.CoteTeteEcran.Value = 0;
+            ecran.CotePiedEcran.Value = -12;
+            SectionEcran section = new SectionEcran();
+            section.CoteSection.Value = -12;
+            section.ProduitInertieSection.Value = 150000;
+            section.PoidsSurfaciqueSection.Value = 5;
+            ecran.Sections.Add(section);
+
+            // Phase 1 excavates to -3 on the left, phase 2 sets a strut at -1 and a Caquot load of
+            // 10 on the right.
+            Phase phase1 = project.AddNewPhase();
+            ActionExcavationEau excavation = new ActionExcavationEau(phase1);
+            excavation.NiveauExcavation.Value = -3;
+            phase1.Actions.Add(excavation);
+            Phase phase2 = project.AddNewPhase();
+            ActionButon buton = new ActionButon(phase2);
+            buton.NiveauApplication.Value = -1;
+            buton.Raideur.Value = 50000;
+            phase2.Actions.Add(buton);
+            ActionSurchargeCaquotPhasage caquot = new ActionSurchargeCaquotPhasage(phase2) { CoteApplication = EnumCoteParoi.Droite };
+            caquot.NiveauApplication.Value = 0;
+            caquot.ValeurSurcharge.Value = 10;
+            phase2.Actions.Add(caquot);
+
+            string script = new V5ScriptCodec().Encode(project);
+            Project lu = new V5ScriptCodec().Decode(script);
+
+            Assert.Equal(script, new V5ScriptCodec().Encode(lu));
+            DonneesProjet donnees = lu.DonneesProjet1;
+            Assert.Equal(new[] { "Sable", "Argile" }, donnees.CouchesSol.Select(s => s.Nom));
+            Assert.Equal(25, donnees.CouchesSol[1].AngleFrottement.Value);
+            Assert.Equal(-2, donnees.NiveauPhreatique.Value);
+            Assert.Equal(-12, donnees.ProprietesEcran.GetNiveauPiedEcran().Value);
+            Assert.Equal(3, donnees.Phasage.Phases.Count);
+            Assert.Equal(-3, ((ActionExcavationEau)donnees.Phasage.Phases[1].Actions.Single(a => a is ActionExcavationEau)).NiveauExcavation.Value);
+            Phase lu2 = donnees.Phasage.Phases[2];
+            Assert.Equal(-1, lu2.Actions.OfType<ActionButon>().Single().NiveauApplication.Value);
+            ActionSurchargeCaquotPhasage caquotLu = lu2.Actions.OfType<ActionSurchargeCaquotPhasage>().Single();
+            Assert.Equal(EnumCoteParoi.Droite, caquotLu.CoteApplication);
+            Assert.Equal(10, caquotLu.ValeurSurcharge.Value);
+        }
+    }
+}

@@ -1194,9 +1194,9 @@ namespace KReaBusinessLibrary
         /// <summary>
         /// Unit of the kind of value in the project's unit system, e.g. "kN/m".
         /// </summary>
-        public string GetUnitLabel(EnumDataType dataType, bool isPerLinearUnitData = false)
+        public string GetUnitLabel(EnumDataType dataType, bool bHeight = false)
         {
-            return ProgramDataTypes.Instance.GetUnitLabel(dataType, ProjectOptions.UnitSystem, isPerLinearUnitData);
+            return ProgramDataTypes.Instance.GetUnitLabel(dataType, ProjectOptions.UnitSystem, bHeight);
         }
 
         //---------------------------------------------------------------------------

@@ -1,24 +1,14 @@
 using System;
-using System.Globalization;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
-using KRea.Files;
 using KRea.Gui.ActionPanels.AncragesEcran;
 using KRea.Gui.ActionPanels.ChargementsForcesMoments;
 using KRea.Gui.AssistantEcranPanels;
 using KRea.Gui.Common.Controls;
+using KRea.Gui.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Paroi;
-using KReaBusinessLibrary.ConvertibleData;
-using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Localization;
 using Xunit;
-
-// The active project, the unit system and the localizer are shared by the whole program.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+using static ProjectFixture;
 
 /// <summary>
 /// The panels in which the user enters the actions of a phase and the wall wizards' panels: what they show of
@@ -26,59 +16,31 @@ using Xunit;
 /// </summary>
 public class ActionPanelsTests : IDisposable
 {
-    public ActionPanelsTests()
-    {
-        Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-        ProgramOptions.CurrentProgramOptions = new ProgramOptions { DefaultUnitSystem = EnumUnitSystem.MetricSystem1_KN };
-        Localizer.Instance.Load(EnumProgramLanguage.French);
-    }
-
     public void Dispose()
     {
+        MainForm.UnloadActiveProject();
+        MainForm.Instance?.Dispose();
+        MainForm.Instance = null;
         Project.ActiveProject = null;
     }
 
     /// <summary>
-    /// A single wall: sand from 0 over clay from -6, the wall from 0 down to -12.
+    /// The main form holding <paramref name="project"/>: the action panels live in it, and an edit refreshes it
+    /// (phase tree, errors, drawing).
     /// </summary>
-    private static Project NewProject()
+    private static Project Opened(Project project)
     {
-        Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
-        Project.ActiveProject = project;
-        project.InitSource();
-        project.DonneesProjet1.CouchesSol.Add(new Soil(0, 18, 10, 30, 0, 0, 0, 0, 0.5, 1, 1, 0.33, 3, 0, 0, 20000, 0, 0.1, 10000) { Nom = "Sable" });
-        project.DonneesProjet1.CouchesSol.Add(new Soil(-6, 20, 11, 25, 10, 0, 0, 0, 0.6, 1, 1, 0.4, 2.5, 1.2, 3.1, 15000, 0, 0.1, 10000) { Nom = "Argile" });
-        ProprietesEcran ecran = project.DonneesProjet1.ProprietesEcran;
-        ecran.CoteTeteEcran.Value = 0;
-        SectionEcran section = new SectionEcran();
-        section.CoteSection.Value = -12;
-        section.ProduitInertieSection.Value = 150000;
-        ecran.Sections.Add(section);
+        MainForm.Instance = new MainForm();
+        // Its controls as its Load builds them (the form is not shown: Load would open the project selection).
+        typeof(MainForm).GetMethod("ChargeControls", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
+        MainForm.SetActiveProject(project);
         return project;
-    }
-
-    private static T Part<T>(Control control, string name) where T : Control
-    {
-        return control.Controls.Find(name, true).OfType<T>().Single();
-    }
-
-    /// <summary>
-    /// The user types <paramref name="text"/> in the field's box and presses Enter.
-    /// </summary>
-    private static void Type(KReaLabelValue field, string text)
-    {
-        KReaTextBox box = Part<KReaTextBox>(field, "txtTextbox");
-        box.IsBeingModified = false;
-        box.Text = text;
-        box.IsBeingModified = true;
-        typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
     }
 
     [Fact]
     public void A_surface_support_panel_shows_its_action_and_an_edited_value_goes_back_into_the_action()
     {
-        Project project = NewProject();
+        Project project = Opened(NewProject());
         Phase phase = project.AddNewPhase();
         ActionAppuiSurfacique appui = new ActionAppuiSurfacique(phase);
         appui.NiveauSuperieur.Value = -1;
@@ -108,7 +70,7 @@ public class ActionPanelsTests : IDisposable
     [Fact]
     public void A_moment_entered_in_its_panel_goes_into_the_action()
     {
-        Project project = NewProject();
+        Project project = Opened(NewProject());
         Phase phase = project.AddNewPhase();
         ActionMoment moment = new ActionMoment(phase);
         moment.NiveauApplication.Value = -1;
@@ -131,7 +93,7 @@ public class ActionPanelsTests : IDisposable
     [Fact]
     public void An_action_without_a_drawn_panel_gets_one_line_per_value_and_its_edits_go_back_into_the_action()
     {
-        Project project = NewProject();
+        Project project = Opened(NewProject());
         Phase phase = project.AddNewPhase();
         ActionTirant tirant = new ActionTirant(phase);
         tirant.NiveauApplication.Value = -2;

@@ -1,7 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
 using KRea.DrawingLibrary;
+using KRea.Protection;
 using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.DonneesInitiales;
 using Xunit;
 
 namespace DrawingTests
@@ -21,10 +24,27 @@ namespace DrawingTests
             return count;
         }
 
+        private static Color Shaded(Color color)
+        {
+            return Color.FromArgb((color.R * 165 + 127) / 255, (color.G * 165 + 127) / 255, (color.B * 165 + 127) / 255);
+        }
+
         [Fact]
         public void The_drawing_panel_paints_the_wall_its_soils_the_water_and_the_anchor_of_the_phase()
         {
             Project project = ProjectFixture.NewProject();
+            // The first phase anchors the wall at -1.5 on its right.
+            Phase phase = project.DonneesProjet1.Phasage.Phases[1];
+            ActionTirant tirant = new ActionTirant(phase);
+            tirant.CoteApplication = EnumCoteParoi.Droite;
+            tirant.NiveauApplication.Value = -1.5;
+            tirant.Raideur.Value = 20000;
+            tirant.Precontrainte.Value = 0;
+            tirant.Angle.Value = 20;
+            tirant.LongueurUtile.Value = 8;
+            tirant.LongueurScellement.Value = 6;
+            phase.Actions.Add(tirant);
+            project.SelectedPhaseIndex = 1;
             try
             {
                 using (var form = new Form { ClientSize = new Size(600, 400) })
@@ -54,6 +74,41 @@ namespace DrawingTests
             }
             finally
             {
+                Project.ActiveProject = null;
+            }
+        }
+
+        [Fact]
+        public void Not_logged_in_the_drawing_carries_the_demonstration_watermark()
+        {
+            Project project = ProjectFixture.NewProject();
+            // The splash's search for a licence: the dongle stand-in refuses it.
+            ProtectionHelper.Protection = ProtectionHelper.InitProtectKRea();
+            try
+            {
+                Assert.False(ProtectionHelper.ConnectProtectionKRea());
+                using (var form = new Form { ClientSize = new Size(600, 400) })
+                using (var panel = new DrawingPanel { Dock = DockStyle.Fill })
+                using (var bitmap = new Bitmap(600, 400))
+                {
+                    form.Controls.Add(panel);
+                    panel.InitPanel();
+                    panel.ShowHideDrawingArea2(false);
+                    form.Show();
+                    Application.DoEvents();
+                    panel.drawingArea1.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.drawingArea1.Size));
+
+                    // "Demonstration" in a translucent black (alpha 90) across the whole drawing: on the
+                    // white background and on the soils alike.
+                    var whole = new Rectangle(Point.Empty, panel.drawingArea1.Size);
+                    Color soil = project.DonneesProjet1.CouchesSol[1].Couleur;
+                    Assert.True(Count(bitmap, whole, Shaded(Color.White)) > 1000);
+                    Assert.True(Count(bitmap, whole, Shaded(soil)) > 1000);
+                }
+            }
+            finally
+            {
+                ProtectionHelper.Protection = null;
                 Project.ActiveProject = null;
             }
         }

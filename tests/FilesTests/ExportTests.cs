@@ -17,7 +17,7 @@ namespace FilesTests
     /// </summary>
     public class ExportTests
     {
-        static ExportTests() => ProgramMessages.KeepInTheLog();
+        static ExportTests() => ProjectFixture.KeepMessagesInTheLog();
 
         private static string NewFolder()
         {

@@ -3,8 +3,6 @@ using KRea.Files;
 using KRea.Files.Project3DCodec;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Resultats.Services;
 using KReaBusinessLibrary.Meshers;
 using KReaBusinessLibrary.Meshers.Models;
@@ -20,17 +18,10 @@ namespace FilesTests
     /// </summary>
     public class Kernel3DTests
     {
-        static Kernel3DTests() => ProgramMessages.KeepInTheLog();
-
         [Fact]
         public void The_3D_kernel_results_are_read_into_their_phases()
         {
-            Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
-            Project.ActiveProject = project;
-            project.InitSource();
-            string folder = Path.Combine(Path.GetTempPath(), "filestests" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            project.ProjectFilePath = Path.Combine(folder, "Fouille.kbv");
+            Project project = ProjectFixture.NewEmptyProject("Fouille.kbv");
             Phase phase = project.AddNewPhase();
             string calcul = Tools.GetCalculationDirectoryPath(project.ProjectFilePath);
             foreach (string f in Directory.GetFiles(calcul)) File.Delete(f);
@@ -56,12 +47,7 @@ namespace FilesTests
         [Fact]
         public void A_3D_calculation_writes_the_mesh_the_phasing_and_the_surcharges_of_the_kernel()
         {
-            Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
-            Project.ActiveProject = project;
-            project.InitSource();
-            string folder = Path.Combine(Path.GetTempPath(), "filestests" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            project.ProjectFilePath = Path.Combine(folder, "Fouille3D.kbv");
+            Project project = ProjectFixture.NewEmptyProject("Fouille3D.kbv");
             project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
             Phase phase = project.AddNewPhase();
 

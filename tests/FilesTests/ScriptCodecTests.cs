@@ -17,33 +17,13 @@ namespace FilesTests
     /// </summary>
     public class ScriptCodecTests
     {
-        static ScriptCodecTests() => ProgramMessages.KeepInTheLog();
-
         [Fact]
         public void A_project_written_as_a_script_is_read_back_with_the_same_content()
         {
-            ProgramOptions.CurrentProgramOptions = new ProgramOptions { DefaultUnitSystem = EnumUnitSystem.MetricSystem1_KN, ActiveLanguage = EnumProgramLanguage.French };
-            Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
-            Project.ActiveProject = project;
-            project.InitSource();
-            project.DonneesProjet1.CouchesSol.Add(new Soil(0, 18, 10, 30, 0, 0, 0, 0, 0.5, 1, 1, 0.33, 3, 0, 0, 20000, 0, 0.1, 10000) { Nom = "Sable" });
-            project.DonneesProjet1.CouchesSol.Add(new Soil(-6, 20, 11, 25, 10, 0, 0, 0, 0.6, 1, 1, 0.4, 2.5, 1.2, 3.1, 15000, 0, 0.1, 10000) { Nom = "Argile" });
-            project.DonneesProjet1.NiveauPhreatique.Value = -2;
-            ProprietesEcran ecran = project.DonneesProjet1.ProprietesEcran;
-            ecran.CoteTeteEcran.Value = 0;
-            ecran.CotePiedEcran.Value = -12;
-            SectionEcran section = new SectionEcran();
-            section.CoteSection.Value = -12;
-            section.ProduitInertieSection.Value = 150000;
-            section.PoidsSurfaciqueSection.Value = 5;
-            ecran.Sections.Add(section);
+            Project project = ProjectFixture.NewProject();
 
             // Phase 1 excavates to -3 on the left, phase 2 sets a strut at -1 and a Caquot load of
             // 10 on the right.
-            Phase phase1 = project.AddNewPhase();
-            ActionExcavationEau excavation = new ActionExcavationEau(phase1);
-            excavation.NiveauExcavation.Value = -3;
-            phase1.Actions.Add(excavation);
             Phase phase2 = project.AddNewPhase();
             ActionButon buton = new ActionButon(phase2);
             buton.NiveauApplication.Value = -1;

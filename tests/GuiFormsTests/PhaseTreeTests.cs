@@ -22,11 +22,7 @@ public class PhaseTreeTests : IDisposable
 {
     public PhaseTreeTests()
     {
-        Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-        Localizer.Instance.Load(EnumProgramLanguage.French);
-        Project project = new Project(new ProjectOptionsSimpleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French), new XmlProjectCodec());
-        Project.ActiveProject = project;
-        project.InitSource();
+        ProjectFixture.NewEmptyProject();
     }
 
     public void Dispose()

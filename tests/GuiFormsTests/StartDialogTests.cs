@@ -8,9 +8,6 @@ using KRea.Gui.Forms;
 using KReaBusinessLibrary.DonneesInitiales;
 using Xunit;
 
-// The program options (recent projects) are shared by the whole program.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>
 /// The start dialog of the main form (SelectionProjetForm): the choice it hands on to MainForm.OpenSelectionProjetForm.
 /// </summary>

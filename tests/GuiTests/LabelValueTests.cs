@@ -10,9 +10,7 @@ using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using Xunit;
-
-// The unit system, the localizer and the program options are shared by the whole program.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+using static ProjectFixture;
 
 /// <summary>
 /// A value field of a screen (KReaLabelValue) bound to a Data: what it shows and what an edit writes back.
@@ -32,25 +30,6 @@ public class LabelValueTests
             Controls.Add(txtEffort);
             AddValueUpdatedHandler(this, ValueUpdatedEvent);
         }
-    }
-
-    private static T Part<T>(Control control, string name) where T : Control
-    {
-        return control.Controls.Find(name, true).OfType<T>().Single();
-    }
-
-    /// <summary>
-    /// The user types <paramref name="text"/> in the field's box and presses Enter.
-    /// </summary>
-    private static void Type(KReaLabelValue field, string text)
-    {
-        KReaTextBox box = Part<KReaTextBox>(field, "txtTextbox");
-        box.IsBeingModified = false;
-        box.Text = text;
-        // Entering the box starts the edit, as OnEnter does.
-        box.IsBeingModified = true;
-        typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
     }
 
     [Fact]

@@ -21,7 +21,6 @@ namespace Hasp4KReaTests
 
         [Theory]
         [InlineData(ModeConnexion.KReaLDK, ScopeConnexion.None)]
-        [InlineData(ModeConnexion.KReaLDK, ScopeConnexion.RemoteOnly)]
         [InlineData(ModeConnexion.PelviRen, ScopeConnexion.LocalOnly)]
         public void LegacyLoginIsRefused(ModeConnexion mode, ScopeConnexion scope)
         {

@@ -7,8 +7,6 @@ using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ServicesTests
 {
     /// <summary>

@@ -1,6 +1,7 @@
 #nullable enable
 using DevExpress.XtraCharts;
 using KRea.Gui;
+using KRea.CommonLibrary.SingletonClasses;
 using KReaBusinessLibrary.ConvertibleData;
 using System;
 using System.Drawing;
@@ -35,7 +36,7 @@ namespace  KRea.ChartTools
 
             // Handlers and unit lookups are attached only at runtime; Dispose detaches them under
             // the same condition.
-            if ( IsRuntime )
+            if ( Program.IsRuntime )
             {
                 int horizontalPrecision = ProgramDataTypes.Instance.GetPrecision( EnumDataType.Elevation , UnitConverter.ActiveUnitSystem );
                 string horizontalUnit = ProgramDataTypes.Instance.GetUnitLabel( EnumDataType.Elevation , UnitConverter.ActiveUnitSystem , false );
@@ -49,18 +50,6 @@ namespace  KRea.ChartTools
             }
         }
 
-        /// <summary>
-        /// Program.IsRuntime: true once the program's start has run (KReaChart.Program.cs reads it).
-        /// </summary>
-        private bool IsRuntime { get { bool isRuntime = false; ReadIsRuntime( ref isRuntime ); return isRuntime; } }
-
-        partial void ReadIsRuntime( ref bool isRuntime );
-
-        /// <summary>
-        /// The evaluation/demonstration watermark (KReaChart.Program.cs draws it with the licence state).
-        /// </summary>
-        partial void PaintFilligrane( PaintEventArgs e );
-
         public void SetCustomPaintAction(Action<CustomChartPaintEventArgs> customPaintAction)
         {
             _customPaintAction = customPaintAction;
@@ -72,7 +61,7 @@ namespace  KRea.ChartTools
 
         private void DrawFilligrane( object? sender , PaintEventArgs e )
         {
-            PaintFilligrane( e );
+            e.Graphics.DrawFilligrane( e.ClipRectangle.Width , e.ClipRectangle.Height );
         }
 
         private void OnCustomPaint(object? sender, PaintEventArgs e)
@@ -439,10 +428,10 @@ namespace  KRea.ChartTools
             absDomainWidth = Math.Abs( domainXMax - domainXMin );
 
             // espace dispnible pour le chart
-            int availableWidth = Width;
+            int availableWidth = Width - topMargin;
             // These sizes come from the whole user control, not the plot area, so titles, legend
             // and axis labels are only allowed for through the two margin parameters.
-            int availableHeight = Height - topMargin - bottomMargin;
+            int availableHeight = Height - bottomMargin;
 
             // verif ok 
             if ( availableWidth <= 0 || availableHeight <= 0 ) return;
@@ -492,7 +481,7 @@ namespace  KRea.ChartTools
         {
             if (disposing)
             {
-                if ( IsRuntime )
+                if ( Program.IsRuntime )
                 {
                     chartControl.CustomDrawCrosshair -= ChartControl1_CustomDrawCrosshair;
                     chartControl.Paint -= DrawFilligrane;

@@ -14,7 +14,7 @@ namespace KReaBusinessLibrary.Services
         /// Encodes the project, runs the kernel, then loads its results with the decoder and
         /// builds the envelopes.
         /// </summary>
-        public static string CalculeAndLoadResults(Project project, IHasp4KReaConnect protection, SplashScreenManager splashScreenManager,
+        public static string CalculeAndLoadResults(Project project, Hasp4KReaConnect protection, SplashScreenManager splashScreenManager,
             IResultDecoder decoder, IProjectEncoder encoder, bool keepTempFiles)
         {
             return project.Calcule(protection, splashScreenManager, decoder, encoder, keepTempFiles);
@@ -24,7 +24,7 @@ namespace KReaBusinessLibrary.Services
         /// Encodes the project and runs the kernel in <paramref name="outputFolder"/>, leaving its
         /// files there for another program; nothing is loaded nor archived.
         /// </summary>
-        public static string CalculeDecimal(Project project, IHasp4KReaConnect protection, SplashScreenManager splashScreenManager,
+        public static string CalculeDecimal(Project project, Hasp4KReaConnect protection, SplashScreenManager splashScreenManager,
             IProjectEncoder encoder, string outputFolder)
         {
             return project.Calcule(protection, splashScreenManager, null, encoder, true, outputFolder);

@@ -6,6 +6,7 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.DonneesInitiales;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using KRea.CommonLibrary.SingletonClasses;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
 using KRea.Gui.Common.Controls;
@@ -18,7 +19,7 @@ namespace KRea.Gui.Common.Panels
     /// Elle fonctionne sous la forme d'un UserControl. <br/>
     /// Elle comprend une design-zone, une image et le choix de l'écran pour les projets à deux écrans.
     /// </summary>
-    public partial class ActionPanel : UserControl, IEventSink_Base
+    public class ActionPanel : UserControl, IEventSink_Base
     {
         /// <summary>
         /// Design-zone : groupe principal
@@ -154,13 +155,9 @@ namespace KRea.Gui.Common.Panels
             if (this.NeedSaveTo != null) NeedSaveTo(this);
             // The main form is refreshed after the subscribers have run, and also when there are
             // no subscribers.
-            RefreshMainForm();
+            Program.MainForm.UpdateMainFormFromErrors();
+            Program.MainForm.UpdateDrawingPanel();
         }
-
-        /// <summary>
-        /// Refreshes the main form (errors and drawing) once it is built (ActionPanel.MainForm.cs).
-        /// </summary>
-        partial void RefreshMainForm();
 
         /// <summary>
         /// Ajoute l'evenement "valueUpdated" du nouveau control fourni en parametre à la mtéhode fournie en parametre à l'ensemble 

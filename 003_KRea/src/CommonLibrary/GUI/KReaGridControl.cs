@@ -7,7 +7,10 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Diagnostics;
 using KRea.Files;
+using KRea.CommonLibrary.SingletonClasses;
 using KReaBusinessLibrary;
+using KReaBusinessLibrary.Assistants;
+using KRea.Gui.Forms;
 using KReaBusinessLibrary.Localization;
 using Localizer = KReaBusinessLibrary.Localization.Localizer;
 using DevExpress.Utils;
@@ -29,7 +32,7 @@ namespace KRea.Gui.Common.Controls
   /// <summary>
   /// Grid with shared read-only style settings and a right-click export of the selected cells.
   /// </summary>
-  public partial class KReaGridControl : GridControl, ILocalizable, ICustomLocalization
+  public class KReaGridControl : GridControl, ILocalizable, ICustomLocalization
   {
     private enum EnumFormatExport
     {
@@ -231,7 +234,32 @@ namespace KRea.Gui.Common.Controls
         // menu.
         if (IsPopupMenuActivated && e.HitInfo.HitTest == GridHitTest.RowCell &&!(e.HitInfo.HitTest==GridHitTest.RowEdit))
         {
-          ShowExportAssistant();
+          using(AssistantExportForm assistantExportForm=new AssistantExportForm(Program.ActiveProject.AssistantsMenuProjet.AssistantExport,false,true,true,false,true))
+          {
+            if(assistantExportForm.ShowDialog()==DialogResult.OK)
+            {
+              assistantExportForm.GetResults(Program.ActiveProject.AssistantsMenuProjet.AssistantExport);
+              switch(Program.ActiveProject.AssistantsMenuProjet.AssistantExport.SelectedExport)
+              {
+                case EnumTypeExport.CsvBuffer:
+                  ExportDatasSelectionToClipboard(EnumFormatExport.csv,true);
+                  break;
+                case EnumTypeExport.ExcelBuffer:
+                  ExportDatasSelectionToClipboard(EnumFormatExport.xls, true);
+                  break;
+                case EnumTypeExport.ExcelFile:
+                  ExportAllToExcelFile(Program.ActiveProject.AssistantsMenuProjet.AssistantExport.ExcelFile, true, true, true);
+                  break;
+                case EnumTypeExport.ImgBuffer:
+                  ExportImgSelectionToClipboard();
+                  break;
+                case EnumTypeExport.ImgFile:
+                  ExportImgSelectionToFile(Program.ActiveProject.AssistantsMenuProjet.AssistantExport.ImgFile);
+                  break;
+              }
+            }
+
+          } 
         }
         // The grid's own menu is always suppressed, whether or not the export dialog was used.
         e.Allow = false;
@@ -241,12 +269,6 @@ namespace KRea.Gui.Common.Controls
         ExceptionManager.ManageException(ex,Logger.Level.ERROR);
       }
     }
-
-    /// <summary>
-    /// Asks the export assistant what to export and exports it (KReaGridControl.Export.cs, built with
-    /// the assistant's screen).
-    /// </summary>
-    partial void ShowExportAssistant();
 
     private void ExportImgSelectionToFile( string filePath)
     {

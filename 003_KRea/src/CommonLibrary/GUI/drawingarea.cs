@@ -84,7 +84,6 @@ namespace KRea.DrawingLibrary
 
             if (painter != null)
             {
-                // The main form's table no longer shrinks the drawing area, which keeps the default font.
                 bool isMinimizedTable = false;
                 //Si la table ctldataTable est petite, on prend une police réduite pour écrire la légende
                 if (isMinimizedTable)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using KRea.Gui;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
@@ -12,7 +13,7 @@ namespace KRea.DrawingLibrary.Drawing2D
     /// mapped onto the client rectangle less its margins. ScaleX/ScaleY/UnscaleY convert lengths
     /// between model units and pixels.
     /// </summary>
-    internal partial class GraphicController
+    internal class GraphicController
     {
         /// <summary>
         /// Size of an arrow's head, in pixels.
@@ -249,14 +250,12 @@ namespace KRea.DrawingLibrary.Drawing2D
         }
 
         /// <summary>
-        /// The watermark of the licence state over the whole drawing (GraphicController.Protection.cs).
+        /// The watermark of the licence state over the whole drawing.
         /// </summary>
         internal void DrawFiligrane()
         {
-            DrawFiligrane(_graphics, _clientRectangle);
+            _graphics.DrawFilligrane(_clientRectangle.Width, _clientRectangle.Height);
         }
-
-        partial void DrawFiligrane(Graphics graphics, Rectangle clientRectangle);
 
         private void DrawArrowHead(Pen pen, PointF start, PointF end)
         {

@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
+using DevExpress.XtraEditors.Controls;
 using ExceptionManager = KReaBusinessLibrary.ExceptionManager;
 using Logger = KReaBusinessLibrary.Logger;
 using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
+using KRea.Gui.Common.Controls;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Printing.LineToPrintWizards;
 
@@ -77,6 +80,49 @@ namespace KReaBusinessLibrary.Assistants
 			ErrorMessages.Clear();
 
 			return !HasError;
+		}
+
+		///<summary>Completes the combo-box</summary>
+		///<param name="comboBox">The combo to filled</param>
+		///<param name="sections">The sections to add</param>
+		public static void CreateComboBoxSections(KReaComboBox comboBox, List<SectionEcran> sections)
+		{
+			// The loading flag is set around the refill so that handlers can ignore the changes
+			// made here.
+			comboBox.IsControlLoading = true;
+			
+			comboBox.Properties.Items.Clear();
+			comboBox.Properties.Items.BeginUpdate();
+
+			// The first item is always an empty choice, so index 0 exists even when the list is
+			// empty or the loop fails.
+			comboBox.Properties.Items.Add(new ImageComboBoxItem(string.Empty, null));
+			
+			try
+			{
+				foreach(SectionEcran sectionEcran in sections)
+				{
+					var item = new ImageComboBoxItem();
+					
+					// Items are keyed by the displayed text of EI, not by the numeric value.
+					item.Value = sectionEcran.ProduitInertieSection.DisplayValue;
+					item.Description = sectionEcran.ProduitInertieSection.DisplayValue;
+					
+					comboBox.Properties.Items.Add(item);
+				}
+			}
+			catch(Exception e)
+			{
+				ExceptionManager.ManageException(e, Logger.Level.ERROR);
+			}
+			finally
+			{
+				comboBox.Properties.Items.EndUpdate();
+			}
+
+			comboBox.SelectedIndex = 0;
+			
+			comboBox.IsControlLoading = false;
 		}
 
 		///<summary>Retourne le LineToPrintWizardKhSchmitt</summary>

@@ -106,6 +106,8 @@ namespace KReaBusinessLibrary
                 phase.PreviousPhaseID = previous != null ? previous.Identifiant : Guid.Empty;
             }
             List<Phase> ordered = GetPhasesOrderedByBranchHierarchy();
+            // Left alone when already in order: the tree refreshes while callers walk the phases.
+            if (ordered.SequenceEqual(Phases)) return;
             Phases.Clear();
             Phases.AddRange(ordered);
         }

@@ -827,7 +827,7 @@ namespace KReaBusinessLibrary
         /// <param name="keepTempFiles">Garde le dossier de calcul après l'archivage des résultats</param>
         /// <param name="outputFolder">Si défini, le calcul est fait dans ce dossier et les résultats ne sont ni chargés ni archivés</param>
         /// <returns>Le message à afficher, vide si le calcul a réussi</returns>
-        public string Calcule(IHasp4KReaConnect protection, SplashScreenManager splashScreenManager, IResultDecoder decoder, IProjectEncoder encoder, bool keepTempFiles, string outputFolder = null)
+        public string Calcule(Hasp4KReaConnect protection, SplashScreenManager splashScreenManager, IResultDecoder decoder, IProjectEncoder encoder, bool keepTempFiles, string outputFolder = null)
         {
             bool success = false;
             string message = string.Empty;

@@ -480,6 +480,13 @@ namespace KRea.PrintingLibrary.Documents
             // The page number increments before the content is printed, so with PageIndex at 0 the
             // first page shows 1. PageIndex is never reset in this class.
             PageIndex++;
+            // Mono hands a landscape page a portrait sheet (its page bounds and preview ignore Landscape): the page
+            // is turned onto the sheet, as a printer does.
+            if (e.PageSettings.Landscape && e.PageBounds.Width < e.PageBounds.Height)
+            {
+                e.Graphics.TranslateTransform(0, e.PageBounds.Height);
+                e.Graphics.RotateTransform(-90);
+            }
             IPrintPageEventArgs args = new PrinterPrintPageEventArgs(e);
             PrintContent(args);
             // The watermark is drawn after the content so that it lies on top of it.

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.Buttons;
 using DevExpress.XtraTab.ViewInfo;
+using KRea.CommonLibrary.SingletonClasses;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary;
 using Math = System.Math;
@@ -16,7 +17,7 @@ namespace KRea.Gui.Common.Controls;
 /// Tab control whose middle tabs can be reordered by dragging. The first and last tabs stay fixed.
 /// It also has a right-click menu per tab and a header button that lists every tab.
 /// </summary>
-public partial class KReaTabControl : XtraTabControl
+public class KReaTabControl : XtraTabControl
 {
     public event System.Action<object, TabControlDragDropEventArgs> TabDragDropped;
 
@@ -81,11 +82,8 @@ public partial class KReaTabControl : XtraTabControl
         IsPopupMenuActiveForTabs = false;
 
         // Only when Program.IsRuntime is true are the header buttons replaced by the single glyph
-        // button that opens the all-tabs menu (KReaTabControl.Program.cs reads it once the start is
-        // built; until then the control is never at run time).
-        bool isRuntime = false;
-        ReadIsRuntime(ref isRuntime);
-        if (isRuntime)
+        // button that opens the all-tabs menu.
+        if (Program.IsRuntime)
         {
             // Ajoute le menu popup à tous les onglets
             CustomHeaderButtons.Clear();
@@ -103,11 +101,6 @@ public partial class KReaTabControl : XtraTabControl
     {
         return $"{Name}";
     }
-
-    /// <summary>
-    /// Program.IsRuntime: true once the program's start has run.
-    /// </summary>
-    partial void ReadIsRuntime(ref bool isRuntime);
 
     /// <summary>
     /// Compares by reference and returns -1 when the page is not in TabPages.
@@ -248,11 +241,11 @@ public partial class KReaTabControl : XtraTabControl
                                 switch (barItemLink.Item.Name)
                                 {
                                     case "TabControlPhasePopupMenuResultats":
-                                        barItemLink.Item.Enabled = Project.ActiveProject.HasCalculationResults;
+                                        barItemLink.Item.Enabled = MainForm.ActiveProject.HasCalculationResults;
                                         break;
 
                                     case "TabControlPhasePopupMenuVerifications":
-                                        barItemLink.Item.Enabled = Project.ActiveProject.HasCalculationResults && Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
+                                        barItemLink.Item.Enabled = MainForm.ActiveProject.HasCalculationResults && MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
                                         break;
 
                                     default:

@@ -4,6 +4,8 @@ using System.Linq;
 using KReaBusinessLibrary;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using KRea.Gui.Common.Controls;
+using DevExpress.XtraEditors.Controls;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
@@ -33,6 +35,67 @@ namespace KReaBusinessLibrary.CasDeCharges
             }
 
             return _isValid;
+        }
+
+        /// <summary>
+        /// Méthode commune à appeler lors du OnObjectChanged des éléments chargés
+        /// </summary>
+        public static void OnICombinableDataUpdated(Project projet, KReaComboBox cmbFamilly, ICombinable objCombinable)
+        {
+            if (projet.ProjectOptions.CombinaisonsDeCharges.IsEnabled)
+            {
+                // The combo box is filled before the selection is set, because selecting a value
+                // needs that item to be in the list already.
+                FillComboWithFamillies(cmbFamilly, projet);
+                UpdateComboWithFamillyField(cmbFamilly, objCombinable.Familly);
+            }
+        }
+
+        public static void OnICombinableSaveToData(Project projet, KReaComboBox cmbFamilly, ICombinable objCombinable)
+        {
+            if (projet.ProjectOptions.CombinaisonsDeCharges.IsEnabled)
+            {
+                // This stores whatever is selected. With no selection, the cast yields null.
+                objCombinable.Familly = (Famille)cmbFamilly.SelectedItemValue;
+            }
+        }
+
+        private static void FillComboWithFamillies(KReaComboBox comboBox, Project projet)
+        {
+            List<Famille> lstFamilles = projet.GetActiveFamillies();
+
+            // IsControlLoading is set to true while the items are rebuilt and reset at the end, so
+            // the steps in between run with the flag on.
+            comboBox.IsControlLoading = true;
+            comboBox.Properties.Items.Clear();
+            comboBox.Properties.Items.BeginUpdate();
+            foreach (Famille iFam in lstFamilles)
+            {
+                ImageComboBoxItem item = new ImageComboBoxItem();
+                item.Value = iFam;
+                item.Description = iFam.Nom;
+                comboBox.Properties.Items.Add(item);
+            }
+            comboBox.Properties.Items.EndUpdate();
+            // The fill ends with nothing selected. The caller sets the selection afterwards.
+            comboBox.SelectedIndex = -1;
+            comboBox.IsControlLoading = false;
+        }
+
+        private static void UpdateComboWithFamillyField(KReaComboBox cmbFamilly, Famille familly)
+        {
+            if (familly != null)
+            {
+                cmbFamilly.SelectedItemValue = familly;
+                cmbFamilly.SetError(string.Empty);
+            }
+            else
+            {
+                cmbFamilly.SelectedIndex = -1;
+                // When no family is selected, an error key is shown on the combo box instead of
+                // leaving it blank without a message.
+                cmbFamilly.SetError("CommonErrors.AucuneSelectionFamille");
+            }
         }
     }
 

@@ -1,6 +1,7 @@
 using DevExpress.XtraCharts;
 using KRea.ChartTools;
 using KRea.Gui.Forms;
+using KRea.Gui.Forms.ResultFormControls;
 using KRea.PrintingLibrary.Base;
 using KRea.PrintingLibrary.Utils;
 using KReaBusinessLibrary;

@@ -858,10 +858,11 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
 
-        public int SelectedIndex { get { return _combo.SelectedIndex; } set { _combo.SelectedIndex = value; } }
+        /// <summary>The index of the selected item, -1 for none (an index out of the items selects none, as the radio group does).</summary>
+        public int SelectedIndex { get { return _combo.SelectedIndex; } set { _combo.SelectedIndex = value < -1 || value >= _combo.Items.Count ? -1 : value; } }
 
-        /// <summary>The selected ImageComboBoxItem.</summary>
-        public object SelectedItem { get { return _combo.SelectedItem; } set { _combo.SelectedItem = value; } }
+        /// <summary>The selected ImageComboBoxItem; given an item's value, that item is selected.</summary>
+        public object SelectedItem { get { return _combo.SelectedItem; } set { _combo.SelectedItem = value is ImageComboBoxItem ? value : Properties.Items.GetItem(value) ?? value; } }
 
         /// <summary>The text of the selected item.</summary>
         public string SelectedText { get { return Text; } }

@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid
 
         private enum CellKind { Text, Check, Combo }
 
-        private readonly List<BaseView> _views = new List<BaseView>();
+        private readonly ViewRepositoryCollection _views = new ViewRepositoryCollection();
         private readonly List<GridColumn> _shown = new List<GridColumn>();
         private readonly List<CellKind> _kinds = new List<CellKind>();
         private readonly Control _navigator = new Control();
@@ -67,9 +67,9 @@ namespace DevExpress.XtraGrid
         // ------------------------------------------------------------------ views and data
 
         /// <summary>The views of the grid (the main view first in designers).</summary>
-        public List<BaseView> ViewCollection { get { return _views; } }
+        public ViewRepositoryCollection ViewCollection { get { return _views; } }
 
-        public List<BaseView> Views { get { return _views; } }
+        public ViewRepositoryCollection Views { get { return _views; } }
 
         /// <summary>The view the grid shows.</summary>
         public BaseView MainView
@@ -240,7 +240,8 @@ namespace DevExpress.XtraGrid
                     ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect);
             AutoSizeColumnsMode = view.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             AutoSizeRowsMode = view.OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
-            if (view.RowHeight > 0) RowTemplate.Height = view.RowHeight;
+            // Mono's cells draw no text in a row lower than the font's line: the row keeps at least that height.
+            if (view.RowHeight > 0) RowTemplate.Height = Math.Max(view.RowHeight, Font.Height + 6);
 
             AppearanceObject header = view.Appearance.HeaderPanel;
             DataGridViewCellStyle headerStyle = ColumnHeadersDefaultCellStyle;
@@ -817,5 +818,13 @@ namespace DevExpress.XtraGrid
             }
             base.Dispose(disposing);
         }
+    }
+
+    /// <summary>The views of a grid: each view once (the designers add the main view again after setting it).</summary>
+    public partial class ViewRepositoryCollection : List<BaseView>
+    {
+        public new void Add(BaseView view) { if (!Contains(view)) base.Add(view); }
+
+        public new void AddRange(IEnumerable<BaseView> views) { foreach (BaseView view in views) Add(view); }
     }
 }

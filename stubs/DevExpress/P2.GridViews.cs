@@ -190,6 +190,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 _dataSource = value;
                 _unboundValues.Clear();
                 RefreshData();
+                // As OptionsBehavior.AutoPopulateColumns does: a view without columns shows every field of its source.
+                if (Columns.Count == 0) PopulateColumns();
+            }
+        }
+
+        /// <summary>Adds a visible column for each field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            Type itemType = GetItemType();
+            PropertyDescriptorCollection fields = _list is ITypedList typed ? typed.GetItemProperties(null)
+                : itemType != null ? TypeDescriptor.GetProperties(itemType) : null;
+            if (fields == null) return;
+            foreach (PropertyDescriptor field in fields)
+            {
+                GridColumn column = Columns.AddField(field.Name);
+                column.Caption = field.DisplayName;
+                column.Visible = true;
             }
         }
 

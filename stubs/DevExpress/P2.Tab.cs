@@ -226,8 +226,12 @@ namespace DevExpress.XtraTab
     /// Tab pages on a TabControl: the TabControl shows the visible pages in order, the selection events come
     /// with the pages, and the custom header buttons are buttons at the right end of the tab strip.
     /// </summary>
-    public partial class XtraTabControl : TabControl
+    public partial class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private readonly List<Button> _headerButtons = new List<Button>();
         private int _syncing;
         private XtraTabPage _selected, _cancelledPage;

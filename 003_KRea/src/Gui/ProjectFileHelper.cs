@@ -42,6 +42,8 @@ public class ProjectFileHelper
         {
             return null;
         }
+        // The upgrades, saves and checks below read the active project (levels, units).
+        Project.ActiveProject = project;
 
         Cursor.Current = Cursors.WaitCursor;
 

@@ -15,8 +15,6 @@ namespace KReaBusinessLibrary.Printing
         CombinaisonsELU,
         CombinaisonDe,
         GraphesPHYS,
-        ExigencesNormatives,
-        ELI,
         ELS_LI,
         ELU_SANS_ELS,
         ELUDetail,
@@ -25,7 +23,6 @@ namespace KReaBusinessLibrary.Printing
         InformationsADeformee,
         Deformees,
         Equilibrium,
-        CalculsAutomatiques,
         All,
         Admissible,
         Els = ELS,
@@ -45,6 +42,11 @@ namespace KReaBusinessLibrary.Printing
         Max = ELU,
         EtatLimiteService = ELS,
         ServiceabilityLimitState = ELS,
-        ELS_ELU = ElsEtElu
+        ELS_ELU = ElsEtElu,
+        // The result screens' names of the same choices: the serviceability results alone (ExigencesNormatives) and
+        // both states (ELI, CalculsAutomatiques), as the results menu's radio sets them (ELS, ElsEtElu).
+        ExigencesNormatives = ELS,
+        ELI = ElsEtElu,
+        CalculsAutomatiques = ElsEtElu
     }
 }

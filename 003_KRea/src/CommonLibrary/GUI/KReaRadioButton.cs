@@ -100,7 +100,7 @@ namespace KRea.Gui.Common.Controls
                     // selection stays.
                     for (int i = 0; i < base.Properties.Items.Count; i++)
                     {
-                        if (base.Properties.Items[i].Value.Equals(value))
+                        if (Equals(base.Properties.Items[i].Value, value))
                         {
                             base.SelectedIndex = i;
                         }

@@ -343,6 +343,7 @@ namespace KRea.Gui.Forms
         /// </summary>
         internal void UpdateMainFormFromErrors()
         {
+            ActiveProject.CheckIntegrity();
             treePhasageControl1.UpdateTreeControlFromProject();
             if (!IsActionPanelChanging) phasePanel1.UpdatePhasePanel(false);
         }

@@ -11,8 +11,8 @@ public partial class MainForm : BaseForm
     /// </summary>
     public static System.Windows.Forms.Form CurrentSplashScreen { get; set; }
 
-    // The statics other screens read (moved here from MainForm.cs so that they build before the
-    // rest of the main form: the same class, built once).
+    // The statics other screens read (in this file so that they build before the rest of the
+    // main form: the same class, built once).
     public static MainForm Instance { get; set; }
 
     internal static Project ActiveProject

@@ -419,6 +419,8 @@ namespace KRea.Gui.Forms
             opt.PersonalizedPartialCoef = new CoefficientsPartiels();
             opt.PersonalizedPartialCoef.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
             opt.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+            // The factors in force: the user's own set (a chosen standard set is reloaded over them by the project's check).
+            opt.PartialCoefs.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
 
             opt.TitreProjet = txtTitre.Text.Trim();
             opt.NumeroAffaire = txtNumeroAffaire.Text.Trim();
@@ -571,6 +573,9 @@ namespace KRea.Gui.Forms
                         // loads the program's preset coefficients into PartialCoefs unless
                         // Personalized is selected.
                         form.SetResult(_tempOptionsSource);
+                        // A set of the user's own is kept as such: the working options keep it when they are rebuilt.
+                        if (_tempOptionsSource.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized)
+                            _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(_tempOptionsSource.PartialCoefs);
                         cmbCoefPartiels.SelectedItemValue = _tempOptionsSource.SelectedPartialCoef;
                     }
                 }

@@ -135,14 +135,11 @@ namespace KReaBusinessLibrary.Actions
 	BLINDAGE,
 	Beam,
 	BracingJack3D,
-	ButonDynamique,
 	CARGE,
 	CHARGE_LINEIQUE,
 	CHARGE_UNIFORME,
 	COMPONENT_ROTATION,
 	Cable,
-	CalculCaracteristiqueTirant,
-	CalculRaideurAncrageLiaison,
 	CasCharges,
 	Charge,
 	ChargeHydraulique,
@@ -444,6 +441,10 @@ namespace KReaBusinessLibrary.Actions
 	SurchargeLinéaireCaquot = SurchargeCaquot,
 	SurchargeLinéaireFoppl = SurchargeGraux,
 	TirantScellé3D = TirantScelle3D,
+	// The stiffness assistant's names of the actions it computes for (the panels hand it the action's type).
+	ButonDynamique = Buton,
+	CalculCaracteristiqueTirant = Tirant,
+	CalculRaideurAncrageLiaison = AncrageLiaison,
 	}
 	public enum EnumActiverDesactiver
 	{

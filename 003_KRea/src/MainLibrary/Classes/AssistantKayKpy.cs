@@ -20,13 +20,13 @@ namespace KReaBusinessLibrary.Assistants
             Coulomb,
             Rankine,
 
-            // The other names the newer forms give them: no assistant (a value typed by hand),
-            // the Kerisel-Absi tables, the Coulomb computation.
+            // The other names the newer forms give them: no assistant (a value typed by hand, or a table
+            // only looked at: its transfer then takes the side shown), the Kerisel-Absi tables, the Coulomb computation.
             _None = Aucun,
             MANUEL = Aucun,
             Calcul = Aucun,
+            Tables = Aucun,
             Tableau = KeriselAbsi,
-            Tables = KeriselAbsi,
             Abaques = KeriselAbsi,
             IKerisel_IAbsi = KeriselAbsi,
             ASSISTANT_COULOMB = Coulomb,

@@ -61,7 +61,10 @@ namespace KReaBusinessLibrary.DonneesInitiales
                 // The sort and the renumbering run on every read, so Numero always counts 1, 2, 3
                 // from the top down. Code that holds an index from an earlier read may find it
                 // pointing to another layer after new layers are added.
-                _CouchesSol.Sort(Soil.CompareSoilDataByNiveauToit);
+                // Sorted only when out of order: a sort counts as a change of the list, which would break a loop
+                // over the layers whose body reads them again.
+                if (_CouchesSol.Zip(_CouchesSol.Skip(1), Soil.CompareSoilDataByNiveauToit).Any(order => order > 0))
+                    _CouchesSol.Sort(Soil.CompareSoilDataByNiveauToit);
 
                 int a = 1;
                 foreach (Soil ss in _CouchesSol)

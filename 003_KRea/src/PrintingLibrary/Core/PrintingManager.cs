@@ -154,10 +154,9 @@ internal class PrintingManager
             return;
         try
         {
-            using (Bitmap bitmap = (Bitmap)CurrentImage.Clone())
-            {
-                Clipboard.SetImage(bitmap);
-            }
+            // The clipboard keeps the image it is handed (Mono's until another program asks for it): a copy that
+            // stays undisposed.
+            Clipboard.SetImage((Bitmap)CurrentImage.Clone());
             CurrentImage?.Dispose();
             CurrentImage = null;
             // After each copied page the user chooses whether to continue; No sets Cancel, and

@@ -94,10 +94,9 @@ internal class PrintingManager3D
             return;
         try
         {
-            using (Bitmap bitmap = (Bitmap)CurrentImage.Clone())
-            {
-                Clipboard.SetImage(bitmap);
-            }
+            // The clipboard keeps the image it is handed (Mono's until another program asks for it): a copy that
+            // stays undisposed.
+            Clipboard.SetImage((Bitmap)CurrentImage.Clone());
             CurrentImage?.Dispose();
             CurrentImage = null;
             if (Customizer.ShowMessageBox(Project.Localizer["ImpressionForm.CopierPageSuivante", LocalizedGroup.Dialog], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)

@@ -190,7 +190,7 @@ namespace KRea.PrintingLibrary.Documents
             else
             {
                 ToolsPrinting.DrawString(e,
-                                         $"{Project.Localizer["KReaPrintTemplate.CalculRealisePar", LocalizedGroup.KReaPrintTemplate]} {Protection.ProtectionHelper.Protection.CustomerName.ToString()}".AddTab(),
+                                         $"{Project.Localizer["KReaPrintTemplate.CalculRealisePar", LocalizedGroup.KReaPrintTemplate]} {Protection.ProtectionHelper.Protection.CustomerName?.ToString()}".AddTab(),
                                          rectCalcul,
                                          FontsConfigPrinting.FooterFont,
                                          SformatsConfigPrinting.CenterStringFormat,

@@ -47,5 +47,17 @@ namespace KReaBusinessLibrary.Printing.Configuration
         public List<ActionLierne3D> LiernesToPrint { get; set; } = new List<ActionLierne3D>();
         public List<EnumSubResults3D> ResultatsLierneToPrint { get; set; } = new List<EnumSubResults3D>();
         public List<Snapshot> Snapshots { get; set; } = new List<Snapshot>();
+
+        /// <summary>
+        /// The phase rows of a 3D project: one per phase (the initial one aside) whose 3D results are loaded, the
+        /// sectional pages being printed for each of them.
+        /// </summary>
+        internal new void InitFromProject(Project project)
+        {
+            LignesParametrageImpressionParPhase.Clear();
+            foreach (Phase phase in project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy())
+                if (phase.IndexInOrderedPhaseList != 0 && phase.HasResultats3D)
+                    LignesParametrageImpressionParPhase.Add(new LigneParametrageImpressionParPhase(phase.IndexInOrderedPhaseList, false, false));
+        }
     }
 }

@@ -95,7 +95,9 @@ namespace KRea.Gui.Common.Controls
 
             // The layout is sized in 96-DPI units. At 144 DPI the scale is 96/144 ≈ 0.667, so a
             // 600-pixel-wide panel gives a layout 400 wide.
-            float scaleViewport = DPI_DEFAULT / DeviceDpi;
+            // The screen's resolution as the control's graphics give it (Control.DeviceDpi exists in .NET 4.7 alone, not under Mono).
+            float scaleViewport;
+            using (var graphics = CreateGraphics()) scaleViewport = DPI_DEFAULT / graphics.DpiX;
 
             Layout layout = PlotlyHelper.CreateLayout(
                 ctlMeshPanel.Width * scaleViewport, ctlMeshPanel.Height * scaleViewport,

@@ -219,6 +219,8 @@ public class AssistantTassementForm : DialogForm
     {
         if (_isLoading) return;
         SaveToParameters();
+        // The typed texts become values once checked, to be shown again and drawn.
+        _parameter.CheckIntegrity();
         // The fields that depend on the others (Hg, Hf, the phase values after a side change) are
         // shown again.
         UpdateFromParameters();

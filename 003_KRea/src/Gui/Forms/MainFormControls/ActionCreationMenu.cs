@@ -75,7 +75,8 @@ public class ActionCreationMenu : UserControl
         };
         foreach (var group in Groups)
         {
-            var item = new ActionCreationMenuItem { Name = "item" + group.Name, Width = 340 };
+            // Its designed height (Mono's flow layout would stretch a self-sizing item to the whole menu).
+            var item = new ActionCreationMenuItem { Name = "item" + group.Name, Width = 340, AutoSize = false };
             item.AddActionButtonClick += (sender, e) => AddAction(item);
             _items.Add(item);
             _layout.Controls.Add(item);

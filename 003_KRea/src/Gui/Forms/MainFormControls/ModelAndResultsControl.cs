@@ -116,7 +116,9 @@ public class ModelAndResultsControl : UserControl, IEventSink<DrawingSettingsSou
         }
         else
         {
-            _drawingPanel.Invalidate(true);
+            // The areas themselves: Mono's Invalidate(true) reaches only the direct children.
+            _drawingPanel.drawingArea1.Invalidate();
+            _drawingPanel.drawingArea2.Invalidate();
         }
     }
 

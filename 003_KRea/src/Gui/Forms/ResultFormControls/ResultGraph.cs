@@ -16,6 +16,8 @@ public class ResultGraph : UserControl
     public ResultGraph()
     {
         Chart = new KReaChart { Dock = DockStyle.Fill, Name = "chart" };
+        // A right click exports the chart's picture, as on the program's other charts.
+        Chart.SetPopupAction(GuiTools.ChartPopupAction);
         RadioSelector = new KReaRadioButton { Dock = DockStyle.Top, Name = "radioSelector" };
         Controls.Add(Chart);
         Controls.Add(RadioSelector);

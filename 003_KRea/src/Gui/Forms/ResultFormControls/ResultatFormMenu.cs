@@ -176,7 +176,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 
             GuiTools.CreateRadioGroupFromEnum(typeof(EnumEcran), ctlEcranRadio, null);
             GuiTools.CreateRadioGroupFromEnum(typeof(EnumGraphTable), ctlVisualisationRadio, null);
-            GuiTools.CreateRadioGroupFromEnum(typeof(EnumTypeAffichage), ctlPhaseRadio, null);
+            GuiTools.CreateRadioGroupFromEnum(typeof(EnumTypeAffichage), ctlPhaseRadio, Enum.GetValues(typeof(EnumTypeAffichage)).Cast<Enum>().Where(v => !(v is EnumTypeAffichage.ELS or EnumTypeAffichage.ELU or EnumTypeAffichage.ElsEtElu)).ToList());
             GuiTools.CreateRadioGroupFromEnum(typeof(EnumPhaseCombinaison), ctlChoixResultatsCombinaison, null);
 
             ctlVisualisationRadio.SelectedItem = EnumGraphTable.Graphique;

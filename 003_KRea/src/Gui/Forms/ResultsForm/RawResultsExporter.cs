@@ -115,11 +115,10 @@ namespace KRea.Gui.Forms.ResultsForm
         // ------------------------------------------------------------------
         private static void AddTable(XLWorkbook wb, string sheetName, DataTable datatable)
         {
-            // Excel caps sheet names at 31 characters, so longer names keep only their first 31.
-            // With a 4-character prefix such as "P03-", a phase name of 10 characters plus
-            // "-RES04_EffPoutres" (17) lands exactly on 31: "P03-Excavation-RES04_EffPoutres". Any
-            // longer phase name starts cutting into the table suffix.
-            string cleanName = sheetName.Length > 31 ? sheetName[..31] : sheetName;
+            // Excel caps sheet names at 31 characters: a longer name has its phase name cut, so that the table suffix
+            // ("-RES04_EffPoutres") stays whole and the sheets of one phase keep distinct names.
+            int suffix = sheetName.LastIndexOf("-RES", StringComparison.Ordinal);
+            string cleanName = sheetName.Length > 31 ? sheetName[..(31 - (sheetName.Length - suffix))] + sheetName[suffix..] : sheetName;
 
             // *** Insérer la table avec en-têtes ***
             var wsPair = wb.Worksheets.Add(cleanName);
@@ -521,8 +520,8 @@ namespace KRea.Gui.Forms.ResultsForm
 
             var dt = NewDT("RES15", columns);
             // 17 values in header order. UMin and UMax are the only columns with a unit label.
-            dt.Rows.Add(phase.NomPhase, r.UMin, r.UMax, r.NxxMin, r.NxxMax, r.NyyMin, r.NyyMax, r.SxMin, r.SxMax, r.SyMin, r.SyMax, r.MxxMin,
-                        r.MxxMax, r.MyyMin, r.MyyMax, r.MxyMin, r.MxyMax);
+            dt.Rows.Add(phase.NomPhase, r.UMin.Value, r.UMax.Value, r.NxxMin.Value, r.NxxMax.Value, r.NyyMin.Value, r.NyyMax.Value, r.SxMin.Value, r.SxMax.Value, r.SyMin.Value, r.SyMax.Value, r.MxxMin.Value,
+                        r.MxxMax.Value, r.MyyMin.Value, r.MyyMax.Value, r.MxyMin.Value, r.MxyMax.Value);
             return dt;
         }
     }

@@ -75,7 +75,7 @@ internal class ActionsPrinting
 
         IndexPhaseToDraw = indexPhase;
         _indexInPhasagePhaseList = IndexPhaseToDraw;
-        IndexActionTodraw01 = actionsIndex01;
+        IndexActionTodraw = actionsIndex01;
         IndexSubActionTodraw = indexSubActionToDraw;
         NeedDisplayTitleOfSubActions = needDisplayTitleOfSubActions;
         CurrentEcran = currentEcran;
@@ -188,6 +188,8 @@ internal class ActionsPrinting
                         }
                     }
                 }
+                else
+                    IndexActionTodraw++;
             }
             else
             {

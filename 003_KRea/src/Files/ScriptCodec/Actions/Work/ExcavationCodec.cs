@@ -410,8 +410,8 @@ namespace KRea.Files.ScriptCodec.Actions.Work
             action.SolApresModifications.IsModified = true;
             // The original identifier is kept so the modified soil still points to the same layer.
             action.SolApresModifications.Identifiant = soil.Identifiant;
-            // The 3D variant applies the Rankine roughness correction and writes the geotechnical
-            // increments. The non-3D variant does neither.
+            // The 3D variant also reads and writes the soil's vertical values (kv, pv,max, tip
+            // stiffness and limit load, foot uplift). The non-3D variant does neither.
             SoilPropertiesHelper.DecodeSoilProperties(state, action.SolApresModifications, $"{instruction} \"{CodecUtility.Localize("Name")}\"", 3 + wordOffset, is3D: true);
         }
 
@@ -448,7 +448,7 @@ namespace KRea.Files.ScriptCodec.Actions.Work
             action.SolApresModifications.CopyFrom(soil);
             action.SolApresModifications.IsModified = true;
             action.SolApresModifications.Identifiant = soil.Identifiant;
-            // No Rankine correction and no geotechnical increments here, unlike the 3D variant;
+            // No vertical soil values here, unlike the 3D variant;
             // the encoder below matches this.
             SoilPropertiesHelper.DecodeSoilProperties(state, action.SolApresModifications, $"{instruction} \"{CodecUtility.Localize("Name")}\"", 3 + wordOffset, is3D: false);
         }

@@ -351,7 +351,7 @@ public partial class PlanViewResults : UserControl
     {
         // init radio buttons et combobox avec les valeurs par défaut        
         _rdxChoixActionLierne.SelectedItem = EnumScreenAction.AfficherResultatPourUneHauteur;
-        // Phase is read back from this same combo.
+        // The combo starts on the phase the results form opened on.
         _cmbPhases.SelectedItemValue = _initialPhase;
         _cmbGrandeur.SelectedItemValue = EnumSubResults3D.Deplacement;
 

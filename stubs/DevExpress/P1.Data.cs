@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.Data
@@ -127,6 +128,17 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (string.IsNullOrEmpty(errorText) || errorType == ErrorType.None) _errors.Remove(control);
             else _errors[control] = errorType;
             SetError(control, string.IsNullOrEmpty(errorText) ? string.Empty : errorText);
+            // Mono puts the error icon among the control's siblings: in a table layout it would take a cell of its
+            // own and squeeze the control's row to nothing, so it moves up to the table's parent, over the right end of
+            // the control (where the editors show it).
+            if (control.Parent is TableLayoutPanel table && table.Parent != null)
+                foreach (Control icon in new List<Control>(table.Controls.Cast<Control>().Where(c => c.GetType().Name == "ErrorWindow")))
+                {
+                    table.Controls.Remove(icon);
+                    table.Parent.Controls.Add(icon);
+                    icon.Location = new System.Drawing.Point(table.Left + control.Right - icon.Width - 2, table.Top + control.Top + (control.Height - icon.Height) / 2);
+                    icon.BringToFront();
+                }
         }
 
         /// <summary>Removes every error this provider shows.</summary>

@@ -1065,11 +1065,13 @@ namespace DevExpress.XtraEditors
             bool same = Properties.EditValueType == EditValueTypeCollection.List
                 ? old is List<object> && SameValues((List<object>)old, values) : Equals(old, newValue);
             if (same) { _textBox.Text = text; return; }
+            // The text is shown before EditValueChanged is raised: its handlers read it.
+            string oldText = _textBox.Text;
+            _textBox.Text = text;
             if (ChangeEditValue(newValue))
-            {
-                _textBox.Text = text;
                 OnTextChanged(EventArgs.Empty);
-            }
+            else
+                _textBox.Text = oldText;
         }
 
         private static bool SameValues(List<object> a, List<object> b)

@@ -40,7 +40,7 @@ public static class AnchorFormater
         {
             // The support-type label is looked up under the key "EnumActions." plus the enum
             // member name, so renaming an enum member needs a matching localization entry.
-            return $"{Project.Localizer["EnumActions." + action.TypeAction.ToString(), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
+            return $"{Project.Localizer["EnumActions." + Tools.GetEnumDeclaredName(typeof(EnumActions), action.TypeAction), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
                    $"{Project.Localizer["KreaPrintResultsTab.EffortOrthoradial", LocalizedGroup.Results]} {results.Effort.DisplayValueAndUnit} ";
         }
         
@@ -56,7 +56,7 @@ public static class AnchorFormater
     {
         public string GetDisplayString(KReaAction action, ResultatsEffortsAncrage results)
         {
-            return $"{Project.Localizer["EnumActions." + action.TypeAction.ToString(), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
+            return $"{Project.Localizer["EnumActions." + Tools.GetEnumDeclaredName(typeof(EnumActions), action.TypeAction), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
                    $"{Project.Localizer["KreaPrintResultsTab.MomentRappel", LocalizedGroup.Results]} {results.Moment.DisplayValueAndUnit} ";
         }
         
@@ -68,7 +68,7 @@ public static class AnchorFormater
     {
         public string GetDisplayString(KReaAction action, ResultatsEffortsAncrage results)
         {
-            return $"{Project.Localizer["EnumActions." + action.TypeAction.ToString(), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
+            return $"{Project.Localizer["EnumActions." + Tools.GetEnumDeclaredName(typeof(EnumActions), action.TypeAction), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
                    $"{Project.Localizer["KreaPrintResultsTab.EffortAxial", LocalizedGroup.Results]} {results.Effort.DisplayValueAndUnit} ";
         }
         
@@ -82,7 +82,7 @@ public static class AnchorFormater
         {
             // The only formatter that joins two values, separated by " - ". Unlike the
             // single-value formatters, this line ends without a trailing space.
-            return $"{Project.Localizer["EnumActions." + action.TypeAction.ToString(), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
+            return $"{Project.Localizer["EnumActions." + Tools.GetEnumDeclaredName(typeof(EnumActions), action.TypeAction), LocalizedGroup.Enums]} n°{action.NumeroAction} | " +
                    $"{Project.Localizer["KreaPrintResultsTab.EffortAxial", LocalizedGroup.Results]} {results.Effort.DisplayValueAndUnit} - " +
                    $"{Project.Localizer["KreaPrintResultsTab.MomentRappel", LocalizedGroup.Results]} {results.Moment.DisplayValueAndUnit}";
         }

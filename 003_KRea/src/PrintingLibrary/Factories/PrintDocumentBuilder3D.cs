@@ -154,7 +154,7 @@ namespace KRea.PrintingLibrary.Factories
                     // selected wall: a graph (false), then a table (true).
                     foreach (var sectionalResult in Enum.GetValues(typeof(KReaBusinessLibrary.Actions.Enums.EnumCoupeResultats)).Cast<KReaBusinessLibrary.Actions.Enums.EnumCoupeResultats>())
                     {
-                        if (_options.CoupeResultats.ResultToPrint.HasFlag(sectionalResult))
+                        if (sectionalResult != KReaBusinessLibrary.Actions.Enums.EnumCoupeResultats.None && _options.CoupeResultats.ResultToPrint.HasFlag(sectionalResult))
                         {
                             SectionalGraph3dResultPage printPage = new SectionalGraph3dResultPage(item.NumeroPhase, wall.Number, sectionalResult, false);
                             documents.Add(printPage);

@@ -71,7 +71,8 @@ public class AssistantTassementForm : DialogForm
         _twoWalls = twoWalls;
         _phases = phasage.GetPhasesOrderedByBranchHierarchy().Skip(1).ToList();
 
-        GuiTools.CreateComboBoxFromArray(cmbEcran, twoWalls ? new object[] { 1, 2 } : new object[] { 1 },
+        // The walls are keyed from 0 (the printing's "Ecran 1" is key 0), shown as 1 and 2.
+        GuiTools.CreateComboBoxFromArray(cmbEcran, twoWalls ? new object[] { 0, 1 } : new object[] { 0 },
             (twoWalls ? new[] { 1, 2 } : new[] { 1 }).Select(n => Project.Localizer["EnumEcran.Ecran" + n, LocalizedGroup.Default]).ToArray());
         cmbEcran.Enabled = twoWalls;
         GuiTools.CreateComboBoxFromArray(cmbPhase, _phases.Cast<object>().ToArray(), _phases.Select(p => p.NomPhasePourOnglet + " " + p.NomPhase).ToArray());
@@ -80,7 +81,7 @@ public class AssistantTassementForm : DialogForm
         GuiTools.CreateComboBoxFromEnum(typeof(EnumTypeCuvetteTassement), cmbTypeCuvette);
         GuiTools.CreateComboBoxFromEnum(typeof(EnumConditionsAppuiTassement), cmbCondAppui);
 
-        cmbEcran.SelectedItemValue = 1;
+        cmbEcran.SelectedItemValue = 0;
         cmbPhase.SelectedItemValue = selectedPhase != null && _phases.Contains(selectedPhase) ? selectedPhase : _phases.FirstOrDefault();
         _isLoading = false;
         UpdateFromParameters();
@@ -94,7 +95,7 @@ public class AssistantTassementForm : DialogForm
         target.CopyFrom(_parameter);
     }
 
-    private int SelectedEcranId => cmbEcran.SelectedItemValue is int ecran ? ecran : 1;
+    private int SelectedEcranId => cmbEcran.SelectedItemValue is int ecran ? ecran : 0;
 
     /// <summary>
     /// The selected phase of the selected wall: for the second wall, the phase at the same place of
@@ -105,7 +106,7 @@ public class AssistantTassementForm : DialogForm
         get
         {
             if (cmbPhase.SelectedItemValue is not Phase phase) return null;
-            if (SelectedEcranId == 1 || !_twoWalls) return phase;
+            if (SelectedEcranId == 0 || !_twoWalls) return phase;
             var donneesProjet2 = phase.ParentPhasage.ParentDonneesProjet.ParentProject.DonneesProjet2;
             return donneesProjet2?.Phasage.GetPhasesOrderedByBranchHierarchy().ElementAtOrDefault(phase.IndexInOrderedPhaseList) ?? phase;
         }

@@ -57,16 +57,17 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         }
 
         /// <summary>
-        /// Largest absolute value, so the sign of the results does not matter. Un and DeltaUn (Ux and
-        /// dUx, as the results menu names them) read plate displacements, every other type reads
-        /// beam efforts. An empty sequence makes Max throw.
+        /// Largest absolute value, so the sign of the results does not matter. Un and DeltaUn (as the
+        /// results menu and the plan view name them: Ux and dUx, DisplacementX/Y and DeltaDisplacementX/Y)
+        /// read plate displacements, every other type reads beam efforts. An empty sequence makes Max
+        /// throw.
         /// </summary>
         private double GetMaxResultValue(EnumSubResults3D enumSubResults3D, Phase currentPhase)
         {
             return enumSubResults3D switch
             {
-                EnumSubResults3D.Un or EnumSubResults3D.Ux => currentPhase.Resultats3D.DeplacementsPlaques.Select(p => Math.Abs(p.Un.ValueForChartControl)).Max(),
-                EnumSubResults3D.DeltaUn or EnumSubResults3D.dUx => currentPhase.Resultats3D.DeplacementsPlaques.Select(p => Math.Abs(p.DeltaUn.ValueForChartControl)).Max(),
+                EnumSubResults3D.Un or EnumSubResults3D.Ux or EnumSubResults3D.DisplacementX or EnumSubResults3D.DisplacementY => currentPhase.Resultats3D.DeplacementsPlaques.Select(p => Math.Abs(p.Un.ValueForChartControl)).Max(),
+                EnumSubResults3D.DeltaUn or EnumSubResults3D.dUx or EnumSubResults3D.DeltaDisplacementX or EnumSubResults3D.DeltaDisplacementY => currentPhase.Resultats3D.DeplacementsPlaques.Select(p => Math.Abs(p.DeltaUn.ValueForChartControl)).Max(),
                 _ => currentPhase.Resultats3D.EffortsPoutres.Select(p => Math.Abs(EffortsSectionPoutreHelper.GetValueValueGetter(enumSubResults3D).Invoke(p).Value)).Max()
             };
         }

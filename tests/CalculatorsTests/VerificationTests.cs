@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using KRea.Files;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Forms;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Resultats;
+using Xunit;
+using static ProjectFixture;
+
+/// <summary>
+/// The EC7 verifications screen (menu Calculs), on the results of a calculation with the ULS checks.
+/// </summary>
+public class VerificationTests : IDisposable
+{
+    public VerificationTests()
+    {
+        // The licence as the splash leaves it when none is found (the screens draw their demonstration watermark).
+        KRea.Protection.ProtectionHelper.Protection = KRea.Protection.ProtectionHelper.InitProtectKRea();
+    }
+
+    public void Dispose()
+    {
+        Project.ActiveProject = null;
+    }
+
+    [Fact]
+    public void The_verifications_show_the_passive_check_of_the_selected_phase()
+    {
+        Project project = NewProject("Quai.kbv");
+        project.ProjectOptions.EffectuerVerificationsELU = true;
+        project.CheckIntegrity();
+        project.Save();
+
+        // The calculation behind the licence check (as Project.Calcule runs it): the kernel stand-in beside the program.
+        string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+        EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
+        string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
+        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
+        Process kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory });
+        Assert.True(kernel.WaitForExit(60000));
+        Assert.True(EncoderHelper.ProjectDecoder(project).ChargeResultatsProjet(project));
+        ResultatsELUMEL resultats = Assert.IsType<ResultatsELUMEL>(project.DonneesProjet1.Phasage.Phases[1].ResultatsELU);
+
+        // As the menu opens it: wall 1, the selected phase, the STR check.
+        project.SelectedPhaseIndex = 1;
+        using (VerificationEurocodeForm form = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, project.SelectedPhaseIndex, EnumVerificationELU.STR, -1))
+        {
+            form.Show();
+            Assert.EndsWith("= " + resultats.VerifDefButMEL.PointPressionNulle.DisplayValueAndUnit, Part<KReaLabel>(form, "lblZ0").Text);
+        }
+    }
+}

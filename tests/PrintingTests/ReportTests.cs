@@ -1,0 +1,190 @@
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Forms;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Assistants.Tassement;
+using KReaBusinessLibrary.Printing.Configuration;
+using KReaBusinessLibrary.Resultats;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.IO;
+using Xunit;
+
+namespace PrintingTests
+{
+    /// <summary>
+    /// The report of a calculated project as the print dialog builds it (the project's data, the graphs and the
+    /// table of each phase, the synthesis of the results), sent to the preview, the clipboard or a PDF file.
+    /// </summary>
+    public class ReportTests
+    {
+        /// <summary>
+        /// The data sheet, the loads and anchors table, the two graph pages and the table of each of the two phases,
+        /// the synthesis: one page each for this small project (the results are shown in ELS, the dialog's first
+        /// choice, though the project checks ELU too: the first phase, a cantilever, lists its MEL coefficients).
+        /// </summary>
+        private const int ReportPages = 9;
+
+        private static ImpressionForm OpenDialog()
+        {
+            ReportFixture.NewCalculatedProject();
+            return ReportFixture.OpenDialog("chkDonnees", "chkSyntheseResultat");
+        }
+
+        [Fact]
+        public void The_report_is_previewed_page_after_page()
+        {
+            PrintDocument report = ReportFixture.Click(OpenDialog(), "BtnImprimer_Click");
+
+            PreviewPageInfo[] pages = ReportFixture.Preview(report);
+            Assert.Equal(ReportPages, pages.Length);
+            Assert.All(pages, page => Assert.True(ReportFixture.HasInk(page.Image)));
+        }
+
+        /// <summary>
+        /// The copy to the clipboard, behind the licence check (the dialog enables it for a licensed session only):
+        /// page after page, as long as the user asks for the next one.
+        /// </summary>
+        [Fact]
+        public void The_report_is_copied_to_the_clipboard_page_after_page()
+        {
+            Clipboard.Clear();
+            ReportFixture.Click(OpenDialog(), "BtnPressePapier_Click");
+
+            Assert.Equal(ReportPages, ReportFixture.CopiedPages);
+            Assert.True(Clipboard.ContainsImage());
+        }
+
+        [Fact]
+        public void The_report_is_written_to_a_PDF_file()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "printingtests-" + Path.GetRandomFileName() + ".pdf");
+            try
+            {
+                ReportFixture.Click(OpenDialog(), "PdfButton_Click", path);
+
+                using (PdfDocument pdf = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly))
+                {
+                    Assert.Equal(ReportPages, pdf.PageCount);
+                    // Every page's header names the project (its title in capitals) and numbers the page.
+                    for (int i = 0; i < pdf.PageCount; i++)
+                    {
+                        string text = PdfText.Of(pdf.Pages[i]);
+                        Assert.Contains("QUAI NORD", text);
+                        Assert.Contains("Page : " + (i + 1), text);
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The ULS choice of the dialog: each phase's graphs and table in ULS, then the sheet of the checks the
+        /// user ticked (which the ELS report never prints).
+        /// </summary>
+        [Fact]
+        public void The_ULS_report_ends_with_the_checks_sheet()
+        {
+            ReportFixture.NewCalculatedProject();
+            ImpressionForm dialog = ReportFixture.OpenDialog("chkVerifications");
+            ProjectFixture.Part<KReaRadioButton>(dialog, "ctlResultatRadio").SelectedItem = EnumTypeVerification.ELU;
+
+            PrintDocument report = ReportFixture.Click(dialog, "BtnImprimer_Click");
+
+            Assert.Equal(2 * 3 + 1, ReportFixture.Preview(report).Length);
+        }
+
+        /// <summary>
+        /// The settlement sheets of the phases chosen in the dialog's list: the general sheet (methods and walls'
+        /// parameters), then one sheet per chosen phase and wall whose settlement the chosen methods can compute.
+        /// </summary>
+        [Fact]
+        public void The_settlement_sheets_of_the_chosen_phases_are_printed()
+        {
+            Project project = ReportFixture.NewCalculatedProject();
+            Phase first = project.DonneesProjet1.Phasage.Phases[1];
+            var settlement = new AssistantTassementParameter { MethodeBowles = true };
+            // The first wall's parameters, under its zero-based key as the printing numbers the walls.
+            AssistantTassementParameterEcran wall = settlement.GetOrCreateParametresEcran(0);
+            wall.B.Value = 10;
+            wall.AngleFrottement.Value = 30;
+            AssistantTassementParameterEcranPhase phase = wall.GetOrCreateParametresPhase(first);
+            phase.He.Value = 3;
+            phase.Vw.Value = 0.2;
+            project.AssistantTassementParameter = settlement;
+
+            ImpressionForm dialog = ReportFixture.OpenDialog();
+            foreach (PrintOptions.LigneParametrageImpressionParPhase row in (System.Collections.IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
+                row.IsGraphiqueSelectionne = row.IsTableauSelectionne = false;
+            ProjectFixture.Part<KReaCheckBox>(dialog, "chkTassement").Checked = true;
+            KReaCheckedComboBoxEdit phases = ProjectFixture.Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboPhasesTassement");
+            Assert.Single(phases.Properties.Items);
+            phases.Properties.Items[0].CheckState = CheckState.Checked;
+
+            PrintDocument report = ReportFixture.Click(dialog, "BtnImprimer_Click");
+
+            Assert.Equal(2, ReportFixture.Preview(report).Length);
+        }
+
+        /// <summary>
+        /// A phase whose actions fill more than a page (120 anchors, one line each): its table lists them once each,
+        /// in order, going on with the next anchor on the following page.
+        /// </summary>
+        [Fact]
+        public void A_phase_table_longer_than_a_page_goes_on_where_the_page_stopped()
+        {
+            ReportFixture.NewCalculatedProject(anchors: 120);
+            string path = Path.Combine(Path.GetTempPath(), "printingtests-" + Path.GetRandomFileName() + ".pdf");
+            try
+            {
+                ReportFixture.Click(ReportFixture.OpenDialog(), "PdfButton_Click", path);
+
+                var listed = new List<int>();
+                int pagesListing = 0;
+                using (PdfDocument pdf = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly))
+                    for (int i = 0; i < pdf.PageCount; i++)
+                    {
+                        // Each anchor's line names it by its number.
+                        MatchCollection anchors = Regex.Matches(PdfText.Of(pdf.Pages[i]), @"n°(\d+)");
+                        pagesListing += anchors.Count > 0 ? 1 : 0;
+                        listed.AddRange(anchors.Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)));
+                    }
+                Assert.Equal(Enumerable.Range(1, 120), listed);
+                Assert.Equal(2, pagesListing);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The 3D report (File > Print of a 3D project): the general data, then the sectional pages of each phase
+        /// with results (a graph and a table) for the walls and the results chosen in the dialog's lists.
+        /// </summary>
+        [Fact]
+        public void The_3D_report_prints_the_sections_of_the_chosen_walls_and_results()
+        {
+            ReportFixture.NewProject3DWithResults();
+            var dialog = new Impression3DForm();
+            dialog.Show();
+            Application.DoEvents();
+            ProjectFixture.Part<KReaCheckBox>(dialog, "chkDonnees").Checked = true;
+            ProjectFixture.Part<KReaCheckBox>(dialog, "chkCoupesResultats").Checked = true;
+            // The second wall, and the displacements.
+            ProjectFixture.Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboEcransCoupes").Properties.Items[1].CheckState = CheckState.Checked;
+            ProjectFixture.Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboResultatsCoupes").Properties.Items[0].CheckState = CheckState.Checked;
+            PrintDocument report = ReportFixture.Click(dialog, "btnImprimer_Click");
+
+            Assert.Equal(1 + 2, ReportFixture.Preview(report).Length);
+        }
+    }
+}

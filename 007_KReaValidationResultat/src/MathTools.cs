@@ -6,7 +6,7 @@ namespace KReaValidationResultat
 	{
 		/// <summary>
 		/// Relative deviation |n1/n2 - 1|: 0 when equal, e.g. n1=105, n2=100 gives 0.05; with n2 =
-		/// 0 the result is an infinity signed like n1.
+		/// 0 the result is a positive infinity.
 		/// </summary>
 		internal static double CalcRatio(double n1, double n2)
 		{
@@ -25,8 +25,7 @@ namespace KReaValidationResultat
 					}
 					else
 					{
-						// A negative infinity never raises the maxima, which all start at 0.
-						retVal = double.NegativeInfinity;
+						retVal = double.PositiveInfinity;
 					}
 				}
 			}

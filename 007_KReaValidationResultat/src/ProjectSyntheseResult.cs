@@ -134,12 +134,14 @@ namespace KReaValidationResultat
 		}
 
 		/// <summary>
-		/// The returned object keeps default flags; only the blocks selected by this instance's
-		/// flags receive deviations, and the others keep empty blocks with null lists.
+		/// The returned object takes this instance's flags; only the blocks selected by them
+		/// receive deviations, and the others keep empty blocks with null lists.
 		/// </summary>
 		public ProjectSyntheseResult GetComparaisonResult(ProjectSyntheseResult resultToCompare)
 		{
 			ProjectSyntheseResult temp = new ProjectSyntheseResult();
+			temp.doublerideaux = doublerideaux;
+			temp.verificationsELU = verificationsELU;
 			temp.syntheseELSEcran1 = syntheseELSEcran1.GetComparaisonResult(resultToCompare.syntheseELSEcran1);
 			if (doublerideaux)
 			{

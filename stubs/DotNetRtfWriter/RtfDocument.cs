@@ -96,7 +96,6 @@ namespace DotNetRtfWriter
                 AppendChar(rtf, _text[i]);
             }
             if (current != null) rtf.Append('}');
-            rtf.Append(@"\par").Append("\r\n");
         }
 
         /// <summary>
@@ -223,7 +222,13 @@ namespace DotNetRtfWriter
             if (_orientation == PaperOrientation.Landscape) rtf.Append(@"\paperw").Append(height).Append(@"\paperh").Append(width).Append(@"\landscape");
             else rtf.Append(@"\paperw").Append(width).Append(@"\paperh").Append(height);
             rtf.Append(@"\lang").Append((int)_lcid).Append("\r\n");
-            foreach (RtfParagraph p in _paragraphs) p.Render(rtf);
+            // \par ends each paragraph but the last, which the document's end closes (a trailing \par would add an
+            // empty line to a rich text box's text at each colouring).
+            for (int i = 0; i < _paragraphs.Count; i++)
+            {
+                if (i > 0) rtf.Append(@"\par").Append("\r\n");
+                _paragraphs[i].Render(rtf);
+            }
             rtf.Append('}');
             return rtf.ToString();
         }

@@ -23,7 +23,7 @@ using System.Text;
 
 namespace Ecran
 {
-    internal static class Program
+    internal static partial class Program
     {
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         private const double GammaW = 10;
@@ -46,6 +46,9 @@ namespace Ecran
                 return 2;
             }
             string ik001 = File.ReadAllText(list, Encoding.GetEncoding(1252)).Trim().Trim('"');
+            // A 3D project leaves the mesh and phasing files of the 3D kernel in the folder instead.
+            if (!File.Exists(ik001) && File.Exists(Path.Combine(Path.GetDirectoryName(ik001), "0_maill.txt")))
+                return Calcule3D(Path.GetDirectoryName(ik001));
             if (!File.Exists(ik001))
             {
                 Console.WriteLine("Input file not found: " + ik001);

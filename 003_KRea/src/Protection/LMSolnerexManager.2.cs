@@ -39,7 +39,8 @@ namespace KRea.Protection
             // timeout.
             bool hasExited = false;
 
-            var process = Process.Start(processInfo);
+            Process process = null;
+            try { process = Process.Start(processInfo); } catch (System.ComponentModel.Win32Exception) { }
             if (process != null)
             {
                 // Attente de la fin du processus, limitée à 3000 millisecondes

@@ -251,11 +251,14 @@ public class Structure3D : IEventSource<Structure3D>, IValidatableModel
     /// <summary>
     /// The head level, the steps and the lengths (rectangle) must be given and the steps and lengths positive; an
     /// outline needs two nodes (three when closed) with their coordinates; there must be a section and each must be
-    /// valid. The messages are kept in ErrorMessages (and the sections' own).
+    /// valid. The messages are kept in ErrorMessages (and the sections' own). The values typed in the screen are read
+    /// first.
     /// </summary>
     public bool CheckIntegrity()
     {
         ErrorMessages.Clear();
+        foreach (Data data in new[] { CoteTete, TemperatureInitiale, PasCalculHorizontal, PasCalculVertical, RectangularStructure.XLength, RectangularStructure.YLength })
+            DataHelper.DataBasicCheckIntegrity(data);
 
         if (DataHelper.IsNullOrVoid(CoteTete))
             ErrorMessages.Add("DefinitionStructureForm.CoteTeteManquante");
@@ -295,6 +298,8 @@ public class Structure3D : IEventSource<Structure3D>, IValidatableModel
     public void OnNeedSaveTo(IEventSink_Base mySinkObject)
     {
         SaveTo?.Invoke(this);
+        // The values the screen saved are read before it shows them again.
+        CheckIntegrity();
         Updated?.Invoke(this);
     }
 

@@ -88,6 +88,9 @@ namespace KRea.CommonLibrary.SingletonClasses
                     if (ProgramName == Configuration.EnumProgram.KRea) SplashScreen = new SplashScreenKReaForm(args);
                     else SplashScreen = new SplashScreenPelviRenForm(args);
 
+                    // An exception a screen's handler lets through is shown and the program goes on (Windows' own
+                    // dialog does so; Mono would end the message loop), e.g. a link with no browser to open it.
+                    Application.ThreadException += (sender, e) => ExceptionManager.ManageException(e.Exception);
                     Application.Run(SplashScreen);
                 }
 

@@ -90,7 +90,8 @@ public class SelectionProjetForm : BaseForm
         using var dialog = TSFileDialog.GetOpenProjectFileDialog();
         if (dialog.ShowDialog(this) == DialogResult.OK)
         {
-            Choose(EnumActionDemarrageProjet.Ouvrir, dialog.FileName);
+            // Its sixth filter is the script files, as MainForm.OpenProjectDialog reads it: a script opens in script mode.
+            Choose(dialog.FilterIndex == 6 ? EnumActionDemarrageProjet.OuvrirScript : EnumActionDemarrageProjet.Ouvrir, dialog.FileName);
         }
     }
 

@@ -842,6 +842,8 @@ namespace KRea.Gui.Forms
 
         private void SplashScreenKReaForm_Shown(object sender, EventArgs e)
         {
+            // Once only: Mono raises Shown again when the main window, closing, shows this form from within this handler.
+            Shown -= SplashScreenKReaForm_Shown;
             pbxEnglish.Properties.AllowFocused = true;
             pbxFrancais.Properties.AllowFocused = true;
             pbxSpanish.Properties.AllowFocused = true;

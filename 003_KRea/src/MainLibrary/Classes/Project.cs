@@ -762,7 +762,7 @@ namespace KReaBusinessLibrary
 				if (this.ProjectOptions.EffectuerVerificationsELU)
 					DonneesProjet1.Phasage.UpdateResultatsEnveloppes(EnumTypeVerification.ELU);
 			}
-			else
+			else if (ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
 			{
 				// récupère les efforts demandés sur le premier écran
 				DonneesProjet2.Phasage.ResultatsEnveloppesELS.Clear();
@@ -872,6 +872,9 @@ namespace KReaBusinessLibrary
 							: Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(ProjectFilePath));
 						
 						#region: On encode les données du projet
+						// A 3D project is meshed with its actions first: the encoder writes that mesh.
+						if (ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
+							Structure3D.MeshResults = new Meshers.MesherSolnerex().MeshProject(this);
 						encoder.Encode(this, strCalculFilePath);
 						#endregion
 						

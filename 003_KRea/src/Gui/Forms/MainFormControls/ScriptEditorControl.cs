@@ -284,6 +284,8 @@ namespace KRea.Gui.Forms.MainFormControls {
             lblError.Visible = false;
             // Remplacement du code RTF de la fin de ligne 
             string text = codeRichTextBox.Text.Replace((char)11, '\n');
+            // Decode makes the project it reads the active one: a script in error gives back the shown project.
+            Project shownProject = MainForm.ActiveProject;
             try {
                 DialogResult result = Customizer.ShowMessageBox(Project.Localizer["MainForm.AskOverwriteCurrentProject", LocalizedGroup.Question],
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.None);
@@ -313,18 +315,19 @@ namespace KRea.Gui.Forms.MainFormControls {
                 MainForm.Instance.UpdateMainFormFromProject();
             }
             catch (CodecParsingException ex) {
+                MainForm.ActiveProject = shownProject;
                 string[] lines = text.Split('\n');
                 if (ex.ErrorLineIndex < lines.Length) {
                     // Calcul de l'index de début de ligne
                     int index = 0;
                     int lineErrorIndex = ex.ErrorLineIndex;
-                    // ErrorLineIndex does not count blank lines that come before the target, so
-                    // each blank line passed pushes the target one line further. The +1 is the
-                    // '\n' removed by Split. Example: lines "", "a", "b" with ErrorLineIndex 1
-                    // gives index 3 and selects "b".
-                    for (int i = 0; i < lines.Length && i < lineErrorIndex; i++) {
+                    // ErrorLineIndex does not count the empty lines (Decode drops them), so each
+                    // empty line passed, or met where the target is, pushes the target one line
+                    // further. The +1 is the '\n' removed by Split. Example: lines "a", "", "b"
+                    // with ErrorLineIndex 1 gives index 3 and selects "b".
+                    for (int i = 0; i < lines.Length && (i < lineErrorIndex || string.IsNullOrEmpty(lines[i])); i++) {
                         index += lines[i].Length + 1;
-                        if (string.IsNullOrWhiteSpace(lines[i])) {
+                        if (string.IsNullOrEmpty(lines[i])) {
                             lineErrorIndex++;
                         }
                     }

@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using KRea.Files;
+using KRea.Gui.Common.Controls;
+using KRea.Gui.Forms;
+using KRea.Gui.Forms.MainFormControls;
+using KRea.Services.ProjectCreation;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Actions.Actions3D;
+using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Meshers;
+using KReaBusinessLibrary.Meshers.Models;
+using Xunit;
+using static ProjectFixture;
+
+/// <summary>
+/// The double-wall and 3D projects: their creation from the type chosen in the options form, the 3D actions added from
+/// the action menu and edited in their panels, the mesh and the calculation of a 3D project, and its top view.
+/// </summary>
+public class Projects3DTests : IDisposable
+{
+    public Projects3DTests()
+    {
+        StartInFrench();
+        // The dongle stand-in, which refuses every login, as the start sets it up.
+        KRea.Protection.ProtectionHelper.Protection = KRea.Protection.ProtectionHelper.InitProtectKRea();
+        // The soils library, as the start loads it (empty).
+        ExternalDataSoils.Instance = new ExternalDataSoils();
+    }
+
+    public void Dispose()
+    {
+        MainForm.UnloadActiveProject();
+        MainForm.Instance?.Dispose();
+        MainForm.Instance = null;
+        Project.ActiveProject = null;
+    }
+
+    private static void Click(Control control)
+    {
+        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+    }
+
+    private static void Press(Form form, string name)
+    {
+        Click(form.Controls.Find(name, true).Single());
+    }
+
+    /// <summary>
+    /// Answers the modal forms a job opens, as a user would: the form on top for two ticks is handed to the answer of
+    /// its type, once; a form met again is cancelled, so that no run waits for ever. Returns the forms met, in order.
+    /// </summary>
+    private static List<string> Answering(Dictionary<string, Action<Form>> answers, Action job)
+    {
+        var met = new List<string>();
+        Form seen = null;
+        // A window stays open behind the dialogs, as the main form does.
+        using (var owner = new Form())
+        using (var timer = new Timer { Interval = 200 })
+        {
+            owner.Show();
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (top == null || top != seen)
+                {
+                    seen = top;
+                    return;
+                }
+                seen = null;
+                string name = top.GetType().Name;
+                met.Add(name);
+                if (!answers.TryGetValue(name, out Action<Form> answer)) answer = form => form.DialogResult = DialogResult.Cancel;
+                answers.Remove(name);
+                top.BeginInvoke(new Action(() => answer(top)));
+            };
+            timer.Start();
+            job();
+        }
+        return met;
+    }
+
+    /// <summary>
+    /// Mono's file dialog: the file name typed in its name box, then its accept button.
+    /// </summary>
+    private static void ChooseFile(Form form, string path)
+    {
+        var stack = new Stack<Control>(form.Controls.Cast<Control>());
+        while (stack.Count > 0)
+        {
+            Control c = stack.Pop();
+            if (c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")) c.Text = path;
+            foreach (Control child in c.Controls) stack.Push(child);
+        }
+        ((Button)form.AcceptButton).PerformClick();
+    }
+
+    private static string NewFile(string name)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        return Path.Combine(folder, name);
+    }
+
+    private static void EnterSoil(Form form)
+    {
+        EnterSoilOfTheWall(form);
+        Press(form, "btnValiderQuitter");
+    }
+
+    private static void EnterSoilInDepths(Form form)
+    {
+        EnterSoilOfTheWall(form);
+        // The water 2 m deep.
+        Type(form.Controls.Find("txtZw", true).OfType<KReaLabelValue>().First(), "2");
+        Press(form, "btnValiderQuitter");
+    }
+
+    private static void EnterSoilOfTheWall(Form form)
+    {
+        foreach (var field in new[] { ("txtNom", "Sable"), ("txtNiveauToitCouche", "0"), ("txtPoidsVolumiqueHumide", "18"), ("txtPoidsVolumiqueDejauge", "10"),
+                                      ("txtAngleFrottement", "30"), ("txtCohesion", "0"), ("txtCoefPousseeActive", "0.33"), ("txtCoefPousseePassive", "3"),
+                                      ("txtCoefPousseeTerre", "0.5"), ("txtCoefReaction", "20000"), ("txtZw", "-2"), ("txtObliquitePoussee", "0"),
+                                      ("txtObliquiteButee", "0"), ("txtCoefPousseeCohesion", "0"), ("txtCoefButeeCohesion", "0") })
+            Type(form.Controls.Find(field.Item1, true).OfType<KReaLabelValue>().First(), field.Item2);
+    }
+
+    [Fact]
+    public void A_double_wall_chosen_in_the_options_form_is_created_with_its_second_wall()
+    {
+        string path = NewFile("Double.kbv");
+        bool created = false;
+        List<string> met = Answering(new Dictionary<string, Action<Form>>
+        {
+            ["TitreOptionsForm"] = form =>
+            {
+                Click(form.Controls.Find("pbxEcranDouble", true).Single());
+                Type(Part<KReaLabelValue>(form, "txtDistance"), "10");
+                Press(form, "btnValiderQuitter");
+            },
+            ["DialogForm"] = form => ChooseFile(form, path),
+            ["DefinitionCouchesSolForm"] = form =>
+            {
+                // The soil of each wall, on its tab.
+                EnterSoilOfTheWall(form);
+                Part<KReaTabControl>(form, "tabSelectionEcran").SelectedTabPageIndex = 1;
+                EnterSoil(form);
+            },
+            ["DefinitionEcranForm"] = form =>
+            {
+                // Each wall's head, then its section from the continuous wall assistant: 60 cm of concrete. The
+                // first validation goes on to the second wall.
+                for (int wall = 1; wall <= 2; wall++)
+                {
+                    Type(Part<KReaLabelValue>(form, "lblZt"), "0");
+                    Press(form, "btnAssistant");
+                    Part<KReaComboBox>(form, "cmbContinueModuleYoungE").SelectedItemValue = EnumCaracteristiquesEcranPieuxBeton.BetonInstantane30GPa;
+                    Type(Part<KReaLabelValue>(form, "txtEpaisseurEcran"), "0.6");
+                    Press(form, "btnContinueTransferer");
+                    Press(form, "btnValiderQuitter");
+                }
+            },
+        }, () => created = new ProjectCreationService().CreateNewProject());
+
+        Assert.Equal(new[] { "TitreOptionsForm", "DialogForm", "DefinitionCouchesSolForm", "DefinitionEcranForm" }, met);
+        Assert.True(created);
+        Project project = Project.ActiveProject;
+        Assert.Equal(EnumTypeProjet.DoubleEcran, project.ProjectOptions.TypeProjet);
+        Assert.Equal(10, ((ProjectOptionsDoubleEcran)project.ProjectOptions).DistanceEntreEcrans.Value);
+        Assert.NotNull(project.DonneesProjet2);
+        Assert.Equal(project.DonneesProjet1.Phasage.Phases.Count, project.DonneesProjet2.Phasage.Phases.Count);
+        Assert.True(File.Exists(path));
+    }
+
+    [Fact]
+    public void A_3D_project_chosen_in_the_options_form_goes_through_the_structure_form_and_its_soils()
+    {
+        string path = NewFile("Fouille.kbv");
+        bool created = false;
+        List<string> met = Answering(new Dictionary<string, Action<Form>>
+        {
+            ["TitreOptionsForm"] = form =>
+            {
+                Click(form.Controls.Find("pbxEcran3D", true).Single());
+                Press(form, "btnValiderQuitter");
+            },
+            ["DialogForm"] = form => ChooseFile(form, path),
+            ["DefinitionStructureForm"] = form =>
+            {
+                // A 10 x 6 pit, its walls from their head down to a section whose base is 12 m deep (a 3D project is in depths).
+                Type(Part<KReaLabelValue>(form, "LongeurLabel"), "10");
+                Type(Part<KReaLabelValue>(form, "LargeurLabel"), "6");
+                Type(Part<KReaLabelValue>(form, "txtCoteTete"), "0");
+                var sections = Part<KRea.Gui.Common.Controls.ExtendedKReaDataGridControl>(form, "ctlEcranListControl");
+                // The user's typing in the cells of the grid's row.
+                var section = (Section3D)((System.Collections.IList)Part<DevExpress.XtraGrid.GridControl>(sections, "dataGridControl").DataSource)[0];
+                section.BaseSection.Value = 12;
+                section.EA.Value = 1.2e7;
+                section.EI.Value = 1.4e5;
+                section.CoeffPoisson.Value = 0.2;
+                section.PoidsSurfacique.Value = 15;
+                Press(form, "btnValiderQuitter");
+            },
+            ["DefinitionCouchesSolForm"] = EnterSoilInDepths,
+        }, () => created = new ProjectCreationService().CreateNewProject());
+
+        Assert.Equal(new[] { "TitreOptionsForm", "DialogForm", "DefinitionStructureForm", "DefinitionCouchesSolForm" }, met);
+        Assert.True(created);
+        Project project = Project.ActiveProject;
+        Assert.Equal(EnumTypeProjet.Projet3D, project.ProjectOptions.TypeProjet);
+        Assert.Null(project.DonneesProjet2);
+        Assert.Equal(new[] { (0.0, 0.0), (10.0, 0.0), (10.0, 6.0), (0.0, 6.0) }, project.Structure3D.Nodes.Select(n => (n.X.Value, n.Y.Value)));
+        Assert.Equal(12, project.Structure3D.Sections.Single().BaseSection.Value);
+        Assert.Equal(EnumTypeProjetCotesProfondeurs.Profondeurs, project.ProjectOptions.TypeProjetCotesProfondeurs);
+        Assert.Equal("Sable", project.DonneesProjet1.CouchesSol.Single().Nom);
+    }
+
+    /// <summary>
+    /// A 3D project on a 10 x 6 pit, its four walls from 0 down to -12 (in levels) meshed every metre, in the fixture's
+    /// soils; its second phase (the first after the initial one) holds no action yet.
+    /// </summary>
+    private static Project New3DProject(string fileName = null)
+    {
+        Project project = NewProject(fileName);
+        project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
+        Structure3D structure = project.Structure3D;
+        structure.RectangularStructure.XLength.Value = 10;
+        structure.RectangularStructure.YLength.Value = 6;
+        Section3D section = new Section3D();
+        section.BaseSection.Value = -12;
+        section.EA.Value = 1.2e7;
+        section.EI.Value = 1.4e5;
+        section.CoeffPoisson.Value = 0.2;
+        section.PoidsSurfacique.Value = 15;
+        structure.Sections.Add(section);
+        project.DonneesProjet1.Phasage.Phases[1].Actions.Clear();
+        return project;
+    }
+
+    /// <summary>
+    /// The main form holding <paramref name="project"/>, as its Load builds its controls (not shown: Load would open
+    /// the project selection).
+    /// </summary>
+    private static MainForm Opened(Project project)
+    {
+        MainForm.Instance = new MainForm();
+        typeof(MainForm).GetMethod("ChargeControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
+        MainForm.SetActiveProject(project);
+        return MainForm.Instance;
+    }
+
+    [Fact]
+    public void A_3D_strut_is_added_from_the_action_menu_and_edited_in_its_panel()
+    {
+        Project project = New3DProject();
+        MainForm form = Opened(project);
+        project.SelectedPhaseIndex = 1;
+        Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
+
+        // The anchors group offers the 3D anchors of a 3D project.
+        var anchors = form.Controls.Find("itemAncragesEcran", true).OfType<ActionCreationMenuItem>().Single();
+        anchors.SelectedIndex = 2;
+        Assert.Equal(EnumActions.Buton3D, anchors.SelectedItemValue);
+        Click(anchors.Controls.Find("addActionButton", true).Single());
+
+        var strut = phase.Actions.OfType<ActionButon3D>().Single();
+        Assert.Same(strut, project.CurrentAction);
+        var panel = form.Controls.Find("ButonPanel3D", true).OfType<KRea.Gui.ActionPanels.AncragesEcran.ButonPanel3D>().Single();
+        Type(Part<KReaLabelValue>(panel, "txtES"), "50000");
+        Assert.Equal(50000, strut.RigiditeAxiale.Value);
+    }
+
+    [Fact]
+    public void A_3D_project_is_meshed_with_its_actions_encoded_and_calculated_and_the_kernel_results_are_read_on_the_mesh()
+    {
+        Project project = New3DProject("Fouille3D.kbv");
+        Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
+        ActionButon3D strut = new ActionButon3D(phase);
+        strut.Noeud1.NumeroEcran = 1;
+        strut.Noeud1.AbscissePoint.Value = 5;
+        strut.Noeud1.LevelPoint.Value = -2;
+        strut.Noeud2.NumeroEcran = 3;
+        strut.Noeud2.AbscissePoint.Value = 5;
+        strut.Noeud2.LevelPoint.Value = -2;
+        strut.RigiditeAxiale.Value = 1e6;
+        phase.Actions.Add(strut);
+
+        // Behind the licence check, as Project.Calcule does it: the project checked, saved, meshed and encoded, the
+        // kernel (its stand-in, beside KRea) run on the calculation folder, its results read back.
+        project.CheckIntegrity();
+        Assert.False(project.HasError);
+        project.Save();
+        string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+        project.Structure3D.MeshResults = new MesherSolnerex().MeshProject(project);
+        EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
+
+        // The walls and the strut between walls 1 and 3 meshed, in the mesh file.
+        var mesh = project.Structure3D.MeshResults;
+        PopulatedMeshTieRod rod = Assert.Single(mesh.PopulatedMeshTieRods);
+        Assert.Equal(-2, rod.Point1.Z, 6);
+        string[] maillage = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(calcul), "0_maill.txt"));
+        Assert.Equal(mesh.PopulatedMeshNodes.Count.ToString(), maillage[0]);
+
+        string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
+        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
+        var kernel = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory });
+        Assert.True(kernel.WaitForExit(60000));
+        Assert.Equal(0, kernel.ExitCode);
+
+        Assert.True(project.ChargeResultats(EncoderHelper.ProjectDecoder(project)));
+        // The wall plates' displacements of the phase, one at each node of its quads.
+        var displacements = phase.Resultats3D.DeplacementsPlaques;
+        Assert.Equal(mesh.PhasageResults[phase.Identifiant].Quads.Count(q => q.IsActif) * 4, displacements.Count);
+        Assert.All(displacements, d => Assert.InRange(d.Ecran, 1, 4));
+    }
+
+    [Fact]
+    public void The_top_view_draws_the_walls_of_the_3D_structure()
+    {
+        Project project = New3DProject();
+        using (var view = new TopViewGraphicControl { Width = 400, Height = 300 })
+        {
+            view.RefreshTopView(project, project.Structure3D);
+            // One line a wall, from node to node around the pit (each point given as y, x); the walls' names are text series beside them.
+            var walls = view.Chart.Chart.Series.Cast<DevExpress.XtraCharts.Series>().Where(line => line.Points.Count == 2).ToList();
+            Assert.Equal(4, walls.Count);
+            // The second wall runs along y from 0 to 6.
+            Assert.Equal(new[] { 0.0, 6.0 }, walls[1].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Values[0]));
+            Assert.Equal(new[] { 6.0, 6.0 }, walls[2].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Values[0]));
+        }
+    }
+
+    [Fact]
+    public void A_3D_strut_deactivated_in_a_later_phase_is_the_same_rod_meshed_inactive_there()
+    {
+        Project project = New3DProject();
+        Phase first = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
+        Phase second = project.AddNewPhase();
+        ActionButon3D strut = new ActionButon3D(first);
+        strut.Noeud1.NumeroEcran = 1;
+        strut.Noeud1.AbscissePoint.Value = 5;
+        strut.Noeud1.LevelPoint.Value = -2;
+        strut.Noeud2.NumeroEcran = 3;
+        strut.Noeud2.AbscissePoint.Value = 5;
+        strut.Noeud2.LevelPoint.Value = -2;
+        strut.RigiditeAxiale.Value = 1e6;
+        first.Actions.Add(strut);
+        ActionButon3D removal = new ActionButon3D(second) { TypeActivation = EnumActiverDesactiver.Desactiver };
+        second.Actions.Add(removal);
+        removal.ActionCible = strut;
+
+        var mesh = new MesherSolnerex().MeshProject(project);
+
+        // One rod in the mesh, active in the first phase, the same rod inactive in the second.
+        PopulatedMeshTieRod rod = Assert.Single(mesh.PopulatedMeshTieRods);
+        PopulatedMeshTieRod inFirst = Assert.Single(mesh.PhasageResults[first.Identifiant].TieRods);
+        PopulatedMeshTieRod inSecond = Assert.Single(mesh.PhasageResults[second.Identifiant].TieRods);
+        Assert.True(inFirst.IsActif);
+        Assert.False(inSecond.IsActif);
+        Assert.Equal(rod.Index, inSecond.Index);
+    }
+}

@@ -41,7 +41,7 @@ namespace DevExpress.XtraGrid
         private BaseView _mainView;
         private object _dataSource;
         private ToolTipController _toolTipController;
-        private int _initCount, _syncing;
+        private int _initCount, _syncing, _userMove;
         private bool _dirty, _pushing, _rowsDeferred;
         private bool _hasPendingValue, _skipPush;
         private string _initialEditText;
@@ -443,6 +443,14 @@ namespace DevExpress.XtraGrid
             _editingControl.TextChanged += EditingControl_TextChanged;
         }
 
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            bool hadFocus = _editingControl != null && _editingControl.ContainsFocus;
+            base.OnCellEndEdit(e);
+            // The keyboard comes back to the grid when its editor closes (Mono leaves it on the hidden editor).
+            if (hadFocus && CanFocus) BeginInvoke(new Action(() => { if (!IsCurrentCellInEditMode && CanFocus) Focus(); }));
+        }
+
         private void EditingControl_TextChanged(object sender, EventArgs e)
         {
             GridView view = View;
@@ -625,6 +633,13 @@ namespace DevExpress.XtraGrid
             GridView view = View;
             if (view == null || _syncing > 0 || CurrentCell == null) return;
             int handle = HandleOf(CurrentCell.RowIndex);
+            if (handle == NewItemRowHandle && _userMove == 0 && view.FocusedRowHandle != NewItemRowHandle)
+            {
+                // The DataGridView puts its current cell on the first row by itself (the new-item row of an empty
+                // grid): only the user focuses the new-item row.
+                if (IsHandleCreated) BeginInvoke(new Action(() => { _syncing++; try { if (CurrentCell != null && HandleOf(CurrentCell.RowIndex) == NewItemRowHandle) CurrentCell = null; } catch (InvalidOperationException) { } finally { _syncing--; } }));
+                return;
+            }
             if (_editedRowHandle >= 0 && handle != _editedRowHandle)
             {
                 int left = _editedRowHandle;
@@ -644,6 +659,16 @@ namespace DevExpress.XtraGrid
             if (e.KeyChar == ' ' && CurrentCell != null && !IsCurrentCellInEditMode && CurrentCell.ColumnIndex < _kinds.Count && _kinds[CurrentCell.ColumnIndex] == CellKind.Check)
             {
                 ToggleCheck(CurrentCell.RowIndex, CurrentCell.ColumnIndex);
+                e.Handled = true;
+                return;
+            }
+            // A character typed on a text cell opens its editor with that character (Mono's DataGridView drops it).
+            if (!e.Handled && !char.IsControl(e.KeyChar) && CurrentCell != null && !IsCurrentCellInEditMode && CurrentCell.ColumnIndex < _kinds.Count
+                && _kinds[CurrentCell.ColumnIndex] == CellKind.Text && EditMode != DataGridViewEditMode.EditProgrammatically && BeginEdit(false) && EditingControl is TextBox)
+            {
+                var textBox = (TextBox)EditingControl;
+                textBox.Text = e.KeyChar.ToString();
+                textBox.SelectionStart = textBox.Text.Length;
                 e.Handled = true;
                 return;
             }
@@ -752,7 +777,11 @@ namespace DevExpress.XtraGrid
                     catch (InvalidOperationException) { }
                 }
             }
-            base.OnMouseDown(e);
+            // A click on the grid gives it the keyboard, as it does on Windows (Mono leaves the focus where it was).
+            if (!ContainsFocus && CanFocus) Focus();
+            _userMove++;
+            try { base.OnMouseDown(e); }
+            finally { _userMove--; }
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -806,7 +835,22 @@ namespace DevExpress.XtraGrid
         {
             ProcessGridKey?.Invoke(this, e);
             if (e.Handled) return;
-            base.OnKeyDown(e);
+            _userMove++;
+            try { base.OnKeyDown(e); }
+            finally { _userMove--; }
+        }
+
+        /// <summary>Enter posts the edit and stays on the cell, as the grid's editor does; other keys move as the user asks.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Enter && IsCurrentCellInEditMode)
+            {
+                EndEdit();
+                return true;
+            }
+            _userMove++;
+            try { return base.ProcessDialogKey(keyData); }
+            finally { _userMove--; }
         }
 
         protected override void Dispose(bool disposing)

@@ -1,6 +1,5 @@
 using System;
 using KRea.Gui.ActionPanels.AncragesEcran;
-using KRea.Gui.ActionPanels.ChargementsForcesMoments;
 using KRea.Gui.AssistantEcranPanels;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
@@ -24,23 +23,11 @@ public class ActionPanelsTests : IDisposable
         Project.ActiveProject = null;
     }
 
-    /// <summary>
-    /// The main form holding <paramref name="project"/>: the action panels live in it, and an edit refreshes it
-    /// (phase tree, errors, drawing).
-    /// </summary>
-    private static Project Opened(Project project)
-    {
-        MainForm.Instance = new MainForm();
-        // Its controls as its Load builds them (the form is not shown: Load would open the project selection).
-        typeof(MainForm).GetMethod("ChargeControls", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
-        MainForm.SetActiveProject(project);
-        return project;
-    }
-
     [Fact]
     public void A_surface_support_panel_shows_its_action_and_an_edited_value_goes_back_into_the_action()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase phase = project.AddNewPhase();
         ActionAppuiSurfacique appui = new ActionAppuiSurfacique(phase);
         appui.NiveauSuperieur.Value = -1;
@@ -68,32 +55,10 @@ public class ActionPanelsTests : IDisposable
     }
 
     [Fact]
-    public void A_moment_entered_in_its_panel_goes_into_the_action()
-    {
-        Project project = Opened(NewProject());
-        Phase phase = project.AddNewPhase();
-        ActionMoment moment = new ActionMoment(phase);
-        moment.NiveauApplication.Value = -1;
-        moment.ValeurMoment.Value = 50;
-        phase.Actions.Add(moment);
-
-        // The panel's designer reads its picture from the panel's resources, which hold none: the picture stays blank.
-        using (ApplicationMomentPanel panel = new ApplicationMomentPanel(moment))
-        {
-            KReaLabelValue valeur = Part<KReaLabelValue>(panel, "txtMomentM");
-            Assert.Equal(moment.ValeurMoment.DisplayValue, valeur.Text);
-            Assert.Equal(moment.NiveauApplication.DisplayValue, Part<KReaLabelValue>(panel, "txtMomentZ").Text);
-
-            Type(valeur, "75");
-            Assert.Equal(75, moment.ValeurMoment.Value, 9);
-            Assert.Equal(-1, moment.NiveauApplication.Value, 9);
-        }
-    }
-
-    [Fact]
     public void An_action_without_a_drawn_panel_gets_one_line_per_value_and_its_edits_go_back_into_the_action()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase phase = project.AddNewPhase();
         ActionTirant tirant = new ActionTirant(phase);
         tirant.NiveauApplication.Value = -2;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using KRea.Gui.ActionPanels.AncragesEcran;
 using KRea.Gui.ActionPanels.Automatique;
@@ -37,17 +36,6 @@ public class ActionAssistantsTests : IDisposable
         Project.ActiveProject = null;
     }
 
-    /// <summary>
-    /// The main form holding <paramref name="project"/>, as the action panels need it (not shown).
-    /// </summary>
-    private static Project Opened(Project project)
-    {
-        MainForm.Instance = new MainForm();
-        typeof(MainForm).GetMethod("ChargeControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
-        MainForm.SetActiveProject(project);
-        return project;
-    }
-
     [Fact]
     public void The_anchor_link_stiffness_is_e_s_over_the_length_along_the_anchor_and_the_spacing()
     {
@@ -63,7 +51,7 @@ public class ActionAssistantsTests : IDisposable
             donnees.CopySoilsAndWaterLevelFrom(wall, false);
             donnees.ProprietesEcran.CopyFrom(wall.ProprietesEcran);
         }
-        Opened(project);
+        OpenInTheMainForm(project);
         Phase phase = project.AddNewPhase();
         ActionAncrageLiaison ancrage = new ActionAncrageLiaison(phase);
         phase.Actions.Add(ancrage);
@@ -101,7 +89,8 @@ public class ActionAssistantsTests : IDisposable
     [Fact]
     public void The_grouted_tie_back_stiffness_takes_half_the_grouted_length()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase phase = project.AddNewPhase();
         ActionTirantScelle3D tirant = new ActionTirantScelle3D(phase);
         phase.Actions.Add(tirant);
@@ -130,7 +119,8 @@ public class ActionAssistantsTests : IDisposable
     [Fact]
     public void The_3d_strut_gets_its_axial_rigidity_from_the_assistant()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase phase = project.AddNewPhase();
         ActionButon3D buton = new ActionButon3D(phase);
         phase.Actions.Add(buton);
@@ -157,7 +147,8 @@ public class ActionAssistantsTests : IDisposable
     [Fact]
     public void The_reduced_pressure_assistant_gives_r_and_c_of_round_piles_set_apart()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase initiale = project.DonneesProjet1.Phasage.InitialPhase;
         ActionPousseeReduite poussee = new ActionPousseeReduite(initiale);
         initiale.Actions.Add(poussee);
@@ -192,7 +183,8 @@ public class ActionAssistantsTests : IDisposable
     [Fact]
     public void The_mel_coefficients_take_the_passive_coefficient_from_the_tables_for_the_selected_soil()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase phase = project.DonneesProjet1.Phasage.Phases[1];
         ActionCoefficientMEL mel = new ActionCoefficientMEL(phase) { AutoCorrectionAngleContreButee = false };
         phase.Actions.Add(mel);
@@ -224,7 +216,8 @@ public class ActionAssistantsTests : IDisposable
     [Fact]
     public void The_mel_coefficients_take_kpc_of_the_selected_soil_from_the_cohesion_assistant()
     {
-        Project project = Opened(NewProject());
+        Project project = NewProject();
+        OpenInTheMainForm(project);
         Phase phase = project.DonneesProjet1.Phasage.Phases[1];
         ActionCoefficientMEL mel = new ActionCoefficientMEL(phase) { AutoCorrectionAngleContreButee = false };
         phase.Actions.Add(mel);

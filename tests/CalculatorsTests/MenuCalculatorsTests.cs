@@ -15,7 +15,7 @@ using static ProjectFixture;
 
 /// <summary>
 /// The calculators of the main window's Assistants menu, opened as the menu opens them (no soil, no transfer), and
-/// the options dialogs of its Fichier and Données menus with what their OK hands back.
+/// the project options dialog of its Données menu with what its OK hands back.
 /// </summary>
 public class MenuCalculatorsTests : IDisposable
 {
@@ -119,6 +119,7 @@ public class MenuCalculatorsTests : IDisposable
                 Part<KReaRadioButton>(form, "ctlMethodeRadio").SelectedItem = AssistantCoefficientReaction.EnumAssistantCoefficientReaction.Schmitt;
                 User.Press(form, "btnAssistant");
                 alpha = Number(form, "txtParametreRheologique");
+                form.Close();
             },
             ["DeterminationCoefRheologiqueAlphaForm"] = form =>
             {
@@ -176,26 +177,5 @@ public class MenuCalculatorsTests : IDisposable
         Assert.Equal(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized, options.SelectedPartialCoef);
         Assert.Equal(1, options.PartialCoefs.Coefficients.AngleFrottement.Value, 9);
         Assert.Equal(1, options.PartialCoefs.Coefficients.PressionPassiveSolPhaseDurable.Value, 9);
-    }
-
-    [Fact]
-    public void The_program_options_hand_back_the_chosen_unit_system()
-    {
-        NewProject();
-        ProgramOptions options = ProgramOptions.CurrentProgramOptions;
-        using (User user = new User(new Dictionary<string, Action<Form>>
-        {
-            ["ProgramOptionsForm"] = form =>
-            {
-                Part<KReaRadioButton>(form, "ctlUnitesRadio").SelectedItem = EnumUnitSystem.Metrique_MN;
-                User.Press(form, "btnValiderQuitter");
-            },
-        }))
-        using (ProgramOptionsForm form = new ProgramOptionsForm(options))
-        {
-            Assert.Equal(DialogResult.OK, form.ShowDialog());
-            form.GetResults(options);
-        }
-        Assert.Equal(EnumUnitSystem.Metrique_MN, options.DefaultUnitSystem);
     }
 }

@@ -182,9 +182,7 @@ public class SoilAssistantsTests : IDisposable
     public void The_soil_editor_of_a_layer_redefinition_runs_the_automatic_assistants_on_the_new_friction_angle()
     {
         Project project = NewProject();
-        MainForm.Instance = new MainForm();
-        typeof(MainForm).GetMethod("ChargeControls", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
-        MainForm.SetActiveProject(project);
+        OpenInTheMainForm(project);
         try
         {
             Phase phase = project.DonneesProjet1.Phasage.Phases[1];

@@ -1,7 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using KRea.Files;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary;
@@ -30,17 +27,7 @@ public class VerificationTests : IDisposable
     {
         Project project = NewProject("Quai.kbv");
         project.ProjectOptions.EffectuerVerificationsELU = true;
-        project.CheckIntegrity();
-        project.Save();
-
-        // The calculation behind the licence check (as Project.Calcule runs it): the kernel stand-in beside the program.
-        string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
-        EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
-        string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
-        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
-        Process kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory });
-        Assert.True(kernel.WaitForExit(60000));
-        Assert.True(EncoderHelper.ProjectDecoder(project).ChargeResultatsProjet(project));
+        Calculate(project);
         ResultatsELUMEL resultats = Assert.IsType<ResultatsELUMEL>(project.DonneesProjet1.Phasage.Phases[1].ResultatsELU);
 
         // As the menu opens it: wall 1, the selected phase, the STR check.

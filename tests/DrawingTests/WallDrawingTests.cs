@@ -45,6 +45,8 @@ namespace DrawingTests
             tirant.LongueurScellement.Value = 6;
             phase.Actions.Add(tirant);
             project.SelectedPhaseIndex = 1;
+            // In demonstration, as the splash leaves the program (no licence here): the watermark's text crosses the drawing.
+            ProtectionHelper.Protection = ProtectionHelper.InitProtectKRea();
             try
             {
                 using (var form = new Form { ClientSize = new Size(600, 400) })
@@ -74,6 +76,7 @@ namespace DrawingTests
             }
             finally
             {
+                ProtectionHelper.Protection = null;
                 Project.ActiveProject = null;
             }
         }

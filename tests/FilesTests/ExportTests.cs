@@ -19,13 +19,6 @@ namespace FilesTests
     {
         static ExportTests() => ProjectFixture.KeepMessagesInTheLog();
 
-        private static string NewFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "filestests" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         [Fact]
         public void A_grid_is_exported_as_an_excel_workbook_with_its_title_and_values()
         {
@@ -70,7 +63,7 @@ namespace FilesTests
         [Fact]
         public void The_style_sheet_of_an_exported_chart_is_linked_from_the_page_by_a_relative_path()
         {
-            string folder = NewFolder();
+            string folder = ProjectFixture.NewFolder();
             Directory.CreateDirectory(Path.Combine(folder, "out"));
             Directory.CreateDirectory(Path.Combine(folder, "css"));
             string html = Path.Combine(folder, "out", "chart.html");
@@ -99,7 +92,7 @@ namespace FilesTests
         [Fact]
         public void A_compressed_file_is_restored_to_its_content()
         {
-            string file = Path.Combine(NewFolder(), "Quai.xml");
+            string file = Path.Combine(ProjectFixture.NewFolder(), "Quai.xml");
             string content = "<Project>" + string.Concat(Enumerable.Repeat("<Phase/>", 200)) + "</Project>";
             File.WriteAllText(file, content);
 

@@ -47,26 +47,14 @@ namespace FilesTests
         [Fact]
         public void A_3D_calculation_writes_the_mesh_the_phasing_and_the_surcharges_of_the_kernel()
         {
-            Project project = ProjectFixture.NewEmptyProject("Fouille3D.kbv");
-            project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
-            Phase phase = project.AddNewPhase();
-
             // A wall plate of four nodes, a tie rod between two of them, both active in phase 1.
-            var n1 = new PopulatedMeshNode(1, 0, 0, 0); var n2 = new PopulatedMeshNode(2, 1, 0, 0);
-            var n3 = new PopulatedMeshNode(3, 1, 0, -1); var n4 = new PopulatedMeshNode(4, 0, 0, -1);
-            var quad = new PopulatedMeshQuad(1, n1, n2, n3, n4) { IsActif = true };
-            var tirant = new PopulatedMeshTieRod(1, n1, n3) { IsActif = true };
-            var mesh = new MesherResults();
-            mesh.PopulatedMeshNodes.AddRange(new[] { n1, n2, n3, n4 });
-            mesh.PopulatedMeshQuads.Add(quad);
-            mesh.QuadToScreens[1] = 1;
+            Project project = ProjectFixture.New3DProjectOfOnePlate("Fouille3D.kbv");
+            Phase phase = project.DonneesProjet1.Phasage.Phases[1];
+            MesherResults mesh = project.Structure3D.MeshResults;
+            var tirant = new PopulatedMeshTieRod(1, mesh.PopulatedMeshNodes[0], mesh.PopulatedMeshNodes[2]) { IsActif = true };
             mesh.PopulatedMeshTieRods.Add(tirant);
             mesh.ActionGeometries.Lnn2GeometryKernelRef[1] = 12;
-            var resultats = new PhasageResults();
-            resultats.Quads.Add(quad);
-            resultats.TieRods.Add(tirant);
-            mesh.PhasageResults[phase.Identifiant] = resultats;
-            project.Structure3D = new Structure3D { MeshResults = mesh };
+            mesh.PhasageResults[phase.Identifiant].TieRods.Add(tirant);
 
             // A Caquot surcharge of 10 on all the walls from phase 1.
             var caquot = new ActionSurchargeCaquot3D(phase) { TypeActivation = EnumActiverDesactiver.Debut };

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -19,10 +18,9 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
-using KReaBusinessLibrary.Meshers;
-using KReaBusinessLibrary.Meshers.Models;
 using KReaBusinessLibrary.Resultats;
 using Xunit;
+using static ProjectFixture;
 
 /// <summary>
 /// The results jobs of a calculated project, each started from the main window's handler as its button or menu starts
@@ -62,21 +60,11 @@ public class ResultsTests : IDisposable
     }
 
     /// <summary>
-    /// The project calculated behind the licence check as Project.Calcule runs it: its kernel files, the kernel (its
-    /// stand-in beside KRea), its results and envelopes read back; then the active project of the main window.
+    /// The project calculated behind the licence check, then the active project of the main window.
     /// </summary>
     private static Project Calculate(Project project)
     {
-        project.CheckIntegrity();
-        project.Save();
-        string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
-        EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
-        string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
-        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
-        var kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory });
-        Assert.True(kernel.WaitForExit(60000));
-        Assert.True(project.ChargeResultats(EncoderHelper.ProjectDecoder(project)));
-        MainForm.SetActiveProject(project);
+        MainForm.SetActiveProject(ProjectFixture.Calculate(project));
         return project;
     }
 
@@ -91,9 +79,7 @@ public class ResultsTests : IDisposable
         Project.ActiveProject = project;
         project.InitSource();
         project.DonneesProjet2 = new DonneesProjet(project);
-        string folder = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName());
-        Directory.CreateDirectory(folder);
-        project.ProjectFilePath = Path.Combine(folder, "Double.kbv");
+        project.ProjectFilePath = Path.Combine(ProjectFixture.NewFolder(), "Double.kbv");
         foreach (DonneesProjet wall in new[] { project.DonneesProjet1, project.DonneesProjet2 })
         {
             wall.CouchesSol.Add(new Soil(0, 18, 10, 30, 0, 0, 0, 0, 0.5, 1, 1, 0.33, 3, 0, 0, 20000, 0, 0.1, 10000) { Nom = "Sable" });
@@ -118,11 +104,6 @@ public class ResultsTests : IDisposable
     private void Call(string handler)
     {
         typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mainForm, new object[] { null, null });
-    }
-
-    private static T Part<T>(Control form, string name) where T : Control
-    {
-        return form.Controls.Find(name, true).OfType<T>().Single();
     }
 
     private static void Let()
@@ -186,11 +167,6 @@ public class ResultsTests : IDisposable
         Let();
     }
 
-    private static void Click(Control button)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-    }
-
     private static void RightClick(Control control, Point at)
     {
         typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -212,12 +188,8 @@ public class ResultsTests : IDisposable
             answer.Stop();
             answered = true;
             Part<RadioButton>(export, choice).Checked = true;
-            var path = Part<KReaTextBox>(export, fileBox);
-            path.IsBeingModified = false;
-            path.Text = file;
-            path.IsBeingModified = true;
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(path, new object[] { new KeyEventArgs(Keys.Enter) });
-            Click(Part<Control>(export, "btnExport"));
+            ProjectFixture.Type(Part<KReaTextBox>(export, fileBox), file);
+            User.Press(export, "btnExport");
         };
         answer.Start();
         action();
@@ -321,7 +293,7 @@ public class ResultsTests : IDisposable
             var export = Part<Control>(form, "btnExport");
             Assert.True(export.Visible);
             Clipboard.Clear();
-            Click(export);
+            User.Click(export);
             copied = Clipboard.GetText();
         });
 
@@ -393,10 +365,10 @@ public class ResultsTests : IDisposable
             answer.Start();
             Select(Part<XtraTabControl>(form, "resultatsTabs"), "P01");
             Choose(form, "ctlPhaseRadio", 0);
-            Click(Part<Control>(form, "btnAssistantTassement"));
+            User.Click(Part<Control>(form, "btnAssistantTassement"));
             Choose(form, "ctlPhaseRadio", 1);
-            Click(Part<Control>(form, "btnDefButee"));
-            Click(Part<Control>(form, "btnVerifVert"));
+            User.Click(Part<Control>(form, "btnDefButee"));
+            User.Click(Part<Control>(form, "btnVerifVert"));
             answer.Dispose();
         });
 
@@ -480,25 +452,13 @@ public class ResultsTests : IDisposable
     public void The_results_button_opens_the_3D_results_of_the_selected_phase_with_their_synthesis()
     {
         // A 3D project: one wall plate of a 1 m square pit, its 3D kernel results for phase 1 read by the program's decoder.
-        Project project = ProjectFixture.NewEmptyProject("Fouille3D.kbv");
-        project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
-        Phase phase = project.AddNewPhase();
-        var n1 = new PopulatedMeshNode(1, 0, 0, 0); var n2 = new PopulatedMeshNode(2, 1, 0, 0);
-        var n3 = new PopulatedMeshNode(3, 1, 0, -1); var n4 = new PopulatedMeshNode(4, 0, 0, -1);
-        var quad = new PopulatedMeshQuad(1, n1, n2, n3, n4) { IsActif = true };
-        var mesh = new MesherResults();
-        mesh.PopulatedMeshNodes.AddRange(new[] { n1, n2, n3, n4 });
-        mesh.PopulatedMeshQuads.Add(quad);
-        mesh.QuadToScreens[1] = 1;
-        mesh.PhasageResults[phase.Identifiant] = new PhasageResults();
-        mesh.PhasageResults[phase.Identifiant].Quads.Add(quad);
-        project.Structure3D = new Structure3D { MeshResults = mesh };
+        Project project = ProjectFixture.New3DProjectOfOnePlate("Fouille3D.kbv");
+        Phase phase = project.DonneesProjet1.Phasage.Phases[1];
         project.Structure3D.RectangularStructure.XLength.Value = 1;
         project.Structure3D.RectangularStructure.YLength.Value = 1;
         project.Structure3D.Sections.Add(new Section3D());
         project.Structure3D.Sections[0].BaseSection.Value = -1;
         string folder = Tools.GetCalculationDirectoryPath(project.ProjectFilePath);
-        Directory.CreateDirectory(folder);
         File.WriteAllLines(Path.Combine(folder, "RES01.txt"), new[] { "1 1 1 1 0 0 0 0 0 0 0.004 0 0 0 0", "1 1 2 1 1 0 -1 0 0 0 -0.006 0 0 0 0" });
         File.WriteAllLines(Path.Combine(folder, "RES09.txt"), new[] { "1 0 0 0.4", "1 1 0 0.5" });
         Assert.True(new KRea.Files.Project3DCodec.Res3DDecoder().ChargeResultatsProjet(project));

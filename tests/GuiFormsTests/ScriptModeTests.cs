@@ -10,7 +10,6 @@ using KRea.Files.ScriptCodec.Helpers;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
 using KRea.Gui.Forms.MainFormControls;
-using KRea.Protection;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Paroi;
@@ -22,44 +21,8 @@ using Xunit;
 /// project selection form, the script run into the project, the project written as a script, saved and loaded, the
 /// mode switched, an example opened; then the rules of the script codec those jobs rest on.
 /// </summary>
-public class ScriptModeTests : IDisposable
+public class ScriptModeTests : MainFormFixture
 {
-    private readonly MainForm _mainForm;
-
-    public ScriptModeTests()
-    {
-        ProjectFixture.StartInFrench();
-        Project.ActiveProject = null;
-        // As the splash leaves them before its start button builds the main form.
-        ProtectionHelper.Protection = ProtectionHelper.InitProtectKRea();
-        MainForm.CurrentSplashScreen = new Form();
-        ExternalDataSoils.Instance = new ExternalDataSoils();
-        _mainForm = new MainForm("") { Opacity = 0 };
-        MainForm.Instance = _mainForm;
-    }
-
-    public void Dispose()
-    {
-        MainForm.UnloadActiveProject();
-        MainForm.Instance = null;
-        _mainForm.Dispose();
-        MainForm.CurrentSplashScreen.Dispose();
-    }
-
-    private List<string> Start(Dictionary<string, Action<Form>> answers)
-    {
-        using (var user = new User(answers))
-        {
-            typeof(Control).GetMethod("SetVisibleCore", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mainForm, new object[] { true });
-            return user.Met;
-        }
-    }
-
-    private T Part<T>(string name) where T : class
-    {
-        return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_mainForm) as T;
-    }
-
     private bool ScriptModeOn => (bool)typeof(MainForm).GetField("_isScriptModeOn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_mainForm);
 
     private ScriptEditorControl Editor => Part<ScriptEditorControl>("_scriptEditorControl");
@@ -68,12 +31,7 @@ public class ScriptModeTests : IDisposable
 
     private void SwitchMode()
     {
-        typeof(MainForm).GetMethod("ModeScriptButton_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mainForm, new object[] { null, null });
-    }
-
-    private static void Click(Control button)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+        Call("ModeScriptButton_ItemClick", null, null);
     }
 
     /// <summary>
@@ -83,7 +41,7 @@ public class ScriptModeTests : IDisposable
     {
         using (new User(answers))
         {
-            Click(ProjectFixture.Part<Control>(Editor, button));
+            User.Click(ProjectFixture.Part<Control>(Editor, button));
         }
     }
 
@@ -94,89 +52,6 @@ public class ScriptModeTests : IDisposable
     {
         DateTime end = DateTime.Now.AddMilliseconds(600);
         while (DateTime.Now < end) Application.DoEvents();
-    }
-
-    /// <summary>
-    /// Answers the modal forms a job opens (the pattern of MainFormTests): a form on top at two ticks running is
-    /// handed to the answer of its type, each answer serves once, a form met again is cancelled.
-    /// </summary>
-    private sealed class User : IDisposable
-    {
-        private readonly Timer _timer = new Timer { Interval = 200 };
-        private readonly Dictionary<string, Action<Form>> _answers;
-        private Form _seen;
-        public readonly List<string> Met = new List<string>();
-
-        public User(Dictionary<string, Action<Form>> answers)
-        {
-            _answers = new Dictionary<string, Action<Form>>(answers);
-            _timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (top == null || top != _seen)
-                {
-                    _seen = top;
-                    return;
-                }
-                _seen = null;
-                string name = top.GetType().Name;
-                Met.Add(name);
-                Action<Form> answer;
-                if (!_answers.TryGetValue(name, out answer)) answer = form => form.DialogResult = DialogResult.Cancel;
-                _answers.Remove(name);
-                top.BeginInvoke(new Action(() => answer(top)));
-            };
-            _timer.Start();
-        }
-
-        public static Action<Form> Press(string buttonName)
-        {
-            return form => Click(form.Controls.Find(buttonName, true).Single());
-        }
-
-        public void Dispose()
-        {
-            _timer.Dispose();
-        }
-    }
-
-    private static List<ComboBox> Boxes(Form form)
-    {
-        var boxes = new List<ComboBox>();
-        var stack = new Stack<Control>(form.Controls.Cast<Control>());
-        while (stack.Count > 0)
-        {
-            Control c = stack.Pop();
-            if (c.GetType() == typeof(ComboBox)) boxes.Add((ComboBox)c);
-            foreach (Control child in c.Controls) stack.Push(child);
-        }
-        return boxes;
-    }
-
-    /// <summary>
-    /// Mono's file dialog: the file type chosen in its list (1 is the first), the file name typed, then accepted.
-    /// </summary>
-    private static Action<Form> ChooseFile(string path, int fileType = 0)
-    {
-        return form =>
-        {
-            List<ComboBox> boxes = Boxes(form);
-            if (fileType > 0) boxes.Single(b => b.Text.Contains("*")).SelectedIndex = fileType - 1;
-            boxes.Single(b => !b.Text.Contains("*")).Text = path;
-            ((Button)form.AcceptButton).PerformClick();
-        };
-    }
-
-    private static Action<Form> Answer(DialogResult result)
-    {
-        return form => form.DialogResult = result;
-    }
-
-    private static string NewFolder()
-    {
-        string folder = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName());
-        Directory.CreateDirectory(folder);
-        return folder;
     }
 
     /// <summary>
@@ -192,7 +67,7 @@ public class ScriptModeTests : IDisposable
         phase2.Actions.Add(buton);
         script = new V5ScriptCodec().Encode(project);
         Project.ActiveProject = null;
-        string path = Path.Combine(NewFolder(), "Quai.KSC");
+        string path = Path.Combine(ProjectFixture.NewFolder(), "Quai.KSC");
         File.WriteAllText(path, script);
         return path;
     }
@@ -227,7 +102,7 @@ public class ScriptModeTests : IDisposable
         List<string> met = Start(new Dictionary<string, Action<Form>>
         {
             ["SelectionProjetForm"] = User.Press("btnOuvrirScript"),
-            ["DialogForm"] = ChooseFile(path),
+            ["DialogForm"] = User.ChooseFile(path),
         });
         Assert.Equal(new[] { "SelectionProjetForm", "DialogForm" }, met);
         Assert.True(ScriptModeOn);
@@ -235,7 +110,7 @@ public class ScriptModeTests : IDisposable
         LetTheEditorColour();
         Assert.Equal(script, Code.Text);
 
-        Press("loadProjectFromScriptButton", new Dictionary<string, Action<Form>> { ["MessageBoxForm"] = Answer(DialogResult.Yes) });
+        Press("loadProjectFromScriptButton", new Dictionary<string, Action<Form>> { ["MessageBoxForm"] = User.Answer(DialogResult.Yes) });
 
         Phasage phasage = Project.ActiveProject.DonneesProjet1.Phasage;
         Assert.Equal(3, phasage.Phases.Count);
@@ -252,7 +127,7 @@ public class ScriptModeTests : IDisposable
         {
             ["SelectionProjetForm"] = User.Press("btnOuvrir"),
             // The sixth file type of the project dialog: the scripts.
-            ["DialogForm"] = ChooseFile(path, 6),
+            ["DialogForm"] = User.ChooseFile(path, 6),
         });
 
         Assert.True(ScriptModeOn);
@@ -271,7 +146,7 @@ public class ScriptModeTests : IDisposable
         Code.Text = script + "\n\n    Excavation 1";
         LetTheEditorColour();
 
-        Press("loadProjectFromScriptButton", new Dictionary<string, Action<Form>> { ["MessageBoxForm"] = Answer(DialogResult.Yes) });
+        Press("loadProjectFromScriptButton", new Dictionary<string, Action<Form>> { ["MessageBoxForm"] = User.Answer(DialogResult.Yes) });
 
         KReaLabel error = ProjectFixture.Part<KReaLabel>(Editor, "lblError");
         Assert.True(error.Visible);
@@ -289,21 +164,21 @@ public class ScriptModeTests : IDisposable
         Start(new Dictionary<string, Action<Form>>
         {
             ["SelectionProjetForm"] = User.Press("btnOuvrirScript"),
-            ["DialogForm"] = ChooseFile(path),
+            ["DialogForm"] = User.ChooseFile(path),
         });
-        Press("loadProjectFromScriptButton", new Dictionary<string, Action<Form>> { ["MessageBoxForm"] = Answer(DialogResult.Yes) });
+        Press("loadProjectFromScriptButton", new Dictionary<string, Action<Form>> { ["MessageBoxForm"] = User.Answer(DialogResult.Yes) });
         Code.Text = string.Empty;
 
         Press("loadFromProjectButton", new Dictionary<string, Action<Form>>());
         Assert.Equal(new V5ScriptCodec().Encode(Project.ActiveProject), Code.Text);
         LetTheEditorColour();
 
-        string saved = Path.Combine(NewFolder(), "Copie");
-        Press("btnSaveScript", new Dictionary<string, Action<Form>> { ["DialogForm"] = ChooseFile(saved) });
+        string saved = Path.Combine(ProjectFixture.NewFolder(), "Copie");
+        Press("btnSaveScript", new Dictionary<string, Action<Form>> { ["DialogForm"] = User.ChooseFile(saved) });
         Assert.Equal(Code.Text, File.ReadAllText(saved + ".KSC"));
 
         Code.Text = string.Empty;
-        Press("btnLoadScript", new Dictionary<string, Action<Form>> { ["DialogForm"] = ChooseFile(saved + ".KSC") });
+        Press("btnLoadScript", new Dictionary<string, Action<Form>> { ["DialogForm"] = User.ChooseFile(saved + ".KSC") });
         Assert.Equal(File.ReadAllText(saved + ".KSC"), Code.Text);
     }
 
@@ -319,7 +194,7 @@ public class ScriptModeTests : IDisposable
         List<string> met = Start(new Dictionary<string, Action<Form>>
         {
             ["SelectionProjetForm"] = User.Press("btnExemples"),
-            ["DialogForm"] = ChooseFile(path),
+            ["DialogForm"] = User.ChooseFile(path),
         });
 
         Assert.Equal(new[] { "SelectionProjetForm", "DialogForm" }, met);

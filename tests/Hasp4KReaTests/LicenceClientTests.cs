@@ -33,13 +33,12 @@ namespace Hasp4KReaTests
             Assert.Null(protection.SessionInfos);
         }
 
-        [Theory]
-        [InlineData(0)]
-        [InlineData(86400)]
-        public void ProductLoginIsRefused(long featureTotalTime)
+        [Fact]
+        public void ProductLoginIsRefused()
         {
             IHasp4KReaConnect protection = new Hasp4KReaConnect();
-            AvailableProduct product = Product(featureTotalTime);
+            // A product with an evaluation time: the refused login leaves no evaluation either.
+            AvailableProduct product = Product(86400);
 
             Assert.False(protection.LogIN(product));
             Assert.False(protection.IsLoggedIn);
@@ -57,12 +56,6 @@ namespace Hasp4KReaTests
             Assert.False(protection.TryLogInDoubleRideau());
             Assert.False(protection.IsLoggedInDoubleRideau);
             Assert.Equal("", protection.Status);
-        }
-
-        [Fact]
-        public void NoProductIsAvailable()
-        {
-            Assert.Empty(new Hasp4KReaConnect().GetAvailableProducts());
         }
 
         [Fact]

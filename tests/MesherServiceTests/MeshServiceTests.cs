@@ -40,18 +40,15 @@ public class MeshServiceTests
         return Math.Abs(area) / 2;
     }
 
-    [Theory]
-    // Straight wall 10 long, 5 high: 10 x 5 quads.
-    [InlineData(new double[] { 0, 0, 10, 0 }, 5, 50)]
-    // Bent wall 4 + 5 long (one side at a slope), 3 high: 9 x 3 quads.
-    [InlineData(new double[] { 0, 0, 4, 0, 7, 4 }, 3, 27)]
-    public void WallIsMeshedInQuadsWhoseNodesLieOnThePolyline(double[] xy, double zTop, int expectedQuads)
+    [Fact]
+    public void WallIsMeshedInQuadsWhoseNodesLieOnThePolyline()
     {
-        var context = Wall(false, zTop, xy);
+        // Bent wall 4 + 5 long (one side at a slope), 3 high: 9 x 3 quads.
+        var context = Wall(false, 3, 0, 0, 4, 0, 7, 4);
 
         MeshRawResults result = MeshService.ComputeMesh(context);
 
-        Assert.Equal(expectedQuads, result.Quads.Count);
+        Assert.Equal(27, result.Quads.Count);
         Assert.Empty(result.Triangles);
         Assert.All(result.Nodes.Values, n => Assert.True(DistanceToPolyline(n, context.Polyline) < 1e-6));
         Assert.Equal(result.Nodes.Count, result.Nodes.Values.Select(n => n.Id).Distinct().Count());

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -17,8 +16,6 @@ using KRea.Protection;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.DonneesInitiales;
-using KReaBusinessLibrary.Meshers;
-using KReaBusinessLibrary.Meshers.Models;
 using KReaBusinessLibrary.Printing.Configuration;
 
 namespace PrintingTests
@@ -66,20 +63,8 @@ namespace PrintingTests
                 tirant.LongueurScellement.Value = 6;
                 second.Actions.Add(tirant);
             }
-            project.CheckIntegrity();
-            project.Save();
-
-            string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
-            EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
-            string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
-            File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
-            using (var kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory }))
-                if (!kernel.WaitForExit(60000) || kernel.ExitCode != 0)
-                    throw new InvalidOperationException("the kernel failed");
-            if (!EncoderHelper.ProjectDecoder(project).ChargeResultatsProjet(project))
-                throw new InvalidOperationException("the results were not read");
+            ProjectFixture.Calculate(project);
             project.DateDernierCalcul = DateTime.Now;
-            project.CreateEnveloppes();
             StartInDemonstration();
             return project;
         }
@@ -90,23 +75,9 @@ namespace PrintingTests
         /// </summary>
         internal static Project NewProject3DWithResults()
         {
-            Project project = ProjectFixture.NewEmptyProject("Fouille3D.kbv");
-            project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
+            Project project = ProjectFixture.New3DProjectOfOnePlate("Fouille3D.kbv");
             project.ProjectOptions.TitreProjet = "Fouille";
-            Phase phase = project.AddNewPhase();
-            var n1 = new PopulatedMeshNode(1, 0, 0, 0); var n2 = new PopulatedMeshNode(2, 1, 0, 0);
-            var n3 = new PopulatedMeshNode(3, 1, 0, -1); var n4 = new PopulatedMeshNode(4, 0, 0, -1);
-            var quad = new PopulatedMeshQuad(1, n1, n2, n3, n4) { IsActif = true };
-            var mesh = new MesherResults();
-            mesh.PopulatedMeshNodes.AddRange(new[] { n1, n2, n3, n4 });
-            mesh.PopulatedMeshQuads.Add(quad);
-            mesh.QuadToScreens[1] = 1;
-            var resultats = new PhasageResults();
-            resultats.Quads.Add(quad);
-            mesh.PhasageResults[phase.Identifiant] = resultats;
-            project.Structure3D = new Structure3D { MeshResults = mesh };
             string calcul = Tools.GetCalculationDirectoryPath(project.ProjectFilePath);
-            Directory.CreateDirectory(calcul);
             File.WriteAllLines(Path.Combine(calcul, "RES01.txt"), new[] { "1 1 1 1 0 0 0 0 0 0 0.004 0 0 0 0", "1 1 2 1 1 0 -1 0 0 0 0.006 0 0 0 0" });
             File.WriteAllLines(Path.Combine(calcul, "RES03.txt"), new[] { "1 1 1 1 0 0 0 10 20 0 1 2 30 40 0" });
             if (!new Res3DDecoder().ChargeResultatsProjet(project))

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using KRea.Files;
 using KRea.Gui.Common.Controls;
@@ -42,113 +41,53 @@ public class Projects3DTests : IDisposable
         Project.ActiveProject = null;
     }
 
-    private static void Click(Control control)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-    }
-
-    private static void Press(Form form, string name)
-    {
-        Click(form.Controls.Find(name, true).Single());
-    }
-
     /// <summary>
-    /// Answers the modal forms a job opens, as a user would: the form on top for two ticks is handed to the answer of
-    /// its type, once; a form met again is cancelled, so that no run waits for ever. Returns the forms met, in order.
+    /// Runs the job while the user answers the modal forms it opens; returns the forms met, in order.
     /// </summary>
     private static List<string> Answering(Dictionary<string, Action<Form>> answers, Action job)
     {
-        var met = new List<string>();
-        Form seen = null;
         // A window stays open behind the dialogs, as the main form does.
         using (var owner = new Form())
-        using (var timer = new Timer { Interval = 200 })
+        using (var user = new User(answers))
         {
             owner.Show();
-            timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (top == null || top != seen)
-                {
-                    seen = top;
-                    return;
-                }
-                seen = null;
-                string name = top.GetType().Name;
-                met.Add(name);
-                if (!answers.TryGetValue(name, out Action<Form> answer)) answer = form => form.DialogResult = DialogResult.Cancel;
-                answers.Remove(name);
-                top.BeginInvoke(new Action(() => answer(top)));
-            };
-            timer.Start();
             job();
+            return user.Met;
         }
-        return met;
-    }
-
-    /// <summary>
-    /// Mono's file dialog: the file name typed in its name box, then its accept button.
-    /// </summary>
-    private static void ChooseFile(Form form, string path)
-    {
-        var stack = new Stack<Control>(form.Controls.Cast<Control>());
-        while (stack.Count > 0)
-        {
-            Control c = stack.Pop();
-            if (c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")) c.Text = path;
-            foreach (Control child in c.Controls) stack.Push(child);
-        }
-        ((Button)form.AcceptButton).PerformClick();
-    }
-
-    private static string NewFile(string name)
-    {
-        string folder = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName());
-        Directory.CreateDirectory(folder);
-        return Path.Combine(folder, name);
     }
 
     private static void EnterSoil(Form form)
     {
-        EnterSoilOfTheWall(form);
-        Press(form, "btnValiderQuitter");
+        TypeTheSand(form);
+        User.Press(form, "btnValiderQuitter");
     }
 
     private static void EnterSoilInDepths(Form form)
     {
-        EnterSoilOfTheWall(form);
+        TypeTheSand(form);
         // The water 2 m deep.
         Type(form.Controls.Find("txtZw", true).OfType<KReaLabelValue>().First(), "2");
-        Press(form, "btnValiderQuitter");
-    }
-
-    private static void EnterSoilOfTheWall(Form form)
-    {
-        foreach (var field in new[] { ("txtNom", "Sable"), ("txtNiveauToitCouche", "0"), ("txtPoidsVolumiqueHumide", "18"), ("txtPoidsVolumiqueDejauge", "10"),
-                                      ("txtAngleFrottement", "30"), ("txtCohesion", "0"), ("txtCoefPousseeActive", "0.33"), ("txtCoefPousseePassive", "3"),
-                                      ("txtCoefPousseeTerre", "0.5"), ("txtCoefReaction", "20000"), ("txtZw", "-2"), ("txtObliquitePoussee", "0"),
-                                      ("txtObliquiteButee", "0"), ("txtCoefPousseeCohesion", "0"), ("txtCoefButeeCohesion", "0") })
-            Type(form.Controls.Find(field.Item1, true).OfType<KReaLabelValue>().First(), field.Item2);
+        User.Press(form, "btnValiderQuitter");
     }
 
     [Fact]
     public void A_double_wall_chosen_in_the_options_form_is_created_with_its_second_wall()
     {
-        string path = NewFile("Double.kbv");
+        string path = Path.Combine(NewFolder(), "Double.kbv");
         bool created = false;
         List<string> met = Answering(new Dictionary<string, Action<Form>>
         {
             ["TitreOptionsForm"] = form =>
             {
-                Click(form.Controls.Find("pbxEcranDouble", true).Single());
+                User.Press(form, "pbxEcranDouble");
                 Type(Part<KReaLabelValue>(form, "txtDistance"), "10");
-                Press(form, "btnValiderQuitter");
+                User.Press(form, "btnValiderQuitter");
             },
-            ["DialogForm"] = form => ChooseFile(form, path),
+            ["DialogForm"] = User.ChooseFile(path),
             ["DefinitionCouchesSolForm"] = form =>
             {
                 // The soil of each wall, on its tab.
-                EnterSoilOfTheWall(form);
+                TypeTheSand(form);
                 Part<KReaTabControl>(form, "tabSelectionEcran").SelectedTabPageIndex = 1;
                 EnterSoil(form);
             },
@@ -159,11 +98,11 @@ public class Projects3DTests : IDisposable
                 for (int wall = 1; wall <= 2; wall++)
                 {
                     Type(Part<KReaLabelValue>(form, "lblZt"), "0");
-                    Press(form, "btnAssistant");
+                    User.Press(form, "btnAssistant");
                     Part<KReaComboBox>(form, "cmbContinueModuleYoungE").SelectedItemValue = EnumCaracteristiquesEcranPieuxBeton.BetonInstantane30GPa;
                     Type(Part<KReaLabelValue>(form, "txtEpaisseurEcran"), "0.6");
-                    Press(form, "btnContinueTransferer");
-                    Press(form, "btnValiderQuitter");
+                    User.Press(form, "btnContinueTransferer");
+                    User.Press(form, "btnValiderQuitter");
                 }
             },
         }, () => created = new ProjectCreationService().CreateNewProject());
@@ -181,16 +120,16 @@ public class Projects3DTests : IDisposable
     [Fact]
     public void A_3D_project_chosen_in_the_options_form_goes_through_the_structure_form_and_its_soils()
     {
-        string path = NewFile("Fouille.kbv");
+        string path = Path.Combine(NewFolder(), "Fouille.kbv");
         bool created = false;
         List<string> met = Answering(new Dictionary<string, Action<Form>>
         {
             ["TitreOptionsForm"] = form =>
             {
-                Click(form.Controls.Find("pbxEcran3D", true).Single());
-                Press(form, "btnValiderQuitter");
+                User.Press(form, "pbxEcran3D");
+                User.Press(form, "btnValiderQuitter");
             },
-            ["DialogForm"] = form => ChooseFile(form, path),
+            ["DialogForm"] = User.ChooseFile(path),
             ["DefinitionStructureForm"] = form =>
             {
                 // A 10 x 6 pit, its walls from their head down to a section whose base is 12 m deep (a 3D project is in depths).
@@ -198,14 +137,15 @@ public class Projects3DTests : IDisposable
                 Type(Part<KReaLabelValue>(form, "LargeurLabel"), "6");
                 Type(Part<KReaLabelValue>(form, "txtCoteTete"), "0");
                 var sections = Part<KRea.Gui.Common.Controls.ExtendedKReaDataGridControl>(form, "ctlEcranListControl");
-                // The user's typing in the cells of the grid's row.
+                // The user adds a row (the empty grid has none) and types in its cells.
+                User.Click(Part<KRea.Gui.Common.Controls.KReaButton>(sections, "btnAddRow"));
                 var section = (Section3D)((System.Collections.IList)Part<DevExpress.XtraGrid.GridControl>(sections, "dataGridControl").DataSource)[0];
                 section.BaseSection.Value = 12;
                 section.EA.Value = 1.2e7;
                 section.EI.Value = 1.4e5;
                 section.CoeffPoisson.Value = 0.2;
                 section.PoidsSurfacique.Value = 15;
-                Press(form, "btnValiderQuitter");
+                User.Press(form, "btnValiderQuitter");
             },
             ["DefinitionCouchesSolForm"] = EnterSoilInDepths,
         }, () => created = new ProjectCreationService().CreateNewProject());
@@ -244,22 +184,27 @@ public class Projects3DTests : IDisposable
     }
 
     /// <summary>
-    /// The main form holding <paramref name="project"/>, as its Load builds its controls (not shown: Load would open
-    /// the project selection).
+    /// A strut across the pit at -2, from the middle of wall 1 to the middle of wall 3, added to the phase.
     /// </summary>
-    private static MainForm Opened(Project project)
+    private static ActionButon3D AddStrut(Phase phase)
     {
-        MainForm.Instance = new MainForm();
-        typeof(MainForm).GetMethod("ChargeControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
-        MainForm.SetActiveProject(project);
-        return MainForm.Instance;
+        ActionButon3D strut = new ActionButon3D(phase);
+        strut.Noeud1.NumeroEcran = 1;
+        strut.Noeud1.AbscissePoint.Value = 5;
+        strut.Noeud1.LevelPoint.Value = -2;
+        strut.Noeud2.NumeroEcran = 3;
+        strut.Noeud2.AbscissePoint.Value = 5;
+        strut.Noeud2.LevelPoint.Value = -2;
+        strut.RigiditeAxiale.Value = 1e6;
+        phase.Actions.Add(strut);
+        return strut;
     }
 
     [Fact]
     public void A_3D_strut_is_added_from_the_action_menu_and_edited_in_its_panel()
     {
         Project project = New3DProject();
-        MainForm form = Opened(project);
+        MainForm form = OpenInTheMainForm(project);
         project.SelectedPhaseIndex = 1;
         Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
 
@@ -267,7 +212,7 @@ public class Projects3DTests : IDisposable
         var anchors = form.Controls.Find("itemAncragesEcran", true).OfType<ActionCreationMenuItem>().Single();
         anchors.SelectedIndex = 2;
         Assert.Equal(EnumActions.Buton3D, anchors.SelectedItemValue);
-        Click(anchors.Controls.Find("addActionButton", true).Single());
+        User.Click(anchors.Controls.Find("addActionButton", true).Single());
 
         var strut = phase.Actions.OfType<ActionButon3D>().Single();
         Assert.Same(strut, project.CurrentAction);
@@ -281,15 +226,7 @@ public class Projects3DTests : IDisposable
     {
         Project project = New3DProject("Fouille3D.kbv");
         Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
-        ActionButon3D strut = new ActionButon3D(phase);
-        strut.Noeud1.NumeroEcran = 1;
-        strut.Noeud1.AbscissePoint.Value = 5;
-        strut.Noeud1.LevelPoint.Value = -2;
-        strut.Noeud2.NumeroEcran = 3;
-        strut.Noeud2.AbscissePoint.Value = 5;
-        strut.Noeud2.LevelPoint.Value = -2;
-        strut.RigiditeAxiale.Value = 1e6;
-        phase.Actions.Add(strut);
+        ActionButon3D strut = AddStrut(phase);
 
         // Behind the licence check, as Project.Calcule does it: the project checked, saved, meshed and encoded, the
         // kernel (its stand-in, beside KRea) run on the calculation folder, its results read back.
@@ -307,11 +244,7 @@ public class Projects3DTests : IDisposable
         string[] maillage = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(calcul), "0_maill.txt"));
         Assert.Equal(mesh.PopulatedMeshNodes.Count.ToString(), maillage[0]);
 
-        string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
-        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
-        var kernel = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory });
-        Assert.True(kernel.WaitForExit(60000));
-        Assert.Equal(0, kernel.ExitCode);
+        RunTheKernel(calcul);
 
         Assert.True(project.ChargeResultats(EncoderHelper.ProjectDecoder(project)));
         // The wall plates' displacements of the phase, one at each node of its quads.
@@ -342,15 +275,7 @@ public class Projects3DTests : IDisposable
         Project project = New3DProject();
         Phase first = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
         Phase second = project.AddNewPhase();
-        ActionButon3D strut = new ActionButon3D(first);
-        strut.Noeud1.NumeroEcran = 1;
-        strut.Noeud1.AbscissePoint.Value = 5;
-        strut.Noeud1.LevelPoint.Value = -2;
-        strut.Noeud2.NumeroEcran = 3;
-        strut.Noeud2.AbscissePoint.Value = 5;
-        strut.Noeud2.LevelPoint.Value = -2;
-        strut.RigiditeAxiale.Value = 1e6;
-        first.Actions.Add(strut);
+        ActionButon3D strut = AddStrut(first);
         ActionButon3D removal = new ActionButon3D(second) { TypeActivation = EnumActiverDesactiver.Desactiver };
         second.Actions.Add(removal);
         removal.ActionCible = strut;

@@ -23,23 +23,6 @@ namespace ServicesTests
     {
         private static readonly string Separator = Path.DirectorySeparatorChar.ToString();
 
-        /// <summary>
-        /// The kernel run as Project.Calcule runs it behind its licence check, its results loaded.
-        /// </summary>
-        private static void CalculeBehindTheCheck(Project project)
-        {
-            project.CheckIntegrity();
-            project.Save();
-            string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
-            EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
-            string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
-            File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
-            var kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory });
-            Assert.True(kernel.WaitForExit(60000));
-            Assert.True(EncoderHelper.ProjectDecoder(project).ChargeResultatsProjet(project));
-            project.CreateEnveloppes();
-        }
-
         private static void WaitFor(Func<bool> done)
         {
             var watch = Stopwatch.StartNew();
@@ -56,11 +39,10 @@ namespace ServicesTests
         {
             // The folder to validate: a project, and the synthesis of its reference calculation beside it.
             Project project = ProjectFixture.NewProject("Quai.KBV");
-            CalculeBehindTheCheck(project);
+            ProjectFixture.Calculate(project);
             string source = Path.GetDirectoryName(project.ProjectFilePath) + Separator;
             SyntheseEncoder.GenereFichierSyntheseResultat(project, source + "Quai_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.XML);
-            string target = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName()) + Separator;
-            Directory.CreateDirectory(target);
+            string target = ProjectFixture.NewFolder() + Separator;
             ProtectionHelper.Protection = ProtectionHelper.InitProtectKRea();
 
             // Opened as Program.ExecuteValidation opens it, the folders chosen, the projects searched and calculated.
@@ -82,7 +64,7 @@ namespace ServicesTests
                 Assert.True(File.Exists(target + "Quai.csv"));
 
                 // Behind the check, the copy calculated and its synthesis written as the screen writes it.
-                CalculeBehindTheCheck(Project.ActiveProject);
+                ProjectFixture.Calculate(Project.ActiveProject);
                 SyntheseEncoder.GenereFichierSyntheseResultat(Project.ActiveProject, target + "Quai_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.ParPhaseDeConstruction, null);
 
                 Button analyse = ProjectFixture.Part<Button>(form, "btnAnalyse");
@@ -109,7 +91,7 @@ namespace ServicesTests
         /// </summary>
         private static double EcartMax(ProjectSyntheseResult reference, ProjectSyntheseResult nouveau)
         {
-            string root = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName()) + Separator;
+            string root = ProjectFixture.NewFolder() + Separator;
             Directory.CreateDirectory(root + "ref");
             Directory.CreateDirectory(root + "new");
             reference.SaveToXML(root + "ref" + Separator + "P_SYNTHESE.xml");

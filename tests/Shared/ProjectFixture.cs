@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -6,18 +8,21 @@ using System.Threading;
 using System.Windows.Forms;
 using KRea.Files;
 using KRea.Gui.Common.Controls;
+using KRea.Gui.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
+using KReaBusinessLibrary.Meshers;
+using KReaBusinessLibrary.Meshers.Models;
 
 // The program keeps its active project, options, unit system and localizer in statics: the tests run one after the other.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// Shared by the test projects (each links this file): the program started as the tests need it, the project they
-/// work on, and the user's typing in a screen.
+/// work on, its calculation behind the licence check, the main form holding it, and the user's typing in a screen.
 /// </summary>
 internal static class ProjectFixture
 {
@@ -50,12 +55,41 @@ internal static class ProjectFixture
         Project.ActiveProject = project;
         project.InitSource();
         if (fileName != null)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            project.ProjectFilePath = Path.Combine(folder, fileName);
-        }
+            project.ProjectFilePath = Path.Combine(NewFolder(), fileName);
         return project;
+    }
+
+    /// <summary>
+    /// A 3D project of one phase, its mesh a single 1 m square wall plate (on wall 1, nodes 1 to 4 from the head at 0
+    /// down to -1), active in that phase; its calculation folder made, for the 3D kernel's result files.
+    /// </summary>
+    internal static Project New3DProjectOfOnePlate(string fileName)
+    {
+        Project project = NewEmptyProject(fileName);
+        project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
+        Phase phase = project.AddNewPhase();
+        var n1 = new PopulatedMeshNode(1, 0, 0, 0); var n2 = new PopulatedMeshNode(2, 1, 0, 0);
+        var n3 = new PopulatedMeshNode(3, 1, 0, -1); var n4 = new PopulatedMeshNode(4, 0, 0, -1);
+        var quad = new PopulatedMeshQuad(1, n1, n2, n3, n4) { IsActif = true };
+        var mesh = new MesherResults();
+        mesh.PopulatedMeshNodes.AddRange(new[] { n1, n2, n3, n4 });
+        mesh.PopulatedMeshQuads.Add(quad);
+        mesh.QuadToScreens[1] = 1;
+        mesh.PhasageResults[phase.Identifiant] = new PhasageResults();
+        mesh.PhasageResults[phase.Identifiant].Quads.Add(quad);
+        project.Structure3D = new Structure3D { MeshResults = mesh };
+        Directory.CreateDirectory(Tools.GetCalculationDirectoryPath(project.ProjectFilePath));
+        return project;
+    }
+
+    /// <summary>
+    /// A new empty folder of the machine's temporary folder.
+    /// </summary>
+    internal static string NewFolder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "kreatests" + Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        return folder;
     }
 
     /// <summary>
@@ -84,6 +118,60 @@ internal static class ProjectFixture
         return project;
     }
 
+    /// <summary>
+    /// The kernel (its stand-in, beside KRea) run on the calculation files <paramref name="calcul"/> as Project.Calcule
+    /// starts it behind its licence check.
+    /// </summary>
+    internal static void RunTheKernel(string calcul)
+    {
+        string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
+        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
+        using (Process kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory }))
+        {
+            Xunit.Assert.True(kernel.WaitForExit(60000));
+            Xunit.Assert.Equal(0, kernel.ExitCode);
+        }
+    }
+
+    /// <summary>
+    /// The project calculated behind the licence check, as Project.Calcule does it: checked, saved, its kernel files
+    /// encoded, the kernel run, its results read back into the phases and their envelopes built.
+    /// </summary>
+    internal static Project Calculate(Project project)
+    {
+        project.CheckIntegrity();
+        project.Save();
+        string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+        EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
+        RunTheKernel(calcul);
+        Xunit.Assert.True(project.ChargeResultats(EncoderHelper.ProjectDecoder(project)));
+        return project;
+    }
+
+    /// <summary>
+    /// The main form holding <paramref name="project"/>, as its Load builds its controls (not shown: Load would open
+    /// the project selection).
+    /// </summary>
+    internal static MainForm OpenInTheMainForm(Project project)
+    {
+        MainForm.Instance = new MainForm();
+        typeof(MainForm).GetMethod("ChargeControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainForm.Instance, null);
+        MainForm.SetActiveProject(project);
+        return MainForm.Instance;
+    }
+
+    /// <summary>
+    /// The fixture's sand typed by the user in the soil layers form (its water at -2).
+    /// </summary>
+    internal static void TypeTheSand(Control form)
+    {
+        foreach (var field in new[] { ("txtNom", "Sable"), ("txtNiveauToitCouche", "0"), ("txtPoidsVolumiqueHumide", "18"), ("txtPoidsVolumiqueDejauge", "10"),
+                                      ("txtAngleFrottement", "30"), ("txtCohesion", "0"), ("txtCoefPousseeActive", "0.33"), ("txtCoefPousseePassive", "3"),
+                                      ("txtCoefPousseeTerre", "0.5"), ("txtCoefReaction", "20000"), ("txtZw", "-2"), ("txtObliquitePoussee", "0"),
+                                      ("txtObliquiteButee", "0"), ("txtCoefPousseeCohesion", "0"), ("txtCoefButeeCohesion", "0") })
+            Type(form.Controls.Find(field.Item1, true).OfType<KReaLabelValue>().First(), field.Item2);
+    }
+
     internal static T Part<T>(Control control, string name) where T : Control
     {
         return control.Controls.Find(name, true).OfType<T>().Single();
@@ -94,7 +182,14 @@ internal static class ProjectFixture
     /// </summary>
     internal static void Type(KReaLabelValue field, string text)
     {
-        KReaTextBox box = Part<KReaTextBox>(field, "txtTextbox");
+        Type(Part<KReaTextBox>(field, "txtTextbox"), text);
+    }
+
+    /// <summary>
+    /// The user types <paramref name="text"/> in the box and presses Enter.
+    /// </summary>
+    internal static void Type(KReaTextBox box, string text)
+    {
         box.IsBeingModified = false;
         box.Text = text;
         // Entering the box starts the edit, as OnEnter does.

@@ -17,9 +17,6 @@ using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
 using Xunit;
 
-// The program keeps its options, localizer and licence connector in statics: the tests run one after the other.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>
 /// The start's settings: the splash's language buttons, the program options and the recent projects kept in
 /// ProgramOptions.xml and read back at the next start, the licence manager that cannot be started here, and the main
@@ -27,13 +24,12 @@ using Xunit;
 /// </summary>
 public class SettingsTests : IDisposable
 {
-    private readonly string _folder = Path.Combine(Path.GetTempPath(), "kreasettings" + Path.GetRandomFileName());
+    private readonly string _folder = ProjectFixture.NewFolder();
     private readonly string _configurationFolder = Configuration.ConfigurationFolder;
 
     public SettingsTests()
     {
-        // The program shows an exception in a message box, which would block the run.
-        typeof(ExceptionManager).GetField("silentMode", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+        ProjectFixture.KeepMessagesInTheLog();
         Configuration.ConfigurationFolder = _folder;
         ProgramOptions.CurrentProgramOptions = new ProgramOptions();
         Localizer.Instance.Load(EnumProgramLanguage.English);

@@ -100,6 +100,10 @@ public class Section3D
     public bool CheckIntegrity(bool anisotropie, Data coteTete)
     {
         ErrorMessages.Clear();
+        // The values typed in the grid are read first.
+        foreach (Data data in new[] { BaseSection, EA, EI, CoeffPoisson, EAv, EAh, EIv, EIh, GAvh, GIvh, Vvh, CoefficientDilatationThermiqueLineiqueIsotrope,
+                     CoefficientDilatationThermiqueHorizontal, CoefficientDilatationThermiqueVertical, PoidsSurfacique })
+            DataHelper.DataBasicCheckIntegrity(data);
 
         if (DataHelper.IsNullOrVoid(BaseSection))
             ErrorMessages.Add("DefinitionStructureForm.BaseSectionManquante");

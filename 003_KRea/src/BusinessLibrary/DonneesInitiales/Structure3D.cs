@@ -153,6 +153,8 @@ public class QuelconqueStructure : IValidatableModel
     /// </summary>
     public bool CheckIntegrity()
     {
+        // The coordinates typed in the grid are read first.
+        foreach (NodeStructure node in Nodes) { DataHelper.DataBasicCheckIntegrity(node.X); DataHelper.DataBasicCheckIntegrity(node.Y); }
         return Nodes.Count >= (IsClosed ? 3 : 2) && Nodes.All(n => !DataHelper.IsNullOrVoid(n.X) && !DataHelper.IsNullOrVoid(n.Y));
     }
 }

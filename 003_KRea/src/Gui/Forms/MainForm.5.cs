@@ -11,8 +11,7 @@ public partial class MainForm : BaseForm
     /// </summary>
     public static System.Windows.Forms.Form CurrentSplashScreen { get; set; }
 
-    // The statics other screens read (in this file so that they build before the rest of the
-    // main form: the same class, built once).
+    // The statics other screens read.
     public static MainForm Instance { get; set; }
 
     internal static Project ActiveProject

@@ -743,8 +743,9 @@ namespace KReaBusinessLibrary
                 Phase previous = p.PreviousPhase;
                 Phase p2 = new Phase(DonneesProjet2.Phasage, previous == null ? null : DonneesProjet2.Phasage.Phases[previous.NumeroPhase]);
                 DonneesProjet2.Phasage.Phases.Add(p2);
-				p2.NomPhaseSaisi = p.NomPhase;
             }
+            // Named once all are in: each name fires the project's update, which reads the phase of screen 2 at the selected index.
+            for (int i = 0; i < DonneesProjet1.Phasage.Phases.Count; i++) DonneesProjet2.Phasage.Phases[i].NomPhaseSaisi = DonneesProjet1.Phasage.Phases[i].NomPhase;
         }
 
         //---------------------------------------------------------------------------

@@ -29,6 +29,28 @@ public partial class MainForm : BaseForm
 
 	public bool IsActionPanelChanging { get; set; }
 
+	public static MainForm Instance { get; set; }
+
+	internal static Project ActiveProject
+	{
+		get
+		{
+			return Project.ActiveProject;
+		}
+		set
+		{
+			// Each assignment, including null, runs a full blocking collection on the calling
+			// thread. The second Collect reclaims objects that were kept alive only until their
+			// finalizers ran.
+			Project.ActiveProject = value;
+			// Collect first so the previous project's graph is queued for finalization before
+			// waiting on it.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			GC.Collect();
+		}
+	}
+
 	/// <summary>
 	/// Edition-dependent title text, resolved once when the form is constructed.
 	/// </summary>

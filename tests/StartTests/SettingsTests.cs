@@ -124,7 +124,7 @@ public class SettingsTests : IDisposable
     [Fact]
     public void A_licence_manager_that_cannot_be_started_reports_no_licence_update()
     {
-        // LM Solnerex.exe (010, a WPF program) is not beside the program here.
+        // LM Solnerex.exe (010, a WPF program) stands beside the program, but cannot run under Mono.
         MethodInfo existsUpdate = typeof(ProtectionHelper).Assembly.GetType("KRea.Protection.LMSolnerexManager").GetMethod("ExistsUpdate");
 
         var update = (Task<bool>)existsUpdate.Invoke(null, new object[] { 123456L });

@@ -3,6 +3,9 @@ using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
 using Hasp4Krea;
+using KRea.Customization;
+using KReaBusinessLibrary;
+using KReaBusinessLibrary.Localization;
 
 namespace KRea.Protection
 {
@@ -96,7 +99,7 @@ namespace KRea.Protection
                 CreateNoWindow = true
             };
 
-            // Manual activation and plain launch do not wait for the tool or read its output.
+            // Manual activation does not wait for the tool or read its output.
             Process.Start(processInfo);
         }
 
@@ -112,7 +115,13 @@ namespace KRea.Protection
                 CreateNoWindow = true
             };
 
-            Process.Start(processInfo);
+            // A tool that ends within three seconds with an error (under Mono the WPF tool cannot run) is reported
+            // with what it printed, and the program goes on.
+            Process process = Process.Start(processInfo);
+            if (process.WaitForExit(3000) && process.ExitCode != 0)
+            {
+                Customizer.ShowMessageBox(Project.Localizer["LicenseForm.LmtFailed", LocalizedGroup.ERROR_MESSAGE] + Environment.NewLine + process.StandardOutput.ReadToEnd().Trim(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }

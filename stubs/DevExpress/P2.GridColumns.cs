@@ -1,5 +1,6 @@
 // Part of the stand-in for DevExpress (see DevExpress.csproj): grid columns (DevExpress.XtraGrid.Columns).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -152,10 +153,41 @@ namespace DevExpress.XtraGrid.Columns
 
         public ColumnSortMode SortMode { get; set; }
 
-        /// <summary>The place of the column in the view's columns (ColumnHandle is the same number).</summary>
+        /// <summary>The place of the column in the view's columns.</summary>
         public int AbsoluteIndex { get { return View != null ? View.Columns.IndexOf(this) : -1; } }
 
-        public int ColumnHandle { get { return AbsoluteIndex; } }
+        /// <summary>
+        /// The number of the column's field among the fields of the view's data, as the handlers of unbound columns
+        /// count them: the fields of the source's rows first (save a field holding a list, whose rows are details, not
+        /// a value), then the paths ("A.B") that bound columns name, then the unbound columns, in the order of the
+        /// view's columns; -1 for a bound column whose field the data lacks. Hiding a column does not change it.
+        /// </summary>
+        public int ColumnHandle
+        {
+            get
+            {
+                if (View == null) return -1;
+                var fields = new List<string>();
+                Type itemType = View.GetItemType();
+                PropertyDescriptorCollection properties = View.DataList is ITypedList typed ? typed.GetItemProperties(null)
+                    : itemType != null ? TypeDescriptor.GetProperties(itemType) : null;
+                if (properties != null)
+                {
+                    foreach (PropertyDescriptor property in properties)
+                        if (!typeof(IList).IsAssignableFrom(property.PropertyType)) fields.Add(property.Name);
+                    foreach (GridColumn column in View.Columns)
+                        if (!column.IsUnbound && column.FieldName.Contains(".") && !fields.Contains(column.FieldName)) fields.Add(column.FieldName);
+                }
+                if (!IsUnbound) return fields.IndexOf(FieldName);
+                int handle = fields.Count;
+                foreach (GridColumn column in View.Columns)
+                {
+                    if (column == this) return handle;
+                    if (column.IsUnbound) handle++;
+                }
+                return -1;
+            }
+        }
 
         /// <summary>Whether the view shows the column.</summary>
         public bool Visible

@@ -594,7 +594,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return property != null ? property.PropertyType : typeof(object);
         }
 
-        private Type GetItemType()
+        internal Type GetItemType()
         {
             if (_list == null) return null;
             foreach (Type type in _list.GetType().GetInterfaces())

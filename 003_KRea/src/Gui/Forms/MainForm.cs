@@ -548,6 +548,8 @@ public partial class MainForm : BaseForm
             new XmlProjectCodec());
         project.InitSource();
 		SetActiveProject(project);
+		// The new script starts empty, as the project does (a script file is loaded after).
+		_scriptEditorControl.ClearScript();
 		UpdateMainFormFromProject();
         // SwitchScriptModeOnAndOff toggles, so it is called only when script mode is off.
         // Otherwise a second call would turn it off again.

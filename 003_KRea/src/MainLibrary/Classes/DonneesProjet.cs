@@ -514,7 +514,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                 }
 
                 // tous les sols ont les mêmes caractéristiques des solsGeotech
-                foreach (Phase phaseDuChemin in _Phasage.GetPhasesUpTo(_Phasage.Phases[aLaPhase]))
+                foreach (Phase phaseDuChemin in aLaPhase < 0 ? new List<Phase>() : _Phasage.GetPhasesUpTo(_Phasage.Phases[aLaPhase]))
                 {
                     foreach (KReaAction action in phaseDuChemin.Actions)
                     {
@@ -695,8 +695,9 @@ namespace KReaBusinessLibrary.DonneesInitiales
                     }
                 }
 
-                // The path ends with phase aLaPhase, so actions of the requested phase count as well.
-                foreach (Phase phaseDuChemin in _Phasage.GetPhasesUpTo(_Phasage.Phases[aLaPhase])) //Modif au 08/02/2012: changement de "<" en "<=", de telle sorte que tout les remblais et les redéfinitions de sols sont pris en compte à la phase actuelle!
+                // The path ends with phase aLaPhase, so actions of the requested phase count as well
+                // (none before the initial phase).
+                foreach (Phase phaseDuChemin in aLaPhase < 0 ? new List<Phase>() : _Phasage.GetPhasesUpTo(_Phasage.Phases[aLaPhase])) //Modif au 08/02/2012: changement de "<" en "<=", de telle sorte que tout les remblais et les redéfinitions de sols sont pris en compte à la phase actuelle!
                 {
                     foreach (var action in phaseDuChemin.Actions)
                     {

@@ -56,7 +56,7 @@ public class ActionCreationMenu : UserControl
             new[] { EnumActions.Hydraulique },
             new[] { EnumActions.Hydraulique3D }),
         ("StructureEcran",
-            new[] { EnumActions.ModificationRaideurEcran, EnumActions.RehausseEcran, EnumActions.ModificationFacteurBetaD },
+            new[] { EnumActions.ModificationRaideurEcran, EnumActions.AssistantCorrosion, EnumActions.RehausseEcran, EnumActions.ModificationFacteurBetaD },
             new[] { EnumActions.ModificationEcran3d })
     };
 
@@ -92,7 +92,8 @@ public class ActionCreationMenu : UserControl
 
     /// <summary>
     /// Fills each group with the actions of the active project's type; without a project the menu
-    /// is disabled.
+    /// is disabled. A 2D project gets what the older main window's action combos offer for its
+    /// type, the program and the selected phase (MainLibrary/GUI/MainForm.2.cs and MainForm.cs).
     /// </summary>
     public void UpdateActionCreationMenu()
     {
@@ -101,12 +102,45 @@ public class ActionCreationMenu : UserControl
         if (project == null) return;
 
         var is3D = project.ProjectOptions.TypeProjet == EnumTypeProjet.Modele2_5D;
+        var removed = is3D ? new List<EnumActions>() : RemovedActions2D(project);
+        // The initial phase takes no structure or anchor; in PelviRen no water, work or soil either.
+        var initialPhase = !is3D && project.SelectedPhaseIndex == 0;
+        var pelviRen = Configuration.ProgramName == Configuration.EnumProgram.PelviRen;
         for (int i = 0; i < Groups.Length; i++)
         {
             _items[i].TitleLabel = Project.Localizer["ActionCreationMenu.Control.item" + Groups[i].Name, LocalizedGroup.Control];
-            _items[i].InitializeContent((is3D ? Groups[i].Actions3D : Groups[i].Actions2D).ToList());
+            _items[i].InitializeContent((is3D ? Groups[i].Actions3D : Groups[i].Actions2D).Except(removed).ToList());
             _items[i].SelectFirstValueIfNoSelection();
+            var name = Groups[i].Name;
+            _items[i].Enabled = !initialPhase || name == "ChargementsForcesMoments" || (!pelviRen && name != "AncragesEcran" && name != "StructureEcran");
         }
+    }
+
+    private static List<EnumActions> RemovedActions2D(Project project)
+    {
+        var removed = new List<EnumActions>();
+        var initialPhase = project.SelectedPhaseIndex == 0;
+        if (project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
+            removed.AddRange(new[] { EnumActions.AncrageLiaison, EnumActions.Dalle });
+        if (initialPhase)
+            removed.AddRange(new[] { EnumActions.PoseBlindage, EnumActions.RedefinitionCouchesSols, EnumActions.ButeePousseeImposee,
+                EnumActions.ChargeTrapezodale, EnumActions.ForceLineaire, EnumActions.Moment, EnumActions.SurchargeGraux });
+        else
+            removed.Add(EnumActions.StableReduite);
+
+        if (Configuration.ProgramName != Configuration.EnumProgram.PelviRen)
+        {
+            removed.AddRange(new[] { EnumActions.AssistantCorrosion, EnumActions.ModificationFacteurBetaD });
+            return removed;
+        }
+        removed.AddRange(new[] { EnumActions.SurchargeGraux, EnumActions.Lierne, EnumActions.AppuiSurfacique, EnumActions.Dalle, EnumActions.PoseBlindage,
+            EnumActions.ButeePousseeImposee, EnumActions.StableReduite, EnumActions.ModificationRaideurEcran, EnumActions.RehausseEcran });
+        if (initialPhase) removed.Add(EnumActions.SurchargeBoussinesq);
+        // The beta.D factor only where a wall applies it.
+        if (!project.DonneesProjet1.ProprietesEcran.AppliquerModificationFacteurBetaD
+            && !(project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && project.DonneesProjet2.ProprietesEcran.AppliquerModificationFacteurBetaD))
+            removed.Add(EnumActions.ModificationFacteurBetaD);
+        return removed;
     }
 
     private void AddAction(ActionCreationMenuItem item)
@@ -175,7 +209,8 @@ public class ActionCreationMenu : UserControl
             case EnumActions.Butee3dPousseeImposee: return new ActionPousseeButeeImposee3d(phase);
             case EnumActions.Hydraulique: return new ActionHydraulique(phase);
             case EnumActions.Hydraulique3D: return new ActionHydraulique3D(phase);
-            case EnumActions.ModificationRaideurEcran: return new ActionModificationRaideurEcran(phase);
+            case EnumActions.ModificationRaideurEcran:
+            case EnumActions.AssistantCorrosion: return new ActionModificationRaideurEcran(phase);
             case EnumActions.RehausseEcran: return new ActionRehausseEcran(phase);
             case EnumActions.ModificationFacteurBetaD: return new ActionModificationFacteurBetaD(phase);
             case EnumActions.ModificationEcran3d: return new ActionModificationEcran3D(phase);

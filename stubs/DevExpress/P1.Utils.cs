@@ -778,7 +778,10 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Svg
 {
-    /// <summary>An SVG image. Only its size is read (from the root element); nothing renders it here.</summary>
+    /// <summary>
+    /// An SVG image. Its size is read (from the root element), and the raster pictures it embeds (image elements
+    /// holding base64 data, as a chart's SVG export does); no other element is read or rendered here.
+    /// </summary>
     [Serializable]
     public partial class SvgImage
     {
@@ -803,9 +806,22 @@ namespace DevExpress.Utils.Svg
                         Height = ParseLength(parts[3]);
                     }
                 }
+                foreach (System.Xml.XmlElement image in doc.GetElementsByTagName("image", "http://www.w3.org/2000/svg"))
+                {
+                    string href = image.GetAttribute("href", "http://www.w3.org/1999/xlink");
+                    if (href.Length == 0) href = image.GetAttribute("href");
+                    int data = href.IndexOf(";base64,", StringComparison.Ordinal);
+                    if (!href.StartsWith("data:image/", StringComparison.Ordinal) || data < 0) continue;
+                    var bounds = new RectangleF((float)ParseLength(image.GetAttribute("x")), (float)ParseLength(image.GetAttribute("y")),
+                        (float)ParseLength(image.GetAttribute("width")), (float)ParseLength(image.GetAttribute("height")));
+                    Pictures.Add(Tuple.Create(bounds, Convert.FromBase64String(href.Substring(data + 8))));
+                }
             }
             catch (System.Xml.XmlException) { }
         }
+
+        /// <summary>The embedded raster pictures: where each lies, and its encoded data (PNG, JPEG, ...).</summary>
+        internal List<Tuple<RectangleF, byte[]>> Pictures { get; } = new List<Tuple<RectangleF, byte[]>>();
 
         public double Width { get; private set; }
 
@@ -820,7 +836,7 @@ namespace DevExpress.Utils.Svg
         }
     }
 
-    /// <summary>An SVG image ready to draw. With no SVG renderer here, drawing leaves the target as it is.</summary>
+    /// <summary>An SVG image ready to draw. With no SVG renderer here, only its embedded raster pictures are drawn.</summary>
     public partial class SvgBitmap
     {
         public SvgBitmap(SvgImage image) { SvgImage = image ?? new SvgImage(); }
@@ -834,6 +850,10 @@ namespace DevExpress.Utils.Svg
 
         public void RenderToGraphics(Graphics graphics)
         {
+            foreach (var picture in SvgImage.Pictures)
+                using (var stream = new MemoryStream(picture.Item2))
+                using (Image image = Image.FromStream(stream))
+                    graphics.DrawImage(image, picture.Item1);
         }
     }
 }

@@ -15,7 +15,8 @@ public enum LogLevel
 
     Trace = DEBUG,
     ModeAppelDebug = DEBUG,
-    Default = DEBUG,
+    // The level ExceptionManager.ManageException takes when none is given.
+    Default = ERROR,
     WARN = WARNING,
     Warning = WARNING,
     Error = ERROR,

@@ -53,6 +53,18 @@ namespace KRea.DrawingLibrary
             ctlTableLayoutPanel.ColumnStyles[1].Width = show ? 50 : 0;
         }
 
+        /// <summary>
+        /// The panel's picture with its drawing areas: Mono's DrawToBitmap paints the control alone, not its children.
+        /// </summary>
+        public new void DrawToBitmap(Bitmap bitmap, Rectangle targetBounds)
+        {
+            base.DrawToBitmap(bitmap, targetBounds);
+            foreach (DrawingArea area in new[] { drawingArea1, drawingArea2 })
+                if (area.Width > 0 && area.Height > 0)
+                    area.DrawToBitmap(bitmap, new Rectangle(targetBounds.X + ctlTableLayoutPanel.Left + area.Left,
+                                                            targetBounds.Y + ctlTableLayoutPanel.Top + area.Top, area.Width, area.Height));
+        }
+
         public void UpdateLeftRightMargin(int newMarginPixels)
         {
             drawingArea1.UpdateLeftRightMargin(newMarginPixels);

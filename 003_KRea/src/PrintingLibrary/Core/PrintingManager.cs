@@ -79,10 +79,10 @@ internal class PrintingManager
 
     private void ExecutePdfOutput(MultiPrintDocument docs)
     {
+        KreaSplashScreenManager splashScreenManager = null;
         try
         {
             CurrentPdfDocument = new PdfDocument();
-            KreaSplashScreenManager splashScreenManager = null;
 
             // A wait form with a stage progress bar is shown only when a form was supplied;
             // otherwise PrintToPdf receives null.
@@ -112,6 +112,8 @@ internal class PrintingManager
         }
         finally
         {
+            // A failed page leaves no wait form behind (the dialog shows the failure).
+            splashScreenManager?.CloseWaitForm();
             CurrentPdfDocument?.Close();
             CurrentPdfDocument?.Dispose();
         }

@@ -133,7 +133,10 @@ namespace KRea.PrintingLibrary.Utils
                 var imageRect = image.GetBounds(ref graphicsUnit);
                 Rectangle rect = new Rectangle(rectangle.X + 2, rectangle.Y + 2, rectangle.Width - 4, rectangle.Height - 4);
                 var destinationRect = GetImageRectangleDestination(rect, imageRect);
-                e.Graphics.DrawImage(image, destinationRect, imageRect, GraphicsUnit.Pixel);
+                // Mono's GDI+ neither writes a metafile as PNG (PDF) nor draws a part of one (printer, preview): it is
+                // played whole onto a bitmap first.
+                using Image picture = image is System.Drawing.Imaging.Metafile ? new Bitmap(image) : null;
+                e.Graphics.DrawImage(picture ?? image, destinationRect, imageRect, GraphicsUnit.Pixel);
             }
             catch (Exception ex)
             {

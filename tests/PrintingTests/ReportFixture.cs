@@ -107,6 +107,15 @@ namespace PrintingTests
             var dialog = new ImpressionForm(options);
             dialog.Show();
             Application.DoEvents();
+            Tick(dialog, checkBoxes);
+            return dialog;
+        }
+
+        /// <summary>
+        /// The given check boxes of the print dialog ticked, and the graph and table of every phase row of its grid.
+        /// </summary>
+        internal static void Tick(ImpressionForm dialog, params string[] checkBoxes)
+        {
             foreach (string name in checkBoxes)
                 ProjectFixture.Part<KReaCheckBox>(dialog, name).Checked = true;
             foreach (PrintOptions.LigneParametrageImpressionParPhase row in (IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
@@ -115,7 +124,6 @@ namespace PrintingTests
                     row.IsGraphiqueSelectionne = true;
                     row.IsTableauSelectionne = true;
                 }
-            return dialog;
         }
 
         /// <summary>

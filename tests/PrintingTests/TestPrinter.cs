@@ -47,5 +47,23 @@ namespace PrintingTests
                 .SetValue(settings, new PrinterSettings.PaperSizeCollection(new[] { a4 }));
             printerType.GetField("Settings").SetValue(printer, settings);
         }
+
+        /// <summary>
+        /// The job run as on a machine with no printer: Mono's printing finds no default printer meanwhile.
+        /// </summary>
+        internal static void Unplugged(System.Action job)
+        {
+            FieldInfo defaultPrinter = typeof(PrinterSettings).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix")?
+                .GetField("default_printer", BindingFlags.Static | BindingFlags.NonPublic);
+            defaultPrinter?.SetValue(null, null);
+            try
+            {
+                job();
+            }
+            finally
+            {
+                defaultPrinter?.SetValue(null, Name);
+            }
+        }
     }
 }

@@ -295,7 +295,6 @@ namespace KRea.Gui.AssistantEcranPanels
             this.tableLayoutBeton.AutoSize = true;
             this.tableLayoutBeton.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutBeton.ColumnCount = 2;
-            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutBeton, 2);
             this.tableLayoutBeton.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 253F));
             this.tableLayoutBeton.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutBeton.Controls.Add(this.lblBeton, 0, 0);

@@ -595,7 +595,7 @@ namespace KRea.Gui.Forms
         {
             try
             {
-                using var coulombForm = new CoulombForm(null, null, null, true);
+                using var coulombForm = new CoulombForm(null, null, null, true, false);
                 coulombForm.ShowDialog();
                 coulombForm.ClearDependencies();
             }
@@ -608,7 +608,7 @@ namespace KRea.Gui.Forms
         {
             try
             {
-                using var rankineForm = new RankineForm(null, null, null);
+                using var rankineForm = new RankineForm(null, null, null, false);
                 rankineForm.ShowDialog();
                 rankineForm.ClearDependencies();
             }

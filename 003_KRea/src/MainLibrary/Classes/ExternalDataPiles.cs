@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Globalization;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants;
@@ -187,7 +187,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
             List<Pile> pilesC = new List<Pile>();
             // The reader is closed only on the normal path; an exception while reading leaves it
             // open.
-            OleDbDataReader reader = AccessManager.ExecuteQuery(query);
+            DbDataReader reader = AccessManager.ExecuteQuery(query);
             if (reader.HasRows)
             {
                 while (reader.Read())
@@ -208,7 +208,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
                     WHERE Serie = {0} AND KingPile = '{1}' AND InfillSheet = '{2}'
                     ORDER BY nID", pileListId, EscapeSqlText(kingPile), EscapeSqlText(infillSheet));
             Pile pile = null;
-            OleDbDataReader reader = AccessManager.ExecuteQuery(query);
+            DbDataReader reader = AccessManager.ExecuteQuery(query);
             if (reader.HasRows)
             {
                 while (reader.Read())
@@ -307,7 +307,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
         {
             PileSerie serie;
             List<PileSerie> series = new List<PileSerie>();
-            OleDbDataReader reader = AccessManager.ExecuteQuery(query);
+            DbDataReader reader = AccessManager.ExecuteQuery(query);
             if (reader.HasRows)
             {
                 while (reader.Read())
@@ -371,7 +371,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
             return "'" + EscapeSqlText(value ?? string.Empty) + "'";
         }
 
-        private Pile GetPileFromReader(OleDbDataReader reader)
+        private Pile GetPileFromReader(DbDataReader reader)
         {
             Pile pile = new Pile();
             pile.Id = AccessManager.GetInt(reader, "nID");

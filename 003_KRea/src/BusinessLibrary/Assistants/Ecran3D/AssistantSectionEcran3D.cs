@@ -56,6 +56,12 @@ namespace KReaBusinessLibrary.Assistants.Ecran3D
                     Copie(AssistantParoiMouleeIsotrope.EA, section.EA, section.EAv, section.EAh);
                     Copie(AssistantParoiMouleeIsotrope.EI, section.EI, section.EIv, section.EIh);
                     Copie(AssistantParoiMouleeIsotrope.PoidsSurfacique, section.PoidsSurfacique);
+                    // Its shear terms too (the same wall as an orthotropic plate), as the structure form then ticks anisotropy.
+                    AssistantParoiMouleeAnisotrope plaque = new AssistantParoiMouleeAnisotrope();
+                    plaque.CopyFrom(AssistantParoiMouleeIsotrope);
+                    Copie(plaque.GAvh, section.GAvh);
+                    Copie(plaque.GIvh, section.GIvh);
+                    Copie(new Data("ν", AssistantParoiMouleeAnisotrope.CoefficientPoissonBeton), section.CoeffPoisson, section.Vvh);
                     break;
                 case EnumSelectedAssistantSectionEcran3D.AssistantParoiMouleeAnisotrope:
                     AssistantParoiMouleeAnisotrope.CheckIntegrity();
@@ -67,7 +73,7 @@ namespace KReaBusinessLibrary.Assistants.Ecran3D
                     Copie(AssistantParoiMouleeAnisotrope.EIh, section.EIh);
                     Copie(AssistantParoiMouleeAnisotrope.GAvh, section.GAvh);
                     Copie(AssistantParoiMouleeAnisotrope.GIvh, section.GIvh);
-                    Copie(new Data("νvh", AssistantParoiMouleeAnisotrope.CoefficientPoissonBeton), section.Vvh);
+                    Copie(new Data("νvh", AssistantParoiMouleeAnisotrope.CoefficientPoissonBeton), section.CoeffPoisson, section.Vvh);
                     Copie(AssistantParoiMouleeAnisotrope.PoidsSurfacique, section.PoidsSurfacique);
                     break;
                 case EnumSelectedAssistantSectionEcran3D.AssistantPalplanche:

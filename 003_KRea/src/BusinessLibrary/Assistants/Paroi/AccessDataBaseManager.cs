@@ -1,10 +1,13 @@
+using System.Data;
+using System.Data.Common;
 using System.Data.OleDb;
 
 namespace KReaBusinessLibrary.Assistants.Paroi;
 
 /// <summary>
 /// Access to the sheet-pile catalogue (an Access database beside the configuration files) through OleDb: the
-/// connection is opened on the first query and kept until <see cref="Close"/>.
+/// connection is opened on the first query and kept until <see cref="Close"/>. Where the catalogue cannot be opened (no
+/// file, or no OleDb as under Mono) every query reads no rows.
 /// </summary>
 public class AccessDataBaseManager
 {
@@ -20,8 +23,11 @@ public class AccessDataBaseManager
     /// <summary>
     /// Runs a SELECT on the catalogue; the caller reads and closes the reader.
     /// </summary>
-    public OleDbDataReader ExecuteQuery(string query)
+    public DbDataReader ExecuteQuery(string query)
     {
+        // No OleDbConnection is made then: a half-made one would throw again from its finalizer.
+        if (!File.Exists(DataBaseFilePath) || Type.GetType("Mono.Runtime") != null)
+            return new DataTable().CreateDataReader();
         if (_connection == null)
         {
             _connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataBaseFilePath);
@@ -33,19 +39,19 @@ public class AccessDataBaseManager
         }
     }
 
-    public int GetInt(OleDbDataReader reader, string column)
+    public int GetInt(DbDataReader reader, string column)
     {
         object value = reader[column];
         return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
     }
 
-    public double GetDouble(OleDbDataReader reader, string column)
+    public double GetDouble(DbDataReader reader, string column)
     {
         object value = reader[column];
         return value == null || value == DBNull.Value ? 0.0 : Convert.ToDouble(value);
     }
 
-    public string GetString(OleDbDataReader reader, string column)
+    public string GetString(DbDataReader reader, string column)
     {
         object value = reader[column];
         return value == null || value == DBNull.Value ? null : Convert.ToString(value);

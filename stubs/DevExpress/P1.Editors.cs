@@ -1496,6 +1496,31 @@ namespace DevExpress.XtraEditors
 
         private void SuperTipItemsChanged(object sender, EventArgs e) { UpdateToolTip(); }
 
+        // Mono's field behind Form.DialogResult (.NET names it otherwise: null there).
+        private static readonly System.Reflection.FieldInfo MonoDialogResult = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>
+        /// On .NET a button's DialogResult is given to its modal form before the Click handlers run, and the form closes
+        /// on the result they leave (a handler keeps it open by setting None); Mono's Form closes as soon as its result
+        /// is set. Under Mono the result is stored without closing, the handlers run, then the result left closes it.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            if (MonoDialogResult == null || result == DialogResult.None || form == null || !form.Modal)
+            {
+                base.OnClick(e);
+                return;
+            }
+            MonoDialogResult.SetValue(form, result);
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            // Set again through the form, it closes the form as .NET's modal loop does after the click.
+            if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
+        }
+
         private void UpdateToolTip()
         {
             string text = string.IsNullOrEmpty(_toolTip) && _superTip != null ? _superTip.ToString() : _toolTip;

@@ -45,6 +45,13 @@ public class GridEditingTests
                 Call(grid, "OnKeyPress", new KeyPressEventArgs('8'));
                 seen.Add("typed " + grid.EditingControl?.Text);
                 Call(grid, "ProcessDialogKey", Keys.Enter);
+                // The cells after it (Poisson's ratio, EI, weight), without which the form refuses the section.
+                foreach (char key in "091")
+                {
+                    Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Right));
+                    Call(grid, "OnKeyPress", new KeyPressEventArgs(key));
+                    Call(grid, "ProcessDialogKey", Keys.Enter);
+                }
                 User.Press(form, "btnValiderQuitter");
             },
         }))

@@ -163,8 +163,9 @@ public partial class DefinitionStructureForm : DialogForm, IEventSink<Structure3
         OnSaveToData(_structure3D);
         _project.Structure3D = new Structure3D(_structure3D);
 
+        // The result closes the modal form through the check of FormClosing. Under Mono a Close() after it would
+        // close the form that the check kept open.
         DialogResult = DialogResult.OK;
-        Close();
     }
 
     private void btnAnnulerQuitter_Click(object sender, EventArgs e)

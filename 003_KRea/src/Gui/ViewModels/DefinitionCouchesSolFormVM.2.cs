@@ -209,8 +209,7 @@ namespace KRea.Gui.ViewModels
             {
                 //soutenement simple
                 bool ok = donneesProjetEcran1.CheckIntegrity(out soil);
-                if (soil != null)
-                    CommandSelectSoil(soil, true);
+                SelectSoilInError(soil);
                 return ok;
             }
             else if (type == EnumTypeProjet.DoubleEcran)
@@ -219,15 +218,13 @@ namespace KRea.Gui.ViewModels
                 {
                     bool ok = donneesProjetEcran1.CheckIntegrity(out soil);
 
-                    if (soil != null)
-                        CommandSelectSoil(soil, true);
+                    SelectSoilInError(soil);
                     return ok;
                 }
                 else //pour les sols du paroi 2
                 {
                     bool ok = donneesProjetEcran2.CheckIntegrity(out soil);
-                    if (soil != null)
-                        CommandSelectSoil(soil, true);
+                    SelectSoilInError(soil);
                     return ok;
                 }
             }
@@ -235,8 +232,7 @@ namespace KRea.Gui.ViewModels
             {
                 //obligatoire d avoir sol dra le paroi 1
                 bool ok = donneesProjetEcran1.CheckIntegrity(out soil);
-                if (soil != null)
-                    CommandSelectSoil(soil, true);
+                SelectSoilInError(soil);
 
                 return ok;
             }
@@ -253,6 +249,16 @@ namespace KRea.Gui.ViewModels
         public override bool CheckIntegrity()
         {
             return IsValidEcran(KReaBusinessLibrary.Project.EnumEcran.Ecran1) && IsValidEcran(KReaBusinessLibrary.Project.EnumEcran.Ecran2);
+        }
+
+        /// <summary>
+        /// Selects the layer in error, unless the layer being edited is in error itself: what the user types next
+        /// stays in that layer.
+        /// </summary>
+        void SelectSoilInError(Soil soil)
+        {
+            if (soil != null && assistantSolEnCours.CheckIntegrity())
+                CommandSelectSoil(soil, true);
         }
 
         void ValideAssistantSol()

@@ -256,6 +256,9 @@ namespace KReaBusinessLibrary.DonneesInitiales
             firstErrorSoil = null;
 
             // Les couches de sols
+            // The levels typed are read first: each layer is compared with the levels the others have as typed (not
+            // as they were before being typed again), and the order the getter sorts them in holds while they are checked.
+            foreach (Soil sol in _CouchesSol) DataHelper.DataBasicCheckIntegrity(sol.NiveauToitCouche);
             bool dataSolOK = CouchesSol.Count > 0;
             foreach (Soil sol in CouchesSol)
             {

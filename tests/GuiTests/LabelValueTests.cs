@@ -63,6 +63,7 @@ public class LabelValueTests
             Assert.Equal(2500, force.Value, 9);
             Assert.True(force.HasErrors);
             Assert.Equal(ColorTranslator.FromHtml("#E74856").ToArgb(), Part<KReaTextBox>(panel.txtEffort, "txtTextbox").BackColor.ToArgb());
+            Type(panel.txtEffort, "2.5");
         }
 
         // The same value in the kN system.

@@ -200,13 +200,15 @@ public class Data
     }
 
     /// <summary>
-    /// The value in the unit system in force, rounded to the decimals of its kind; empty when void.
+    /// The value in the unit system in force, rounded to the decimals of its kind; empty when void. A text typed by
+    /// the user and refused when read (<see cref="InputString"/> with errors) shows as typed, where it is marked.
     /// </summary>
     [XmlIgnore]
     public string DisplayValue
     {
         get
         {
+            if (HasErrors && !string.IsNullOrEmpty(InputString)) return InputString;
             if (IsVoid) return string.Empty;
             double converted = ValueForChartControl;
             // The "not formatted" kinds show every decimal the value has.

@@ -937,6 +937,14 @@ namespace KReaBusinessLibrary.DonneesInitiales
 
             Data bottomWallZ = this.ProprietesEcran.GetBottomWallValueIncludingApprofondissement(this.Phasage, numeroPhase, excludeCurrentRehause);
             Data topWallZ = this.ProprietesEcran.GetTopWallValueIncludingRehausses(this.Phasage, numeroPhase, excludeCurrentRehause);
+            // A 3D project keeps the head of its walls and the bases of their sections in its 3D structure.
+            if (ParentProject != null && ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D && ParentProject.Structure3D != null)
+            {
+                topWallZ = bottomWallZ = ParentProject.Structure3D.CoteTete;
+                foreach (Section3D section in ParentProject.Structure3D.Sections)
+                    if (!Data.IsNullOrVoid(section.BaseSection) && Tools.Point1EstEnDessousDePoint2(section.BaseSection, bottomWallZ))
+                        bottomWallZ = section.BaseSection;
+            }
 
             // With any of the three levels missing, the point counts as off the wall.
             if (Data.IsNullOrVoid(coteZ) || Data.IsNullOrVoid(topWallZ) || Data.IsNullOrVoid(bottomWallZ))

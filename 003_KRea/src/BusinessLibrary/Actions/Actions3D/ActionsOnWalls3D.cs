@@ -168,6 +168,24 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public ConvertibleData.Data YB { get; set; } = new ConvertibleData.Data("yb", ConvertibleData.EnumDataType.Distance);
 
         /// <summary>
+        /// The 2D load's check, then the corners of a new load read as its other values are.
+        /// </summary>
+        public override bool CheckIntegrity()
+        {
+            base.CheckIntegrity();
+            if (TypeActivation == EnumActiverDesactiver.Activer)
+            {
+                foreach (ConvertibleData.Data corner in new[] { XA, YA, XB, YB })
+                {
+                    ConvertibleData.Data checkedCorner = ConvertibleData.DataHelper.CheckDataFormat(corner, ErrorMessages);
+                    if (!ConvertibleData.DataHelper.IsNullOrVoid(checkedCorner))
+                        corner.CopyFrom(checkedCorner);
+                }
+            }
+            return !HasError;
+        }
+
+        /// <summary>
         /// Only the levels move.
         /// </summary>
         public override void Transpose(double refValue)

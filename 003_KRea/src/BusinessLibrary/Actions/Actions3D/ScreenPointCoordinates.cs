@@ -57,8 +57,8 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         }
 
         /// <summary>
-        /// Checks the level and the plan position (global coordinates, or a wall and an abscissa);
-        /// the messages go to errorMessages with the prefix.
+        /// Checks the level and the plan position (global coordinates as typed, otherwise a wall and an
+        /// abscissa); the messages go to errorMessages with the prefix.
         /// </summary>
         public bool CheckIntegrity(ErrorMessages errorMessages, Phase phase, string messagePrefix = "")
         {
@@ -68,6 +68,14 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             if (!DataHelper.IsNullOrVoid(level))
                 LevelPoint.CopyFrom(level);
 
+            // The global coordinates are read first: a point typed in them has them before its check.
+            Data x = DataHelper.CheckDataFormat(GlobalX, errorMessages, messagePrefix);
+            if (!DataHelper.IsNullOrVoid(x))
+                GlobalX.CopyFrom(x);
+            Data y = DataHelper.CheckDataFormat(GlobalY, errorMessages, messagePrefix);
+            if (!DataHelper.IsNullOrVoid(y))
+                GlobalY.CopyFrom(y);
+
             if (DataHelper.IsNullOrVoid(GlobalX) || DataHelper.IsNullOrVoid(GlobalY))
             {
                 Data abscisse = DataHelper.CheckDataFormat(AbscissePoint, errorMessages, messagePrefix);
@@ -76,15 +84,6 @@ namespace KReaBusinessLibrary.Actions.Actions3D
                 Project project = phase?.ParentPhasage?.ParentDonneesProjet?.ParentProject;
                 if (project?.Structure3D != null && !project.Structure3D.GetWalls().Any(w => w.Number == NumeroEcran))
                     errorMessages.Add(messagePrefix + "CommonErrors.EcranInexistant");
-            }
-            else
-            {
-                Data x = DataHelper.CheckDataFormat(GlobalX, errorMessages, messagePrefix);
-                if (!DataHelper.IsNullOrVoid(x))
-                    GlobalX.CopyFrom(x);
-                Data y = DataHelper.CheckDataFormat(GlobalY, errorMessages, messagePrefix);
-                if (!DataHelper.IsNullOrVoid(y))
-                    GlobalY.CopyFrom(y);
             }
 
             return errorMessages.Count == before;
@@ -133,6 +132,9 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
             SaveTo?.Invoke(this);
+            // The texts saved are read before the point is shown again (its action checks them again).
+            foreach (Data data in new[] { LevelPoint, AbscissePoint, GlobalX, GlobalY })
+                DataHelper.DataBasicCheckIntegrity(data);
             Updated?.Invoke(this);
         }
 

@@ -92,6 +92,7 @@ internal class FakeStructurePopulator : ActionPopulatorBase {
 				} else {
 					mesherResults.ScreenToPopulatedMeshQuad[wall.Number] = [quad];
 				}
+				currentPhasageResults.Quads.Add(quad);
 			}
 		}
 	}

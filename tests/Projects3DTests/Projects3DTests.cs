@@ -165,7 +165,7 @@ public class Projects3DTests : IDisposable
     /// A 3D project on a 10 x 6 pit, its four walls from 0 down to -12 (in levels) meshed every metre, in the fixture's
     /// soils; its second phase (the first after the initial one) holds no action yet.
     /// </summary>
-    private static Project New3DProject(string fileName = null)
+    internal static Project New3DProject(string fileName = null)
     {
         Project project = NewProject(fileName);
         project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
@@ -186,7 +186,7 @@ public class Projects3DTests : IDisposable
     /// <summary>
     /// A strut across the pit at -2, from the middle of wall 1 to the middle of wall 3, added to the phase.
     /// </summary>
-    private static ActionButon3D AddStrut(Phase phase)
+    internal static ActionButon3D AddStrut(Phase phase)
     {
         ActionButon3D strut = new ActionButon3D(phase);
         strut.Noeud1.NumeroEcran = 1;
@@ -221,36 +221,50 @@ public class Projects3DTests : IDisposable
         Assert.Equal(50000, strut.RigiditeAxiale.Value);
     }
 
-    [Fact]
-    public void A_3D_project_is_meshed_with_its_actions_encoded_and_calculated_and_the_kernel_results_are_read_on_the_mesh()
+    /// <summary>
+    /// The pit with a strut at -2 in its first phase and another at -5 in a second phase, calculated behind the licence
+    /// check as Project.Calcule does it: checked, saved, meshed and encoded, the kernel (its stand-in, beside KRea) run on
+    /// the calculation folder, its results read back.
+    /// </summary>
+    internal static Project CalculatedPit()
     {
         Project project = New3DProject("Fouille3D.kbv");
-        Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
-        ActionButon3D strut = AddStrut(phase);
-
-        // Behind the licence check, as Project.Calcule does it: the project checked, saved, meshed and encoded, the
-        // kernel (its stand-in, beside KRea) run on the calculation folder, its results read back.
+        AddStrut(project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1]);
+        ActionButon3D lower = AddStrut(project.AddNewPhase());
+        lower.Noeud1.LevelPoint.Value = lower.Noeud2.LevelPoint.Value = -5;
         project.CheckIntegrity();
         Assert.False(project.HasError);
         project.Save();
         string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
         project.Structure3D.MeshResults = new MesherSolnerex().MeshProject(project);
         EncoderHelper.ProjectEncoder(project).Encode(project, calcul);
+        RunTheKernel(calcul);
+        Assert.True(project.ChargeResultats(EncoderHelper.ProjectDecoder(project)));
+        return project;
+    }
 
-        // The walls and the strut between walls 1 and 3 meshed, in the mesh file.
+    [Fact]
+    public void A_3D_project_is_meshed_with_its_actions_encoded_and_calculated_and_the_kernel_results_are_read_on_the_mesh()
+    {
+        Project project = CalculatedPit();
+
+        // The walls and the two struts between walls 1 and 3 meshed, in the mesh file.
         var mesh = project.Structure3D.MeshResults;
-        PopulatedMeshTieRod rod = Assert.Single(mesh.PopulatedMeshTieRods);
-        Assert.Equal(-2, rod.Point1.Z, 6);
-        string[] maillage = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(calcul), "0_maill.txt"));
+        Assert.Equal(new[] { -2.0, -5.0 }, mesh.PopulatedMeshTieRods.Select(rod => Math.Round(rod.Point1.Z, 6)));
+        string[] maillage = File.ReadAllLines(Path.Combine(Tools.GetCalculationDirectoryPath(project.ProjectFilePath), "0_maill.txt"));
         Assert.Equal(mesh.PopulatedMeshNodes.Count.ToString(), maillage[0]);
 
-        RunTheKernel(calcul);
-
-        Assert.True(project.ChargeResultats(EncoderHelper.ProjectDecoder(project)));
-        // The wall plates' displacements of the phase, one at each node of its quads.
-        var displacements = phase.Resultats3D.DeplacementsPlaques;
-        Assert.Equal(mesh.PhasageResults[phase.Identifiant].Quads.Count(q => q.IsActif) * 4, displacements.Count);
-        Assert.All(displacements, d => Assert.InRange(d.Ecran, 1, 4));
+        // In each phase, the wall plates' displacements at the nine points of each active quad of the walls (set up
+        // before any phase).
+        var walls = mesh.PhasageResults[Guid.Empty].Quads.Where(q => q.IsActif).Select(q => q.Index).OrderBy(i => i).ToList();
+        Assert.NotEmpty(walls);
+        foreach (Phase phase in project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy().Skip(1))
+        {
+            var displacements = phase.Resultats3D.DeplacementsPlaques;
+            Assert.Equal(walls, displacements.Select(d => d.NumPlaque).Distinct().OrderBy(i => i));
+            Assert.Equal(walls.Count * 9, displacements.Count);
+            Assert.All(displacements, d => Assert.InRange(d.Ecran, 1, 4));
+        }
     }
 
     [Fact]

@@ -114,8 +114,13 @@ internal class PhasageEncoder: Project3dEncoderBase
     {
         List<string> links = new ();
         int index = 0;
+        // The wall quads, set up before any phase (under Guid.Empty), come first in the phases that
+        // follow the initial one: each phase lists only what changes from the phase it follows.
+        var quads = phase.PreviousPhase.PreviousPhase == null && results.PhasageResults.TryGetValue(Guid.Empty, out var structure)
+            ? structure.Quads.Concat(phasageResults.Quads)
+            : phasageResults.Quads;
         
-        foreach (var quad in phasageResults.Quads)
+        foreach (var quad in quads)
         {
             index++;
             links.Add(StructureWriter.WritePopulatedQuad(index, quad));

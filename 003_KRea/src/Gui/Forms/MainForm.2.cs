@@ -278,7 +278,8 @@ namespace KRea.Gui.Forms
             iPrintButton.Enabled = enableResults;
             exportScageButton.Enabled = enableResults;
             iFichierCopier.Enabled = enableResults;
-            iCalculsResultats.Enabled = enableResults;
+            // A 3D project's results are the 3D results of its phases.
+            iCalculsResultats.Enabled = enableResults || ActiveProject.DonneesProjet1.Phasage.Phases.Any(p => p.HasResultats3D);
             iAssistantTassement.Enabled = !manau & enableResults;
             // The Eurocode check needs three things together: results, the ELU verification
             // option, and ELU results.

@@ -46,6 +46,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             this.tabMesh3D = new DevExpress.XtraTab.XtraTabPage();
             this.mesh3DChart = new KRea.Gui.Common.Controls.GenericChartControl();
             this.webViewMesh3D = new Microsoft.Web.WebView2.WinForms.WebView2();
+            this.btnExport = new KRea.Gui.Common.Controls.KReaButton();
             ((System.ComponentModel.ISupportInitialize)(this.tabSections)).BeginInit();
             this.tabSections.SuspendLayout();
             this.tabChart.SuspendLayout();
@@ -392,6 +393,16 @@ namespace KRea.Gui.Forms.ResultFormControls
             this.webViewMesh3D.TabIndex = 5;
             this.webViewMesh3D.ZoomFactor = 1D;
             // 
+            // btnExport
+            // 
+            this.btnExport.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnExport.IsLocalized = true;
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(1554, 30);
+            this.btnExport.TabIndex = 1;
+            this.btnExport.Text = "Exporter les résultats bruts";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
+            // 
             // Resultats3DForm
             // 
             this.Appearance.Options.UseFont = true;
@@ -399,6 +410,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1554, 934);
             this.Controls.Add(this.tabSections);
+            this.Controls.Add(this.btnExport);
             this.Font = new System.Drawing.Font("Arial", 9.75F);
             this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("Resultats3DForm.IconOptions.Icon")));
             this.Margin = new System.Windows.Forms.Padding(354, 1662, 354, 1662);
@@ -469,5 +481,6 @@ namespace KRea.Gui.Forms.ResultFormControls
         private System.Windows.Forms.TableLayoutPanel sectionalResultsMenu;
         private System.Windows.Forms.TableLayoutPanel isoValeursMenu;
         private System.Windows.Forms.TableLayoutPanel resultat3dMenu;
+        private KRea.Gui.Common.Controls.KReaButton btnExport;
     }
 }

@@ -36,10 +36,9 @@ internal static class MenuHelper
             ColumnCount = 1,
             RowCount = 1,
             AutoSize = true,
-            AutoSizeMode = AutoSizeMode.GrowAndShrink,
-            Dock = DockStyle.Fill
+            AutoSizeMode = AutoSizeMode.GrowAndShrink
         };
-        table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+        table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
         table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
         return table;
     }
@@ -91,6 +90,8 @@ internal static class MenuHelper
     public static void EndInit(KReaGroupBox groupBox, TableLayoutPanel table, Control control)
     {
         control.ResumeLayout(false);
+        // Sized by its content (a table filling an auto-sized group would grow it at each layout), under the caption.
+        table.Location = groupBox.DisplayRectangle.Location;
         table.ResumeLayout(false);
         table.PerformLayout();
         groupBox.ResumeLayout(false);

@@ -32,7 +32,7 @@ public class ActionPanelsFromTheMenuTests : IDisposable
     /// The project in the main form, its second phase selected, the action of that type added from the menu's group:
     /// returns the panel the main form shows for it.
     /// </summary>
-    private static T AddFromTheMenu<T>(Project project, string group, EnumActions type) where T : Control
+    internal static T AddFromTheMenu<T>(Project project, string group, EnumActions type) where T : Control
     {
         MainForm form = OpenInTheMainForm(project);
         project.SelectedPhaseIndex = 1;
@@ -61,7 +61,7 @@ public class ActionPanelsFromTheMenuTests : IDisposable
     /// <summary>
     /// A 3D project as the program makes it (in depths): a 10 x 6 pit, its walls from their head at 0 down to 12 m.
     /// </summary>
-    private static Project New3DProject()
+    internal static Project New3DProject()
     {
         Project project = NewProject();
         project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;

@@ -3,6 +3,7 @@ using System.Linq;
 using KReaBusinessLibrary.Actions.Enums;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Helpers;
 
 namespace KReaBusinessLibrary.Actions.Actions3D
 {
@@ -135,6 +136,15 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             // The texts saved are read before the point is shown again (its action checks them again).
             foreach (Data data in new[] { LevelPoint, AbscissePoint, GlobalX, GlobalY })
                 DataHelper.DataBasicCheckIntegrity(data);
+            // A point typed in its global coordinates (as this control does) is on the wall it lies on, at its abscissa
+            // along it; on no wall, its wall is -1.
+            Project project = Project.ActiveProject;
+            if (project?.Structure3D != null && !DataHelper.IsNullOrVoid(GlobalX) && !DataHelper.IsNullOrVoid(GlobalY))
+            {
+                (int wall, double abscisse) = Structure3DHelper.FindNearestWallAndAbscisse(project.Structure3D, GlobalX.Value, GlobalY.Value, project.ProjectOptions.PrecisionGeometrie.Value);
+                NumeroEcran = wall;
+                AbscissePoint.Value = abscisse;
+            }
             Updated?.Invoke(this);
         }
 

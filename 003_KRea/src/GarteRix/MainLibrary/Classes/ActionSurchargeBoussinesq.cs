@@ -169,6 +169,15 @@ namespace KReaBusinessLibrary.Actions
                 #region Récupération des choix de l'utilisateur
                 // The wall toe level is the lower bound for the application level.
                 Data niveauPointPied = ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetNiveauPiedEcran();
+                // A 3D project keeps the head of its walls and the bases of their sections in its 3D structure.
+                Project project = ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject;
+                if (project != null && project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.Projet3D && project.Structure3D != null)
+                {
+                    niveauPointPied = project.Structure3D.CoteTete;
+                    foreach (DonneesInitiales.Section3D section in project.Structure3D.Sections)
+                        if (!Data.IsNullOrVoid(section.BaseSection) && Tools.Point1EstEnDessousDePoint2(section.BaseSection, niveauPointPied))
+                            niveauPointPied = section.BaseSection;
+                }
 
                 // Only an activation owns its geometry; a modification reuses the target's
                 // geometry and may only change q.

@@ -130,6 +130,9 @@ public class ProjectFileHelper
             {
                 var projectDecoder = new Res3DDecoder();
                 var res = projectDecoder.ChargeResultatsProjet(project);
+                // The mesh the results are read on is not saved with the project: it is made again, as the calculation made it.
+                if (res)
+                    project.Structure3D.MeshResults = new KReaBusinessLibrary.Meshers.MesherSolnerex().MeshProject(project);
 
                 span = DateTime.Now - timerFullLoad;
                 timerFullLoad = DateTime.Now;

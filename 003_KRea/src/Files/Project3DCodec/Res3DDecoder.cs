@@ -73,6 +73,9 @@ public class Res3DDecoder : IResultDecoder
                 MomentX = new ResultDataStruct("Mx", v[4], EnumDataType.Moment), MomentY = new ResultDataStruct("My", v[5], EnumDataType.Moment), MomentZ = new ResultDataStruct("Mz", v[6], EnumDataType.Moment)
             }));
             Lire(dossier, "RES09", phases, (r, v) => r.EcransButee[new Coordinates(v[0], v[1])] = v[2]);
+            // The wall sections of each phase, as the printed sections read them.
+            for (int index = 0; index < phases.Count; index++)
+                project.ResultsService.ComputeResultats(phases[index].Resultats3D, project.Structure3D, index);
             return true;
         }
         catch (Exception ex)

@@ -274,12 +274,13 @@ namespace KRea.Gui.Forms
             modelAndResultsControl.UpdateFromProject(ActiveProject);
 
             bool enableResults = ActiveProject.HasCalculationResults;
-            iFichierImprimer.Enabled = enableResults;
-            iPrintButton.Enabled = enableResults;
+            // A 3D project's results are the 3D results of its phases: they are shown and printed (the 3D printing).
+            bool enableResults3D = ActiveProject.DonneesProjet1.Phasage.Phases.Any(p => p.HasResultats3D);
+            iFichierImprimer.Enabled = enableResults || enableResults3D;
+            iPrintButton.Enabled = enableResults || enableResults3D;
             exportScageButton.Enabled = enableResults;
             iFichierCopier.Enabled = enableResults;
-            // A 3D project's results are the 3D results of its phases.
-            iCalculsResultats.Enabled = enableResults || ActiveProject.DonneesProjet1.Phasage.Phases.Any(p => p.HasResultats3D);
+            iCalculsResultats.Enabled = enableResults || enableResults3D;
             iAssistantTassement.Enabled = !manau & enableResults;
             // The Eurocode check needs three things together: results, the ELU verification
             // option, and ELU results.

@@ -145,9 +145,10 @@ namespace KReaBusinessLibrary.DonneesInitiales
         Profondeurs,
         // Other names the callers give to elevations
         COTES = Cotes,
-        Elevations = Cotes,
         Niveaux = Cotes,
-        // and to depths.
+        // and to depths (Elevations: the 3D charts' test for the depths, where their twins ChartHelper.cs and
+        // IsoValuesHelper.cs read Depth and COTROC).
+        Elevations = Profondeurs,
         PROFONDEURS = Profondeurs,
         Depth = Profondeurs,
         ProjetProfondeurs = Profondeurs,

@@ -204,7 +204,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 return;
 
             chart.SetTitle(_currentSubResult.GetLocalizedStringWithUnit());
-            Series displacementSeries = new Series(_currentSubResult.LocalizedString(), ViewType.Line);
+            Series displacementSeries = new Series(_currentSubResult.LocalizedString(), ViewType.ScatterLine);
             displacementSeries.View.Color = Color.Blue;
             displacementSeries.ShowInLegend = false;
             displacementSeries.ToolTipPointPattern = _currentSubResult.LocalizedString() + " = {Value}";
@@ -369,7 +369,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             }
 
             chart.SetTitle(_currentSubResult.LocalizedString());
-            Series linesSeries = new Series(_currentSubResult.LocalizedString(), ViewType.Line);
+            Series linesSeries = new Series(_currentSubResult.LocalizedString(), ViewType.ScatterLine);
             linesSeries.View.Color = Color.Blue;
             linesSeries.ShowInLegend = false;
             linesSeries.ToolTipPointPattern = _currentSubResult.LocalizedString() + " = {Value}";

@@ -48,9 +48,11 @@ public class ActionsCoordinator
         fakeSoilLinePopulator.AddGeometriesToStructure();
         populator.Add(fakeSoilLinePopulator);
 
-        // Sections sorted by base level so each one spans up to the next section's base, the last
-        // one up to the wall top. Example: bases at -10 and -4 with top at 0 give heights 6 and 4.
-        var sortedBaseSection = Project.Structure3D.Sections.OrderBy(s => s.BaseSection.Value).ToList();
+        // Sections sorted from the deepest base so each one spans up to the next section's base, the
+        // last one up to the wall top. Example: bases at -10 and -4 with top at 0 give heights 6 and
+        // 4 (in depths, bases at 10 and 4 give heights -6 and -4).
+        var depths = Project.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs;
+        var sortedBaseSection = Project.Structure3D.Sections.OrderBy(s => depths ? -s.BaseSection.Value : s.BaseSection.Value).ToList();
         for (var index = 0; index < sortedBaseSection.Count; index++)
         {
             var section3D = sortedBaseSection[index];

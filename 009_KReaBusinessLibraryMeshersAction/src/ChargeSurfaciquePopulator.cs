@@ -71,9 +71,9 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             {
                 if (_chargeSurfacique.EstTousLesEcrans || _chargeSurfacique.NumerosEcrans.Contains(wall.Number))
                 {
-                    // Strict bounds keep only quads whose centroid lies inside the band; a wall
-                    // number missing from the dictionary throws.
-                    IEnumerable<PopulatedMeshQuad> quads = mesherResults.ScreenToPopulatedMeshQuad[wall.Number].Where(q => q.Centroid3D.Z > _zBase && q.Centroid3D.Z < _zTop);
+                    // Strict bounds keep only quads whose centroid lies inside the band (in depths the
+                    // top is the lower value); a wall number missing from the dictionary throws.
+                    IEnumerable<PopulatedMeshQuad> quads = mesherResults.ScreenToPopulatedMeshQuad[wall.Number].Where(q => q.Centroid3D.Z > Math.Min(_zBase, _zTop) && q.Centroid3D.Z < Math.Max(_zBase, _zTop));
                     foreach (PopulatedMeshQuad quad in quads)
                     {
                         string id = quad.Index.ToString();

@@ -9,21 +9,23 @@ using System.Collections.Generic;
 namespace KReaBusinessLibrary.Meshers.ActionsPopulator
 {
     /// <summary>
-    /// Adds a segment at the mesh base under each wall, tagged by wall number, to carry soil zones
-    /// on each side.
+    /// Adds a segment at the foot of each wall, tagged by wall number, to carry soil zones on each
+    /// side.
     /// </summary>
     internal class FakeSoilLinePopulator : ActionPopulatorBase
     {
         private readonly List<WallStructure> _walls;
+        private readonly double _zFoot;
 
         public FakeSoilLinePopulator(Project project, KReaAction kReaAction, MesherContext meshContext) : base(kReaAction, meshContext)
         {
             _walls = project.Structure3D.GetWalls();
+            _zFoot = ProjectHelper.Get3DWallBottomValue(project).Value;
         }
 
         public override void AddGeometriesToStructure()
         {
-            double zBase = MeshContext.ZBase;
+            double zBase = _zFoot;
             foreach (WallStructure wall in _walls)
             {
                 Vec3 point1 = new(wall.Node1.X!.Value, wall.Node1.Y!.Value, zBase);

@@ -60,12 +60,12 @@ internal class FakeStructurePopulator : ActionPopulatorBase {
 		var zTop = zBase + _fakeStructureAction.Height;
 		foreach (var wall in _walls) {
 			// Quads are matched by centroid, with strict bounds, so a quad whose centroid sits
-			// exactly on base or top is left out.
+			// exactly on base or top is left out. In depths the top is the lower value.
 			foreach (var quad in mesherResults.PopulatedMeshQuads.Where(q => {
 				(int nearestWall, double _) = Structure3DHelper.FindNearestWallAndAbscisse(_project.Structure3D,
 					q.Centroid3D.X, q.Centroid3D.Y,
 					_project.ProjectOptions.PrecisionGeometrie.Value);
-				return nearestWall == wall.Number && q.Centroid3D.Z > zBase && q.Centroid3D.Z < zTop;
+				return nearestWall == wall.Number && q.Centroid3D.Z > Math.Min(zBase, zTop) && q.Centroid3D.Z < Math.Max(zBase, zTop);
 			}).ToList()) {
 				quad.Bx = anisotropicResults.Bx;
 				quad.By = anisotropicResults.By;

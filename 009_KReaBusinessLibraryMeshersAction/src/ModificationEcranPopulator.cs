@@ -60,8 +60,8 @@ internal class ModificationEcranPopulator : ActionPopulatorBase {
 				// Throws if a selected wall has no quads recorded in ScreenToPopulatedMeshQuad.
 				foreach (var quad in mesherResults.ScreenToPopulatedMeshQuad[wall.Number]) {
 					// Band bounds are inclusive, unlike the strict ones used for provisional
-					// sections.
-					if (quad.Centroid3D.Z >= zInf && quad.Centroid3D.Z <= zSup) {
+					// sections. In depths the upper level is the lower value.
+					if (quad.Centroid3D.Z >= Math.Min(zInf, zSup) && quad.Centroid3D.Z <= Math.Max(zInf, zSup)) {
 						var cloneQuad = quad.Clone() as PopulatedMeshQuad;
 						cloneQuad.Temperature = _modificationEcran.Temperature.Value;
 						cloneQuad.PoidsSurfacique = _modificationEcran.PoidsSurfacique.Value;

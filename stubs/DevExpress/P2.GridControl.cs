@@ -413,6 +413,9 @@ namespace DevExpress.XtraGrid
             GridColumn column = ColumnOf(e.ColumnIndex);
             if (e.Cancel || view == null || column == null) return;
             if (_kinds[e.ColumnIndex] == CellKind.Check || !CanEdit(view, column)) e.Cancel = true;
+            // The editor opens on the focused cell: the current cell placed by the grid itself (after rows were added or
+            // columns hidden) becomes the focused column, which ValidatingEditor handlers read.
+            else view.SetFocusedColumnFromControl(column);
             _hasPendingValue = false;
             _initialEditText = null;
         }

@@ -36,14 +36,16 @@ namespace KReaBusinessLibrary
         }
 
         /// <summary>
-        /// Foot of the walls of a 3D project: the lowest base of their sections (the head level when there is none).
+        /// Foot of the walls of a 3D project: the deepest base of their sections, in the project's levels or depths (the
+        /// head level when there is none).
         /// </summary>
         public static Data Get3DWallBottomValue(Project project)
         {
             Structure3D structure = project.Structure3D;
             Data bottom = new Data("zf", EnumDataType.DistanceCote);
             List<Section3D> sections = structure.Sections.Where(s => !DataHelper.IsNullOrVoid(s.BaseSection)).ToList();
-            bottom.Value = sections.Count > 0 ? sections.Min(s => s.BaseSection.Value) : structure.CoteTete.Value;
+            bool depths = project.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs;
+            bottom.Value = sections.Count == 0 ? structure.CoteTete.Value : depths ? sections.Max(s => s.BaseSection.Value) : sections.Min(s => s.BaseSection.Value);
             return bottom;
         }
     }

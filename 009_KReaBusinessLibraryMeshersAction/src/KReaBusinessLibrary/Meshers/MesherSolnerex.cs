@@ -43,8 +43,8 @@ public class MesherSolnerex
 
     /// <summary>
     /// Builds the shared context from the wall: its outline in plan, the vertical span from the
-    /// wall bottom to its top level, and the horizontal and vertical step limits and proximity
-    /// tolerance the mesher works with.
+    /// wall bottom to its top level (in the project's levels or depths, the lower value as ZBase),
+    /// and the horizontal and vertical step limits and proximity tolerance the mesher works with.
     /// </summary>
     private static MesherContext CreateNewMesherStructure(Project project)
     {
@@ -54,8 +54,8 @@ public class MesherSolnerex
         var polyline = project.Structure3D.Nodes.Select(n => new Vec2(n.X.Value, n.Y.Value)).ToList();
         return new MesherContext
         {
-            ZBase = ZBase.Value,
-            ZTop = ZTop,
+            ZBase = Math.Min(ZBase.Value, ZTop),
+            ZTop = Math.Max(ZBase.Value, ZTop),
             Polyline = polyline,
             IsClosed = project.Structure3D.IsClosed,
             MaxXYStep = project.Structure3D.PasCalculHorizontal.Value,

@@ -92,11 +92,15 @@ namespace KReaBusinessLibrary.Meshers
         }
 
         /// <summary>
-        /// The mesh edges recorded for the action, in index order.
+        /// The mesh edges recorded for the action, in index order; for a strut, the links it made between two nodes,
+        /// numbered by their kernel reference as the kernel's results number them.
         /// </summary>
         public List<PopulatedMeshSegment> GetActionMeshEdges(KReaAction action, MesherResults mesherResults)
         {
             HashSet<int> indexes = new HashSet<int>(GetActionGeometriesIndex(action));
+            if (action is Actions.Actions3D.ActionButon3D)
+                return mesherResults.PopulatedMeshTieRods.Where(r => indexes.Contains(r.Index)).OrderBy(r => r.Index)
+                    .Select(r => new PopulatedMeshSegment(Lnn2GeometryKernelRef.TryGetValue(r.Index, out int kernelRef) ? kernelRef : r.Index, r.Point1, r.Point2)).ToList();
             return mesherResults.PopulatedMeshEdges.Where(e => indexes.Contains(e.Index)).OrderBy(e => e.Index).ToList();
         }
     }

@@ -399,21 +399,21 @@ namespace KRea.Gui.Forms.ResultsForm
                 dt.Rows.Add(
                     e.Index,
                     e.Index2,
-                    e.X,
-                    e.Y,
-                    e.Z,
-                    e.UInt,
-                    e.UExt,
-                    e.SmvpInt,
-                    e.SmvpExt,
-                    e.PaInt,
-                    e.PaExt,
-                    e.PbInt,
-                    e.PbExt,
-                    e.P0Int,
-                    e.P0Ext,
-                    e.PhInt,
-                    e.PhExt
+                    e.X.Value,
+                    e.Y.Value,
+                    e.Z.Value,
+                    e.UInt.Value,
+                    e.UExt.Value,
+                    e.SmvpInt.Value,
+                    e.SmvpExt.Value,
+                    e.PaInt.Value,
+                    e.PaExt.Value,
+                    e.PbInt.Value,
+                    e.PbExt.Value,
+                    e.P0Int.Value,
+                    e.P0Ext.Value,
+                    e.PhInt.Value,
+                    e.PhExt.Value
                 );
 
             return dt;

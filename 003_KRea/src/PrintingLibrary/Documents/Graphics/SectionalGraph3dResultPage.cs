@@ -293,13 +293,13 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
         ChartHelper.DrawSoilWaterPressures(chart, ressortsPressions.ToList(),_ecran, st, false);
         double minNormale = double.MaxValue;
         double maxNormale = double.MinValue;
-        // Footer extrema come from the points actually drawn, across all series, and points
-        // without a numeric value are ignored.
+        // Footer extrema come from the points actually drawn, across all series: their pressure is
+        // the argument (the value is the level).
         foreach (Series s in chart.Chart.Series)
         {
             foreach (SeriesPoint p in s.Points)
             {
-                var val = p.GetNumericValue(ValueLevel.Value);
+                double? val = Convert.ToDouble(p.Argument);
                 if (val != null && val < minNormale)
                 {
                     minNormale = (double)val;

@@ -337,8 +337,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
         private List<KReaAction> GetStrutActions(Phase phase)
         {
-            // Struts are Beam and Gallery actions active at the phase.
-            List<KReaAction> strutActions = ActionHelper.GetActionsActivesAtPhase(EnumActions.Beam, phase, true, null);
+            // Struts are the 3D struts and Gallery actions active at the phase.
+            List<KReaAction> strutActions = ActionHelper.GetActionsActivesAtPhase(EnumActions.Buton3D, phase, true, null);
             strutActions.AddRange(ActionHelper.GetActionsActivesAtPhase(EnumActions.Gallery, phase, true, null));
             return strutActions;
         }

@@ -1,20 +1,27 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
+using KRea.Gui.Forms.ResultFormControls;
 using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Assistants.Paroi;
+using KReaBusinessLibrary.ConvertibleData;
 using Xunit;
 using static ProjectFixture;
 
 /// <summary>
-/// The 3D results of the calculated pit, from the main window's results button: the results screen on its tabs, and
-/// the raw results export of the screen.
+/// The 3D results of the calculated pit, from the main window's results button: the results screen on its tabs (the
+/// struts in its sectional results), and the raw results export of the screen; the soil pressures of a wall section in
+/// the printed report.
 /// </summary>
 public class Results3DTests : IDisposable
 {
@@ -138,5 +145,76 @@ public class Results3DTests : IDisposable
         Assert.Equal(new[] { "P01", "P02" }, sheets.Select(sheet => sheet.Name.Substring(0, 3)));
         Assert.Equal(new[] { phases[1], phases[2] }.Select(p => p.Resultats3D.DeplacementsPlaques.Count + 1), sheets.Select(sheet => sheet.RangeUsed().RowCount()));
         Assert.All(sheets, sheet => Assert.True(sheet.RangeUsed().RowCount() > 1));
+    }
+
+    private static object Field(object owner, string name) => owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+    [Fact]
+    public void The_printed_section_of_a_wall_gives_the_extremes_of_its_soil_pressures()
+    {
+        PrintingTests.TestPrinter.Install();
+        List<Data> pressures = null;
+        List<string> met;
+        using (var user = new User(new Dictionary<string, Action<Form>>
+        {
+            ["Impression3DForm"] = dialog =>
+            {
+                // The sections of wall 1 at their largest displacement.
+                Part<KReaCheckBox>(dialog, "chkCoupesResultats").Checked = true;
+                Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboEcransCoupes").Properties.Items[0].CheckState = CheckState.Checked;
+                Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboResultatsCoupes").Properties.Items[0].CheckState = CheckState.Checked;
+                User.Press(dialog, "btnImprimer");
+                dialog.Close();
+            },
+            ["CoolPrintPreviewDialog"] = preview =>
+            {
+                PrintDocument report = ((PrintPreviewDialog)preview).Document;
+                report.PrintController = new PreviewPrintController();
+                report.Print();
+                // The extremes under the pressure chart (the last) of each printed page of the section.
+                pressures = ((IEnumerable)Field(report, "_documents")).Cast<object>().Where(page => page.GetType().Name == "SectionalGraph3dResultPage")
+                    .Select(page => ((IEnumerable)Field(page, "_extremas")).Cast<object>().Last())
+                    .SelectMany(extremes => new[] { "Min", "Max" }.Select(end => (Data)extremes.GetType().GetProperty(end).GetValue(extremes))).ToList();
+                preview.Close();
+            },
+        }))
+        {
+            typeof(MainForm).GetMethod("IPrintButton_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mainForm, new object[] { null, null });
+            met = user.Met;
+        }
+
+        Assert.Equal(new[] { "Impression3DForm", "CoolPrintPreviewDialog" }, met);
+        // The stand-in's pressures (zero) on the graph page and its annex, for each phase.
+        Assert.NotEmpty(pressures);
+        Assert.All(pressures, pressure => Assert.Equal(0, pressure.Value));
+    }
+
+    [Fact]
+    public void The_sectional_results_list_the_struts_of_the_phase_and_draw_the_forces_along_the_chosen_one()
+    {
+        List<string> struts = null;
+        double[] along = null;
+        List<string> met = PressTheResultsButton(new Dictionary<string, Action<Form>>
+        {
+            ["Resultats3DForm"] = screen =>
+            {
+                Control sectional = Select(screen, "tabCoupeResultats");
+                // The user chooses the struts, then the second one (at -5).
+                KReaComboBox type = Part<KReaComboBox>(sectional, "cmbTypeResults");
+                Assert.True(type.Enabled);
+                type.SelectedIndex = 1;
+                KReaComboBox strut = Part<KReaComboBox>(sectional, "cmbStrut");
+                struts = strut.Properties.Items.Cast<ImageComboBoxItem>().Select(item => item.Value.GetType().Name).ToList();
+                strut.SelectedIndex = 1;
+                // The normal force along the strut, from one wall to the other.
+                along = Part<ResultGraphWithMinMax>(sectional, "resultGraphWithMinMax3").Chart.Chart.Series.Cast<DevExpress.XtraCharts.Series>()
+                    .SelectMany(line => line.Points.Cast<DevExpress.XtraCharts.SeriesPoint>()).Select(point => point.Values[0]).ToArray();
+                screen.Close();
+            },
+        });
+
+        Assert.Equal(new[] { "Resultats3DForm" }, met);
+        Assert.Equal(new[] { nameof(ActionButon3D), nameof(ActionButon3D) }, struts);
+        Assert.Equal(new[] { 0.0, 6.0 }, along);
     }
 }

@@ -131,6 +131,8 @@ public class ScriptModeTests : MainFormFixture
         });
 
         Assert.True(ScriptModeOn);
+        // Coloured as it was read (before the window closes: a colouring left pending would run on the closed editor).
+        LetTheEditorColour();
         Assert.Equal(script, Code.Text);
     }
 

@@ -175,13 +175,23 @@ class MultiPrintDocument : PrintDocument
     {
         // The protected On* methods of PrintDocument are invoked on the child through reflection,
         // so the child's overrides and event handlers run as if it were printing alone.
-        typeof(PrintDocument).InvokeMember(methodName,
-                                           BindingFlags.InvokeMethod |
-                                           BindingFlags.NonPublic    |
-                                           BindingFlags.Instance,
-                                           null,
-                                           document,
-                                           new[] { args });
+        try
+        {
+            typeof(PrintDocument).InvokeMember(methodName,
+                                               BindingFlags.InvokeMethod |
+                                               BindingFlags.NonPublic    |
+                                               BindingFlags.Instance,
+                                               null,
+                                               document,
+                                               new[] { args });
+        }
+        catch (TargetInvocationException exception)
+        {
+            // The preview catches a failed page and shows its message alone: it is logged (and shown) here, as the
+            // print dialogs do, before it ends the job.
+            ExceptionManager.ManageException(exception.InnerException, LogLevel.Default);
+            throw;
+        }
     }
 
    /// <summary>

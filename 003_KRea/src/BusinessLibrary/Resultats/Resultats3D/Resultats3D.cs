@@ -78,8 +78,9 @@ namespace KReaBusinessLibrary.Resultats.Resultats3D
 
         #region Iso-value maps
 
-        // A plate gives 9 points (quadrilateral) or 7 (triangle) for the displacements, 4 or 3 for
-        // the forces; the triangulation of IsoValuesData reads them in this order, plate by plate.
+        // A plate gives its displacements and its forces at 9 points (quadrilateral) or 7 (triangle), its
+        // corners first; the triangulation of IsoValuesData reads them in this order, plate by plate: all
+        // of them for the displacements, the 4 or 3 corners for the forces.
         private static bool EstTriangle<T>(List<T> points, Func<T, int> plaque, int nbPointsTriangle)
         {
             return points.Count > 0 && points.Count(p => plaque(p) == plaque(points[0])) == nbPointsTriangle;
@@ -124,14 +125,17 @@ namespace KReaBusinessLibrary.Resultats.Resultats3D
             return IsoAction(DeplacementsPlaques, action, meshResults, p => p.Ecran, p => p.NumPlaque, p => p.NumPoint, p => p.X, p => p.Y, valeur, 7);
         }
 
+        private IEnumerable<EffortsPointPlaque> Coins => EffortsPlaques.GroupBy(p => p.NumPlaque)
+            .SelectMany(plaque => plaque.Where(p => p.NumPoint <= (plaque.Count() == 7 ? 3 : 4)));
+
         private IsoValuesData Efforts(WallStructure mur, Func<EffortsPointPlaque, ResultDataStruct> valeur)
         {
-            return IsoMur(EffortsPlaques, mur, p => p.Ecran, p => p.NumPlaque, p => p.NumPoint, p => p.X, p => p.Y, p => p.Z, valeur, 3);
+            return IsoMur(Coins, mur, p => p.Ecran, p => p.NumPlaque, p => p.NumPoint, p => p.X, p => p.Y, p => p.Z, valeur, 3);
         }
 
         private IsoValuesData Efforts(KReaAction action, MesherResults meshResults, Func<EffortsPointPlaque, ResultDataStruct> valeur)
         {
-            return IsoAction(EffortsPlaques, action, meshResults, p => p.Ecran, p => p.NumPlaque, p => p.NumPoint, p => p.X, p => p.Y, valeur, 3);
+            return IsoAction(Coins, action, meshResults, p => p.Ecran, p => p.NumPlaque, p => p.NumPoint, p => p.X, p => p.Y, valeur, 3);
         }
 
         public IsoValuesData GetDeplacementPlaquesIsoValuesDataUx(WallStructure wall) => Deplacements(wall, p => p.Ux);

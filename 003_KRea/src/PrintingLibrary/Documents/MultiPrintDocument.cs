@@ -187,9 +187,8 @@ class MultiPrintDocument : PrintDocument
         }
         catch (TargetInvocationException exception)
         {
-            // The preview catches a failed page and shows its message alone: it is logged (and shown) here, as the
-            // print dialogs do, before it ends the job.
-            ExceptionManager.ManageException(exception.InnerException, LogLevel.Default);
+            // The preview catches a failed page and shows its message alone: it is logged here before it ends the job.
+            Logger.Instance.Log(Logger.Level.ERROR, "Exception : ", exception.InnerException);
             throw;
         }
     }

@@ -238,6 +238,8 @@ namespace DevExpress.XtraGrid
                 ? (view.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect)
                 : (view.FocusRectStyle == DrawFocusRectStyle.RowFocus || view.FocusRectStyle == DrawFocusRectStyle.RowFullFocus
                     ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect);
+            // Mono refuses Fill while a column is frozen: the columns are frozen again below.
+            foreach (DataGridViewColumn gridColumn in Columns) gridColumn.Frozen = false;
             AutoSizeColumnsMode = view.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             AutoSizeRowsMode = view.OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             // Mono's cells draw no text in a row lower than the font's line: the row keeps at least that height.

@@ -154,7 +154,8 @@ namespace KRea.PrintingLibrary.Documents.Results
             var project = Project.ActiveProject;
             if (project?.DonneesProjet1?.Phasage == null) return;
 
-            var actionTypes = new[] { EnumActions.FsPointAncrage, EnumActions.FsPointAncrageIE, EnumActions.FsPointAncrageFondation };
+            // The 3D supports the kernel reports tie forces for: its links (struts, single or grouped, and tie rods).
+            var actionTypes = new[] { EnumActions.Buton3D, EnumActions.Buton3DMultiple, EnumActions.TirantLiaison3D };
 
             foreach (var actionType in actionTypes)
             {

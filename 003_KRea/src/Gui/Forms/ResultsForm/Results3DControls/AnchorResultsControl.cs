@@ -222,9 +222,9 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             _groupGrids.Clear();
             flowLayoutPanel.Controls.Clear();
 
-            AddGridResult(EnumActions.Ancrage, activeProject);
-            AddGridResult(EnumActions.Cable, activeProject);
-            AddGridResult(EnumActions.TirantAncrage, activeProject);
+            AddGridResult(EnumActions.Buton3D, activeProject);
+            AddGridResult(EnumActions.Buton3DMultiple, activeProject);
+            AddGridResult(EnumActions.TirantLiaison3D, activeProject);
 
             _ = UpdateModel3DViewAsync(); // Async
         }

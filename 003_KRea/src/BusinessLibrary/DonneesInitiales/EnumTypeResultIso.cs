@@ -2,7 +2,9 @@ namespace KReaBusinessLibrary.DonneesInitiales
 {
     /// <summary>
     /// The quantity an iso-value view of a 3D result draws over a wall or an action: displacements
-    /// (Ux, Uy, Uz, U), plate moments, normal and shear forces, pressures.
+    /// (Ux, Uy, Uz, U), plate moments, normal and shear forces, pressures. The quantities the
+    /// results screen lists for a wall or an action are those the iso-value helper reads, in the
+    /// same order.
     /// </summary>
     public enum EnumTypeResultIso
     {
@@ -38,23 +40,23 @@ namespace KReaBusinessLibrary.DonneesInitiales
         EffortsTranchantsPlaquesIsoSxsEcran,
         EffortNormalPlaquesIsoNyyEcran,
         EffortNormalPlaquesIsoNxxEcran,
-        Ux,
-        Uy,
-        Uz,
-        U,
-        Myy,
-        Mxx,
-        Ty,
-        Tx,
-        Nyy,
-        Nxx,
-        MyyEcran,
-        MxxEcran,
-        TyEcran,
-        TxEcran,
-        NyyEcran,
-        NxxEcran,
-        PressionHydrostatic,
+        Ux = MT,
+        Uy = PF,
+        Uz = Shear,
+        U = Efforts1,
+        Myy = KminuActionPhase,
+        Mxx = KplusActionPhase,
+        Ty = FhActionPhase,
+        Tx = FsActionPhase,
+        Nyy = FrPhase,
+        Nxx = FvPhase,
+        MyyEcran = UtilisationRelle,
+        MxxEcran = Hmax,
+        TyEcran = UtilisationVarianteBarre,
+        TxEcran = KminuA,
+        NyyEcran = Fd,
+        NxxEcran = HminusPrimary,
+        PressionHydrostatic = EffortNormalPlaquesIsoNxxEcran + 1,
         PressionTotale,
         PressionEffective,
         PressionFluagePression,

@@ -8,6 +8,6 @@ namespace KReaBusinessLibrary.Resultats.Resultats3D
     {
         Wall,
         Strut,
-        Sectional = Wall
+        Sectional = Strut
     }
 }

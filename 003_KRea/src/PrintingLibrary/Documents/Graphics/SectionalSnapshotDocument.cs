@@ -47,6 +47,8 @@ namespace KRea.PrintingLibrary.Documents.Graphics
 
         protected override void DoBeginPrint()
         {
+            // Printed again from the preview, the page is drawn with its charts made anew.
+            _charts.Clear();
             AddGraphsResult();
         }
 

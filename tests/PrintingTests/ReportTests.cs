@@ -135,8 +135,8 @@ namespace PrintingTests
         }
 
         /// <summary>
-        /// A phase whose actions fill more than a page (120 anchors, one line each): its table lists them once each,
-        /// in order, going on with the next anchor on the following page.
+        /// A phase whose actions fill more than a page (120 anchors, each in two lines as the preview breaks it): its
+        /// table lists them once each, in order, going on with the next anchor on the following page.
         /// </summary>
         [Fact]
         public void A_phase_table_longer_than_a_page_goes_on_where_the_page_stopped()
@@ -158,7 +158,7 @@ namespace PrintingTests
                         listed.AddRange(anchors.Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)));
                     }
                 Assert.Equal(Enumerable.Range(1, 120), listed);
-                Assert.Equal(2, pagesListing);
+                Assert.Equal(5, pagesListing);
             }
             finally
             {

@@ -2,6 +2,7 @@ using KRea.ChartTools;
 using PdfSharpCore.Drawing;
 using PdfSharpCore.Pdf;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -13,7 +14,6 @@ namespace KRea.PrintingLibrary.Base
     internal class PdfGraphics: IGraphics
     {
         private readonly XGraphics _xGraphics;
-        private const double ScaleFactor = 0.75;
 
         public PdfGraphics(XGraphics xGraphics)
         {
@@ -76,18 +76,9 @@ namespace KRea.PrintingLibrary.Base
 
         public void DrawString(string text, Font font, Brush brush, Rectangle rectangle, StringFormat stringFormat)
         {
-            // Line breaks are reduced to a single "\n" and tabs become four spaces. Grid headers
-            // built with "\r\n" therefore reach the PDF renderer with one break each.
-            if (text != null)
-            {
-                text = text.Replace("\r\n", "\n");
-                text = text.Replace("\r", string.Empty);
-                text = text.Replace("\t", "    ");
-            }
-
             XFont xFont = null;
-            // The font size is divided by the scale, e.g. a 9 pt font is requested at 12.
-            double fontSize = font.Size / ScaleFactor;
+            // The font keeps its size in points, as the layout's other measures do once scaled to the page.
+            double fontSize = font.Size;
             // If XFont cannot be built from the font name, the text is drawn in Segoe UI at the
             // same size and style.
             try
@@ -110,23 +101,75 @@ namespace KRea.PrintingLibrary.Base
                 ? stringFormat.ToXStringFormat()
                 : new XStringFormat();
 
-            _xGraphics.DrawString(text, xFont, xBrush, rectangle.ToXRect(), xFormat);
+            // PdfSharpCore draws one line: each line of the text is drawn under the one before, and, as GDI+ does,
+            // within the rectangle only.
+            XRect rect = rectangle.ToXRect();
+            XGraphicsState state = _xGraphics.Save();
+            _xGraphics.IntersectClip(rect);
+            List<string> lines = Lines(text, xFont, rect.Width);
+            double lineHeight = xFont.GetHeight();
+            if (lines.Count > 1)
+            {
+                rect.Y += xFormat.LineAlignment == XLineAlignment.Center ? (rect.Height - lines.Count * lineHeight) / 2 : xFormat.LineAlignment == XLineAlignment.Far ? rect.Height - lines.Count * lineHeight : 0;
+                rect.Height = lineHeight;
+                xFormat.LineAlignment = XLineAlignment.Near;
+            }
+            foreach (string line in lines)
+            {
+                _xGraphics.DrawString(line, xFont, xBrush, rect, xFormat);
+                rect.Y += lineHeight;
+            }
+            _xGraphics.Restore(state);
         }
 
         public SizeF MeasureString(string text, Font font)
         {
-            var xFont = new XFont(font.Name, font.Size * ScaleFactor, font.Style.ToXFontStyle());
+            var xFont = new XFont(font.Name, font.Size, font.Style.ToXFontStyle());
             XSize size = _xGraphics.MeasureString(text, xFont);
             return size.ToGdiSizeF();
         }
 
         /// <summary>
-        /// The width argument has no effect: text is always measured as by the two-argument
-        /// overload.
+        /// The text in the lines DrawString breaks it into within the width.
         /// </summary>
         public SizeF MeasureString(string text, Font font, int width)
         {
-            return MeasureString(text, font);
+            var xFont = new XFont(font.Name, font.Size, font.Style.ToXFontStyle());
+            List<string> lines = Lines(text, xFont, width.ToXUnit());
+            return new XSize(lines.Max(line => _xGraphics.MeasureString(line, xFont).Width), lines.Count * xFont.GetHeight()).ToGdiSizeF();
+        }
+
+        /// <summary>
+        /// The lines GDI+ draws the text in within the width (in points): broken at its line breaks (a "\r\n" is one
+        /// break), before a word that would go beyond the width and within a word wider than it; tabs become four spaces.
+        /// </summary>
+        private List<string> Lines(string text, XFont xFont, double width)
+        {
+            var lines = new List<string>();
+            foreach (string paragraph in (text ?? string.Empty).Replace("\r\n", "\n").Replace("\r", string.Empty).Replace("\t", "    ").Split('\n'))
+            {
+                string line = null;
+                foreach (string word in paragraph.Split(' '))
+                {
+                    if (line != null && _xGraphics.MeasureString(line + " " + word, xFont).Width > width)
+                    {
+                        lines.Add(line);
+                        line = null;
+                    }
+                    line = line == null ? word : line + " " + word;
+                    // A word wider than the line is broken where it reaches the edge.
+                    while (line.Length > 1 && _xGraphics.MeasureString(line, xFont).Width > width)
+                    {
+                        int cut = line.Length - 1;
+                        while (cut > 1 && _xGraphics.MeasureString(line.Substring(0, cut), xFont).Width > width)
+                            cut--;
+                        lines.Add(line.Substring(0, cut));
+                        line = line.Substring(cut);
+                    }
+                }
+                lines.Add(line);
+            }
+            return lines;
         }
 
         public void DrawChart(KReaChart chart, RectangleF rectDestination)
@@ -139,7 +182,8 @@ namespace KRea.PrintingLibrary.Base
                 stream.Position = 0;
                 using (XPdfForm image = XPdfForm.FromStream(stream))
                 {
-                    XRect destRect = new XRect(rectDestination.X, rectDestination.Y, rectDestination.Width, rectDestination.Height);
+                    // In page points, as every other drawing is.
+                    XRect destRect = rectDestination.ToXRect();
                     _xGraphics.DrawImage(image, destRect);
                 }
             }

@@ -16,6 +16,8 @@ internal sealed class User : IDisposable
     private readonly Timer _timer = new Timer { Interval = 200 };
     private readonly Dictionary<string, Action<Form>> _answers;
     private Form _seen;
+    // The forms whose answer runs: an answer that lets the loop run (DoEvents) is not the form met again.
+    private readonly HashSet<Form> _answering = new HashSet<Form>();
     public readonly List<string> Met = new List<string>();
 
     public User(Dictionary<string, Action<Form>> answers)
@@ -24,6 +26,8 @@ internal sealed class User : IDisposable
         _timer.Tick += (s, e) =>
         {
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (top != null && _answering.Contains(top))
+                top = null;
             if (top == null || top != _seen)
             {
                 _seen = top;
@@ -38,6 +42,7 @@ internal sealed class User : IDisposable
             // Run outside the tick: the answer may open the next modal form.
             top.BeginInvoke(new Action(() =>
             {
+                _answering.Add(top);
                 try
                 {
                     answer(top);
@@ -46,6 +51,10 @@ internal sealed class User : IDisposable
                 {
                     // Kept where the test sees it: among the forms met.
                     Met.Add(exception.GetType().Name + ": " + exception.Message);
+                }
+                finally
+                {
+                    _answering.Remove(top);
                 }
             }));
         };

@@ -113,32 +113,36 @@ public class ResultsTests : IDisposable
 
     /// <summary>
     /// Opens the results screen from a main window handler and hands it, once shown, to the user's work; the screen is
-    /// closed after it. Exceptions the screen shows are kept in the log: the work fails if any was logged.
+    /// closed after it. The user answers the forms the work opens as <paramref name="answers"/> says (any other is
+    /// cancelled, so that no form waits for ever); the forms met are returned. Exceptions the screen shows are kept in
+    /// the log: the work fails if any was logged.
     /// </summary>
-    private void OnResultsScreen(string handler, Action<Form> work, bool opensAFile = false, string screen = nameof(Resultats2DForm))
+    private List<string> OnResultsScreen(string handler, Action<Form> work, bool opensAFile = false, string screen = nameof(Resultats2DForm),
+                                         Dictionary<string, Action<Form>> answers = null)
     {
         Exception failure = null;
-        string met = null;
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
+        answers = new Dictionary<string, Action<Form>>(answers ?? new Dictionary<string, Action<Form>>())
         {
-            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-            if (form == null) return;
-            timer.Stop();
-            met = form.GetType().Name;
-            try { Let(); work(form); }
-            catch (Exception ex) { failure = ex; }
-            form.Close();
+            [screen] = form =>
+            {
+                try { Let(); work(form); }
+                catch (Exception ex) { failure = ex; }
+                form.Close();
+            }
         };
-        timer.Start();
         long logged = LogLength();
-        Call(handler);
-        timer.Dispose();
-        Assert.Equal(screen, met);
+        List<string> met;
+        using (var user = new User(answers))
+        {
+            Call(handler);
+            met = user.Met;
+        }
+        Assert.Equal(screen, met.FirstOrDefault());
         if (failure != null) throw new Exception("On the results screen", failure);
         // Where no program is registered to open an exported file, starting it fails: the only exception allowed.
         string log = LogSince(logged);
         Assert.Equal(opensAFile ? Regex.Matches(log, "Win32Exception").Count : 0, Regex.Matches(log, "Exception : ").Count);
+        return met;
     }
 
     private static string LogPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath), "logs", "KRea.log");
@@ -174,27 +178,19 @@ public class ResultsTests : IDisposable
     }
 
     /// <summary>
-    /// The user's answer to the export form the action opens: the export chosen, its file typed, then Export. False
-    /// when no export form opened.
+    /// The user's answer to the export form: the export chosen, its file typed, then Export.
     /// </summary>
-    private static bool ExportTo(string choice, string fileBox, string file, Action action)
+    private static Dictionary<string, Action<Form>> ExportTo(string choice, string fileBox, string file)
     {
-        bool answered = false;
-        var answer = new Timer { Interval = 100 };
-        answer.Tick += (s, e) =>
+        return new Dictionary<string, Action<Form>>
         {
-            var export = Application.OpenForms.OfType<AssistantExportForm>().FirstOrDefault(f => f.Visible);
-            if (export == null) return;
-            answer.Stop();
-            answered = true;
-            Part<RadioButton>(export, choice).Checked = true;
-            ProjectFixture.Type(Part<KReaTextBox>(export, fileBox), file);
-            User.Press(export, "btnExport");
+            [nameof(AssistantExportForm)] = export =>
+            {
+                Part<RadioButton>(export, choice).Checked = true;
+                ProjectFixture.Type(Part<KReaTextBox>(export, fileBox), file);
+                User.Press(export, "btnExport");
+            }
         };
-        answer.Start();
-        action();
-        answer.Dispose();
-        return answered;
     }
 
     private static IList Rows(Control form, string grid)
@@ -307,9 +303,8 @@ public class ResultsTests : IDisposable
         Project project = CalculatedProject();
         var lines = project.DonneesProjet1.Phasage.Phases[1].ResultatsELS.LignesResultats;
         string file = Path.Combine(Path.GetDirectoryName(project.ProjectFilePath), "Tableau.xls");
-        bool answered = false;
 
-        OnResultsScreen("ICalculsResultats_ItemClick", form =>
+        List<string> met = OnResultsScreen("ICalculsResultats_ItemClick", form =>
         {
             Select(Part<XtraTabControl>(form, "resultatsTabs"), "P01");
             Choose(form, "ctlVisualisationRadio", 1);
@@ -317,10 +312,10 @@ public class ResultsTests : IDisposable
             // The user selects the whole table, then a right click on a cell opens the export form.
             ((GridView)grid.MainView).SelectAll();
             Rectangle cell = ((DataGridView)(object)grid).GetCellDisplayRectangle(0, 0, false);
-            answered = ExportTo("rbExcelFile", "txtExcelFile", file, () => RightClick(grid, cell.Location));
-        }, opensAFile: true);
+            RightClick(grid, cell.Location);
+        }, opensAFile: true, answers: ExportTo("rbExcelFile", "txtExcelFile", file));
 
-        Assert.True(answered);
+        Assert.Equal(new[] { nameof(Resultats2DForm), nameof(AssistantExportForm) }, met);
         string exported = File.ReadAllText(file);
         Assert.All(lines, l => Assert.Contains(l.Niveau.ToString(), exported));
     }
@@ -349,30 +344,19 @@ public class ResultsTests : IDisposable
     public void The_phase_buttons_open_the_settlement_assistant_and_the_ULS_checks()
     {
         CalculatedProject(uls: true);
-        var met = new List<string>();
-        var answer = new Timer { Interval = 100 };
-        answer.Tick += (s, e) =>
-        {
-            foreach (Form opened in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is Resultats2DForm)).ToList())
-            {
-                met.Add(opened.GetType().Name);
-                opened.Close();
-            }
-        };
 
-        OnResultsScreen("ICalculsResultats_ItemClick", form =>
+        // Each form the buttons open is closed by the user (cancelled).
+        List<string> met = OnResultsScreen("ICalculsResultats_ItemClick", form =>
         {
-            answer.Start();
             Select(Part<XtraTabControl>(form, "resultatsTabs"), "P01");
             Choose(form, "ctlPhaseRadio", 0);
             User.Click(Part<Control>(form, "btnAssistantTassement"));
             Choose(form, "ctlPhaseRadio", 1);
             User.Click(Part<Control>(form, "btnDefButee"));
             User.Click(Part<Control>(form, "btnVerifVert"));
-            answer.Dispose();
         });
 
-        Assert.Equal(new[] { "AssistantTassementForm", "VerificationEurocodeForm", "VerificationEurocodeForm" }, met);
+        Assert.Equal(new[] { nameof(Resultats2DForm), "AssistantTassementForm", "VerificationEurocodeForm", "VerificationEurocodeForm" }, met);
     }
 
     [Fact]
@@ -432,18 +416,17 @@ public class ResultsTests : IDisposable
     {
         Project project = CalculatedProject();
         string file = Path.Combine(Path.GetDirectoryName(project.ProjectFilePath), "Pressions.png");
-        bool answered = false;
         Size size = Size.Empty;
 
-        OnResultsScreen("ICalculsResultats_ItemClick", form =>
+        List<string> met = OnResultsScreen("ICalculsResultats_ItemClick", form =>
         {
             Select(Part<XtraTabControl>(form, "resultatsTabs"), "P01");
             var chart = Part<KRea.Gui.Forms.ResultFormControls.PressionsGraph>(form, "pressionsGraph").Chart;
             size = chart.DisplayRectangle.Size;
-            answered = ExportTo("rbImgFile", "txtImgFile", file, () => RightClick(chart.Chart, new Point(20, 20)));
-        });
+            RightClick(chart.Chart, new Point(20, 20));
+        }, answers: ExportTo("rbImgFile", "txtImgFile", file));
 
-        Assert.True(answered);
+        Assert.Equal(new[] { nameof(Resultats2DForm), nameof(AssistantExportForm) }, met);
         using var picture = new Bitmap(file);
         Assert.Equal(size, picture.Size);
     }

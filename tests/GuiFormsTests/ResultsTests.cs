@@ -130,30 +130,20 @@ public class ResultsTests : IDisposable
                 form.Close();
             }
         };
-        long logged = LogLength();
-        List<string> met;
-        using (var user = new User(answers))
+        List<string> met = null;
+        string log = Logged(() =>
         {
-            Call(handler);
-            met = user.Met;
-        }
+            using (var user = new User(answers))
+            {
+                Call(handler);
+                met = user.Met;
+            }
+        });
         Assert.Equal(screen, met.FirstOrDefault());
         if (failure != null) throw new Exception("On the results screen", failure);
         // Where no program is registered to open an exported file, starting it fails: the only exception allowed.
-        string log = LogSince(logged);
         Assert.Equal(opensAFile ? Regex.Matches(log, "Win32Exception").Count : 0, Regex.Matches(log, "Exception : ").Count);
         return met;
-    }
-
-    private static string LogPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath), "logs", "KRea.log");
-
-    private static long LogLength() => File.Exists(LogPath) ? new FileInfo(LogPath).Length : 0;
-
-    private static string LogSince(long length)
-    {
-        using var stream = new FileStream(LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-        stream.Position = length;
-        return new StreamReader(stream).ReadToEnd();
     }
 
     private static void Select(XtraTabControl tabs, string textStart)

@@ -48,8 +48,6 @@ public class Results3DTests : IDisposable
         Project.ActiveProject = null;
     }
 
-    private static string LogPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath), "logs", "KRea.log");
-
     /// <summary>
     /// The main window's results button (which must be enabled) pressed while the user works on the screens it opens;
     /// the forms met, in order. No exception may reach the program's log meanwhile.
@@ -57,12 +55,9 @@ public class Results3DTests : IDisposable
     private List<string> PressTheResultsButton(Dictionary<string, Action<Form>> answers)
     {
         Assert.True(_mainForm.iCalculsResultats.Enabled);
-        long logged = File.Exists(LogPath) ? new FileInfo(LogPath).Length : 0;
         using (var user = new User(answers))
         {
-            typeof(MainForm).GetMethod("ICalculsResultats_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mainForm, new object[] { null, null });
-            using var log = new FileStream(LogPath, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite) { Position = logged };
-            Assert.DoesNotContain("Exception : ", new StreamReader(log).ReadToEnd());
+            Assert.DoesNotContain("Exception : ", Logged(() => typeof(MainForm).GetMethod("ICalculsResultats_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mainForm, new object[] { null, null })));
             return user.Met;
         }
     }

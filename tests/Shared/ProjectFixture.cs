@@ -35,6 +35,28 @@ internal static class ProjectFixture
     }
 
     /// <summary>
+    /// What the program writes to its application log while the work runs, as its log file has it. Kept in this
+    /// process: another run of the tests from this folder writes to the same file meanwhile.
+    /// </summary>
+    internal static string Logged(Action work)
+    {
+        var memory = new log4net.Appender.MemoryAppender();
+        // Once the program has read its log settings, which set the logger's own appenders.
+        Logger.Instance.Log(Logger.Level.DEBUG, "");
+        var application = (log4net.Repository.Hierarchy.Logger)log4net.LogManager.GetLogger("Application").Logger;
+        application.AddAppender(memory);
+        try
+        {
+            work();
+        }
+        finally
+        {
+            application.RemoveAppender(memory);
+        }
+        return string.Concat(memory.GetEvents().Select(e => e.RenderedMessage + Environment.NewLine + e.GetExceptionString()));
+    }
+
+    /// <summary>
     /// The program in French and in kN, numbers in the invariant culture, exceptions kept in the log.
     /// </summary>
     internal static void StartInFrench()

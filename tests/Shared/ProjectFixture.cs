@@ -147,11 +147,27 @@ internal static class ProjectFixture
     internal static void RunTheKernel(string calcul)
     {
         string programDirectory = Path.GetDirectoryName(new Uri(typeof(Project).Assembly.CodeBase).LocalPath);
-        File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
-        using (Process kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory }))
+        // Another run of the tests from this folder hands its own files to the kernel through the same list: one at a
+        // time.
+        using (var turn = new FileStream(Path.Combine(programDirectory, "inputEcran.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
         {
-            Xunit.Assert.True(kernel.WaitForExit(60000));
-            Xunit.Assert.Equal(0, kernel.ExitCode);
+            for (DateTime asked = DateTime.Now; ; Thread.Sleep(100))
+            {
+                try
+                {
+                    turn.Lock(0, 1);
+                    break;
+                }
+                catch (IOException) when (DateTime.Now - asked < TimeSpan.FromMinutes(2))
+                {
+                }
+            }
+            File.WriteAllText(Path.Combine(programDirectory, "inputEcran.txt"), "\"" + calcul + ".ik001\"", System.Text.Encoding.GetEncoding(1252));
+            using (Process kernel = Process.Start(new ProcessStartInfo(Path.Combine(programDirectory, "ecran_ldk.exe")) { UseShellExecute = false, WorkingDirectory = programDirectory }))
+            {
+                Xunit.Assert.True(kernel.WaitForExit(60000));
+                Xunit.Assert.Equal(0, kernel.ExitCode);
+            }
         }
     }
 

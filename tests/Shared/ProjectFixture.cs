@@ -42,7 +42,7 @@ internal static class ProjectFixture
     {
         var memory = new log4net.Appender.MemoryAppender();
         // Once the program has read its log settings, which set the logger's own appenders.
-        Logger.Instance.Log(Logger.Level.DEBUG, "");
+        _ = Logger.Instance;
         var application = (log4net.Repository.Hierarchy.Logger)log4net.LogManager.GetLogger("Application").Logger;
         application.AddAppender(memory);
         try

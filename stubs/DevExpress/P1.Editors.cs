@@ -289,7 +289,40 @@ namespace DevExpress.XtraEditors
         internal virtual void OnPropertiesChanged()
         {
             _properties.Appearance.ApplyTo(this);
+            FitHeight();
             Invalidate();
+        }
+
+        /// <summary>The height of a single-line editor that fits its font (0 for the editors that keep the height they are given).</summary>
+        internal virtual int FittedHeight { get { return 0; } }
+
+        /// <summary>
+        /// With Properties.AutoHeight, a shown single-line editor given more height takes the height that its font needs.
+        /// Given less, it keeps that height: Mono's fonts can need a little more than the designer's, and a taller editor
+        /// would be cut by its cell. Until it is shown, its font may still be the default one.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (_properties != null && _properties.AutoHeight && IsHandleCreated && FittedHeight > 0) height = Math.Min(height, FittedHeight);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            FitHeight();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitHeight();
+        }
+
+        /// <summary>Fits the height to the font or the settings that changed.</summary>
+        private void FitHeight()
+        {
+            if (_properties.AutoHeight && IsHandleCreated && FittedHeight > 0 && Height > FittedHeight) Height = FittedHeight;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -444,6 +477,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Whether the text box has several lines (memo editors).</summary>
         internal virtual bool IsMultiline { get { return false; } }
+
+        internal override int FittedHeight { get { return _textBox == null || IsMultiline ? 0 : _textBox.PreferredHeight + Padding.Vertical; } }
 
         protected override void OnSizeChanged(EventArgs e)
         {
@@ -856,6 +891,8 @@ namespace DevExpress.XtraEditors
 
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
 
+        internal override int FittedHeight { get { return _combo == null ? 0 : _combo.Height; } }
+
         public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
 
         /// <summary>The index of the selected item, -1 for none (an index out of the items selects none, as the radio group does).</summary>
@@ -981,8 +1018,11 @@ namespace DevExpress.XtraEditors
         {
             _textBox = new TextBox { ReadOnly = true, BackColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             HostInner(_textBox);
-            _dropButton = new Button { Text = "\u25BE", Dock = DockStyle.Right, Width = 18, TabStop = false, FlatStyle = FlatStyle.Flat };
+            _dropButton = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false, FlatStyle = FlatStyle.Flat };
             _dropButton.FlatAppearance.BorderSize = 0;
+            // The arrow is drawn centred whatever the height (Mono leaves out a button's text that its height cannot hold).
+            _dropButton.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, "\u25BE", Font, _dropButton.ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             _dropButton.Click += (s, e) => ShowPopup();
             _textBox.Click += (s, e) => ShowPopup();
             _textBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) ShowPopup(); };
@@ -993,6 +1033,8 @@ namespace DevExpress.XtraEditors
         }
 
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
+
+        internal override int FittedHeight { get { return _textBox == null ? 0 : _textBox.PreferredHeight; } }
 
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
 

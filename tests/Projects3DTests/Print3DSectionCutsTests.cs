@@ -49,7 +49,7 @@ public class Print3DSectionCutsTests : IDisposable
     public void The_sections_of_a_wall_cut_by_its_moment_and_its_normal_force_are_printed_with_their_curves()
     {
         PrintingTests.TestPrinter.Install();
-        List<int[]> pages = null;
+        var prints = new List<List<int[]>>();
         List<string> met;
         using (var user = new User(new Dictionary<string, Action<Form>>
         {
@@ -60,17 +60,24 @@ public class Print3DSectionCutsTests : IDisposable
                 Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboEcransCoupes").Properties.Items[0].CheckState = CheckState.Checked;
                 var results = Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboResultatsCoupes").Properties.Items;
                 results[1].CheckState = results[2].CheckState = CheckState.Checked;
+                // Its buttons in sight, inside the dialog as it opens.
+                foreach (string name in new[] { "btnImprimer", "btnAnnuler" })
+                    Assert.True(dialog.RectangleToScreen(dialog.ClientRectangle).Contains(Part<Control>(dialog, name).RectangleToScreen(Part<Control>(dialog, name).ClientRectangle)), name);
                 User.Press(dialog, "btnImprimer");
                 dialog.Close();
             },
             ["CoolPrintPreviewDialog"] = preview =>
             {
+                // Printed twice from the preview, as its Print button does after showing it.
                 PrintDocument report = ((PrintPreviewDialog)preview).Document;
-                report.PrintController = new PreviewPrintController();
-                report.Print();
-                // The points of each chart of each printed page of the sections.
-                pages = ((IEnumerable)Field(report, "_documents")).Cast<object>().Where(page => page.GetType().Name == "SectionalGraph3dResultPage")
-                    .Select(page => ((IEnumerable)Field(page, "_charts")).Cast<KReaChart>().Select(chart => chart.Chart.Series.Cast<Series>().Sum(line => line.Points.Count)).ToArray()).ToList();
+                for (int print = 0; print < 2; print++)
+                {
+                    report.PrintController = new PreviewPrintController();
+                    report.Print();
+                    // The points of each chart of each printed page of the sections.
+                    prints.Add(((IEnumerable)Field(report, "_documents")).Cast<object>().Where(page => page.GetType().Name == "SectionalGraph3dResultPage")
+                        .Select(page => ((IEnumerable)Field(page, "_charts")).Cast<KReaChart>().Select(chart => chart.Chart.Series.Cast<Series>().Sum(line => line.Points.Count)).ToArray()).ToList());
+                }
                 preview.Close();
             },
         }))
@@ -80,8 +87,11 @@ public class Print3DSectionCutsTests : IDisposable
         }
 
         Assert.Equal(new[] { "Impression3DForm", "CoolPrintPreviewDialog" }, met);
-        Assert.NotEmpty(pages);
-        Assert.All(pages, charts => Assert.All(charts, points => Assert.True(points > 0)));
+        Assert.NotEmpty(prints[0]);
+        // Four charts on a page, three on an annex page, side by side inside the cartouche; the second print the same.
+        Assert.All(prints[0], charts => Assert.InRange(charts.Length, 3, 4));
+        Assert.All(prints[0], charts => Assert.All(charts, points => Assert.True(points > 0)));
+        Assert.Equal(prints[0], prints[1]);
     }
 
     [Fact]

@@ -45,6 +45,9 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
 
     protected override void DoBeginPrint()
     {
+        // Printed again from the preview, the page is drawn with its charts and their extremes made anew.
+        _charts.Clear();
+        _extremas.Clear();
         AddGraphsResult();
     }
 

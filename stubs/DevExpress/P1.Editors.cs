@@ -289,7 +289,6 @@ namespace DevExpress.XtraEditors
         internal virtual void OnPropertiesChanged()
         {
             _properties.Appearance.ApplyTo(this);
-            FitHeight();
             Invalidate();
         }
 
@@ -319,7 +318,7 @@ namespace DevExpress.XtraEditors
             FitHeight();
         }
 
-        /// <summary>Fits the height to the font or the settings that changed.</summary>
+        /// <summary>Fits the height to the font.</summary>
         private void FitHeight()
         {
             if (_properties.AutoHeight && IsHandleCreated && FittedHeight > 0 && Height > FittedHeight) Height = FittedHeight;

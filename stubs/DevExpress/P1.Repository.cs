@@ -42,7 +42,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private bool _readOnly;
         private BorderStyles _borderStyle;
-        private bool _autoHeight;
 
         public RepositoryItem()
         {
@@ -63,8 +62,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool AllowFocused { get; set; }
 
-        /// <summary>Whether a single-line editor fits its height to its font.</summary>
-        public bool AutoHeight { get { return _autoHeight; } set { _autoHeight = value; OnPropertiesChanged(); } }
+        public bool AutoHeight { get; set; }
 
         public bool AllowMouseWheel { get; set; } = true;
 

@@ -291,6 +291,12 @@ namespace KRea.ChartTools
             if (resElu == null)
                 return null;
 
+            if (resElu is ResultatsELUMEL)
+                return GetEluMelExtremas(resElu, caller);
+
+            if (resEls == null)
+                return GetEluMissExtremas(resElu, caller);
+
             return GetElsEtEluExtremas(resElu, resEls, caller);
         }
         private PhaseExtrema GetElsEtEluExtremas(ResultatsELU resElu, ResultatsELS resEls, string caller)

@@ -562,7 +562,7 @@ namespace KRea.ChartTools
             view.LineStyle.DashStyle = style;
             view.MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
             view.LineMarkerOptions.Size = 3;
-            series.CrosshairLabelPattern = "{A:0.##} kN/m²";
+            series.CrosshairLabelPattern = "{A:0.##} " + ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pressure, UnitConverter.ActiveUnitSystem, true);
             return series;
         }
 

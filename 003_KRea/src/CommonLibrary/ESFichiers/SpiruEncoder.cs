@@ -158,7 +158,7 @@ namespace KRea.Files
             TypePression = EnumTypePression.Rectangulaire;
 
             MaxIterations = Data.GetInitializedData(MaxIterations, "nb_max_it", MAX_ITERATIONS_DEFAULT_VALUE, EnumDataType.Entier);
-            Tolerance = Data.GetInitializedData(MaxIterations, "tol", TOLERANCE_DEFAULT_VALUE, EnumDataType.DistanceNonFormate);
+            Tolerance = Data.GetInitializedData(Tolerance, "tol", TOLERANCE_DEFAULT_VALUE, EnumDataType.DistanceNonFormate);
 
             CoeffRaffIE = Data.GetInitializedData(CoeffRaffIE, "CoeffRaffIE", COEF_RAF_IE_DEFAULT_VALUE, EnumDataType.SansUniteNonFormate);
             CoeffRaffIS = Data.GetInitializedData(CoeffRaffIS, "CoeffRaffIS", COEF_RAF_IS_DEFAULT_VALUE, EnumDataType.SansUniteNonFormate);
@@ -556,9 +556,9 @@ namespace KRea.Files
             PasISEt1 = Data.GetInitializedData(PasISEt1, "PasISEt1", 1.0, EnumDataType.DistanceCote);
             PasISEt2 = Data.GetInitializedData(PasISEt2, "PasISEt2", 0.02, EnumDataType.DistanceCote);
             PasTheta = Data.GetInitializedData(PasTheta, "PasTheta", 1.0, EnumDataType.Angle);
-            ThetaMin = Data.GetInitializedData(PasTheta, "ThetaMin", 0.001, EnumDataType.Angle);
-            DeltaTheta = Data.GetInitializedData(PasISEt1, "DeltaTheta", 0.00002, EnumDataType.Angle);
-            NbMaxDivTheta = Data.GetInitializedData(PasISEt1, "NbMaxDivTheta", 50.0, EnumDataType.Entier);
+            ThetaMin = Data.GetInitializedData(ThetaMin, "ThetaMin", 0.001, EnumDataType.Angle);
+            DeltaTheta = Data.GetInitializedData(DeltaTheta, "DeltaTheta", 0.00002, EnumDataType.Angle);
+            NbMaxDivTheta = Data.GetInitializedData(NbMaxDivTheta, "NbMaxDivTheta", 50.0, EnumDataType.Entier);
         }
         #endregion
     }

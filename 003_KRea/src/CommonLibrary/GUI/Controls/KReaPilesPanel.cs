@@ -593,18 +593,18 @@ namespace KRea.Gui.AssistantEcranPanels
         {
             if (!_IsPanelLoading)
             {
-                // Outside loading, the model takes each combo's current selection, or null when
-                // there is none, before SelectedPile and EI are read below.
+                // Outside loading, the model takes each visible combo's current selection, or null
+                // when the combo is hidden or has none, before SelectedPile and EI are read below.
                 _AssistantParoiRideauPalplanche.ComboC1Pile = IsVisibleCmbC1
-                                                                  || cmbC1.SelectedItemValue != null
+                                                                  && cmbC1.SelectedItemValue != null
                                                                   ? (Pile)cmbC1.SelectedItemValue
                                                                   : null;
                 _AssistantParoiRideauPalplanche.ComboC2Pile = IsVisibleCmbC2
-                                                                  || cmbC2.SelectedItemValue != null
+                                                                  && cmbC2.SelectedItemValue != null
                                                                   ? (Pile)cmbC2.SelectedItemValue
                                                                   : null;
                 _AssistantParoiRideauPalplanche.ComboCFPile = IsVisibleCmbCF
-                                                                  || cmbCF.SelectedItemValue != null
+                                                                  && cmbCF.SelectedItemValue != null
                                                                   ? (Pile)cmbCF.SelectedItemValue
                                                                   : null;
             }

@@ -189,7 +189,10 @@ namespace KRea.CommonLibrary.GUI
 
             // set the Y axis to display in the reverse order
             diagram.AxisY.Reverse = isReversed;
-            diagram.SecondaryAxesY[0].Reverse = isReversed;
+            if (diagram.SecondaryAxesY.Count > 0)
+            {
+                diagram.SecondaryAxesY[0].Reverse = isReversed;
+            }
 
             // X axis
             if (xMin == xMax)
@@ -210,13 +213,16 @@ namespace KRea.CommonLibrary.GUI
             diagram.AxisY.Tickmarks.MinorVisible = false;
             diagram.AxisY.GridSpacing = 2;
             diagram.AxisY.Label.Visible = false;
-            diagram.SecondaryAxesY[0].Range.ScrollingRange.SideMarginsEnabled = diagram.AxisY.Range.ScrollingRange.SideMarginsEnabled;
-            diagram.SecondaryAxesY[0].Range.SideMarginsEnabled = diagram.AxisY.Range.SideMarginsEnabled;
-            diagram.SecondaryAxesY[0].Range.Auto = diagram.AxisY.Range.Auto;
-            diagram.SecondaryAxesY[0].Range.SetMinMaxValues(yMin, yMax);
-            diagram.SecondaryAxesY[0].GridSpacing = diagram.AxisY.GridSpacing;
-            diagram.SecondaryAxesY[0].Tickmarks.CrossAxis = diagram.AxisY.Tickmarks.CrossAxis;
-            diagram.SecondaryAxesY[0].Tickmarks.MinorVisible = diagram.AxisY.Tickmarks.MinorVisible;
+            if (diagram.SecondaryAxesY.Count > 0)
+            {
+                diagram.SecondaryAxesY[0].Range.ScrollingRange.SideMarginsEnabled = diagram.AxisY.Range.ScrollingRange.SideMarginsEnabled;
+                diagram.SecondaryAxesY[0].Range.SideMarginsEnabled = diagram.AxisY.Range.SideMarginsEnabled;
+                diagram.SecondaryAxesY[0].Range.Auto = diagram.AxisY.Range.Auto;
+                diagram.SecondaryAxesY[0].Range.SetMinMaxValues(yMin, yMax);
+                diagram.SecondaryAxesY[0].GridSpacing = diagram.AxisY.GridSpacing;
+                diagram.SecondaryAxesY[0].Tickmarks.CrossAxis = diagram.AxisY.Tickmarks.CrossAxis;
+                diagram.SecondaryAxesY[0].Tickmarks.MinorVisible = diagram.AxisY.Tickmarks.MinorVisible;
+            }
         }
 
         /// <summary>
@@ -228,7 +234,10 @@ namespace KRea.CommonLibrary.GUI
             XYDiagram diagram = (XYDiagram)this.chartControl.Diagram;
             diagram.AxisX.Label.ResolveOverlappingOptions.AllowRotate = allow;
             diagram.AxisY.Label.ResolveOverlappingOptions.AllowRotate = allow;
-            diagram.SecondaryAxesY[0].Label.ResolveOverlappingOptions.AllowRotate = allow;
+            if (diagram.SecondaryAxesY.Count > 0)
+            {
+                diagram.SecondaryAxesY[0].Label.ResolveOverlappingOptions.AllowRotate = allow;
+            }
         }
 
         /// <summary>

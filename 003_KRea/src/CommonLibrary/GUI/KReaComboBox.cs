@@ -123,8 +123,8 @@ namespace KRea.CommonLibrary.GUI
     {
       for (int index = 0; index < Properties.Items.Count; index++)
       {
-        // Throws if any item earlier in the list has a null Value.
-        if (Properties.Items[index].Value.Equals(itemValue))
+        // Items with a null Value match only a null itemValue.
+        if (object.Equals(Properties.Items[index].Value, itemValue))
           return Properties.Items[index];
       }
       return null;
@@ -246,7 +246,8 @@ namespace KRea.CommonLibrary.GUI
     {
       if (disabledItems.Count > 0)
       {
-        if (disabledItems.Contains(((ComboBoxItem)e.Item).Value.ToString()))
+        object itemValue = ((ComboBoxItem)e.Item).Value;
+        if (itemValue != null && disabledItems.Contains(itemValue.ToString()))
         {
           e.Appearance.ForeColor = Color.Gray;
         }

@@ -191,8 +191,8 @@ namespace KRea.CommonLibrary.GUI
 
                 OnValueUpdated(this, e);
 
-                // Focus is still in the box after Return, so the editing flag is restored.
-                if (e.KeyCode == Keys.Return)
+                // If focus is still in the box after Return, the editing flag is restored.
+                if (e.KeyCode == Keys.Return && this.ContainsFocus)
                     IsBeingModified = true;
             }
         }

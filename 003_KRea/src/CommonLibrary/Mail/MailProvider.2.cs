@@ -18,9 +18,9 @@ namespace KRea.CommonLibrary.Mail
         /// <returns></returns>
         public static Boolean SendMail(string emailAddress, string body, string subject, out string error)
         {
-            // Subject and body are inserted into the mailto URI without encoding, so characters
-            // such as '&', '?' or line breaks change how the mail client splits the fields.
-            var mailto = $"mailto:{emailAddress}?subject={subject}&body={body}";
+            // Subject and body are percent-encoded in the mailto URI, so characters
+            // such as '&', '?' or line breaks stay inside their own field.
+            var mailto = $"mailto:{emailAddress}?subject={Uri.EscapeDataString(subject ?? string.Empty)}&body={Uri.EscapeDataString(body ?? string.Empty)}";
             error = string.Empty;
             try
             {

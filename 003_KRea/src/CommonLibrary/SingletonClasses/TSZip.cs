@@ -84,9 +84,9 @@ namespace KRea.CommonLibrary.SingletonClasses
                 {
                     using (GZipStream gZipStream = new GZipStream(fileStream, CompressionMode.Decompress))
                     {
-                        // OpenOrCreate does not truncate, so a leftover longer temporary file
-                        // would keep its trailing bytes after the new content.
-                        using (FileStream fileStreamUnCompressed = new FileStream(unCompressedFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        // Create truncates, so a leftover longer temporary file does not keep
+                        // its trailing bytes after the new content.
+                        using (FileStream fileStreamUnCompressed = new FileStream(unCompressedFilePath, FileMode.Create, FileAccess.Write))
                         {
                             gZipStream.CopyTo(fileStreamUnCompressed);
                         }

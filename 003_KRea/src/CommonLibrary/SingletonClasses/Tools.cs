@@ -1558,7 +1558,7 @@ private static string formatInLine(Action action) {
                         phase = donneesProjet2.Phasage.Phases[numeroPhase];
 
                         // Ajout des valeurs pour chaque graphiques
-                        InitChartPhaseFromDonneesProject(phase, numeroPhase, ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase, donneesProjet, chartLineDefaultColor, chartLineDecomposeeColor, chartLineValeurCalculColor, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, isReversed, true);
+                        InitChartPhaseFromDonneesProject(phase, numeroPhase, ctlChartDeplacementPhase, ctlChartMomentPhase, ctlChartEffortTranchantPhase, ctlChartPressionsTerreEauPhase, donneesProjet2, chartLineDefaultColor, chartLineDecomposeeColor, chartLineValeurCalculColor, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, isReversed, true);
 
                         // Définition des valeurs max pour les graphs en fonction des données
                         GetChartAxisMinMaxValuesPhase(phase, pressionTerreEau, deplacementRotation, momentEffortDeVoute, effortTranchantEffortNormal, enumTypeVerification, out dValueGroup, out mValueGroup, out eValueGroup, out pValueGroup, out niveauMinGroup, out niveauMaxGroup);

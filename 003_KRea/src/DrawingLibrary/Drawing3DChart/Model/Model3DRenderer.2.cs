@@ -37,14 +37,14 @@ public class Model3DRenderer : IDisposable
     {
         if (ctx == null) return null;
         
-        charts = new List<GenericChart>();
-        charts.AddRange(DrawStructure());
-        charts.AddRange(DrawHelpers3D.DrawGlobalAxes(ctx));
-
         // Keeps the phase index within range when phases have been removed; with no phases it
         // becomes -1 and no actions are drawn.
         if(ctx.SelectedPhaseIndex >= ctx.Project.DonneesProjet1.Phasage.Phases.Count)
             ctx.SelectedPhaseIndex = ctx.Project.DonneesProjet1.Phasage.Phases.Count - 1;
+
+        charts = new List<GenericChart>();
+        charts.AddRange(DrawStructure());
+        charts.AddRange(DrawHelpers3D.DrawGlobalAxes(ctx));
         
         if(ctx.SelectedPhaseIndex >= 0)
         {
@@ -101,10 +101,10 @@ public class Model3DRenderer : IDisposable
         
 
         var wallStructures = Structure3DHelper.GetStructureWalls(ctx.Project.Structure3D);
-        // This indexes with the project's own phase index in the branch-ordered list, not the
-        // context's index clamped in DrawModel.
-        var selectedPhase = ctx.Project.DonneesProjet1.Phasage
-            .GetPhasesOrderedByBranchHierarchy()[ctx.Project.SelectedPhaseIndex];
+        // This uses the context's phase index clamped in DrawModel, as the actions do.
+        var selectedPhase = ctx.SelectedPhaseIndex >= 0
+            ? ctx.Project.DonneesProjet1.Phasage.Phases[ctx.SelectedPhaseIndex]
+            : null;
 
         // The absolute value keeps the height positive whichever level is higher.
         var totalHeight = Math.Abs(
@@ -124,7 +124,8 @@ public class Model3DRenderer : IDisposable
             wallsCharts.Add(DrawHelpers3D.DrawRectangleSurface(p1, p2, wallColor, wallStructure.LocalizedName, 0.5));
             
             //Trace les surfaces de terre
-            wallsCharts.AddRange(DrawSoilLevelAlongWall(wallStructure, selectedPhase, totalHeight));
+            if (selectedPhase != null)
+                wallsCharts.AddRange(DrawSoilLevelAlongWall(wallStructure, selectedPhase, totalHeight));
             
             //Trace les labels
             labelCharts.Add(DrawHelpers3D.DrawLabel(DrawHelpers3D.GetCenter(p1, p2), wallStructure.LocalizedName, 0));

@@ -927,7 +927,9 @@ namespace KRea.DrawingLibrary
                 for (var i = 0; i < ctx._ActionsSurchargeToDraw.Count; i++)
                 {
                     var currAction = ctx._ActionsSurchargeToDraw[i];
-                    if (currAction.TypeAction != EnumActions.ActionSurchargeCaquot)
+                    if (currAction.TypeAction != EnumActions.ActionSurchargeCaquot &&
+                        currAction.TypeAction != EnumActions.ActionSurchargeCaquot3D &&
+                        currAction.TypeAction != EnumActions.ActionSurchargeCaquotPhasage)
                     {
                         var distance = DataHelper.IsNullOrVoid(currAction.DistanceEcran) ? 0 : currAction.DistanceEcran.Value;
                         var largeur = (DataHelper.IsNullOrVoid(currAction.LargeurApplication) ? 0 : currAction.LargeurApplication.Value) + distance;
@@ -1087,6 +1089,7 @@ namespace KRea.DrawingLibrary
                             if (largeurRisberme > ctx._LargeurRisbermeMax.Value) ctx._LargeurRisbermeMax.Value = largeurRisberme;
                         }
                     }
+            }
                 var actionsRemblaiement3Ds = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRemblaiement3D, selectedPhase);
                 if (actionsRemblaiement3Ds.Count > 0)
                 {
@@ -1108,7 +1111,6 @@ namespace KRea.DrawingLibrary
                             }
                         }
                 }
-            }
         }
 
         /// <summary>

@@ -177,7 +177,9 @@ public class ExportXL
 
                     writerXML.WriteElementString("Type", tableColumnType[column.Ordinal].ToString());
                     writerXML.WriteElementString("Value",
-                        row[column.Ordinal].ToString().Replace(myCultureInfo.CurrencyDecimalSeparator, "."));
+                        tableColumnType[column.Ordinal].ToString() == "Number"
+                            ? row[column.Ordinal].ToString().Replace(myCultureInfo.CurrencyDecimalSeparator, ".")
+                            : row[column.Ordinal].ToString());
                     writerXML.WriteEndElement();
                     first = false;
                 }

@@ -18,10 +18,10 @@ namespace KRea.Files.K0Codec.Encoders
             // Current soil levels are stored four per wall, the first two taking the left
             // over-excavation and the last two the right. Wall 2 starts at index 4.
             int indiceFirstSolGauche = (indiceEcran - 1) * 4;
-            // Elevation projects add the over-excavation and depth projects subtract it. For
-            // example, a level of 10 with an over-excavation of 0.5 gives 10.5 as an elevation or
-            // 9.5 as a depth.
-            int facteur = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Cotes ? 1 : -1;
+            // Elevation projects subtract the over-excavation and depth projects add it. For
+            // example, a level of 10 with an over-excavation of 0.5 gives 9.5 as an elevation or
+            // 10.5 as a depth.
+            int facteur = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Cotes ? -1 : 1;
             soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new("", soilManager.NiveauxSolEncours[indiceFirstSolGauche] + actionMel.SurExcavationGauche.Value * facteur, EnumDataType.NegativeValid));
             soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new("", soilManager.NiveauxSolEncours[indiceFirstSolGauche + 1] + actionMel.SurExcavationGauche.Value * facteur, EnumDataType.NegativeValid));
             soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new("", soilManager.NiveauxSolEncours[indiceFirstSolGauche + 2] + actionMel.SurExcavationDroite.Value * facteur, EnumDataType.NegativeValid));

@@ -59,9 +59,9 @@ namespace KRea.Files.K0Codec.Encoders
                             butonAction.ActionCible.NumeroAction + idOffset, "0", "0", "0", "0"));
                         break;
                     case EnumActiverDesactiver.Modification:
-                        // Modification writes this action's own number.
+                        // Modification writes the targeted action's number.
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
-                            butonAction.NumeroAction + idOffset,
+                            butonAction.ActionCible.NumeroAction + idOffset,
                             butonAction.Raideur.ToStringExportsCalcul(),
                             butonAction.Precontrainte.ToStringExportsCalcul(),
                             butonAction.EffortMinimal.ToStringExportsCalcul(),

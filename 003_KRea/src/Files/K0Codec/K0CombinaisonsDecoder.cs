@@ -297,7 +297,7 @@ namespace KRea.Files.K0Codec
         if (phaseMere.EcranConsole)
         {
           ActionCoefficientMEL actionMEL = ActionHelper.GetActionMEL(phaseMere);
-          if (actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.OEDRAZO)
+          if (actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.OEDRAZO)
           {
             name = ("file.ok072");
           }
@@ -332,20 +332,15 @@ namespace KRea.Files.K0Codec
                   if (listePhasesCombinaisons.Contains(phase))
                   {
                     List<ResultatsELU> listTmp = ecranLu == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU;
-                    // The same grouping rule as for the ELS text file applies: a new container
-                    // starts on a phase change or on a switch to wall 2.
+                    // The same grouping rule as for the ELS text file applies: the next prefilled
+                    // container is used on a phase change, and the same index on a switch to wall 2.
                     if (phase != phaseProcessed || ecran != ecranLu && ecranLu == 2)
                     {
+                      if (phase != phaseProcessed)
+                      {
+                        index++;
+                      }
                       phaseProcessed = phase;
-                      if (phaseMere.EcranConsole)
-                      {
-                        listTmp.Add(new ResultatsELUMEL());
-                      }
-                      else
-                      {
-                        listTmp.Add(new ResultatsELUMISS());
-                      }
-                      index = listTmp.Count - 1;
                       ecran = ecranLu;
                     }
                     if (phaseMere.EcranConsole)
@@ -580,12 +575,12 @@ namespace KRea.Files.K0Codec
                 Int16 coteParoi = readerBin.ReadInt16();
                 Int16 nbLignes = readerBin.ReadInt16();
                 // The header is four Int16 values; it is followed by nbLignes lines of 148 bytes
-                // each. Records with no lines do not advance index.
+                // each. Records with no lines are skipped; index is the phase's position in the list.
                 if (listePhasesCombinaisons.Contains(numPhase) && nbLignes > 0)
                 {
                   if (numPhase != phaseProcessed)
                   {
-                    index++;
+                    index = listePhasesCombinaisons.IndexOf(numPhase);
                     phaseProcessed = numPhase;
                   }
 
@@ -1065,7 +1060,7 @@ namespace KRea.Files.K0Codec
       {
         ZipExtensions.Extract(file, ms);
         ms.Position = 0;
-        using (BinaryReader readerBin = new BinaryReader(ms))
+        using (BinaryReader readerBin = new BinaryReader(ms, Encoding.UTF8, true))
         {
           bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
           readerBin.BaseStream.Seek(0, SeekOrigin.Begin);

@@ -47,10 +47,10 @@ namespace KRea.Files.K0Codec
          // Fichier des efforts
          this.Write_ik051(_outputFileName + ".ik051", false);
 
-         Encodek02(_outputFileName + ".ik002", false);
-
          // Definition des combinaisons
          this.EncodeCombDefinition(_outputFileName + "_comb.txt");
+
+         Encodek02(_outputFileName + ".ik002", false);
 
          // Fichiers avec commentaires pour affichage dans du texte
          Write_ik001( _outputFileName + "_comments.ik001", true);
@@ -325,7 +325,8 @@ namespace KRea.Files.K0Codec
                      break;
                }
 
-               _linesToWrite.Add(line);
+               if (line.Length > 0)
+                  _linesToWrite.Add(line);
             }
          }
          catch (Exception ex)

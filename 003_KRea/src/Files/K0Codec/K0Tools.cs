@@ -512,11 +512,10 @@ namespace KRea.Files.K0Codec
                         if (Math.Abs(resultats.LignesResultats[interpIdxMin - 1].Niveau.Value - resultats.LignesResultats[interpIdxMin].Niveau.Value) < 1E-6)
                         {
                             var currLine = resultats.LignesResultats[interpIdxMin];
-                            // The duplicate level takes the previous line's own design forces, not
-                            // its MISS values.
-                            currLine.N_Miss.Value = resultats.LignesResultats[interpIdxMin - 1].ValeurCalculEffortNormal.Value;
-                            currLine.V_Miss.Value = resultats.LignesResultats[interpIdxMin - 1].ValeurCalculEffortTranchant.Value;
-                            currLine.MMiss.Value = resultats.LignesResultats[interpIdxMin - 1].ValeurCalculMomentFlechissant.Value;
+                            // The duplicate level takes the previous line's MISS values.
+                            currLine.N_Miss.Value = resultats.LignesResultats[interpIdxMin - 1].N_Miss.Value;
+                            currLine.V_Miss.Value = resultats.LignesResultats[interpIdxMin - 1].V_Miss.Value;
+                            currLine.MMiss.Value = resultats.LignesResultats[interpIdxMin - 1].MMiss.Value;
                         }
                         interpIdxMin++;
                     }

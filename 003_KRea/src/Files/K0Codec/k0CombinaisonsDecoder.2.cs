@@ -249,7 +249,7 @@ namespace KRea.Files.K0Codec
 
             // The text file depends on the wall type: cantilever walls use file.ok072 or
             // file.ok082 according to the MEL calculation method, others use file.ok062.
-            var fileok0 = phaseMere.EcranConsole ? (ActionHelper.GetActionMEL(phaseMere).CalculMEL == ActionCoefficientMEL.EnumCalculMEL.ETABLISSEMENT_COEF_LIMITE
+            var fileok0 = phaseMere.EcranConsole ? (ActionHelper.GetActionMEL(phaseMere)?.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.ETABLISSEMENT_COEF_LIMITE
                 ? "file.ok072"
                 : "file.ok082")
                 : "file.ok062";
@@ -274,16 +274,14 @@ namespace KRea.Files.K0Codec
                         if (listePhasesCombinaisons.Contains(numPhase))
                         {
                             var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
-                            // A new ELU entry is appended when the phase changes or wall 2's lines
-                            // start; in text mode this adds to the entries created in
-                            // ChargeResultatsCombinaisonsELU rather than reusing them.
+                            // The ELU entry changes when the phase changes or wall 2's lines
+                            // start; in text mode this reuses the entries created in
+                            // ChargeResultatsCombinaisonsELU.
                             if (numPhase != numphase || (num != ecran && ecran == 2))
                             {
                                 numphase = numPhase;
-                                // on instancie le resultat elu
-                                if (phaseMere.EcranConsole) list.Add(new ResultatsELUMEL());
-                                else list.Add(new ResultatsELUMISS());
-                                index = list.Count - 1;
+                                // on retrouve le resultat elu
+                                index = listePhasesCombinaisons.IndexOf(numPhase);
                                 num = ecran;
                             }
                             if (phaseMere.EcranConsole) list[index].LignesResultats.Add(k0Tools.Getok0782LineToResultat(tmp));
@@ -489,13 +487,13 @@ namespace KRea.Files.K0Codec
                             // count, followed by nbLigne lines of 148 bytes each, the size skipped
                             // for unrequested phases.
                             int nbLigne = reader.ReadInt16();
-                            // Blocks with no lines do not advance the entry index, so an empty
-                            // block leaves the next block at the same index.
+                            // Blocks with no lines are skipped; the entry index comes from the
+                            // phase's position in the requested list.
                             if (listePhasesCombinaisons.Contains(numPhase) && nbLigne > 0)
                             {
                                 if (numPhase != numPhaseCourante)
                                 {
-                                    index++;
+                                    index = listePhasesCombinaisons.IndexOf(numPhase);
                                     numPhaseCourante = numPhase;
                                 }
                                 var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
@@ -936,7 +934,7 @@ namespace KRea.Files.K0Codec
             {                
                 file.Extract(ms);
                 ms.Position = 0;
-                using (BinaryReader reader = new BinaryReader(ms))
+                using (BinaryReader reader = new BinaryReader(ms, Encoding.UTF8, true))
                 {
                     bool isDouble = this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
                     reader.BaseStream.Seek(0, SeekOrigin.Begin);
@@ -947,9 +945,9 @@ namespace KRea.Files.K0Codec
                         n = reader.ReadInt16();
                         m = reader.ReadInt16();
                     }
-                    // The header holds one pair of Int16 per wall (two pairs for a double wall,
-                    // the first overwritten); only the pair read last decides the format, and a
-                    // value of 1 and 1 marks the binary layout.
+                    // The header holds one pair of Int16 per wall (two pairs for a double wall);
+                    // the pair after it is the phase and wall of the first line, and a value of 1
+                    // and 1 there marks the binary layout.
                     n = reader.ReadInt16();
                     m = reader.ReadInt16();
                     if (n == 1 && m == 1)

@@ -163,8 +163,6 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
             {
                 line.Append($" {action.Temperature.ToStringExportsCalcul()}");
             }
-            // The linear weight is appended a second time after the optional temperature.
-            line.Append($" {action.PoidsLineique.ToStringExportsCalcul()}");
         }
 
         protected override ActionPoutre3D GetNewAction(Phase parentPhase)

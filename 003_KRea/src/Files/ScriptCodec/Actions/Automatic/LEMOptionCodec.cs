@@ -71,10 +71,10 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
                 action.MethodeFicheD = state.CurrentLine.GetWordAsEnum<ActionCoefficientMEL.EnumMethodeFicheD>(3 + wordOffset);
                 if (action.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre)
                 {
-                    // Word index 4 plus the already increased offset reads the base level just
+                    // Word index 3 plus the already increased offset reads the base level just
                     // after the fiche method word.
                     ++wordOffset;
-                    state.CurrentLine.WordDoubleToData(4 + wordOffset, action.NiveauBaseFiche);
+                    state.CurrentLine.WordDoubleToData(3 + wordOffset, action.NiveauBaseFiche);
                 }
             }
         }

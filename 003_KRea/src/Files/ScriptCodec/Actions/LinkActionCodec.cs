@@ -64,10 +64,13 @@ namespace KRea.Files.ScriptCodec.Actions
                         mask = instruction + " 1 Num";
                     }
                     var actions = actionToAdd.GetDesactivableActions();
-                    // There is no null check on the target here, unlike the other deactivatable
-                    // codecs. A missing number does not stop decoding and the action is still
-                    // added.
+                    // The target must exist. A missing number stops decoding with a parsing
+                    // error, and the action is not added.
                     actionToAdd.ActionCible = actions.Find(a => a.NumeroAction == state.CurrentLine.GetWordInt(2))!;
+                    if (actionToAdd.ActionCible == null)
+                    {
+                        throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), mask);
+                    }
                     if (actionToAdd.TypeActivation == EnumActiverDesactiver.Modifier)
                     {
                         DecodeModificationtionProperties(state, actionToAdd);

@@ -118,7 +118,7 @@ public class Structure3DCodec : IV5ScriptCodec
                     // longer than the base form. Otherwise the word after the base columns is
                     // taken as the surface weight, so a file written without thermal data still
                     // loads.
-                    if ((project.ProjectOptions?.UseThermalEffects3D ?? false) && state.CurrentLine.Words.Count > 8)
+                    if ((project.ProjectOptions?.UseThermalEffects3D ?? false) && state.CurrentLine.Words.Count > 9)
                     {
                         state.CurrentLine.OptionalWordDoubleToData(8, section.CoefficientDilatationThermiqueHorizontal);
                         state.CurrentLine.OptionalWordDoubleToData(9, section.CoefficientDilatationThermiqueVertical);
@@ -134,7 +134,7 @@ public class Structure3DCodec : IV5ScriptCodec
                     state.CurrentLine.WordDoubleToData(1, section.EA);
                     state.CurrentLine.WordDoubleToData(2, section.EI);
                     state.CurrentLine.WordDoubleToData(3, section.CoeffPoisson);
-                    if ((project.ProjectOptions?.UseThermalEffects3D ?? false) && state.CurrentLine.Words.Count > 4)
+                    if ((project.ProjectOptions?.UseThermalEffects3D ?? false) && state.CurrentLine.Words.Count > 5)
                     {
                         state.CurrentLine.OptionalWordDoubleToData(4, section.CoefficientDilatationThermiqueLineiqueIsotrope);
                         state.CurrentLine.OptionalWordDoubleToData(5, section.PoidsSurfacique);

@@ -68,7 +68,7 @@ internal class SoilPropertiesHelper
                 // In 3D, more than three words means the five vertical values are present and
                 // required; the later optional values then shift by five, e.g. kd moves from word
                 // 3 to word 8.
-                if (is3D && state.CurrentLine.Words.Count > 2)
+                if (is3D && state.CurrentLine.Words.Count > 3)
                 {
                     state.CurrentLine.WordDoubleToData(3, soil.CoefficientReactionVertical);
                     state.CurrentLine.WordDoubleToData(4, soil.PressionLimiteVerticale);

@@ -40,7 +40,10 @@ public class StageCodec : IV5ScriptCodec
 			{
 				phase.IsAccidental = state.CurrentLine.GetWordBool(4);
 				// An accidental flag drops the last action of the new phase.
-				phase.Actions.RemoveAt(phase.Actions.Count - 1);
+				if (phase.IsAccidental && phase.Actions.Count > 0)
+				{
+					phase.Actions.RemoveAt(phase.Actions.Count - 1);
+				}
 			}
 		}
 		catch

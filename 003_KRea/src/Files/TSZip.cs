@@ -82,9 +82,9 @@ namespace KRea.Files
                 {
                     using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(fileStreamToDecompress, System.IO.Compression.CompressionMode.Decompress))
                     {
-                        // OpenOrCreate does not truncate, so a longer leftover side file would
-                        // keep its trailing bytes after the new content.
-                        using (FileStream decompressedFileStream = new FileStream(outFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        // Create truncates a leftover side file, so none of its trailing bytes
+                        // remain after the new content.
+                        using (FileStream decompressedFileStream = new FileStream(outFilePath, FileMode.Create, FileAccess.Write))
                         {
                             gz.CopyTo(decompressedFileStream);
                         }

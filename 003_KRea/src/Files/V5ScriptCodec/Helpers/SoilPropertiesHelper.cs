@@ -70,7 +70,7 @@ namespace KRea.Files.V5ScriptCodec.Helpers
                     // In 3D, a line with more than three words must give all five extra values,
                     // words 3 to 7. Everything after them shifts by 5, so kd sits at index 8
                     // instead of 3.
-                    if (is3D && state.CurrentLine.Words.Count > 2)
+                    if (is3D && state.CurrentLine.Words.Count > 3)
                     {
                         state.CurrentLine.WordDoubleToData(3, soil.CoefficientReactionVertical);
                         state.CurrentLine.WordDoubleToData(4, soil.PressionLimiteVerticale);

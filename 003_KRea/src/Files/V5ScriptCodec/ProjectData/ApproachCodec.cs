@@ -38,16 +38,16 @@ public class ApproachCodec : IV5ScriptCodec
                     throw new Exception();
             }
 
-            // The customized set first takes a copy of the coefficients of its own set, and the
+            // The customized set first takes a copy of the coefficients of its base set, and the
             // following lines then override single values.
             if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
             {
-                coefficientsPartiels.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(coefficientsPartiels.CoefficientsPartielsName).Coefficients);
-                coefficientsPartiels.CoefficientsMEL.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(coefficientsPartiels.CoefficientsPartielsName).CoefficientsMEL);
                 coefficientsPartiels.CoefficientsPartielsNamePersonnalized = state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumCoefficientsPartiels>(3);
                 // The base set cannot itself be the customized set.
                 if (coefficientsPartiels.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
                     throw new Exception();
+                coefficientsPartiels.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(coefficientsPartiels.CoefficientsPartielsNamePersonnalized).Coefficients);
+                coefficientsPartiels.CoefficientsMEL.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(coefficientsPartiels.CoefficientsPartielsNamePersonnalized).CoefficientsMEL);
 
                 // Consumes every directly following coefficient line, stopping at the end of the
                 // script, at an empty line or at any other instruction. The index is left on the

@@ -36,7 +36,7 @@ public class InitialWallCodec : IV5ScriptCodec
             state.CurrentLineIndex++;
             // Section lines are recognized only by a leading number, so the loop ends at the first
             // instruction word or at the end of the script.
-            while (state.CurrentLineIndex < state.Script.Count && Regex.IsMatch(state.CurrentLine.Words[0], CodecUtility.NumbersRegex))
+            while (state.CurrentLineIndex < state.Script.Count && state.CurrentLine.Words.Any() && Regex.IsMatch(state.CurrentLine.Words[0], CodecUtility.NumbersRegex))
             {
                 var sectionEcran = new SectionEcran();
                 state.CurrentLine.WordDoubleToData(0, sectionEcran.CoteSection);

@@ -35,7 +35,8 @@ public class StageCodec : IV5ScriptCodec
             if (state.CurrentLine.Words.Count > 4)
             {
                 currentPhase.IsAccidental = state.CurrentLine.GetWordBool(4);
-                currentPhase.Actions.RemoveAt(currentPhase.Actions.Count - 1);
+                if (currentPhase.IsAccidental && currentPhase.Actions.Count > 0)
+                    currentPhase.Actions.RemoveAt(currentPhase.Actions.Count - 1);
             }
         }
         catch

@@ -192,9 +192,8 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
     string name)
         {
             var points = GetRectanglePoints(corner1, corner2);
-            // Repeats the first point passed in so the outline closes. In the horizontal case this
-            // matches point 0 only when corner1 holds the minimum X and Y.
-            points.Add(corner1); // Fermer la ligne
+            // Repeats point 0 so the outline closes.
+            points.Add(points[0]); // Fermer la ligne
 
             var x = new List<double>(points.Select(p => p.X));
             var y = new List<double>(points.Select(p => p.Y));

@@ -364,7 +364,7 @@ public static class Result3DChartRenderer
             : new Tuple<IConvertible, IConvertible>(zTopCote, zBottomCote);
 
 
-        chart
+        chart = chart
             .WithZAxisStyle(
                 Chart3D.Title("z"),
                 scalesCommon
@@ -372,7 +372,7 @@ public static class Result3DChartRenderer
 
         // ShowScale adds the colour bar. Len 0.7 makes it 70 % of the plot height, and XPad keeps
         // 20 px from the plot.
-        chart
+        chart = chart
             .WithMarkerStyle(
                 Color: dynamicColor, // Couleurs basées sur les valeurs
                 Colorscale: Colorscale.NewCustom(colorscale), // Colormap avec les valeurs dynamiques

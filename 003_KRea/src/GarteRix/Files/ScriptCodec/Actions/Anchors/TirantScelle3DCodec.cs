@@ -101,12 +101,15 @@ public class TirantScelle3DCodec : DeactivatableActionCodec<ActionTirantScelle3D
     protected override void EncodeModificationProperties(StringBuilder line, ActionTirantScelle3D action)
     {
         line.Append($" {action.Raideur.ToStringExportsCalcul()}");
-        // If prestress is off but the elastoplastic group is written, its 1 lands in the prestress
-        // flag slot and decodes as a prestress change.
-        if (action.ChangePrecontrainte)
+        // If prestress is off but the elastoplastic group is written, the prestress flag is still
+        // written as 0 so the elastoplastic group stays in its own slot.
+        if (action.ChangePrecontrainte || action.OptionElastoplastique)
         {
             line.Append($" {action.ChangePrecontrainte.ToIntString()}");
-            line.Append($" {action.Precontrainte.ToStringExportsCalcul()}");
+            if (action.ChangePrecontrainte)
+            {
+                line.Append($" {action.Precontrainte.ToStringExportsCalcul()}");
+            }
         }
         if (action.OptionElastoplastique)
         {

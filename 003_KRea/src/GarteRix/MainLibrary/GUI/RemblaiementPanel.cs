@@ -256,13 +256,17 @@ namespace GarteRix.MainLibrary.GUI
 			actionRemblai.SolRemblai.CoefficientButeeAppliqueCohesion.SaveInputValue(txtKpc.Text);
 			actionRemblai.SolRemblai.CoefficientPousseePassiveHorizontale.SaveInputValue(txtKpGamma.Text);
 			actionRemblai.SolRemblai.CoefficientRecompression.SaveInputValue(txtKr.Text);
+			var vOldPhi = actionRemblai.SolRemblai.AngleFrottement.Value;
+			var vOldC = actionRemblai.SolRemblai.Cohesion.Value;
+			var vOldDeltaA = actionRemblai.SolRemblai.ObliquiteContraintePoussee.Value;
+			var vOldDeltaP = actionRemblai.SolRemblai.ObliquiteContrainteButee.Value;
 			actionRemblai.SolRemblai.AngleFrottement.SaveInputValue(txtPhi.Text);
 			actionRemblai.SolRemblai.Cohesion.SaveInputValue(txtC.Text);
 			actionRemblai.SolRemblai.ObliquiteContraintePoussee.SaveInputValue(txtDeltaAPhi.Text);
 			actionRemblai.SolRemblai.ObliquiteContrainteButee.SaveInputValue(txtDeltaPPhi.Text);
 
 			Data vDataOutput;
-			// Each parsed field is compared with the value already held by the soil. A reset
+			// Each parsed field is compared with the value the soil held before this save. A reset
 			// happens only when the parse gives a non-void value that differs from the stored one
 			// and no transfer or import is running. A change of φ resets the main coefficients and
 			// the reaction coefficient.
@@ -270,7 +274,7 @@ namespace GarteRix.MainLibrary.GUI
 			if (!Data.IsNullOrVoid(vDataOutput))
 			{
 				// si le champ est modifié on reset les coefficients en utilisant le assitant
-				if (!_HasClickImportDataSoil && !(vDataOutput.Value == actionRemblai.SolRemblai.AngleFrottement.Value))
+				if (!_HasClickImportDataSoil && !(vDataOutput.Value == vOldPhi))
 				{
 					actionRemblai.SolRemblai.ResetCoefficients();
 					actionRemblai.SolRemblai.ResetCoefficientReaction();
@@ -282,7 +286,7 @@ namespace GarteRix.MainLibrary.GUI
 			if (!Data.IsNullOrVoid(vDataOutput))
 			{
 				// si le champ est modifié on reset les coefficients en utilisant le assitant
-				if (!_HasClickImportDataSoil && !(vDataOutput.Value == actionRemblai.SolRemblai.Cohesion.Value))
+				if (!_HasClickImportDataSoil && !(vDataOutput.Value == vOldC))
 				{
 					actionRemblai.SolRemblai.ResetCoefficientsCohesion();
 					actionRemblai.SolRemblai.ResetCoefficientReaction();
@@ -294,7 +298,7 @@ namespace GarteRix.MainLibrary.GUI
 			if (!Data.IsNullOrVoid(vDataOutput))
 			{
 				// si le champ est modifié on reset les coefficients en utilisant le assitant
-				if (!_HasClickImportDataSoil && !(vDataOutput.Value == actionRemblai.SolRemblai.ObliquiteContraintePoussee.Value))
+				if (!_HasClickImportDataSoil && !(vDataOutput.Value == vOldDeltaA))
 				{
 					actionRemblai.SolRemblai.ResetCoefficients();
 					actionRemblai.SolRemblai.ResetCoefficientsCohesion();
@@ -304,7 +308,7 @@ namespace GarteRix.MainLibrary.GUI
 			if (!Data.IsNullOrVoid(vDataOutput))
 			{
 				// si le champ est modifié on reset les coefficients en utilisant le assitant
-				if (!_HasClickImportDataSoil && !(vDataOutput.Value == actionRemblai.SolRemblai.ObliquiteContrainteButee.Value))
+				if (!_HasClickImportDataSoil && !(vDataOutput.Value == vOldDeltaP))
 				{
 					actionRemblai.SolRemblai.ResetCoefficients();
 					actionRemblai.SolRemblai.ResetCoefficientsCohesion();

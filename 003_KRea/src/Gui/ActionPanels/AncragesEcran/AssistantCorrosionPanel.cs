@@ -115,7 +115,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             // Looks through the current phase and the following phases for a stiffness
             // modification with a higher percentage than this one.
-            for (int indexPhase = source.ParentPhase.IndexInOrderedPhaseList; indexPhase < phases.Count - 1; indexPhase++)
+            for (int indexPhase = source.ParentPhase.IndexInOrderedPhaseList; indexPhase < phases.Count; indexPhase++)
             {
                 var listeAction = ActionHelper.GetListeDesActionsDuType(phases[indexPhase], EnumActions.ModificationRaideur);
 
@@ -197,7 +197,6 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             base.OnSaveToData(actionSource);
 
             ActionModificationRaideurEcran action = (ActionModificationRaideurEcran)actionSource;
-            action.NouveauProduitInertie.SaveInputValue(txtRaideurEi.Text);
 
             Data raideur = null, pourcentage = null;
             bool raideurChanged = false;
@@ -212,8 +211,9 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             if (!DataHelper.IsNullOrVoid(pourcentage) && pourcentage.Value != action.PourcentageModification.Value)
                 pourcentageChanged = true;
 
-            // The percentage input is saved only after the change test above, so that test still
+            // The inputs are saved only after the change test above, so that test still
             // compares against the previous stored value.
+            action.NouveauProduitInertie.SaveInputValue(txtRaideurEi.Text);
             action.PourcentageModification.SaveInputValue(txtPourcentageEI.Text);
 
             // A betaD of 1 leaves the section stiffness unscaled when the betaD modification is

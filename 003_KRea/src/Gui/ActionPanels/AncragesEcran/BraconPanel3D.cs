@@ -382,6 +382,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     if (source.ActionCible != null)
                     {
                         this.gbxAction.Visible = true;
+                        this.gbxDefinitionAncrage.Visible = true;
 
                         // In Modifier the temperature field is relabelled as a modification
                         // temperature.

@@ -154,11 +154,11 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             // The picture follows the chosen side. If no known side is selected, the image is left
             // as it was.
-            if (ctlCoteAncrageRadio.SelectedItem.Equals(EnumCoteParoi.Droite))
+            if (EnumCoteParoi.Droite.Equals(ctlCoteAncrageRadio.SelectedItem))
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_TirantAncrageExt;
             }
-            else if (ctlCoteAncrageRadio.SelectedItem.Equals(EnumCoteParoi.Gauche))
+            else if (EnumCoteParoi.Gauche.Equals(ctlCoteAncrageRadio.SelectedItem))
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_TirantAncrageInt;
             }

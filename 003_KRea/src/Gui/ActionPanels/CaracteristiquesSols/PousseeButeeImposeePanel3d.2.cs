@@ -278,8 +278,8 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
                 // pieces and two rows are pasted.
                 string[] array = text.Replace("\r\n", "\n").Split('\n');
                 GridView gridView = (GridView)ctlPointsListControl.FocusedView;
-                int focusedRowHandle = gridView.FocusedRowHandle;
-                int num = gridView.Columns.IndexOf(gridView.FocusedColumn);
+                int focusedRowHandle = gridView.FocusedRowHandle < 0 ? _currentAction.PointsPressionImposees.Count : gridView.FocusedRowHandle;
+                int num = gridView.FocusedColumn.VisibleIndex;
                 for (int i = 0; i < array.Length - 1; i++)
                 {
                     string[] array2 = array[i].Split('\t');

@@ -335,8 +335,8 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
 
                     GridView view = (GridView)ctlPointsListControl.FocusedView;
 
-                    int iRow = view.FocusedRowHandle;
-                    int iCol = view.Columns.IndexOf(view.FocusedColumn);
+                    int iRow = view.FocusedRowHandle < 0 ? _currentAction.PointsPressionImposees.Count : view.FocusedRowHandle;
+                    int iCol = view.VisibleColumns.IndexOf(view.FocusedColumn);
 
                     // The last element is skipped because text that ends in a line break splits
                     // into a trailing empty string. For example, "1\t2\n3\t4\n" gives three

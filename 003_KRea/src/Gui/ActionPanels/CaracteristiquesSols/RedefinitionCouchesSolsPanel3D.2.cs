@@ -290,7 +290,12 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             // Selections set by the code during loading must not rebuild the list or request a
             // save.
             if (IsPanelLoading) return;
+            IsPanelLoading = true;
+            if (ctlCoteRadio.SelectedItem != null)
+                _action.CoteApplication = (EnumCoteParoi)ctlCoteRadio.SelectedItem;
             RefreshComboSol(_action);
+            SelectComboSol(_action);
+            IsPanelLoading = false;
             FireNeedSaveTo();
         }
 

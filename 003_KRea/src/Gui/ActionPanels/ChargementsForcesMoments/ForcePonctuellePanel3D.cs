@@ -68,9 +68,13 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             bool any = cmbNumAction.Properties.Items.Count > 0;
             var radios = ctlActivationDesactivationRadio.Properties.Items;
             radios[1].Enabled = any; radios[2].Enabled = any;
+            EnumActiverDesactiver typeAffiche = src.TypeActivation;
             if (!any && (ctlActivationDesactivationRadio.SelectedIndex == 1 || ctlActivationDesactivationRadio.SelectedIndex == 2))
+            {
                 ctlActivationDesactivationRadio.SelectedIndex = (int)EnumActiverDesactiver.activer;
-            switch (src.TypeActivation)
+                typeAffiche = EnumActiverDesactiver.activer;
+            }
+            switch (typeAffiche)
             {
                 case EnumActiverDesactiver.activer:
                     selectionPanel.Visible = false;

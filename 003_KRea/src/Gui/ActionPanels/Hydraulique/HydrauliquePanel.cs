@@ -129,9 +129,9 @@ namespace KRea.Gui.ActionPanels.Hydraulique
                 // The comparer gives the same result each time, so the sort still comes out the
                 // same.
                 ctlPointsList.CustomColumnSort += gridView_CustomColumnSort;
-                // Column 0 is bound to Numero, but the custom comparer only acts on InputNiveau.
+                // The level column is bound to InputNiveau, the field the custom comparer acts on.
                 // For other columns the grid's own sort applies.
-                ctlPointsList.Columns[0].SortMode = ColumnSortMode.Custom;
+                ctlColNiveauPoint.SortMode = ColumnSortMode.Custom;
             }
 
             UpdatePicture(actionSource);

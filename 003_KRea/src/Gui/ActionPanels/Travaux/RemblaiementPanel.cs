@@ -126,6 +126,10 @@ public partial class RemblaiementPanel : ActionPanel, IEventSink<KReaAction>
         {
             ctlCoteRemblaiRadio.SetError("RemblaiementPanel.CoteApplicationNonDisponible");
         }
+        else
+        {
+            ctlCoteRemblaiRadio.SetError(null);
+        }
 
         // The layer name is mandatory; the error is cleared as soon as a name is present.
         if (txtNomCouche.Text == "")

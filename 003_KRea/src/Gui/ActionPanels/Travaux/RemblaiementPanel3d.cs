@@ -123,6 +123,8 @@ namespace KRea.Gui.ActionPanels.Travaux
                 ||
                 ActionHelper.ExisteAction(action.ParentPhase, EnumActions.FouilleClaquee, action.CoteApplication, action))
                 ctlCoteRemblaiRadio.SetError("RemblaiementPanel.CoteApplicationNonDisponible");
+            else
+                ctlCoteRemblaiRadio.SetError(null);
 
             // Only an exactly empty name is flagged. A name of spaces passes, and passing null
             // clears the error.

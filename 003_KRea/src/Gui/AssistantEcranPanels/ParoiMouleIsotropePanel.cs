@@ -400,7 +400,7 @@ public class ParoiMouleIsotropePanel : KReaPanelWithUpdateHandler, IEventSink<As
         txtProduitEA.IsReadOnly = true;
         txtProduitEA.LabelAutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
         txtProduitEA.LabelMessageType = KRea.Customization.EnumMessageType.InfoMessage;
-        txtProduitEA.LabelText = "Produit EI :_";
+        txtProduitEA.LabelText = "Produit EA :_";
         txtProduitEA.LabelUnitWidth = 100;
         txtProduitEA.LabelValueMessageType = KRea.Customization.EnumMessageType.InfoMessage;
         txtProduitEA.LabelWidth = 240;

@@ -200,7 +200,7 @@ namespace KRea.Gui.Common.Controls
                 // their ToString with the current culture.
                 var cellValues = from c in gridView.Columns
                                  where c.Visible && c.Width > 0
-                                 select "\"" + gridView.GetRowCellValue(i, c) + "\"";
+                                 select "\"" + Convert.ToString(gridView.GetRowCellValue(i, c)).Replace("\"", "\"\"") + "\"";
 
                 // AppendLine uses Environment.NewLine, so every row, including the last, ends with
                 // a line break.

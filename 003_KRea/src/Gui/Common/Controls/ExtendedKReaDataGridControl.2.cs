@@ -342,20 +342,21 @@ namespace KRea.Gui.Common.Controls
             if (!AllowReorderRows) return;
 
             int focusedRowHandle = dataGridView.FocusedRowHandle;
-            // The last row cannot move down. For example, with 3 rows, handle 2 does nothing and
-            // handle 1 moves to index 2.
-            if (focusedRowHandle >= 0 && focusedRowHandle < _modelList.Count - 1)
+            int focusedIndex = focusedRowHandle >= 0 ? dataGridView.GetDataSourceRowIndex(focusedRowHandle) : -1;
+            // The last item cannot move down. For example, with 3 items, index 2 does nothing and
+            // index 1 moves to index 2.
+            if (focusedIndex >= 0 && focusedIndex < _modelList.Count - 1)
             {
-                object tempLigne = _modelList[focusedRowHandle];
-                _modelList.RemoveAt(focusedRowHandle);
-                _modelList.Insert(focusedRowHandle + 1, tempLigne);
+                object tempLigne = _modelList[focusedIndex];
+                _modelList.RemoveAt(focusedIndex);
+                _modelList.Insert(focusedIndex + 1, tempLigne);
 
                 _model.CheckIntegrity();
                 _fireNeedTosave();
 
                 // Rows are refreshed before refocusing, so the new handle shows the moved item.
                 dataGridControl.RefreshAllRows();
-                dataGridView.FocusedRowHandle = focusedRowHandle + 1;
+                dataGridView.FocusedRowHandle = dataGridView.GetRowHandle(focusedIndex + 1);
             }
         }
 
@@ -364,18 +365,19 @@ namespace KRea.Gui.Common.Controls
             if (!AllowReorderRows) return;
 
             int focusedRowHandle = dataGridView.FocusedRowHandle;
-            // Row 0 cannot move up, and negative handles (no row or new-item row) are ignored.
-            if (focusedRowHandle > 0 && focusedRowHandle < _modelList.Count)
+            int focusedIndex = focusedRowHandle >= 0 ? dataGridView.GetDataSourceRowIndex(focusedRowHandle) : -1;
+            // Item 0 cannot move up, and negative handles (no row or new-item row) are ignored.
+            if (focusedIndex > 0 && focusedIndex < _modelList.Count)
             {
-                object tempLigne = _modelList[focusedRowHandle];
-                _modelList.RemoveAt(focusedRowHandle);
-                _modelList.Insert(focusedRowHandle - 1, tempLigne);
+                object tempLigne = _modelList[focusedIndex];
+                _modelList.RemoveAt(focusedIndex);
+                _modelList.Insert(focusedIndex - 1, tempLigne);
 
                 _model.CheckIntegrity();
                 _fireNeedTosave();
 
                 dataGridControl.RefreshAllRows();
-                dataGridView.FocusedRowHandle = focusedRowHandle - 1;
+                dataGridView.FocusedRowHandle = dataGridView.GetRowHandle(focusedIndex - 1);
             }
         }
 
@@ -385,7 +387,7 @@ namespace KRea.Gui.Common.Controls
         private IList _modelList;
         private IValidatableModel _model;
         /// <summary>
-        /// Focused row handles are used directly as indices into modelList, while AddRow adds
+        /// Focused row handles are mapped to indices into modelList through the view, while AddRow adds
         /// through the bound IBindingList. Both must hold the same rows in the same order.
         /// </summary>
         public void InitGrid(DrawFocusRectStyle cellFocus, bool isEditable,
@@ -491,7 +493,7 @@ namespace KRea.Gui.Common.Controls
         private void PasteFromClipboard()
         {
             // Récupérer le texte du clipboard
-            string clipboardText = Clipboard.GetText().Trim();
+            string clipboardText = Clipboard.GetText().TrimEnd('\r', '\n');
             if (string.IsNullOrEmpty(clipboardText)) return;
 
             // Diviser en lignes (gérer les différents types de retour à la ligne)
@@ -554,7 +556,8 @@ namespace KRea.Gui.Common.Controls
             // rows already written stay changed.
             for (int i = 0; i < dataRows.Length; i++)
             {
-                int currentModelIndex = startRow + i;
+                int rowHandle = startRow + i;
+                int currentModelIndex = rowHandle < dataGridView.DataRowCount ? dataGridView.GetDataSourceRowIndex(rowHandle) : rowHandle;
 
                 // Ajouter des lignes (objets du modèle) si nécessaire
                 while (currentModelIndex >= _modelList.Count)
@@ -613,8 +616,9 @@ namespace KRea.Gui.Common.Controls
         private void UpdateModelProperty(object modelItem, GridColumn column, string value)
         {
             // Each cell fails on its own: a bad enum or bool text is logged and skipped, and the
-            // other cells are still written. Enum.Parse is case-sensitive and also accepts numeric
-            // text. bool.Parse accepts only "true" or "false" in any case.
+            // other cells are still written. An enum cell takes the localized text its combo box
+            // shows, else Enum.Parse's member name or number (case-sensitive). bool.Parse accepts
+            // only "true" or "false" in any case.
             try
             {
                 var property = GetModelProperty(modelItem, column);
@@ -632,7 +636,9 @@ namespace KRea.Gui.Common.Controls
                 }
                 else if (property.PropertyType.IsEnum)
                 {
-                    var enumValue = Enum.Parse(property.PropertyType, value);
+                    var enumValue = Enum.GetValues(property.PropertyType).Cast<System.Enum>()
+                        .FirstOrDefault(candidate => candidate.LocalizedString() == value)
+                        ?? Enum.Parse(property.PropertyType, value);
                     property.SetValue(modelItem, enumValue);
                 }
                 else if (property.PropertyType == typeof(bool))
@@ -658,8 +664,9 @@ namespace KRea.Gui.Common.Controls
         public object GetModelSelectedLine()
         {
             int focusedRowHandle = dataGridView.FocusedRowHandle;
-            if (focusedRowHandle >= 0 && focusedRowHandle < _modelList.Count)
-                return _modelList[focusedRowHandle];
+            int focusedIndex = focusedRowHandle >= 0 ? dataGridView.GetDataSourceRowIndex(focusedRowHandle) : -1;
+            if (focusedIndex >= 0 && focusedIndex < _modelList.Count)
+                return _modelList[focusedIndex];
 
             return null;
         }

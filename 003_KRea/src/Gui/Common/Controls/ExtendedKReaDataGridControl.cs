@@ -317,8 +317,9 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
         {
             return;
         }
-        // The focused row handle is used as the model list index. The last row cannot move down.
-        int currentIndex = dataGridView.FocusedRowHandle;
+        // The focused row handle is mapped to its model list index. The last row cannot move down.
+        int rowHandle = dataGridView.FocusedRowHandle;
+        int currentIndex = rowHandle >= 0 ? dataGridView.GetDataSourceRowIndex(rowHandle) : rowHandle;
         if (currentIndex >= 0 && currentIndex < _modelList!.Count - 1)
         {
             var itemToMove = _modelList[currentIndex];
@@ -331,7 +332,7 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
             // The model list was changed directly, so the grid is refreshed before the moved row
             // is focused again.
             dataGridControl.RefreshAllRows();
-            dataGridView.FocusedRowHandle = currentIndex + 1;
+            dataGridView.FocusedRowHandle = dataGridView.GetRowHandle(currentIndex + 1);
         }
     }
 
@@ -342,7 +343,8 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
             return;
         }
 
-        int currentIndex = dataGridView.FocusedRowHandle;
+        int rowHandle = dataGridView.FocusedRowHandle;
+        int currentIndex = rowHandle >= 0 ? dataGridView.GetDataSourceRowIndex(rowHandle) : rowHandle;
         // Index 0 cannot move up.
         if (currentIndex > 0 && currentIndex < _modelList!.Count)
         {
@@ -354,7 +356,7 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
             _fireNeedTosave!.Invoke();
 
             dataGridControl.RefreshAllRows();
-            dataGridView.FocusedRowHandle = currentIndex - 1;
+            dataGridView.FocusedRowHandle = dataGridView.GetRowHandle(currentIndex - 1);
         }
     }
 
@@ -528,11 +530,12 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
         for (int rowIndex = 0; rowIndex < dataRows.Length; rowIndex++)
         {
             int targetRow = startRow + rowIndex;
+            int modelIndex = targetRow < dataGridView.DataRowCount ? dataGridView.GetDataSourceRowIndex(targetRow) : targetRow;
 
             // Pasting past the last row appends new items straight to the model list, one per
             // missing row. Without a new-instance getter this throws, the paste stops part-way,
             // and the key handler logs the error.
-            while (targetRow >= _modelList!.Count)
+            while (modelIndex >= _modelList!.Count)
             {
                 if (_newInstanceGetter != null)
                 {
@@ -545,9 +548,9 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
                 }
             }
 
-            // The pasted row index is used directly as a model list index. A null item still uses
+            // The pasted row handle is mapped to its model list index. A null item still uses
             // up one pasted line, so the lines after it stay on their own rows.
-            object? modelItem = _modelList[targetRow];
+            object? modelItem = _modelList[modelIndex];
             if (modelItem == null)
             {
                 continue;
@@ -602,9 +605,18 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
             }
             else if (propertyInfo.PropertyType.IsEnum)
             {
-                // Enum.Parse expects the member name or its number, not the localized text shown
-                // in the combo box.
-                object enumValue = Enum.Parse(propertyInfo.PropertyType, value);
+                // The localized text shown in the combo box is matched first; otherwise Enum.Parse
+                // takes the member name or its number.
+                object? enumValue = null;
+                foreach (Enum candidate in Enum.GetValues(propertyInfo.PropertyType))
+                {
+                    if (candidate.LocalizedString() == value)
+                    {
+                        enumValue = candidate;
+                        break;
+                    }
+                }
+                enumValue ??= Enum.Parse(propertyInfo.PropertyType, value);
                 propertyInfo.SetValue(modelItem, enumValue);
             }
             else if (propertyInfo.PropertyType == typeof(bool))

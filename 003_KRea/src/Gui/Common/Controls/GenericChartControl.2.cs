@@ -45,7 +45,8 @@ namespace KRea.Gui.Common.Controls
                 try
                 {
                     // First try: standard initialization
-                    _webView2Environment = await CoreWebView2Environment.CreateAsync();
+                    CoreWebView2Environment createdEnvironment = await CoreWebView2Environment.CreateAsync();
+                    _webView2Environment = _webView2Environment ?? createdEnvironment;
                 }
                 catch (BadImageFormatException)
                 {
@@ -59,7 +60,8 @@ namespace KRea.Gui.Common.Controls
                         // Try with an explicit user data folder that's not in protected locations
                         string userDataFolder = Path.Combine(Path.GetTempPath(), "KReaWebView2");
 
-                        _webView2Environment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, options);
+                        CoreWebView2Environment retryEnvironment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, options);
+                        _webView2Environment = _webView2Environment ?? retryEnvironment;
                     }
                     catch (Exception ex)
                     {
@@ -77,7 +79,7 @@ namespace KRea.Gui.Common.Controls
             // 0.667, so a 600 px wide control gives a 400-unit layout.
             var scaleViewport = DPI_DEFAULT / DeviceDpi;
             var layout = PlotlyHelper.CreateLayout(webView2.Width * scaleViewport, webView2.Height * scaleViewport, false, resizable: true, padding: PlotlyHelper.NO_PADDING, sceneDomain: PlotlyHelper.FULL_SCREEN_SCENE);
-            chart.WithLayout(layout);
+            chart = chart.WithLayout(layout);
 
             // The HTML must be saved before the CSS step, because the injector edits this saved
             // file.

@@ -66,7 +66,8 @@ namespace KRea.Gui.Common.Controls
                 try
                 {
                     // Create WebView2 environment with system runtime
-                    _webView2Environment = await CoreWebView2Environment.CreateAsync();
+                    CoreWebView2Environment createdEnvironment = await CoreWebView2Environment.CreateAsync();
+                    _webView2Environment = _webView2Environment ?? createdEnvironment;
                 }
                 catch (BadImageFormatException)
                 {
@@ -78,7 +79,8 @@ namespace KRea.Gui.Common.Controls
                         // InvalidOperationException that wraps the cause.
                         var options = new CoreWebView2EnvironmentOptions();
                         string userDataFolder = Path.Combine(Path.GetTempPath(), "KReaWebView2");
-                        _webView2Environment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, options);
+                        CoreWebView2Environment retryEnvironment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, options);
+                        _webView2Environment = _webView2Environment ?? retryEnvironment;
                     }
                     catch (Exception ex)
                     {

@@ -120,6 +120,10 @@ namespace KRea.Gui.Common.Controls
                 {
                     Customizer.ShowMessageBox(Project.Localizer["KReaGridControl.FileOpen", LocalizedGroup.Message]);
                 }
+                catch (System.Runtime.InteropServices.ExternalException)
+                {
+                    Customizer.ShowMessageBox(Project.Localizer["KReaGridControl.FileOpen", LocalizedGroup.Message]);
+                }
             }
         }
 
@@ -181,7 +185,7 @@ namespace KRea.Gui.Common.Controls
             {
                 var values = gridView.Columns
                     .Where(c => c.Visible && c.Width > 0)
-                    .Select(c => $"\"{gridView.GetRowCellValue(i, c)}\"");
+                    .Select(c => $"\"{Convert.ToString(gridView.GetRowCellValue(i, c)).Replace("\"", "\"\"")}\"");
 
                 buffer.AppendLine(string.Join(separator, values));
             }

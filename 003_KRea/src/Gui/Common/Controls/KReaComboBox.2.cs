@@ -159,7 +159,7 @@ namespace KRea.Gui.Common.Controls
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 // The first item whose value Equals the given value wins.
-                if (Properties.Items[i].Value.Equals(itemValue))
+                if (object.Equals(Properties.Items[i].Value, itemValue))
                 {
                     return Properties.Items[i];
                 }
@@ -312,7 +312,7 @@ namespace KRea.Gui.Common.Controls
         {
             if (disabledItems.Count > 0)
             {
-                if (disabledItems.Contains(((ImageComboBoxItem)e.Item).Value.ToString()))
+                if (disabledItems.Contains(((ImageComboBoxItem)e.Item).Value?.ToString()))
                 {
                     // Disabled items are only greyed here; blocking them is done in
                     // EditValueChanging.

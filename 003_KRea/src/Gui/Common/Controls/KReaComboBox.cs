@@ -129,7 +129,7 @@ namespace KRea.Gui.Common.Controls
         {
             for (int i = 0; i < Properties.Items.Count; i++)
             {
-                if (Properties.Items[i].Value.Equals(itemValue))
+                if (object.Equals(Properties.Items[i].Value, itemValue))
                 {
                     return Properties.Items[i];
                 }
@@ -315,7 +315,8 @@ namespace KRea.Gui.Common.Controls
         {
             if (_disabledItems.Count > 0)
             {
-                if (_disabledItems.Contains(((ImageComboBoxItem)e.Item).Value.ToString()))
+                object itemValue = ((ImageComboBoxItem)e.Item).Value;
+                if (itemValue != null && _disabledItems.Contains(itemValue.ToString()))
                 {
                     // Disabled items are drawn in grey but stay in the list.
                     e.Appearance.ForeColor = System.Drawing.Color.Gray;

@@ -186,7 +186,7 @@ namespace KRea.Gui.Common.Controls
                 // The menu is replaced by the export dialog only for a right-click on a data row.
                 // Setting e.Allow to false below hides the standard menu in every case, including
                 // headers.
-                if (IsPopupMenuActivated && e.HitInfo.HitTest == GridHitTest.Row && e.HitInfo.HitTest != GridHitTest.ColumnFilterButton)
+                if (IsPopupMenuActivated && (e.HitInfo.HitTest == GridHitTest.Row || e.HitInfo.HitTest == GridHitTest.RowCell) && e.HitInfo.HitTest != GridHitTest.ColumnFilterButton)
                 {
                     ShowExportDialog();
                 }
@@ -283,16 +283,18 @@ namespace KRea.Gui.Common.Controls
             string[] rows = data.Replace("\r\n", "\n").Split('\n');
             var view = (GridView)FocusedView;
             int rowIndex = view.FocusedRowHandle;
-            // If no column is focused, IndexOf returns -1, so j + columnIndex starts one column to
-            // the left of the visible range.
-            int columnIndex = view.Columns.IndexOf(view.FocusedColumn);
+            // If no visible column is focused, pasting starts at the first visible column.
+            int columnIndex = Math.Max(0, view.VisibleColumns.IndexOf(view.FocusedColumn));
             for (int i = 0; i < rows.Length; i++)
             {
-                // Pasted rows past the end append new rows. The comparison uses greater-than, so a
-                // paste that starts on the last data row writes its second line to a handle equal
-                // to DataRowCount before any row has been added.
-                if (rowIndex + i > view.DataRowCount)
+                // Pasted rows past the end append new rows through the new-item row, which is
+                // committed once its cells are written.
+                int rowHandle = rowIndex + i;
+                if (rowHandle >= view.DataRowCount)
+                {
                     view.AddNewRow();
+                    rowHandle = GridControl.NewItemRowHandle;
+                }
 
                 string[] rowCells = rows[i].Split('\t');
 
@@ -305,8 +307,11 @@ namespace KRea.Gui.Common.Controls
 
                 for (var j = 0; j < count; j++)
                 {
-                    view.SetRowCellValue(rowIndex + i, view.VisibleColumns[j + columnIndex].FieldName, rowCells[j]);
+                    view.SetRowCellValue(rowHandle, view.VisibleColumns[j + columnIndex].FieldName, rowCells[j]);
                 }
+
+                if (rowHandle == GridControl.NewItemRowHandle)
+                    view.UpdateCurrentRow();
             }
         }
 

@@ -234,7 +234,7 @@ namespace KRea.Gui.Common.Controls
         {
             try
             {
-                if (IsPopupMenuActivated && e.HitInfo.HitTest == GridHitTest.Row && e.HitInfo.HitTest != GridHitTest.ColumnButton)
+                if (IsPopupMenuActivated && (e.HitInfo.HitTest == GridHitTest.Row || e.HitInfo.HitTest == GridHitTest.RowCell) && e.HitInfo.HitTest != GridHitTest.ColumnButton)
                 {
                     ShowExportDialog();
                 }
@@ -347,12 +347,12 @@ namespace KRea.Gui.Common.Controls
             var arrLines = sClipboard.Replace("\r\n", "\n").Split('\n');
             var view = (GridView)FocusedView;
             var selectRowCounter = view.FocusedRowHandle;
-            var selectedColNumber = view.Columns.IndexOf(view.FocusedColumn);
+            var selectedColNumber = Math.Max(0, view.VisibleColumns.IndexOf(view.FocusedColumn));
 
             for (var i = 0; i < arrLines.Length; i++)
             {
                 // Lines past the existing data rows are appended through AddNewRow.
-                if (selectRowCounter + i > view.DataRowCount)
+                if (selectRowCounter + i >= view.DataRowCount)
                     view.AddNewRow();
 
                 var arrValues = arrLines[i].Split('\t');

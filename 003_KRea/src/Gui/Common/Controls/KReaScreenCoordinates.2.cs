@@ -139,6 +139,8 @@ namespace KRea.Gui.Common.Controls
                         txtY.TabStop = !IsReadOnly;
                         break;
                 }
+                txtX.Visible = true;
+                txtY.Visible = true;
             }
             else
             {

@@ -372,7 +372,7 @@ namespace KRea.Gui.Forms
 
                 // 6) refresh
                 // 6.1) Vérification du changement de valeurs pour ES//Tp
-                if (refreshEAS)
+                if (refreshEAS && !DataHelper.IsNullOrVoid(refDataValueEpSigma))
                 {
                     // Epsilon*Sigma => EffortNormal (refresh de EffortNormal suite au changement de Epsilon)
                     double setNewValue = refDataValueAS.Value * refDataValueEpSigma.Value / 1000;

@@ -406,12 +406,6 @@ public class AssistantCoefPartielsForm : DialogForm,
     CoefficientsV4 coeffV4 = (this.tabSelectionEcran.SelectedTabPageIndex == NumPageMiss) ?
       coeffs.Coefficients : coeffs.CoefficientsMEL;
 
-    // The model tab's soil surcharge factors always mirror the first tab's values; their text
-    // boxes are disabled on the second tab, so this copy keeps both models in step before
-    // validation.
-    coeffs.CoefficientsMEL.ChargeVariableDefSol.Value = coeffs.Coefficients.ChargeVariableDefSol.Value;
-    coeffs.CoefficientsMEL.ChargePermanenteFavSol.Value = coeffs.Coefficients.ChargePermanenteFavSol.Value;
-
     bool isCorrect = true;
 
     // Each call comes before "&& isCorrect" so no check is short-circuited: every text box is
@@ -428,10 +422,18 @@ public class AssistantCoefPartielsForm : DialogForm,
     isCorrect = CheckInputdata(coeffV4.Cohesion, this.txtYMc) && isCorrect;
     isCorrect = CheckInputdata(coeffV4.AngleFrottement, this.txtYMphi) && isCorrect;
     isCorrect = CheckInputdata(coeffV4.Gamma_Cu, this.txtYMcu) && isCorrect;
+    if (KReaBusinessLibrary.Configuration.ProgramName != KReaBusinessLibrary.Configuration.EnumProgram.PieuxKRea)
+      isCorrect = CheckInputdata(coeffV4.Gamma_Phiu, this.txtYMphiu) && isCorrect;
     isCorrect = CheckInputdata(coeffV4.PressionPassiveSolPhaseDurable, this.txtYRpbDurable) && isCorrect;
     isCorrect = CheckInputdata(coeffV4.PressionPassiveSolPhaseProvisoire, this.txtYRpbProvisoire) && isCorrect;
     isCorrect = CheckInputdata(coeffV4.ResistanceAppuis, this.txtYRAnc) && isCorrect;
     isCorrect = CheckInputdata(coeffV4.EffortAncrageDestabilisant, this.txtYRkrz) && isCorrect;
+
+    // The model tab's soil surcharge factors always mirror the first tab's values; their text
+    // boxes are disabled on the second tab, so this copy keeps both models in step after the
+    // boxes are read.
+    coeffs.CoefficientsMEL.ChargeVariableDefSol.Value = coeffs.Coefficients.ChargeVariableDefSol.Value;
+    coeffs.CoefficientsMEL.ChargePermanenteFavSol.Value = coeffs.Coefficients.ChargePermanenteFavSol.Value;
 
     return isCorrect;
   }

@@ -478,7 +478,7 @@ namespace KRea.Gui.Forms
                 // turns into one space-separated token list. For example, "a 1500 b 2300" fills
                 // the footer with a, 1.5, b and 2.3, because tokens 1 and 3 are divided by 1000.
                 // Any "Erreur" in the text marks the run as failed.
-                string statContent = File.ReadAllText(directoryInputFilePath + @"\stats_timer_spiru.txt", System.Text.Encoding.GetEncoding("Windows-1252")).Replace("\n","").Replace("\r", " ");
+                string statContent = (File.Exists(directoryInputFilePath + @"\stats_timer_spiru.txt") ? File.ReadAllText(directoryInputFilePath + @"\stats_timer_spiru.txt", System.Text.Encoding.GetEncoding("Windows-1252")) : string.Empty).Replace("\n","").Replace("\r", " ");
                 string footerTemplate = Project.Localizer["AssistantSpiruForm.Control.footer", LocalizedGroup.Dialog];
                 var statList = statContent.Split(' ').ToList();
                 statList.RemoveAll(n => n == string.Empty);
@@ -603,6 +603,7 @@ namespace KRea.Gui.Forms
             };
 
             Process newProcess = Process.Start(startInfo);
+            newProcess?.BeginOutputReadLine();
             // The wait dialog blocks for at most 30000 ms (30 s) while the solver runs. After
             // that, a process still running is killed below and the run reports failure.
             using (var waitForm = new SpiruWaitForm(() => { newProcess?.WaitForExit(30000); }, calculationPath)) 

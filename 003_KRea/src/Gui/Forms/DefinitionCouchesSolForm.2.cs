@@ -262,9 +262,8 @@ namespace KRea.Gui.Forms
                 else
                     txtNom.SetError("");
 
-                // Trim is called after the empty check only; a null Nom passes IsNullOrEmpty and
-                // then throws here.
-                txtNom.Text = sol.Nom.Trim();
+                // A null Nom is shown as an empty name.
+                txtNom.Text = (sol.Nom ?? string.Empty).Trim();
                 // A database soil has no colour or top level of its own in the project, so those
                 // fields keep their current values.
                 if (!isSolFromDB)

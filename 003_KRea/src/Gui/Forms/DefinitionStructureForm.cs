@@ -161,6 +161,7 @@ public partial class DefinitionStructureForm : DialogForm, IEventSink<Structure3
     private void btnValiderQuitter_Click(object sender, EventArgs e)
     {
         OnSaveToData(_structure3D);
+        if (!_structure3D.CheckIntegrity()) return;
         _project.Structure3D = new Structure3D(_structure3D);
 
         // The result closes the modal form through the check of FormClosing. Under Mono a Close() after it would

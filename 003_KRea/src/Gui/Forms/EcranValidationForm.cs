@@ -43,6 +43,7 @@ public partial class EcranValidationForm : Form
         else if (e.Error != null)
         {
             FileListView.Clear();
+            MessageBox.Show(e.Error.Message);
         }
 
         ButonLancer.Text = "Lancer validation";
@@ -138,6 +139,10 @@ public partial class EcranValidationForm : Form
         if (lblDirectoryTarget.Text == LabelDirectory.Text)
         {
             MessageBox.Show("Les répertoires Source et destination doivent être différents");
+        }
+        else if (!_bgw2.IsBusy && lblDirectoryTarget.Text == "Aucun répertoire sélectionné")
+        {
+            MessageBox.Show("Choisir un répertoire de destination");
         }
         else if (!_bgw2.IsBusy)
         {

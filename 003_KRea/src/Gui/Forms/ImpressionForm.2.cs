@@ -183,8 +183,7 @@ public partial class ImpressionForm : DialogForm
     {
         using (PrintDialog printDialog = new PrintDialog())
         {
-            // Only the print button copies the language radio choice into the project options;
-            // clipboard and PDF use whatever LangueSorties already holds.
+            // The language radio choice is copied into the project options before printing.
             Project.ActiveProject.ProjectOptions.LangueSorties = (EnumProgramLanguage)ctlLangueRadio.SelectedItem;
             DoPrinting(PrintDestination.Impriment, printDialog.PrinterSettings);
         }
@@ -203,6 +202,7 @@ public partial class ImpressionForm : DialogForm
     private void DoPrinting(PrintDestination destination, PrinterSettings printerSettings)
     {
         EnumProgramLanguage srcLang = ProgramOptions.CurrentProgramOptions.ActiveLanguage;
+        Project.ActiveProject.ProjectOptions.LangueSorties = (EnumProgramLanguage)ctlLangueRadio.SelectedItem;
         // Output is produced in the chosen output language by switching the whole program language
         // for the duration of the print. The finally block always restores the previous language,
         // even when printing throws.

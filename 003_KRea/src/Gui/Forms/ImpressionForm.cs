@@ -234,8 +234,7 @@ namespace KRea.Gui.Forms
         {
             using (var printDlg = new PrintDialog())
             {
-                // Only the printer path copies the radio's language into LangueSorties before
-                // DoPrinting reads it.
+                // Copies the radio's language into LangueSorties before DoPrinting reads it.
                 MainForm.ActiveProject.ProjectOptions.LangueSorties = (EnumProgramLanguage)ctlLangueRadio.SelectedItem;
                 DoPrinting(destination: PrintDestination.Printer, printerSettings: printDlg.PrinterSettings);
             }
@@ -256,6 +255,7 @@ namespace KRea.Gui.Forms
             // Keeps the interface language so it can be restored after the report is built in the
             // output language.
             var programLanguage = ProgramOptions.CurrentProgramOptions.ActiveLanguage;
+            MainForm.ActiveProject.ProjectOptions.LangueSorties = (EnumProgramLanguage)ctlLangueRadio.SelectedItem;
             GuiTools.SwitchCurrentLanguage(MainForm.ActiveProject.ProjectOptions.LangueSorties);
 
             var printingManager = new PrintingManager(destination, printerSettings, this);

@@ -391,11 +391,11 @@ public partial class MainForm
 		
 		exportScageButton.SuperTip = new SuperToolTip();
 		exportScageButton.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.exportScageButton", LocalizedGroup.ToolTip]);
-		exportScageButton.Enabled = !projetTriDimension;
+		exportScageButton.Enabled = calculFait && !projetTriDimension;
 
 		iExportResultats.SuperTip = new SuperToolTip();
 		iExportResultats.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.iExportResultats", LocalizedGroup.ToolTip]);
-		iExportResultats.Enabled = !projetTriDimension;
+		iExportResultats.Enabled = projetAvecPhase && !projetTriDimension;
 
 		modeScriptButton.SuperTip = new SuperToolTip();
 		modeScriptButton.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.modeScriptButton", LocalizedGroup.ToolTip]);
@@ -511,9 +511,13 @@ public partial class MainForm
 
 		try
 		{
-			// With no file path, Save As is asked first; Save runs afterwards whatever the dialog
-			// result.
-			if (Project.ActiveProject.ProjectFilePath == null || Project.ActiveProject.ProjectFilePath == string.Empty) SaveProjectAs();
+			// With no file path, Save As is asked instead; it saves only when the dialog is
+			// confirmed.
+			if (Project.ActiveProject.ProjectFilePath == null || Project.ActiveProject.ProjectFilePath == string.Empty)
+			{
+				SaveProjectAs();
+				return;
+			}
 
 			Project.ActiveProject.Save();
 		}

@@ -166,7 +166,8 @@ namespace KRea.Gui.Forms
             {
                 using (FolderBrowserDialog folderDlg = new FolderBrowserDialog())
                 {
-                    folderDlg.SelectedPath = Path.GetDirectoryName(Project.ActiveProject.ProjectFilePath);
+                    if (!string.IsNullOrWhiteSpace(Project.ActiveProject.ProjectFilePath))
+                        folderDlg.SelectedPath = Path.GetDirectoryName(Project.ActiveProject.ProjectFilePath);
                     DialogResult result = folderDlg.ShowDialog();
                     if (result == DialogResult.OK && !string.IsNullOrWhiteSpace(folderDlg.SelectedPath))
                     {
@@ -195,6 +196,8 @@ namespace KRea.Gui.Forms
             }
             catch (Exception ex)
             {
+                iExportResultats.Enabled = true;
+                iCalculsCalculer.Enabled = true;
                 ExceptionManager.ManageException(ex, LogLevel.Error);
             }
         }

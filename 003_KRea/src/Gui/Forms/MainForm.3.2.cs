@@ -120,7 +120,10 @@ public partial class MainForm : BaseForm
             IsFormLoading = false; // Sinon les updates sont faites trop tôt...
             // Projet venant d'une association de fichier ou Double click.
             if (!OpenProject(_filePath))
+            {
                 Close();
+                return;
+            }
 
             // This goes through Instance rather than this, so it relies on Instance being set when
             // the form loads.
@@ -700,7 +703,7 @@ public partial class MainForm : BaseForm
     private void IFichierNouveau_ItemClick(object sender, ItemClickEventArgs e)
     {
         var proceed = true;
-        if (Project.ActiveProject.IsModified)
+        if (Project.ActiveProject != null && Project.ActiveProject.IsModified)
             if (Project.ActiveProject != null && !ConfirmCloseAndSaveProject())
                 proceed = false;
 

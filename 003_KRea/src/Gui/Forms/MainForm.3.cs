@@ -111,6 +111,7 @@ namespace KRea.Gui.Forms
                 if (!OpenProject(_filePath))
                 {
                     Close();
+                    return;
                 }
 
                 Instance.ShowHideControlsOnOpening(true);

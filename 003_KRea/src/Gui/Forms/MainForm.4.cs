@@ -96,8 +96,9 @@ namespace KRea.Gui.Forms
             {
                 using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 {
-                    // The folder picker starts in the folder that holds the current project file.
-                    dialog.SelectedPath = Path.GetDirectoryName(ActiveProject.ProjectFilePath);
+                    // The folder picker starts in the folder that holds the current project file, if any.
+                    if (!string.IsNullOrWhiteSpace(ActiveProject.ProjectFilePath))
+                        dialog.SelectedPath = Path.GetDirectoryName(ActiveProject.ProjectFilePath);
 
                     DialogResult choice = dialog.ShowDialog();
 
@@ -130,6 +131,8 @@ namespace KRea.Gui.Forms
             }
             catch (Exception ex)
             {
+                iExportResultats.Enabled = true;
+                iCalculsCalculer.Enabled = true;
                 ExceptionManager.ManageException(ex);
             }
             #endregion

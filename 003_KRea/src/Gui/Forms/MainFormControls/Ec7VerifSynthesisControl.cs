@@ -18,8 +18,11 @@ namespace KRea.Gui.Forms.MainFormControls
 
         public void UpdateResults(KReaBusinessLibrary.Phase phase)
         {
-            // Without results, nothing is updated and the previous display stays as it was.
+            // The previous display is cleared first, so a phase without results shows no verdict.
             // Results of any other type than MEL or MISS are ignored the same way.
+            this.defButResultPicture.Image = null;
+            this.miverixResultPicture.Visible = false;
+            this.verifVertResultLabel.Text = string.Empty;
             if (phase.HasResults(true))
             {
                 var mel = phase.ResultatsELU as ResultatsELUMEL;

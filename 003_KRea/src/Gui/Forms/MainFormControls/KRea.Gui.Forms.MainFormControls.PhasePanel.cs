@@ -632,9 +632,9 @@ namespace KRea.Gui.Forms.MainFormControls
 
                     item.Click += (sd, ed) =>
                     {
-                        // The target is looked up by identifier in DonneesProjet1 when the item is
+                        // The target is looked up by identifier in the action's own phasing when the item is
                         // clicked. If no phase matches, nothing is moved.
-                        Phase targetPhase = KReaBusinessLibrary.Project.ActiveProject.DonneesProjet1.Phasage.Phases.FirstOrDefault(p => p.Identifiant == phaseId);
+                        Phase targetPhase = currentAction.ParentPhase.ParentPhasage.Phases.FirstOrDefault(p => p.Identifiant == phaseId);
 
                         if (targetPhase != null)
                         {

@@ -531,7 +531,7 @@ namespace KRea.Gui.Forms.MainFormControls
 				var sel = this.codeRichTextBox.SelectionStart;
 				var len = this.codeRichTextBox.SelectionLength;
 				var ls = this.codeRichTextBox.GetLineFromCharIndex(this.codeRichTextBox.SelectionStart);
-				var le = this.codeRichTextBox.GetLineFromCharIndex(this.codeRichTextBox.SelectionStart + this.codeRichTextBox.SelectionLength - 1);
+				var le = this.codeRichTextBox.GetLineFromCharIndex(this.codeRichTextBox.SelectionStart + Math.Max(this.codeRichTextBox.SelectionLength - 1, 0));
 				var selectnScrollOffset = 0;
 				for (var l = ls; l <= le; l++)
 				{

@@ -648,6 +648,9 @@ public class TopViewGraphicControl : UserControl
 
     private void TopViewGraphicControl_SizeChanged(object sender, EventArgs e)
     {
+        if (_currentProject?.ProjectOptions?.TypeProjet != EnumTypeProjet.Modele2_5D)
+            return;
+
         DrawTopView();
     }
 

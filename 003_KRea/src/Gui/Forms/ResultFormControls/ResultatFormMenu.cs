@@ -128,7 +128,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             get => gbxPhaseType.Visible;
             set
             {
-                gbxVerificationELU.Visible = value && ChoixElsElu != EnumTypeAffichage.Els;
+                gbxVerificationELU.Visible = value && ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem ?? default) != EnumTypeAffichage.Els;
                 gbxPhaseType.Visible = value;
 
                 // Forcing Els keeps the radio consistent with what the getter reports while

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace KRea.Gui.Forms.ResultFormControls
 {
-    public class TranchantNormalGraph : ResultGraphWithMinMax, IFillableFromResults
+    public partial class TranchantNormalGraph : ResultGraphWithMinMax, IFillableFromResults
     {
         // Required designer variable.
         private System.ComponentModel.IContainer components = null;

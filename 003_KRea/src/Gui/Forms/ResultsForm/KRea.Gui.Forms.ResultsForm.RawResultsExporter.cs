@@ -107,11 +107,12 @@ namespace KRea.Gui.Forms.ResultsForm
         /// </summary>
         private static void AddTable(XLWorkbook wb, string sheetName, DataTable datatable)
         {
-            // Excel limits sheet names to 31 characters, so longer names are cut here. Two phases
-            // whose prefixes and sheet suffixes agree in their first 31 characters then give the
-            // same name, and Worksheets.Add throws on the duplicate. With "P03-" plus a long phase
-            // name, the "-RES0x_..." suffix is the part that gets dropped first.
-            string safeSheet = sheetName.Length > 31 ? sheetName.Substring(0, 31) : sheetName;
+            // Excel limits sheet names to 31 characters, so longer names are cut here. The
+            // "-RESxx" code is kept at the end of a cut name, so with the P-number at the start
+            // each name stays distinct; the phase name and the rest of the suffix are shortened.
+            int cut = sheetName.LastIndexOf("-RES", StringComparison.Ordinal);
+            string tail = cut >= 0 ? sheetName.Substring(cut, Math.Min(6, sheetName.Length - cut)) : "";
+            string safeSheet = sheetName.Length > 31 ? sheetName.Substring(0, 31 - tail.Length) + tail : sheetName;
             var ws = wb.Worksheets.Add(safeSheet);
             // InsertTable with true creates an Excel table whose header row comes from the
             // DataColumn names. Headers that repeat within one table are made unique by ClosedXML,
@@ -126,8 +127,8 @@ namespace KRea.Gui.Forms.ResultsForm
             if (string.IsNullOrWhiteSpace(name)) return "Phase";
             // This replaces the characters that are invalid in file names, plus ':' and the
             // slashes, with '_'. Excel also rejects '?', '*', '[' and ']' in sheet names. '?' and
-            // '*' are in the invalid set on Windows, but '[' and ']' pass through unchanged.
-            return new string(name.Select(ch => Path.GetInvalidFileNameChars().Contains(ch) || ch == ':' || ch == '/' || ch == '\\' ? '_' : ch).ToArray());
+            // '*' are in the invalid set on Windows, and '[' and ']' are replaced explicitly.
+            return new string(name.Select(ch => Path.GetInvalidFileNameChars().Contains(ch) || ch == ':' || ch == '/' || ch == '\\' || ch == '[' || ch == ']' ? '_' : ch).ToArray());
         }
 
 

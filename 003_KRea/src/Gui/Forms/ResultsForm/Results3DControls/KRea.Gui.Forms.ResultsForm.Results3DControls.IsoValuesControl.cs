@@ -79,7 +79,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             {
                 // Besides filling the table, the hidden graph is also refreshed, so it is current
                 // when the user switches back.
-                isoValuesTableControl1.UpdateIsoValue(_currentPhase, (EnumTypeResultIso)_cmbGrandeur.SelectedItemValue, (int)_cmbWalls.SelectedItemValue);
+                isoValuesTableControl1.UpdateIsoValue(_currentPhase, (EnumTypeResultIso)_cmbGrandeur.SelectedItemValue, _cmbWalls.SelectedItemValue);
                 UpdateIsoValues();
             }
 

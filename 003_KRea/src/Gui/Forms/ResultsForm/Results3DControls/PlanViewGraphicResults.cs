@@ -216,7 +216,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // Nodes are read in groups of nine. Until the first node at this level is found the
             // search moves one entry at a time. After that it jumps a whole group, so the list is
             // expected to hold nine consecutive entries per element.
-            while (!allNodes && index < _currentPhase.Resultats3D!.DeplacementsPlaques.Count)
+            while (!allNodes && index < (_currentPhase.Resultats3D?.DeplacementsPlaques.Count ?? 0))
             {
                 DeplacementsNoeudPlaque node = _currentPhase.Resultats3D.DeplacementsPlaques[index];
 
@@ -336,7 +336,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         private void DrawLierneResults(Bounds bounds)
         {
 
-            if (_currentPhase == null || _currentFacteurEchelle == null)
+            if (_currentPhase == null || _currentFacteurEchelle == null || _currentPhase.Resultats3D == null)
                 return;
 
             var meshResults = _currentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.Structure3D.MeshResults;

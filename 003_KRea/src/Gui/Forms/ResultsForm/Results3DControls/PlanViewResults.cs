@@ -571,6 +571,9 @@ public partial class PlanViewResults : UserControl
                     // This falls back to the first filtered phase when the previously selected
                     // phase does not keep this tie active.
                     _cmbPhases.SelectedIndex = 0;
+                    UpdateNiveauxComboBox(Phase);
+                    UpdateSubResultComboBox(Phase, (EnumScreenAction)_rdxChoixActionLierne.SelectedItem);
+                    _currentFacteurEchelle.CalculateFactorRatio(_currentSubResult, Phase, ref _txtFacteurEchelle);
                 }
 
 

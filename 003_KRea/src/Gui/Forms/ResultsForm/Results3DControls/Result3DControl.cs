@@ -62,10 +62,12 @@ public class Result3DControl : UserControl
         // One point per 30 px, clamped to 10–16. For example, 390 px gives 13 pt, 600 px gives 20
         // and is capped at 16, and 240 px gives 8 and is raised to 10.
         float fontSize = Math.Max(10, Math.Min(16, heightChart / 30f));
-        // The title font is always one this control created, here or in InitializeComponent, so it
-        // is released before being replaced on every resize.
-        lblTitle.Font?.Dispose();
-        lblTitle.Font = new Font("Arial", fontSize, FontStyle.Bold);
+        // The title font is always one this control created, here or in InitializeComponent, so
+        // whichever font the label does not keep is released on every resize.
+        var oldFont = lblTitle.Font;
+        var newFont = new Font("Arial", fontSize, FontStyle.Bold);
+        lblTitle.Font = newFont;
+        if (ReferenceEquals(lblTitle.Font, newFont)) oldFont?.Dispose(); else newFont.Dispose();
     }
 
     /// <summary>

@@ -51,6 +51,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             
             if (((EnumWallStrutResultsType)this._cmbTypeResults.SelectedItemValue) == EnumWallStrutResultsType.tsEcran)
             {
+                if (this._cmbCoordinates.SelectedItemValue == null)
+                    return;
                 // Results in ResultsService are keyed by the phase's index in the full
                 // branch-ordered list. The same index is computed in UpdateCoordinates and
                 // _cmbPhases_SelectedValueChanged, and all three must stay in step.
@@ -437,7 +439,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 }
             }
 
-            RefreshSectionalResults();
+            UpdateCoordinates();
         }
 
         /// <summary>

@@ -64,6 +64,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 // the same way, so the three must stay consistent.
                 int currentIndexPhase = this._phase.ParentPhasage.GetPhasesOrderedByBranchHierarchy().IndexOf(this._phase);
                 int wallNumber = (this._cmbWalls.SelectedItemValue as WallStructure).Number;
+                if (_cmbCoordinates.SelectedItemValue == null) return;
                 var sectionCoordinates = (CoordinatesKey)_cmbCoordinates.SelectedItemValue;
 
                 var resultService = this._phase.ParentPhasage.ParentDonneesProjet.ParentProject.ResultsService;
@@ -459,9 +460,9 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                     this._cmbTypeResults.SelectedItemValue = EnumWallStrutResultsType.Wall;
                 }
             }
-            // Runs even when no phase is selected. The guard at the top of RefreshSectionalResults
-            // handles that case.
-            this.RefreshSectionalResults();
+            // The sections depend on the phase's results, so the section list is rebuilt for the
+            // new phase; UpdateCoordinates also refreshes.
+            this.UpdateCoordinates();
         }
 
         private void UpdateCoordinates()

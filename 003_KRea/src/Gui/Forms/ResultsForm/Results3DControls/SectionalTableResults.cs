@@ -101,8 +101,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
                 // A force point is consumed only on a Z match, so every force Z must also be a
                 // node Z, or all later rows show empty forces.
-                var lineEffI = lineEff[indexEff];
-                if (Tools.IsAlmostEqualTo(lineEffI.Z.ValueForChartControl, lastZ))
+                var lineEffI = lineEff[System.Math.Min(indexEff, lineEff.Count - 1)];
+                if (indexEff < lineEff.Count && Tools.IsAlmostEqualTo(lineEffI.Z.ValueForChartControl, lastZ))
                 {
                     columnBuilder.AddDataToRow(dr, lineEffI.Myy);
                     columnBuilder.AddDataToRow(dr, lineEffI.Mxx);

@@ -111,7 +111,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             result[lastRow, 2] = avgMyy.ToString("0.###");
             result[lastRow, 3] = avgN.ToString("0.###");
             result[lastRow, 4] = avgS.ToString("0.###");
-            result[lastRow, 5] = minB.ToString("0.###");
+            result[lastRow, 5] = minB == double.MaxValue ? "-" : minB.ToString("0.###");
 
             Datas = result;
         }

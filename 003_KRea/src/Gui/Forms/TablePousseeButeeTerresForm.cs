@@ -323,9 +323,9 @@ namespace KRea.Gui.Forms
             GridColumn gc = ctlTableList.Columns.AddField(fieldName);
             gc.Caption = caption;
             gc.VisibleIndex = ctlTableList.Columns.Count;
-            gc.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            gc.UnboundType = DevExpress.Data.UnboundColumnType.String;
             gc.OptionsColumn.ReadOnly = true;
-            gc.DisplayFormat.FormatType = FormatType.Numeric;
+            gc.DisplayFormat.FormatType = FormatType.None;
             gc.DisplayFormat.FormatString = "c";
             gc.Fixed = fixedType;
             if (fixedType != FixedStyle.None)

@@ -133,6 +133,7 @@ namespace KRea.Gui.Forms
                     _tempOptionsSource = new ProjectOptionsDoubleEcran(ProgramOptions.CurrentProgramOptions.DefaultUnitSystem, ProgramOptions.CurrentProgramOptions.ActiveLanguage);
 
                 _tempOptionsSource.MethodeCalculMiverix = optionsSource.MethodeCalculMiverix;
+                _tempOptionsSource.MethodePonderationResistance = optionsSource.MethodePonderationResistance;
                 _tempOptionsSource.MethodeTalusRisberme = optionsSource.MethodeTalusRisberme;
                 _tempOptionsSource.MethodeAncrage = optionsSource.MethodeAncrage; ;
 
@@ -186,6 +187,7 @@ namespace KRea.Gui.Forms
             {
                 //Sauvegarde des informations physiques dans les anciennnes options
                 ActionOptionMiverix.EnumMethodeCalculMiverix methodeCalculMiverix = _tempOptionsSource.MethodeCalculMiverix;
+                ProgramCoefficientsPartiels.EnumMethodePonderationResistances methodePonderationResistance = _tempOptionsSource.MethodePonderationResistance;
                 EnumMethodeAncrage methodeAncrage = _tempOptionsSource.MethodeAncrage;
                 EnumMethodeAncrage methodeAncrageButon = _tempOptionsSource.MethodeAncrageButon;
                 EnumMethodeAncrage methodeAncrageButonSimplifie = _tempOptionsSource.MethodeAncrageButonSimplifie;
@@ -219,6 +221,7 @@ namespace KRea.Gui.Forms
 
                 //Uodate des nouvelles options
                 _tempOptionsSource.MethodeCalculMiverix = methodeCalculMiverix;
+                _tempOptionsSource.MethodePonderationResistance = methodePonderationResistance;
                 _tempOptionsSource.MethodeAncrage = methodeAncrage;
                 _tempOptionsSource.MethodeTalusRisberme = methodeTalusRisberme;
 
@@ -364,6 +367,16 @@ namespace KRea.Gui.Forms
                 }
             }
 
+            // The new top-level value is needed by GetResults when an existing project changes its
+            // definition mode, so it must be parsable.
+            if (!IsOpenedForNewProject && ctlDefinitionProjetRadio.SelectedItem != null &&
+                !KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs.Equals((EnumTypeProjetCotesProfondeurs)ctlDefinitionProjetRadio.SelectedItem))
+            {
+                Data newRefCote = new Data("tmp", EnumDataType.Cote, false);
+                newRefCote.SaveInputValue(txtNewRefCote.Text);
+                if (DataHelper.IsNullOrVoid(DataHelper.CheckDataFormat(newRefCote))) isValid = true;
+            }
+
             // True means no field failed, and the dialog may close.
             return !isValid;
         }
@@ -411,6 +424,7 @@ namespace KRea.Gui.Forms
             ProjectOptions.MethodeAncrageTirantLiaison = _tempOptionsSource.MethodeAncrageTirantLiaison;
 
             ProjectOptions.MethodeCalculMiverix = _tempOptionsSource.MethodeCalculMiverix;
+            ProjectOptions.MethodePonderationResistance = _tempOptionsSource.MethodePonderationResistance;
 
             ProjectOptions.TolerenceConvergence.CopyFrom(_tempOptionsSource.TolerenceConvergence);
             ProjectOptions.PrecisionGeometrie.CopyFrom(_tempOptionsSource.PrecisionGeometrie);

@@ -369,6 +369,21 @@ namespace KRea.Gui.Forms
                 }
             }
 
+            // The new reference level must be readable when an existing project changes between
+            // depths and levels, because GetResults transposes the project with it.
+            if (!IsOpenedForNewProject && _tempOptionsSource.TypeProjetCotesProfondeurs != (EnumTypeProjetCotesProfondeurs)ctlDefinitionProjetRadio.SelectedItem)
+            {
+                var refCote = new Data("tmp", EnumDataType.Longueur);
+                refCote.SaveInputValue(txtNewRefCote.Text);
+                tempData = DataHelper.CheckDataFormat(refCote);
+
+                if (DataHelper.IsNullOrVoid(tempData))
+                {
+                    txtNewRefCote.SetValueFromSource(refCote, false);
+                    anyError = true;
+                }
+            }
+
             return !anyError;
         }
 
@@ -892,6 +907,14 @@ namespace KRea.Gui.Forms
             _tempOptionsSource.PrecisionGeometrie.Value = 0.01;
 
             UpdatePanel();
+
+            // The radio was switched to kN with its handler suppressed; the fields are read in the
+            // project's current units and shown again in kN.
+            if (MainForm.ActiveProject.ProjectOptions.UnitSystem != EnumUnitSystem.Metrique_kN)
+            {
+                CheckIntegrity();
+                CtlUnitesRadio_SelectedIndexChanged(ctlUnitesRadio, EventArgs.Empty);
+            }
         }
     }
 }

@@ -231,6 +231,11 @@ public class ProjectFileHelper
 
             project.ProjectFilePath = newFilePath;
 
+            if (File.Exists(project.ProjectFilePath))
+            {
+                project.ProjectFilePath = Tools.FindNewFreeProjectName(project.ProjectFilePath);
+            }
+
             project.Save();
         }
         else if (Path.GetExtension(filePath).Replace(".", "").ToUpperInvariant() !=

@@ -297,9 +297,7 @@ namespace KReaBusinessLibrary.Actions
                     }                    
                     break;
                 case EnumActiverDesactiver.Desactiver:
-                    // This casts and dereferences ActionCible without a null check, so it relies
-                    // on CheckIntegrity having confirmed a target.
-                    int numeroActionDesactivee = ((ActionButon)ActionCible).NumeroAction;
+                    int numeroActionDesactivee = NumeroAction;
                     lStringsToPrint.Add(string.Format("{0} n°{1}",
                         Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation.ToString()), LocalizedGroup.Controls],
                         numeroActionDesactivee));
@@ -374,6 +372,7 @@ namespace KReaBusinessLibrary.Actions
                     CoteApplication = EnumCoteParoi.Droite;
                 }
                 this.ModeTravail = EnumModeTravail.Bilateral;
+                TravailEnTraction = true;
             }
         }
 

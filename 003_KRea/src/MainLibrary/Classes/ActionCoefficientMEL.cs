@@ -618,13 +618,13 @@ namespace KReaBusinessLibrary.Actions
                 {
                     // When the phase holds backfill actions, the legacy index is shifted by their
                     // count, wrapping the last entries to the front. Example: 5 entries and 2
-                    // backfills give index 0 → 2, 2 → 4, 3 → 3 − 4 = −1.
+                    // backfills give index 0 → 2, 2 → 4, 3 → 3 − 3 = 0.
                     if (decal > 0)
                     {
                         if (numSol < (_CoefficientsMELSoilData.Count - decal))
                             numSol += decal;
                         else
-                            numSol -= (_CoefficientsMELSoilData.Count - 1);
+                            numSol -= (_CoefficientsMELSoilData.Count - decal);
                     }
 
                     // Legacy parameters 3, 5 and 7 hold the obliquity, the horizontal passive

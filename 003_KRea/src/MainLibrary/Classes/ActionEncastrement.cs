@@ -339,7 +339,7 @@ namespace KReaBusinessLibrary.Actions
         {
             InitInfos();
             NiveauApplication.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
-            RaideurRotation.Value = oLine.ParametreValueConverted(3, EnumDataType.Raideur);
+            RaideurRotation.Value = oLine.ParametreValueConverted(3, EnumDataType.RaideurEnRotation);
         }
 
         public override string GetLocalizedActionName()

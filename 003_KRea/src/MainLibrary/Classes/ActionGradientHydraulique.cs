@@ -205,10 +205,10 @@ namespace KReaBusinessLibrary.Actions
 
         public override void InitFromDataLineDescriptor(IDataLineDescriptor oLine)
         {
-            // Legacy file columns 2 and 3 hold x(p) then x(a), read with the ProduitInertie
+            // Legacy file columns 2 and 3 hold x(p) then x(a), read with the DistanceCote
             // conversion.
-            this.NiveauPointRaccordPhasePrecedente.Value = oLine.ParametreValueConverted(2, EnumDataType.ProduitInertie);
-            this.NiveauPointRaccordPhaseActuelle.Value = oLine.ParametreValueConverted(3, EnumDataType.ProduitInertie);
+            this.NiveauPointRaccordPhasePrecedente.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
+            this.NiveauPointRaccordPhaseActuelle.Value = oLine.ParametreValueConverted(3, EnumDataType.DistanceCote);
         }
 
     }    

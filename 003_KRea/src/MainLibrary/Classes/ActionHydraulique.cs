@@ -112,6 +112,7 @@ namespace KReaBusinessLibrary.Actions
 
             // Three points are created: zero pressure at the previous level, then the two
             // connection points. The getter sorts them by level.
+            PointsHydrauliques = new List<PointHydraulique>();
             PointsHydrauliques.Add(new PointHydraulique(actionGradient.NiveauPhasePrecedente.Value, 0, 0));
             PointsHydrauliques.Add(new PointHydraulique(actionGradient.NiveauPointRaccordPhasePrecedente.Value, 0, gradientPrec));
             PointsHydrauliques.Add(new PointHydraulique(actionGradient.NiveauPointRaccordPhaseActuelle.Value, 0, gradientActu));            

@@ -222,9 +222,8 @@ namespace KReaBusinessLibrary.Actions
             // Resets type, activation and natures before the legacy values are applied.
             InitInfos();
             this.NiveauApplication.Value = oLine.ParametreValueConverted(2, EnumDataType.DistanceCote);
-            // Legacy column 3 is read with the Raideur conversion although the field holds a
-            // moment.
-            this.ValeurMoment.Value = oLine.ParametreValueConverted(3, EnumDataType.Raideur);
+            // Legacy column 3 holds the moment and is read with the Moment conversion.
+            this.ValeurMoment.Value = oLine.ParametreValueConverted(3, EnumDataType.Moment);
             // Legacy flags: column 4 is 0 for unfavourable, anything else favourable; column 5 is
             // 0 for permanent, anything else variable. A non-numeric value makes Convert.ToInt32
             // throw.

@@ -143,8 +143,8 @@ namespace KReaBusinessLibrary.Actions
             if (this.TypeActivation == EnumActiverDesactiver.Activer || this.TypeActivation == EnumActiverDesactiver.Modifier)
             {
                 int countValidatedPoints = 0;
-                // Each point check first clears the action's error list, so only errors from the
-                // last point and from later steps remain.
+                // Each point check adds its errors to the action's list, after those of the
+                // earlier points.
                 foreach (PointPressionsImposees ppi in PointPressionsImposees)
                 {
                     if (ppi.CheckIntegrity(this))
@@ -153,9 +153,10 @@ namespace KReaBusinessLibrary.Actions
                 // s'il reste des points ou des listes de points
                 if (PointPressionsImposees.Count > 0)
                 {
-                    // Once points exist, an activation is turned into a modification, so the
-                    // target check below applies to it.
-                    TypeActivation = EnumActiverDesactiver.Modifier;
+                    // Once points exist, an activation with a target action is turned into a
+                    // modification, so the target check below applies to it.
+                    if (ActionCible != null)
+                        TypeActivation = EnumActiverDesactiver.Modifier;
                     // A foundation needs at least two valid points.
                     if (IsFondation && countValidatedPoints < 2)
                     {

@@ -347,10 +347,12 @@ namespace KReaBusinessLibrary.Actions
         {
             // A deactivation starting at the current top or ending at the current foot shortens
             // the wall from one end and is reported as a raise-type change; any other span is an
-            // inner deactivation. The comparison is between Data references.
-            if (NiveauTeteSection == ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetTopWallValueIncludingRehausses(ParentPhase.ParentPhasage, ParentPhase.NumeroPhase, this))
+            // inner deactivation. The comparison is between level values.
+            var topWall = ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetTopWallValueIncludingRehausses(ParentPhase.ParentPhasage, ParentPhase.NumeroPhase, this);
+            if (!Data.IsNullOrVoid(topWall) && NiveauTeteSection.Value == topWall.Value)
                 return EnumTypeModifGeometrieEcran.Rehausse;
-            else if (NiveauBaseSection == ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetBottomWallValueIncludingApprofondissement(ParentPhase.ParentPhasage, ParentPhase.NumeroPhase, this))
+            var bottomWall = ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetBottomWallValueIncludingApprofondissement(ParentPhase.ParentPhasage, ParentPhase.NumeroPhase, this);
+            if (!Data.IsNullOrVoid(bottomWall) && NiveauBaseSection.Value == bottomWall.Value)
                 return EnumTypeModifGeometrieEcran.Rehausse;
             else
                 return EnumTypeModifGeometrieEcran.Desactivation;

@@ -64,8 +64,12 @@ namespace KReaBusinessLibrary.Actions
 
             if (SolRemblai != null)
             {
-                // The soil runs its own checks; the true flag marks it as backfill soil.
+                // The soil runs its own checks (the true flag checks its top level too); the errors
+                // they leave on its values are added to this action's list. A value not given yet
+                // leaves none: an incomplete soil is no error here.
                 SolRemblai.CheckIntegrity(null, true);
+                foreach (Soil.EnumSoilParameters parametre in Enum.GetValues(typeof(Soil.EnumSoilParameters)))
+                    ErrorMessages.AddRange(SolRemblai.getParametre(parametre).ErrorMessages);
 
                 // Format errors on the top level go straight into this action's list; tempZT is
                 // void when the text cannot be read.

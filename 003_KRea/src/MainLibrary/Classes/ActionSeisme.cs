@@ -144,7 +144,7 @@ namespace KReaBusinessLibrary.Actions
             // Files written without this field deserialize it as null, so it is recreated before
             // being checked.
             if (FacteurLimitationButee == null)
-                FacteurLimitationButee = new Data("XP", EnumDataType.SansUnite2Decimales, false);
+                FacteurLimitationButee = new Data("XP", 1d, EnumDataType.SansUnite2Decimales, false);
             Data facteurLimitationButee = Tools.CheckDataFormat(FacteurLimitationButee, ErrorMessages);
             if (!Data.IsNullOrVoid(facteurLimitationButee))
                 FacteurLimitationButee.CopyFrom(facteurLimitationButee);

@@ -69,7 +69,10 @@ namespace KReaBusinessLibrary.Assistants {
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
             //déclenchement des events
-            this.SaveTo(this);
+            if (this.SaveTo != null)
+            {
+                this.SaveTo(this);
+            }
             if (this.Updated != null)
             {
                 this.Updated(this);

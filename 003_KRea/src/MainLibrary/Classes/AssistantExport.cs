@@ -85,11 +85,11 @@ namespace KReaBusinessLibrary.Assistants
             // The extension test ignores case, so "a.XLS" passes; ".xlsx" and ".jpg" fail, and so
             // does a bare ".png" with an empty name.
             if (SelectedExport == EnumTypeExport.ExcelFile &&
-                (Path.GetExtension(ExcelFile).ToLowerInvariant() != ".xls" ||
+                ((Path.GetExtension(ExcelFile) ?? string.Empty).ToLowerInvariant() != ".xls" ||
                  Path.GetFileNameWithoutExtension(ExcelFile) == string.Empty))
                 ErrorMessages.Add(Localizer.Instance["AssistantExport.FileName", LocalizedGroup.Erreurs]);
             else if (SelectedExport == EnumTypeExport.ImgFile &&
-                     (Path.GetExtension(ImgFile).ToLowerInvariant() != ".png" ||
+                     ((Path.GetExtension(ImgFile) ?? string.Empty).ToLowerInvariant() != ".png" ||
                       Path.GetFileNameWithoutExtension(ImgFile) == string.Empty))
                 ErrorMessages.Add(Localizer.Instance["AssistantExport.FileName", LocalizedGroup.Erreurs]);
 

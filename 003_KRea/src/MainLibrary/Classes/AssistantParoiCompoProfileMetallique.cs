@@ -72,12 +72,12 @@ namespace KReaBusinessLibrary.Assistants.Paroi
         }
         #region implemente l'interface
         /// <summary>
-        /// TypeProfile is read without a null check, and the constructor leaves it null.
+        /// TypeProfile may be null, as the constructor leaves it; the profile name is then left null.
         /// </summary>
         public LineToPrintWizardParoiCompositeProfileMetallique GetLineToPrintWizard()
         {
             LineToPrintWizardParoiCompositeProfileMetallique testInterf = new LineToPrintWizardParoiCompositeProfileMetallique();
-            testInterf.Profile = TypeProfile.Nom;
+            testInterf.Profile = TypeProfile == null ? null : TypeProfile.Nom;
             testInterf.E1 = new Data(ModuleYoung);
             testInterf.eh1 = new Data(EspacementPieux);
             testInterf.d1 = new Data(DiametrePieux);

@@ -42,7 +42,7 @@ namespace KReaBusinessLibrary.Assistants
 						var denom2 = Math.Pow(ProduitInertieMoyenEcran.Value, 1.0 / 3.0);
 						
 						if (denom2 != 0)
-							data.Value = 2.0 * num1 / denom2;
+							data.Value = 2.1 * num1 / denom2;
 					}
 				}
 

@@ -524,6 +524,11 @@ namespace KReaBusinessLibrary.CasDeCharges
             {
                 row.Coefficients.RemoveAt(combinaison.Numero - 1);
             }
+
+            for (int i = 0; i < Combinaisons.Count; i++)
+            {
+                Combinaisons[i].Numero = i + 1;
+            }
         }
 
         /// <summary>
@@ -534,6 +539,15 @@ namespace KReaBusinessLibrary.CasDeCharges
             Familles.Remove(family);
             // The row is removed by position Numero-1, not by reference.
             CoefficientsCombinaisons.RemoveAt(family.Numero - 1);
+
+            for (int i = 0; i < Familles.Count; i++)
+            {
+                Familles[i].Numero = i + 1;
+            }
+            for (int i = 0; i < CoefficientsCombinaisons.Count; i++)
+            {
+                CoefficientsCombinaisons[i].Famille.Numero = i + 1;
+            }
         }
 
         internal List<Combinaison> GetCombinaisonsUtilisees()

@@ -1299,7 +1299,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
 
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
-            SaveTo(this);
+            if (SaveTo != null) SaveTo(this);
             // Updated is raised only after SaveTo, so listeners see the state once it has been
             // saved.
             if (Updated != null) Updated(this);

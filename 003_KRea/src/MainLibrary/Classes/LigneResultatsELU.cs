@@ -239,7 +239,8 @@ namespace KReaBusinessLibrary.Resultats
                 ValeurCalculEffortTranchant.CopyFrom(((LigneResultatsELU)source).ValeurCalculEffortTranchant);
                 ValeurCalculPressionDifferentielle.CopyFrom(((LigneResultatsELU)source).ValeurCalculPressionDifferentielle);
                 // ValeurCalculEffortNormal is returned by GetDataColonne and set by SetDataColonne
-                // but is not copied in this block, so after a copy it keeps its previous value.
+                // and is also copied in this block.
+                ValeurCalculEffortNormal.CopyFrom(((LigneResultatsELU)source).ValeurCalculEffortNormal);
                 ValeurCalculEffortDeVoute.CopyFrom(((LigneResultatsELU)source).ValeurCalculEffortDeVoute);
 
                 PressionVerticaleTerresCotePoussee.CopyFrom(((LigneResultatsELU)source).PressionVerticaleTerresCotePoussee);

@@ -239,7 +239,7 @@ namespace KReaBusinessLibrary.Actions
                             if (ReferenceEquals(point1.Niveau, point2.Niveau))
                                 return 0;
                             else
-                                return (Tools.Point1EstEnDessousDePoint2(point1.Niveau, point2.Niveau) ? 1 : -1);
+                                return (Tools.Point1EstEnDessousDePoint2(point1.Niveau, point2.Niveau) ? 1 : (Tools.Point1EstEnDessousDePoint2(point2.Niveau, point1.Niveau) ? -1 : 0));
                 }
         }        
     }

@@ -82,8 +82,8 @@ namespace KReaBusinessLibrary.Actions
         {
             bool ret = true;
             InitDataMembers();
-            // This also clears the parent action's errors, dropping those left by earlier points.
-            Niveau.ErrorMessages.Clear(); parentAction.ErrorMessages.Clear();
+            // Only the level's own errors are cleared; the parent action keeps those of earlier points.
+            Niveau.ErrorMessages.Clear();
 
             // A null error list means format errors are not collected here; the failure is
             // reported only through the message added below.
@@ -166,12 +166,12 @@ namespace KReaBusinessLibrary.Actions
                 return (Data.IsNullOrVoid(point1.Niveau)) ? 1 : -1;
             else
             {
-                // This compares Data references unless Data overloads ==, so two equal levels held
-                // in separate objects fall to the next test.
+                // This compares Data references, so two equal levels held in separate objects fall
+                // to the next test, which gives 0 for them.
                 if (point1.Niveau == point2.Niveau)
                     return 0;
                 else
-                    return Tools.Point1EstEnDessousDePoint2(point1.Niveau, point2.Niveau) ? 1 : -1;
+                    return Tools.Point1EstEnDessousDePoint2(point1.Niveau, point2.Niveau) ? 1 : (Tools.Point1EstEnDessousDePoint2(point2.Niveau, point1.Niveau) ? -1 : 0);
             }
         }
 

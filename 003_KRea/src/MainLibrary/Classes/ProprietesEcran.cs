@@ -321,7 +321,8 @@ namespace KReaBusinessLibrary.DonneesInitiales
                         // middle it stays as a section with zero stiffness and weight.
                         if (sectionQuiSuitLaSectionActive.Numero == 1 || sectionQuiSuitLaSectionActive.Numero == _Sections.Count)
                         {
-                            CoteTeteEcran.Value = sectionQuiSuitLaSectionActive.CoteSection.Value;
+                            if (sectionQuiSuitLaSectionActive.Numero == 1)
+                                CoteTeteEcran.Value = sectionQuiSuitLaSectionActive.CoteSection.Value;
                             _Sections.Remove(sectionQuiSuitLaSectionActive);
                         }
                         else
@@ -448,7 +449,8 @@ namespace KReaBusinessLibrary.DonneesInitiales
 
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
-            SaveTo.Invoke(this);
+            if (SaveTo != null)
+                SaveTo.Invoke(this);
             if (Updated != null)
                 Updated.Invoke(this);
         }

@@ -33,8 +33,8 @@ namespace KReaBusinessLibrary.Resultats
 
 
         /// <summary>
-        /// Globals start initialized rather than null so InitFromResultats can seed them with zero
-        /// and compare against them.
+        /// Globals start initialized rather than null so InitFromResultats can seed them and
+        /// compare against them.
         /// </summary>
         public ResultatsEnveloppe()
         {
@@ -218,18 +218,18 @@ namespace KReaBusinessLibrary.Resultats
 
             if (ListNivResultats.Count > 0)
             {
-                // Globals are seeded at 0, so a global min never goes above 0 and a global max
-                // never below 0. With displacements 3 and 5 everywhere, the min stays 0.
-                GlobalValeurCaracteristiqueDeplacementMin.Value = 0;
-                GlobalValeurCaracteristiqueDeplacementMax.Value = 0;
-                GlobalValeurCaracteristiqueMomentFlechissantMin.Value = 0;
-                GlobalValeurCaracteristiqueMomentFlechissantMax.Value = 0;
-                GlobalValeurCaracteristiqueEffortTranchantMin.Value = 0;
-                GlobalValeurCaracteristiqueEffortTranchantMax.Value = 0;
-                GlobalValeurCalculMomentFlechissantMin.Value = 0;
-                GlobalValeurCalculMomentFlechissantMax.Value = 0;
-                GlobalValeurCalculEffortTranchantMin.Value = 0;
-                GlobalValeurCalculEffortTranchantMax.Value = 0;
+                // Globals are seeded with NaN, so the first kept row sets them and later rows
+                // widen them.
+                GlobalValeurCaracteristiqueDeplacementMin.Value = double.NaN;
+                GlobalValeurCaracteristiqueDeplacementMax.Value = double.NaN;
+                GlobalValeurCaracteristiqueMomentFlechissantMin.Value = double.NaN;
+                GlobalValeurCaracteristiqueMomentFlechissantMax.Value = double.NaN;
+                GlobalValeurCaracteristiqueEffortTranchantMin.Value = double.NaN;
+                GlobalValeurCaracteristiqueEffortTranchantMax.Value = double.NaN;
+                GlobalValeurCalculMomentFlechissantMin.Value = double.NaN;
+                GlobalValeurCalculMomentFlechissantMax.Value = double.NaN;
+                GlobalValeurCalculEffortTranchantMin.Value = double.NaN;
+                GlobalValeurCalculEffortTranchantMax.Value = double.NaN;
 
 
 
@@ -253,18 +253,18 @@ namespace KReaBusinessLibrary.Resultats
                         Data dataEffCalMin = new Data(GlobalValeurCalculEffortTranchantMin);
                         Data dataEffCalMax = new Data(GlobalValeurCalculEffortTranchantMax);
 
-                        // Every accumulator starts at 0, so each row also includes 0 in its range,
-                        // like the globals.
-                        dataCaracMin.Value = 0;
-                        dataCaracMax.Value = 0;
-                        dataMomCaracMin.Value = 0;
-                        dataMomCaracMax.Value = 0;
-                        dataEffCaracMin.Value = 0;
-                        dataEffCaracMax.Value = 0;
-                        dataMomCalMin.Value = 0;
-                        dataMomCalMax.Value = 0;
-                        dataEffCalMin.Value = 0;
-                        dataEffCalMax.Value = 0;
+                        // Accumulators start at NaN, so the first line sets them; design values
+                        // start at 0 for ELS since they are never folded there.
+                        dataCaracMin.Value = double.NaN;
+                        dataCaracMax.Value = double.NaN;
+                        dataMomCaracMin.Value = double.NaN;
+                        dataMomCaracMax.Value = double.NaN;
+                        dataEffCaracMin.Value = double.NaN;
+                        dataEffCaracMax.Value = double.NaN;
+                        dataMomCalMin.Value = typeResultat == Resultats.EnumTypeVerification.ELU ? double.NaN : 0;
+                        dataMomCalMax.Value = typeResultat == Resultats.EnumTypeVerification.ELU ? double.NaN : 0;
+                        dataEffCalMin.Value = typeResultat == Resultats.EnumTypeVerification.ELU ? double.NaN : 0;
+                        dataEffCalMax.Value = typeResultat == Resultats.EnumTypeVerification.ELU ? double.NaN : 0;
 
                         List<LigneResultatsELS> listLigneResultats = new List<LigneResultatsELS>();
                         // Phase numbers index phasage.Phases directly, so PhaseDebut.NumeroPhase

@@ -402,8 +402,8 @@ namespace KReaBusinessLibrary.DonneesInitiales
                     // Parameter index 6 of a COUCHE line is not read.
                     CoefficientReactionHorizontal.Value = oLine.ParametreValueConverted(7, EnumDataType.CoefficientReaction); //H
                     IncrementCoefficientReactionHorizontalProf.Value = oLine.ParametreValueConverted(8, EnumDataType.IncrementCoefficientReaction); //dH
-                    ObliquiteContraintePoussee.Value = oLine.ParametreValueConverted(9, EnumDataType.IncrementCoefficientReaction); //A
-                    ObliquiteContrainteButee.Value = oLine.ParametreValueConverted(10, EnumDataType.IncrementCoefficientReaction); //P
+                    ObliquiteContraintePoussee.Value = oLine.ParametreValueConverted(9, EnumDataType.SansUnite); //A
+                    ObliquiteContrainteButee.Value = oLine.ParametreValueConverted(10, EnumDataType.SansUnite); //P
                     break;
                 case "COEFF":
                     CoefficientPousseeActiveHorizontale.Value = oLine.ParametreValueConverted(1, EnumDataType.SansUnite); //Kay
@@ -785,9 +785,8 @@ namespace KReaBusinessLibrary.DonneesInitiales
             // never placed before itself.
             if (ReferenceEquals(sol1.NiveauToitCouche, sol2.NiveauToitCouche)) return 0;
 
-            // Two distinct levels with equal values return -1 in both directions, unless
-            // Point1EstEnDessousDePoint2 treats equal points as lying below.
-            return Tools.Point1EstEnDessousDePoint2(sol1.NiveauToitCouche, sol2.NiveauToitCouche) ? +1 : -1;
+            // Two distinct levels with equal values compare as equal.
+            return Tools.Point1EstEnDessousDePoint2(sol1.NiveauToitCouche, sol2.NiveauToitCouche) ? +1 : (Tools.Point1EstEnDessousDePoint2(sol2.NiveauToitCouche, sol1.NiveauToitCouche) ? -1 : 0);
         }
 
         public Data getParametre(EnumSoilParameters parametre)

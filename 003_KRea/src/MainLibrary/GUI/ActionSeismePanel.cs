@@ -260,10 +260,9 @@ namespace KRea.MainLibrary.GUI
             vSeismeData.CheckIntegrity();
 
             // Définit les messages d'erreurs dans le tableau
-            if (vSeismeData.PoidsVolumiqueHumide.HasErrors) ctlListeSolsControl.InitCellErrorsMessages(e, vSeismeData.PoidsVolumiqueHumide.ErrorMessages);
-            // Both weights' messages are attached to the cell being validated, even when the error
-            // belongs to the other weight.
-            if (vSeismeData.PoidsVolumiqueDejauge.HasErrors) ctlListeSolsControl.InitCellErrorsMessages(e, vSeismeData.PoidsVolumiqueDejauge.ErrorMessages);
+            if (view.FocusedColumn.FieldName == "InputPoidsVolumiqueHumide" && vSeismeData.PoidsVolumiqueHumide.HasErrors) ctlListeSolsControl.InitCellErrorsMessages(e, vSeismeData.PoidsVolumiqueHumide.ErrorMessages);
+            // Each weight's messages are attached only when its own cell is being validated.
+            if (view.FocusedColumn.FieldName == "InputPoidsVolumiqueDejauge" && vSeismeData.PoidsVolumiqueDejauge.HasErrors) ctlListeSolsControl.InitCellErrorsMessages(e, vSeismeData.PoidsVolumiqueDejauge.ErrorMessages);
         }
 
         /// <summary>

@@ -98,6 +98,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                   }
                   else
                   {
+                      this.InitFromAction(action);
                       this.cmbNumAction.SelectedIndex = -1;
                       this.cmbNumAction.SetError("ApplicationMomentPanel.AucuneSelection");
                   }

@@ -297,7 +297,7 @@ namespace KRea.MainLibrary.GUI
                 {
                         // Tp follows from S and σe as S × σe / 1000; for example S = 500 and σe =
                         // 1000 give Tp = 500.
-                        double aire = oldAire.Value * oldElastic.Value / 1000 ;
+                        double aire = assistantTirant.AireSection.Value * assistantTirant.LimiteElastique.Value / 1000 ;
                         assistantTirant.EffortNormal.SaveInputValue( aire.ToString() ) ;
                 }
 
@@ -305,13 +305,13 @@ namespace KRea.MainLibrary.GUI
                 {
                         // σe is the inverse relation, Tp / (S / 1000); for example Tp = 500 and S
                         // = 500 give 500 / 0.5 = 1000. S must be non-zero for a usable result.
-                        double sigmae = oldTp.Value / (oldAire.Value / 1000) ;
+                        double sigmae = assistantTirant.EffortNormal.Value / (assistantTirant.AireSection.Value / 1000) ;
                         assistantTirant.LimiteElastique.SaveInputValue( sigmae.ToString() ) ;
                 }
 
                 if ( limiteElastiqueModifiee )
                 {
-                        double tp = oldAire.Value * oldElastic.Value / 1000 ;
+                        double tp = assistantTirant.AireSection.Value * assistantTirant.LimiteElastique.Value / 1000 ;
                         assistantTirant.EffortNormal.SaveInputValue( tp.ToString() ) ;
                 }
                 }

@@ -53,7 +53,7 @@ namespace KRea.MainLibrary.GUI
             ChargeControls();
 
             // Recherche si les donnee de l'assistant du projet sont du meme type que Assistant(reel ou modele) et de même Id que la valeur de la couche
-            if (assistantCoefficientReactionProjet != null && assistantCoefficientReactionProjet.IsFromThisAssistant(selectedSoil.CoefficientReactionHorizontal))
+            if (assistantCoefficientReactionProjet != null && (selectedSoil == null || assistantCoefficientReactionProjet.IsFromThisAssistant(selectedSoil.CoefficientReactionHorizontal)))
             {
                 // IsFormLoading is raised before OnDataUpdated so the top-level CheckIntegrity is
                 // skipped while the project data is loaded. It is lowered only at the end of the

@@ -596,7 +596,7 @@ namespace KRea.MainLibrary.GUI
             if (section == null) return;
 
             // Si touche delete, suppression de la ligne.
-            if (e.KeyCode == Keys.Delete && !ctlEcranList.IsEditing)
+            if (e.KeyCode == Keys.Delete && !ctlEcranList.IsEditing && _CurrentDonneesEcran.Sections.Count > 1)
             {
                 // suppression dans le datasource du controle d'edition
                 ctlEcranList.DeleteRow(ctlEcranList.FocusedRowHandle);
@@ -638,8 +638,9 @@ namespace KRea.MainLibrary.GUI
         private void chkEnceinteCylindrique_CheckedChanged(object sender, EventArgs e)
         {
             // A cylindrical enclosure leaves only the continuous-wall wizard available.
-            ctlParoiCompositeTab.PageVisible = !chkEnceinteCylindrique.Checked;
-            ctlRideauPalplanchesTab.PageVisible = !chkEnceinteCylindrique.Checked;
+            bool isKrea = Program.ProgramName == Configuration.EnumProgram.KRea;
+            ctlParoiCompositeTab.PageVisible = isKrea && !chkEnceinteCylindrique.Checked;
+            ctlRideauPalplanchesTab.PageVisible = !isKrea || !chkEnceinteCylindrique.Checked;
             kReaParoiContinuePanel.UpdateFromEnceinteCylindrique(chkEnceinteCylindrique.Checked);
         }
 

@@ -108,7 +108,7 @@ namespace KRea.MainLibrary.GUI
             // --------------------
             if (!chkModeHoraire.Checked && !chkModeAntihoraire.Checked)
             {
-                if (actionEncastrement.SensAntiHoraire)
+                if (actionEncastrement.SensHoraire)
                 {
                     chkModeHoraire.Checked = true;
                 }

@@ -82,7 +82,10 @@ namespace KRea.MainLibrary.GUI.Forms {
             if (e.Cancelled == true)
                 FileListView.Clear();
             else if (e.Error != null)
+            {
                 FileListView.Clear();
+                MessageBox.Show(e.Error.Message);
+            }
             ButonLancer.Text = "Lancer validation";
         }
 

@@ -149,7 +149,7 @@ namespace KRea.MainLibrary.GUI
             if (view.FocusedColumn.FieldName == "InputPressionHydraulique" && Program.ActiveProject.ProjectOptions.ModeDeDefinitionGradient == ProjectOptions.EnumModeGradient.Pressions) thisPoint.PressionHydraulique.SaveInputValue(e.Value.ToString());
             _currentAction.CheckIntegrity();
 
-            // On a level or potential error the cell shows the messages and the point is neither
+            // On a level, potential or pressure error the cell shows the messages and the point is neither
             // added to the action nor saved.
             if (thisPoint.Niveau.HasErrors)
             {
@@ -159,6 +159,11 @@ namespace KRea.MainLibrary.GUI
             else if (thisPoint.PotentielHydraulique.HasErrors)
             {
                 ctlPointsListControl.InitCellErrorsMessages(e, thisPoint.PotentielHydraulique.ErrorMessages);
+                return;
+            }
+            else if (thisPoint.PressionHydraulique.HasErrors)
+            {
+                ctlPointsListControl.InitCellErrorsMessages(e, thisPoint.PressionHydraulique.ErrorMessages);
                 return;
             }
             else

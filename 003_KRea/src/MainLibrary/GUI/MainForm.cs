@@ -420,8 +420,8 @@ namespace KRea.MainLibrary.GUI {
                         if (!string.IsNullOrEmpty(selectionProjetForm.SelectedProjectPath)) {
                             // Ouverture depuis la form de double clic sur un fichier projet (.kreaProject)            
                             OpenProject(selectionProjetForm.SelectedProjectPath);
-                            Program.MainForm.ShowHideControlsOnOpening(true);
-                            ProjectInititalisationOK = true;
+                            ProjectInititalisationOK = Program.ActiveProject != null;
+                            if (ProjectInititalisationOK) Program.MainForm.ShowHideControlsOnOpening(true);
                         }
                         else {
                             switch (selectionProjetForm.ChoixActionDemarrage) {
@@ -435,12 +435,11 @@ namespace KRea.MainLibrary.GUI {
                                 case SelectionProjetForm.EnumActionDemarrageProjet.Ouvrir:
                                 case SelectionProjetForm.EnumActionDemarrageProjet.OuvrirDernier:
                                     OpenProject(selectionProjetForm.SelectedProjectPath);
-                                    // OpenProject reports its own exceptions instead of throwing,
-                                    // so an open is counted as successful here even when loading
-                                    // failed.
-                                    Program.MainForm.ShowHideControlsOnOpening(true);
-                                    
-                                    ProjectInititalisationOK = true;
+                                    // OpenProject reports its own exceptions instead of throwing
+                                    // and unloads the project, so success is read from the active
+                                    // project.
+                                    ProjectInititalisationOK = Program.ActiveProject != null;
+                                    if (ProjectInititalisationOK) Program.MainForm.ShowHideControlsOnOpening(true);
                                     break;
                                 default:
                                     // An unexpected start choice returns from the method directly,
@@ -486,6 +485,7 @@ namespace KRea.MainLibrary.GUI {
             }
             catch (Exception exc) {
                 ExceptionManager.ManageException(exc, Logger.Level.ERROR);
+                Program.UnloadActiveProject();
             }
         }
 

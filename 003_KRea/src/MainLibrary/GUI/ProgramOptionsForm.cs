@@ -77,7 +77,10 @@ namespace KRea.MainLibrary.GUI
 			// Writes the trimmed path back so the check and GetResults read the same value.
 			this.txtProjectFilesFolder.Text = this.txtProjectFilesFolder.Text.Trim();
 			if (string.IsNullOrEmpty(this.txtProjectFilesFolder.Text) || !Directory.Exists(this.txtProjectFilesFolder.Text))
+			{
 				txtProjectFilesFolder.SetError("ProgramOptionsForm.IncorrectProjectFilesFolder");
+				this.DialogResult = DialogResult.None;
+			}
 		}
 		#endregion
 

@@ -371,10 +371,10 @@ namespace KRea.MainLibrary.GUI
             // Count already includes the column just added, so the new column goes after all
             // existing ones.
             col.VisibleIndex = ctlTableList.Columns.Count;
-            col.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            col.UnboundType = DevExpress.Data.UnboundColumnType.Object;
             col.OptionsColumn.ReadOnly = true;
             col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            col.DisplayFormat.FormatString = "c";
+            col.DisplayFormat.FormatString = "g";
             col.Fixed = fixedType;
             // Fixed columns, here only the "Head" column, are also made non-editable.
             if(fixedType != DevExpress.XtraGrid.Columns.FixedStyle.None)

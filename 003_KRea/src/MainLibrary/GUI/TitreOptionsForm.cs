@@ -122,6 +122,9 @@ namespace KRea.MainLibrary.GUI
                 _TempOptionsSource.PriseEnCompteScellement = optionsSource.PriseEnCompteScellement;
                 _TempOptionsSource.NombreDecoupage.Value = optionsSource.NombreDecoupage.Value;
                 _TempOptionsSource.PasDeBalayageMiverix.Value = optionsSource.PasDeBalayageMiverix.Value;
+                _TempOptionsSource.CoefficientsPartiels.CopyFrom(optionsSource.CoefficientsPartiels);
+                _TempOptionsSource.CoefficientsPartiels.CoefficientsPartielsName = optionsSource.CoefficientsPartiels.CoefficientsPartielsName;
+                _TempOptionsSource.CoefficientsPartiels.CoefficientsPartielsNamePersonnalized = optionsSource.CoefficientsPartiels.CoefficientsPartielsNamePersonnalized;
 
                 if (TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
                 {

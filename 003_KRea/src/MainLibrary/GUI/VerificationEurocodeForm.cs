@@ -493,9 +493,9 @@ namespace KRea.MainLibrary.GUI
                     ResultatsELUMEL resultats;
                     if (gbxCombinaisons.Visible && ((EnumVisualisationCombinaison)ctlChoixResultatsCombinaison.SelectedItem == EnumVisualisationCombinaison.Combinaisons))
                     {
-                        // The combination result is expected to be of the same result type as the
-                        // phase's own.
-                        resultats = ((ResultatsELUMEL)getResultatELUForCombinaisons(phase.NumeroPhase));
+                        // When the combination result is not of the phase's result type, the
+                        // phase's own is shown.
+                        resultats = (getResultatELUForCombinaisons(phase.NumeroPhase) as ResultatsELUMEL) ?? ((ResultatsELUMEL)phase.ResultatsELU);
                     }
                     else
                     {
@@ -714,7 +714,7 @@ namespace KRea.MainLibrary.GUI
                     ResultatsELUMEL resultats;
                     if (gbxCombinaisons.Visible && ((EnumVisualisationCombinaison)ctlChoixResultatsCombinaison.SelectedItem == EnumVisualisationCombinaison.Combinaisons))
                     {
-                        resultats = ((ResultatsELUMEL)getResultatELUForCombinaisons(phase.NumeroPhase));
+                        resultats = (getResultatELUForCombinaisons(phase.NumeroPhase) as ResultatsELUMEL) ?? ((ResultatsELUMEL)phase.ResultatsELU);
                     }
                     else
                     {

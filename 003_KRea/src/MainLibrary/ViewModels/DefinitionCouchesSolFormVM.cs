@@ -268,7 +268,7 @@ namespace KRea.MainLibrary.ViewModels
 
                 // Selecting with false drops the edits pending on the current layer instead of
                 // saving them over the copied data.
-                if (dpDest.CouchesSol.Count > 0)
+                if (destination == this.EcranEnCours && dpDest.CouchesSol.Count > 0)
                     CommandSelectSoil(dpDest.CouchesSol[0], false);
             }
         }
@@ -285,9 +285,11 @@ namespace KRea.MainLibrary.ViewModels
             // 2 data.
             bool retour = (ecran == Project.EnumEcran.Ecran1 || donneesProjetEcran1.ParentProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran) ? this.donneesProjetEcran1.CheckIntegrity(out s) : this.donneesProjetEcran2.CheckIntegrity(out s);
 
-            // The layer reported by the check is selected so the user lands on the layer at fault.
+            // The layer reported by the check is selected so the user lands on the layer at fault,
+            // only when it belongs to the wall being edited: the form checks both walls to mark
+            // their tabs, and a layer of the other wall would select a same-numbered layer here.
             // The current layer's edits are saved first.
-            if (s != null)
+            if (s != null && donneesProjetEnCours.CouchesSol.Contains(s))
                 CommandSelectSoil(s, true);
 
             return retour;

@@ -111,7 +111,9 @@ namespace KRea.PrintingLibrary
 
 			if (NbActionsTodraw > 0)
 			{
+				var indexSubAction = IndexSubActionTodraw;
 				DrawSubStringsInline(e, $"{Project.Localizer["KreaPrintResultsTab.LblListeActions", Localization.LocalizedGroup.LocalizedLines]}\r\n");
+				IndexSubActionTodraw = indexSubAction;
 			}
 
 			// The loop stops as soon as a draw sets HasMorePages. IndexActionTodraw keeps its
@@ -151,7 +153,7 @@ namespace KRea.PrintingLibrary
 					var listSubString = act.GetSubStringToPrint();
 					// Sub-lines start at IndexSubActionTodraw, so a page that broke inside an
 					// action resumes after the last sub-line drawn.
-					for (var i = IndexSubActionTodraw; i < listSubString.Count; i++)
+					for (var i = IndexSubActionTodraw; i < listSubString.Count && !e.HasMorePages; i++)
 					{
 						var longSubString = listSubString[i];
 						DrawSubStringsInline(e, longSubString);
@@ -181,12 +183,16 @@ namespace KRea.PrintingLibrary
 						{
 							sb.Clear();
 							var listSubString = ((ActionCoefficientMEL)act).GetStringSubToPrint(true);
-							for (var i = IndexSubActionTodraw; i < listSubString.Count; i++)
+							for (var i = IndexSubActionTodraw; i < listSubString.Count && !e.HasMorePages; i++)
 							{
 								var longSubString = listSubString[i];
 								DrawSubStringsInline(e, longSubString);
 							}
 						}
+					}
+					else
+					{
+						IndexActionTodraw++;
 					}
 				}
 				else
@@ -207,7 +213,7 @@ namespace KRea.PrintingLibrary
 						{
 							sb.Clear();
 							var listSubString = action.GetStringSubToPrint(true);
-							for (var i = IndexSubActionTodraw; i < listSubString.Count; i++)
+							for (var i = IndexSubActionTodraw; i < listSubString.Count && !e.HasMorePages; i++)
 							{
 								var longSubString = listSubString[i];
 								DrawSubStringsInline(e, longSubString);
@@ -218,7 +224,7 @@ namespace KRea.PrintingLibrary
 					{
 						sb.Clear();
 						var listSubString = act.GetSubStringToPrint();
-						for (var i = IndexSubActionTodraw; i < listSubString.Count; i++)
+						for (var i = IndexSubActionTodraw; i < listSubString.Count && !e.HasMorePages; i++)
 						{
 							var longSubString = listSubString[i];
 							DrawSubStringsInline(e, longSubString);
@@ -227,6 +233,10 @@ namespace KRea.PrintingLibrary
 
 				}
                 
+				// Once an action is complete, the next one starts at its first sub-line.
+				if (!e.HasMorePages)
+					IndexSubActionTodraw = 0;
+
 				// A blank line follows the last action, but only if it is still on this page.
 				if (IndexActionTodraw == NbActionsTodraw)
 				{
@@ -237,9 +247,10 @@ namespace KRea.PrintingLibrary
 				}
 			}
 
-			// The convergence note is drawn even after a page break has been requested. If it does
-			// not fit, DrawSubStringsInline sets HasMorePages again.
-			DrawNbIterations(e, _indexInPhasagePhaseList);
+			// The convergence note is drawn only when no page break has been requested. If it does
+			// not fit, DrawSubStringsInline sets HasMorePages.
+			if (!e.HasMorePages)
+				DrawNbIterations(e, _indexInPhasagePhaseList);
 		}
 		//<summary>
 		// Dessin du nombre d'itérations
@@ -401,7 +412,11 @@ namespace KRea.PrintingLibrary
                     sb.AppendLine(st.addTab());
                 }
                 sb.AppendLine(string.Empty);
-                DrawStrings(e, sb.ToString());
+                if (!DrawStrings(e, sb.ToString()))
+                {
+                    sb.Clear();
+                    return false;
+                }
             }
             sb.Clear();
             
@@ -432,8 +447,12 @@ namespace KRea.PrintingLibrary
                     // it is reset before the design values are drawn from their start.
                     IndexSubActionTodraw = 0;
                 }
+                else
+                {
+                    NeedDisplayTitleOfSubActions = true;
+                }
             }
-            if (((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.Verification)
+            if (!NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.Verification)
             {
                 incrementeActionIndex = DrawDesignValues(e, sb, ((ActionRedefinitionCouchesSols)act).DesignValues);
             }
@@ -519,6 +538,8 @@ namespace KRea.PrintingLibrary
             if (NeedDisplayTitleOfSubActions)
             {
 				incrementeActionIndex=DrawActionMelSubActionTitle(e, sb, act);
+				if (!incrementeActionIndex)
+					return false;
             }
 
             // When AutoCorrectionAngleContreButee is set, only the title is printed. The title
@@ -695,7 +716,8 @@ namespace KRea.PrintingLibrary
 					// The extra increment skips past the item just drawn without advancing the
 					// line. DrawSubStrings has already incremented the index when it advanced the
 					// line, so the two together step over both items of the pair.
-					IndexSubActionTodraw++;
+					if (incrementeActionIndex)
+						IndexSubActionTodraw++;
 				}
 				else
 				{

@@ -37,6 +37,7 @@ namespace KRea.PrintingLibrary
             // Minimum room for one title, one header row and one data row, so a table never starts
             // with only its title on a page.
             int heightminimal = ConfigPrinting.TitleTabHeightAssistant + ConfigPrinting.EnteteDataHeight + ConfigPrinting.DataHeight;
+            Rectangle = rectangle;
 
             if (Rectangle.Height > +heightminimal)
             {

@@ -108,8 +108,8 @@ internal partial class PdfGraphics : IGraphics
 
     // 2. GESTION DE LA POLICE (FALLBACK)
     XFont xFont = null;
-    // The size is divided by 0.75, so a 9-point GDI font is requested at 12.
-    double fontSize = font.Size / ScaleFactor;
+    // The size is multiplied by 0.75, as in MeasureString, so a 12-point GDI font is requested at 9.
+    double fontSize = font.Size * ScaleFactor;
     // If the named font cannot be created, Segoe UI is used with the same size and style.
     try
     {

@@ -31,11 +31,11 @@ namespace KRea.PrintingLibrary.Base
 
             // B. Le PrintDocument exige un rectangle pour la zone d'impression
             // On prend l'équivalent de la page entière, par exemple
-            _pageBounds = new Rectangle(0, 0, 794, 1123);
+            _pageBounds = new Rectangle(0, 0, 1123, 794);
 
             // Marges (exemple: 40 px)
             int marginX = 40, marginY = 40;
-            // With 40 on each side this gives (40, 40, 714, 1043).
+            // With 40 on each side this gives (40, 40, 1043, 714).
             _marginBounds = new Rectangle(
                 _pageBounds.X + marginX,
                 _pageBounds.Y + marginY,

@@ -38,11 +38,11 @@ internal class PdfPrintPageEventsArgs : IPrintPageEventArgs
     XGraphics xg = XGraphics.FromPdfPage(pg);
     this._pdfGraphics = new PdfGraphics(xg); // <--- On utilise votre wrapper ici !
 
-    // Configuration des dimensions (Exemple A4 Portrait)
+    // Configuration des dimensions (Exemple A4 Paysage)
     // Largeur A4 : 210mm ≈ 2480 px (à 300dpi) ou 8.27 pouces
     // Ici, nous utilisons des pixels "standards" pour l'écran/impression par défaut
-    this._pageBounds = new Rectangle(0, 0, 794, 1123); // A4 @ 96 DPI
-    // The margin area is inset by 40 on every side. With 794 x 1123 this gives a 714 x 1043 area
+    this._pageBounds = new Rectangle(0, 0, 1123, 794); // A4 @ 96 DPI
+    // The margin area is inset by 40 on every side. With 1123 x 794 this gives a 1043 x 714 area
     // starting at (40, 40).
     int erreur = 40;
     this._marginBounds = new Rectangle(_pageBounds.X + erreur, _pageBounds.Y + erreur, _pageBounds.Width - (erreur * 2), _pageBounds.Height - (erreur * 2));

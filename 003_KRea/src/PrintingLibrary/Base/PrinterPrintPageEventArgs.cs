@@ -27,7 +27,7 @@ public class PrinterPrintPageEventArgs : IPrintPageEventArgs
   {
     this._e = e;
     this._currentGraphics = new PrinterGraphics(e.Graphics);
-    // Cancel is copied only once, and changes made here are not written back to the event.
+    // Cancel reads and writes the wrapped event directly.
     this.Cancel = e.Cancel;
     this.HasMorePages = e.HasMorePages;
     this.MarginBounds = e.MarginBounds;
@@ -37,7 +37,7 @@ public class PrinterPrintPageEventArgs : IPrintPageEventArgs
   #endregion
 
   #region IPrintPageEventArgs Implementation
-  public bool Cancel { get; set; }
+  public bool Cancel { get => _e.Cancel; set => _e.Cancel = value; }
 
   /// <summary>
   /// Reads and writes the wrapped event directly, so setting it here is what makes the print job

@@ -68,6 +68,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             IndexPhaseToDraw = indexPhase;
             _indexInPhasagePhaseList = IndexPhaseToDraw;
             IndexActionTodraw01 = actionsIndex01;
+            IndexActionTodraw = actionsIndex01;
             IndexSubActionTodraw = indexSubActionToDraw;
             NeedDisplayTitleOfSubActions = needDisplayTitleOfSubActions;
             CurrentEcran = currentEcran;
@@ -172,12 +173,17 @@ namespace KRea.PrintingLibrary.Components.Actions
                         {
                             sb.Clear();
                             List<string> stsSub = ((KReaBusinessLibrary.Actions.ActionCoefficientMEL)action).GetStringSubToPrint(true);
-                            for (int isub = IndexSubActionTodraw; isub < stsSub.Count; isub++)
+                            for (int isub = IndexSubActionTodraw; isub < stsSub.Count && !e.HasMorePages; isub++)
                             {
                                 string stsb = stsSub[isub];
                                 DrawSubStringsInline(e, stsb);
                             }
                         }
+                    }
+                    else
+                    {
+                        IndexActionTodraw++;
+                        e.HasMorePages = false;
                     }
 
                 }
@@ -221,6 +227,8 @@ namespace KRea.PrintingLibrary.Components.Actions
                     }
                 }
 
+                if (!e.HasMorePages) IndexSubActionTodraw = 0;
+
                 // After the last action a blank line separates this list from the iteration count.
                 if (IndexActionTodraw == NbActionsTodraw && !e.HasMorePages)
                 {
@@ -228,7 +236,7 @@ namespace KRea.PrintingLibrary.Components.Actions
                 }
             }
 
-            DrawNbIterations(e, _indexInPhasagePhaseList);
+            if (!e.HasMorePages) DrawNbIterations(e, _indexInPhasagePhaseList);
         }
 
         /// <summary>
@@ -429,10 +437,14 @@ namespace KRea.PrintingLibrary.Components.Actions
                 {
                     IndexSubActionTodraw = 0;
                 }
+                else
+                {
+                    NeedDisplayTitleOfSubActions = true;
+                }
             }
-            // Design values are drawn even if the header just failed; the result of that draw then
+            // Design values are drawn once the header is done; the result of that draw then
             // decides completion.
-            if (((KReaBusinessLibrary.Actions.ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
+            if ((res || !NeedDisplayTitleOfSubActions) && ((KReaBusinessLibrary.Actions.ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
             {
                 res = DrawDesignValues(e, sb, ((KReaBusinessLibrary.Actions.ActionRedefinitionCouchesSols)act).DesignValues);
             }
@@ -488,8 +500,7 @@ namespace KRea.PrintingLibrary.Components.Actions
         }
 
         /// <summary>
-        /// Seismic title is drawn without checking whether it fit, and without a trailing blank
-        /// line, unlike the generic action.
+        /// Seismic title is drawn without a trailing blank line, unlike the generic action.
         /// </summary>
         private bool DrawActionsTabSeisme(IPrintPageEventArgs e, StringBuilder sb, KReaBusinessLibrary.Actions.IPrintableAction act)
         {
@@ -497,7 +508,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             {
                 List<string> sts = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
                 foreach (string s in sts) sb.AppendLine(s.addTab(1));
-                DrawStrings(e, sb.ToString());
+                if (!DrawStrings(e, sb.ToString())) return false;
             }
 
             sb.Clear();
@@ -522,6 +533,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             if (NeedDisplayTitleOfSubActions)
             {
                 res = DrawActionMelSubActionTitle(e, sb, act);
+                if (!res) return false;
             }
             if (!((KReaBusinessLibrary.Actions.ActionCoefficientMEL)act).AutoCorrectionAngleContreButee)
             {
@@ -688,7 +700,7 @@ namespace KRea.PrintingLibrary.Components.Actions
                 {
                     // A label that is the last line has no partner, so it moves down itself.
                     res = DrawSubStrings(e, stringList[IndexSubActionTodraw], IndexSubActionTodraw < nbstr - 1, 0);
-                    IndexSubActionTodraw++;
+                    if (res) IndexSubActionTodraw++;
                 }
                 else
                 {

@@ -681,7 +681,7 @@ namespace KRea.ChartTools
             v.LineStyle.DashStyle = style;
             v.MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
             v.LineMarkerOptions.Size = 3;
-            s.CrosshairLabelPattern = "{A:0.##} kN/m²";
+            s.CrosshairLabelPattern = "{A:0.##} " + ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Pressure, UnitConverter.ActiveUnitSystem, true);
             return s;
         }
     }

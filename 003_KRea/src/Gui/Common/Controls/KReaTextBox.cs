@@ -141,14 +141,14 @@ public class KReaTextBox : TextEdit, INotifyValueChanged, ILocalizable
         
         if (IsKeyUpManaged || e.KeyCode == Keys.Enter)
         {
-            // The flag is cleared around the event so handlers can set Text, then restored because
-            // focus remains.
+            // The flag is cleared around the event so handlers can set Text, then restored if
+            // focus remains (a handler that moves focus away has already run the leave).
             if(e.KeyCode == Keys.Enter)
                 IsBeingModified = false;
 
             OnValueUpdated(this, e);
 
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && ContainsFocus)
                 IsBeingModified = true;
         }
     }

@@ -45,14 +45,15 @@ public class Model3DRenderer : IDisposable
         // The chart list is rebuilt on every call.
         _charts = [];
 
-        _charts.AddRange(DrawStructure());
-        _charts.AddRange(DrawHelpers3D.DrawGlobalAxes(_ctx));
-
         // Clamp to the last phase. With no phases the index becomes -1 and no actions are drawn.
         if (_ctx.SelectedPhaseIndex>= _ctx.Project.DonneesProjet1.Phasage.Phases.Count)
         {
             _ctx.SelectedPhaseIndex = _ctx.Project.DonneesProjet1.Phasage.Phases.Count - 1;
         }
+
+        _charts.AddRange(DrawStructure());
+        _charts.AddRange(DrawHelpers3D.DrawGlobalAxes(_ctx));
+
         if (_ctx.SelectedPhaseIndex >= 0)
         {
             var selectedphase = _ctx.Project.DonneesProjet1.Phasage.Phases[_ctx.SelectedPhaseIndex];
@@ -106,9 +107,10 @@ public class Model3DRenderer : IDisposable
         var wallLayers = new List<GenericChart>();
         var wallLabels = new List<GenericChart>();
         var walls = _ctx.Project.Structure3D.GetWalls();
-        // Soil levels use the project's selected phase, indexed in branch-hierarchy order. This is
-        // separate from the context index clamped in DrawModel.
-        var currentPhase = _ctx.Project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_ctx.Project.SelectedPhaseIndex];
+        // Soil levels use the context's phase index clamped in DrawModel, as the actions do.
+        var currentPhase = _ctx.SelectedPhaseIndex >= 0
+            ? _ctx.Project.DonneesProjet1.Phasage.Phases[_ctx.SelectedPhaseIndex]
+            : null;
 
         // Wall height. For example, a head at 0 and a last base at -12 gives 12.
         var delta = Math.Abs(_ctx.Project.Structure3D.CoteTete.ValueForChartControl
@@ -124,7 +126,10 @@ public class Model3DRenderer : IDisposable
                 _ctx.Zmax);
 
             wallLayers.Add(DrawHelpers3D.DrawRectangleSurface(p0, p1, wallColor, wall.LocalizedName, 0.5));
-            wallLayers.AddRange(DrawSoilLevelAlongWall(wall, currentPhase, delta));
+            if (currentPhase != null)
+            {
+                wallLayers.AddRange(DrawSoilLevelAlongWall(wall, currentPhase, delta));
+            }
 
             var center = DrawHelpers3D.GetCenter(p0, p1);
             wallLabels.Add(DrawHelpers3D.DrawLabel(center, wall.LocalizedName, channeling: 0));

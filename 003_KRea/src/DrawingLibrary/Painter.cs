@@ -1004,8 +1004,8 @@ namespace KRea.DrawingLibrary
         }
 
         /// <summary>
-        /// Finds the largest distance + width among the surcharges, in real units. Plain Caquot
-        /// surcharges, whose width is already tied to the drawing width, are left out.
+        /// Finds the largest distance + width among the surcharges, in real units. Caquot
+        /// surcharges, of every kind, whose width is already tied to the drawing width, are left out.
         /// </summary>
         private void ChercheMaxLargeursSurchargesToDraw(bool resetValue)
         {
@@ -1018,7 +1018,7 @@ namespace KRea.DrawingLibrary
                 for (int i = 0; i < _ctx._ActionsSurchargeToDraw.Count; i++)
                 {
                     ActionSurchargeToDraw action = _ctx._ActionsSurchargeToDraw[i];
-                    if (action.TypeAction == EnumActions.SurchargeCaquot)
+                    if (action.TypeAction == EnumActions.SurchargeCaquot || action.TypeAction == EnumActions.SurchargeCaquotPhasage3D || action.TypeAction == EnumActions.SurchargeCaquotPhasage)
                     {
                         continue;
                     }

@@ -114,5 +114,26 @@ namespace DrawingTests
                 Project.ActiveProject = null;
             }
         }
+
+        [Fact]
+        public void The_model_of_a_project_whose_selected_phase_was_removed_shows_the_last_phase()
+        {
+            Project project = NewRectangular3DProject();
+            try
+            {
+                // The project still points at a third phase that is no longer there.
+                project.SelectedPhaseIndex = 2;
+                var renderer = new Model3DRenderer(project);
+                string html = GenericChart.toEmbeddedHTML(renderer.DrawModel());
+
+                // The last phase is drawn: its strut and the ground along the walls.
+                Assert.Contains("Buton B1", html);
+                Assert.Contains("TN", html);
+            }
+            finally
+            {
+                Project.ActiveProject = null;
+            }
+        }
     }
 }

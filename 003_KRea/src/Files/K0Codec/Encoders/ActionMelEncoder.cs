@@ -26,9 +26,9 @@ namespace KRea.Files.K0Codec.Encoders
             // Current soil levels are stored four per wall, two left then two right, so wall 2
             // uses entries 4 to 7.
             int indiceDebutProfondeursSol = (indiceEcran - 1) * 4;
-            // The over-excavation is added in elevation mode and subtracted in depth mode: level
-            // 10 with 0.5 gives 10.5 or 9.5.
-            int facteurMultiplicatif = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Cotes ? 1 : -1;
+            // The over-excavation is subtracted in elevation mode and added in depth mode: level
+            // 10 with 0.5 gives 9.5 or 10.5.
+            int facteurMultiplicatif = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Cotes ? -1 : 1;
 
             soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data("", soilManager.NiveauxSolEncours[indiceDebutProfondeursSol + 0] + actionMEL.SurExcavationGauche.Value * facteurMultiplicatif));
             soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data("", soilManager.NiveauxSolEncours[indiceDebutProfondeursSol + 1] + actionMEL.SurExcavationGauche.Value * facteurMultiplicatif));

@@ -51,8 +51,8 @@ namespace KRea.Files.K0Codec
             SaveCalcDate(outputFileName + ".time");
             Write_ik001(outputFileName + ".ik001", false);
             Write_ik051(outputFileName + ".ik051", false);
-            Encodek02(outputFileName + ".ik002", false);
             EncodeCombDefinition(outputFileName + "_comb.txt");
+            Encodek02(outputFileName + ".ik002", false);
 
             Write_ik001(outputFileName + "_comments.ik001", true);
             Write_ik051(outputFileName + "_comments.ik051", true);
@@ -353,7 +353,8 @@ namespace KRea.Files.K0Codec
                             break;
                     }
 
-                    linesToWrite.Add(line);
+                    if (line.Length > 0)
+                        linesToWrite.Add(line);
                 }
             }
             catch (Exception ex)

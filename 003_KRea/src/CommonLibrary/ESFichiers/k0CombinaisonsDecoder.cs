@@ -152,7 +152,7 @@ namespace KRea.CommonLibrary.ESFichiers
             {
                 ActionCoefficientMEL actionMEL = phase.GetActionMEL();
                 //Sélection du fichier approprié selon MEL-F ou MEL-D
-                if (actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF)
+                if (actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF)
                     fileName = fileToload + ".ok072";
                 else
                     fileName = fileToload + ".ok082";
@@ -440,7 +440,7 @@ namespace KRea.CommonLibrary.ESFichiers
             if (phaseMere.EcranConsole)
             {
                 ActionCoefficientMEL actionMEL = phaseMere.GetActionMEL();
-                if (actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF)
+                if (actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF)
                     ChargeResultatsCombinaisonsSyntheseELUMELF(result, listePhasesCombinaisons);
                 else
                     ChargeResultatsCombinaisonsSyntheseELUMELD(result, listePhasesCombinaisons);

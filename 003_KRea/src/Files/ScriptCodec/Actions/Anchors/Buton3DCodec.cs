@@ -15,7 +15,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
     public class Buton3DCodec : DeactivatableActionCodec<ActionButon3D>
     {
         protected override string ActionProperties => "Z X1 Y1 X2 Y2 ES [[activeP [P]] [TravTr] [[compElastoplast] Ftr Fcp] [T α]]";
-        protected override string ModificationProperties => "ES [[activeP [P]] [TravTr] [[compElastoplast] Ftr Fcp] [T]";
+        protected override string ModificationProperties => "ES [[activeP [P]] [[compElastoplast] Ftr Fcp] [T]";
         public Buton3DCodec()
         {
             instruction = CodecUtility.StrutInstruction.GetLocalizedInstruction();

@@ -16,7 +16,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Anchors
 
         protected override string modificationProperties
         {
-            get { return @"ES [[ModifP [P]] [TravTr] [[ModifElasto] Ftr Fcp] [T]"; }
+            get { return @"ES [[ModifP [P]] [[ModifElasto] Ftr Fcp] [T]"; }
         }
 
         public Buton3DCodec()

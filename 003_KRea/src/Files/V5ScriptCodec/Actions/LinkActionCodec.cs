@@ -97,9 +97,11 @@ namespace KRea.Files.V5ScriptCodec.Actions
 					// Modification or desactivation of a previous action
 
 					List<ActionDesactivable> previousActions = action.GetDesactivableActions();
-					// Unlike the other deactivatable codecs, an unmatched number leaves
-					// ActionCible null here and does not fail the line.
+					// The number on the line must match an existing deactivatable action; a miss
+					// fails the line and the action is not added.
 					action.ActionCible = previousActions.Find(a => a.NumeroAction == state.CurrentLine.GetWordInt(2));
+					if (action.ActionCible == null)
+						throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), instructionSyntaxError);
 					if (action.TypeActivation == EnumActiverDesactiver.Modifier)
 						DecodeModificationtionProperties(state, action);
 				}

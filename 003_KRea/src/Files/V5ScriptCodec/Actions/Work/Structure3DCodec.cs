@@ -134,11 +134,10 @@ namespace KRea.Files.V5ScriptCodec.Actions.Work
                         state.CurrentLine.WordDoubleToData(7, section.vvh);
 
 
-                        // With thermal effects on and more than 8 words, words 8 and 9 are the
+                        // With thermal effects on and more than 9 words, words 8 and 9 are the
                         // thermal coefficients and word 10 the surface weight; otherwise word 8 is
-                        // the weight. A line with thermal on but only 9 words is read as
-                        // coefficients plus no weight.
-                        if (Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true && state.CurrentLine.Words.Count > 8)
+                        // the weight, so a line written without thermal data still loads.
+                        if (Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true && state.CurrentLine.Words.Count > 9)
                         {
                             state.CurrentLine.OptionalWordDoubleToData(8, section.CoefficientDilatationThermiqueHorizontal); //αh
                             state.CurrentLine.OptionalWordDoubleToData(9, section.CoefficientDilatationThermiqueVertical); // αv 
@@ -156,10 +155,10 @@ namespace KRea.Files.V5ScriptCodec.Actions.Work
                         state.CurrentLine.WordDoubleToData(2, section.EI);
                         state.CurrentLine.WordDoubleToData(3, section.CoeffPoisson);
 
-                        // Same rule for isotropic sections: with thermal on and more than 4 words,
+                        // Same rule for isotropic sections: with thermal on and more than 5 words,
                         // word 4 is the coefficient and word 5 the weight, otherwise word 4 is the
                         // weight.
-                        if (Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true && state.CurrentLine.Words.Count > 4)
+                        if (Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true && state.CurrentLine.Words.Count > 5)
                         {
                             state.CurrentLine.OptionalWordDoubleToData(4, section.CoefficientDilatationThermiqueLineiqueIsotrope); //α
                             state.CurrentLine.OptionalWordDoubleToData(5, section.PoidsSurfacique);

@@ -37,15 +37,15 @@ public class ApproachCodec : IV5ScriptCodec
           throw new Exception();
       }
 
-      // A custom approach starts from the Personnalise program defaults and names a base norm in
-      // word 3. That base norm may not itself be Personnalise.
+      // A custom approach names a base norm in word 3 and starts from that norm's program
+      // defaults. That base norm may not itself be Personnalise.
       if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalise)
       {
-        approach.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsName).Coefficients);
-        approach.CoefficientsMEL.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsName).CoefficientsMEL);
         approach.CoefficientsPartielsNamePersonnalized = (EnumCoefficientsPartiels)state.CurrentLine.GetWordAsEnum<EnumCoefficientsPartiels>(3);
         if (approach.CoefficientsPartielsNamePersonnalized == EnumCoefficientsPartiels.Personnalise)
           throw new Exception();
+        approach.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsNamePersonnalized).Coefficients);
+        approach.CoefficientsMEL.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsNamePersonnalized).CoefficientsMEL);
 
         // SSIM and LEM can be in line after
         while (state.CurrentLineIndex < state.Script.Count - 1 && (state.Script[state.CurrentLineIndex + 1].Words.Count > 0 && (state.Script[state.CurrentLineIndex + 1].Words[0] == _ssimInstruction

@@ -51,5 +51,24 @@ namespace FilesTests
             Assert.Equal(EnumCoteParoi.Droite, caquotLu.CoteApplication);
             Assert.Equal(10, caquotLu.ValeurSurcharge.Value);
         }
+
+        [Fact]
+        public void An_accidental_phase_is_read_back_accidental_with_its_actions()
+        {
+            Project project = ProjectFixture.NewProject();
+            Phase phase2 = project.AddNewPhase();
+            ActionButon buton = new ActionButon(phase2);
+            buton.NiveauApplication.Value = -1;
+            buton.Raideur.Value = 50000;
+            phase2.Actions.Add(buton);
+            phase2.IsAccidental = true;
+
+            string script = new V5ScriptCodec().Encode(project);
+            Project lu = new V5ScriptCodec().Decode(script);
+
+            Phase lu2 = lu.DonneesProjet1.Phasage.Phases[2];
+            Assert.True(lu2.IsAccidental);
+            Assert.Equal(-1, lu2.Actions.OfType<ActionButon>().Single().NiveauApplication.Value);
+        }
     }
 }

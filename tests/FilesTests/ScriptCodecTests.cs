@@ -70,5 +70,27 @@ namespace FilesTests
             Assert.True(lu2.IsAccidental);
             Assert.Equal(-1, lu2.Actions.OfType<ActionButon>().Single().NiveauApplication.Value);
         }
+
+        [Fact]
+        public void The_base_level_of_the_limit_equilibrium_options_is_read_back()
+        {
+            // Phase 1 is a cantilever: its limit-equilibrium options compute the embedment by the
+            // D method from a given base level.
+            Project project = ProjectFixture.NewProject();
+            project.ProjectOptions.EffectuerVerificationsELU = true;
+            Phase phase1 = project.DonneesProjet1.Phasage.Phases[1];
+            phase1.EcranConsole = true;
+            phase1.UpdateActionsAutomatiques();
+            ActionCoefficientMEL mel = phase1.Actions.OfType<ActionCoefficientMEL>().Single();
+            mel.MethodeAutomatique = false;
+            mel.CalculMEL = ActionCoefficientMEL.EnumCalculMEL.LEMFicheD;
+            mel.MethodeFicheD = ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre;
+            mel.NiveauBaseFiche.Value = -8;
+
+            string script = new V5ScriptCodec().Encode(project);
+            Project lu = new V5ScriptCodec().Decode(script);
+            ActionCoefficientMEL melLu = lu.DonneesProjet1.Phasage.Phases[1].Actions.OfType<ActionCoefficientMEL>().Single();
+            Assert.Equal(-8, melLu.NiveauBaseFiche.Value);
+        }
     }
 }

@@ -272,7 +272,12 @@ public class RedefinitionCouchesSolsPanel3D : ActionPanel,
         if(IsPanelLoading)
             return;
 
+        IsPanelLoading = true;
+        if (ctlCoteRadio.SelectedItem != null)
+            _action.CoteApplication = (EnumCoteParoi)ctlCoteRadio.SelectedItem;
         RefreshComboSol(_action);
+        SelectComboSol(_action);
+        IsPanelLoading = false;
         FireNeedSaveTo();
     }
 

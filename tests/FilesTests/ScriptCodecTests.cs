@@ -4,6 +4,7 @@ using KRea.Files;
 using KRea.Files.ScriptCodec;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Localization;
@@ -91,6 +92,38 @@ namespace FilesTests
             Project lu = new V5ScriptCodec().Decode(script);
             ActionCoefficientMEL melLu = lu.DonneesProjet1.Phasage.Phases[1].Actions.OfType<ActionCoefficientMEL>().Single();
             Assert.Equal(-8, melLu.NiveauBaseFiche.Value);
+        }
+
+        [Fact]
+        public void A_3D_anchor_modified_with_a_maximum_force_and_no_new_prestress_is_read_back_so()
+        {
+            // A 3D project on a 10 x 6 pit: an anchor set in phase 1 with a prestress of 100, then
+            // modified in phase 2 with a maximum force of 300 and its prestress left as it was.
+            Project project = ProjectFixture.NewProject();
+            project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
+            project.Structure3D.RectangularStructure.XLength.Value = 10;
+            project.Structure3D.RectangularStructure.YLength.Value = 6;
+            Phase phase1 = project.DonneesProjet1.Phasage.Phases[1];
+            ActionTirantScelle3D tirant = new ActionTirantScelle3D(phase1);
+            tirant.Noeud.LevelPoint.Value = -2;
+            tirant.Noeud.GlobalX.Value = 5;
+            tirant.Raideur.Value = 20000;
+            tirant.Precontrainte.Value = 100;
+            phase1.Actions.Add(tirant);
+            Phase phase2 = project.AddNewPhase();
+            ActionTirantScelle3D modification = new ActionTirantScelle3D(phase2) { TypeActivation = EnumActiverDesactiver.Modifier, ActionCible = tirant };
+            modification.Raideur.Value = 20000;
+            modification.ChangePrecontrainte = false;
+            modification.OptionElastoplastique = true;
+            modification.EffortMaximal.Value = 300;
+            phase2.Actions.Add(modification);
+
+            Project lu = new V5ScriptCodec().Decode(new V5ScriptCodec().Encode(project));
+
+            ActionTirantScelle3D modificationLue = lu.DonneesProjet1.Phasage.Phases[2].Actions.OfType<ActionTirantScelle3D>().Single();
+            Assert.False(modificationLue.ChangePrecontrainte);
+            Assert.True(modificationLue.OptionElastoplastique);
+            Assert.Equal(300, modificationLue.EffortMaximal.Value);
         }
     }
 }

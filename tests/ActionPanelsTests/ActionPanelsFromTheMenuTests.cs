@@ -192,4 +192,23 @@ public class ActionPanelsFromTheMenuTests : IDisposable
         Assert.Equal(3.5, action.PointsPressionImposees[0].Niveau.Value, 9);
         Assert.Equal(action.PointsPressionImposees[0].Niveau.DisplayValue, grid[1, 0].FormattedValue);
     }
+
+    [Fact]
+    public void Levels_pasted_on_the_new_row_of_the_grid_of_imposed_pressures_3D_become_new_points()
+    {
+        Project project = New3DProject();
+        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.CaracteristiquesSols.PousseeButeeImposeePanel3d>(project, "CaracteristiquesSols", EnumActions.Butee3dPousseeImposee);
+        var action = (ActionPousseeButeeImposee3d)project.CurrentAction;
+        var grid = Part<KReaDataGridControl>(panel, "ctlPointsListControl");
+        grid.CreateControl();
+        var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+
+        // The user stands on the level cell of the new row and pastes two levels (Ctrl+V).
+        view.FocusedColumn = view.Columns.ColumnByFieldName("InputNiveau");
+        view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+        Clipboard.SetText("4\n5\n");
+        typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
+
+        Assert.Equal(new[] { 4.0, 5.0 }, action.PointsPressionImposees.Where(p => !p.Niveau.IsVoid).Select(p => p.Niveau.Value));
+    }
 }

@@ -80,9 +80,6 @@ namespace KRea.MainLibrary.GUI.ActionPanels.AncragesEcran
             // Enregistre les valeurs saisies dans le data de la source
             ActionModificationRaideurEcran action = (ActionModificationRaideurEcran)actionSource;
 
-            // Valeurs saisies
-            action.NouveauProduitInertie.SaveInputValue(this.txtRaideurEi.Text);
-
             Data dataPEI;
             Data dataEI;
             bool EIupdated = false;
@@ -97,6 +94,8 @@ namespace KRea.MainLibrary.GUI.ActionPanels.AncragesEcran
                 PEIupdated = true;
 
 
+            // Valeurs saisies
+            action.NouveauProduitInertie.SaveInputValue(this.txtRaideurEi.Text);
             action.PourcentageModification.SaveInputValue(this.txtPourcentageEI.Text);
 
 

@@ -318,11 +318,11 @@ namespace KRea.Gui.Forms
 
             exportScageButton.SuperTip = new SuperToolTip();
             exportScageButton.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.exportScageButton", LocalizedGroup.ToolTips]);
-            exportScageButton.Enabled = !manau;
+            exportScageButton.Enabled = enableResults && !manau;
 
             iExportResultats.SuperTip = new SuperToolTip();
             iExportResultats.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.iExportResultats", LocalizedGroup.ToolTips]);
-            iExportResultats.Enabled = !manau;
+            iExportResultats.Enabled = enabled && !manau;
 
             modeScriptButton.SuperTip = new SuperToolTip();
             modeScriptButton.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.modeScriptButton", LocalizedGroup.ToolTips]);
@@ -449,10 +449,12 @@ namespace KRea.Gui.Forms
 
             try
             {
-                // A project with no file path goes through Save As first.
+                // A project with no file path goes through Save As instead, which saves only
+                // when its dialog is confirmed.
                 if (ActiveProject.ProjectFilePath == null || ActiveProject.ProjectFilePath == string.Empty)
                 {
                     this.SaveProjectAs();
+                    return;
                 }
 
                 ActiveProject.Save();

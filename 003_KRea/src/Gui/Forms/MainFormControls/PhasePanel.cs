@@ -767,13 +767,13 @@ namespace KRea.Gui.Forms.MainFormControls
                     ToolStripMenuItem item = new ToolStripMenuItem(ph.NomPhasePourOnglet + ": " + ph.NomPhase);
 
                     // Only the identifier is captured for each entry. The target phase is looked
-                    // up again in screen 1's Phases at click time, and nothing happens if it is no
-                    // longer found.
+                    // up again in the action's own phasing at click time, and nothing happens if it
+                    // is no longer found.
                     Guid phaseId = ph.Identifiant;
 
                     item.Click += (sd, ed) =>
                     {
-                        var phase = MainForm.ActiveProject.DonneesProjet1.Phasage.Phases.FirstOrDefault(p => p.Identifiant == phaseId);
+                        var phase = currentAction.ParentPhase.ParentPhasage.Phases.FirstOrDefault(p => p.Identifiant == phaseId);
 
                         if (phase != null)
                         {

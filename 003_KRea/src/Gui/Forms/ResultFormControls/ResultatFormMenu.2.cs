@@ -186,9 +186,8 @@ namespace KRea.Gui.Forms.ResultFormControls
             set
             {
                 // The check group is set before the phase is reset to Els. When hiding, it always
-                // ends hidden. When showing, ChoixElsElu is still read through the old group
-                // visibility, so it reports Els if the group was hidden before.
-                gbxVerificationELU.Visible = value && ChoixElsElu != EnumTypeAffichage.Els;
+                // ends hidden. When showing, it follows the radio's choice.
+                gbxVerificationELU.Visible = value && ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem).GetValueOrDefault() != EnumTypeAffichage.Els;
                 gbxPhaseType.Visible = value;
                 if (!value)
                     ChoixElsElu = EnumTypeAffichage.Els;

@@ -137,7 +137,7 @@ namespace KRea.Gui.Forms.ResultsForm
         private static string Sanitize(string name)
             => string.IsNullOrWhiteSpace(name)
                    ? "Phase"
-                   : new string(name.Select(ch => Path.GetInvalidFileNameChars().Contains(ch) || ch is ':' or '/' or '\\'
+                   : new string(name.Select(ch => Path.GetInvalidFileNameChars().Contains(ch) || ch is ':' or '/' or '\\' or '?' or '*' or '[' or ']'
                                                    ? '_' : ch)
                                        .ToArray());
 

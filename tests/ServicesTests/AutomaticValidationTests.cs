@@ -76,6 +76,29 @@ namespace ServicesTests
             Assert.Equal(new[] { "Quai;non;oui;oui;non;non;0" }, File.ReadAllLines(target + "analyse.csv").Skip(1));
         }
 
+        [Fact]
+        public void The_validation_screen_asks_for_a_target_folder_before_it_runs()
+        {
+            Project project = ProjectFixture.NewProject("Quai.KBV");
+            string source = Path.GetDirectoryName(project.ProjectFilePath) + Separator;
+
+            using (var user = new User(new Dictionary<string, Action<Form>>()))
+            using (var form = new EcranValidationForm { ProjectExtension = "KBV" })
+            {
+                form.Show();
+                Application.DoEvents();
+                ProjectFixture.Part<Label>(form, "LabelDirectory").Text = source;
+                typeof(EcranValidationForm).GetMethod("bgw1_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                Button lancer = ProjectFixture.Part<Button>(form, "ButonLancer");
+                string idle = lancer.Text;
+                lancer.PerformClick();
+
+                // The message asking for the target folder (closed by the user), and no run started.
+                Assert.Equal(new[] { "MessageBoxForm" }, user.Met);
+                Assert.Equal(idle, lancer.Text);
+            }
+        }
+
         private static ProjectSyntheseResult Synthese(double deplacementEnTete, double ecran2, double pvd)
         {
             var synthese = new ProjectSyntheseResult { doublerideaux = true, verificationsELU = true };

@@ -77,6 +77,28 @@ public class CreationDialogsTests : MainFormFixture
     }
 
     [Fact]
+    public void Choosing_3D_in_the_title_form_keeps_the_values_shown_in_the_project_units()
+    {
+        Project project = ProjectFixture.NewEmptyProject();
+        project.ProjectOptions.UnitSystem = KReaBusinessLibrary.ConvertibleData.EnumUnitSystem.MetricSystem3_t;
+        double water = project.ProjectOptions.PoidsVolumiqueEau.Value;
+        // 3D works in kN: the water unit weight shown in t/m3 is kept, shown again in kN/m3.
+        using (new User(new Dictionary<string, Action<Form>>
+        {
+            ["TitreOptionsForm"] = form =>
+            {
+                User.Press(form, "pbxEcran3D");
+                User.Press(form, "btnValiderQuitter");
+            },
+        }))
+        {
+            Assert.True(new FormService().ShowTitleOptionsForm());
+        }
+        Assert.Equal(KReaBusinessLibrary.ConvertibleData.EnumUnitSystem.Metrique_kN, Project.ActiveProject.ProjectOptions.UnitSystem);
+        Assert.InRange(Project.ActiveProject.ProjectOptions.PoidsVolumiqueEau.Value, 0.99 * water, 1.01 * water);
+    }
+
+    [Fact]
     public void The_3D_structure_form_stays_open_on_a_section_with_no_stiffness()
     {
         Project project = ProjectFixture.NewEmptyProject();

@@ -216,9 +216,7 @@ namespace KReaBusinessLibrary.Actions
                                                  Angle.DisplayUnitAndValue));
                     break;
                 case EnumActiverDesactiver.Desactiver:
-                    // This casts ActionCible directly, so a deactivation must have a target when
-                    // it is printed.
-                    int numero = ((ActionForceLineaire)ActionCible).NumeroAction;
+                    int numero = NumeroAction;
                     stringList.Add(string.Format("{0} n°{1}",
                                                  Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
                                                  numero));

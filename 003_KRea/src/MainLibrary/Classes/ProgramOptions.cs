@@ -36,13 +36,10 @@ namespace KReaBusinessLibrary.DonneesInitiales
         public event TEventHandler<ProgramOptions> SaveTo;
         public event TEventHandler<ProgramOptions> ShallUnsubscribe;
 
-        /// <summary>
-        /// Calls SaveTo with no null check, so at least one subscriber must be attached or this
-        /// throws.
-        /// </summary>
         public void OnNeedSaveTo(IEventSink_Base i_mySinkObject)
         {
-            this.SaveTo(this);
+            if (this.SaveTo != null)
+                this.SaveTo(this);
             if (this.Updated != null)
                 this.Updated(this);
         }

@@ -237,13 +237,9 @@ namespace KReaBusinessLibrary.DonneesInitiales
         public event TEventHandler<ProjectOptions> SaveTo;
         public event TEventHandler<ProjectOptions> ShallUnsubscribe;
 
-        /// <summary>
-        /// SaveTo is raised without a null check, so at least one handler must be subscribed before
-        /// calling, or a NullReferenceException is thrown.
-        /// </summary>
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
-            SaveTo(this);
+            if (SaveTo != null) SaveTo(this);
             if (Updated != null) Updated(this);
         }
 

@@ -132,13 +132,10 @@ namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
         public event TEventHandler<CoefficientsPartiels> SaveTo;
         public event TEventHandler<CoefficientsPartiels> ShallUnsubscribe;
 
-        /// <summary>
-        /// SaveTo is invoked without a null check, so a subscriber must be attached before this is
-        /// called; Updated is optional.
-        /// </summary>
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
-            SaveTo.Invoke(this);
+            if (SaveTo != null)
+                SaveTo.Invoke(this);
             if (Updated != null)
                 Updated.Invoke(this);
         }

@@ -873,12 +873,13 @@ namespace KReaBusinessLibrary.Actions
 		public event TEventHandler<KReaAction> SaveTo;
 		public event TEventHandler<KReaAction> ShallUnsubscribe;
 
-		// SaveTo is invoked without a null check, so at least one sink must be subscribed before
-		// this is called.
 		public void OnNeedSaveTo(IEventSink_Base mySinkObject)
 		{
 			//déclenchement des events
-			this.SaveTo(this);
+			if (this.SaveTo != null)
+			{
+				this.SaveTo(this);
+			}
 			if (this.Updated != null)
 			{
 				this.Updated(this);

@@ -570,13 +570,12 @@ namespace KReaBusinessLibrary.DrawingSettings
         public event TEventHandler<DrawingSettings> ShallUnsubscribe;
 
         /// <summary>
-        /// SaveTo is called without a null check, so at least one subscriber must be attached
-        /// first. ParentProject must also be set, so this fails on an instance made by the
-        /// parameterless constructor, which never sets ParentProject.
+        /// ParentProject must be set, so this fails on an instance made by the parameterless
+        /// constructor, which never sets ParentProject.
         /// </summary>
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
-            SaveTo(this); // update backup
+            if (SaveTo != null) SaveTo(this); // update backup
             // Updated is raised after SaveTo, and only when subscribers exist.
             if (Updated != null) Updated(this); // but not multiple backups
             ParentProject.FireProjectUpdatedEvent();

@@ -24,7 +24,7 @@ namespace KRea.Gui.ViewModels
         public void OnNeedSaveTo(IEventSink_Base mySinkObject)
         {
             // Save handlers run before Updated is raised.
-            SaveTo(this);
+            SaveTo?.Invoke(this);
             Updated?.Invoke((this));
         }
 

@@ -174,8 +174,8 @@ public class SoilAssistantsTests : IDisposable
             },
         });
 
-        // kh = 2 (Em/alpha)^(4/3) / EI^(1/3) = 2 . 16 / 3.
-        Assert.Equal(32d / 3d, sable.CoefficientReactionHorizontal.Value, 3);
+        // kh = 2.1 (Em/alpha)^(4/3) / EI^(1/3) = 2.1 . 16 / 3.
+        Assert.Equal(2.1 * 16d / 3d, sable.CoefficientReactionHorizontal.Value, 3);
     }
 
     [Fact]

@@ -80,6 +80,23 @@ namespace BusinessLibraryTests
         }
 
         [Fact]
+        public void The_summary_of_a_link_deactivation_whose_link_is_not_active_is_printed_without_a_number()
+        {
+            Project project = new Project();
+            Phasage phasage = NewPhasage(project, 3);
+
+            ActionAncrageLiaison activation = new ActionAncrageLiaison(phasage.Phases[2]);
+            phasage.Phases[2].Actions.Add(activation);
+            ActionAncrageLiaison deactivation = new ActionAncrageLiaison(phasage.Phases[1]) { TypeActivation = EnumActiverDesactiver.Desactiver };
+            phasage.Phases[1].Actions.Add(deactivation);
+            deactivation.ActionCible = activation;
+
+            // The check drops the target, not active yet at the deactivation's phase.
+            Assert.False(deactivation.CheckIntegrity());
+            Assert.EndsWith("n°0", Assert.Single(deactivation.GetStringToPrint(false)));
+        }
+
+        [Fact]
         public void An_excavation_is_read_back_from_its_old_format_line()
         {
             Project project = new Project();

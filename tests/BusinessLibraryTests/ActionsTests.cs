@@ -97,6 +97,24 @@ namespace BusinessLibraryTests
         }
 
         [Fact]
+        public void A_bilateral_strut_read_from_its_old_format_line_stays_bilateral_once_checked()
+        {
+            Project project = new Project();
+            // Levels are compared as the active project gives them (levels or depths).
+            Project.ActiveProject = project;
+            Phasage phasage = NewPhasage(project, 2);
+            ActionButon buton = new ActionButon(phasage.Phases[1]);
+            phasage.Phases[1].Actions.Add(buton);
+
+            // Level -2, stiffness 50000, side code 1 (no UNI: bilateral).
+            buton.InitFromDataLineDescriptor(new OldFileDataLine("BUTON 1 -2 50000 1"));
+            buton.CheckIntegrity();
+            Assert.Equal(EnumModeTravail.Bilateral, buton.ModeTravail);
+            Assert.True(buton.TravailEnTraction);
+            Assert.True(buton.TravailEnCompression);
+        }
+
+        [Fact]
         public void An_excavation_is_read_back_from_its_old_format_line()
         {
             Project project = new Project();

@@ -115,6 +115,19 @@ namespace BusinessLibraryTests
         }
 
         [Fact]
+        public void A_backfill_whose_soil_has_an_obliquity_out_of_range_is_in_error()
+        {
+            Project project = new Project();
+            Phasage phasage = NewPhasage(project, 2);
+            ActionRemblaiement remblai = new ActionRemblaiement(phasage.Phases[1]);
+            phasage.Phases[1].Actions.Add(remblai);
+            remblai.SolRemblai.ObliquiteContraintePoussee.Value = 1.5;
+
+            Assert.False(remblai.CheckIntegrity());
+            Assert.Contains("DefinitionCouchesSolForm.DeltaAPhiHorsLimite", remblai.ErrorMessages);
+        }
+
+        [Fact]
         public void An_excavation_is_read_back_from_its_old_format_line()
         {
             Project project = new Project();

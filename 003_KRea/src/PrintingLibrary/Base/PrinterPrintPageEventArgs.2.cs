@@ -12,15 +12,14 @@ namespace KRea.PrintingLibrary.Base
         {
             _e = e;
             _currentGraphics = new PrinterGraphics(e.Graphics);
-            // Cancel is a local copy taken here; setting it later does not reach the wrapped
-            // PrintPageEventArgs.
+            // Cancel reads and writes the wrapped PrintPageEventArgs directly.
             Cancel = e.Cancel;
             HasMorePages = e.HasMorePages;
             MarginBounds = e.MarginBounds;
             PageBounds = e.PageBounds;
             PageSettings = e.PageSettings;
         }
-        public bool Cancel { get; set; }
+        public bool Cancel { get => _e.Cancel; set => _e.Cancel = value; }
 
         /// <summary>
         /// Reads and writes go to the wrapped args, so setting it drives PrintDocument paging

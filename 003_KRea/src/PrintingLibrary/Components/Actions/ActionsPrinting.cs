@@ -181,7 +181,7 @@ internal class ActionsPrinting
                         List<string> subToprint = ((ActionCoefficientMEL)act).GetStringSubToPrint(true);
 
 
-                        for (int i = IndexSubActionTodraw; i < subToprint.Count; i++)
+                        for (int i = IndexSubActionTodraw; i < subToprint.Count && !e.HasMorePages; i++)
                         {
                             string st = subToprint[i];
                             DrawSubStringsInline(e, st);
@@ -208,7 +208,7 @@ internal class ActionsPrinting
                     {
                         stBuilder.Clear();
                         List<string> remblaiActionValues = ((ISoilAction)act).GetStringSubToPrint(true);
-                        for (int index = IndexSubActionTodraw; index < remblaiActionValues.Count; index++)
+                        for (int index = IndexSubActionTodraw; index < remblaiActionValues.Count && !e.HasMorePages; index++)
                         {
                             string st = remblaiActionValues[index];
                             DrawSubStringsInline(e, st);
@@ -221,7 +221,7 @@ internal class ActionsPrinting
                     List<string> subToprint = act.GetSubStringToPrint(true);
 
 
-                    for (int i = IndexSubActionTodraw; i < subToprint.Count; i++)
+                    for (int i = IndexSubActionTodraw; i < subToprint.Count && !e.HasMorePages; i++)
                     {
                         string st = subToprint[i];
                         DrawSubStringsInline(e, st);
@@ -229,6 +229,11 @@ internal class ActionsPrinting
                 }
             }
 
+            // Once an action is complete, the next one starts at its first sub-line.
+            if (!e.HasMorePages)
+            {
+                IndexSubActionTodraw = 0;
+            }
 
             // After the last action a blank line is added. Drawing it moves the index past
             // NbActionsTodraw, which ends the loop.
@@ -238,7 +243,12 @@ internal class ActionsPrinting
             }
         }
 
-        DrawNbIterations(e, _indexInPhasagePhaseList);
+        // The convergence note follows only once every action is drawn; otherwise it would clear
+        // the page break.
+        if (!e.HasMorePages)
+        {
+            DrawNbIterations(e, _indexInPhasagePhaseList);
+        }
     }
 
     private void DrawNbIterations(IPrintPageEventArgs e, int indexPhase)
@@ -456,9 +466,15 @@ internal class ActionsPrinting
                 // it is read with the same index.
                 IndexSubActionTodraw = 0;
             }
+            else
+            {
+                // DrawSubStrings clears the title flag even when it fails; the header resumes in
+                // the next cell before any design value.
+                NeedDisplayTitleOfSubActions = true;
+            }
         }
 
-        if (((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.verificationELS)
+        if (!NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.verificationELS)
         {
             stillTowork = DrawDesignValues(e, sb, ((ActionRedefinitionCouchesSols)act).DesignValues);
         }
@@ -534,7 +550,10 @@ internal class ActionsPrinting
                 sb.AppendLine(st.AddTab());
             }
 
-            DrawStrings(e, sb.ToString());
+            if (!DrawStrings(e, sb.ToString()))
+            {
+                return false;
+            }
         }
 
         sb.Clear();
@@ -560,6 +579,10 @@ internal class ActionsPrinting
         if (NeedDisplayTitleOfSubActions)
         {
             stillTowork = DrawActionMelSubActionTitle(e, sb, act);
+            if (!stillTowork)
+            {
+                return false;
+            }
         }
 
         // When AutoCorrectionAngleContreButee is set, only the title and a blank line are printed.
@@ -741,7 +764,11 @@ internal class ActionsPrinting
                 // right. In that case DrawSubStrings and the next line both move the index, so it
                 // ends past count and the loop stops.
                 stillTowork = DrawSubStrings(e, stringList[IndexSubActionTodraw], IndexSubActionTodraw < (count - 1));
-                IndexSubActionTodraw += 1;
+                // A label that did not fit keeps its index, so it is drawn again in the next cell.
+                if (stillTowork)
+                {
+                    IndexSubActionTodraw += 1;
+                }
             }
             else
             {

@@ -30,12 +30,10 @@ namespace KRea.Gui.Forms
 
             ChargeControls();
 
-            // The existing assistant state is reused only when the soil's current horizontal
-            // coefficient came from this assistant; otherwise a fresh assistant is seeded from the
-            // soil. A null selectedSoil reaches selectedSoil.CoefficientReactionHorizontal here
-            // whenever a project assistant is passed, so callers supplying one must also supply
-            // the soil.
-            if ((assistantCoefficientReactionProjet != null) && assistantCoefficientReactionProjet.IsFromThisAssistant(selectedSoil.CoefficientReactionHorizontal))
+            // The existing assistant state is reused when no soil is given or when the soil's
+            // current horizontal coefficient came from this assistant; otherwise a fresh assistant
+            // is seeded from the soil.
+            if ((assistantCoefficientReactionProjet != null) && (selectedSoil == null || assistantCoefficientReactionProjet.IsFromThisAssistant(selectedSoil.CoefficientReactionHorizontal)))
             {
                 // IsFormLoading stays true through OnDataUpdated and InitPanel so the copied state
                 // is displayed without CheckIntegrity recomputing it; it is reset only at the end

@@ -112,9 +112,9 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 // Au moins un sens doit être sélectionné
                 if (chkModeHoraire.Checked == false && chkModeAntihoraire.Checked == false)
                 {
-                    // If both boxes end up unchecked, the direction opposite to the stored
-                    // anticlockwise flag is checked, so at least one direction is always saved.
-                    if (actionEncastrement.SensAntiHoraire)
+                    // If both boxes end up unchecked, the stored direction is checked again, so
+                    // at least one direction is always saved.
+                    if (actionEncastrement.SensHoraire)
                         chkModeHoraire.Checked = true;
                     else
                         chkModeAntihoraire.Checked = true;

@@ -89,12 +89,11 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             base.OnSaveToData(actionSource);
             ActionEncastrement action = (ActionEncastrement)actionSource;
 
-            // At least one direction must stay checked. If the user cleared both, the box opposite
-            // to the stored SensAntiHoraire is checked: a stored anticlockwise action comes back
-            // as clockwise, and vice versa.
+            // At least one direction must stay checked. If the user cleared both, the stored
+            // direction is checked again.
             if (!chkModeHoraire.Checked && !chkModeAntihoraire.Checked)
             {
-                if (action.SensAntiHoraire)
+                if (action.SensHoraire)
                     chkModeHoraire.Checked = true;
                 else
                     chkModeAntihoraire.Checked = true;

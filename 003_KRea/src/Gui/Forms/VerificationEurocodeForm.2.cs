@@ -38,11 +38,11 @@ namespace KRea.Gui.Forms
                 {
                     ResultatsELUMEL resultatsELUMEL;
                     // When the combinations group is shown and "Combinaisons" is selected, the
-                    // envelope result replaces the phase's own result. The cast assumes the
-                    // combination result has the same type as phase.ResultatsELU, otherwise it
-                    // throws InvalidCastException.
+                    // envelope result replaces the phase's own result; a combination result of
+                    // another type (the empty one given when ELU checks are off) leaves the phase's
+                    // own result.
                     if (gbxCombinaisons.Visible && (EnumPhaseCombinaison)ctlChoixResultatsCombinaison.SelectedItem == EnumPhaseCombinaison.Combinaisons)
-                        resultatsELUMEL = (ResultatsELUMEL)GetResultatEluForCombinaisons();
+                        resultatsELUMEL = GetResultatEluForCombinaisons() as ResultatsELUMEL ?? (ResultatsELUMEL)phase.ResultatsELU;
                     else
                         resultatsELUMEL = (ResultatsELUMEL)phase.ResultatsELU;
 
@@ -298,7 +298,7 @@ namespace KRea.Gui.Forms
                 {
                     ResultatsELUMEL resultatsELUMEL;
                     if (gbxCombinaisons.Visible && (EnumPhaseCombinaison)ctlChoixResultatsCombinaison.SelectedItem == EnumPhaseCombinaison.Combinaisons)
-                        resultatsELUMEL = (ResultatsELUMEL)GetResultatEluForCombinaisons();
+                        resultatsELUMEL = GetResultatEluForCombinaisons() as ResultatsELUMEL ?? (ResultatsELUMEL)phase.ResultatsELU;
                     else
                         resultatsELUMEL = (ResultatsELUMEL)phase.ResultatsELU;
 

@@ -253,11 +253,12 @@ namespace KRea.Gui.ViewModels
 
         /// <summary>
         /// Selects the layer in error, unless the layer being edited is in error itself: what the user types next
-        /// stays in that layer.
+        /// stays in that layer. A layer of the other wall is not selected: the search runs in the current wall, where
+        /// it would find a same-numbered layer.
         /// </summary>
         void SelectSoilInError(Soil soil)
         {
-            if (soil != null && assistantSolEnCours.CheckIntegrity())
+            if (soil != null && donneesProjetEnCours.CouchesSol.Contains(soil) && assistantSolEnCours.CheckIntegrity())
                 CommandSelectSoil(soil, true);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using KRea.Gui.ActionPanels.AncragesEcran;
+using KRea.Gui.ActionPanels.ChargementsForcesMoments;
 using KRea.Gui.AssistantEcranPanels;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
@@ -51,6 +52,24 @@ public class ActionPanelsTests : IDisposable
             // The levels not edited keep their values, and the panel shows the action again.
             Assert.Equal(-3, appui.NiveauInferieur.Value, 9);
             Assert.Equal(appui.NiveauSuperieur.DisplayValue, zsup.Text);
+        }
+    }
+
+    [Fact]
+    public void A_moment_set_to_modify_before_its_target_is_chosen_opens_its_panel_with_its_value()
+    {
+        Project project = NewProject();
+        project.ProjectOptions.EffectuerVerificationsELU = true;
+        OpenInTheMainForm(project);
+        Phase phase = project.AddNewPhase();
+        ActionMoment moment = new ActionMoment(phase);
+        moment.TypeActivation = EnumActiverDesactiver.Modifier;
+        moment.ValeurMoment.Value = 50;
+        phase.Actions.Add(moment);
+
+        using (ApplicationMomentPanel panel = new ApplicationMomentPanel(moment))
+        {
+            Assert.Equal(moment.ValeurMoment.DisplayValue, Part<KReaLabelValue>(panel, "txtMomentM").Text);
         }
     }
 

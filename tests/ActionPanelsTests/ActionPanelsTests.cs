@@ -74,6 +74,29 @@ public class ActionPanelsTests : IDisposable
     }
 
     [Fact]
+    public void Clearing_the_only_direction_of_a_fixed_support_keeps_its_direction()
+    {
+        Project project = NewProject();
+        OpenInTheMainForm(project);
+        Phase phase = project.AddNewPhase();
+        ActionEncastrement encastrement = new ActionEncastrement(phase);
+        encastrement.NiveauApplication.Value = -1;
+        encastrement.RaideurRotation.Value = 1000;
+        encastrement.OptionElastoplastique = true;
+        encastrement.SensHoraire = true;
+        encastrement.SensAntiHoraire = false;
+        phase.Actions.Add(encastrement);
+
+        using (EncastrementPanel panel = new EncastrementPanel(encastrement))
+        {
+            Part<KReaCheckBox>(panel, "chkModeHoraire").Checked = false;
+
+            Assert.True(encastrement.SensHoraire);
+            Assert.False(encastrement.SensAntiHoraire);
+        }
+    }
+
+    [Fact]
     public void An_action_without_a_drawn_panel_gets_one_line_per_value_and_its_edits_go_back_into_the_action()
     {
         Project project = NewProject();

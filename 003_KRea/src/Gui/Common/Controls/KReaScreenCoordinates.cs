@@ -214,6 +214,9 @@ namespace KRea.Gui.Common.Controls
 
                 }
 
+                txtX.Visible = true;
+                txtY.Visible = true;
+
             }
             // global X
             else

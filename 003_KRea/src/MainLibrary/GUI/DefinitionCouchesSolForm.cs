@@ -743,7 +743,7 @@ namespace KRea.MainLibrary.GUI
                 else txtNom.SetError("");
 
                 //si le sol vient de la base le niveau de la couche doit etre nul
-                txtNom.Text = sol.Nom.Trim();
+                txtNom.Text = (sol.Nom ?? string.Empty).Trim();
 
                 if (!isSolFromDB)
                 {

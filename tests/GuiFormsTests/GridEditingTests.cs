@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -65,6 +66,51 @@ public class GridEditingTests
         Section3D section = Assert.Single(project.Structure3D.Sections);
         Assert.Equal(-5, section.BaseSection.ValueForChartControl, 6);
         Assert.Equal(8, section.EA.ValueForChartControl, 6);
+    }
+
+    [Fact]
+    public void A_value_pasted_on_a_row_of_the_sorted_sections_grid_of_the_3D_structure_form_lands_in_that_section()
+    {
+        Project project = ProjectFixture.NewEmptyProject();
+        KRea.Protection.ProtectionHelper.Protection = KRea.Protection.ProtectionHelper.InitProtectKRea();
+        project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
+        project.ProjectOptions.TypeProjetCotesProfondeurs = EnumTypeProjetCotesProfondeurs.Profondeurs;
+        project.Structure3D = new Structure3D();
+        // Typed from the head down; the grid shows them sorted by their base depth, the deepest first.
+        foreach (double depth in new[] { 2.0, 4.0, 6.0 })
+        {
+            var section = new Section3D();
+            section.BaseSection.Value = depth;
+            section.EA.Value = 8;
+            section.EI.Value = 9;
+            section.CoeffPoisson.Value = 0;
+            section.PoidsSurfacique.Value = 1;
+            project.Structure3D.Sections.Add(section);
+        }
+        var shown = new List<string>();
+        using (var user = new User(new Dictionary<string, Action<Form>>
+        {
+            ["DefinitionStructureForm"] = form =>
+            {
+                var grid = ProjectFixture.Part<KReaDataGridControl>(ProjectFixture.Part<ExtendedKReaDataGridControl>(form, "ctlEcranListControl"), "dataGridControl");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                // On the first row, the deepest section, the user pastes a new base depth.
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.VisibleColumns[0];
+                shown.Add(view.GetRowCellDisplayText(0, view.VisibleColumns[0]));
+                Clipboard.SetText("7");
+                Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+                User.Press(form, "btnValiderQuitter");
+            },
+        }))
+        using (var form = new DefinitionStructureForm(project))
+        {
+            form.ShowDialog();
+            Assert.Equal(new[] { "DefinitionStructureForm" }, user.Met);
+        }
+
+        Assert.Equal(new[] { "6.00" }, shown);
+        Assert.Equal(new[] { 2.0, 4.0, 7.0 }, project.Structure3D.Sections.Select(s => s.BaseSection.Value));
     }
 
     private static object Call(Control control, string method, object argument)

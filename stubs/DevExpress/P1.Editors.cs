@@ -772,7 +772,7 @@ namespace DevExpress.XtraEditors
                 var item = Properties.Items[i];
                 var button = new RadioButton { Text = item.Description, Enabled = item.Enabled, AutoCheck = false, BackColor = Color.Transparent, TabStop = i == 0 && TabStop, UseMnemonic = true };
                 button.Click += (s, e) => { if (!Properties.ReadOnly) Select(index); OnClick(e); };
-                button.MouseUp += (s, e) => OnMouseUp(EditorHelper.Translate(button, this, e));
+                button.MouseUp += (s, e) => { if (!button.IsDisposed) OnMouseUp(EditorHelper.Translate(button, this, e)); };
                 button.KeyDown += (s, e) => OnKeyDown(e);
                 button.KeyUp += (s, e) => OnKeyUp(e);
                 _buttons.Add(button);

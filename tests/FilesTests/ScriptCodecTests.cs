@@ -23,9 +23,10 @@ namespace FilesTests
         {
             Project project = ProjectFixture.NewProject();
 
-            // Phase 1 excavates to -3 on the left, phase 2 sets a strut at -1 and a Caquot load of
-            // 10 on the right.
+            // Phase 1 excavates to -3 on the left, phase 2 (accidental) sets a strut at -1 and a
+            // Caquot load of 10 on the right.
             Phase phase2 = project.AddNewPhase();
+            phase2.IsAccidental = true;
             ActionButon buton = new ActionButon(phase2);
             buton.NiveauApplication.Value = -1;
             buton.Raideur.Value = 50000;
@@ -47,29 +48,11 @@ namespace FilesTests
             Assert.Equal(3, donnees.Phasage.Phases.Count);
             Assert.Equal(-3, ((ActionExcavationEau)donnees.Phasage.Phases[1].Actions.Single(a => a is ActionExcavationEau)).NiveauExcavation.Value);
             Phase lu2 = donnees.Phasage.Phases[2];
+            Assert.True(lu2.IsAccidental);
             Assert.Equal(-1, lu2.Actions.OfType<ActionButon>().Single().NiveauApplication.Value);
             ActionSurchargeCaquotPhasage caquotLu = lu2.Actions.OfType<ActionSurchargeCaquotPhasage>().Single();
             Assert.Equal(EnumCoteParoi.Droite, caquotLu.CoteApplication);
             Assert.Equal(10, caquotLu.ValeurSurcharge.Value);
-        }
-
-        [Fact]
-        public void An_accidental_phase_is_read_back_accidental_with_its_actions()
-        {
-            Project project = ProjectFixture.NewProject();
-            Phase phase2 = project.AddNewPhase();
-            ActionButon buton = new ActionButon(phase2);
-            buton.NiveauApplication.Value = -1;
-            buton.Raideur.Value = 50000;
-            phase2.Actions.Add(buton);
-            phase2.IsAccidental = true;
-
-            string script = new V5ScriptCodec().Encode(project);
-            Project lu = new V5ScriptCodec().Decode(script);
-
-            Phase lu2 = lu.DonneesProjet1.Phasage.Phases[2];
-            Assert.True(lu2.IsAccidental);
-            Assert.Equal(-1, lu2.Actions.OfType<ActionButon>().Single().NiveauApplication.Value);
         }
 
         [Fact]

@@ -62,10 +62,11 @@ namespace KRea.PrintingLibrary.Components.Actions
             if (_IndexEffortTodraw == _NbEffortsTodraw)
                   DrawStringsInline(e,  $" ");
 
-            // The summary line is attempted on every call, even when forces remain for later
-            // pages.
+            // The summary line is attempted only once every force and the blank line have been
+            // drawn.
             string st2 = $"{Localizer["KreaPrintResultsTab.ButeeMobilisable", LocalizedGroup.Printing]} = {_ButeeMobilisable.DisplayValueAndUnit} \t\t {Localizer["KreaPrintResultsTab.ButeeMobilisee", LocalizedGroup.Printing]} = {_ButeeMobilisee.DisplayValueAndUnit} \t\t {Localizer["KreaPrintResultsTab.RapportButees", LocalizedGroup.Printing]} = {_RapportButees.DisplayValueAndUnit}";
-            DrawStringsInline(e, st2);
+            if (_IndexEffortTodraw == _NbEffortsTodraw + 1)
+                DrawStringsInline(e, st2);
         }
 
         /// <summary>

@@ -123,8 +123,8 @@ namespace KRea.PrintingLibrary.Components.Synthesis
             var maxMoment = 0.0;
             var maxNormalForce = 0.0;
             var maxShearForce = 0.0;
-            // The ratio keeps the smallest value instead. With no phase it stays at
-            // double.MaxValue, which prints in E notation.
+            // The ratio keeps the smallest value instead. With no ratio found it becomes NaN, as
+            // for a phase without passive-earth screens.
             var minRatioButee = double.MaxValue;
 
             foreach (Phase phase in _phases)
@@ -158,6 +158,11 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                 }
 
                 listeLignes.Add(ligne);
+            }
+
+            if (minRatioButee == double.MaxValue)
+            {
+                minRatioButee = double.NaN;
             }
 
             var titreExtrema = Project.Localizer["KReaPrintSynthese.Control.lblExtrema", LocalizedGroup.Printing];

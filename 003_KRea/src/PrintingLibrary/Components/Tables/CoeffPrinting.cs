@@ -326,9 +326,10 @@ namespace KRea.PrintingLibrary.Components.Tables
             int annotationMaxY;
             ToolsPrinting.DrawDatas(e, Rectangle, Grid, 0, out annotationMaxY);
             // The next content starts at the bottom of the last annotation row. Rectangle.Y moves
-            // there, but the height is carried over as it is.
+            // there, and the height shrinks by the same amount.
             maxY = Grid.Rows.Last().Cells[0].BottomY;
-            Rectangle = new Rectangle(Rectangle.X, maxY, Rectangle.Width, Rectangle.Height);
+            Rectangle = new Rectangle(Rectangle.X, maxY, Rectangle.Width,
+                Rectangle.Height - (maxY - Rectangle.Y));
         }
 
         private bool _needTitle;
@@ -344,7 +345,8 @@ namespace KRea.PrintingLibrary.Components.Tables
             int annotationMaxY;
             ToolsPrinting.DrawDatas(e, Rectangle, Grid, 0, out annotationMaxY, FontsConfigPrinting.FooterFont);
             maxY = Grid.Rows.Last().Cells[0].BottomY;
-            Rectangle = new Rectangle(Rectangle.X, maxY, Rectangle.Width, Rectangle.Height);
+            Rectangle = new Rectangle(Rectangle.X, maxY, Rectangle.Width,
+                Rectangle.Height - (maxY - Rectangle.Y));
         }
 
         private void SetAnnotations2ToDisplay()

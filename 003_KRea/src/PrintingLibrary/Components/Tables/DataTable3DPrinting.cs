@@ -112,14 +112,14 @@ namespace KRea.PrintingLibrary.Components.Tables
 
                 // Ajouter des colonnes jusqu'à atteindre la limite pour ce tableau
                 int columnsAdded = 0;
-                // For the first part this skips index 0, on the assumption that Phase is the first
-                // column. If Phase sits elsewhere it is still skipped by the name check in the
-                // loop.
-                int startColumn = hasPhaseColumn ? Math.Max(processedColumns, offset) : processedColumns;
+                // Each part starts at the first column not yet processed. Phase, wherever it sits,
+                // is skipped by the name check in the loop.
+                int startColumn = processedColumns;
+                int i;
 
                 // Example with Phase first and 45 columns: the parts cover indices 1-19, 20-38 and
                 // 39-44. That gives three tables of 20, 20 and 7 columns.
-                for (int i = startColumn; i < totalColumns && columnsAdded < columnsPerTable; i++)
+                for (i = startColumn; i < totalColumns && columnsAdded < columnsPerTable; i++)
                 {
                     // Ignorer la colonne Phase déjà ajoutée
                     if (hasPhaseColumn && originalTable.Columns[i].ColumnName == "Phase")
@@ -131,6 +131,9 @@ namespace KRea.PrintingLibrary.Components.Tables
                     newTable.Columns.Add(newColumn);
                     columnsAdded++;
                 }
+
+                if (columnsAdded == 0)
+                    break;
 
                 // Copier également les valeurs pour chaque ligne
                 foreach (DataRow originalRow in originalTable.Rows)
@@ -161,7 +164,7 @@ namespace KRea.PrintingLibrary.Components.Tables
                 result.Add(newTable);
 
                 // Passer au prochain ensemble de colonnes
-                processedColumns = startColumn + columnsAdded;
+                processedColumns = i;
             }
 
             return result;

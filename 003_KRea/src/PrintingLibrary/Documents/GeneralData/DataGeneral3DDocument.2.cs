@@ -125,7 +125,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             }
 
             // Sections 3D
-            if (_needDisplayStructure3DSections && Project.ActiveProject!.Structure3D.Sections?.Count > 0)
+            if (!_needDisplaySoils && _needDisplayStructure3DSections && Project.ActiveProject!.Structure3D.Sections?.Count > 0)
             {
                 // Skipped when the structure has no sections or a null section list, and then the
                 // flag stays true. This does not matter, because the block is never entered.
@@ -207,15 +207,15 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             /// <summary>
             /// Draws nothing when the remaining height is below MinLenToPrint. CurrentIndexTodraw
-            /// then keeps its previous value.
+            /// is then set to the given index and another page is requested.
             /// </summary>
             internal void DrawSoil(IPrintPageEventArgs e, int index)
             {
-                // If this check fails, nothing is drawn and the caller's HasMorePages decides what
-                // happens next.
+                // If this check fails, nothing is drawn and another page is requested so the
+                // table starts there.
+                CurrentIndexTodraw = index;
                 if (Rectangle.Height > MinLenToPrint)
                 {
-                    CurrentIndexTodraw = index;
                     Rectangle = ToolsPrinting.DrawTitle(e, Rectangle, ConfigPrinting.TitleTabHeight,
                         Project.Localizer["KreaPrintDataGen.LblTitleSoil", LocalizedGroup.ExportData],
                         FontsConfigPrinting.HeaderFont, Padding.Empty);
@@ -223,11 +223,17 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                     // The grid only contains rows from the given index onwards, and the header is
                     // drawn again on every page.
                     Grid = GetSoilGrid(_soils, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
+                    if (Grid is null)
+                        return;
                     ToolsPrinting.DrawEnteteCell(e, Grid!.HeaderCells);
                     // DrawDatas reports through index0 the row to resume from when the page runs
                     // out of space.
                     ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out int index0);
                     CurrentIndexTodraw = index0;
+                }
+                else
+                {
+                    e.HasMorePages = true;
                 }
             }
 

@@ -31,6 +31,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
         /// </summary>
         int _soilIndex = 0;
         int _sectionIndex = 0;
+        int? _soilAdvancedIndex = null;
 
         bool _needDisplayStructure3DGeneral = true;
         bool _needDisplayStructure3DSections = true;
@@ -67,6 +68,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
         {
             _soilIndex = 0;
             _sectionIndex = 0;
+            _soilAdvancedIndex = null;
 
             _needDisplayStructure3DGeneral = true;
             _needDisplayStructure3DSections = true;
@@ -99,6 +101,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             {
                 _soilsPrinting = new SoilsPrinting(DrawArea, MainForm.ActiveProject.DonneesProjet1);
 
+                _soilsPrinting.AdvancedIndexTodraw = _soilAdvancedIndex;
                 _soilsPrinting.DrawSoil(e, _soilIndex);
 
                 // Soils overflowed. Keep where to resume, and give the next block the full
@@ -106,6 +109,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 if (e.HasMorePages)
                 {
                     _soilIndex = _soilsPrinting.CurrentIndexTodraw;
+                    _soilAdvancedIndex = _soilsPrinting.AdvancedIndexTodraw;
                     DrawArea = CartoucheDrawAera;
                 }
                 else
@@ -119,7 +123,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             }
             // A null Sections list makes the comparison false, so the sections block is skipped
             // just as for an empty list.
-            if (_needDisplayStructure3DSections && MainForm.ActiveProject.Structure3D.Sections?.Count > 0)
+            if (!_needDisplaySoils && _needDisplayStructure3DSections && MainForm.ActiveProject.Structure3D.Sections?.Count > 0)
             {
                 _structure3DSectionsPrinting = new Structure3DPrinting(DrawArea, _enumTypeVerification, MainForm.ActiveProject.Structure3D);
                 _structure3DSectionsPrinting.DrawStructureSections(e, _sectionIndex);
@@ -164,6 +168,8 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             private List<IPropertiesToDisplay> _mainPropertiesToDisplay;
             private List<IPropertiesToDisplay> _advanced3DPropertiesToDisplay;
+
+            internal int? AdvancedIndexTodraw { get; set; }
             #endregion
 
             #region Constructors
@@ -238,26 +244,31 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
                 // A property cannot be passed by ref, so the resume index goes through a local and
                 // is copied back after the table is drawn.
-                var internalIndex = CurrentIndexTodraw;
-                DrawSoilTable(e, _mainPropertiesToDisplay, ref internalIndex);
-                CurrentIndexTodraw = internalIndex;
-
-                // The main table ran out of room, so the advanced table waits until the main table
-                // has finished on a later page.
-                if (e.HasMorePages)
+                if (AdvancedIndexTodraw == null)
                 {
-                    return;
+                    var internalIndex = CurrentIndexTodraw;
+                    DrawSoilTable(e, _mainPropertiesToDisplay, ref internalIndex);
+                    CurrentIndexTodraw = internalIndex;
+
+                    // The main table ran out of room, so the advanced table waits until the main table
+                    // has finished on a later page.
+                    if (e.HasMorePages)
+                    {
+                        return;
+                    }
+
+                    var lastRowY = ConfigPrinting.TitleTabHeight;
+                    // The advanced table starts one title height below the last main row, although no
+                    // title is drawn there. For example, LastRowY 500 and TitleTabHeight 30 give Y 530
+                    // and height Bottom − 530.
+                    Rectangle = new Rectangle(Rectangle.X, LastRowY + lastRowY, Rectangle.Width, Rectangle.Bottom - (LastRowY + lastRowY));
                 }
 
-                var lastRowY = ConfigPrinting.TitleTabHeight;
-                // The advanced table starts one title height below the last main row, although no
-                // title is drawn there. For example, LastRowY 500 and TitleTabHeight 30 give Y 530
-                // and height Bottom − 530.
-                Rectangle = new Rectangle(Rectangle.X, LastRowY + lastRowY, Rectangle.Width, Rectangle.Bottom - (LastRowY + lastRowY));
-
-                // The advanced table always lists every soil from the first one.
-                var internalIndex3D = 0;
+                // The advanced table lists every soil from the first one, resuming where a previous
+                // page stopped.
+                var internalIndex3D = AdvancedIndexTodraw ?? 0;
                 DrawSoilTable(e, _advanced3DPropertiesToDisplay, ref internalIndex3D);
+                AdvancedIndexTodraw = internalIndex3D;
             }
 
             private void DrawSoilTable(IPrintPageEventArgs e, List<IPropertiesToDisplay> propertiesToDisplay, ref int index)

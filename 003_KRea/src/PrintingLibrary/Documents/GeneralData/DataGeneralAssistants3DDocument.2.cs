@@ -138,8 +138,7 @@ internal class DataGeneralAssistants3DDocument : KReaPrintTemplate
     #region Methodes privées
 
     /// <summary>
-    /// The two support flags are always set to false, whatever value is passed in, so those tables
-    /// are never printed by this class.
+    /// Every section flag, including the support flags, is set to the value passed in.
     /// </summary>
     private void SetNeedDisplayValues(bool newValue)
     {
@@ -158,8 +157,8 @@ internal class DataGeneralAssistants3DDocument : KReaPrintTemplate
         _needDisplayParoiCompositePieuxMixte = newValue;
         _needDisplayParoiPile = newValue;
 
-        _needDisplayTirant = false;
-        _needDisplayButon = false;
+        _needDisplayTirant = newValue;
+        _needDisplayButon = newValue;
         _needDisplayAncrageLiaison = newValue;
     }
 

@@ -205,12 +205,15 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             {
                 _rowIndex = _surchargeAncragePrinting.CurrentIndexTodraw;
                 DrawArea = CartoucheDrawAera;
-                // _rowIndex is not reset when a table completes, so the next table starts at
-                // whatever row index was stored last.
                 needDisplay = true;
             }
             else
+            {
+                // _rowIndex is reset when a table completes, so the next table starts at its
+                // first row.
+                _rowIndex = 0;
                 needDisplay = false;
+            }
 
             // Moves the top of the area to the last drawn row, so the next table on the same page
             // starts below it.
@@ -281,8 +284,8 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             var currentActionCaquotExcLeft = new ActionSurchargeCaquotForPrinting();
             var currentActionCaquotExcRight = new ActionSurchargeCaquotForPrinting();
 
-            // Holds the index of the previous phase, so that new left and right entries are
-            // created only on the first relevant action of a phase.
+            // Holds the index of the phase whose left and right entries are current, so that they
+            // are created only on the first relevant action of a phase.
             int exeIdx = -1;
 
             foreach (var phase in phasage.GetPhasesOrderedByBranchHierarchy())
@@ -299,6 +302,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                     // the list are not changed afterwards.
                     if (phase.IndexInOrderedPhaseList != exeIdx)
                     {
+                        exeIdx = phase.IndexInOrderedPhaseList;
                         currentActionCaquotExcLeft = new ActionSurchargeCaquotForPrinting();
                         currentActionCaquotExcLeft.NomPhase = phase.NomPhasePourOnglet;
                         currentActionCaquotExcLeft.CoteApplication = EnumCoteParoi.ParoiDeGauche;
@@ -363,32 +367,28 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                                 ((ActionSurchargeCaquotPhasage)action).NatureSurchargePermanenteVariable;
                         }
                     }
-
-                    // Checked on the first relevant action of a phase, which is before any later
-                    // actions of that phase are applied; values set afterwards still change the
-                    // object already added.
-                    if (phase.IndexInOrderedPhaseList != exeIdx)
-                    {
-                        if (!currentActionCaquotExcLeft.ValeurSurcharge.IsVoid &&
-                            currentActionCaquotExcLeft.ValeurSurcharge.Value != 0)
-                        {
-                            counter++;
-                            currentActionCaquotExcLeft.Numero = counter;
-                            returnList.Add(currentActionCaquotExcLeft);
-                        }
-
-                        if (!currentActionCaquotExcRight.ValeurSurcharge.IsVoid &&
-                            currentActionCaquotExcRight.ValeurSurcharge.Value != 0)
-                        {
-                            counter++;
-                            currentActionCaquotExcRight.Numero = counter;
-                            returnList.Add(currentActionCaquotExcRight);
-                        }
-                    }
                 }
 
-                // Updated for every phase, even phases with no relevant action.
-                exeIdx = phase.IndexInOrderedPhaseList;
+                // Checked once every relevant action of the phase has been applied, and only for a
+                // phase that has one.
+                if (phase.IndexInOrderedPhaseList == exeIdx)
+                {
+                    if (!currentActionCaquotExcLeft.ValeurSurcharge.IsVoid &&
+                        currentActionCaquotExcLeft.ValeurSurcharge.Value != 0)
+                    {
+                        counter++;
+                        currentActionCaquotExcLeft.Numero = counter;
+                        returnList.Add(currentActionCaquotExcLeft);
+                    }
+
+                    if (!currentActionCaquotExcRight.ValeurSurcharge.IsVoid &&
+                        currentActionCaquotExcRight.ValeurSurcharge.Value != 0)
+                    {
+                        counter++;
+                        currentActionCaquotExcRight.Numero = counter;
+                        returnList.Add(currentActionCaquotExcRight);
+                    }
+                }
             }
 
             return returnList;

@@ -248,7 +248,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
     {
         _surchargeAncragePrinting = new SurchargeAncragePrinting(DrawArea, enumAction, actionToDraw, DonneesProjet, _typeVerification);
 
-        // _rowIndex is the row saved when the previous page overflowed. It is not reset when a
+        // _rowIndex is the row saved when the previous page overflowed. It is reset when a
         // table finishes.
         PrintTab(e, _rowIndex);
 
@@ -264,6 +264,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
         {
             // The table is finished, so later calls skip it.
             needDisplay = false;
+            _rowIndex = 0;
         }
 
         // The next table starts below the last printed row. For example, with Y = 100, Height =
@@ -353,15 +354,16 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
                 // Every other action is ignored.
                 if (kreaAction.TypeAction != EnumActions.SurchargeCaquotPhasage 
                     && kreaAction.TypeAction != EnumActions.ExcavationEau 
-                    && kreaAction.TypeAction != EnumActions.RemblaiEau)
+                    && kreaAction.TypeAction != EnumActions.Remblaiement)
                 {
                     continue;
                 }
 
-                // indexProceeded is updated only after all actions of a phase, so this test sees
-                // the same value for every action of that phase.
+                // indexProceeded is set when the records of a phase are created, so they are
+                // created once per phase.
                 if (phase.IndexInOrderedPhaseList != indexProceeded)
                 {
+                    indexProceeded = phase.IndexInOrderedPhaseList;
                     actionCaquot1 = new ActionSurchargeCaquotForPrinting();
                     actionCaquot1.NomPhase = phase.NomPhasePourOnglet;
                     actionCaquot1.CoteApplication = EnumCoteParoi.COTE_1;
@@ -391,7 +393,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
                 }
 
                 // Same rule as excavation, using the base level of the backfill.
-                if (kreaAction.TypeAction == EnumActions.RemblaiEau
+                if (kreaAction.TypeAction == EnumActions.Remblaiement
                     && phase.IndexInOrderedPhaseList > 0)
                 {
                     if (kreaAction.CoteApplication == EnumCoteParoi.COTE_1)
@@ -422,27 +424,26 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
                     }
                 }
 
-                if (phase.IndexInOrderedPhaseList != indexProceeded)
-                {
-                    // A record is listed only when its value is set and non-zero. IsVoid is tested
-                    // first so that an unset value is never read.
-                    if (!actionCaquot1.ValeurSurcharge.IsVoid && actionCaquot1.ValeurSurcharge.Value != 0)
-                    {
-                        numeroCaquot++;
-                        actionCaquot1.Numero = numeroCaquot;
-                        list.Add(actionCaquot1);
-                    }
-
-                    if (!actionCaquot2.ValeurSurcharge.IsVoid && actionCaquot2.ValeurSurcharge.Value != 0)
-                    {
-                        numeroCaquot++;
-                        actionCaquot2.Numero = numeroCaquot;
-                        list.Add(actionCaquot2);
-                    }
-                }
             }
 
-            indexProceeded = phase.IndexInOrderedPhaseList;
+            if (phase.IndexInOrderedPhaseList == indexProceeded)
+            {
+                // A record is listed only when its value is set and non-zero. IsVoid is tested
+                // first so that an unset value is never read.
+                if (!actionCaquot1.ValeurSurcharge.IsVoid && actionCaquot1.ValeurSurcharge.Value != 0)
+                {
+                    numeroCaquot++;
+                    actionCaquot1.Numero = numeroCaquot;
+                    list.Add(actionCaquot1);
+                }
+
+                if (!actionCaquot2.ValeurSurcharge.IsVoid && actionCaquot2.ValeurSurcharge.Value != 0)
+                {
+                    numeroCaquot++;
+                    actionCaquot2.Numero = numeroCaquot;
+                    list.Add(actionCaquot2);
+                }
+            }
         }
 
         return list;

@@ -219,9 +219,13 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 {
                     CurrentIndexTodraw = index;
                     Rectangle = ToolsPrinting.DrawTitle(e, Rectangle, ConfigPrinting.TitleTabHeight, Localizer["KreaPrintDataGen.LblTitleSoil"], FontsConfigPrinting.HeaderFont);
-                    // GetSoilGrid returns null when there are no layers, and the next line reads
-                    // Grid.HeaderCells.
+                    // GetSoilGrid returns null when there are no layers, and then no table is
+                    // drawn.
                     Grid = GetSoilGrid(_soils, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
+                    if (Grid is null)
+                    {
+                        return;
+                    }
                     ToolsPrinting.DrawEnteteCell(e, Grid.HeaderCells);
                     ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out var nextIndex);
                     // DrawDatas returns the first row that did not fit. The caller reads this back
@@ -257,11 +261,12 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         foreach (var propertyToDisplay in propertiesToDisplay)
                         {
                             Data data = null;
+                            object obj = null;
 
                             try
                             {
                                 // ReSharper disable once PossibleNullReferenceException
-                                var obj = soil.GetType().GetProperty(propertyToDisplay.Property).GetValue(soil, null);
+                                obj = soil.GetType().GetProperty(propertyToDisplay.Property).GetValue(soil, null);
                                 if (obj is Data o)
                                 {
                                     data = o;
@@ -275,10 +280,10 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                             Cell cell;
                             if (DataHelper.IsNullOrVoid(data))
                             {
-                                // Here the value is read by reflection a second time, without a
-                                // try block, and filled with the layer colour.
+                                // Here the value read above is shown as text, and the cell is
+                                // filled with the layer colour.
                                 cell = new Cell(pt,
-                                                soil.GetType().GetProperty(propertyToDisplay.Property).GetValue(soil, null).ToString(),
+                                                obj?.ToString() ?? "",
                                                 Borders.All,
                                                 new Size(propertyToDisplay.Width, propertyToDisplay.Height),
                                                 soil.Couleur,
@@ -383,6 +388,10 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                     Rectangle = new Rectangle(new Point(Rectangle.X, Rectangle.Y + ConfigPrinting.DataHeight), new Size(Rectangle.Width, Rectangle.Height - ConfigPrinting.DataHeight));
 
                     Grid = GetSoilGrid(_soils, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
+                    if (Grid is null)
+                    {
+                        return;
+                    }
                     ToolsPrinting.DrawEnteteCell(e, Grid.HeaderCells);
                     ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out var nextIndex);
                     CurrentIndexTodraw = nextIndex;

@@ -239,8 +239,8 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             // The min and max come from the drawn series points rather than from the raw data, so
             // they match exactly what DrawSoilWaterPressures plotted. Points with no numeric value
             // are skipped.
-            double minValue = double.MaxValue;
-            double maxValue = double.MinValue;
+            double minValue = double.PositiveInfinity;
+            double maxValue = double.NegativeInfinity;
             foreach (Series series in chart.Chart.Series)
             {
                 foreach (SeriesPoint seriesPoint in series.Points)

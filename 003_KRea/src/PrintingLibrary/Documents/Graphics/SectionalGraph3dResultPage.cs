@@ -294,8 +294,8 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
             ? EnumPressionTerreEau.Terre
             : EnumPressionTerreEau.Eau;
         ChartHelper.DrawSoilWaterPressures(chart, ressortsPressions.ToList(),_ecran, st, false);
-        double minNormale = double.MaxValue;
-        double maxNormale = double.MinValue;
+        double minNormale = double.PositiveInfinity;
+        double maxNormale = double.NegativeInfinity;
         // Footer extrema come from the points actually drawn, across all series: their pressure is
         // the argument (the value is the level).
         foreach (Series s in chart.Chart.Series)

@@ -92,7 +92,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
         {
             const string localization = "Resultats3DForm";
 
-            var resultPoints = _phase.Resultats3D.DeplacementsPlaques;
+            var resultPoints = _phase.Resultats3D?.DeplacementsPlaques;
             var title = $"{Project.Localizer[$"{localization}.Control.ctlChartDeplacementPhase"]} [{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Deplacement, UnitConverter.ActiveUnitSystem)}]";
             const string label = "U";
             const string unitLabel = "mm";

@@ -77,6 +77,11 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
     protected override void DoBeginPrint()
     {
         _rowIndex = 0;
+        _indexActionTodraw = 0;
+        _indexSubActionToDraw = 0;
+        _needDisplayComment = true;
+        _indexCombToDraw = 0;
+        _indexEffortTodraw = 0;
     }
 
     protected override void DoEndPrint() =>
@@ -391,10 +396,14 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
 
         internal void DrawCombinaison(IPrintPageEventArgs e, int index)
         {
-            // Nothing is drawn and CurrentIndexTodraw is left unchanged when the remaining height
-            // is at most MinLenToPrint.
+            // Nothing is drawn when the remaining height is at most MinLenToPrint; the section
+            // restarts at index on the next page.
             if (Rectangle.Height <= MinLenToPrint)
+            {
+                CurrentIndexTodraw = index;
+                e.HasMorePages = true;
                 return;
+            }
 
             CurrentIndexTodraw = index;
             // No combinaison to display : just a text

@@ -80,14 +80,14 @@ namespace KRea.PrintingLibrary
             // this line and does not print it again.
             if (_IndexEffortTodraw == _NbEffortsTodraw) DrawStringsInline(e, " ");
 
-            // This line is built and drawn even when the loop stopped for lack of room. Its own
+            // This line is built each time but drawn only when no earlier line ran out of room. Its own
             // DrawStringsInline call only draws it if it still fits.
             string butées = string.Format("{0} = {1} \t\t {2} = {3} \t\t {4} = {5}", Localizer["KreaPrintResultsTab.ButeeMobilisable", LocalizedGroup.Print],
                 _ButeeMobilisable.DisplayValueAndUnit,
                  Localizer["KreaPrintResultsTab.ButeeMobilisee", LocalizedGroup.Print],
                 _ButeeMobilisee.DisplayValueAndUnit, Localizer["KreaPrintResultsTab.RapportButees", LocalizedGroup.Print],
                 _RapportButees.DisplayValueAndUnit);
-            DrawStringsInline(e, butées);
+            if (!e.HasMorePages) DrawStringsInline(e, butées);
         }
 
         /// <summary>

@@ -164,10 +164,9 @@ internal class PrintDocumentBuilder3D
 
     private void AddSynthesisGraphicDocuments3D(List<PrintDocument> documents)
     {
-        // When EcransSyntheseGraphique is null the count check yields null, not true, so the block
-        // is skipped only by the first condition and the loop below would then iterate a null
-        // list.
-        if (!_options.SyntheseGraphique3D || _options.EcransSyntheseGraphique?.Count == 0)
+        // When EcransSyntheseGraphique is null or empty the block is skipped, so the loop below
+        // never iterates a null list.
+        if (!_options.SyntheseGraphique3D || _options.EcransSyntheseGraphique == null || _options.EcransSyntheseGraphique.Count == 0)
             return;
 
         // Only phases with no children are kept, so each page covers one end of a branch; its

@@ -391,16 +391,17 @@ namespace KRea.PrintingLibrary
                 if (i >= indexResult)
                 {
                     cells = new List<Cell>();
-                    // st is not reset for each column, so a value that is neither Data nor Enum
-                    // repeats the previous column's text.
+                    // st is reset for each column, so a value that is neither Data nor Enum
+                    // prints its own text.
                     string st = string.Empty;
 
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {
                         // REMARQUE! Il y a une erreur dans l'affichage: s'il existe en propriété une Enum et que cette dernière est nulle alors l'exception "Non défini dans variable d'instance" s'affiche
                         Data d = null;
-                        // Any failing column is logged and left out of the row, so the later cells
-                        // in that row shift left.
+                        st = string.Empty;
+                        // Any failing column is logged and printed as an empty cell, so the later
+                        // cells in that row keep their place.
                         try
                         {
                             object objectValue = r.GetType().GetProperty(pp._Property).GetValue(r, null);
@@ -410,6 +411,10 @@ namespace KRea.PrintingLibrary
                                 st = d.DisplayValue;
                             }
                             else if (objectValue.GetType().BaseType == typeof(Enum))
+                            {
+                                st = objectValue.ToString();
+                            }
+                            else
                             {
                                 st = objectValue.ToString();
                             }
@@ -423,6 +428,10 @@ namespace KRea.PrintingLibrary
                         catch (Exception ex)
                         {
                             ExceptionManager.ManageException(ex, Logger.Level.ERROR);
+                            cell = new Cell(pt, string.Empty, Borders.All,
+                                        new Size(pp._Width, pp._Height),
+                                        Sformats.ConfigPrinting._CenterStringFormat, Pens.ConfigPrinting._FinePen);
+                            cells.Add(cell);
                         }
                         pt.X = cells.Select(c => c.RightX).Max();
                     }
@@ -472,19 +481,24 @@ namespace KRea.PrintingLibrary
                     {                       
                         Data d = null;
                         
+                        st = string.Empty;
                         object objectValue = r.GetType().GetProperty(pp._Property).GetValue(r, null);
                         if (objectValue is Data)
                         {
                             d = (Data)objectValue;
                             st = d.DisplayValue;
                         }
-                        else if (objectValue.GetType().BaseType == typeof(Enum))
+                        else if (objectValue != null && objectValue.GetType().BaseType == typeof(Enum))
                         {
                             st = objectValue.ToString();
                         }
                         else if (objectValue is string)
                         {
                             st = (string)objectValue;
+                        }
+                        else if (objectValue != null)
+                        {
+                            st = objectValue.ToString();
                         }
 
                         cell = new Cell(pt, st, Borders.All,
@@ -600,6 +614,11 @@ namespace KRea.PrintingLibrary
                         catch (Exception ex)
                         {
                             ExceptionManager.ManageException(ex, Logger.Level.ERROR);
+                            cell = new Cell(pt, string.Empty, Borders.All,
+                                                new Size(pp._Width, pp._Height),
+                                        Sformats.ConfigPrinting._CenterStringFormat, Pens.ConfigPrinting._FinePen);
+                            cells.Add(cell);
+                            pt.X = cells.Select(d => d.RightX).Max();
                         }
                     }
                     pt.Y = cells.Select(d => d.LeftY).Max();
@@ -953,10 +972,9 @@ namespace KRea.PrintingLibrary
 
 
             nbLignes = listAnnotations.Count();
-            // Integer division: 7 annotations in 3 columns gives 2 per column, so a fourth column
-            // is started. Fewer annotations than columns gives 0, which fails on the first step of
-            // the loop.
-            nbLignesPercols = nbLignes / nbCols;
+            // Rounded up: 7 annotations in 3 columns gives 3 per column, so no fourth column is
+            // started. Fewer annotations than columns still gives 1 per column.
+            nbLignesPercols = (nbLignes + nbCols - 1) / nbCols;
 
             foreach (Annotation an in listAnnotations)
             {

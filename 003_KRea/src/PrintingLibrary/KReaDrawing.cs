@@ -344,13 +344,12 @@ namespace KRea.PrintingLibrary
             // CellDownR stay null.
             if (isDouble)
             {
-                // The right column is placed _EnteteDataWidth (44) to the right, whatever the
-                // width passed in.
-                p.X += ConfigPrinting._EnteteDataWidth;
+                // The right column is placed one width to the right, next to the left column.
+                p.X += width;
                 this.CellMiddleR = new Cell(p,
                     cellMiddleRightText, Borders.RL, new Size(width, ConfigPrinting._CellUpEnteteDataHeight), Color.Transparent, Sformats.ConfigPrinting._CenterStringFormat, true, typBordures);
                 // p.X is restored so the bottom left cell lines up under the middle left one.
-                p.X -= ConfigPrinting._EnteteDataWidth;
+                p.X -= width;
             }
             // The middle row uses the upper cell height, 16, so the bottom row starts 32 below the
             // top.
@@ -361,7 +360,7 @@ namespace KRea.PrintingLibrary
 
             if (isDouble)
             {
-                p.X += ConfigPrinting._EnteteDataWidth;
+                p.X += width;
                 this.CellDownR = new Cell(p,
                     cellBottomRightText, Borders.TRL, new Size(width, ConfigPrinting._CellDwEnteteDataHeight), Color.Transparent, Sformats.ConfigPrinting._CenterStringFormat, true, typBordures);
             }

@@ -127,8 +127,8 @@ namespace KRea.PrintingLibrary
             _needDisplayParoiCompositePieuxMixte = newValue;
             _needDisplayParoiPile = newValue;
 
-            _needDisplayTirant = false;
-            _needDisplayButon = false;
+            _needDisplayTirant = newValue;
+            _needDisplayButon = newValue;
             _needDisplayAncrageLiaison = newValue;
         }
 

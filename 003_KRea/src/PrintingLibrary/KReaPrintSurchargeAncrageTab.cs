@@ -169,15 +169,17 @@ namespace KRea.PrintingLibrary
             
             if (e.HasMorePages)
             {
-                // _rowIndex is not reset when a table completes. The next table therefore starts
-                // from whatever index the previous overflow left, unless SurchargeAncragePrinting
-                // handles that itself.
                 _rowIndex = _surchargeAncragePrinting.CurrentIndexTodraw;
                 DrawArea = CartoucheDrawAera;
                 needDisplay = true;
             }
             else
+            {
                 needDisplay = false;
+                // _rowIndex is reset when a table completes, so the next table starts from its
+                // first row.
+                _rowIndex = 0;
+            }
             
             
             // Shrinks the area to begin below the last drawn row, so the next table on the same
@@ -256,6 +258,7 @@ namespace KRea.PrintingLibrary
                     // listed.
                     if (phase.IndexInOrderedPhaseList != prevPhaseIndex)
                     {
+                        prevPhaseIndex = phase.IndexInOrderedPhaseList;
                         action = new ActionSurchargeCaquotForPrinting();
                         action.NomPhase = phase.NomPhasePourOnglet;
                         action.CoteApplication = KReaAction.EnumCoteParoi.Aval;
@@ -306,29 +309,24 @@ namespace KRea.PrintingLibrary
                             actionAmont.NatureSurcharge = ((ActionSurchargeCaquotPhasage)act).NatureSurchargePermanenteVariable;
                         }
                     }
-                    // A row is only added on the first matching action of the phase. Actions met
-                    // later in the same phase still update the same objects, which are already in
-                    // the list, so those changes show up in the printed row. If the first matching
-                    // action leaves the value void or zero, the row is never added for that phase.
-                    if (phase.IndexInOrderedPhaseList != prevPhaseIndex)
+                }
+                // The rows are added once every matching action of the phase has updated them,
+                // and only for a phase that has one. A row left void or zero is not added.
+                if (phase.IndexInOrderedPhaseList == prevPhaseIndex)
+                {
+                    if (!action.ValeurSurcharge.IsVoid && action.ValeurSurcharge.Value!=0)
                     {
-                        if (!action.ValeurSurcharge.IsVoid && action.ValeurSurcharge.Value!=0)
-                        {
-                            acNum++;
-                            action.Numero = acNum;
-                            listActions.Add(action);
-                        }
-                        if (!actionAmont.ValeurSurcharge.IsVoid && actionAmont.ValeurSurcharge.Value != 0)
-                        {
-                            acNum++;
-                            actionAmont.Numero = acNum;
-                            listActions.Add(actionAmont);
-                        }
+                        acNum++;
+                        action.Numero = acNum;
+                        listActions.Add(action);
+                    }
+                    if (!actionAmont.ValeurSurcharge.IsVoid && actionAmont.ValeurSurcharge.Value != 0)
+                    {
+                        acNum++;
+                        actionAmont.Numero = acNum;
+                        listActions.Add(actionAmont);
                     }
                 }
-                // This is updated even for phases with no matching action. A phase is therefore
-                // "new" whenever its ordered index differs from the last visited one.
-                prevPhaseIndex = phase.IndexInOrderedPhaseList;
             }
             return listActions;
         }

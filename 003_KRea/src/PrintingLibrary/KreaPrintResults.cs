@@ -168,7 +168,7 @@ namespace KRea.PrintingLibrary
 
             _IsGroupedCharts = isGroupedCharts;
 
-            _DonneesProjet = _CurrentEcran == EnumEcran.Ecran1 ? Program.ActiveProject.DonneesProjet1 : Program.ActiveProject.DonneesProjet2;
+            _DonneesProjet = (_IsGroupedCharts || _CurrentEcran == EnumEcran.Ecran1) ? Program.ActiveProject.DonneesProjet1 : Program.ActiveProject.DonneesProjet2;
             // The second wall is always DonneesProjet2, even when currentEcran is already Ecran2.
             if (_IsGroupedCharts) _DonneesProjet2 = Program.ActiveProject.DonneesProjet2;
 

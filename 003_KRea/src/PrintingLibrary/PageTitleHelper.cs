@@ -40,9 +40,9 @@ namespace KRea.PrintingLibrary
 
         private static string GetPhaseResultsTitle(Phase phase, EnumTypeAffichage typeVerif, Combinaison combination, bool isGrouped)
         {
-            // The position in the plain phase list is reused as an index into the first project's
-            // branch-ordered list.
-            int phaseIndex = phase.ParentPhasage.Phases.IndexOf(phase);
+            // The position in the branch-ordered phase list indexes the first project's
+            // branch-ordered list, which holds the phase names of both walls.
+            int phaseIndex = phase.ParentPhasage.GetPhasesOrderedByBranchHierarchy().IndexOf(phase);
             Phase phaseSansBranches = ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[phaseIndex];
             string title = $"{Localizer["KreaPrintResults.LblTitle"]} {GetResultType(phase, typeVerif, isGrouped)}" +
                            $" - {Localizer["KReaPrintAssistantsTab.Phase"]} {phaseSansBranches.NomPhasePourOnglet}" +

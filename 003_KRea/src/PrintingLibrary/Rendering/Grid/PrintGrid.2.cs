@@ -336,9 +336,9 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                 if (index >= indexResult)
                 {
                     List<Cell> cells = new List<Cell>();
-                    string valeur = String.Empty;
                     foreach (var p in propertiesToDisplay)
                     {
+                        string valeur = String.Empty;
                         // Every listed property is read here, including ones hidden in the header.
                         // The property must exist on the item.
                         var v = item.GetType().GetProperty(p.Property).GetValue(item);
@@ -351,6 +351,10 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                         else if (v is string s)
                         {
                             valeur = s;
+                        }
+                        else
+                        {
+                            valeur = v.ToString();
                         }
 
                         Cell c = new Cell(point, valeur, Borders.All, new Size(p.Width, p.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
@@ -555,7 +559,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                 if (index >= indexAncrage)
                 {
                     List<Cell> cells = new List<Cell>();
-                    foreach (var p in propertiesToDisplay)
+                    foreach (var p in propertiesToDisplay.Where(pr => pr.Display))
                     {
                         if (item.GetType().GetProperty(p.Property) != null)
                         {
@@ -648,12 +652,10 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                             if (p.Property.Contains('.'))
                             {
                                 string[] subPps = p.Property.Split('.');
+                                obj = item;
                                 foreach (var subPp in subPps)
                                 {
-                                    if (obj == null)
-                                        obj = item.GetType().GetProperty(subPp).GetValue(item);
-                                    else
-                                        obj = obj.GetType().GetProperty(subPp).GetValue(obj);
+                                    obj = obj?.GetType().GetProperty(subPp).GetValue(obj);
                                 }
                             }
 
@@ -1043,7 +1045,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                 if (counter >= indexTremie)
                 {
                     cells = new List<Cell>();
-                    foreach (var prop in propertiesToDisplay)
+                    foreach (var prop in propertiesToDisplay.Where(pr => pr.Display))
                     {
                         object value = null;
                         string displayValue = "";

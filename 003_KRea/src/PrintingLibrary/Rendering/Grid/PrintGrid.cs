@@ -334,6 +334,8 @@ internal class PrintGrid {
                     valuePropertyToDisplay = valueProperty.ToString();
                 } else if (valueProperty is string) {
                     valuePropertyToDisplay = (string)valueProperty;
+                } else {
+                    valuePropertyToDisplay = valueProperty.ToString();
                 }
 
                 Cell cell = new Cell(startPoint, valuePropertyToDisplay!, Borders.All,
@@ -635,11 +637,13 @@ internal class PrintGrid {
                 if (p.Property.Contains('.')) //cas d'une propriété de propriété
                 {
                     string[] parts = p.Property.Split('.');
-                    foreach (string propname in parts) {
-                        if (o == null) {
-                            o = action.GetType().GetProperty(propname)!.GetValue(action, null);
+                    for (int i = 0; i < parts.Length; i++) {
+                        if (i == 0) {
+                            o = action.GetType().GetProperty(parts[i])!.GetValue(action, null);
+                        } else if (o == null) {
+                            break;
                         } else {
-                            o = o!.GetType().GetProperty(propname)!.GetValue(o, null);
+                            o = o!.GetType().GetProperty(parts[i])!.GetValue(o, null);
                         }
                     }
                 }
@@ -895,8 +899,8 @@ internal class PrintGrid {
         Point startPoint = new Point(drawAera.X, drawAera.Y);
         this.Rows = new();
         int totalItems = listAnnotations.Count;
-        // Integer division: 6 annotations in 3 columns give 2 lines per column.
-        nbLignes = totalItems / nbCols;
+        // Rounded up: 6 annotations in 3 columns give 2 lines per column, 7 give 3.
+        nbLignes = (totalItems + nbCols - 1) / nbCols;
         foreach (PrintAnnotation annotation in listAnnotations) {
             if (indexLigne >= nbLignes) {
                 startPoint.Y = drawAera.Y;

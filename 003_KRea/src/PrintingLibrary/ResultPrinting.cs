@@ -103,14 +103,14 @@ namespace KRea.PrintingLibrary
             {
                 // Nothing is drawn when the area is no taller than _MinHeight, and the index is
                 // then left unchanged.
-                if (_Rectangle.Height>_MinHeight)
+                if (rectangle.Height>_MinHeight)
                 {
                     CurrentIndexTodraw = index;
                     if (_ResultsELU != null)
-                        _Grid.getResults(_ResultsELU, _PropertiesToDisplay, new Point(_Rectangle.X, _Rectangle.Y), index);
+                        _Grid.getResults(_ResultsELU, _PropertiesToDisplay, new Point(rectangle.X, rectangle.Y), index);
                     Tools.DrawEnteteCellDouble(e, _Grid._EnteteCells);
                     Int32 currentIndexTodraw;
-                    Tools.DrawDatas(e, _Rectangle, _Grid, CurrentIndexTodraw,out currentIndexTodraw);
+                    Tools.DrawDatas(e, rectangle, _Grid, CurrentIndexTodraw,out currentIndexTodraw);
                     // The out value from DrawDatas becomes the resume point for the next page.
                     CurrentIndexTodraw = currentIndexTodraw;
                 }

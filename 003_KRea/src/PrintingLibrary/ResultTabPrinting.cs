@@ -170,10 +170,10 @@ namespace KRea.PrintingLibrary
         {
             try
             {
-                // If the stored area is not taller than MinLenToPrint, nothing is drawn and
-                // CurrentIndexTodraw keeps its previous value. The check uses the Rectangle given
-                // to the constructor.
-                if (Rectangle.Height > MinLenToPrint)
+                // If the given area is not taller than MinLenToPrint, nothing is drawn and
+                // CurrentIndexTodraw keeps its previous value. The check uses the rectangle passed
+                // to this method.
+                if (rectangle.Height > MinLenToPrint)
                 {
                     // index is the first result row to print on this page. It lets a table that
                     // spills over several pages resume where the previous page stopped.
@@ -181,13 +181,13 @@ namespace KRea.PrintingLibrary
 
                     // On remplit la grille des résultats
                     if (_resultsElu != null)
-                        Grid.GetResults(_resultsElu, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
+                        Grid.GetResults(_resultsElu, PropertiesToDisplay, new Point(rectangle.X, rectangle.Y), index);
 
                     // On dessine les entêtes	
                     ToolsPrinting.DrawEnteteCellDouble(e, Grid.HeaderCells, null, null);
 
                     // On récupère définitivement les index
-                    ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out int indexAfter,
+                    ToolsPrinting.DrawDatas(e, rectangle, Grid, CurrentIndexTodraw, out int indexAfter,
                         null);
                     // indexAfter is the row after the last one that fit on this page. The caller
                     // can read it from CurrentIndexTodraw and pass it back as index for the next

@@ -74,6 +74,7 @@ namespace KRea.PrintingLibrary
         /// </summary>
         public void DrawSoil(PrintPageEventArgs e, Rectangle rectangle, int index)
         {
+            _Rectangle = rectangle;
             // Below _MinHeight nothing is drawn, the title included.
             if (this._Rectangle.Height > _MinHeight)
             {

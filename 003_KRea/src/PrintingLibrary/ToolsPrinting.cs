@@ -357,7 +357,7 @@ namespace KRea.PrintingLibrary
                 // Remove the character just before the inserted ellipsis until the text fits. That
                 // index is 5 back from the end of the added " ..." or "... " plus the preserved
                 // tail, so the ellipsis and the tail always survive.
-                while (len < Convert.ToInt32(e.Graphics.MeasureString(src, font).Width))
+                while (src.Length - 5 - preservedLastChar >= 0 && len < Convert.ToInt32(e.Graphics.MeasureString(src, font).Width))
                     src = src.Remove(src.Length - 5 - preservedLastChar, 1);
             }
             return src;

@@ -132,7 +132,7 @@ namespace KRea.PrintingLibrary
                 }
 
                 rectangle.X = p.X + ligne.OffsetHoriz;
-                ToolsPrinting.DrawString(e, ligne.Colonne1, rectangle, ligne.LineFont, ConfigPrinting._LineUpFormat);
+                ToolsPrinting.DrawString(e, ligne.Colonne1, new Rectangle(rectangle.Location, cSize), ligne.LineFont, ConfigPrinting._LineUpFormat);
                 // Column 2 is drawn only for lines that carry it, starting after the first cell's
                 // width.
                 if (ligne.Colonne2 != string.Empty)

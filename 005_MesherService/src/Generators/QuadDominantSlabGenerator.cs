@@ -294,7 +294,7 @@ internal class QuadDominantSlabGenerator
                         Quad3 curQuad;
 
                         // Déterminer le sens anti-horaire (pour l'orientation du quad)
-                        if (!MathsUtils.IsCounterClockWiseQuad(node1.Value, node2.Value, node3.Value, node4.Value, _ctx.ProximityTolerance))
+                        if (MathsUtils.IsCounterClockWiseQuad(node1.Value, node2.Value, node3.Value, node4.Value, _ctx.ProximityTolerance))
                         {
                             curQuad = new Quad3(_quadCounter++, node1.Value, node2.Value, node3.Value, node4.Value);
                         }

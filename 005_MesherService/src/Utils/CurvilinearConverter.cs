@@ -82,9 +82,9 @@ namespace MesherService.Utils
 
             double s0 = _cumulativeLengths[index];
             double s1 = _cumulativeLengths[index + 1];
-            // A zero-length segment makes s1 equal to s0 and t undefined. The early returns do not
+            // A zero-length segment makes s1 equal to s0, so t is taken as 0. The early returns do not
             // cover a repeated vertex inside the range.
-            double t = (s - s0) / (s1 - s0);
+            double t = s1 == s0 ? 0 : (s - s0) / (s1 - s0);
 
             var p1 = _polyline[index];
             var p2 = _polyline[(index + 1) % _polyline.Count];

@@ -170,19 +170,22 @@ internal static class SegmentMesher
                 tagsManager.TagNode(seg.SourceId, node);
             }
 
-            if (prevNode.HasValue)
+            if (prevNode.HasValue && !prevNode.Value.Equals(node))
             {
                 // The id is count+1, which is unique only while entries are never removed from the
                 // dictionary.
-                var edge = new Edge3(_edgesDictionary.Count + 1, prevNode.Value, node);
+                if (!_edgesDictionary.TryGetValue((prevNode.Value, node), out var edge))
+                {
+                    edge = new Edge3(_edgesDictionary.Count + 1, prevNode.Value, node);
+                }
 
                 if (!string.IsNullOrEmpty(seg.SourceId))
                 {
                     tagsManager.TagEdge(seg.SourceId, edge);
                 }
 
-                // Add throws if a free segment reproduces an existing directed node pair.
-                _edgesDictionary.Add((edge.V1, edge.V2), edge);
+                // A free segment reproducing an existing directed node pair reuses that edge.
+                _edgesDictionary[(edge.V1, edge.V2)] = edge;
             }
 
             prevNode = node;

@@ -53,10 +53,13 @@ internal class TagsManager
     }
 
     /// <summary>
-    /// Unlike the other Tag methods, this one has no empty-label guard.
+    /// Like the other Tag methods, empty or null labels are ignored.
     /// </summary>
     internal void TagQuad(string tag, Quad3 quad)
     {
+        if (string.IsNullOrEmpty(tag))
+            return;
+
         if (!_taggedQuads.TryGetValue(tag, out HashSet<Quad3>? value))
         {
             value = [];

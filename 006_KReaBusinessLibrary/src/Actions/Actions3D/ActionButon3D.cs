@@ -504,12 +504,11 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             results.Add($"\tButon n°{this.ButonAction.NumeroAction} :");
 
             results.Add("\t\tz = " + (this.Z?.DisplayValueAndUnit ?? this.ButonAction.Noeud1.LevelPoint.DisplayValueAndUnit));
-            // This printout uses AbscissePoint and LevelPoint for x and y, not the GlobalX and
-            // GlobalY that the grid edits.
-            results.Add("\t\tx1 = " + this.ButonAction.Noeud1.AbscissePoint.DisplayValueAndUnit);
-            results.Add("\t\ty1 = " + this.ButonAction.Noeud1.LevelPoint.DisplayValueAndUnit);
-            results.Add("\t\tx2 = " + this.ButonAction.Noeud2.AbscissePoint.DisplayValueAndUnit);
-            results.Add("\t\ty2 = " + this.ButonAction.Noeud2.LevelPoint.DisplayValueAndUnit);
+            // This printout uses the GlobalX and GlobalY that the grid edits for x and y.
+            results.Add("\t\tx1 = " + this.ButonAction.Noeud1.GlobalX.DisplayValueAndUnit);
+            results.Add("\t\ty1 = " + this.ButonAction.Noeud1.GlobalY.DisplayValueAndUnit);
+            results.Add("\t\tx2 = " + this.ButonAction.Noeud2.GlobalX.DisplayValueAndUnit);
+            results.Add("\t\ty2 = " + this.ButonAction.Noeud2.GlobalY.DisplayValueAndUnit);
 
             results.Add("\t\tES = " + this.ButonAction.RigiditeAxiale.DisplayValueAndUnit);
             results.Add("\t\tP = " + this.ButonAction.Precontrainte.DisplayValueAndUnit);

@@ -90,9 +90,9 @@ namespace KReaBusinessLibrary.Actions.Actions3D
                          && !ReferenceEquals(action, this)
                          && this.CoteApplication == excav.CoteApplication)
                 {
-                    // Two excavations on one side only conflict when one covers all screens;
+                    // Two excavations on one side conflict when one covers all screens or both share a screen;
                     // distinct numbered screens may coexist.
-                    if ((this.NumeroEcran == 0) || (excav.NumeroEcran == 0))
+                    if ((this.NumeroEcran == 0) || (excav.NumeroEcran == 0) || (this.NumeroEcran == excav.NumeroEcran))
                     {
                         this.AddError(null, "CommonErrors.CoteApplicationNonDisponible3d");
                         excav.AddError(null, "CommonErrors.CoteApplicationNonDisponible3d");

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Serialization;
 
+using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Serialization;
 using KReaBusinessLibrary.Services.Assistants;
@@ -133,8 +136,9 @@ namespace KReaBusinessLibrary.Assistants.Tassement
         }
 
         /// <summary>
-        /// Clears this object's messages, then validates every wall. The result comes from
-        /// HasError, so the per-wall booleans collected in returnValue do not decide it.
+        /// Clears this object's messages, then validates every wall. The result is false when
+        /// a wall holds a refused entry (unreadable or negative) or when HasError is set; a field
+        /// left empty only leaves out the methods that need it.
         /// </summary>
         public override bool CheckIntegrity()
         {
@@ -142,9 +146,28 @@ namespace KReaBusinessLibrary.Assistants.Tassement
             var returnValue = true;
             foreach (var parametresEcran in ParametresParEcran.Values)
             {
-                returnValue &= parametresEcran.CheckIntegrity();
+                if (!parametresEcran.CheckIntegrity())
+                {
+                    returnValue &= !HasRefusedEntry(parametresEcran);
+                }
             }
-            return !HasError;
+            return returnValue && !HasError;
+        }
+
+        /// <summary>
+        /// True when a value of the wall or of one of its phases carries a message other than the
+        /// one for an empty field; Hg and Hf count only when their option is on.
+        /// </summary>
+        private static bool HasRefusedEntry(AssistantTassementParameterEcran parametresEcran)
+        {
+            var values = new List<Data> { parametresEcran.AngleFrottement, parametresEcran.C, parametresEcran.B, parametresEcran.SmaxSurYmax };
+            if (parametresEcran.ProfondeurSubstratumConnue) values.Add(parametresEcran.Hg);
+            if (parametresEcran.PresenceCoucheArgileMolle) values.Add(parametresEcran.Hf);
+            foreach (var parametresPhase in parametresEcran.ParametresParPhase.Values)
+            {
+                values.AddRange(new[] { parametresPhase.He, parametresPhase.Vw, parametresPhase.Ymax });
+            }
+            return values.Any(value => value.ErrorMessages.Any(message => message != "CommonErrors.ErreurChampObligatoire"));
         }
     }
 }

@@ -120,11 +120,10 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                         meshQuad.Temperature = temperature;
                         meshQuad.PoidsSurfacique = poidsSurfaciqueSup;
 
-                        // This line reads the coefficient's Value without the null check used
-                        // above, so a slab must carry a dilatation coefficient by the time its
-                        // elements are populated.
-                        meshQuad.CoefficientDilatationThermiqueLineaireHorizontal = _dalleAction.CoefficientDilatationThermique.Value;
-                        meshQuad.CoefficientDilatationThermiqueLineaireVertical = _dalleAction.CoefficientDilatationThermique.Value;
+                        // A slab without a dilatation coefficient is populated with a zero
+                        // coefficient, consistent with the thermal setup above.
+                        meshQuad.CoefficientDilatationThermiqueLineaireHorizontal = _dalleAction.CoefficientDilatationThermique?.Value ?? 0;
+                        meshQuad.CoefficientDilatationThermiqueLineaireVertical = _dalleAction.CoefficientDilatationThermique?.Value ?? 0;
 
                         meshQuad.Bx = results.Bx;
                         meshQuad.B1 = results.B1;
@@ -174,7 +173,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                         t.Epaisseur = _dalleAction.Epaisseur.Value;
                         t.PoidsSurfacique = _dalleAction.PoidsSurfacique.Value;
                         t.Temperature = _dalleAction.Temperature.Value;
-                        t.CoefficientDilatationThermiqueLineaire = _dalleAction.CoefficientDilatationThermique.Value;
+                        t.CoefficientDilatationThermiqueLineaire = _dalleAction.CoefficientDilatationThermique?.Value ?? 0;
 
                         t.IsActif = State != ActionState.Deleted;
                         t.SolBase = soilBase;

@@ -56,8 +56,10 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
 
         public override void PopulateGeometries(MeshRawResults meshRawResults, MesherResults mesherResults, PhasageResults currentPhasageResults)
         {
-            // TaggedEdges throws if the tag was never declared, for example when the level was out
-            // of range for the first action.
+            // TaggedEdges has no entry for the tag if it was never declared, for example when the
+            // level was out of range for the first action.
+            if (!meshRawResults.TaggedEdges.ContainsKey(_tag))
+                return;
             var actionGeometryIndex = new List<int>(meshRawResults.TaggedEdges[_tag].Count);
             foreach (var e in meshRawResults.TaggedEdges[_tag])
             {

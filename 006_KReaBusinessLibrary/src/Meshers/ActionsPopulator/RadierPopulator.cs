@@ -97,8 +97,8 @@ internal class RadierPopulator : ActionPopulatorBase
                     meshQuad.Temperature = temperature;
                     meshQuad.PoidsSurfacique = surfaceWeight;
 
-                    meshQuad.CoefficientDilatationThermiqueLineaireHorizontal = _radierAction.CoefficientDilatationThermique.Value;
-                    meshQuad.CoefficientDilatationThermiqueLineaireVertical = _radierAction.CoefficientDilatationThermique.Value;
+                    meshQuad.CoefficientDilatationThermiqueLineaireHorizontal = _radierAction.CoefficientDilatationThermique?.Value ?? 0;
+                    meshQuad.CoefficientDilatationThermiqueLineaireVertical = _radierAction.CoefficientDilatationThermique?.Value ?? 0;
 
                     meshQuad.Bx = anisotropic.Bx;
                     meshQuad.B1 = anisotropic.B1;
@@ -140,7 +140,7 @@ internal class RadierPopulator : ActionPopulatorBase
                     meshTriangle.Epaisseur = _radierAction.Epaisseur.Value;
                     meshTriangle.PoidsSurfacique = _radierAction.PoidsSurfacique.Value;
                     meshTriangle.Temperature = _radierAction.Temperature.Value;
-                    meshTriangle.CoefficientDilatationThermiqueLineaire = _radierAction.CoefficientDilatationThermique.Value;
+                    meshTriangle.CoefficientDilatationThermiqueLineaire = _radierAction.CoefficientDilatationThermique?.Value ?? 0;
                     meshTriangle.IsActif = !(State == ActionState.Deleted);
                     meshTriangle.SolBase = solBase;
                     meshTriangle.SolInterieur = 0;

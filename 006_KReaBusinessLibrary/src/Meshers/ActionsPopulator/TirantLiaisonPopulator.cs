@@ -79,9 +79,9 @@ public class TirantLiaisonPopulator : ActionPopulatorBase
         // A rod is built only in the first action's phase; later phases add nothing here.
         if (meshTieRod != null)
         {
-            // In that phase the rod is active only when the state is Modified; any other state
+            // In that phase the rod is active only when the state is New or Modified; any other state
             // leaves it inactive.
-            if (State == ActionState.Modified)
+            if (State == ActionState.Modified || State == ActionState.New)
             {
                 UpdateTieRod(meshTieRod);
                 meshTieRod.IsActif = true;

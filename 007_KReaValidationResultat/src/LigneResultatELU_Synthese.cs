@@ -47,7 +47,7 @@ namespace KReaValidationResultat
 			temp.ResultanteVerticaleForcesFvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleForcesFvd, ResultanteVerticaleForcesFvd);
 			temp.ResultanteVerticalePoidsEcranPd = MathTools.CalcRatio(lineToCompare.ResultanteVerticalePoidsEcranPd, ResultanteVerticalePoidsEcranPd);
 			temp.lignesResultatsMiverix = new List<LigneResultMiverix>();
-			for (int i = 0; i < lignesResultatsMiverix.Count; i++)
+			for (int i = 0; lignesResultatsMiverix != null && i < lignesResultatsMiverix.Count; i++)
 			{
 				temp.lignesResultatsMiverix.Add(lignesResultatsMiverix[i].GetComparaisonResult(lineToCompare.lignesResultatsMiverix[i]));
 			}

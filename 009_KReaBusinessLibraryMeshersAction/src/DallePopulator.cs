@@ -113,10 +113,9 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                         quad.TypeJoi = 0;
                         quad.Temperature = temperature;
                         quad.PoidsSurfacique = poids;
-                        // This assumes a coefficient is set, although the thermal check above
-                        // allows it to be null.
-                        quad.CoefficientDilatationThermiqueLineaireHorizontal = _dalleAction.CoefficientDilatationThermique!.Value;
-                        quad.CoefficientDilatationThermiqueLineaireVertical = _dalleAction.CoefficientDilatationThermique!.Value;
+                        // A missing coefficient is taken as zero, as in the thermal check above.
+                        quad.CoefficientDilatationThermiqueLineaireHorizontal = _dalleAction.CoefficientDilatationThermique?.Value ?? 0;
+                        quad.CoefficientDilatationThermiqueLineaireVertical = _dalleAction.CoefficientDilatationThermique?.Value ?? 0;
                         quad.Bx = anisoRes.Bx;
                         quad.B1 = anisoRes.B1;
                         quad.Bxy = anisoRes.Bxy;
@@ -161,7 +160,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                         triangle.Epaisseur = _dalleAction.Epaisseur!.Value;
                         triangle.PoidsSurfacique = _dalleAction.PoidsSurfacique!.Value;
                         triangle.Temperature = _dalleAction.Temperature!.Value;
-                        triangle.CoefficientDilatationThermiqueLineaire = _dalleAction.CoefficientDilatationThermique!.Value;
+                        triangle.CoefficientDilatationThermiqueLineaire = _dalleAction.CoefficientDilatationThermique?.Value ?? 0;
                         triangle.IsActif = State != ActionState.Deleted;
                         triangle.SolBase = soilId;
                         triangle.SolInterieur = 0;

@@ -45,7 +45,7 @@ internal class ForcePonctuellePopulator : ActionPopulatorBase {
 
 			} else {
 				populatedPunctualForce = new PopulatedPunctualForce(nodes[0].Id, _point.X, _point.Y, _point.Z);
-				mesherResults.DicPopulatedPunctualForces.Add(keyNodo, populatedPunctualForce);
+				mesherResults.DicPopulatedPunctualForces[keyNodo] = populatedPunctualForce;
 			}
 
 			populatedPunctualForce.UtiliseEuler = true;

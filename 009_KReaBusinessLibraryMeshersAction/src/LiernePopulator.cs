@@ -48,8 +48,12 @@ internal class LiernePopulator : ActionPopulatorBase {
 	}
 
 	public override void PopulateGeometries(MeshRawResults meshRawResults, MesherResults mesherResults, PhasageResults currentPhasageResults) {
-		// Indexing TaggedEdges by tag throws if the tie was never meshed, for example a level
+		// TaggedEdges has no entry for the tag if the tie was never meshed, for example a level
 		// outside the mesh height.
+		if (!meshRawResults.TaggedEdges.ContainsKey(_tag)) {
+			mesherResults.ActionGeometries.AddActionGeometriesIndex(_lierne3D, new List<int>());
+			return;
+		}
 		var liernes = new List<int>(meshRawResults.TaggedEdges[_tag].Count);
 
 		foreach (var meshEdge3 in meshRawResults.TaggedEdges[_tag]) {

@@ -115,12 +115,12 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                         meshQuad.TypeJoi = 0;
                         meshQuad.Temperature = temperature;
                         meshQuad.PoidsSurfacique = poidsSurfacique;
-                        // This dereferences CoefficientDilatationThermique without a null check,
-                        // so the value must be set whenever quads exist.
+                        // An unset CoefficientDilatationThermique is written as zero, matching
+                        // the thermal check above.
                         meshQuad.CoefficientDilatationThermiqueLineaireHorizontal =
-                            _radierAction.CoefficientDilatationThermique.Value;
+                            _radierAction.CoefficientDilatationThermique?.Value ?? 0;
                         meshQuad.CoefficientDilatationThermiqueLineaireVertical =
-                            _radierAction.CoefficientDilatationThermique.Value;
+                            _radierAction.CoefficientDilatationThermique?.Value ?? 0;
                         meshQuad.Bx = anis.Bx;
                         meshQuad.B1 = anis.B1;
                         meshQuad.Bxy = anis.Bxy;
@@ -162,7 +162,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                         meshTriangle.PoidsSurfacique = _radierAction.PoidsSurfacique.Value;
                         meshTriangle.Temperature = _radierAction.Temperature.Value;
                         meshTriangle.CoefficientDilatationThermiqueLineaire =
-                            _radierAction.CoefficientDilatationThermique.Value;
+                            _radierAction.CoefficientDilatationThermique?.Value ?? 0;
                         meshTriangle.IsActif = State != ActionState.Deleted;
                         meshTriangle.SolBase = solBase;
                         meshTriangle.SolInterieur = 0;

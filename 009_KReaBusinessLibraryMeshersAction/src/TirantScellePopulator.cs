@@ -93,7 +93,9 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
         {
             // The wall's horizontal normal is its direction rotated by 90 degrees, then
             // normalised; two wall nodes at one place give a zero length.
-            var wall = _walls[_tirantScelleAction.Noeud.NumeroEcran];
+            var wall = _walls[(_tirantScelleAction.TypeActivation != EnumActiverDesactiver.Active
+                ? _tirantScelleAction.ActionOriginelle as ActionTirantScelle3D
+                : _tirantScelleAction).Noeud.NumeroEcran];
             var x1 = wall.Node1.X.Value;
             var y1 = wall.Node1.Y.Value;
             var x2 = wall.Node2.X.Value;

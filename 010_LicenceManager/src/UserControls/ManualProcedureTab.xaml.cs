@@ -114,7 +114,7 @@ namespace LicenceManager.UserControls
             if (File.Exists(docPath))
             {
                 // Starting a file path opens it with the viewer registered for .pdf.
-                Process.Start(docPath);
+                Process.Start(new ProcessStartInfo(docPath) { UseShellExecute = true });
             }
         }
 
@@ -206,7 +206,7 @@ namespace LicenceManager.UserControls
             {
                 ShowTransferErrorToSupportButton = false;
                 ShowSuccessfullMessage = true;
-                ShowErrorMessage = true;
+                ShowErrorMessage = false;
                 V2CActivationError = string.Empty;
             }
 

@@ -289,6 +289,11 @@ namespace MesherService.Utils
 
         internal void TagQuad(string tag, Quad3 quad)
         {
+            if (string.IsNullOrEmpty(tag))
+            {
+                return;
+            }
+
             if (!_taggedQuads.ContainsKey(tag))
             {
                 _taggedQuads[tag] = new HashSet<Quad3>();

@@ -304,4 +304,24 @@ public class Projects3DTests : IDisposable
         Assert.False(inSecond.IsActif);
         Assert.Equal(rod.Index, inSecond.Index);
     }
+
+    [Fact]
+    public void Two_point_loads_on_one_wall_node_are_meshed_each_with_its_force()
+    {
+        Project project = New3DProject();
+        Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
+        foreach (double force in new[] { 10.0, 20.0 })
+        {
+            ActionForcePonctuelle3D load = new ActionForcePonctuelle3D(phase);
+            load.Noeud.NumeroEcran = 1;
+            load.Noeud.AbscissePoint.Value = 5;
+            load.Noeud.LevelPoint.Value = -2;
+            load.ValeurForceX.Value = force;
+            phase.Actions.Add(load);
+        }
+
+        var mesh = new MesherSolnerex().MeshProject(project);
+
+        Assert.Equal(new[] { 10.0, 20.0 }, mesh.PhasageResults[phase.Identifiant].PunctualForces.Select(f => f.Qx).OrderBy(q => q));
+    }
 }

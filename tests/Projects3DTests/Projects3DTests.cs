@@ -324,4 +324,30 @@ public class Projects3DTests : IDisposable
 
         Assert.Equal(new[] { 10.0, 20.0 }, mesh.PhasageResults[phase.Identifiant].PunctualForces.Select(f => f.Qx).OrderBy(q => q));
     }
+
+    [Fact]
+    public void A_3D_grouted_anchor_deactivated_in_a_later_phase_has_its_head_node_meshed_inactive_there()
+    {
+        Project project = New3DProject();
+        Phase first = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
+        Phase second = project.AddNewPhase();
+        ActionTirantScelle3D anchor = new ActionTirantScelle3D(first);
+        anchor.Noeud.NumeroEcran = 1;
+        anchor.Noeud.AbscissePoint.Value = 5;
+        anchor.Noeud.LevelPoint.Value = -2;
+        anchor.Raideur.Value = 1e5;
+        first.Actions.Add(anchor);
+        ActionTirantScelle3D removal = new ActionTirantScelle3D(second) { TypeActivation = EnumActiverDesactiver.Desactiver };
+        second.Actions.Add(removal);
+        removal.ActionCible = anchor;
+
+        var mesh = new MesherSolnerex().MeshProject(project);
+
+        // The anchor's head node, active in the first phase, the same node inactive in the second.
+        var inFirst = Assert.Single(mesh.PhasageResults[first.Identifiant].Nodes);
+        var inSecond = Assert.Single(mesh.PhasageResults[second.Identifiant].Nodes);
+        Assert.True(inFirst.IsActif);
+        Assert.False(inSecond.IsActif);
+        Assert.Equal(inFirst.Index, inSecond.Index);
+    }
 }

@@ -55,6 +55,18 @@ public class MeshServiceTests
     }
 
     [Fact]
+    public void RepeatedVertexGivesNoNaNNode()
+    {
+        // The bent wall above with its corner given twice.
+        var context = Wall(false, 3, 0, 0, 4, 0, 4, 0, 7, 4);
+
+        MeshRawResults result = MeshService.ComputeMesh(context);
+
+        Assert.Equal(27, result.Quads.Count);
+        Assert.All(result.Nodes.Values, n => Assert.False(double.IsNaN(n.X) || double.IsNaN(n.Y), $"node {n.Id} is NaN"));
+    }
+
+    [Fact]
     public void RefinedZoneGivesSmallerElements()
     {
         var context = Wall(false, 2, 0, 0, 10, 0);

@@ -86,7 +86,9 @@ internal class TirantScellePopulator : ActionPopulatorBase
     private (double, double, double) ComputeNormal()
     {
         // Get Screen
-        WallStructure wall = _walls[_tirantScelleAction.NumeroEcran];
+        WallStructure wall = _walls[(_tirantScelleAction.TypeActivation != TypeActivation.PhaseConstruction
+            ? _tirantScelleAction.ActionOriginelle as ActionTirantScelle3D
+            : _tirantScelleAction).NumeroEcran];
 
         // Compute normal in X, Y
         double x1 = wall.Node1.X.Value;

@@ -350,4 +350,31 @@ public class Projects3DTests : IDisposable
         Assert.False(inSecond.IsActif);
         Assert.Equal(inFirst.Index, inSecond.Index);
     }
+
+    [Fact]
+    public void A_3D_waling_above_the_wall_top_is_meshed_without_edges()
+    {
+        Project project = New3DProject();
+        Phase phase = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[1];
+        // A waling at +1, above the walls' top at 0, which its check accepts.
+        var waling = new ActionLierne3D(phase);
+        waling.NiveauApplication.Value = 1;
+        waling.ModuleYoung.Value = 2.1e8;
+        waling.PoidsLineique.Value = 1;
+        waling.Section.Value = 100;
+        waling.CoefficientPoisson.Value = 0.3;
+        waling.InertieTorsion.Value = 1000;
+        waling.InertieFlexionVerticale.Value = 1000;
+        waling.InertieFlexionHorizontale.Value = 1000;
+        phase.Actions.Add(waling);
+        project.CheckIntegrity();
+        Assert.False(project.HasError);
+
+        var mesh = new MesherSolnerex().MeshProject(project);
+
+        // The walls are meshed; the waling has no edge in the mesh nor in its phase.
+        Assert.NotEmpty(mesh.PhasageResults[Guid.Empty].Quads);
+        Assert.Empty(mesh.ActionGeometries.GetActionGeometriesIndex(waling));
+        Assert.Empty(mesh.PhasageResults[phase.Identifiant].Segments);
+    }
 }

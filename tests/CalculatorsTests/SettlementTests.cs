@@ -62,4 +62,29 @@ public class SettlementTests : IDisposable
         Assert.True(project.AssistantTassementParameter.MethodeBowles);
         Assert.Equal(10, project.AssistantTassementParameter.GetOrCreateParametresEcran(0).GetOrCreateParametresPhase(phase).He.Value, 9);
     }
+
+    [Fact]
+    public void A_negative_excavation_depth_keeps_the_settlement_assistant_open_on_OK()
+    {
+        Project project = NewProject();
+        Phase phase = project.DonneesProjet1.Phasage.Phases[1];
+        using (User user = new User(new Dictionary<string, Action<Form>>
+        {
+            ["AssistantTassementForm"] = form =>
+            {
+                Part<KReaCheckBox>(form, "chkBowles").Checked = true;
+                Type(Part<KReaLabelValue>(form, "txtB"), "10");
+                Type(Part<KReaLabelValue>(form, "txtAngleFrottement"), "30");
+                Type(Part<KReaLabelValue>(form, "txtHe"), "-10");
+                Type(Part<KReaLabelValue>(form, "txtVw"), "4");
+                User.Press(form, "btnOk");
+            },
+        }))
+        using (AssistantTassementForm form = new AssistantTassementForm(project.AssistantTassementParameter ??= new AssistantTassementParameter(),
+            project.DonneesProjet1.Phasage, false, phase))
+        {
+            // The refused entry leaves the form open, and the user cancels it.
+            Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+        }
+    }
 }

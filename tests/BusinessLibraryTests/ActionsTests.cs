@@ -5,6 +5,7 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Meshers;
 using KReaBusinessLibrary.Meshers.Models;
 using Xunit;
@@ -94,6 +95,29 @@ namespace BusinessLibraryTests
             // The check drops the target, not active yet at the deactivation's phase.
             Assert.False(deactivation.CheckIntegrity());
             Assert.EndsWith("n°0", Assert.Single(deactivation.GetStringToPrint(false)));
+        }
+
+        [Fact]
+        public void A_strut_group_prints_the_plan_coordinates_typed_in_its_grid()
+        {
+            // The unit labels are read once from the string tables, which the program loads first.
+            Localizer.Instance.Load(EnumProgramLanguage.French);
+            Project project = new Project();
+            Phasage phasage = NewPhasage(project, 2);
+
+            Buton3DMultiple group = new Buton3DMultiple(phasage.Phases[1]);
+            ActionButon3DMultipleLine line = Assert.Single(group.Lines);
+            line.Z.Value = -2;
+            line.X1.Value = 1;
+            line.Y1.Value = 3;
+            line.X2.Value = 7;
+            line.Y2.Value = 9;
+
+            List<string> printed = group.GetStringToPrint(false);
+            Assert.Contains("\t\tx1 = " + line.X1.DisplayValueAndUnit, printed);
+            Assert.Contains("\t\ty1 = " + line.Y1.DisplayValueAndUnit, printed);
+            Assert.Contains("\t\tx2 = " + line.X2.DisplayValueAndUnit, printed);
+            Assert.Contains("\t\ty2 = " + line.Y2.DisplayValueAndUnit, printed);
         }
 
         [Fact]

@@ -361,7 +361,7 @@ namespace KRea.PrintingLibrary.Utils
                 {
                     src = src.Substring(0, src.Length - preservedLastChar) + "... " + src.Substring(src.Length - preservedLastChar, preservedLastChar);
                 }
-                while (len < Convert.ToInt32(e.Graphics.MeasureString(src, font).Width))
+                while (src.Length - 5 - preservedLastChar >= 0 && len < Convert.ToInt32(e.Graphics.MeasureString(src, font).Width))
                 {
                     // The removed character sits just before the ellipsis and the preserved tail.
                     src = src.Remove(src.Length - 5 - preservedLastChar, 1);

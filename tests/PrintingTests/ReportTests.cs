@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Controls;
 using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary;
+using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Tassement;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Resultats;
@@ -159,6 +160,43 @@ namespace PrintingTests
                     }
                 Assert.Equal(Enumerable.Range(1, 120), listed);
                 Assert.Equal(5, pagesListing);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// The loads and anchors sheets of a project whose anchors' table goes on over several pages: the struts' table
+        /// printed after it, on its last page, starts at its own first strut.
+        /// </summary>
+        [Fact]
+        public void The_table_after_one_longer_than_a_page_lists_all_its_rows()
+        {
+            Project project = ReportFixture.NewCalculatedProject(anchors: 120);
+            Phase second = project.DonneesProjet1.Phasage.Phases[2];
+            foreach (double level in new[] { -0.35, -0.45 })
+            {
+                var strut = new ActionButon(second);
+                strut.NiveauApplication.Value = level;
+                second.Actions.Add(strut);
+            }
+            ImpressionForm dialog = ReportFixture.OpenDialog("chkDonnees");
+            foreach (PrintOptions.LigneParametrageImpressionParPhase row in (System.Collections.IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
+                row.IsGraphiqueSelectionne = row.IsTableauSelectionne = false;
+            string path = Path.Combine(Path.GetTempPath(), "printingtests-" + Path.GetRandomFileName() + ".pdf");
+            try
+            {
+                ReportFixture.Click(dialog, "PdfButton_Click", path);
+
+                var lines = new List<string>();
+                using (PdfDocument pdf = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly))
+                    for (int i = 0; i < pdf.PageCount; i++)
+                        lines.AddRange(PdfText.Of(pdf.Pages[i]).Split('\n'));
+                // Each strut's line gives its level.
+                Assert.Contains("-0.35", lines);
+                Assert.Contains("-0.45", lines);
             }
             finally
             {

@@ -96,6 +96,11 @@ namespace KRea.PrintingLibrary.Documents.Tables
         protected override void DoBeginPrint()
         {
             _rowIndex = 0;
+            _indexActionTodraw = 0;
+            _indexSubActionToDraw = 0;
+            _needDisplayComment = true;
+            _indexCombToDraw = 0;
+            _indexEffortTodraw = 0;
         }
 
         /// <summary>
@@ -416,10 +421,12 @@ namespace KRea.PrintingLibrary.Documents.Tables
             /// </summary>
             internal void DrawCombinaison(IPrintPageEventArgs e, int index)
             {
-                // Draws nothing when the area is no taller than MinLenToPrint; the index is left
-                // unchanged for the caller.
+                // Draws nothing when the area is no taller than MinLenToPrint; the section
+                // restarts at index on the next page.
                 if (!(Rectangle.Height > MinLenToPrint))
                 {
+                    CurrentIndexTodraw = index;
+                    e.HasMorePages = true;
                     return;
                 }
 

@@ -66,7 +66,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
         {
             const string formName = "Resultats3DForm";
 
-            List<DeplacementsNoeudPlaque> deplacementsPlaques = _phase.Resultats3D.DeplacementsPlaques;
+            List<DeplacementsNoeudPlaque> deplacementsPlaques = _phase.Resultats3D?.DeplacementsPlaques;
 
             string title = $"{Project.Localizer[$"{formName}.Control.ctlChartDeplacementPhase", LocalizedGroup.Graphics]} " +
                            $"[{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.DeplacementPlaque, UnitConverter.ActiveUnitSystem, false)}]";

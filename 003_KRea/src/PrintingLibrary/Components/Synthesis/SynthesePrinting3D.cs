@@ -105,7 +105,8 @@ namespace KRea.PrintingLibrary.Components.Synthesis
 
             // The four maxima start at 0 and keep the signed value of largest magnitude. The
             // passive ratio starts at double.MaxValue and keeps the smallest. If no phase has
-            // data, the extremes row holds these starting values.
+            // data, the maxima stay 0, and with no ratio found the ratio becomes NaN, as for a
+            // phase without passive screens.
             double deplacementMaxExtrema = 0;
             double momentMaxExtrema = 0;
             double effortNormalMaxExtrema = 0;
@@ -141,6 +142,9 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                     lignesResultats.Add(line);
                 }
             }
+
+            if (rapportButeeExtrema == double.MaxValue)
+                rapportButeeExtrema = double.NaN;
 
             string phaseName = KReaBusinessLibrary.Project.Localizer[$"KReaPrintSynthese.Control.{nameof(MLisbl_KReaPrintSynthese_Str.lblExtrema)}", LocalizedGroup.Printings];
             LigneResultat3D extremePhase = new(phaseName, deplacementMaxExtrema, momentMaxExtrema, effortNormalMaxExtrema, effortTranchantMaxExtrema,

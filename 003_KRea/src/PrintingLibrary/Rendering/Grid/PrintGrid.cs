@@ -548,7 +548,7 @@ internal class PrintGrid {
             }
 
             List<Cell> listCell = new List<Cell>();
-            foreach (IPropertiesToDisplay p in propertiesToDisplay) {
+            foreach (IPropertiesToDisplay p in propertiesToDisplay.Where(pr => pr.Display)) {
                 if (action.GetType().GetProperty(p.Property) != null) {
                     object? o = action.GetType().GetProperty(p.Property)!.GetValue(action, null);
                     // Enums print localized; a null value prints "-".
@@ -611,7 +611,7 @@ internal class PrintGrid {
             }
 
             List<Cell> listCell = new List<Cell>();
-            foreach (IPropertiesToDisplay p in propertiesToDisplay) {
+            foreach (IPropertiesToDisplay p in propertiesToDisplay.Where(pr => pr.Display)) {
                 // For ActionTirantScelle3D this column shows EffortMaximal only when
                 // OptionElastoplastique is set, and "-" otherwise. Other action types fall through
                 // to the normal lookup.
@@ -991,7 +991,7 @@ internal class PrintGrid {
             }
 
             List<Cell> listCell = new List<Cell>();
-            foreach (IPropertiesToDisplay p in propertiesToDisplay) {
+            foreach (IPropertiesToDisplay p in propertiesToDisplay.Where(pr => pr.Display)) {
                 object? valueProperty = null;
                 string valuePropertyToDisplay = "";
 

@@ -628,7 +628,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                 if (index >= indexAncrage)
                 {
                     List<Cell> cells = new List<Cell>();
-                    foreach (var p in propertiesToDisplay)
+                    foreach (var p in propertiesToDisplay.Where(pr => pr.Display))
                     {
                         // The conditional maximum force is shown only for grouted 3D tie-backs
                         // with the elastoplastic option. Otherwise, or when the force is null, it

@@ -10,6 +10,7 @@ using KRea.Gui.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Tassement;
+using KReaBusinessLibrary.CasDeCharges;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Resultats;
 using PdfSharpCore.Pdf;
@@ -202,6 +203,38 @@ namespace PrintingTests
             {
                 File.Delete(path);
             }
+        }
+
+        /// <summary>
+        /// The table of a load combination of the phase with 120 anchors, printed a second time from the same report (as
+        /// the preview, then the printing, do): it lists its actions again from the first one, on as many pages.
+        /// </summary>
+        [Fact]
+        public void A_combination_table_printed_again_starts_again_from_its_first_action()
+        {
+            Project project = ReportFixture.NewCalculatedProject(anchors: 120);
+            TableauCombinaisons combinaisons = project.ProjectOptions.CombinaisonsDeCharges;
+            combinaisons.IsEnabled = true;
+            CrudTableauCombinaisons.InitTableauCombinaisonsFromPhasage(combinaisons, project.DonneesProjet1.Phasage);
+            combinaisons.PhasageCombinaisons[1].Cellules[0].IsEnabled = true;
+            // The kernel's stand-in computes no combination: the second phase's results stand for its combination, which
+            // the kernel numbers phase 4 (after the two rows of the combination table), in the archive of the results.
+            string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+            foreach (string file in new[] { calcul + ".ok011", calcul + ".ok013" })
+                File.AppendAllLines(file, File.ReadAllLines(file).Where(line => line.StartsWith("2 ")).Select(line => "4" + line.Substring(1)).ToList());
+            File.AppendAllLines(calcul + ".info", new[] { "1 4 1" });
+            typeof(Project).GetMethod("SaveTmpResultsToZip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(project, null);
+            ImpressionForm dialog = ReportFixture.OpenDialog();
+            foreach (PrintOptions.LigneParametrageImpressionParPhase row in (System.Collections.IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
+            {
+                row.IsGraphiqueSelectionne = false;
+                row.IsTableauSelectionne = row.IsCombinaison;
+            }
+            PrintDocument report = ReportFixture.Click(dialog, "BtnImprimer_Click");
+
+            int pages = ReportFixture.Preview(report).Length;
+            Assert.True(pages > 4, pages + " pages");
+            Assert.Equal(pages, ReportFixture.Preview(report).Length);
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Tassement;
 using KReaBusinessLibrary.CasDeCharges;
+using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Resultats;
 using PdfSharpCore.Pdf;
@@ -256,6 +257,31 @@ namespace PrintingTests
             PrintDocument report = ReportFixture.Click(dialog, "btnImprimer_Click");
 
             Assert.Equal(1 + 2, ReportFixture.Preview(report).Length);
+        }
+
+        /// <summary>
+        /// The sectional graph page of the 3D report, for a section whose results hold no earth pressure: the footer under
+        /// the pressure chart gives 0 for the least and the greatest pressure.
+        /// </summary>
+        [Fact]
+        public void The_pressure_extremes_of_a_section_without_pressures_are_zero()
+        {
+            ReportFixture.NewProject3DWithResults();
+            var dialog = new Impression3DForm();
+            dialog.Show();
+            Application.DoEvents();
+            ProjectFixture.Part<KReaCheckBox>(dialog, "chkCoupesResultats").Checked = true;
+            ProjectFixture.Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboEcransCoupes").Properties.Items[1].CheckState = CheckState.Checked;
+            ProjectFixture.Part<KReaCheckedComboBoxEdit>(dialog, "checkedComboResultatsCoupes").Properties.Items[0].CheckState = CheckState.Checked;
+            PrintDocument report = ReportFixture.Click(dialog, "btnImprimer_Click");
+            ReportFixture.Preview(report);
+
+            PrintDocument graphPage = ((System.Collections.IEnumerable)report.GetType().GetField("_documents", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(report))
+                .Cast<PrintDocument>().First(page => page.GetType().Name == "SectionalGraph3dResultPage");
+            // The footer's last column, under the pressure chart.
+            object pressures = ((System.Collections.IList)graphPage.GetType().GetField("_extremas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(graphPage)).Cast<object>().Last();
+            Assert.Equal(0, ((Data)pressures.GetType().GetProperty("Min").GetValue(pressures)).Value);
+            Assert.Equal(0, ((Data)pressures.GetType().GetProperty("Max").GetValue(pressures)).Value);
         }
     }
 }

@@ -477,7 +477,7 @@ namespace KRea.PrintingLibrary
                     cells = new List<Cell>();
                     string st = string.Empty;
 
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {                       
                         Data d = null;
                         

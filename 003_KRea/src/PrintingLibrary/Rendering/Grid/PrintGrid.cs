@@ -324,18 +324,17 @@ internal class PrintGrid {
 
             List<Cell> listCell = new List<Cell>();
             string? valuePropertyToDisplay = string.Empty;
-            foreach (IPropertiesToDisplay p in propertiesToDisplay) {
-                // There is no try here. Every listed property must exist on the row type and hold
-                // a non-null value, or the exception leaves the method.
-                object? valueProperty = ligneResultatELU.GetType().GetProperty(p.Property)!.GetValue(ligneResultatELU, null);
+            foreach (IPropertiesToDisplay p in propertiesToDisplay.Where(p => p.Display)) {
+                // There is no try here. A missing property or a null value prints an empty cell.
+                object? valueProperty = ligneResultatELU.GetType().GetProperty(p.Property)?.GetValue(ligneResultatELU, null);
                 if (valueProperty is Data valueAsData) {
                     valuePropertyToDisplay = valueAsData.DisplayValue;
-                } else if (valueProperty.GetType().BaseType == typeof(Enum)) {
+                } else if (valueProperty?.GetType().BaseType == typeof(Enum)) {
                     valuePropertyToDisplay = valueProperty.ToString();
                 } else if (valueProperty is string) {
                     valuePropertyToDisplay = (string)valueProperty;
                 } else {
-                    valuePropertyToDisplay = valueProperty.ToString();
+                    valuePropertyToDisplay = valueProperty?.ToString() ?? string.Empty;
                 }
 
                 Cell cell = new Cell(startPoint, valuePropertyToDisplay!, Borders.All,
@@ -380,8 +379,8 @@ internal class PrintGrid {
 
             List<Cell> listCell = new List<Cell>();
             foreach (IPropertiesToDisplay p in propertiesToDisplay) {
-                // Any exception in a column is reported, and that column adds no cell. The
-                // following cells of the row then shift left by its width.
+                // Any exception in a column is reported, and that column prints an empty cell, so
+                // the following cells of the row keep their place.
                 try {
                     string valuePropertyToDisplay = string.Empty;
                     //synthese effort ancrage gérer différement
@@ -455,6 +454,10 @@ internal class PrintGrid {
                     startPoint.X = maxRightX;
                 } catch (Exception e) {
                     ExceptionManager.ManageException(e);
+                    listCell.Add(new Cell(startPoint, string.Empty, Borders.All,
+                        new Size(p.Width, p.Height), SformatsConfigPrinting.CenterStringFormat,
+                        PensConfigPrinting.FinePen));
+                    startPoint.X = listCell.Select(d => d.RightX).Max();
                 }
             }
 

@@ -17,9 +17,8 @@ namespace KRea.PrintingLibrary.Rendering.Grid
         internal Cell CellDownR { get; set; }
 
         /// <summary>
-        /// When double, the top cell spans width*2, and the right column is offset by
-        /// ConfigPrinting.EnteteDataWidth rather than by width, so the two match only when width
-        /// equals EnteteDataWidth.
+        /// When double, the top cell spans width*2, and the right column is offset by width, next
+        /// to the left column.
         /// </summary>
         private void InitEnteteCellDouble(Point p, bool isDouble, string enteteCellUpText, string cellMiddleLeftText, string cellMiddleRightText, string cellBottomLeftText, string cellBottomRightText, int width, Pen typBordures = null)
         {
@@ -28,9 +27,9 @@ namespace KRea.PrintingLibrary.Rendering.Grid
             CellMiddleL = new Cell(p, cellMiddleLeftText, Borders.Right | Borders.Left, new Size(width, ConfigPrinting.CellUpEnteteDataHeight), Color.Transparent, SformatsConfigPrinting.CenterStringFormat, true, typBordures);
             if (isDouble)
             {
-                p.X += ConfigPrinting.EnteteDataWidth;
+                p.X += width;
                 CellMiddleR = new Cell(p, cellMiddleRightText, Borders.Right | Borders.Left, new Size(width, ConfigPrinting.CellUpEnteteDataHeight), Color.Transparent, SformatsConfigPrinting.CenterStringFormat, true, typBordures);
-                p.X -= ConfigPrinting.EnteteDataWidth;
+                p.X -= width;
             }
             // The middle row uses CellUpEnteteDataHeight for its height, so the bottom row starts
             // two upper-cell heights below p.
@@ -38,7 +37,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
             CellDownL = new Cell(p, cellBottomLeftText, Borders.Bottom | Borders.Right | Borders.Left, new Size(width, ConfigPrinting.CellDwEnteteDataHeight), Color.Transparent, SformatsConfigPrinting.CenterStringFormat, true, typBordures);
             if (isDouble)
             {
-                p.X += ConfigPrinting.EnteteDataWidth;
+                p.X += width;
                 CellDownR = new Cell(p, cellBottomRightText, Borders.Bottom | Borders.Right | Borders.Left, new Size(width, ConfigPrinting.CellDwEnteteDataHeight), Color.Transparent, SformatsConfigPrinting.CenterStringFormat, true, typBordures);
             }
             // p is a copy, so this last move has no effect outside the method.

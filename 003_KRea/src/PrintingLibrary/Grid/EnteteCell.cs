@@ -120,13 +120,12 @@ namespace KRea.PrintingLibrary.Grid
 
             if (isDouble)
             {
-                // The right half is shifted by EnteteDataWidth, not by width, so the halves line
-                // up only when the two are equal.
-                p.X += ConfigPrinting.EnteteDataWidth;
+                // The right half is shifted by width, next to the left half.
+                p.X += width;
                 CellMiddleR = new Cell(p, cellMiddleRightText, Borders.Right | Borders.Left, new Size(width, ConfigPrinting.CellUpEnteteDataHeight),
                                  Color.Transparent, SformatsConfigPrinting.CenterStringFormat, true, typBordures);
                 // Undo the shift so the bottom-left cell starts in the left column.
-                p.X -= ConfigPrinting.EnteteDataWidth;
+                p.X -= width;
             }
             #endregion
 
@@ -139,7 +138,7 @@ namespace KRea.PrintingLibrary.Grid
             // them before drawing.
             if (isDouble)
             {
-                p.X += ConfigPrinting.EnteteDataWidth;
+                p.X += width;
                 CellDownR = new Cell(p, cellBottomRightText, Borders.Bottom | Borders.Right | Borders.Left, new Size(width, ConfigPrinting.CellDwEnteteDataHeight),
                                  Color.Transparent, SformatsConfigPrinting.CenterStringFormat, true, typBordures);
             }

@@ -579,7 +579,7 @@ namespace KRea.PrintingLibrary.Components.Verification
 
                 // OffsetHoriz indents the label within the current column.
                 rectangle.X = point.X + line.OffsetHoriz;
-                ToolsPrinting.DrawString(e, line.Colonne1, rectangle, line.LineFont, SformatsConfigPrinting.LineUpFormat);
+                ToolsPrinting.DrawString(e, line.Colonne1, new Rectangle(rectangle.Location, cellInterval), line.LineFont, SformatsConfigPrinting.LineUpFormat);
 
                 //check if we have to draw a tow column element (i.e for verification purposes)
                 if(line.Colonne2 != string.Empty)

@@ -554,7 +554,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                 // OffsetHoriz indents the line within the current column. Sub-items of a check use
                 // the offset widths to show their nesting.
                 rectangle.X = t.X + verifLigne.OffsetHoriz;
-                ToolsPrinting.DrawString(e, verifLigne.Colonne1, rectangle, verifLigne.LineFont, SformatsConfigPrinting.LineUpFormat);
+                ToolsPrinting.DrawString(e, verifLigne.Colonne1, new Rectangle(rectangle.Location, cellSize), verifLigne.LineFont, SformatsConfigPrinting.LineUpFormat);
 
                 //colonne 2 se dessine à partir de l'abscisse fin de la colonne 1 sur la même ordonnée de début
                 if (verifLigne.Colonne2 != string.Empty)

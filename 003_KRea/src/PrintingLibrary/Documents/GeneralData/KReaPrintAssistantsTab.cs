@@ -175,8 +175,8 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             _needDisplayParoiCompositeProfileMetallique = newValue;
             _needDisplayParoiCompositePieuxMixte = newValue;
             _needDisplayParoiPile = newValue;
-            _needDisplayTirant = false;
-            _needDisplayButon = false;
+            _needDisplayTirant = newValue;
+            _needDisplayButon = newValue;
             _needDisplayAncrageLiaison = newValue;
         }
 

@@ -117,8 +117,6 @@ internal class KReaPrintAssistantsTab : KReaPrintTemplate
         if (_needDisplayParoiCompositeProfileMetallique && !e.HasMorePages) PrintAssistant<LineToPrintWizardParoiCompositeProfileMetallique>(e, LineToPrintType.Ecran, out _needDisplayParoiCompositeProfileMetallique);
         if (_needDisplayParoiCompositePieuxMixte && !e.HasMorePages) PrintAssistant<LineToPrintWizardParoiCompositePieuxMixte>(e, LineToPrintType.Ecran, out _needDisplayParoiCompositePieuxMixte);
         if (_needDisplayParoiPile && !e.HasMorePages) PrintAssistant<LineToPrintWizardParoiPile>(e, LineToPrintType.Ecran, out _needDisplayParoiPile);
-        // The support flags are always false after SetNeedDisplayValues, so these two lines never
-        // print here.
         if (_needDisplayTirant && !e.HasMorePages) PrintAssistant<LineToPrintWizardTirant>(e, LineToPrintType.Ancrage, out _needDisplayTirant);
         if (_needDisplayButon && !e.HasMorePages) PrintAssistant<LineToPrintWizardButon>(e, LineToPrintType.Ancrage, out _needDisplayButon);
         if (_needDisplayAncrageLiaison && !e.HasMorePages) PrintAssistant<LineToPrintWizardAncrageLiaison>(e, LineToPrintType.Ancrage, out _needDisplayAncrageLiaison);
@@ -131,7 +129,7 @@ internal class KReaPrintAssistantsTab : KReaPrintTemplate
     #region Methodes privées
 
     /// <summary>
-    /// The two support flags are forced to false regardless of newValue.
+    /// Every section flag, including the support flags, is set to the value passed in.
     /// </summary>
     private void SetNeedDisplayValues(bool newValue)
     {
@@ -150,8 +148,8 @@ internal class KReaPrintAssistantsTab : KReaPrintTemplate
         _needDisplayParoiCompositePieuxMixte = newValue;
         _needDisplayParoiPile = newValue;
 
-        _needDisplayTirant = false;
-        _needDisplayButon = false;
+        _needDisplayTirant = newValue;
+        _needDisplayButon = newValue;
         _needDisplayAncrageLiaison = newValue;
     }
 

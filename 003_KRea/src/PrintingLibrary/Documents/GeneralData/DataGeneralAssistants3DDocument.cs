@@ -178,10 +178,8 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             _needDisplayParoiCompositeProfileMetallique = newValue;
             _needDisplayParoiCompositePieuxMixte = newValue;
             _needDisplayParoiPile = newValue;
-            // The Tirant and Buton sections stay off whatever newValue is, so they never print in
-            // this document.
-            _needDisplayTirant = false;
-            _needDisplayButon = false;
+            _needDisplayTirant = newValue;
+            _needDisplayButon = newValue;
             _needDisplayAncrageLiaison = newValue;
         }
 

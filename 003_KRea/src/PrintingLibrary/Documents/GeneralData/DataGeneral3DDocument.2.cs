@@ -271,17 +271,19 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         foreach (var propr in propertiesToDisplay)
                         {
                             Data? data = null;
+                            object? value = null;
                             try
                             {
                                 // A property that is not a Data is left null here and falls
                                 // through to the plain ToString branch below.
-                                if (soil?.GetType().GetProperty(propr.Property)?.GetValue(soil, null) is Data dataProperty)
+                                value = soil?.GetType().GetProperty(propr.Property)?.GetValue(soil, null);
+                                if (value is Data dataProperty)
                                     data = dataProperty;
                             }
                             catch (Exception ex)
                             {
                                 // A failure while reading a property is logged, and the cell is
-                                // then built from the raw value instead.
+                                // then left empty.
                                 ExceptionManager.ManageException(ex);
                             }
 
@@ -290,7 +292,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                             // colour as the cell background.
                             if (DataHelper.IsNullOrVoid(data))
                                 cell = new Cell(currentPoint,
-                                    soil!.GetType().GetProperty(propr.Property)?.GetValue(soil, null)?.ToString()!,
+                                    value?.ToString()!,
                                     Borders.All,
                                     new Size(propr.Width, propr.Height),
                                     soil.Couleur,

@@ -12,6 +12,7 @@ using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.Assistants.Tassement;
 using KReaBusinessLibrary.CasDeCharges;
 using KReaBusinessLibrary.ConvertibleData;
+using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Resultats;
 using PdfSharpCore.Pdf;
@@ -282,6 +283,30 @@ namespace PrintingTests
             object pressures = ((System.Collections.IList)graphPage.GetType().GetField("_extremas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(graphPage)).Cast<object>().Last();
             Assert.Equal(0, ((Data)pressures.GetType().GetProperty("Min").GetValue(pressures)).Value);
             Assert.Equal(0, ((Data)pressures.GetType().GetProperty("Max").GetValue(pressures)).Value);
+        }
+
+        /// <summary>
+        /// The 3D general data of a project with a section and more soils than a page holds (some 35 a page): the soils'
+        /// table goes on over the next pages, then their 3D parameters, each page going on where the last one stopped,
+        /// and only then the sections.
+        /// </summary>
+        [Fact]
+        public void The_3D_data_sheet_lists_soils_longer_than_a_page_before_the_sections()
+        {
+            Project project = ReportFixture.NewProject3DWithResults();
+            for (int i = 1; i <= 90; i++)
+                project.DonneesProjet1.CouchesSol.Add(new Soil(-0.1 * i, 18, 10, 30, 0, 0, 0, 0, 0.5, 1, 1, 0.33, 3, 0, 0, 20000, 0, 0.1, 10000) { Nom = "C" + i });
+            var section = new Section3D();
+            section.BaseSection.Value = -1;
+            project.Structure3D.Sections.Add(section);
+            var dialog = new Impression3DForm();
+            dialog.Show();
+            Application.DoEvents();
+            ProjectFixture.Part<KReaCheckBox>(dialog, "chkDonnees").Checked = true;
+
+            PrintDocument report = ReportFixture.Click(dialog, "btnImprimer_Click");
+
+            Assert.Equal(6, ReportFixture.Preview(report).Length);
         }
     }
 }

@@ -9,10 +9,12 @@ using KRea.Gui.Common.Controls;
 using KRea.Gui.Forms;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
+using KReaBusinessLibrary.Assistants;
 using KReaBusinessLibrary.Assistants.Tassement;
 using KReaBusinessLibrary.CasDeCharges;
 using KReaBusinessLibrary.ConvertibleData;
 using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.Localization;
 using KReaBusinessLibrary.Printing.Configuration;
 using KReaBusinessLibrary.Resultats;
 using PdfSharpCore.Pdf;
@@ -283,6 +285,32 @@ namespace PrintingTests
             object pressures = ((System.Collections.IList)graphPage.GetType().GetField("_extremas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(graphPage)).Cast<object>().Last();
             Assert.Equal(0, ((Data)pressures.GetType().GetProperty("Min").GetValue(pressures)).Value);
             Assert.Equal(0, ((Data)pressures.GetType().GetProperty("Max").GetValue(pressures)).Value);
+        }
+
+        /// <summary>
+        /// The wizards' sheet of a project whose anchor was sized with the tie-rod wizard: it lists that wizard's table.
+        /// </summary>
+        [Fact]
+        public void The_wizards_sheet_lists_the_tie_rod_wizard_of_an_anchor()
+        {
+            Project project = ReportFixture.NewCalculatedProject();
+            var wizard = new AssistantTirant();
+            wizard.ModuleYoung.Value = 2e8;
+            wizard.AireSection.Value = 1000;
+            wizard.LongueurUtile.Value = 10;
+            wizard.EspacementPieux.Value = 2;
+            project.DonneesProjet1.Phasage.Phases[2].Actions.OfType<ActionTirant>().Single().AssistantTirant = wizard;
+            ImpressionForm dialog = ReportFixture.OpenDialog();
+            foreach (PrintOptions.LigneParametrageImpressionParPhase row in (System.Collections.IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
+                row.IsGraphiqueSelectionne = row.IsTableauSelectionne = false;
+            ProjectFixture.Part<KReaCheckBox>(dialog, "chkAssistants").Checked = true;
+            string path = Path.Combine(ProjectFixture.NewFolder(), "Quai.pdf");
+
+            ReportFixture.Click(dialog, "PdfButton_Click", path);
+
+            using (PdfDocument pdf = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly))
+                Assert.Contains(Project.Localizer["KReaPrintAssistantsTab.LblTitleLineToPrintWizardTirant", LocalizedGroup.Printings],
+                                string.Join("\n", pdf.Pages.Cast<PdfPage>().Select(PdfText.Of)));
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ internal class ForcePonctuellePopulator : ActionPopulatorBase {
 			// flag.
 			populatedPunctualForce.IsActif = false; // Pour que les éléments ne soit pas dans le Index = 0
 
-			var populatedPunctualForceClone = populatedPunctualForce.Clone() as PopulatedPunctualForce;
+			var populatedPunctualForceClone = populatedPunctualForce.Clone();
 			populatedPunctualForceClone.IsActif = State != ActionState.Deleted;
 
 			currentPhasageResults.PunctualForces.Add(populatedPunctualForceClone);

@@ -30,9 +30,9 @@ internal class HydrauliquePopulator : ActionPopulatorBase {
 			var firstActionCoord = MeshContext.Polyline[0];
 			MeshContext.ConstraintPoints.Add(new Vec3(firstActionCoord.X, firstActionCoord.Y, hydLevel));
 				
-			if (((ActionHydraulique)_hydraulique3D).gradient) {
+			if (_hydraulique3D.gradient) {
 				// Gradient points are added without the range check applied to the main level.
-				foreach (var pt in ((ActionHydraulique)_hydraulique3D).PointsHydrauliques) {
+				foreach (var pt in _hydraulique3D.PointsHydrauliques) {
 					MeshContext.ConstraintPoints.Add(new Vec3(firstActionCoord.X, firstActionCoord.Y, pt.Niveau.Value));
 				}
 			}

@@ -82,7 +82,7 @@ internal class LiernePopulator : ActionPopulatorBase {
 					populatedMeshSegment.TypeJointure = 1;
 				}
 				currentPhasageResults.Segments.Add(populatedMeshSegment);
-				var populatedMeshSegment_Copy = populatedMeshSegment.Clone() as PopulatedMeshSegment;
+				var populatedMeshSegment_Copy = populatedMeshSegment.Clone();
 				// The stored copy stays inactive so that the base edge list does not appear in
 				// stage 0.
 				populatedMeshSegment_Copy.IsActif = false; // Pour que les éléments ne soit pas dans le Index = 0
@@ -93,7 +93,7 @@ internal class LiernePopulator : ActionPopulatorBase {
 				var populatedMeshSegment = mesherResults.PopulatedMeshEdges.FindFirst(pe =>
 					(pe.Point1.Index == node1.Index && pe.Point2.Index == node2.Index) ||
 					(pe.Point1.Index == node2.Index && pe.Point2.Index == node1.Index)
-				).Clone() as PopulatedMeshSegment;
+				).Clone();
 				liernes.Add(populatedMeshSegment.Index);
 				if (State != ActionState.Deleted) {
 					populatedMeshSegment.Temperature = _lierne3D.Temperature.Value;

@@ -62,7 +62,7 @@ internal class ModificationEcranPopulator : ActionPopulatorBase {
 					// Band bounds are inclusive, unlike the strict ones used for provisional
 					// sections. In depths the upper level is the lower value.
 					if (quad.Centroid3D.Z >= Math.Min(zInf, zSup) && quad.Centroid3D.Z <= Math.Max(zInf, zSup)) {
-						var cloneQuad = quad.Clone() as PopulatedMeshQuad;
+						var cloneQuad = quad.Clone();
 						cloneQuad.Temperature = _modificationEcran.Temperature.Value;
 						cloneQuad.PoidsSurfacique = _modificationEcran.PoidsSurfacique.Value;
 						// All stiffness terms are scaled by the same factor, e.g. a factor of 0.5

@@ -92,7 +92,7 @@ internal class PoutrePopulator : ActionPopulatorBase {
 					PrecontrainteLiaison = -_actionPoutre3D.Precontrainte.Value,
 					IsActif = State != ActionState.Deleted ? true : false,
 				};
-				var geometried_Clone = segment.Clone() as PopulatedMeshSegment;
+				var geometried_Clone = segment.Clone();
 				// The stored copy stays inactive so that the base edge list does not appear in
 				// stage 0.
 				geometried_Clone.IsActif = false; // Pour que les éléments ne soit pas dans le Index = 0
@@ -100,7 +100,7 @@ internal class PoutrePopulator : ActionPopulatorBase {
 			} else {
 				// Unlike ties, later stages match only the same node order as the first stage, and
 				// only stiffness, weight, temperature and prestress are updated.
-				segment = mesherResults.PopulatedMeshEdges.FindFirst(s => s.Point1.Index == node1.Index && s.Point2.Index == node2.Index).Clone() as PopulatedMeshSegment;
+				segment = mesherResults.PopulatedMeshEdges.FindFirst(s => s.Point1.Index == node1.Index && s.Point2.Index == node2.Index).Clone();
 				limits.Add(segment.Index);
 				//sinon on actualise les propriétés de actionBord et des segments de poutre:
 				segment.ModuleYoung = _actionPoutre3D.ModuleYoung.Value;

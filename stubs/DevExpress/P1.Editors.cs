@@ -677,7 +677,7 @@ namespace DevExpress.XtraEditors
         private void CheckBox_CheckStateChanged(object sender, EventArgs e)
         {
             if (_reverting || _checkBox.CheckState == _lastState) return;
-            object value = _checkBox.CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : (object)(_checkBox.CheckState == CheckState.Checked);
+            object value = _checkBox.CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : _checkBox.CheckState == CheckState.Checked;
             if (!ChangeEditValue(value))
             {
                 _reverting = true;

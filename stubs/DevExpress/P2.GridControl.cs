@@ -359,7 +359,7 @@ namespace DevExpress.XtraGrid
             GridColumn column = ColumnOf(e.ColumnIndex);
             int handle = HandleOf(e.RowIndex);
             if (view == null || column == null) return;
-            if (handle < 0) { e.Value = _kinds[e.ColumnIndex] == CellKind.Check ? (object)false : null; return; }
+            if (handle < 0) { e.Value = _kinds[e.ColumnIndex] == CellKind.Check ? false : null; return; }
             object value = view.GetRowCellValue(handle, column);
             switch (_kinds[e.ColumnIndex])
             {

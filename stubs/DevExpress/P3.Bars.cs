@@ -813,7 +813,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
             ToolStripItem target = inMenu || link.Owner is Bar bar && bar.Manager?.MainMenu == bar
-                ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+                ? new ToolStripMenuItem() : new ToolStripButton();
             target.Click += (s, e) => link.OnClick();
             target.MouseEnter += (s, e) => target.ToolTipText = SuperTip?.ToString() ?? string.Empty;
             return target;
@@ -862,7 +862,7 @@ namespace DevExpress.XtraBars
         {
             if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateToolStripItem(link, inMenu);
             bool menuLike = inMenu || link.Owner is Bar bar && bar.Manager?.MainMenu == bar;
-            ToolStripDropDownItem target = menuLike ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem target = menuLike ? new ToolStripMenuItem() : new ToolStripDropDownButton();
             target.DropDown = DropDownControl;
             target.MouseEnter += (s, e) => target.ToolTipText = SuperTip?.ToString() ?? string.Empty;
             // An item that acts as a drop-down only opens its menu; otherwise a click also presses the item.

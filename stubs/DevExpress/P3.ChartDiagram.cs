@@ -207,7 +207,7 @@ namespace DevExpress.XtraCharts
         private static double? Parse(string text)
         {
             double value;
-            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : (double?)null;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : null;
         }
 
         private void OnRangeChanged()

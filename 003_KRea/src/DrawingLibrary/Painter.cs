@@ -1767,7 +1767,7 @@ namespace KRea.DrawingLibrary
                         // The side whose enum value is 0 extends to negative x, and the other side
                         // to positive x. The distance and width used here are the values before
                         // PonderationLargeursSurchargesToDraw runs further down.
-                        largeur = (((int)action.CoteApplication == 0 ? -1 : 1) * (float)(action.DistanceEcran.Value + action.LargeurApplication.Value));
+                        largeur = ((action.CoteApplication == EnumCoteParoi.Gauche ? -1 : 1) * (float)(action.DistanceEcran.Value + action.LargeurApplication.Value));
                         if (_ctx._xMax < largeur)
                         {
                             _ctx._xMax = largeur;
@@ -3009,7 +3009,7 @@ namespace KRea.DrawingLibrary
             y2 = y1 - (actionForceLineaireToDraw.ValeurEffortNegative ? -1 : 1) * (float)(System.Math.Sin(actionForceLineaireToDraw.Angle) * actionForceLineaireToDraw.ValeurEffort.Value);
 
             /*Calcul en abscisse le plus grand. La force étant orientee soit a gauche soit a droite. On récupere le cote application*/
-            ((KReaAction)actionForceLineaireToDraw).CoteApplication = p2 > p1 ? EnumCoteParoi.Paroi2 : EnumCoteParoi.Paroi1;
+            actionForceLineaireToDraw.CoteApplication = p2 > p1 ? EnumCoteParoi.Paroi2 : EnumCoteParoi.Paroi1;
 
             //étape 2 : dessiner la fleche + voir si label a ajouter pour niveau
 
@@ -3030,7 +3030,7 @@ namespace KRea.DrawingLibrary
                 switch (emplacementToDraw)
                 {
                     case DrawingSettings.EnumEmplacementToDraw.InGrande:
-                        if (((KReaAction)actionForceLineaireToDraw).CoteApplication == EnumCoteParoi.Paroi1)
+                        if (actionForceLineaireToDraw.CoteApplication == EnumCoteParoi.Paroi1)
                         {
                             p1 = p2;
                             alignX = StringAlignment.Far;
@@ -3044,7 +3044,7 @@ namespace KRea.DrawingLibrary
                         }
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.InPetite:
-                        if (((KReaAction)actionForceLineaireToDraw).CoteApplication == EnumCoteParoi.Paroi1)
+                        if (actionForceLineaireToDraw.CoteApplication == EnumCoteParoi.Paroi1)
                         {
                             p1 = 0 + _ctx.ProduitInertieSectionMaxValue / 2;
                             alignX = StringAlignment.Far;
@@ -3106,7 +3106,7 @@ namespace KRea.DrawingLibrary
             float largeur = 0.15F * _ctx.LargeurZoneDessin / 4;
             // An activation is drawn on its own side, and a deactivation on the side of the action
             // it targets.
-            EnumCoteParoi coteParoi = actionAppuiToDraw.TypeActivation == EnumActiverDesactiver.Activer ? ((KReaAction)actionAppuiToDraw).CoteApplication : ((KReaAction)actionAppuiToDraw.ActionCible).CoteApplication;
+            EnumCoteParoi coteParoi = actionAppuiToDraw.TypeActivation == EnumActiverDesactiver.Activer ? actionAppuiToDraw.CoteApplication : actionAppuiToDraw.ActionCible.CoteApplication;
             float largeurParoi = coteParoi == EnumCoteParoi.Paroi1 ? -largeur : +largeur;
 
             float niveauSup = (float)Helpers.GetValueForDrawing(actionAppuiToDraw.NiveauSuperieur);

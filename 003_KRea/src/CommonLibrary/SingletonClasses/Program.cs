@@ -197,7 +197,7 @@ namespace KRea.CommonLibrary.SingletonClasses
             }
             else
             {
-                ProgramOptions = (ProgramOptions)programOptions;
+                ProgramOptions = programOptions;
                 Logger.Instance.Log(Logger.Level.INFO, "Options du programme chargées à partir du fichier : " + configFilePath);
 
             }

@@ -791,7 +791,7 @@ namespace KRea.Files.K0Codec
             // numbers use invariant-style en-US formatting so the decimal point parses regardless
             // of the machine culture. Example: "1 * 2.5" gives [1, 0, 2.5]. A null line at end of
             // stream throws.
-            return lineBase.Replace('*', '0').Replace("NaN", "0").Replace("Infinity", "0").Split((char[])new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(n => Convert.ToDouble(n, new CultureInfo("en-US"))).ToArray();
+            return lineBase.Replace('*', '0').Replace("NaN", "0").Replace("Infinity", "0").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(n => Convert.ToDouble(n, new CultureInfo("en-US"))).ToArray();
         }
 
         internal static double[] getNextArrayFromStreamReader(StreamReader sr) => GetNextArrayFromStreamReader(sr);

@@ -36,7 +36,7 @@ internal class MaillageEncoder : Project3dEncoderBase
         {
             // The screen reference is looked up by the triangle's own index, so every populated
             // triangle must have an entry in TriangleToScreens.
-            var kr = structure.TriangleToScreens[(int)triangle.Index];
+            var kr = structure.TriangleToScreens[triangle.Index];
             build.Add($"{triangle.Index} {triangle.Node1.Index} {triangle.Node2.Index} {triangle.Node3.Index} {kr}");
         }
 
@@ -45,7 +45,7 @@ internal class MaillageEncoder : Project3dEncoderBase
         foreach (var quad in structure.PopulatedMeshQuads)
         {
             // Each populated quad must have an entry in QuadToScreens under its own index.
-            var kr = structure.QuadToScreens[(int)quad.Index];
+            var kr = structure.QuadToScreens[quad.Index];
             // Corners are written in the order 2, 1, 4, 3, not 1 to 4.
             build.Add($"{quad.Index} {quad.Point2.Index} {quad.Point1.Index} {quad.Point4.Index} {quad.Point3.Index} {kr}");
         }

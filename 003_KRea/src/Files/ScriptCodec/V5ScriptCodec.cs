@@ -156,7 +156,7 @@ public class V5ScriptCodec : IV5ScriptDecoderState
 
   private void EncodeCurrentPhaseCurrentWallActions(List<string> script, Project project)
   {
-    var phase = ((IV5ScriptDecoderState)this).GetCurrentPhaseForWall(project, CurrentWall);
+    var phase = this.GetCurrentPhaseForWall(project, CurrentWall);
     for (int i = 0; i < phase.Actions.Count; i++)
     {
       CurrentActionIndex = i;

@@ -130,10 +130,10 @@ namespace KRea.Gui.Forms
                 switch (_AssistantCoefficientReaction.AssistantSelectionne)
                 {
                     case EnumAssistantCoefficientReaction.Balay:
-                        assistantCoefRheologiqueAlpha = ((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantBalay).AssistantCoefRheologiqueAlpha;
+                        assistantCoefRheologiqueAlpha = _AssistantCoefficientReaction.AssistantBalay.AssistantCoefRheologiqueAlpha;
                         break;
                     case EnumAssistantCoefficientReaction.Schmitt:
-                        assistantCoefRheologiqueAlpha = ((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantSchmitt).AssistantCoefRheologiqueAlpha;
+                        assistantCoefRheologiqueAlpha = _AssistantCoefficientReaction.AssistantSchmitt.AssistantCoefRheologiqueAlpha;
                         break;
                 }
 
@@ -147,17 +147,17 @@ namespace KRea.Gui.Forms
                         switch (_AssistantCoefficientReaction.AssistantSelectionne)
                         {
                             case EnumAssistantCoefficientReaction.Balay:
-                                ((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantBalay).AssistantCoefRheologiqueAlpha = new AssistantCoefRheologiqueAlpha();
-                                frm.GetResults(((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantBalay).AssistantCoefRheologiqueAlpha);
+                                _AssistantCoefficientReaction.AssistantBalay.AssistantCoefRheologiqueAlpha = new AssistantCoefRheologiqueAlpha();
+                                frm.GetResults(_AssistantCoefficientReaction.AssistantBalay.AssistantCoefRheologiqueAlpha);
                                 // The false argument is passed so that setting the field from the
                                 // dialog result is handled differently from a user edit; the save
                                 // is then requested explicitly by FireNeedSaveTo.
-                                txtParametreRheologique.SetValueFromSource(((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantBalay).AssistantCoefRheologiqueAlpha.ParametreRheologique, false);
+                                txtParametreRheologique.SetValueFromSource(_AssistantCoefficientReaction.AssistantBalay.AssistantCoefRheologiqueAlpha.ParametreRheologique, false);
                                 break;
                             case EnumAssistantCoefficientReaction.Schmitt:
-                                ((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantSchmitt).AssistantCoefRheologiqueAlpha = new AssistantCoefRheologiqueAlpha();
-                                frm.GetResults(((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantSchmitt).AssistantCoefRheologiqueAlpha);
-                                txtParametreRheologique.SetValueFromSource(((AssistantBalaySchmitt)_AssistantCoefficientReaction.AssistantSchmitt).AssistantCoefRheologiqueAlpha.ParametreRheologique, false);
+                                _AssistantCoefficientReaction.AssistantSchmitt.AssistantCoefRheologiqueAlpha = new AssistantCoefRheologiqueAlpha();
+                                frm.GetResults(_AssistantCoefficientReaction.AssistantSchmitt.AssistantCoefRheologiqueAlpha);
+                                txtParametreRheologique.SetValueFromSource(_AssistantCoefficientReaction.AssistantSchmitt.AssistantCoefRheologiqueAlpha.ParametreRheologique, false);
                                 break;
                         }
 
@@ -412,15 +412,15 @@ namespace KRea.Gui.Forms
                     // source is the subscribed assistant.
                     _AssistantCoefficientReaction.AssistantBalay ??= new AssistantBalay();
 
-                    ((AssistantBalaySchmitt)assistant.AssistantBalay).ModuleDeformationPressiometriqueCouche.SaveInputValue(txtModulePressiometrique.Text);
-                    ((AssistantBalaySchmitt)assistant.AssistantBalay).CoefficientRheologiqueCouche.SaveInputValue(txtParametreRheologique.Text);
+                    assistant.AssistantBalay.ModuleDeformationPressiometriqueCouche.SaveInputValue(txtModulePressiometrique.Text);
+                    assistant.AssistantBalay.CoefficientRheologiqueCouche.SaveInputValue(txtParametreRheologique.Text);
                     assistant.AssistantBalay.ParametreDimensionnel.SaveInputValue(txtParametreDimensionnel.Text);
                     break;
                 case EnumAssistantCoefficientReaction.Schmitt:
                     _AssistantCoefficientReaction.AssistantSchmitt ??= new AssistantSchmitt();
 
-                    ((AssistantBalaySchmitt)assistant.AssistantSchmitt).ModuleDeformationPressiometriqueCouche.SaveInputValue(txtModulePressiometrique.Text);
-                    ((AssistantBalaySchmitt)assistant.AssistantSchmitt).CoefficientRheologiqueCouche.SaveInputValue(txtParametreRheologique.Text);
+                    assistant.AssistantSchmitt.ModuleDeformationPressiometriqueCouche.SaveInputValue(txtModulePressiometrique.Text);
+                    assistant.AssistantSchmitt.CoefficientRheologiqueCouche.SaveInputValue(txtParametreRheologique.Text);
                     assistant.AssistantSchmitt.ProduitInertieMoyenEcran.SaveInputValue(txtProduitEl.Text);
                     break;
                 case EnumAssistantCoefficientReaction.Chadeisson:

@@ -641,8 +641,8 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
 
             if (_CurrentDonneesEcran.EnceinteCylindrique)
             {
-                newSection.RayonSection.SetValue((string)null);
-                newSection.RigiditeCylindriqueSection.SetValue((string)null);
+                newSection.RayonSection.SetValue(null);
+                newSection.RigiditeCylindriqueSection.SetValue(null);
             }
 
             // Numero is the number of sections before the add. For example, with 2 sections the

@@ -241,7 +241,7 @@ public partial class Impression3DForm : DialogForm
         // Prefilled with the saved snapshots so that printing without opening the snapshot window
         // keeps the previous selection.
         this._snapshotForm = new SnapshotForm();
-        this._snapshotForm.Snapshots.AddRange((IEnumerable<Snapshot>) this._printOptions3D.Snapshots);
+        this._snapshotForm.Snapshots.AddRange(_printOptions3D.Snapshots);
     }
 
     private void UpdateOptionsFromControls()
@@ -254,7 +254,7 @@ public partial class Impression3DForm : DialogForm
         // Cleared every time, so an unticked box or a disabled combo saves an empty screen list.
         this._printOptions3D.EcransSyntheseGraphique.Clear();
         int screen;
-        if (this._printOptions3D.SyntheseGraphique3D && ((Control) this.checkedComboEcransSynthese).Enabled)
+        if (this._printOptions3D.SyntheseGraphique3D && checkedComboEcransSynthese.Enabled)
         {
             foreach (CheckedListBoxItem checkedListBoxItem in (CollectionBase) this.checkedComboEcransSynthese.Properties.Items)
             {

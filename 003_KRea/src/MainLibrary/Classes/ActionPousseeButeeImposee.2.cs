@@ -218,7 +218,7 @@ namespace KReaBusinessLibrary.Actions
             }
             // Flags a second action of this type on the same side in the same phase. This message
             // does not change the return value either.
-            if (this.ParentPhase.ExisteAction(this.TypeAction, this.CoteApplication, (KReaAction)this))
+            if (this.ParentPhase.ExisteAction(this.TypeAction, this.CoteApplication, this))
                 AddError(null, "CommonErrors.CoteApplicationNonDisponible");
             return isOK;
         }

@@ -1256,7 +1256,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                 // Actions with no wizard are left out, so the number of lines can be smaller than
                 // the number of anchors.
                 if (actionTirant.AssistantTirant != null)
-                    retour.Add((LineToPrintWizard)actionTirant.AssistantTirant.GetLineToPrintWizard(actionTirant.NumeroAction));
+                    retour.Add(actionTirant.AssistantTirant.GetLineToPrintWizard(actionTirant.NumeroAction));
             }
 
             return retour;
@@ -1270,7 +1270,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
             foreach (ActionButon actionButon in listeAction)
             {
                 if (actionButon.AssistantButon != null)
-                    retour.Add((LineToPrintWizard)actionButon.AssistantButon.GetLineToPrintWizard(actionButon.NumeroAction));
+                    retour.Add(actionButon.AssistantButon.GetLineToPrintWizard(actionButon.NumeroAction));
             }
 
             return retour;
@@ -1284,7 +1284,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
             foreach (ActionAncrageLiaison actionAncrageLiaison in listeAction)
             {
                 if (actionAncrageLiaison.AssistantAncrageLiaison != null)
-                    retour.Add((LineToPrintWizard)actionAncrageLiaison.AssistantAncrageLiaison.GetLineToPrintWizard(actionAncrageLiaison.NumeroAction));
+                    retour.Add(actionAncrageLiaison.AssistantAncrageLiaison.GetLineToPrintWizard(actionAncrageLiaison.NumeroAction));
             }
 
             return retour;

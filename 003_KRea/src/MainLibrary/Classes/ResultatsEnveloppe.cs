@@ -171,7 +171,7 @@ namespace KReaBusinessLibrary.Resultats
         {
             InitFromResultats(phasage, typeResultat, (phase, niveau) => typeResultat == Resultats.EnumTypeVerification.ELS
                 ? phase.ResultatsELS.GetAllLigneResultatAtZ(niveau)
-                : (IEnumerable<LigneResultatsELS>)phase.ResultatsELU.GetAllLigneResultatAtZ(niveau));
+                : phase.ResultatsELU.GetAllLigneResultatAtZ(niveau));
         }
 
         /// <summary>

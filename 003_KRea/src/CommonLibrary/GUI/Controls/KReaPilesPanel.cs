@@ -486,7 +486,7 @@ namespace KRea.Gui.AssistantEcranPanels
             if (objIMG != null)
                 pbxRideauPalplanche.Image = (System.Drawing.Image)objIMG;
             else
-                pbxRideauPalplanche.Image = (System.Drawing.Image)KRea.Properties.Resources.blanc;
+                pbxRideauPalplanche.Image = Properties.Resources.blanc;
 
             UpdateCValuesFromSelectedPileSeries();
 

@@ -30,7 +30,7 @@ namespace KRea.Files.K0Codec.Encoders
                 lignes.Add(string.Format("{0} {1} {2} {3} {4} {5} {6} {7}",
                     butonAction.NumeroAction + idOffset,
                     indiceEcran,
-                    (int)butonAction.CoteApplication == 0 ? 1 : 2,
+                    butonAction.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2,
                     butonAction.NiveauApplication.ToStringExportsCalcul(),
                     butonAction.Angle.ToStringExportsCalcul(),
                     butonAction.ModeTravail == EnumModeTravail.Compression ? 1 : 2,

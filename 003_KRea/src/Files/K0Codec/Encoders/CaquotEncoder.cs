@@ -23,7 +23,7 @@ namespace KRea.Files.K0Codec.Encoders
                 lignes.Add(string.Format("{0} {1} {2} {3} {4}", 
                     charge.NumeroAction + idOffset,
                     indiceEcran,
-                    (int)charge.CoteApplication == 0 ? 1 : 2,
+                    charge.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2,
                     charge.ParentPhase.IndexInOrderedPhaseList == 0 ? 0 : 1,
                     charge.NiveauApplication.ToStringExportsCalcul()));
             }    

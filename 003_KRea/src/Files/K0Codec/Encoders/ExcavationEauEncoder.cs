@@ -56,7 +56,7 @@ namespace KRea.Files.K0Codec.Encoders
 
                 ligne = string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11}",
                     indiceEcran,
-                    (int)excavationAction.CoteApplication == 0 ? 1 : 2,
+                    excavationAction.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2,
                     excavationAction.NiveauExcavation.ToStringExportsCalcul(),
                     "0",
                     "0",
@@ -101,7 +101,7 @@ namespace KRea.Files.K0Codec.Encoders
                 // the slope. Then come the top level, both distances and the coefficient.
                 ligne = string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11}",
                     indiceEcran,
-                    (int)excavationAction.CoteApplication == 0 ? 1 : 2,
+                    excavationAction.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2,
                     excavationAction.NiveauExcavation.ToStringExportsCalcul(),
                     excavationAction.OptionTalusRisberme.TypeTalusRisberme == OptionTalusRisberme.EnumTalusRisberme.Vertical ? "1" : "2" ,
                     "1",

@@ -25,11 +25,11 @@ public class ApproachCodec : IV5ScriptCodec
 
       CoefficientsPartiels approach = project.ProjectOptions.PartialCoefs;
 
-      approach.CoefficientsPartielsName = (EnumCoefficientsPartiels)state.CurrentLine.GetWordAsEnum<EnumCoefficientsPartiels>(1);
+      approach.CoefficientsPartielsName = state.CurrentLine.GetWordAsEnum<EnumCoefficientsPartiels>(1);
 
       //Method only exists after 5200
       if (state.CurrentLine.Words.Count > 2)
-        project.ProjectOptions.MethodePonderationResistance = (ProgramCoefficientsPartiels.EnumMethodePonderationResistances)state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumMethodePonderationResistances>(2);
+        project.ProjectOptions.MethodePonderationResistance = state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumMethodePonderationResistances>(2);
       else
       {
         // set personnalized cannot have the previous parameters set automatically. So, Exception
@@ -41,7 +41,7 @@ public class ApproachCodec : IV5ScriptCodec
       // defaults. That base norm may not itself be Personnalise.
       if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalise)
       {
-        approach.CoefficientsPartielsNamePersonnalized = (EnumCoefficientsPartiels)state.CurrentLine.GetWordAsEnum<EnumCoefficientsPartiels>(3);
+        approach.CoefficientsPartielsNamePersonnalized = state.CurrentLine.GetWordAsEnum<EnumCoefficientsPartiels>(3);
         if (approach.CoefficientsPartielsNamePersonnalized == EnumCoefficientsPartiels.Personnalise)
           throw new Exception();
         approach.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsNamePersonnalized).Coefficients);

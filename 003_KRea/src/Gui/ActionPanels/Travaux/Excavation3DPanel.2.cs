@@ -100,7 +100,7 @@ namespace KRea.Gui.ActionPanels.Travaux
         /// </summary>
         public void OnShallUnsubscribe(KReaBusinessLibrary.Actions.KReaAction actionSource)
         {
-            Tools.UnSubscribeSinkFromSource(this, (IEventSource<KReaAction>)actionSource);
+            Tools.UnSubscribeSinkFromSource(this, actionSource);
         }
 
 

@@ -42,8 +42,8 @@ namespace KRea.Gui.ActionPanels.Travaux
         {
 			InitializeComponent();
 
-            KReaBusinessLibrary.Tools.SubscribeSinkToSource((IEventSink<KReaAction>)this,
-                (IEventSource<KReaAction>)actionExcavationEau);
+            KReaBusinessLibrary.Tools.SubscribeSinkToSource(this,
+                actionExcavationEau);
 
             AddValueUpdatedHandler(this, new EventHandler(ValueUpdatedEvent));
 			
@@ -184,8 +184,8 @@ namespace KRea.Gui.ActionPanels.Travaux
         /// </summary>
         public void OnShallUnsubscribe(KReaAction actionSource)
         {
-            KReaBusinessLibrary.Tools.UnSubscribeSinkFromSource((IEventSink<KReaAction>)this,
-                (IEventSource<KReaAction>)actionSource);
+            KReaBusinessLibrary.Tools.UnSubscribeSinkFromSource(this,
+                actionSource);
         }
 
         #region Methodes privees

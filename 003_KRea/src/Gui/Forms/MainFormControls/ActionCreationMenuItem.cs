@@ -58,7 +58,7 @@ namespace KRea.Gui.Forms.MainFormControls
         {
             // Null when nothing is selected. Otherwise every item value is assumed to be an
             // EnumActions.
-            get { return this.actionsCombobox.SelectedItemValue == null ? (EnumActions?)null : (EnumActions)this.actionsCombobox.SelectedItemValue; }
+            get { return this.actionsCombobox.SelectedItemValue == null ? null : (EnumActions)this.actionsCombobox.SelectedItemValue; }
         }
 
         #endregion

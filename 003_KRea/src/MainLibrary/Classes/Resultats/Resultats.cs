@@ -459,7 +459,7 @@ namespace KReaBusinessLibrary.Resultats
             int i = 0;
             foreach (T line in LignesResultats)
             {
-                LigneResultatsELS theLine = (LigneResultatsELS)line;
+                LigneResultatsELS theLine = line;
                 toReturn[i] = new double[2];
                 toReturn[i][0] = theLine.Niveau.ValueForChartControl;
                 // Left-side earth and water pressures are negated so they plot on the opposite
@@ -511,7 +511,7 @@ namespace KReaBusinessLibrary.Resultats
 
             foreach (T line in LignesResultats)
             {
-                LigneResultatsELS theLine = (LigneResultatsELS)line;
+                LigneResultatsELS theLine = line;
                 if (isNiveauMin)
                 {
                     // Compares chart-unit values, so the result is in chart units, not the stored

@@ -384,7 +384,7 @@ internal class ActionsPrinting
         }
         else
         {
-            drawn=DrawActionsTabAction(e, sb, (IPrintableAction)act);
+            drawn=DrawActionsTabAction(e, sb, act);
         }
 
         if (drawn)

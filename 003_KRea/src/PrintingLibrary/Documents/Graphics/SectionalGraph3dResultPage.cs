@@ -380,7 +380,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
         StringBuilder sb)
     {
         ToolsPrinting.DrawString(e, sb.ToString(), rectCible,
-            FontsConfigPrinting.ChartFooterFont, SformatsConfigPrinting.LineUpStringCenterFormat, Padding.Empty, (Pen)null, (Brush)null);
+            FontsConfigPrinting.ChartFooterFont, SformatsConfigPrinting.LineUpStringCenterFormat, Padding.Empty, null, null);
         // The builder is cleared so the next column starts with empty text.
         sb.Clear();
     }

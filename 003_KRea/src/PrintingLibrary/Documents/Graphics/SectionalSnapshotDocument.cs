@@ -230,7 +230,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 int chartWidth = DrawArea.Width / 4;
                 try
                 {
-                    chart.Width = (int)(2*chartWidth);
+                    chart.Width = 2 * chartWidth;
                     chart.Height = 2*ConfigPrinting.GraphResHeight;
                     Rectangle rectCible = new Rectangle(startOffsetX,DrawArea.Y,chartWidth,ConfigPrinting.GraphResHeight);
                     ToolsPrinting.DrawChart(e, chart, rectCible, Borders.All, null);

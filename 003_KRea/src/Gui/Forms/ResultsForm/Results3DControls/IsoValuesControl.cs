@@ -306,7 +306,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // the action and wall number 0. A null selection gives 0 and null.
             object obj = _cmbWalls.SelectedItemValue;
             KReaAction action = obj as KReaAction;
-            int? wallNumber = obj is int i ? i : (int?)null;
+            int? wallNumber = obj is int i ? i : null;
 
             Snapshot snap = SnapshotFactory.CreateIsoValuesSnapshot(_currentPhase, wallNumber ?? 0, action,
                 (EnumTypeResultIso)_cmbGrandeur.SelectedItemValue

@@ -177,11 +177,11 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             {
                 string valueUnit = Project.ActiveProject.GetUnitLabel(EnumDataType.Longueur, false);
 
-                ((Title)diagram.AxisX.Title).Text = "X [" + valueUnit + "]";
+                diagram.AxisX.Title.Text = "X [" + valueUnit + "]";
                 diagram.AxisX.Title.Alignment = StringAlignment.Center;
                 diagram.AxisX.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
 
-                ((Title)diagram.AxisY.Title).Text = "Y [" + valueUnit + "]";
+                diagram.AxisY.Title.Text = "Y [" + valueUnit + "]";
                 diagram.AxisY.Title.Alignment = StringAlignment.Far;
                 diagram.AxisY.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
 

@@ -208,7 +208,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
             EnumMomentEffortDeVoute enumVoute= (EnumMomentEffortDeVoute)resultGraphWithMinMax2.RadioSelector.SelectedItem;
             // With no effort selected, this falls back to the enum value 0.
-            EnumEffortTranchantEffortNormal enumEffort = resultGraphWithMinMax3?.RadioSelector?.SelectedItem != null ? (EnumEffortTranchantEffortNormal)resultGraphWithMinMax3?.RadioSelector?.SelectedItem : (EnumEffortTranchantEffortNormal)0;
+            EnumEffortTranchantEffortNormal enumEffort = resultGraphWithMinMax3?.RadioSelector?.SelectedItem != null ? (EnumEffortTranchantEffortNormal)resultGraphWithMinMax3?.RadioSelector?.SelectedItem : 0;
 
             //2D displacement/applied charges/reactions/shear and moment charts
             ChartHelper.Draw3DWallCharts(

@@ -421,7 +421,6 @@ namespace KRea.Gui.Forms
                 {
                     var phase = _donneesProjet.ParentProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[phaseIndex];
 
-                    //Issue 2142
                     if (phase.HideELS)
                         resultatFormMenu.ChoixElsElu = EnumTypeAffichage.ELU;
 

@@ -31,7 +31,7 @@ namespace KRea.MainLibrary.GUI {
                         KReaListBox.KReaListBoxItem item = (KReaListBox.KReaListBoxItem)ctlActionsList.SelectedValue;
                         if (item != null)
                         {
-                            // BUG MANTIS 0003480: si on a réorganisé des actions, tu lèves une exception (car il y a 2 fois la même action dans la liste clignotante, on corrige donc le fait que "GetPanelAction()" each null...
+                            // Si on a réorganisé des actions, tu lèves une exception (car il y a 2 fois la même action dans la liste clignotante, on corrige donc le fait que "GetPanelAction()" each null...
                             ActionPanel actionPanel = GetPanelAction();
                             // GetPanelAction can return null, so the flag is set only when a panel
                             // is found. It is set before UpdatePanelActionFromAction refreshes the
@@ -347,7 +347,7 @@ namespace KRea.MainLibrary.GUI {
             // rebuilt from the project.
             Program.ActiveProject.RemovePhase(index);
 
-            // BUG MANTIS 0003480: si on a réorganisé des actions, tu lèves une exception (car il y a 2 fois la même action dans la liste clignotante, on corrige donc le fait que "GetPanelAction()" each null...
+            // Si on a réorganisé des actions, tu lèves une exception (car il y a 2 fois la même action dans la liste clignotante, on corrige donc le fait que "GetPanelAction()" each null...
             ActionPanel actionPanel = GetPanelAction();
             if (actionPanel != null)
                 actionPanel.DisableNeedSaveToEventOnClosing = true;

@@ -306,7 +306,6 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             // need an existing action, so they are disabled when the combo is empty.
             ctlActivationDesactivationRadio.Properties.Items[(int)EnumActiverDesactiver.Desactiver].Enabled = cmbNumAction.Properties.Items.Count > 0;
 
-            // Issue #3688
             ctlActivationDesactivationRadio.Properties.Items[(int)(EnumActiverDesactiver.Modifier)].Enabled = cmbNumAction.Properties.Items.Count > 0;
 
             switch (((ActionDesactivable)source).TypeActivation)
@@ -464,7 +463,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     }
                 }
 
-                // Issue 6921 : En modification, les champs sont toujours vides.
+                // En modification, les champs sont toujours vides.
                 // On les remplit depuis l'action
                 txtAncrageAlpha.SetValueFromSource(action.Angle);
                 // These values are read from the action itself in both modes. In Modify mode they

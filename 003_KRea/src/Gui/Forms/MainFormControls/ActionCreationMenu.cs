@@ -93,7 +93,7 @@ public class ActionCreationMenu : UserControl
     /// <summary>
     /// Fills each group with the actions of the active project's type; without a project the menu
     /// is disabled. A 2D project gets what the older main window's action combos offer for its
-    /// type, the program and the selected phase (MainLibrary/GUI/MainForm.2.cs and MainForm.cs).
+    /// type, the program and the selected phase (MainLibrary/GUI/MainForm.Actions.cs and MainForm.cs).
     /// </summary>
     public void UpdateActionCreationMenu()
     {

@@ -39,31 +39,31 @@ namespace KReaValidationResultat
 		/// </summary>
 		public LigneResultatELSSynthese GetComparaisonResult(LigneResultatELSSynthese lineToCompare)
 		{
-			LigneResultatELSSynthese temp = new LigneResultatELSSynthese();
-			temp.NumeroPhase = NumeroPhase;
-			temp.deplacementEnTete = MathTools.CalcRatio(lineToCompare.deplacementEnTete, deplacementEnTete);
-			temp.deplacementMax = MathTools.CalcRatio(lineToCompare.deplacementMax, deplacementMax);
-			temp.momentMax = MathTools.CalcRatio(lineToCompare.momentMax, momentMax);
-			temp.effortTranchantMax = MathTools.CalcRatio(lineToCompare.effortTranchantMax, effortTranchantMax);
-			temp.rapportButee = MathTools.CalcRatio(lineToCompare.rapportButee, rapportButee);
-			temp.effortsAncrages = new double[effortsAncrages.Length];
+			LigneResultatELSSynthese comparaisonResult = new LigneResultatELSSynthese();
+			comparaisonResult.NumeroPhase = NumeroPhase;
+			comparaisonResult.deplacementEnTete = MathTools.CalcRatio(lineToCompare.deplacementEnTete, deplacementEnTete);
+			comparaisonResult.deplacementMax = MathTools.CalcRatio(lineToCompare.deplacementMax, deplacementMax);
+			comparaisonResult.momentMax = MathTools.CalcRatio(lineToCompare.momentMax, momentMax);
+			comparaisonResult.effortTranchantMax = MathTools.CalcRatio(lineToCompare.effortTranchantMax, effortTranchantMax);
+			comparaisonResult.rapportButee = MathTools.CalcRatio(lineToCompare.rapportButee, rapportButee);
+			comparaisonResult.effortsAncrages = new double[effortsAncrages.Length];
 			// When anchor counts differ, every anchor deviation is set to 1, that is 100 %, so the
 			// report cannot show a mismatch as a match.
 			if(effortsAncrages.Length == lineToCompare.effortsAncrages.Length)
 			{
 				for (int i = 0; i < effortsAncrages.Length; i++)
 				{
-					temp.effortsAncrages[i] = MathTools.CalcRatio(lineToCompare.effortsAncrages[i], effortsAncrages[i]);
+					comparaisonResult.effortsAncrages[i] = MathTools.CalcRatio(lineToCompare.effortsAncrages[i], effortsAncrages[i]);
 				}
 			}
 			else
 			{
 				for (int i = 0; i < effortsAncrages.Length; i++)
 				{
-					temp.effortsAncrages[i] = 1d;
+					comparaisonResult.effortsAncrages[i] = 1d;
 				}
 			}
-			return temp;
+			return comparaisonResult;
 		}
 
 		internal void SaveToCSV(System.IO.StreamWriter file)

@@ -33,25 +33,25 @@ namespace KReaValidationResultat
 		/// </summary>
 		public LigneResultELU GetComparaisonResult(LigneResultELU lineToCompare)
 		{
-			LigneResultELU temp = new LigneResultELU();
-			temp.NumeroPhase = NumeroPhase;
-			temp.PointMomentNulZc = MathTools.CalcRatio(lineToCompare.PointMomentNulZc, PointMomentNulZc);
-			temp.PointPressionNulleZ0 = MathTools.CalcRatio(lineToCompare.PointPressionNulleZ0, PointPressionNulleZ0);
-			temp.PointTransitionZn = MathTools.CalcRatio(lineToCompare.PointTransitionZn, PointTransitionZn);
-			temp.ContreButeeNecessaireCtd = MathTools.CalcRatio(lineToCompare.ContreButeeNecessaireCtd, ContreButeeNecessaireCtd);
-			temp.ContreButeeDisponibleCmd = MathTools.CalcRatio(lineToCompare.ContreButeeDisponibleCmd, ContreButeeDisponibleCmd);
-			temp.MISSButeeMobiliseeBtd = MathTools.CalcRatio(lineToCompare.MISSButeeMobiliseeBtd, MISSButeeMobiliseeBtd);
-			temp.MISSButeeMobilisableBmd = MathTools.CalcRatio(lineToCompare.MISSButeeMobilisableBmd, MISSButeeMobilisableBmd);
-			temp.ResultanteVerticaleTerresPvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleTerresPvd, ResultanteVerticaleTerresPvd);
-			temp.ResultanteVerticaleTirantsTvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleTirantsTvd, ResultanteVerticaleTirantsTvd);
-			temp.ResultanteVerticaleForcesFvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleForcesFvd, ResultanteVerticaleForcesFvd);
-			temp.ResultanteVerticalePoidsEcranPd = MathTools.CalcRatio(lineToCompare.ResultanteVerticalePoidsEcranPd, ResultanteVerticalePoidsEcranPd);
-			temp.lignesResultatsMiverix = new List<LigneResultMiverix>();
+			LigneResultELU comparaisonResult = new LigneResultELU();
+			comparaisonResult.NumeroPhase = NumeroPhase;
+			comparaisonResult.PointMomentNulZc = MathTools.CalcRatio(lineToCompare.PointMomentNulZc, PointMomentNulZc);
+			comparaisonResult.PointPressionNulleZ0 = MathTools.CalcRatio(lineToCompare.PointPressionNulleZ0, PointPressionNulleZ0);
+			comparaisonResult.PointTransitionZn = MathTools.CalcRatio(lineToCompare.PointTransitionZn, PointTransitionZn);
+			comparaisonResult.ContreButeeNecessaireCtd = MathTools.CalcRatio(lineToCompare.ContreButeeNecessaireCtd, ContreButeeNecessaireCtd);
+			comparaisonResult.ContreButeeDisponibleCmd = MathTools.CalcRatio(lineToCompare.ContreButeeDisponibleCmd, ContreButeeDisponibleCmd);
+			comparaisonResult.MISSButeeMobiliseeBtd = MathTools.CalcRatio(lineToCompare.MISSButeeMobiliseeBtd, MISSButeeMobiliseeBtd);
+			comparaisonResult.MISSButeeMobilisableBmd = MathTools.CalcRatio(lineToCompare.MISSButeeMobilisableBmd, MISSButeeMobilisableBmd);
+			comparaisonResult.ResultanteVerticaleTerresPvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleTerresPvd, ResultanteVerticaleTerresPvd);
+			comparaisonResult.ResultanteVerticaleTirantsTvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleTirantsTvd, ResultanteVerticaleTirantsTvd);
+			comparaisonResult.ResultanteVerticaleForcesFvd = MathTools.CalcRatio(lineToCompare.ResultanteVerticaleForcesFvd, ResultanteVerticaleForcesFvd);
+			comparaisonResult.ResultanteVerticalePoidsEcranPd = MathTools.CalcRatio(lineToCompare.ResultanteVerticalePoidsEcranPd, ResultanteVerticalePoidsEcranPd);
+			comparaisonResult.lignesResultatsMiverix = new List<LigneResultMiverix>();
 			for (int i = 0; lignesResultatsMiverix != null && i < lignesResultatsMiverix.Count; i++)
 			{
-				temp.lignesResultatsMiverix.Add(lignesResultatsMiverix[i].GetComparaisonResult(lineToCompare.lignesResultatsMiverix[i]));
+				comparaisonResult.lignesResultatsMiverix.Add(lignesResultatsMiverix[i].GetComparaisonResult(lineToCompare.lignesResultatsMiverix[i]));
 			}
-			return temp;
+			return comparaisonResult;
 		}
 
 

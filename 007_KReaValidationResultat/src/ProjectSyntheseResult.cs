@@ -139,23 +139,23 @@ namespace KReaValidationResultat
 		/// </summary>
 		public ProjectSyntheseResult GetComparaisonResult(ProjectSyntheseResult resultToCompare)
 		{
-			ProjectSyntheseResult temp = new ProjectSyntheseResult();
-			temp.doublerideaux = doublerideaux;
-			temp.verificationsELU = verificationsELU;
-			temp.syntheseELSEcran1 = syntheseELSEcran1.GetComparaisonResult(resultToCompare.syntheseELSEcran1);
+			ProjectSyntheseResult comparaisonResult = new ProjectSyntheseResult();
+			comparaisonResult.doublerideaux = doublerideaux;
+			comparaisonResult.verificationsELU = verificationsELU;
+			comparaisonResult.syntheseELSEcran1 = syntheseELSEcran1.GetComparaisonResult(resultToCompare.syntheseELSEcran1);
 			if (doublerideaux)
 			{
-				temp.syntheseELSEcran2 = syntheseELSEcran2.GetComparaisonResult(resultToCompare.syntheseELSEcran2);
+				comparaisonResult.syntheseELSEcran2 = syntheseELSEcran2.GetComparaisonResult(resultToCompare.syntheseELSEcran2);
 			}
 			if (verificationsELU)
 			{
-				temp.syntheseELUEcran1 = syntheseELUEcran1.GetComparaisonResult(resultToCompare.syntheseELUEcran1);
+				comparaisonResult.syntheseELUEcran1 = syntheseELUEcran1.GetComparaisonResult(resultToCompare.syntheseELUEcran1);
 				if (doublerideaux)
 				{
-					temp.syntheseELUEcran2 = syntheseELUEcran2.GetComparaisonResult(resultToCompare.syntheseELUEcran2);
+					comparaisonResult.syntheseELUEcran2 = syntheseELUEcran2.GetComparaisonResult(resultToCompare.syntheseELUEcran2);
 				}
 			}
-			return temp;
+			return comparaisonResult;
 		}
 	}
 }

@@ -20,20 +20,20 @@ namespace KReaValidationResultat
 		/// </summary>
 		public ResultatELSSynthese GetComparaisonResult(ResultatELSSynthese resultToCompare)
 		{
-			ResultatELSSynthese temp = new ResultatELSSynthese();
-			temp.lignesSyntheseELS = new List<LigneResultatELSSynthese>();
+			ResultatELSSynthese comparaisonResult = new ResultatELSSynthese();
+			comparaisonResult.lignesSyntheseELS = new List<LigneResultatELSSynthese>();
 			for (int i = 0; i < lignesSyntheseELS.Count; i++)
 			{
 				if (i < resultToCompare.lignesSyntheseELS.Count)
 				{
-					temp.lignesSyntheseELS.Add(lignesSyntheseELS[i].GetComparaisonResult(resultToCompare.lignesSyntheseELS[i]));
+					comparaisonResult.lignesSyntheseELS.Add(lignesSyntheseELS[i].GetComparaisonResult(resultToCompare.lignesSyntheseELS[i]));
 				}
 				else
 				{
-					temp.lignesSyntheseELS.Add(new LigneResultatELSSynthese(lignesSyntheseELS[i].NumeroPhase, 1d));
+					comparaisonResult.lignesSyntheseELS.Add(new LigneResultatELSSynthese(lignesSyntheseELS[i].NumeroPhase, 1d));
 				}
 			}
-			return temp;
+			return comparaisonResult;
 		}
 
 		/// <summary>

@@ -19,13 +19,13 @@ namespace KReaValidationResultat
 		/// </summary>
 		public ResultatELUSynthese GetComparaisonResult(ResultatELUSynthese resultToCompare)
 		{
-			ResultatELUSynthese temp = new ResultatELUSynthese();
-			temp.lignesResultats = new List<LigneResultELU>();
+			ResultatELUSynthese comparaisonResult = new ResultatELUSynthese();
+			comparaisonResult.lignesResultats = new List<LigneResultELU>();
 			for (int i = 0; i < lignesResultats.Count; i++)
 			{
-				temp.lignesResultats.Add(lignesResultats[i].GetComparaisonResult(resultToCompare.lignesResultats[i]));
+				comparaisonResult.lignesResultats.Add(lignesResultats[i].GetComparaisonResult(resultToCompare.lignesResultats[i]));
 			}
-			return temp;
+			return comparaisonResult;
 		}
 
 		internal double GetMaxValue()

@@ -23,9 +23,9 @@ internal class ForcePonctuellePopulator : ActionPopulatorBase {
 
 	public override void AddGeometriesToStructure() {
 		var originalAction = _forcePonctuelleAction;
-		// For a non-zero activation type the position comes from the originating action, so every
-		// stage of the load resolves to the same point.
-		if (originalAction.TypeActivation != 0)
+		// For any activation type other than Activation the position comes from the originating
+		// action, so every stage of the load resolves to the same point.
+		if (originalAction.TypeActivation != EnumActiverDesactiver.Activation)
 			originalAction = (ActionForcePonctuelle3D)originalAction.ActionOriginelle;
 		_point = ScreenCoordinateToVec3.ConvertToVec3(originalAction.Noeud, Tag, originalAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
 		if (IsFirstAction()) {

@@ -25,11 +25,10 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
 
         public override void AddGeometriesToStructure()
         {
-            double zBase = _zFoot;
             foreach (WallStructure wall in _walls)
             {
-                Vec3 point1 = new(wall.Node1.X!.Value, wall.Node1.Y!.Value, zBase);
-                Vec3 point2 = new(wall.Node2.X!.Value, wall.Node2.Y!.Value, zBase);
+                Vec3 point1 = new(wall.Node1.X!.Value, wall.Node1.Y!.Value, _zFoot);
+                Vec3 point2 = new(wall.Node2.X!.Value, wall.Node2.Y!.Value, _zFoot);
 
                 Segment3 seg = new(point1, point2)
                 {

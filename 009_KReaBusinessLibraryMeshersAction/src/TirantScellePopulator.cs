@@ -125,12 +125,12 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             var sinAngle = Math.Sin(angleRad);
             var cosInclination = Math.Cos(inclinationRad);
             var sinInclination = Math.Sin(inclinationRad);
-            var num4 = -((orientCubed * cosInclination - orientSquared * orient2 * sinInclination + orient * orient2Squared * cosInclination - orient2Cubed * sinInclination) * cosAngle);
-            var num5 = -((orientCubed * sinInclination + orientSquared * orient2 * cosInclination + orient * orient2Squared * sinInclination + orient2Cubed * cosInclination) * cosAngle);
+            var nx = -((orientCubed * cosInclination - orientSquared * orient2 * sinInclination + orient * orient2Squared * cosInclination - orient2Cubed * sinInclination) * cosAngle);
+            var ny = -((orientCubed * sinInclination + orientSquared * orient2 * cosInclination + orient * orient2Squared * sinInclination + orient2Cubed * cosInclination) * cosAngle);
             // With a unit normal, orient squared plus orient2 squared equals 1, so the vertical
             // part is sin(Angle). Example: an angle of 30 degrees gives 0.5.
-            var num6 = (orientSquared + orient2Squared) * sinAngle;
-            return (num4, num5, num6);
+            var nz = (orientSquared + orient2Squared) * sinAngle;
+            return (nx, ny, nz);
         }
     }
 }

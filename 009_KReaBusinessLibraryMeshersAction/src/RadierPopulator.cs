@@ -101,9 +101,9 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             if (meshRawResults.TaggedQuads.ContainsKey(Tag))
             {
                 var quad3ds = meshRawResults.TaggedQuads[Tag];
-                foreach (var q2 in quad3ds)
+                foreach (var quad3 in quad3ds)
                 {
-                    if (mesherResults.MapQuad3ToPopulatedQuad.TryGetValue(q2.Id, out var meshQuad))
+                    if (mesherResults.MapQuad3ToPopulatedQuad.TryGetValue(quad3.Id, out var meshQuad))
                     {
                         // The first action edits the shared populated quad directly; later actions
                         // work on a clone so earlier phase results keep their own values.
@@ -146,9 +146,9 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             if (meshRawResults.TaggedTriangles.ContainsKey(Tag))
             {
                 var meshRawTriangles = meshRawResults.TaggedTriangles[Tag];
-                foreach (var t2 in meshRawTriangles)
+                foreach (var triangle3 in meshRawTriangles)
                 {
-                    if (mesherResults.MapTriangle3ToPopulatedTriangle.TryGetValue(t2.Id, out var meshTriangle))
+                    if (mesherResults.MapTriangle3ToPopulatedTriangle.TryGetValue(triangle3.Id, out var meshTriangle))
                     {
                         if (!IsFirstAction())
                         {

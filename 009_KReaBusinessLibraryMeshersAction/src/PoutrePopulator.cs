@@ -92,11 +92,11 @@ internal class PoutrePopulator : ActionPopulatorBase {
 					PrecontrainteLiaison = -_actionPoutre3D.Precontrainte.Value,
 					IsActif = State != ActionState.Deleted ? true : false,
 				};
-				var geometried_Clone = segment.Clone();
+				var segmentCopy = segment.Clone();
 				// The stored copy stays inactive so that the base edge list does not appear in
 				// stage 0.
-				geometried_Clone.IsActif = false; // Pour que les éléments ne soit pas dans le Index = 0
-				mesherResults.PopulatedMeshEdges.Add(geometried_Clone);
+				segmentCopy.IsActif = false; // Pour que les éléments ne soit pas dans le Index = 0
+				mesherResults.PopulatedMeshEdges.Add(segmentCopy);
 			} else {
 				// Unlike ties, later stages match only the same node order as the first stage, and
 				// only stiffness, weight, temperature and prestress are updated.

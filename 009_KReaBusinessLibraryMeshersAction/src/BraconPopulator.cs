@@ -71,8 +71,8 @@ internal class BraconPopulator : ActionPopulatorBase
         var actionGeometries = new List<int>(edges.Count);
         foreach (var edge3 in edges)
         {
-            var populate1 = mesherResults.MapNode3ToPopulatedNode[edge3.V1.Id];
-            var populate2 = mesherResults.MapNode3ToPopulatedNode[edge3.V2.Id];
+            var populatedNode1 = mesherResults.MapNode3ToPopulatedNode[edge3.V1.Id];
+            var populatedNode2 = mesherResults.MapNode3ToPopulatedNode[edge3.V2.Id];
             var typeJointure = 0;
             if (edge3.V1.Id == ecranNodeId && hasUnilateralTraction)
             {
@@ -88,7 +88,7 @@ internal class BraconPopulator : ActionPopulatorBase
                 // Section is scaled by 1e-4 and inertias by 1e-8, matching square-centimetre and
                 // quartic-centimetre inputs turned into square and quartic metres. Prestress is
                 // stored with its sign flipped.
-                populatedMeshSegment = new PopulatedMeshSegment(index, populate1, populate2)
+                populatedMeshSegment = new PopulatedMeshSegment(index, populatedNode1, populatedNode2)
                 {
                     Temperature = _bracon3D.Temperature.Value,
                     ModuleYoung = _bracon3D.ModuleYoung.Value,
@@ -105,16 +105,16 @@ internal class BraconPopulator : ActionPopulatorBase
                 };
                 // The global list holds an inactive copy; activity per phase lives only in the
                 // phase results.
-                var populatedMeshSegment1 = populatedMeshSegment.Clone();
-                populatedMeshSegment1.IsActif = false;
-                mesherResults.PopulatedMeshEdges.Add(populatedMeshSegment1);
+                var populatedMeshSegmentCopy = populatedMeshSegment.Clone();
+                populatedMeshSegmentCopy.IsActif = false;
+                mesherResults.PopulatedMeshEdges.Add(populatedMeshSegmentCopy);
             }
             else
             {
                 // Later actions find the existing segment by its end-node indices and change only
                 // stiffness, temperature, weight, prestress and activity on a copy.
-                populatedMeshSegment = mesherResults.PopulatedMeshEdges.FindFirst(s=>s.Point1.Index == populate1.Index
-                                                                                      && s.Point2.Index == populate2.Index);
+                populatedMeshSegment = mesherResults.PopulatedMeshEdges.FindFirst(s=>s.Point1.Index == populatedNode1.Index
+                                                                                      && s.Point2.Index == populatedNode2.Index);
                 populatedMeshSegment = populatedMeshSegment.Clone();
                 actionGeometries.Add(populatedMeshSegment.Index);
                 populatedMeshSegment.ModuleYoung = _bracon3D.ModuleYoung.Value;

@@ -31,8 +31,8 @@ internal class FakeStructurePopulator : ActionPopulatorBase {
 		// mesh gets a row of nodes at base plus height.
 		var zTop = _fakeStructureAction.Section.BaseSection.Value + _fakeStructureAction.Height;
 
-		var firstActionCoord = (MeshContext.Polyline)[0];
-		MeshContext.ConstraintPoints.Add(new Vec3(firstActionCoord.X, firstActionCoord.Y, zTop));
+		var firstPolylinePoint = MeshContext.Polyline[0];
+		MeshContext.ConstraintPoints.Add(new Vec3(firstPolylinePoint.X, firstPolylinePoint.Y, zTop));
 	}
 
 	public override void PopulateGeometries(MeshRawResults meshRawResults, MesherResults mesherResults, PhasageResults currentPhasageResults) {

@@ -27,13 +27,13 @@ internal class HydrauliquePopulator : ActionPopulatorBase {
 		if (IsFirstAction() &&
 			MeshContext.ZBase <= hydLevel &&
 			hydLevel <= MeshContext.ZTop) {
-			var firstActionCoord = MeshContext.Polyline[0];
-			MeshContext.ConstraintPoints.Add(new Vec3(firstActionCoord.X, firstActionCoord.Y, hydLevel));
+			var firstPolylinePoint = MeshContext.Polyline[0];
+			MeshContext.ConstraintPoints.Add(new Vec3(firstPolylinePoint.X, firstPolylinePoint.Y, hydLevel));
 				
 			if (_hydraulique3D.gradient) {
 				// Gradient points are added without the range check applied to the main level.
 				foreach (var pt in _hydraulique3D.PointsHydrauliques) {
-					MeshContext.ConstraintPoints.Add(new Vec3(firstActionCoord.X, firstActionCoord.Y, pt.Niveau.Value));
+					MeshContext.ConstraintPoints.Add(new Vec3(firstPolylinePoint.X, firstPolylinePoint.Y, pt.Niveau.Value));
 				}
 			}
 		}

@@ -42,11 +42,11 @@ public class ActionsCoordinator
         _actionPopulators.Clear();
         _actionToScreen.Clear();
         
-        var populator = new List<ActionPopulatorBase>();
+        var basePopulators = new List<ActionPopulatorBase>();
         var fakeActionSoilLine = new FakeActionSoilLine();
         var fakeSoilLinePopulator = new FakeSoilLinePopulator(Project, fakeActionSoilLine, MeshContext);   
         fakeSoilLinePopulator.AddGeometriesToStructure();
-        populator.Add(fakeSoilLinePopulator);
+        basePopulators.Add(fakeSoilLinePopulator);
 
         // Sections sorted from the deepest base so each one spans up to the next section's base, the
         // last one up to the wall top. Example: bases at -10 and -4 with top at 0 give heights 6 and
@@ -70,7 +70,7 @@ public class ActionsCoordinator
             };
             var fakeStructurePopulator = new FakeStructurePopulator(fakeActionStructure, MeshContext, Project);
             fakeStructurePopulator.AddGeometriesToStructure();
-            populator.Add(fakeStructurePopulator);
+            basePopulators.Add(fakeStructurePopulator);
         }
         
         foreach (var soil in Project.DonneesProjet1.CouchesSol)
@@ -83,7 +83,7 @@ public class ActionsCoordinator
                 var fakeSoil = new FakeActionSoil { Z = { Value = soilRoofLevel } };
                 var fakeSoilPopulator = new FakeSoilPopulator(fakeSoil, MeshContext);
                 fakeSoilPopulator.AddGeometriesToStructure();
-                populator.Add(fakeSoilPopulator);
+                basePopulators.Add(fakeSoilPopulator);
             }
         }
         
@@ -91,9 +91,9 @@ public class ActionsCoordinator
         var fakeActionSoilPhreatique = new FakeActionSoil{Z = { Value = Project.DonneesProjet1.NiveauPhreatique.Value }};
         var fakeSoilPopulatorPhreatique = new FakeSoilPopulator(fakeActionSoilPhreatique, MeshContext);
         fakeSoilPopulatorPhreatique.AddGeometriesToStructure();
-        populator.Add(fakeSoilPopulatorPhreatique);
+        basePopulators.Add(fakeSoilPopulatorPhreatique);
         
-        _actionPopulators.Add(Guid.Empty, populator);
+        _actionPopulators.Add(Guid.Empty, basePopulators);
     }
 
     /// <summary>

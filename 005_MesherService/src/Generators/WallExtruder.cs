@@ -30,7 +30,7 @@ internal class WallExtruder
         _nodeMgr = nodeMgr;
     }
 
-    public (List<Quad3> generatedQuads, List<double> generatedZLevels) Extrude((IReadOnlyList<double> zSDiscretization, Vec2[] sDiscretization) sDiscretization)
+    public (List<Quad3> generatedQuads, List<double> generatedZLevels) Extrude((IReadOnlyList<double> sList, Vec2[] abscissaPoints) sDiscretization)
     {
         // Extruder les murs
         // 1. Préparer les valeurs de Z
@@ -84,9 +84,9 @@ internal class WallExtruder
         var zDiscretization = DiscretizeInterval(_ctx.ZBase, _ctx.ZTop, _ctx.MaxZStep, zCriticalLevels);
 
         // 3 . Créer les quads pour chaque couche Z
-        var (zLevels, polyXPointsLst) = sDiscretization;
+        var (sList, abscissaPoints) = sDiscretization;
         var zCount = zDiscretization.Count;
-        var sCount = zLevels.Count;
+        var sCount = sList.Count;
         // An open outline has no closing strip, so there is one column of quads fewer than there
         // are points.
         var loopCount = _ctx.IsClosed ? sCount : sCount - 1;
@@ -99,7 +99,7 @@ internal class WallExtruder
 
             for (int j = 0; j < sCount; j++)
             {
-                var (node, justCreated) = _nodeMgr.GetOrCreate(polyXPointsLst[j].X, polyXPointsLst[j].Y, z);
+                var (node, justCreated) = _nodeMgr.GetOrCreate(abscissaPoints[j].X, abscissaPoints[j].Y, z);
 
                 nodes[i, j] = node;
 

@@ -38,8 +38,7 @@ namespace MesherService
             var wallExtruder = new WallExtruder(in context, nodeManager);
             // Walls are extruded first, so every wall node exists in nodeManager before the slabs
             // and constraint points look nodes up by coordinates.
-            var (quadsResult, slabStartingWallNumbers) = wallExtruder.Extrude((sList, abscissaPoints));
-            List<Quad3> quads = quadsResult;
+            var (quads, slabStartingWallNumbers) = wallExtruder.Extrude((sList, abscissaPoints));
             // ==================================================================
             // --- PHASE 3 : Génération des dalles ---
             // ==================================================================

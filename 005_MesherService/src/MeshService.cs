@@ -38,7 +38,7 @@ namespace MesherService
             var wallExtruder = new WallExtruder(in context, nodeManager);
             // Walls are extruded first, so every wall node exists in nodeManager before the slabs
             // and constraint points look nodes up by coordinates.
-            var (quads, slabStartingWallNumbers) = wallExtruder.Extrude((sList, abscissaPoints));
+            var (quads, wallZLevels) = wallExtruder.Extrude((sList, abscissaPoints));
             // ==================================================================
             // --- PHASE 3 : Génération des dalles ---
             // ==================================================================
@@ -48,7 +48,7 @@ namespace MesherService
                 quadCounterStart: quads.Count + 1,
                 sDiscretization: (sList, abscissaPoints),
                 tagsManager: tagsManager);
-            (List<Quad3> quadsSlabs, List<Triangle3> triangles) result = slabGenerator.Generate(slabStartingWallNumbers);
+            (List<Quad3> quadsSlabs, List<Triangle3> triangles) result = slabGenerator.Generate(wallZLevels);
 
             // ==================================================================
             // --- PHASE 4: Liaisons ---

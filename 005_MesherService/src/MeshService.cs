@@ -93,7 +93,8 @@ namespace MesherService
             // ==================================================================
             // --- Retour du résultat ---
             // ==================================================================
-            MeshRawResults result_1 = new MeshRawResults
+            // Nodes are returned as the manager's own dictionary, not as a copy.
+            return new MeshRawResults
             {
                 Nodes = nodeManager.GetAllNodes(),
                 Quads = allQuads,
@@ -104,8 +105,6 @@ namespace MesherService
                 TaggedTriangles = tagsManager.GetTaggedTriangles(),
                 TaggedQuads = tagsManager.GetTaggedQuads(),
             };
-            // Nodes are returned as the manager's own dictionary, not as a copy.
-            return result_1;
         }
         #region Outils
 

@@ -149,12 +149,12 @@ namespace MesherService.Utils
         /// </summary>
         private static void MeshFreeSegment(in Segment3 seg, MesherContext context, NodeManager nodeManager, TagsManager tagsManager)
         {
-            int roundeds = MathsUtils.ComputeRoundedFromTolerance(context.ProximityTolerance);
+            int round = MathsUtils.ComputeRoundedFromTolerance(context.ProximityTolerance);
             // For a zero-length segment numSegments is 0, so only V2 is visited, no edge is made
             // and the NaN unit vector is never used.
-            double deltaX = Math.Round(seg.V2.X - seg.V1.X, roundeds);
-            double deltaY = Math.Round(seg.V2.Y - seg.V1.Y, roundeds);
-            double deltaZ = Math.Round(seg.V2.Z - seg.V1.Z, roundeds);
+            double deltaX = Math.Round(seg.V2.X - seg.V1.X, round);
+            double deltaY = Math.Round(seg.V2.Y - seg.V1.Y, round);
+            double deltaZ = Math.Round(seg.V2.Z - seg.V1.Z, round);
             // Length includes Z, so the step is applied to the 3D distance.
             double length = Math.Sqrt((deltaX * deltaX) + (deltaY * deltaY) + (deltaZ * deltaZ));
             double unitX = deltaX / length;

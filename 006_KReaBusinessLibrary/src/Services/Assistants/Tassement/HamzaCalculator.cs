@@ -42,22 +42,21 @@ public static class HamzaCalculator
             + 112 * i1 * SolnerexMathHelper.Pow(x1max, 4)
             - 16 * SolnerexMathHelper.Pow(x1max, 5));
 
-        // Shared denominator for the x^5, x^4 and x^2 coefficients; despite its name it is not
-        // x1max squared.
-        double x1max2 = SolnerexMathHelper.Pow(i1, 2) * SolnerexMathHelper.Pow(x1max, 2) * denominator;
+        // Shared denominator for the x^5, x^4 and x^2 coefficients.
+        double sharedDenominator = SolnerexMathHelper.Pow(i1, 2) * SolnerexMathHelper.Pow(x1max, 2) * denominator;
 
         return
         [
             s1max * (-19392 * SolnerexMathHelper.Pow(i1, 4) + 77568 * SolnerexMathHelper.Pow(i1, 3) * x1max
                 + 11648 * SolnerexMathHelper.Pow(i1, 2) * SolnerexMathHelper.Pow(x1max, 2)
                 - 50432 * i1 * SolnerexMathHelper.Pow(x1max, 3)
-                + 12608 * SolnerexMathHelper.Pow(x1max, 4)) / x1max2,
+                + 12608 * SolnerexMathHelper.Pow(x1max, 4)) / sharedDenominator,
 
             s1max * (77568 * SolnerexMathHelper.Pow(i1, 5) - 271488 * SolnerexMathHelper.Pow(i1, 4) * x1max
                 - 128032 * SolnerexMathHelper.Pow(i1, 3) * SolnerexMathHelper.Pow(x1max, 2)
                 + 149344 * SolnerexMathHelper.Pow(i1, 2) * SolnerexMathHelper.Pow(x1max, 3)
                 + 31520 * i1 * SolnerexMathHelper.Pow(x1max, 4)
-                - 18912 * SolnerexMathHelper.Pow(x1max, 5)) / x1max2,
+                - 18912 * SolnerexMathHelper.Pow(x1max, 5)) / sharedDenominator,
 
             s1max * (-96960 * SolnerexMathHelper.Pow(i1, 5) + 232704 * SolnerexMathHelper.Pow(i1, 4) * x1max
                 + 384000 * SolnerexMathHelper.Pow(i1, 3) * SolnerexMathHelper.Pow(x1max, 2)
@@ -71,7 +70,7 @@ public static class HamzaCalculator
                 + 226944 * SolnerexMathHelper.Pow(i1, 3) * SolnerexMathHelper.Pow(x1max, 4)
                 + 25216 * SolnerexMathHelper.Pow(i1, 2) * SolnerexMathHelper.Pow(x1max, 5)
                 - 44128 * i1 * SolnerexMathHelper.Pow(x1max, 6)
-                + 6304 * SolnerexMathHelper.Pow(x1max, 7)) / x1max2,
+                + 6304 * SolnerexMathHelper.Pow(x1max, 7)) / sharedDenominator,
 
             s1max * (-77568 * SolnerexMathHelper.Pow(i1, 6) + 213312 * SolnerexMathHelper.Pow(i1, 5) * x1max
                 - 96960 * SolnerexMathHelper.Pow(i1, 4) * SolnerexMathHelper.Pow(x1max, 2)

@@ -11,7 +11,7 @@ public static class OuCalculator
     public static SerieTassement Compute(OuInput input)
     {
         // Scaled by 1000, so with Ymax 0.02 and ratio 0.5 the peak settlement is 10.
-        double tassementMaximal = input.Ymax * input.RapportTassement * HgSubstratumInconnu;
+        double tassementMaximal = input.Ymax * input.RapportTassement * CuvetteTassementHelper.MillimetresParMetre;
 
         // When the substratum depth is unknown, 1000 stands in as the depth, so 2 * He normally
         // governs x2.

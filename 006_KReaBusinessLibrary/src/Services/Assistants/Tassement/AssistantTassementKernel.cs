@@ -103,7 +103,7 @@ public static class AssistantTassementKernel
         }
 
         // Ymax is in mm and is converted to metres here. Vw is already in m².
-        input = new HamzaInput(phase.Ymax!.Value / 1000d, phase.Vw!.Value);
+        input = new HamzaInput(phase.Ymax!.Value / CuvetteTassementHelper.MillimetresParMetre, phase.Vw!.Value);
         return true;
     }
 
@@ -132,7 +132,7 @@ public static class AssistantTassementKernel
         input = new OuInput(
             He: phase.He!.Value,
             B: ecran.PresenceCoucheArgileMolle ? ecran.B!.Value : 0d,
-            Ymax: phase.Ymax!.Value / 1000d,
+            Ymax: phase.Ymax!.Value / CuvetteTassementHelper.MillimetresParMetre,
             RapportTassement: ecran.SmaxSurYmax!.Value,
             ProfondeurSubstratumConnue: ecran.ProfondeurSubstratumConnue,
             Hg: ecran.ProfondeurSubstratumConnue ? ecran.Hg!.Value : 0d,
@@ -155,7 +155,7 @@ public static class AssistantTassementKernel
 
         input = new ZhangInput(
             He: phase.He!.Value,
-            Ymax: phase.Ymax!.Value / 1000d,
+            Ymax: phase.Ymax!.Value / CuvetteTassementHelper.MillimetresParMetre,
             RapportTassement: ecran.SmaxSurYmax!.Value,
             TypeCuvette: ecran.TypeCuvette);
         return true;

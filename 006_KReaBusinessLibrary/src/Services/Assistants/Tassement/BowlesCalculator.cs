@@ -20,7 +20,7 @@ public static class BowlesCalculator
             double ratio = (distanceInfluence - abscisses[i]) / distanceInfluence;
             // The result is converted back from m to mm. For example, a maximum of 0.01 m at
             // mid-distance gives 10 × 0.25 = 2.5 mm.
-            points[i] = new PointTassement(abscisses[i], maxValue * 1000d * ratio * ratio);
+            points[i] = new PointTassement(abscisses[i], maxValue * CuvetteTassementHelper.MillimetresParMetre * ratio * ratio);
         }
 
         return new SerieTassement(EnumMethodeTassement.Bowles, points);

@@ -11,7 +11,7 @@ public static class CloughORourkeCalculator
         // The maximum settlement is in mm. The trough shape then depends only on He and the soil
         // type.
         double maxValue =
-            CuvetteTassementHelper.ComputeTassementMaximal(input.Vw, distanceInfluence, input.C) * 1000d;
+            CuvetteTassementHelper.ComputeTassementMaximal(input.Vw, distanceInfluence, input.C) * CuvetteTassementHelper.MillimetresParMetre;
 
         var points = new List<PointTassement>
         {

@@ -210,8 +210,8 @@ public static class AssistantTassementParameterEcranPhaseService
 
     private static bool EstDefiniEnCotes(Phase phase)
     {
-        var típeMesures = phase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs;
-        return típeMesures == EnumTypeProjetCotesProfondeurs.Cotes;
+        var typeMesures = phase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs;
+        return typeMesures == EnumTypeProjetCotesProfondeurs.Cotes;
     }
 
     private static EnumCoteParoi GetCoteOppose(EnumCoteParoi cote)

@@ -22,14 +22,14 @@ public static class KacKpcCalculator
 		if (denom == 0)
 			return null;
 
-		double tanPhi = 1.0 / Math.Tan(phi);
+		double cotPhi = 1.0 / Math.Tan(phi);
 		double ratio = (Math.Cos(deltaA) - sinPhi * Math.Cos(alpha)) / denom;
 		double exp = Math.Exp(-(alpha - deltaA) * Math.Tan(phi));
 		double cos = Math.Cos(deltaA);
 
 		// Null is returned instead of NaN or infinity, so callers see a missing coefficient rather
 		// than a non-finite number.
-		return Sanitize(tanPhi * (1.0 - ratio * exp * cos));
+		return Sanitize(cotPhi * (1.0 - ratio * exp * cos));
 	}
 
 	/// <summary>Coefficient de poussée passive Kpc à partir de φ et δp (en degrés).</summary>
@@ -51,12 +51,12 @@ public static class KacKpcCalculator
 		if (denom == 0)
 			return null;
 
-		double tanPhi = 1.0 / Math.Tan(phi);
+		double cotPhi = 1.0 / Math.Tan(phi);
 		double ratio = (Math.Cos(deltaP) + sinPhi * Math.Cos(alpha)) / denom;
 		double exp = Math.Exp((-alpha - deltaP) * Math.Tan(phi));
 		double cos = Math.Cos(deltaP);
 
-		return Sanitize(tanPhi * (ratio * exp * cos - 1.0));
+		return Sanitize(cotPhi * (ratio * exp * cos - 1.0));
 	}
 
 	private static bool TryComputeAlpha(double deltaRadians, double sinPhi, out double alpha)

@@ -150,9 +150,9 @@ namespace KReaBusinessLibrary.Assistants.Tassement
             returnValue &= DataHelper.DataBasicCheckIntegrity(Hg);
             returnValue &= DataHelper.DataBasicCheckIntegrity(SmaxSurYmax);
 
-            foreach (var paremetresPhase in ParametresParPhase.Values)
+            foreach (var parametresPhase in ParametresParPhase.Values)
             {
-                returnValue &= paremetresPhase.CheckIntegrity();
+                returnValue &= parametresPhase.CheckIntegrity();
             }
 
             return returnValue;

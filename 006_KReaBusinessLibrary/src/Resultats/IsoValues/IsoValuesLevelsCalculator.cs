@@ -36,18 +36,18 @@ namespace KReaBusinessLibrary.Resultats.IsoValues
 				// Ici, chaque point peut être utilisé pour plusieurs panels
 
 				var availablePoints = new Dictionary<IsoLevel, List<IsoPoint>>();
-				IsoLevel idoPanel1 = Data.GetLevelForValue(triangle.P1.Value);
-				IsoLevel idoPanel2 = Data.GetLevelForValue(triangle.P2.Value);
-				IsoLevel idoPanel3 = Data.GetLevelForValue(triangle.P3.Value);
+				IsoLevel level1 = Data.GetLevelForValue(triangle.P1.Value);
+				IsoLevel level2 = Data.GetLevelForValue(triangle.P2.Value);
+				IsoLevel level3 = Data.GetLevelForValue(triangle.P3.Value);
 
 				// Corners and edge cuts are added in turn around the triangle, so every band's
 				// list gets the cut points that bound it.
-				AddToMap(availablePoints, idoPanel1, triangle.P1);
-				AddPointToListFromSegment(availablePoints, triangle.P1, triangle.P2, idoPanel1, idoPanel2);
-				AddToMap(availablePoints, idoPanel2, triangle.P2);
-				AddPointToListFromSegment(availablePoints, triangle.P2, triangle.P3, idoPanel2, idoPanel3);
-				AddToMap(availablePoints, idoPanel3, triangle.P3);
-				AddPointToListFromSegment(availablePoints, triangle.P3, triangle.P1, idoPanel3, idoPanel1);
+				AddToMap(availablePoints, level1, triangle.P1);
+				AddPointToListFromSegment(availablePoints, triangle.P1, triangle.P2, level1, level2);
+				AddToMap(availablePoints, level2, triangle.P2);
+				AddPointToListFromSegment(availablePoints, triangle.P2, triangle.P3, level2, level3);
+				AddToMap(availablePoints, level3, triangle.P3);
+				AddPointToListFromSegment(availablePoints, triangle.P3, triangle.P1, level3, level1);
 
 				// Créer les panels pour chaque valeur iso
 

@@ -63,9 +63,9 @@ namespace KReaBusinessLibrary.Resultats.IsoValues
 				}
 
 				// Ajouter les panels potentiels au résultat final
-				foreach (var mcIso in tmpIsoValueZoneMap)
+				foreach (var isoValueZone in tmpIsoValueZoneMap)
 				{
-					this.IsoValueZoneMap.Add(mcIso);
+					this.IsoValueZoneMap.Add(isoValueZone);
 				}
 			}
 		}

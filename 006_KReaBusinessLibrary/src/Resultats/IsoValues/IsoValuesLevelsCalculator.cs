@@ -133,12 +133,12 @@ namespace KReaBusinessLibrary.Resultats.IsoValues
 			// Relies on the bands being sorted by value, so an index range matches a value range.
 			// Each boundary between the two vertices' bands becomes a cut point shared by the
 			// bands on both sides of it.
-			int PointIso1 = Data.IsoLevels.IndexOf(level1);
-			int PointIso2 = Data.IsoLevels.IndexOf(level2);
+			int levelIndex1 = Data.IsoLevels.IndexOf(level1);
+			int levelIndex2 = Data.IsoLevels.IndexOf(level2);
 
 			if (samePointOrder)
 			{
-				for (int levelIndex = PointIso2; levelIndex < PointIso1; levelIndex++)
+				for (int levelIndex = levelIndex2; levelIndex < levelIndex1; levelIndex++)
 				{
 					var pointCut = GetPointWithValue(point2, point1, Data.IsoLevels[levelIndex].Max, minIso, maxIso);
 					AddToMap(availablePoints, Data.IsoLevels[levelIndex], pointCut);
@@ -147,7 +147,7 @@ namespace KReaBusinessLibrary.Resultats.IsoValues
 			}
 			else
 			{
-				for (int levelIndex = PointIso1; levelIndex < PointIso2; levelIndex++)
+				for (int levelIndex = levelIndex1; levelIndex < levelIndex2; levelIndex++)
 				{
 					var pointCut = GetPointWithValue(point1, point2, Data.IsoLevels[levelIndex].Max, minIso, maxIso);
 					AddToMap(availablePoints, Data.IsoLevels[levelIndex], pointCut);

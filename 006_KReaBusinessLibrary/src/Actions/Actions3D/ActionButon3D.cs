@@ -152,19 +152,19 @@ namespace KReaBusinessLibrary.Actions.Actions3D
                 if (oButons != null && oButons.Count > 0)
                 {
                     int i = 0;
-                    bool fin = true;
-                    while (fin && i < oButons.Count)
+                    bool aucunDoublon = true;
+                    while (aucunDoublon && i < oButons.Count)
                     {
                         ScreenPointCoordinates oNoeud1Buton = oButons[i].Noeud1;
                         ScreenPointCoordinates oNoeud2Buton = oButons[i].Noeud2;
                         // Node order does not matter: A-B and B-A count as the same strut. The
                         // loop stops at the first match.
-                        fin = !(oNoeud1Buton.AreSameCoordinates(this.Noeud1) && oNoeud2Buton.AreSameCoordinates(this.Noeud2)
+                        aucunDoublon = !(oNoeud1Buton.AreSameCoordinates(this.Noeud1) && oNoeud2Buton.AreSameCoordinates(this.Noeud2)
                                 || oNoeud1Buton.AreSameCoordinates(this.Noeud2) && oNoeud2Buton.AreSameCoordinates(this.Noeud1));
                         i++;
                     }
 
-                    if (!fin)
+                    if (!aucunDoublon)
                     {
                         this.AddError(null, "CommonErrors.AncrageDuplication");
                     }

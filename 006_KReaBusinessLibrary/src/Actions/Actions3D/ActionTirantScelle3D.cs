@@ -139,17 +139,16 @@ namespace KReaBusinessLibrary.Actions.Actions3D
                 if (anchors != null && anchors.Count > 0)
                 {
                     int index = 0;
-                    var sameCoordinates = true;
-                    // sameCoordinates actually holds "no clash so far": the loop stops at the
-                    // first anchor with identical coordinates and the negated flag then triggers
-                    // the duplication error.
-                    while (sameCoordinates == true && index < anchors.Count)
+                    var noClash = true;
+                    // The loop stops at the first anchor with identical coordinates and the negated
+                    // flag then triggers the duplication error.
+                    while (noClash == true && index < anchors.Count)
                     {
                         var otherAnchor = anchors[index].Noeud;
-                        sameCoordinates = !Noeud.AreSameCoordinates(otherAnchor);
+                        noClash = !Noeud.AreSameCoordinates(otherAnchor);
                         index++;
                     }
-                    if (!sameCoordinates)
+                    if (!noClash)
                     {
                         AddError(null, "CommonErrors.AncrageDuplication");
                     }

@@ -74,8 +74,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         {
             foreach (var line in Lines)
             {
-                var b = line?.ButonAction;
-                b?.Transpose(refValue);
+                line?.ButonAction?.Transpose(refValue);
             }
         }
 

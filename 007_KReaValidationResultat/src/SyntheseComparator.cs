@@ -47,7 +47,7 @@ namespace KReaValidationResultat
 			{
 				Log(w, "Nom fichier; En erreur; Calcul de ref abouti; Nouveau calcul abouti; Verif ELU; Double rideau; Ecart max (%)");
 				string[] referenceProjectFiles = context.GetRefProjectFilesList();
-				for (int i = 0, lenght = referenceProjectFiles.Length; i < lenght; i++)
+				for (int i = 0, length = referenceProjectFiles.Length; i < length; i++)
 				{
 					// Cancellation is checked only between projects; a project already being
 					// compared finishes first.
@@ -60,7 +60,7 @@ namespace KReaValidationResultat
 					SyntheseComparaison comp = new SyntheseComparaison(context, fileName);
 					Log(w, comp.ToCSV());
 					// Percentage after this project, e.g. the 3rd of 8 gives 3*100/8 = 37.
-					int progress = (i + 1) * 100 / lenght;
+					int progress = (i + 1) * 100 / length;
 					bgw.ReportProgress(progress);
 				}
 			}

@@ -175,9 +175,9 @@ internal class WallExtruder
             // The gap is rounded first so floating noise cannot push Ceiling up by one. For
             // example, a gap of 2.5 with a step of 1 gives 3 subdivisions at a+0.8333 and
             // a+1.6667.
-            double b = Math.Round(list[i + 1] - a, precision);
+            double gap = Math.Round(list[i + 1] - a, precision);
 
-            int subdivisions = (int)Math.Ceiling(b / defaultStep);
+            int subdivisions = (int)Math.Ceiling(gap / defaultStep);
             // A zero gap would give 0 subdivisions. Forcing it to 1 means no intermediate levels
             // are added.
             if (subdivisions < 1) subdivisions = 1;
@@ -185,7 +185,7 @@ internal class WallExtruder
             // Ajouter les sous-niveaux intermédiaires
             for (int j = 1; j < subdivisions; j++)
             {
-                set.Add(Math.Round(a + j * (b / subdivisions), precision));
+                set.Add(Math.Round(a + j * (gap / subdivisions), precision));
             }
         }
 

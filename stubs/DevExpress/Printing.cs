@@ -1,6 +1,6 @@
 // Part of the stand-in for DevExpress (stubs/DevExpress): DevExpress.Drawing (the fonts and image formats of charts)
 // and the printing namespaces only named in usings. The Excel export options of DevExpress.XtraPrinting that grids
-// use (XlsExportOptionsEx, XlsxExportOptionsEx with CustomizeSheetHeader) are in P2.Extends.cs, next to the grid
+// use (XlsExportOptionsEx, XlsxExportOptionsEx with CustomizeSheetHeader) are in Extends.cs, next to the grid
 // export that raises CustomizeSheetHeader.
 using System;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Part of the stand-in for DevExpress (stubs/DevExpress): the XY diagram of DevExpress.XtraCharts, its axes, ranges
-// and scale options. ChartControl (P3.ChartControl.cs) lays the diagram out and draws it.
+// and scale options. ChartControl (ChartControl.cs) lays the diagram out and draws it.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Part of the stand-in for DevExpress (stubs/DevExpress): the object model of DevExpress.XtraCharts (series, points,
-// views, diagram, axes, titles, legend, palettes, crosshair and tooltip options). ChartControl (P3.ChartControl.cs)
+// views, diagram, axes, titles, legend, palettes, crosshair and tooltip options). ChartControl (ChartControl.cs)
 // draws it with GDI+; every change repaints the chart that owns the element.
 using System;
 using System.Collections;

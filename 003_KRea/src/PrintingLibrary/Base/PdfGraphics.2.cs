@@ -47,8 +47,8 @@ namespace KRea.PrintingLibrary.Base
         public void DrawLines(Pen typBordures, Point[] points)
         {
             var xPen = new XPen(typBordures.Color.ToXColor(), typBordures.Width.ToXWidth());
-            var points2 = points.Select(p => p.ToXPoint()).ToArray();
-            _xGraphics.DrawLines(xPen, points2);
+            var xPoints = points.Select(p => p.ToXPoint()).ToArray();
+            _xGraphics.DrawLines(xPen, xPoints);
         }
 
         public void DrawRectangle(Pen pen, Rectangle rect)

@@ -44,8 +44,8 @@ internal class PdfPrintPageEventsArgs : IPrintPageEventArgs
     this._pageBounds = new Rectangle(0, 0, 1123, 794); // A4 @ 96 DPI
     // The margin area is inset by 40 on every side. With 1123 x 794 this gives a 1043 x 714 area
     // starting at (40, 40).
-    int erreur = 40;
-    this._marginBounds = new Rectangle(_pageBounds.X + erreur, _pageBounds.Y + erreur, _pageBounds.Width - (erreur * 2), _pageBounds.Height - (erreur * 2));
+    int margin = 40;
+    this._marginBounds = new Rectangle(_pageBounds.X + margin, _pageBounds.Y + margin, _pageBounds.Width - (margin * 2), _pageBounds.Height - (margin * 2));
     this._pageSettings = new PageSettings();
     // These margins are separate from MarginBounds and are not derived from it.
     _pageSettings.Margins = new Margins(100, 100, 100, 100);

@@ -253,14 +253,14 @@ internal class ActionsPrinting
 
     private void DrawNbIterations(IPrintPageEventArgs e, int indexPhase)
     {
-        int it = 0;
+        int nbIterations = 0;
         bool converge = false;
         List<Phase> phaseOrderedByBranchHierarchy = _donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy();
         if (_typeVerification == EnumTypeAffichage.verificationELS)
         {
             if (phaseOrderedByBranchHierarchy[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.verificationELS))
             {
-                it = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELS.NbIterations;
+                nbIterations = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELS.NbIterations;
                 converge = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELS.AConverge;
             }
         }
@@ -268,14 +268,14 @@ internal class ActionsPrinting
         {
             if (phaseOrderedByBranchHierarchy[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.verificationELS))
             {
-                it = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELU.NbIterations;
+                nbIterations = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELU.NbIterations;
                 converge = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELU.AConverge;
             }
         }
 
         // The plural suffix is used only for more than one iteration, so 0 and 1 print in the
         // singular.
-        string sIterationPlurial = it > 1 ? "s" : string.Empty;
+        string sIterationPlurial = nbIterations > 1 ? "s" : string.Empty;
 
 
         // The iteration count is printed only for a converged calculation, from the ELS or ELU
@@ -283,7 +283,7 @@ internal class ActionsPrinting
         if (converge)
         {
             DrawSubStringsInline(e,
-                $"{Project.Localizer["KreaPrintResultsTab.LblCalculConverge"]} {it} {Project.Localizer["KreaPrintResultsTab.LblNbIteration"]}{sIterationPlurial}.\r\n");
+                $"{Project.Localizer["KreaPrintResultsTab.LblCalculConverge"]} {nbIterations} {Project.Localizer["KreaPrintResultsTab.LblNbIteration"]}{sIterationPlurial}.\r\n");
         }
     }
 

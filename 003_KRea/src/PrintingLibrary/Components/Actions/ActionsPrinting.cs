@@ -207,10 +207,10 @@ internal class ActionsPrinting
                     if (((ISoilAction)act).DesignValues != null && _typeVerification != EnumTypeAffichage.verificationELS)
                     {
                         stBuilder.Clear();
-                        List<string> remblaiActionValues = ((ISoilAction)act).GetStringSubToPrint(true);
-                        for (int index = IndexSubActionTodraw; index < remblaiActionValues.Count && !e.HasMorePages; index++)
+                        List<string> soilActionValues = ((ISoilAction)act).GetStringSubToPrint(true);
+                        for (int index = IndexSubActionTodraw; index < soilActionValues.Count && !e.HasMorePages; index++)
                         {
-                            string st = remblaiActionValues[index];
+                            string st = soilActionValues[index];
                             DrawSubStringsInline(e, st);
                         }
                     }
@@ -436,12 +436,12 @@ internal class ActionsPrinting
         }
 
         sb.Clear();
-        List<string> remblaiActionValues = act.GetSubStringToPrint(false);
+        List<string> subToprint = act.GetSubStringToPrint(false);
         // Sub-lines restart from IndexSubActionTodraw, so a list that was split across cells
         // carries on where it stopped.
-        while (stillTowork && IndexSubActionTodraw < remblaiActionValues.Count)
+        while (stillTowork && IndexSubActionTodraw < subToprint.Count)
         {
-            string st = remblaiActionValues[IndexSubActionTodraw];
+            string st = subToprint[IndexSubActionTodraw];
             stillTowork = DrawSubStrings(e, st);
         }
 
@@ -450,7 +450,7 @@ internal class ActionsPrinting
 
     private bool DrawActionsTabActionModifCouche(IPrintPageEventArgs e, StringBuilder sb, KReaAction act)
     {
-        List<string> remblaiActionValues =
+        List<string> modifCoucheActionValues =
             ((ActionRedefinitionCouchesSols)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
         // && binds tighter than ||. The value is true in ELS, or when the title is already done
         // and there are no design values; in those cases nothing else needs drawing.
@@ -459,7 +459,7 @@ internal class ActionsPrinting
 
         if (NeedDisplayTitleOfSubActions)
         {
-            stillTowork = DrawActionOnTwoColumnsSynthesePhase(e, remblaiActionValues, 2);
+            stillTowork = DrawActionOnTwoColumnsSynthesePhase(e, modifCoucheActionValues, 2);
             if (stillTowork)
             {
                 // The design values list is indexed from 0, so the header position is reset before
@@ -528,11 +528,11 @@ internal class ActionsPrinting
     private bool DrawDesignValues(IPrintPageEventArgs e, StringBuilder sb, SoilDesignValues designValues)
     {
         sb.Clear();
-        List<string> remblaiActionValues = designValues.GetStringToPrint();
+        List<string> designValuesToPrint = designValues.GetStringToPrint();
         bool stillTowork = true;
-        while (stillTowork && IndexSubActionTodraw < remblaiActionValues.Count)
+        while (stillTowork && IndexSubActionTodraw < designValuesToPrint.Count)
         {
-            string st = remblaiActionValues[IndexSubActionTodraw];
+            string st = designValuesToPrint[IndexSubActionTodraw];
             stillTowork = DrawSubStrings(e, st);
         }
 
@@ -597,11 +597,11 @@ internal class ActionsPrinting
     private bool DrawActionMelSubActionContent(IPrintPageEventArgs e, StringBuilder sb, KReaAction act)
     {
         sb.Clear();
-        List<string> remblaiActionValues = ((ActionCoefficientMEL)act).GetStringSubToPrint(false);
+        List<string> subToprint = ((ActionCoefficientMEL)act).GetStringSubToPrint(false);
         bool stillTowork = true;
-        while (stillTowork && IndexSubActionTodraw < remblaiActionValues.Count)
+        while (stillTowork && IndexSubActionTodraw < subToprint.Count)
         {
-            string st = remblaiActionValues[IndexSubActionTodraw];
+            string st = subToprint[IndexSubActionTodraw];
 
             stillTowork = DrawSubStrings(e, st);
         }

@@ -27,7 +27,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
     /// The list is kept by reference, not copied, so items added to or removed from it before a
     /// later DrawTab call change what is printed.
     /// </summary>
-    private readonly List<KReaBusinessLibrary.Actions.KReaAction> _results;
+    private readonly List<KReaBusinessLibrary.Actions.KReaAction> _actions;
 	private readonly EnumTypeAffichage _typeVerification;
 	private readonly bool _thermalEnabled;
 	private readonly EnumActions _enumAction;
@@ -37,7 +37,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 	/// </summary>
 	private string _actionLibelle;
 
-	internal SurchargeAncragePrinting(Rectangle rectangle , EnumActions enumAction , List<KReaAction> list, DonneesProjet donneesProjet, EnumTypeAffichage typeVerification)
+	internal SurchargeAncragePrinting(Rectangle rectangle , EnumActions enumAction , List<KReaAction> actions, DonneesProjet donneesProjet, EnumTypeAffichage typeVerification)
 	{
 		// Thermal columns are added only when the active project is a 3D project with thermal
 		// effects turned on. A missing project or missing options make these null-conditional
@@ -53,7 +53,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
         Rectangle = new Rectangle(rectangle.X, rectangle.Y + ConfigPrinting.MarginTop , rectangle.Width, rectangle.Height - ConfigPrinting.MarginTop);
 		_typeVerification = typeVerification;
         _enumAction = enumAction;
-        _results = list;
+        _actions = actions;
 		DonneesProjet = donneesProjet;
 		// SetPropertiesToDisplay fills the columns and also sets _actionLibelle. It must run after
 		// _thermalEnabled and _typeVerification are assigned, because the setters read both. It
@@ -64,7 +64,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		Grid =  new PrintGrid("KReaPrintSurchargeAncrageTab" + _actionLibelle);
 	}
 
-	internal SurchargeAncragePrinting(Rectangle rectangle, EnumActions enumAction , List<KReaAction> list, Structure3D structure3D, EnumTypeAffichage typeVerification)
+	internal SurchargeAncragePrinting(Rectangle rectangle, EnumActions enumAction , List<KReaAction> actions, Structure3D structure3D, EnumTypeAffichage typeVerification)
 	{
 		// This is the same thermal rule as the 2D constructor. It is evaluated before
 		// SetPropertiesToDisplay, which reads it.
@@ -74,7 +74,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		Rectangle = new Rectangle(rectangle.X, rectangle.Y + ConfigPrinting.MarginTop, rectangle.Width, rectangle.Height - ConfigPrinting.MarginTop);
 		_typeVerification = typeVerification;
 		_enumAction = enumAction;
-		_results = list;
+		_actions = actions;
 		Structure3D = structure3D;
 		// The same order applies as in the 2D constructor: thermal flag and display type first,
 		// then the columns and suffix, then the grid whose name uses the suffix. This constructor
@@ -106,12 +106,12 @@ internal class SurchargeAncragePrinting : AElementPrinting
 				{
 					// The grid is rebuilt from the requested start index on every call, with its
 					// origin at the top-left corner of the shifted rectangle.
-					Grid.GetSurchargeAncrage3D(Structure3D, _results, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
+					Grid.GetSurchargeAncrage3D(Structure3D, _actions, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
 				}
 				else
 
 				{
-					Grid.GetSurchargeAncrage(DonneesProjet, _results, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
+					Grid.GetSurchargeAncrage(DonneesProjet, _actions, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
 				}
 
 				// Headers are drawn on every call before the rows, so each page that continues the
@@ -516,7 +516,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 	{
 		#region Setting PropertiesToDisplay
 		// Column names come from ActionSurchargeCaquotForPrinting, not from ActionSurchargeCaquot
-		// or the actions in _results. A property renamed on only one of these types changes what
+		// or the actions in _actions. A property renamed on only one of these types changes what
 		// this table asks for.
 		var actionSurchargesCaquot = new ActionSurchargeCaquotForPrinting();
 		// Surcharge tables start with the number and the phase and have no name column.

@@ -73,86 +73,86 @@ namespace KRea.PrintingLibrary.Components.GeneralData
             }
 
             //firstRow
-            Rectangle rectNeww = new Rectangle(firstColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            Rectangle rectNew = new Rectangle(firstColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblUnitSystem", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(secondColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(secondColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             // The enum value is formatted into a resource key, so each UnitSystem member needs a
             // matching "EnumUnitSystem.<name>" entry in the Common group.
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer[string.Format("EnumUnitSystem.{0}", Project.ActiveProject.ProjectOptions.UnitSystem), LocalizedGroup.Common],
-                rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(thirdColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(thirdColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblNiveauPhreatique", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(forthColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(forthColX, firstRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.ActiveProject.DonneesProjet1.NiveauPhreatique.DisplayValueAndUnit,
-        rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+        rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
          null, null);
 
 
             //SecondRow
-            rectNeww = new Rectangle(firstColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(firstColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblPoidsVolumiqueEau", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(secondColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(secondColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.ActiveProject.ProjectOptions.PoidsVolumiqueEau.DisplayValueAndUnit,
-                rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(thirdColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(thirdColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblNbIterationParPhase", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(forthColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(forthColX, secondRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.ActiveProject.ProjectOptions.NbIterationParPhase.DisplayValueAndUnit,
-        rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+        rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
          null, null);
 
             //ThirdRow
-            rectNeww = new Rectangle(firstColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(firstColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblPasCalcul", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(secondColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(secondColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.ActiveProject.ProjectOptions.PasCalcul.DisplayValueAndUnit,
-                rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(thirdColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(thirdColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblMomentsSecondOrdre", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(forthColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(forthColX, thirdRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             // The key is built from the enum's ToString(), so every MomentsSecondOrdre member
             // needs a "KreaPrintDataGen.<name>" entry in KreaCommon.
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer[string.Format("KreaPrintDataGen.{0}", Project.ActiveProject.ProjectOptions.MomentsSecondOrdre.ToString()), LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
 
             //FourthRow
-            rectNeww = new Rectangle(firstColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(firstColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["KreaPrintDataGen.LblTypeProjetCotesProfondeurs", LocalizedGroup.KreaCommon],
-                rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
-            rectNeww = new Rectangle(secondColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+            rectNew = new Rectangle(secondColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
             // The same key rule applies here: "EnumTypeProjetCotesProfondeurs.<name>" must exist
             // in the Common group.
             KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer[string.Format("EnumTypeProjetCotesProfondeurs.{0}", Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs), LocalizedGroup.Common],
-                rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                  null, null);
             // Wall spacing exists only for double-wall projects. The cast below depends on
             // DOUBLE_ECRAN projects carrying ProjectOptionsDoubleEcran options.
             if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
             {
-                rectNeww = new Rectangle(thirdColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+                rectNew = new Rectangle(thirdColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
                 KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["TitreOptionsForm.Control.txtDistance", LocalizedGroup.KreaCommon],
-                    rectNeww, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                    rectNew, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                      null, null);
-                rectNeww = new Rectangle(forthColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
+                rectNew = new Rectangle(forthColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
                 KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, ((ProjectOptionsDoubleEcran)Project.ActiveProject.ProjectOptions).DistanceEntreEcrans.DisplayValueAndUnit,
-                    rectNeww, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
+                    rectNew, FontsConfigPrinting.DataFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty,
                      null, null);
             }
             // This is the bottom of the fourth row, taken from the title-shifted origin. For

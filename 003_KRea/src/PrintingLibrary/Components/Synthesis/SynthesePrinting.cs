@@ -207,8 +207,8 @@ namespace KRea.PrintingLibrary.Components.Synthesis
             // localized entry.
             var title = Project.Localizer[$"KReaPrintSynthese.CellEntete.{typeof(T).Name}", KReaBusinessLibrary.Localization.LocalizedGroup.SUCCES_AND_VOCABULARY];
             var text = numero.ToString();
-            var texttwo = KReaBusinessLibrary.ConvertibleData.ProgramDataTypes.Instance.GetUnitLabel(KReaBusinessLibrary.ConvertibleData.EnumDataType.FORCE_PAR_METRE, KReaBusinessLibrary.ConvertibleData.UnitConverter.ActiveUnitSystem, true);
-            propertiesToDisplay.Add(new EffortAncragePropertiesToDisplay(action, title, text, texttwo));
+            var unitLabel = KReaBusinessLibrary.ConvertibleData.ProgramDataTypes.Instance.GetUnitLabel(KReaBusinessLibrary.ConvertibleData.EnumDataType.FORCE_PAR_METRE, KReaBusinessLibrary.ConvertibleData.UnitConverter.ActiveUnitSystem, true);
+            propertiesToDisplay.Add(new EffortAncragePropertiesToDisplay(action, title, text, unitLabel));
         }
 
         /// <summary>

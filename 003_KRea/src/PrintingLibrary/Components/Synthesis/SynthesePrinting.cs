@@ -25,8 +25,8 @@ namespace KRea.PrintingLibrary.Components.Synthesis
         /// </summary>
         private const int NbColsMax = 14;
 
-        private int _tempNbCol;
-        private int _tempIndexCol;
+        private int _nbEffortColsAdded;
+        private int _effortColIndex;
 
         /// <summary>
         /// 0 means the first column slice, where the fixed result columns are shown. A positive
@@ -147,8 +147,8 @@ namespace KRea.PrintingLibrary.Components.Synthesis
         /// </summary>
         private void SetPropertiesEffortAncrageToDisplay()
         {
-            _tempNbCol = 0;
-            _tempIndexCol = 0;
+            _nbEffortColsAdded = 0;
+            _effortColIndex = 0;
 
             var terminatedEnough = SetPropertiesEffortAncrageToDisplay<ActionAncrageLiaison>(EnumActions.ANCRAGE);
             terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionButon>(EnumActions.BUTON);
@@ -167,7 +167,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                 // Moves to the first column that did not fit. Example: 4 fixed columns leave room
                 // for 10 of 15 supports, so the next slice starts at 10 and holds 1 + 5 columns,
                 // which gives -1.
-                CurrentColumnIndexTodraw += _tempNbCol;
+                CurrentColumnIndexTodraw += _nbEffortColsAdded;
             }
         }
 
@@ -180,12 +180,12 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                 // The cast requires every action returned for typeAction to be a T; any other type
                 // throws.
                 T actionT = (T)action;
-                if (_tempIndexCol >= CurrentColumnIndexTodraw)
+                if (_effortColIndex >= CurrentColumnIndexTodraw)
                 {
                     if (PropertiesToDisplay.Count < NbColsMax)
                     {
                         AddPropertyEffortAncrageToDisplay<T>(PropertiesToDisplay, actionT, action.NumeroAction);
-                        _tempNbCol++;
+                        _nbEffortColsAdded++;
                     }
                     else
                     {
@@ -196,7 +196,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                 }
                 // Skipped columns are counted too, which keeps this counter an absolute column
                 // index.
-                _tempIndexCol++;
+                _effortColIndex++;
             }
             return true;
         }

@@ -155,13 +155,13 @@ namespace KRea.PrintingLibrary.Components.Tables
                 // This relabelling must run after the AddPropertyLine calls, because it searches
                 // the row-header keys those calls built. A missing key (-1) is skipped rather than
                 // indexed.
-                var indexymbol = _listEnteteLigne.FindIndex(n => n == "KreaPrintVerif.Cell.Cohesion");
-                if (indexymbol > -1)
-                    _listEnteteLigne[indexymbol] = "KreaPrintVerif.Cell.CohesionKrea";
+                var enteteLigneIndex = _listEnteteLigne.FindIndex(n => n == "KreaPrintVerif.Cell.Cohesion");
+                if (enteteLigneIndex > -1)
+                    _listEnteteLigne[enteteLigneIndex] = "KreaPrintVerif.Cell.CohesionKrea";
 
-                indexymbol = _listEnteteLigne.FindIndex(n => n == "KreaPrintVerif.Cell.AngleFrottement");
-                if (indexymbol > -1)
-                    _listEnteteLigne[indexymbol] = "KreaPrintVerif.Cell.AngleFrottementKrea";
+                enteteLigneIndex = _listEnteteLigne.FindIndex(n => n == "KreaPrintVerif.Cell.AngleFrottement");
+                if (enteteLigneIndex > -1)
+                    _listEnteteLigne[enteteLigneIndex] = "KreaPrintVerif.Cell.AngleFrottementKrea";
             }
 
         }

@@ -281,16 +281,16 @@ namespace KRea.PrintingLibrary.Components.Tables
             point.X = Grid.Rows[0].Cells.Last().RightX + ConfigPrinting.MarginVerifWidth;
             // The first table's bottom must be read here, before the next PrepareTabToDraw
             // replaces the Grid contents.
-            var maxY1 = Grid.Rows.Last().Cells[0].BottomY;
+            var tablesBottomY = Grid.Rows.Last().Cells[0].BottomY;
 
             SetTableauAction2PropertiesToDisplay();
             PrepareTabToDraw("KreaPrintVerif.Titre.Actions", point);
             ToolsPrinting.DrawDatas(e, Rectangle, Grid, 0, out maxY);
             point.X = Grid.Rows[0].Cells.Last().RightX + ConfigPrinting.MarginVerifWidth;
-            // maxY1 keeps the lowest bottom among the tables, so the tallest table decides where
+            // tablesBottomY keeps the lowest bottom among the tables, so the tallest table decides where
             // the notes start.
-            if (maxY1 < Grid.Rows.Last().Cells[0].BottomY)
-                maxY1 = Grid.Rows.Last().Cells[0].BottomY;
+            if (tablesBottomY < Grid.Rows.Last().Cells[0].BottomY)
+                tablesBottomY = Grid.Rows.Last().Cells[0].BottomY;
 
 
             //Param résistance
@@ -299,8 +299,8 @@ namespace KRea.PrintingLibrary.Components.Tables
             ToolsPrinting.DrawDatas(e, Rectangle, Grid, 0, out maxY);
 
             point.X = Grid.Rows[0].Cells.Last().RightX + ConfigPrinting.MarginVerifWidth;
-            if (maxY1 < Grid.Rows.Last().Cells[0].BottomY)
-                maxY1 = Grid.Rows.Last().Cells[0].BottomY;
+            if (tablesBottomY < Grid.Rows.Last().Cells[0].BottomY)
+                tablesBottomY = Grid.Rows.Last().Cells[0].BottomY;
 
             //Resistances
             SetResistancesPropertiesToDisplay();
@@ -308,13 +308,13 @@ namespace KRea.PrintingLibrary.Components.Tables
             ToolsPrinting.DrawDatas(e, Rectangle, Grid, 0, out maxY);
 
             point.X = Grid.Rows[0].Cells.Last().RightX + ConfigPrinting.MarginVerifWidth;
-            if (maxY1 < Grid.Rows.Last().Cells[0].BottomY)
-                maxY1 = Grid.Rows.Last().Cells[0].BottomY;
+            if (tablesBottomY < Grid.Rows.Last().Cells[0].BottomY)
+                tablesBottomY = Grid.Rows.Last().Cells[0].BottomY;
 
-            maxY = maxY1;
+            maxY = tablesBottomY;
 
             // Moves the area below the tallest table and shrinks it by the height used. For
-            // example, Y=100, H=500 and maxY1=250 give Y=250, H=350.
+            // example, Y=100, H=500 and tablesBottomY=250 give Y=250, H=350.
             Rectangle = new Rectangle(Rectangle.X, maxY, Rectangle.Width,
                 Rectangle.Height - (maxY - Rectangle.Y));
         }

@@ -530,9 +530,9 @@ namespace KRea.PrintingLibrary.Components.Verification
 
             // The blocks are flattened into one list. Here index and CurrentIndexTodraw count
             // lines across all phases and checks, not blocks.
-            List<ResultatVerifLigne> list = PrintGrid.GetLignesResultatsVerif(_listResultatVerifBloc);
+            List<ResultatVerifLigne> lignesResultatVerif = PrintGrid.GetLignesResultatsVerif(_listResultatVerifBloc);
             var bottom = rectangle.Bottom;
-            foreach (ResultatVerifLigne line in list)
+            foreach (ResultatVerifLigne line in lignesResultatVerif)
             {
                 // Lines already printed on earlier pages are skipped but still counted, so
                 // lineIndex stays aligned with positions in the flattened list.

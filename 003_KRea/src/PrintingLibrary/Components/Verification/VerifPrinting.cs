@@ -296,13 +296,13 @@ namespace KRea.PrintingLibrary.Components.Verification
                     if(phase.ResultatsELU is ResultatsELUMISS resultatsEluMiss)
                     {
                         // Venant de la methode MISS
-                        Data vButMob = new Data("Bt,d", EnumDataType.Force, true)
+                        Data buteeMobilisee = new Data("Bt,d", EnumDataType.Force, true)
                         {
                             Value = resultatsEluMiss.VerifDefButMISS.ValeurCalculResultanteButeeMobilisee.Value
                         };
 
                         // Venant de la methode MISS
-                        Data bMobisable = new Data("Bm,d", EnumDataType.Force, true)
+                        Data buteeMobilisable = new Data("Bm,d", EnumDataType.Force, true)
                         {
                             Value = resultatsEluMiss.VerifDefButMISS.ValeurCalculResultanteButeeMobilisable.Value
                         };
@@ -316,7 +316,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                             valeurResultanteButeeMobilisee, FontsConfigPrinting.DataFont,
                             ConfigPrinting.Offset3Width, new Size(ConfigPrinting.DataButeeWidth, 0)));
 
-                        string valeurCalculButeeMobilisee = $"{Project.Localizer["KreaPrintVerif.Annotation.Btd"]} {vButMob.DisplayValueAndUnit}";
+                        string valeurCalculButeeMobilisee = $"{Project.Localizer["KreaPrintVerif.Annotation.Btd"]} {buteeMobilisee.DisplayValueAndUnit}";
                         resultatVerifBloc.LignesResultat.Add(new ResultatVerifLigne(Project.Localizer["KreaPrintVerif.Annotation.ButeeMobiliseeValeurCalcul"],
                             valeurCalculButeeMobilisee, FontsConfigPrinting.DataFont,
                             ConfigPrinting.Offset3Width, new Size(ConfigPrinting.DataButeeWidth, 0)));
@@ -329,13 +329,13 @@ namespace KRea.PrintingLibrary.Components.Verification
                             valeurResultanteButeeMobilisable, FontsConfigPrinting.DataFont,
                             ConfigPrinting.Offset3Width, new Size(ConfigPrinting.DataButeeWidth, 0)));
 
-                        string valeurCalculButeeMobilisable = $"{Project.Localizer["KreaPrintVerif.Annotation.Bmd"]} {bMobisable.DisplayValueAndUnit}";
+                        string valeurCalculButeeMobilisable = $"{Project.Localizer["KreaPrintVerif.Annotation.Bmd"]} {buteeMobilisable.DisplayValueAndUnit}";
                         resultatVerifBloc.LignesResultat.Add(new ResultatVerifLigne(Project.Localizer["KreaPrintVerif.Annotation.ButeeMobilisableValeurCalcul"],
                             valeurCalculButeeMobilisable, FontsConfigPrinting.DataFont,
                             ConfigPrinting.Offset3Width, new Size(ConfigPrinting.DataButeeWidth, 0)));
 
                         // Output justification
-                        if (vButMob.Value < bMobisable.Value)
+                        if (buteeMobilisee.Value < buteeMobilisable.Value)
                         {
                             // The comparison is strict: equal mobilised and mobilisable values
                             // fall into the not-justified branch.

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using static KReaBusinessLibrary.Project;
 using KRea.PrintingLibrary.Documents;
 using KRea.PrintingLibrary.Factories;
+using KRea.PrintingLibrary.Utils;
 
 namespace KRea.PrintingLibrary.Core;
 
@@ -79,10 +80,10 @@ internal class PrintingManager3D
         }
         // White landscape bitmap whose page and margin bounds are the whole image; the previous
         // one is disposed first.
-        CurrentImage = new Bitmap(1169, 827);
+        CurrentImage = new Bitmap(PrintingConstants.IMAGE_WIDTH_PIXELS, PrintingConstants.IMAGE_HEIGHT_PIXELS);
         Graphics g = Graphics.FromImage(CurrentImage);
         g.Clear(Color.White);
-        PrintPageEventArgs e = new(g, new Rectangle(0, 0, 1169, 827), new Rectangle(0, 0, 1169, 827), null);
+        PrintPageEventArgs e = new(g, new Rectangle(0, 0, PrintingConstants.IMAGE_WIDTH_PIXELS, PrintingConstants.IMAGE_HEIGHT_PIXELS), new Rectangle(0, 0, PrintingConstants.IMAGE_WIDTH_PIXELS, PrintingConstants.IMAGE_HEIGHT_PIXELS), null);
         return e;
     }
 

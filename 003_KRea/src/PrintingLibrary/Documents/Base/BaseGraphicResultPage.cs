@@ -167,7 +167,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
         else
         {
             // Any display type other than Ecran1 takes wall 2's extrema.
-            DataExtrema dataExtremaEar = _context.DisplayType == EnumEcranDessinMainForm.Ecran1 ? dataExtremaWall1 : dataExtremaWall2;
+            DataExtrema dataExtremaWall = _context.DisplayType == EnumEcranDessinMainForm.Ecran1 ? dataExtremaWall1 : dataExtremaWall2;
             if (Configuration.ProgramName == Configuration.EnumProgram.KPRezal && !MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU)
             {
                 // Limit-state headings appear only when the view is not ELU, so in an ELU view the
@@ -178,7 +178,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
                 }
                 if (showCaract)
                 {
-                    sb.AppendLine(dataExtremaEar.CaractExtrema.ToString().Replace(".k", ""));
+                    sb.AppendLine(dataExtremaWall.CaractExtrema.ToString().Replace(".k", ""));
                 }
                 if (_context.TypeVerification != EnumTypeAffichage.ELU && showDesign)
                 {
@@ -186,7 +186,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
                 }
                 if (showDesign)
                 {
-                    sb.AppendLine(dataExtremaEar.DesignExtrema.ToString().Replace(".k", ""));
+                    sb.AppendLine(dataExtremaWall.DesignExtrema.ToString().Replace(".k", ""));
                 }
             }
             else
@@ -197,7 +197,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
                 }
                 if (showCaract)
                 {
-                    sb.AppendLine(dataExtremaEar.CaractExtrema.ToString());
+                    sb.AppendLine(dataExtremaWall.CaractExtrema.ToString());
                 }
                 if (_context.TypeVerification != EnumTypeAffichage.ELU && showDesign)
                 {
@@ -205,7 +205,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
                 }
                 if (showDesign)
                 {
-                    sb.AppendLine(dataExtremaEar.DesignExtrema.ToString());
+                    sb.AppendLine(dataExtremaWall.DesignExtrema.ToString());
                 }
             }
         }
@@ -241,12 +241,12 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
         }
         else
         {
-            DataExtrema earthExtremaEar = _context.DisplayType == EnumEcranDessinMainForm.Ecran1 ? earthExtremaWall1 : earthExtremaWall2;
-            DataExtrema waterExtremaEar = _context.DisplayType == EnumEcranDessinMainForm.Ecran1 ? waterExtremaWall1 : waterExtremaWall2;
+            DataExtrema earthExtremaWall = _context.DisplayType == EnumEcranDessinMainForm.Ecran1 ? earthExtremaWall1 : earthExtremaWall2;
+            DataExtrema waterExtremaWall = _context.DisplayType == EnumEcranDessinMainForm.Ecran1 ? waterExtremaWall1 : waterExtremaWall2;
             if (Configuration.ProgramName == Configuration.EnumProgram.KPRezal && !MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU)
             {
-                sb.AppendLine(earthExtremaEar.CaractExtrema.ToString().Replace(".k", ""));
-                sb.AppendLine(waterExtremaEar.CaractExtrema.ToString().Replace(".k", ""));
+                sb.AppendLine(earthExtremaWall.CaractExtrema.ToString().Replace(".k", ""));
+                sb.AppendLine(waterExtremaWall.CaractExtrema.ToString().Replace(".k", ""));
             }
             else
             {
@@ -254,13 +254,13 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
                 {
                     sb.AppendLine(Project.Localizer["EnumTypeVerification.ELS", LocalizedGroup.General]);
                 }
-                sb.AppendLine(earthExtremaEar.CaractExtrema.ToString());
-                sb.AppendLine(waterExtremaEar.CaractExtrema.ToString());
+                sb.AppendLine(earthExtremaWall.CaractExtrema.ToString());
+                sb.AppendLine(waterExtremaWall.CaractExtrema.ToString());
                 if (_context.TypeVerification != EnumTypeAffichage.ELU)
                 {
                     sb.AppendLine(Project.Localizer["EnumTypeVerification.ELU", LocalizedGroup.General]);
-                    sb.AppendLine(earthExtremaEar.DesignExtrema.ToString());
-                    sb.AppendLine(waterExtremaEar.DesignExtrema.ToString());
+                    sb.AppendLine(earthExtremaWall.DesignExtrema.ToString());
+                    sb.AppendLine(waterExtremaWall.DesignExtrema.ToString());
                 }
             }
         }

@@ -324,7 +324,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                     }
 
                     var temporaryCells = new List<Cell>();
-                    foreach (var propertiesToDisplay1 in propertiesToDisplay)
+                    foreach (var propertyToDisplay in propertiesToDisplay)
                     {
                         Data data = null;
                         object obj = null;
@@ -332,7 +332,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         {
                             // Columns are matched to Soil properties by name. An unknown name
                             // leaves obj null and gives an empty cell.
-                            var propInfo = soil.GetType().GetProperty(propertiesToDisplay1.Property);
+                            var propInfo = soil.GetType().GetProperty(propertyToDisplay.Property);
                             if (propInfo != null)
                             {
                                 obj = propInfo.GetValue(soil, null);
@@ -364,21 +364,21 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                             }
                             Cell cell;
                             // Only the name column is tinted with the soil's colour.
-                            if (propertiesToDisplay1.Property == "Nom")
+                            if (propertyToDisplay.Property == "Nom")
                             {
-                                cell = new Cell(point, text, Borders.All, new Size(propertiesToDisplay1.Width, propertiesToDisplay1.Height), soil.Couleur, SformatsConfigPrinting.CenterStringFormat, false, PensConfigPrinting.FinePen);
+                                cell = new Cell(point, text, Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), soil.Couleur, SformatsConfigPrinting.CenterStringFormat, false, PensConfigPrinting.FinePen);
                                 temporaryCells.Add(cell);
                             }
                             else
                             {
-                                cell = new Cell(point, text, Borders.All, new Size(propertiesToDisplay1.Width, propertiesToDisplay1.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
+                                cell = new Cell(point, text, Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
                                 temporaryCells.Add(cell);
                             }
                         }
                         else
                         {
                             Cell cell;
-                            cell = new Cell(point, data.DisplayValue, Borders.All, new Size(propertiesToDisplay1.Width, propertiesToDisplay1.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
+                            cell = new Cell(point, data.DisplayValue, Borders.All, new Size(propertyToDisplay.Width, propertyToDisplay.Height), SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
                             temporaryCells.Add(cell);
                         }
                         // The next cell starts at the rightmost edge drawn so far in the row.

@@ -342,11 +342,11 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                                 }
                             }
                         }
-                        catch (Exception ex1)
+                        catch (Exception ex)
                         {
                             // A failed read is reported, and the cell falls back to the raw value
                             // or empty text so the row stays complete.
-                            ExceptionManager.ManageException(ex1);
+                            ExceptionManager.ManageException(ex);
                         }
                         string text;
                         // Non-Data values and empty Data are shown as text: booleans localized,

@@ -257,11 +257,10 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         return;
                     }
 
-                    var lastRowY = ConfigPrinting.TitleTabHeight;
                     // The advanced table starts one title height below the last main row, although no
                     // title is drawn there. For example, LastRowY 500 and TitleTabHeight 30 give Y 530
                     // and height Bottom − 530.
-                    Rectangle = new Rectangle(Rectangle.X, LastRowY + lastRowY, Rectangle.Width, Rectangle.Bottom - (LastRowY + lastRowY));
+                    Rectangle = new Rectangle(Rectangle.X, LastRowY + ConfigPrinting.TitleTabHeight, Rectangle.Width, Rectangle.Bottom - (LastRowY + ConfigPrinting.TitleTabHeight));
                 }
 
                 // The advanced table lists every soil from the first one, resuming where a previous
@@ -355,8 +354,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         {
                             if (obj is bool b)
                             {
-                                var boolVal = b;
-                                text = boolVal ? Project.Localizer["KreaPrintDataGen.True", KReaBusinessLibrary.Localization.LocalizedGroup.DataGeneralPrinting] : Project.Localizer["KreaPrintDataGen.False", KReaBusinessLibrary.Localization.LocalizedGroup.DataGeneralPrinting];
+                                text = b ? Project.Localizer["KreaPrintDataGen.True", KReaBusinessLibrary.Localization.LocalizedGroup.DataGeneralPrinting] : Project.Localizer["KreaPrintDataGen.False", KReaBusinessLibrary.Localization.LocalizedGroup.DataGeneralPrinting];
                             }
                             else
                             {

@@ -56,7 +56,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             _CurrentEcran = currentEcran;
             // The project data is picked once here, so this instance always prints the screen it
             // was built for.
-            _DonneesProjet = _CurrentEcran == EnumEcran.E1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
+            DonneesProjet = _CurrentEcran == EnumEcran.E1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
             _enumTypeVerification = enumTypeVerification;
         }
 
@@ -82,7 +82,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
         {
             // The cartouche is drawn on every page, so each continuation page has the title frame
             // before any table rows.
-            printCartouche(e, Localizer["KreaPrintDataGen.LblTitle"], true);
+            PrintCartouche(e, Localizer["KreaPrintDataGen.LblTitle"], true);
             DrawArea = CartoucheDrawAera;
             if (_needDisplayGen)
             {
@@ -96,7 +96,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             }
             if (_needDisplaySoils)
             {
-                _soilsPrinting = new SoilsPrinting(DrawArea, _DonneesProjet);
+                _soilsPrinting = new SoilsPrinting(DrawArea, DonneesProjet);
                 _soilsPrinting.DrawSoil(e, _soilIndex);
                 // HasMorePages is set by the table drawing when rows did not fit. Later sections
                 // still run on this page with what area remains, so each one must check its own
@@ -121,7 +121,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             
             if (_needDisplaySoilsDesignValues)
             {
-                _soilsDesignValuesPrinting = new SoilsDesignValuesPrinting(DrawArea, _DonneesProjet);
+                _soilsDesignValuesPrinting = new SoilsDesignValuesPrinting(DrawArea, DonneesProjet);
                 _soilsDesignValuesPrinting.DrawSoil(e, _soilDesignValuesIndex);
                 if (e.HasMorePages)
                 {
@@ -136,7 +136,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             }
             if (_needDisplayScreen)
             {
-                _screenPrinting = new ScreenPrinting(DrawArea, _DonneesProjet);
+                _screenPrinting = new ScreenPrinting(DrawArea, DonneesProjet);
                 PrintScreen(e, _sectionIndex);
                 if (e.HasMorePages)
                 {

@@ -44,13 +44,13 @@ namespace KRea.PrintingLibrary.Documents.Graphics
 
         protected override void PrintContent(IPrintPageEventArgs e)
         {
-            printCartouche(e, GetTitre(), _isPrintEcran, false);
+            PrintCartouche(e, GetTitre(), _isPrintEcran, false);
             DrawArea = CartoucheDrawAera;
             // The four column separators and the legend are drawn over the whole cartouche area,
             // which is then reset before the charts are placed.
-            printColumns(e, 4);
+            PrintColumns(e, 4);
 
-            printChartLegend(e, _context.ShowAdditionalSSIMResults);
+            PrintChartLegend(e, _context.ShowAdditionalSSIMResults);
 
             DrawArea = CartoucheDrawAera;
 

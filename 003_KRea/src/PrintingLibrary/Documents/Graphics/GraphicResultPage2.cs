@@ -56,11 +56,11 @@ namespace KRea.PrintingLibrary.Documents.Graphics
 
         protected override void PrintContent(IPrintPageEventArgs e)
         {
-            printCartouche(e, GetTitre(), _isPrintEcran, false);
+            PrintCartouche(e, GetTitre(), _isPrintEcran, false);
             DrawArea = CartoucheDrawAera;
-            printColumns(e, 4);
+            PrintColumns(e, 4);
 
-            printChartLegend(e, _context.ShowAdditionalSSIMResults);
+            PrintChartLegend(e, _context.ShowAdditionalSSIMResults);
 
             DrawArea = CartoucheDrawAera;
 

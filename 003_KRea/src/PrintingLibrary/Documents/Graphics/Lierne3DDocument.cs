@@ -62,7 +62,7 @@ internal class Lierne3DDocument : KReaPrintTemplate
         // the phase tab name and full phase name.
         var title = $"{titlePage} {_subResult.LocalizedString()} - {actionLierne} - {phaseName}";
 
-        printCartouche(e, title, false, false);
+        PrintCartouche(e, title, false, false);
 
         DrawArea = CartoucheDrawAera;
         PrintGraphs(e);

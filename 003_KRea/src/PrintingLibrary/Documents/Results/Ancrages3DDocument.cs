@@ -63,7 +63,7 @@ namespace KRea.PrintingLibrary.Documents.Results
 
         protected override void PrintContent(IPrintPageEventArgs e)
         {
-            printCartouche(e, GetTitre(), true, true);
+            PrintCartouche(e, GetTitre(), true, true);
             DrawArea = CartoucheDrawAera;
 
             // With no tables, a single page carrying a message is printed instead of an empty

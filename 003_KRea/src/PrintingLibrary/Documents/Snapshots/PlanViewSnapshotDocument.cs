@@ -54,9 +54,9 @@ namespace KRea.PrintingLibrary.Documents.Snapshots
         protected override void PrintContent(IPrintPageEventArgs e)
         {
             var titre = _planViewSnapshot.ToString();
-            printCartouche(e, titre, false, false);
+            PrintCartouche(e, titre, false, false);
 
-            // Drawing starts just below the title block (cartouche), which printCartouche has
+            // Drawing starts just below the title block (cartouche), which PrintCartouche has
             // already laid out.
             DrawArea = CartoucheDrawAera;
             PrintGraphs(e);

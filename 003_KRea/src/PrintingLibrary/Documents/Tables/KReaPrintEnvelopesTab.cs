@@ -32,25 +32,25 @@ class KReaPrintEnvelopesTab : KReaPrintTemplate
         _rowIndex         = 0;
         _typeVerification = typeVerification;
         _CurrentEcran     = currentEcran;
-        _DonneesProjet    = _CurrentEcran == EnumEcran.Structure ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
+        DonneesProjet     = _CurrentEcran == EnumEcran.Structure ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
         if (_typeVerification.Equals(EnumTypeAffichage.ELS))
         {
             // With no envelope results, both phase indices stay at 0. With results present,
             // enveloppeIndex must be a valid position in the list.
-            if (_DonneesProjet.Phasage.ResultatsEnveloppesELS.Count > 0)
+            if (DonneesProjet.Phasage.ResultatsEnveloppesELS.Count > 0)
             {
-                _phaseDebutIndex = _DonneesProjet.Phasage.ResultatsEnveloppesELS[enveloppeIndex].PhaseDebut
+                _phaseDebutIndex = DonneesProjet.Phasage.ResultatsEnveloppesELS[enveloppeIndex].PhaseDebut
                                                  .IndexInOrderedPhaseList;
-                _phaseFinIndex = _DonneesProjet.Phasage.ResultatsEnveloppesELS[enveloppeIndex].PhaseFin.IndexInOrderedPhaseList;
+                _phaseFinIndex = DonneesProjet.Phasage.ResultatsEnveloppesELS[enveloppeIndex].PhaseFin.IndexInOrderedPhaseList;
             }
         }
         else
         {
-            if (_DonneesProjet.Phasage.ResultatsEnveloppesELU.Count > 0)
+            if (DonneesProjet.Phasage.ResultatsEnveloppesELU.Count > 0)
             {
-                _phaseDebutIndex = _DonneesProjet.Phasage.ResultatsEnveloppesELU[enveloppeIndex].PhaseDebut
+                _phaseDebutIndex = DonneesProjet.Phasage.ResultatsEnveloppesELU[enveloppeIndex].PhaseDebut
                                                  .IndexInOrderedPhaseList;
-                _phaseFinIndex = _DonneesProjet.Phasage.ResultatsEnveloppesELU[enveloppeIndex].PhaseFin.IndexInOrderedPhaseList;
+                _phaseFinIndex = DonneesProjet.Phasage.ResultatsEnveloppesELU[enveloppeIndex].PhaseFin.IndexInOrderedPhaseList;
             }
         }
     }
@@ -68,13 +68,13 @@ class KReaPrintEnvelopesTab : KReaPrintTemplate
     //Impression de l'onglet avec son header.
     protected override void PrintContent(IPrintPageEventArgs e)
     {
-        printCartouche(e, PageTitleHelper.GetEnvelopTitle(nameof(KReaPrintEnvelopesTab), _phaseDebutIndex, _phaseFinIndex, _typeVerification), true, true);
+        PrintCartouche(e, PageTitleHelper.GetEnvelopTitle(nameof(KReaPrintEnvelopesTab), _phaseDebutIndex, _phaseFinIndex, _typeVerification), true, true);
 
         DrawArea = CartoucheDrawAera;
 
         // The table helper is rebuilt on each page from the current draw area. Only _rowIndex
         // carries over between pages.
-        _envelopePrinting = new EnvelopePrinting(DrawArea, _DonneesProjet, _typeVerification, _envelopeIndex);
+        _envelopePrinting = new EnvelopePrinting(DrawArea, DonneesProjet, _typeVerification, _envelopeIndex);
         PrintTab(e, _rowIndex);
 
         if (e.HasMorePages)

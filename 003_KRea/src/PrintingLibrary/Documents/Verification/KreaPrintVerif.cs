@@ -35,7 +35,7 @@ class KreaPrintVerif : KReaPrintTemplate
     {
         _rowIndex                  = 0;
         _CurrentEcran              = currentEcran;
-        _DonneesProjet             = _CurrentEcran == EnumEcran.Structure ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
+        DonneesProjet              = _CurrentEcran == EnumEcran.Structure ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
         _needDisplayCoefPartiels = true;
         _needDisplayTitleVerif = true;
         _needCoefTitle = true;
@@ -64,7 +64,7 @@ class KreaPrintVerif : KReaPrintTemplate
     protected override void PrintContent(IPrintPageEventArgs e)
     {
         //On effectue le dessin du cartouche en première ligne.
-        printCartouche(e, Project.Localizer["KreaPrintVerif.LblTitleGeneral", LocalizedGroup.Printing], true, true);
+        PrintCartouche(e, Project.Localizer["KreaPrintVerif.LblTitleGeneral", LocalizedGroup.Printing], true, true);
 
         DrawArea = CartoucheDrawAera;
 
@@ -74,7 +74,7 @@ class KreaPrintVerif : KReaPrintTemplate
 
         if (_needDisplayCoefPartiels)
         {
-            _coeffPrinting = new CoeffPrinting(DrawArea, _DonneesProjet, _needCoefTitle);
+            _coeffPrinting = new CoeffPrinting(DrawArea, DonneesProjet, _needCoefTitle);
             // _needCoefTitle is set from the output, so a continued table decides whether its
             // title repeats on the following page.
             _coeffPrinting.DrawVerifs(e, DrawArea, _rowIndex, out _needCoefTitle, out int heightTabToDraw);
@@ -121,7 +121,7 @@ class KreaPrintVerif : KReaPrintTemplate
                 _needDisplayTitleVerif = false;
             }
 
-            _verifPrinting = new VerifPrinting(DrawArea, _DonneesProjet, _needDefBut, _needEquiVert, _needMiverix);
+            _verifPrinting = new VerifPrinting(DrawArea, DonneesProjet, _needDefBut, _needEquiVert, _needMiverix);
             _verifPrinting.DrawTabs(e, DrawArea, _rowIndex);
 
             if (e.HasMorePages)

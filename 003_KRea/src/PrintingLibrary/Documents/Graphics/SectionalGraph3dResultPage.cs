@@ -123,13 +123,13 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
                         var effortsPointPlaques = _resultService.GetEffortsPointsPlaques(
                             new ResultatKey(_ecran, coordinatesKey.X, coordinatesKey.Y),
                             _phaseIndex);
-                        var maxMomentCourant =
+                        var maxNormalCourant =
                             effortsPointPlaques.Max(d => d.Nyy.Value);
-                        var maxMomentNoeud =
+                        var maxNormalNoeud =
                             effortsPointPlaques.Max(d => d.Nyy.Value);
-                        if (maxMomentNoeud > maxNormal)
+                        if (maxNormalNoeud > maxNormal)
                         {
-                            maxNormal = maxMomentCourant;
+                            maxNormal = maxNormalCourant;
                             _coordinate = coordinatesKey;
                         }
                     }

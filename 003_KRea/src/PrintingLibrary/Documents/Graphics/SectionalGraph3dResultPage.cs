@@ -290,10 +290,10 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
             Project.Localizer["Resultats2DForm.Control.lblPressionEauMax", LocalizedGroup.Control]);
         _extremas.Add(extremaTer);
         // The annex page shows water pressures, while the main page shows earth pressures.
-        var st = !_isPageAnnex
+        var pressionTerreEau = !_isPageAnnex
             ? EnumPressionTerreEau.Terre
             : EnumPressionTerreEau.Eau;
-        ChartHelper.DrawSoilWaterPressures(chart, ressortsPressions.ToList(),_ecran, st, false);
+        ChartHelper.DrawSoilWaterPressures(chart, ressortsPressions.ToList(),_ecran, pressionTerreEau, false);
         double minNormale = double.PositiveInfinity;
         double maxNormale = double.NegativeInfinity;
         // Footer extrema come from the points actually drawn, across all series: their pressure is

@@ -389,31 +389,31 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
     {
         var rect = GetFooterRectangle();
         var i = 0;
-        LineExtrema? ex = null;
+        LineExtrema? extrema = null;
         var sb = new StringBuilder();
         if (!_isPageAnnex)
         {
             // The footer reads _extremas in chart order. On an annex page the displacement chart
             // adds no entry, so only three entries exist and the fourth column stays empty.
-            ex = _extremas[i];
+            extrema = _extremas[i];
             i++;
-            PrintExtrema(sb, ex);
+            PrintExtrema(sb, extrema);
             PrintAndClearSb(e, rect, sb);
             rect = MoveToNextCol(rect);
         }
 
-        ex = _extremas[i];
+        extrema = _extremas[i];
         i++;
-        PrintExtrema(sb, ex);
+        PrintExtrema(sb, extrema);
         PrintAndClearSb(e, rect, sb);
         rect = MoveToNextCol(rect);
-        ex = _extremas[i];
+        extrema = _extremas[i];
         i++;
-        PrintExtrema(sb, ex);
+        PrintExtrema(sb, extrema);
         PrintAndClearSb(e, rect, sb);
         rect = MoveToNextCol(rect);
-        ex = _extremas[i];
-        PrintExtrema(sb, ex);
+        extrema = _extremas[i];
+        PrintExtrema(sb, extrema);
         PrintAndClearSb(e, rect, sb);
     }
 

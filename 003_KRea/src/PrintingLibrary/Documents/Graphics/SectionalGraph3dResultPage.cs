@@ -284,7 +284,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
             _resultService.GetRessortsPression(
                 new ResultatKey(_ecran, coordinate.X, coordinate.Y),
                 _phaseIndex);
-        const string sname = nameof(Resultats3DForm);
+        const string localizedIdentifier = nameof(Resultats3DForm);
         var extremaTer = new LineExtrema(
             Project.Localizer["Resultats2DForm.Control.lblPressionEauMin", LocalizedGroup.Control],
             Project.Localizer["Resultats2DForm.Control.lblPressionEauMax", LocalizedGroup.Control]);
@@ -318,7 +318,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
         extremaTer.Max.Value =
             (double.IsNegativeInfinity(maxNormale) ? 0 : maxNormale);
         chart.SetTitle(
-            $"{Project.Localizer[$"{sname}.Control.ctlChartPressionsTerreEauPhase", LocalizedGroup.Control]} [{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.SoilPressure, UnitConverter.ActiveUnitSystem, false)}]");
+            $"{Project.Localizer[$"{localizedIdentifier}.Control.ctlChartPressionsTerreEauPhase", LocalizedGroup.Control]} [{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.SoilPressure, UnitConverter.ActiveUnitSystem, false)}]");
         _charts.Add(chart);
     }
 

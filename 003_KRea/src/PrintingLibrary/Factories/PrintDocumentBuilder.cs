@@ -118,8 +118,8 @@ namespace KRea.PrintingLibrary.Factories
 
                 foreach (var phase in phases)
                 {
-                    var phases1 = phase.GetAllParentPhases(true);
-                    var synthPhas = new KreaPrintSynthPhas(_options.TypeResultat, phases1);
+                    var parentPhases = phase.GetAllParentPhases(true);
+                    var synthPhas = new KreaPrintSynthPhas(_options.TypeResultat, parentPhases);
                     documents.Add(synthPhas);
                 }
             }

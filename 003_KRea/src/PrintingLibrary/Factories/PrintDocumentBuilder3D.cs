@@ -180,8 +180,8 @@ namespace KRea.PrintingLibrary.Factories
                 for (int indexPhase = 0; indexPhase < phases.Count; indexPhase++)
                 {
                     var phase = phases[indexPhase];
-                    var phases1 = phase.GetAllParentPhases(true);
-                    var synthPhase3D = new SynthesePhasage3DDocument(_options.TypeResultat, phases1, screen);
+                    var parentPhases = phase.GetAllParentPhases(true);
+                    var synthPhase3D = new SynthesePhasage3DDocument(_options.TypeResultat, parentPhases, screen);
                     documents.Add(synthPhase3D);
                 }
 

@@ -120,8 +120,7 @@ namespace KRea.PrintingLibrary.Factories
 		private static void DrawBool(IPrintPageEventArgs e, ref Rectangle rect, int h, string label, bool value)
 		{
 			string key = value ? "KreaPrintTassement.Oui" : "KreaPrintTassement.Non";
-			string val = Localizer[key];
-			DrawPair(e, ref rect, h, label, val);
+			DrawPair(e, ref rect, h, label, Localizer[key]);
 		}
 
 		/// <summary>

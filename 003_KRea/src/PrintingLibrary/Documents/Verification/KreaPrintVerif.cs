@@ -157,9 +157,7 @@ class KreaPrintVerif : KReaPrintTemplate
         Rectangle rectangle = DrawArea;
         rectangle.Height = ConfigPrinting.ResultVerifTitleHeight;
 
-        string textToDraw = title;
-
-        e.DrawString(textToDraw, rectangle, FontsConfigPrinting.HeaderFont, SformatsConfigPrinting.LineUpFormat, Padding.Empty, null, null);
+        e.DrawString(title, rectangle, FontsConfigPrinting.HeaderFont, SformatsConfigPrinting.LineUpFormat, Padding.Empty, null, null);
 
         // Following content is moved below the title by the title height, keeping the bottom edge
         // fixed.

@@ -35,9 +35,9 @@ namespace KRea.PrintingLibrary.Documents.Snapshots
 
         protected override void PrintContent(IPrintPageEventArgs e)
         {
-            string sr = _isoValuesSnapshot.ToString();
+            string titre = _isoValuesSnapshot.ToString();
 
-            PrintCartouche(e, sr, false, false);
+            PrintCartouche(e, titre, false, false);
 
             PrintGraphs(e);
 

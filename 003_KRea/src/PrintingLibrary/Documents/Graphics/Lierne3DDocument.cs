@@ -71,14 +71,12 @@ internal class Lierne3DDocument : KReaPrintTemplate
 
     private void PrintGraphs(IPrintPageEventArgs e)
     {
-        int x = DrawArea.X;
-
         try
         {
             // Rendering at twice the printed size and scaling down gives a finer print.
             _planViewGraphicResults.Width = DrawArea.Width * 2;
             _planViewGraphicResults.Height = DrawArea.Height * 2;
-            var drawArea = new Rectangle(x, DrawArea.Y, DrawArea.Width, DrawArea.Height);
+            var drawArea = new Rectangle(DrawArea.X, DrawArea.Y, DrawArea.Width, DrawArea.Height);
 
             ToolsPrinting.DrawChart(e, _planViewGraphicResults.Chart, drawArea, Borders.All);
         }

@@ -67,15 +67,13 @@ namespace KRea.PrintingLibrary.Documents.Snapshots
 
         private void PrintGraphs(IPrintPageEventArgs e)
         {
-            var x = DrawArea.X;
-
             try
             {
                 // The chart is rendered at twice the target size and then drawn into the page
                 // rectangle, so it is scaled down by half for a sharper print.
                 _planViewGraphicResults.Width = DrawArea.Width * 2;
                 _planViewGraphicResults.Height = DrawArea.Height * 2;
-                var drawArea = new Rectangle(x, DrawArea.Y, DrawArea.Width, DrawArea.Height);
+                var drawArea = new Rectangle(DrawArea.X, DrawArea.Y, DrawArea.Width, DrawArea.Height);
 
                 ToolsPrinting.DrawChart(e, _planViewGraphicResults.Chart, drawArea, Borders.All);
             }

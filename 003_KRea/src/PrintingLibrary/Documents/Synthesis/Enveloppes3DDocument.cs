@@ -117,19 +117,19 @@ internal class Enveloppes3DDocument : KReaPrintTemplate
         int width = DrawArea.Width / _nbCol;
         int height = Config.GraphResHeight + Config.GraphFooterResHeight;
 
-        foreach (var d in _charts)
+        foreach (var graph in _charts)
         {
-            d.Width = width;
-            d.Height = height;
+            graph.Width = width;
+            graph.Height = height;
 
-            d.BackColor = Color.White;
-            d.Chart.DisplayBorders(false);
+            graph.BackColor = Color.White;
+            graph.Chart.DisplayBorders(false);
 
             // Placement follows initX, which advances by the same step as DrawArea.X.
             var rect = new Rectangle(initX, DrawArea.Y, width, height);
 
-            d.Chart.HideMouseOverInfo();
-            ToolsPrinting.DrawChart(e, d.Chart, rect, Borders.All);
+            graph.Chart.HideMouseOverInfo();
+            ToolsPrinting.DrawChart(e, graph.Chart, rect, Borders.All);
             initX += (DrawArea.Width / _nbCol);
 
             // After the loop, DrawArea.X sits three column widths to the right and the height is 3

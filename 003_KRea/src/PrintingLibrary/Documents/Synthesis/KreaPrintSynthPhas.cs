@@ -39,12 +39,12 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
         private readonly EnumTypeAffichage _typeVerification;
         private readonly List<Phase> _phasesToPrint;
 
-        internal KreaPrintSynthPhas(EnumTypeAffichage typeVerification, List<Phase> phasage) : base()
+        internal KreaPrintSynthPhas(EnumTypeAffichage typeVerification, List<Phase> phasesToPrint) : base()
         {
             _indexPhaseIhm = ActiveProject.SelectedPhaseIndex;
             _typeVerification = typeVerification;
 
-            _phasesToPrint = phasage;
+            _phasesToPrint = phasesToPrint;
         }
         protected override void DoBeginPrint()
         {
@@ -69,7 +69,7 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
         protected override void PrintContent(IPrintPageEventArgs e)
         {
             // The subtitle uses the last phase's branch name. Last() throws on an empty list, so
-            // phasage must contain at least one phase.
+            // phasesToPrint must contain at least one phase.
             var subTitle = string.IsNullOrEmpty(_phasesToPrint.Last().BranchName) ? "" :
                 " - " + Localizer["MainForm.Control.Branch", LocalizedGroup.KreaPrint] + " " + _phasesToPrint.Last().BranchName;
 

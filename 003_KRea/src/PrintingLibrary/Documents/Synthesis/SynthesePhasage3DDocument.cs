@@ -57,11 +57,11 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
         /// with actions.
         /// </summary>
         private bool _needDisplayPhase = true;
-        internal SynthesePhasage3DDocument(EnumTypeAffichage typeVerification, List<Phase> phasage, int numeroEcran)
+        internal SynthesePhasage3DDocument(EnumTypeAffichage typeVerification, List<Phase> phasesToPrint, int numeroEcran)
         {
             _indexPhaseIhm = MainForm.ActiveProject.SelectedPhaseIndex;
             _typeVerification = typeVerification;
-            _phasesToPrint = phasage;
+            _phasesToPrint = phasesToPrint;
             _numeroEcran = numeroEcran;
         }
 

@@ -423,10 +423,10 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
             ToolsPrinting.DrawEnteteCell(e, Grid.HeaderCells);
 
             // Draw datas with possibility to be picked-up for another page
-            ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out int tempInt, null);
+            ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out int nextIndex, null);
             // DrawDatas reports the first row it could not fit, which the caller stores for the
             // next page.
-            CurrentIndexTodraw = tempInt;
+            CurrentIndexTodraw = nextIndex;
 
         }
 

@@ -431,13 +431,13 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
         }
 
         /// <summary>
-        /// soilIndex is the first line turned into a row. Rows keep their position in the full list
+        /// combinaisonIndex is the first line turned into a row. Rows keep their position in the full list
         /// as their number. A null or empty list returns null. The header is built from the first
         /// line.
         /// </summary>
         private static KreaPringing.PrintGrid GetCombinaisonGrid(IList<CombLineToPrint> combinaisons,
             List<IPropertiesToDisplay> propertiesToDisplay,
-            Point firstPoint, int soilIndex)
+            Point firstPoint, int combinaisonIndex)
         {
             var grid = new KreaPringing.PrintGrid(Edition);
 
@@ -455,7 +455,7 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
 
             foreach (CombLineToPrint ligneResult in combinaisons)
             {
-                if (counter >= soilIndex)
+                if (counter >= combinaisonIndex)
                 {
                     List<KreaPringing.Cell> cells = [];
 

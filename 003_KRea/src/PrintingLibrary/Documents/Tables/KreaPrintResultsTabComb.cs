@@ -181,17 +181,17 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
 
     private void PrintTabContent(IPrintPageEventArgs e)
     {
-        var phaseToPrint = DonneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy();
+        var orderedPhases = DonneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy();
         // The table prints only in the Tabs step and only if the phase has results for the shown
         // limit state (ELU unless ELS is selected).
         if (_currentStep == EnumPrintStep.Tabs &&
-            phaseToPrint[_phaseIndex].HasResults(_typeVerification != EnumTypeAffichage.EtatLimiteService))
+            orderedPhases[_phaseIndex].HasResults(_typeVerification != EnumTypeAffichage.EtatLimiteService))
         {
             // ELS lines are converted to the ELU line type, so one table class prints both states.
             List<LigneResultatsELU> lignes = _typeVerification != EnumTypeAffichage.EtatLimiteService
                 ? _results.ResultatsELU[0].LignesResultats
                 : _results.ResultatsELS[0].LignesResultats.ConvertAll(LigneResultatsELU.ELSToELU);
-            var decalage = ActionHelper.IsMelWithSsimResult(phaseToPrint[_phaseIndex]);
+            var decalage = ActionHelper.IsMelWithSsimResult(orderedPhases[_phaseIndex]);
             var table = new ResultTabPrinting(DrawArea,
                 lignes,
                 _typeVerification,

@@ -19,7 +19,7 @@ using KReaBusinessLibrary.Serialization;
 using KReaBusinessLibrary.Printing.PropertiesToDisplay;
 using KReaBusinessLibrary.Resultats;
 using KReaBusinessLibrary.CasDeCharges;
-using KreaPringing = KRea.PrintingLibrary.Rendering.Grid;
+using RenderingGrid = KRea.PrintingLibrary.Rendering.Grid;
 using Config = KReaBusinessLibrary.Printing.ConfigPrinting;
 using FontConfig = KReaBusinessLibrary.Printing.FontsConfigPrinting;
 using Pens = KReaBusinessLibrary.Printing.PensConfigPrinting;
@@ -435,11 +435,11 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
         /// as their number. A null or empty list returns null. The header is built from the first
         /// line.
         /// </summary>
-        private static KreaPringing.PrintGrid GetCombinaisonGrid(IList<CombLineToPrint> combinaisons,
+        private static RenderingGrid.PrintGrid GetCombinaisonGrid(IList<CombLineToPrint> combinaisons,
             List<IPropertiesToDisplay> propertiesToDisplay,
             Point firstPoint, int combinaisonIndex)
         {
-            var grid = new KreaPringing.PrintGrid(Edition);
+            var grid = new RenderingGrid.PrintGrid(Edition);
 
             var actualPoint = firstPoint;
             int counter = 0;
@@ -457,7 +457,7 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
             {
                 if (counter >= combinaisonIndex)
                 {
-                    List<KreaPringing.Cell> cells = [];
+                    List<RenderingGrid.Cell> cells = [];
 
                     foreach (IPropertiesToDisplay prop in propertiesToDisplay)
                     {
@@ -469,7 +469,7 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
                             // The action description is left-aligned and every other column is
                             // centred.
                             var format = prop.Property == ligneResult.GetPropertyName(n => n.ActionDescription) ? Sformats.LeftMiddleStringFormat : Sformats.CenterStringFormat;
-                            var newCell = new KreaPringing.Cell(actualPoint, text, Borders.All, new Size(prop.Width, prop.Height), format, Pens.FinePen);
+                            var newCell = new RenderingGrid.Cell(actualPoint, text, Borders.All, new Size(prop.Width, prop.Height), format, Pens.FinePen);
                             cells.Add(newCell);
                         }
                         catch (Exception ex)
@@ -490,7 +490,7 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
                     actualPoint.Y = cells.Select(d => d.BottomY).Max();
                     actualPoint.X = firstPoint.X;
 
-                    var row = new KreaPringing.Row(counter, cells);
+                    var row = new RenderingGrid.Row(counter, cells);
                     grid.Rows.Add(row);
                 }
 

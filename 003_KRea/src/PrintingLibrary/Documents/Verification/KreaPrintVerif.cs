@@ -77,7 +77,7 @@ class KreaPrintVerif : KReaPrintTemplate
             _coeffPrinting = new CoeffPrinting(DrawArea, DonneesProjet, _needCoefTitle);
             // _needCoefTitle is set from the output, so a continued table decides whether its
             // title repeats on the following page.
-            _coeffPrinting.DrawVerifs(e, DrawArea, _rowIndex, out _needCoefTitle, out int heightTabToDraw);
+            _coeffPrinting.DrawVerifs(e, DrawArea, _rowIndex, out _needCoefTitle, out int maxY);
             if (e.HasMorePages)
             {
                 // The next page resumes at the first row that did not fit.
@@ -90,9 +90,9 @@ class KreaPrintVerif : KReaPrintTemplate
                 // example, with a table height of 400, a top margin of 20 and Y at 100, the new
                 // top is 420 and the height drops by 320.
                 DrawArea = new Rectangle(DrawArea.X,
-                                           heightTabToDraw + ConfigPrinting.MarginTop,
+                                           maxY + ConfigPrinting.MarginTop,
                                            DrawArea.Width,
-                                           DrawArea.Height - (heightTabToDraw + ConfigPrinting.MarginTop - DrawArea.Y));
+                                           DrawArea.Height - (maxY + ConfigPrinting.MarginTop - DrawArea.Y));
                 _needDisplayCoefPartiels = false;
                 // The row counter is reset so the verification tables start from their first row.
                 _rowIndex                  = 0;

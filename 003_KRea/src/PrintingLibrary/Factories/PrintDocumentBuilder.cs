@@ -336,15 +336,15 @@ namespace KRea.PrintingLibrary.Factories
             }
         }
 
-        private static void GetAllLinesToPrintWizard(DonneesProjet donnesProjet,
+        private static void GetAllLinesToPrintWizard(DonneesProjet donneesProjet,
             out List<LineToPrintWizard> resultsSol, out List<LineToPrintWizard> resultsEcran,
             out List<LineToPrintWizard> resultsAncrage)
         {
             // One reader instance serves all three line queries.
             var keriselAbsiReader = new Files.KeriselAbsiReader();
-            resultsSol = donnesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInSol, keriselAbsiReader);
-            resultsEcran = donnesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInEcran, keriselAbsiReader);
-            resultsAncrage = donnesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInConsoles, keriselAbsiReader);
+            resultsSol = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInSol, keriselAbsiReader);
+            resultsEcran = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInEcran, keriselAbsiReader);
+            resultsAncrage = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInConsoles, keriselAbsiReader);
         }
     }
 }

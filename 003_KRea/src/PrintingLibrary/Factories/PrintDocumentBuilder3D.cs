@@ -45,7 +45,7 @@ namespace KRea.PrintingLibrary.Factories
             // several walls and result kinds.
             foreach (PrintOptions.LigneParametrageImpressionParPhase item in _options.LignesParametrageImpressionParPhase)
             {
-                AddSectonialResultDocuments3D(item, printPages);
+                AddSectionalResultDocuments3D(item, printPages);
             }
 
             AddLierne3DDocuments(printPages);
@@ -142,7 +142,7 @@ namespace KRea.PrintingLibrary.Factories
             }
         }
 
-        private void AddSectonialResultDocuments3D(PrintOptions.LigneParametrageImpressionParPhase item, List<PrintDocument> documents)
+        private void AddSectionalResultDocuments3D(PrintOptions.LigneParametrageImpressionParPhase item, List<PrintDocument> documents)
         {
             if (!_options.CoupeResultats.IsChecked) return;
             var walls = MainForm.ActiveProject.Structure3D.GetWalls();

@@ -130,10 +130,10 @@ namespace KRea.PrintingLibrary.Factories
             {
                 // IndexOf picks the option row for this envelope. The option list needs one row
                 // per envelope, and a wall gets a page only if its number is selected in that row.
-                int ienv = enveloppes.IndexOf(enveloppe);
+                int enveloppeIndex = enveloppes.IndexOf(enveloppe);
                 foreach (var wall in walls)
                 {
-                    if (_options.LignesParametrageImpressionEnveloppes[ienv].SelectedScreen.Contains(wall.Number))
+                    if (_options.LignesParametrageImpressionEnveloppes[enveloppeIndex].SelectedScreen.Contains(wall.Number))
                     {
                         Enveloppes3DDocument enveloppeDocument = new Enveloppes3DDocument(enveloppe, wall.Number);
                         documents.Add(enveloppeDocument);

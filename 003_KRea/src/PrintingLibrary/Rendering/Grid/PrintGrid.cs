@@ -865,11 +865,11 @@ internal class PrintGrid {
             for (int j = 0; j < propertiesToDisplay[i].Count; j++) {
                 IPropertiesToDisplay p = propertiesToDisplay[i][j];
                 // Only the first coefficient column reads coef; every later column reads coefMel.
-                // The property is looked up on coef but read from temp, so coefMel must expose it
+                // The property is looked up on coef but read from columnCoef, so coefMel must expose it
                 // too, as a non-null Data.
-                object? temp = (j == 0) ? coef : coefMel;
+                object? columnCoef = (j == 0) ? coef : coefMel;
                 if (coef.GetType().GetProperty(p.Property) != null) {
-                    cell = new Cell(startPoint, (((Data)temp.GetType().GetProperty(p.Property)!.GetValue(temp, null)!)
+                    cell = new Cell(startPoint, (((Data)columnCoef.GetType().GetProperty(p.Property)!.GetValue(columnCoef, null)!)
                     ).EditionDisplayValueAndUnit, brdEntetes, dataSizeNext, SformatsConfigPrinting.CenterStringFormat);
                 } else {
                     cell = new Cell(startPoint, string.Empty, brdEntetes, dataSizeNext, SformatsConfigPrinting.CenterStringFormat);

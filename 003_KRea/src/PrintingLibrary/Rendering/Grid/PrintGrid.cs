@@ -623,10 +623,10 @@ internal class PrintGrid {
                     {
                         string valueProp =
                             actionTirantScelle3D.OptionElastoplastique ? actionTirantScelle3D.EffortMaximal?.DisplayValue ?? "-" : "-";
-                        Cell cell3 = new Cell(startPoint, valueProp,
+                        Cell cell = new Cell(startPoint, valueProp,
                             Borders.All, new Size(p.Width, p.Height),
                             SformatsConfigPrinting.CenterStringFormat, PensConfigPrinting.FinePen);
-                        listCell.Add(cell3);
+                        listCell.Add(cell);
                         int maxRightX = listCell.Select(d => d.RightX).Max();
                         startPoint.X = maxRightX;
                         continue;

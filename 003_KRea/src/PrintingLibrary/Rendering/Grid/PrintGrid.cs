@@ -709,7 +709,7 @@ internal class PrintGrid {
         startPoint = firstPoint;
 
         startPoint.Y = HeaderCells[0].CellDown.BottomY;
-        foreach (T ta in assistantsList) {
+        foreach (T assistant in assistantsList) {
             if (index < indexAssistant) {
                 index++;
                 continue;
@@ -723,8 +723,8 @@ internal class PrintGrid {
                 try {
                     // A missing property still gets an empty cell, and any reflection error prints
                     // "-", so every displayed column keeps its cell.
-                    if (ta!.GetType().GetProperty(p.Property) != null) {
-                        o = ta.GetType().GetProperty(p.Property)!.GetValue(ta, null);
+                    if (assistant!.GetType().GetProperty(p.Property) != null) {
+                        o = assistant.GetType().GetProperty(p.Property)!.GetValue(assistant, null);
 
                         if (o is Data dataValue) {
                             valueProperty = dataValue.DisplayValue;

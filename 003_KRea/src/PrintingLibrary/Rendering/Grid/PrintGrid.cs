@@ -537,14 +537,14 @@ internal class PrintGrid {
     /// <summary>
     /// Needs a non-empty list, because the header is read from the first action without a check.
     /// </summary>
-    internal void GetSurchargeAncrage(DonneesProjet donneesProjet, List<KReaAction> list, List<IPropertiesToDisplay> propertiesToDisplay, Point firstPoint, int indexAncrage) {
+    internal void GetSurchargeAncrage(DonneesProjet donneesProjet, List<KReaAction> actions, List<IPropertiesToDisplay> propertiesToDisplay, Point firstPoint, int indexAncrage) {
         Point startPoint = firstPoint;
         int index = 0;
-        CreateEnteteCell(list[0], propertiesToDisplay, _edition, startPoint);
+        CreateEnteteCell(actions[0], propertiesToDisplay, _edition, startPoint);
         startPoint = firstPoint;
 
         startPoint.Y = HeaderCells[0].CellDown.BottomY;
-        foreach (KReaAction action in list) {
+        foreach (KReaAction action in actions) {
             if (index < indexAncrage) {
                 index++;
                 continue;
@@ -595,19 +595,19 @@ internal class PrintGrid {
     }
 
 
-    internal void GetSurchargeAncrage3D(Structure3D structure3D, List<KReaAction> list,
+    internal void GetSurchargeAncrage3D(Structure3D structure3D, List<KReaAction> actions,
         List<IPropertiesToDisplay> propertiesToDisplay, Point firstPoint, int indexAncrage) {
-        if (list is null || list.Count == 0) {
+        if (actions is null || actions.Count == 0) {
             return;
         }
 
         Point startPoint = firstPoint;
         int index = 0;
-        CreateEnteteCell(list[0], propertiesToDisplay, _edition, startPoint);
+        CreateEnteteCell(actions[0], propertiesToDisplay, _edition, startPoint);
         startPoint = firstPoint;
 
         startPoint.Y = HeaderCells[0].CellDown.BottomY;
-        foreach (KReaAction action in list) {
+        foreach (KReaAction action in actions) {
             if (index < indexAncrage) {
                 index++;
                 continue;

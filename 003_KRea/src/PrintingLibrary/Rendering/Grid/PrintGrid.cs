@@ -54,7 +54,7 @@ internal class PrintGrid {
     private int GetCellUpRightX => HeaderCells.Select(d => d.CellUp.RightX).Max();
 
     private void CreateEnteteCellDouble(object instance, List<IPropertiesToDisplay> propertiesToDisplay, Point point) {
-        IPropertiesToDisplay? propr = null;
+        IPropertiesToDisplay? pLeft = null;
         EnteteCell? entetecell = null;
         // Point is a struct, so moving point.X here never moves the caller's point.
         foreach (IPropertiesToDisplay p in propertiesToDisplay.Where(p => p.Display)) {
@@ -62,18 +62,18 @@ internal class PrintGrid {
                 // A Left column is held until the next Right and drawn with it as one double
                 // header.
                 case TypCell.Left: {
-                    propr = p;
+                    pLeft = p;
                     continue;
                 }
 
                 case TypCell.Right: {
-                    if (propr != null) {
+                    if (pLeft != null) {
                         // The double cell takes the Left column's width; the Right column's width
                         // is not used.
-                        entetecell = GetEnteteCellDouble(instance, propr, p, point);
+                        entetecell = GetEnteteCellDouble(instance, pLeft, p, point);
                     }
 
-                    propr = null;
+                    pLeft = null;
                     break;
                 }
 

@@ -44,10 +44,10 @@ namespace KRea.PrintingLibrary.Utils
             // printed phase name and user-defined name therefore always come from project 1. A
             // phase missing from its own phasage gives -1, and the indexer throws.
             var phase1 = MainForm.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[phaseIndex];
-            return $"{Project.Localizer["KreaPrintResults.LblTitle"]} {GetResultType(phase, typeVerif, isGrouped)} - {Project.Localizer["KReaPrintAssistantsTab.Phase"]} {phase1.NomPhasePourOnglet}{GetCombinationTitaleString(combination)}{GetUserDefinedPhaseName(phase1)}";
+            return $"{Project.Localizer["KreaPrintResults.LblTitle"]} {GetResultType(phase, typeVerif, isGrouped)} - {Project.Localizer["KReaPrintAssistantsTab.Phase"]} {phase1.NomPhasePourOnglet}{GetCombinationTitleString(combination)}{GetUserDefinedPhaseName(phase1)}";
         }
 
-        private static string GetCombinationTitaleString(Combinaison combination)
+        private static string GetCombinationTitleString(Combinaison combination)
         {
             return combination == null ? string.Empty
                                        : $" - {combination.Nom}";

@@ -55,10 +55,10 @@ namespace KRea.PrintingLibrary.Utils
 
         private static string GetUserDefinedPhaseName(Phase phase)
         {
-            string mSUserDefinedName = phase.NomPhaseSaisi;
-            if (string.IsNullOrWhiteSpace(mSUserDefinedName))
+            string userDefinedName = phase.NomPhaseSaisi;
+            if (string.IsNullOrWhiteSpace(userDefinedName))
                 return string.Empty;
-            return $" ({mSUserDefinedName})";
+            return $" ({userDefinedName})";
         }
 
         private static string GetResultType(Phase phase, EnumTypeAffichage typeVerif, bool groupedChart)

@@ -94,8 +94,8 @@ namespace KRea.PrintingLibrary.Utils
                 {
                     // Each cell text is shrunk to its column width, or replaced by "###" when even
                     // DataFontMini is too wide.
-                    var reducedfont = ReduceFontString(e, cell.Text, cell.RectangleCell.Width, FontsConfigPrinting.DataFontMini, font, out var newFont);
-                    DrawString(e, reducedfont, cell.RectangleCell, newFont, cell.Sformat, cell.Bordures, cell.BackColor, cell.TypBordures);
+                    var cellText = ReduceFontString(e, cell.Text, cell.RectangleCell.Width, FontsConfigPrinting.DataFontMini, font, out var newFont);
+                    DrawString(e, cellText, cell.RectangleCell, newFont, cell.Sformat, cell.Bordures, cell.BackColor, cell.TypBordures);
                 }
                 currentIndexTodraw++;
                 row = grid.Rows.Where(item => item.Index == currentIndexTodraw).FirstOrDefault();

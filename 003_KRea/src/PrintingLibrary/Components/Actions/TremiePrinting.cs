@@ -48,10 +48,10 @@ internal class TremiePrinting : AElementPrinting
     if (Rectangle.Height > MinLenToPrint)
     {
       CurrentIndexTodraw = index;
-      var l_Title = Project.Localizer["DataGeneralAncrages3DDocument.LblTitleTremies", LocalizedGroup.Resistance];
+      var title = Project.Localizer["DataGeneralAncrages3DDocument.LblTitleTremies", LocalizedGroup.Resistance];
       // DrawTitle returns the area below the title, so the grid must be positioned after this
       // call.
-      Rectangle = ToolsPrinting.DrawTitle(e, Rectangle, ConfigPrinting.TitleTabHeightAssistant, l_Title, FontsConfigPrinting.HeaderFontAssistants, new Padding(0, 0, 0, 5));
+      Rectangle = ToolsPrinting.DrawTitle(e, Rectangle, ConfigPrinting.TitleTabHeightAssistant, title, FontsConfigPrinting.HeaderFontAssistants, new Padding(0, 0, 0, 5));
       Grid.GetTremies(this._tremies, PropertiesToDisplay, new Point(Rectangle.X, Rectangle.Y), index);
       ToolsPrinting.DrawEnteteCell(e, Grid.HeaderCells);
       ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out int newlastIndexTodraw);

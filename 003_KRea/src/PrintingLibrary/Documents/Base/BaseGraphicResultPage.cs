@@ -80,7 +80,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
     /// </summary>
     protected Rectangle MoveToNextCol(Rectangle rectCible)
     {
-        rectCible.X += DrawArea.Width / 4;
+        rectCible.X += DrawArea.Width / PrintingConstants.CHART_COLUMNS;
         return rectCible;
     }
 
@@ -106,7 +106,7 @@ internal abstract class BaseGraphicResultPage : KReaPrintTemplate
             X = DrawArea.X,
             Y = DrawArea.Bottom - ConfigPrinting.GraphFooterResHeight - ConfigPrinting.GraphFooterGroupedChartLegendOffset,
             Height = ConfigPrinting.GraphFooterResHeight + ConfigPrinting.GraphFooterGroupedChartLegendOffset,
-            Width = DrawArea.Width / 4
+            Width = DrawArea.Width / PrintingConstants.CHART_COLUMNS
         };
         return rectCible;
     }

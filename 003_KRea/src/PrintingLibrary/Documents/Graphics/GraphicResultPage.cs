@@ -48,7 +48,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             DrawArea = CartoucheDrawAera;
             // The four column separators and the legend are drawn over the whole cartouche area,
             // which is then reset before the charts are placed.
-            PrintColumns(e, 4);
+            PrintColumns(e, PrintingConstants.CHART_COLUMNS);
 
             PrintChartLegend(e, _context.ShowAdditionalSSIMResults);
 
@@ -139,7 +139,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                     // still advances so the other charts keep their columns.
                     if (chart.Name != "_ctlChartDeplacementPhase" || _charts[0].Visible)
                     {
-                        chart.Width = DrawArea.Width / 4;
+                        chart.Width = DrawArea.Width / PrintingConstants.CHART_COLUMNS;
                         chart.Height = ConfigPrinting.GraphResHeight;
                         Rectangle drawArea = new Rectangle(x, DrawArea.Y, chart.Width, chart.Height);
 
@@ -153,7 +153,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
 
                 // Each chart takes a quarter of the page width; integer division can leave a few
                 // pixels unused at the right edge.
-                x += DrawArea.Width / 4;
+                x += DrawArea.Width / PrintingConstants.CHART_COLUMNS;
             }
         }
     }

@@ -58,7 +58,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
         {
             PrintCartouche(e, GetTitre(), _isPrintEcran, false);
             DrawArea = CartoucheDrawAera;
-            PrintColumns(e, 4);
+            PrintColumns(e, PrintingConstants.CHART_COLUMNS);
 
             PrintChartLegend(e, _context.ShowAdditionalSSIMResults);
 
@@ -129,7 +129,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                     // keeps the same quarter of the page.
                     if (chart.Visible)
                     {
-                        chart.Width = DrawArea.Width / 4;
+                        chart.Width = DrawArea.Width / PrintingConstants.CHART_COLUMNS;
                         chart.Height = ConfigPrinting.GraphResHeight;
                         Rectangle drawArea = new Rectangle(x, DrawArea.Y, chart.Width, chart.Height);
 
@@ -141,7 +141,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                     ExceptionManager.ManageException(ex, LogLevel.Error);
                 }
 
-                x += DrawArea.Width / 4;
+                x += DrawArea.Width / PrintingConstants.CHART_COLUMNS;
             }
         }
     }

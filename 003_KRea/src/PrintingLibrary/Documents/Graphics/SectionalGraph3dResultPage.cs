@@ -339,7 +339,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
         PrintCartouche(e, label, false, false);
         DrawArea = CartoucheDrawAera;
         //On imprime le texte de la page et les données remplissables par l'utilisateur
-        PrintColumns(e, 4);
+        PrintColumns(e, PrintingConstants.CHART_COLUMNS);
         //On imprime la légende puisque le graph est dans cette page
         PrintChartLegend(e, false);
         // Charts start at the top of the cartouche area, the same origin used for the columns.
@@ -366,7 +366,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
                 ConfigPrinting.GraphFooterGroupedChartLegendOffset,
             Height = ConfigPrinting.GraphFooterResHeight +
                      ConfigPrinting.GraphFooterGroupedChartLegendOffset,
-            Width = DrawArea.Width / 4
+            Width = DrawArea.Width / PrintingConstants.CHART_COLUMNS
         };
         return rect;
     }
@@ -421,7 +421,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
     {
         // Rectangle is a struct, so this moves a copy one quarter of the drawing width to the
         // right and returns it.
-        rectCible.X = rectCible.X + DrawArea.Width / 4;
+        rectCible.X = rectCible.X + DrawArea.Width / PrintingConstants.CHART_COLUMNS;
         return rectCible;
     }
 
@@ -430,7 +430,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
         var x = DrawArea.X;
         foreach (var chart in _charts)
         {
-            var width = DrawArea.Width / 4;
+            var width = DrawArea.Width / PrintingConstants.CHART_COLUMNS;
             // A chart that fails is logged and skipped, but x still advances, so the remaining
             // charts stay aligned with their footer columns.
             try

@@ -177,7 +177,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             // Columns and graphs both start from the area under the title block, so DrawArea is
             // reset before each of them.
             DrawArea = CartoucheDrawAera;
-            PrintColumns(e, 4);
+            PrintColumns(e, PrintingConstants.CHART_COLUMNS);
             PrintChartLegend(e, false);
             DrawArea = CartoucheDrawAera;
             PrintGraphs(e);
@@ -198,7 +198,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 X = DrawArea.X,
                 Y = DrawArea.Bottom - ConfigPrinting.GraphFooterResHeight - ConfigPrinting.GraphFooterGroupedChartLegendOffset,
                 Height = ConfigPrinting.GraphFooterResHeight + ConfigPrinting.GraphFooterGroupedChartLegendOffset,
-                Width = DrawArea.Width / 4
+                Width = DrawArea.Width / PrintingConstants.CHART_COLUMNS
             };
 
             return rectCible;
@@ -211,7 +211,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
         /// </summary>
         protected Rectangle MoveToNextCol(Rectangle rectCible)
         {
-            rectCible.X += DrawArea.Width / 4;
+            rectCible.X += DrawArea.Width / PrintingConstants.CHART_COLUMNS;
             return rectCible;
         }
 
@@ -227,7 +227,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             int startOffsetX = DrawArea.X;
             foreach (var chart in _charts)
             {
-                int chartWidth = DrawArea.Width / 4;
+                int chartWidth = DrawArea.Width / PrintingConstants.CHART_COLUMNS;
                 try
                 {
                     chart.Width = 2 * chartWidth;

@@ -145,23 +145,16 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
                 e.Graphics.DrawLine(pen, x, DrawArea.Y, x, DrawArea.Bottom);
             }
 
-            int numeroHeight = NUMERO_HEIGHT_3D;
-            int graphicHeight = GRAPHIC_HEIGHT_3D;
-            int titleHeight = TITLE_HEIGHT_3D;
-
             using Pen headerPen = new(Color.Black, 1f);
             // Horizontal lines sit 20, 320 and 345 below the top of DrawArea.
-            e.Graphics.DrawLine(headerPen, DrawArea.X, DrawArea.Y + numeroHeight, DrawArea.Right, DrawArea.Y + numeroHeight);
-            e.Graphics.DrawLine(headerPen, DrawArea.X, DrawArea.Y + numeroHeight + graphicHeight, DrawArea.Right, DrawArea.Y + numeroHeight + graphicHeight);
-            e.Graphics.DrawLine(headerPen, DrawArea.X, DrawArea.Y + numeroHeight + graphicHeight + titleHeight, DrawArea.Right, DrawArea.Y + numeroHeight + graphicHeight + titleHeight);
+            e.Graphics.DrawLine(headerPen, DrawArea.X, DrawArea.Y + NUMERO_HEIGHT_3D, DrawArea.Right, DrawArea.Y + NUMERO_HEIGHT_3D);
+            e.Graphics.DrawLine(headerPen, DrawArea.X, DrawArea.Y + NUMERO_HEIGHT_3D + GRAPHIC_HEIGHT_3D, DrawArea.Right, DrawArea.Y + NUMERO_HEIGHT_3D + GRAPHIC_HEIGHT_3D);
+            e.Graphics.DrawLine(headerPen, DrawArea.X, DrawArea.Y + NUMERO_HEIGHT_3D + GRAPHIC_HEIGHT_3D + TITLE_HEIGHT_3D, DrawArea.Right, DrawArea.Y + NUMERO_HEIGHT_3D + GRAPHIC_HEIGHT_3D + TITLE_HEIGHT_3D);
         }
 
         private bool PrintPhases3D(IPrintPageEventArgs e)
         {
             int columnWidth = DrawArea.Width / COLUMNS_PER_PAGE;
-            int numeroHeight = NUMERO_HEIGHT_3D;
-            int graphicHeight = GRAPHIC_HEIGHT_3D;
-            int titleHeight = TITLE_HEIGHT_3D;
 
             // Fills columns until the page is full or the stages run out.
             while (_columnIndex < COLUMNS_PER_PAGE && _phaseIndex < _phasesToPrint.Count)
@@ -174,13 +167,13 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
                 if (_needDisplayPhase)
                 {
                     // The 2-unit inset on each side keeps text off the grid lines.
-                    Rectangle numeroRect = new(colX + 2, DrawArea.Y + 2, columnWidth - 4, numeroHeight - 4);
+                    Rectangle numeroRect = new(colX + 2, DrawArea.Y + 2, columnWidth - 4, NUMERO_HEIGHT_3D - 4);
                     PrintPhaseNumero3D(e, phase, numeroRect);
 
-                    Rectangle graphicRect = new(colX + 2, DrawArea.Y + numeroHeight + 2, columnWidth - 4, graphicHeight - 4);
+                    Rectangle graphicRect = new(colX + 2, DrawArea.Y + NUMERO_HEIGHT_3D + 2, columnWidth - 4, GRAPHIC_HEIGHT_3D - 4);
                     PrintPhaseGraphic3D(e, phase, graphicRect, _phaseIndex);
 
-                    Rectangle titleRect = new(colX + 2, DrawArea.Y + numeroHeight + graphicHeight + 2, columnWidth - 4, titleHeight - 4);
+                    Rectangle titleRect = new(colX + 2, DrawArea.Y + NUMERO_HEIGHT_3D + GRAPHIC_HEIGHT_3D + 2, columnWidth - 4, TITLE_HEIGHT_3D - 4);
                     PrintPhaseTitle3D(e, phase, titleRect);
 
                     _needDisplayPhase = false;
@@ -188,9 +181,9 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
 
                 Rectangle actionsRect = new(
                     colX + 2,
-                    DrawArea.Y + numeroHeight + graphicHeight + titleHeight + 2,
+                    DrawArea.Y + NUMERO_HEIGHT_3D + GRAPHIC_HEIGHT_3D + TITLE_HEIGHT_3D + 2,
                     columnWidth - 4,
-                    DrawArea.Height - numeroHeight - graphicHeight - titleHeight - 4);
+                    DrawArea.Height - NUMERO_HEIGHT_3D - GRAPHIC_HEIGHT_3D - TITLE_HEIGHT_3D - 4);
 
                 bool phaseTermineeInColumn = PrintPhaseActions3D(e, phase, actionsRect);
 

@@ -25,7 +25,7 @@ internal class ActionsPrinting
 
     private int _indexInPhasagePhaseList;
 
-    private readonly Project _projets;
+    private readonly Project _project;
 
     private readonly List<Phase> _phasesToPrint;
 
@@ -65,12 +65,12 @@ internal class ActionsPrinting
 
     private readonly List<CellSynthesePhase> _savQuadrillage;
 
-    internal ActionsPrinting(Rectangle drawAera, Project projets, EnumTypeAffichage typeVerification,
+    internal ActionsPrinting(Rectangle drawAera, Project project, EnumTypeAffichage typeVerification,
         int indexPhase, int actionsIndex01, int indexSubActionToDraw, bool needDisplayTitleOfSubActions,
         Project.EnumEcran currentEcran, bool needDisplayComment)
     {
         DrawAera = drawAera;
-        _projets = projets;
+        _project = project;
         _typeVerification = typeVerification;
 
         IndexPhaseToDraw = indexPhase;
@@ -82,39 +82,39 @@ internal class ActionsPrinting
         NeedDisplayComment = needDisplayComment;
         
         _donneesProjet = CurrentEcran == Project.EnumEcran.Wall1
-            ? _projets.DonneesProjet1
-            : _projets.DonneesProjet2;
+            ? _project.DonneesProjet1
+            : _project.DonneesProjet2;
 
         NbActionsTodraw = _donneesProjet
             .Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
     }
 
     
-    internal ActionsPrinting(List<CellSynthesePhase> quadrillage,Project projets, 
+    internal ActionsPrinting(List<CellSynthesePhase> quadrillage,Project project, 
         List<Phase> phasesToPrint, int xQuadrillage, int indexPhase, int yQuadrillage,
         int actionsIndex01, int actionsIndex02, int indexSubActionToDraw, bool needDisplayTitleOfSubActions,
         Project.EnumEcran currentEcran, bool needDisplayComment,EnumTypeAffichage typeVerification)
     {
         _quadrillage = quadrillage;
         _savQuadrillage = quadrillage;
-        _projets = projets;
+        _project = project;
         _phasesToPrint = phasesToPrint;
         XQuadrillage = xQuadrillage;
 
         IndexPhaseToDraw = indexPhase;
         // The phase position is found in wall 1's ordered phase list and then used for wall 2 as
         // well.
-        _indexInPhasagePhaseList = _projets.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy().IndexOf(_phasesToPrint[indexPhase]);
+        _indexInPhasagePhaseList = _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy().IndexOf(_phasesToPrint[indexPhase]);
         IndexActionTodraw01 = actionsIndex01;
         IndexActionTodraw02 = actionsIndex02;
         YQuadrillage = yQuadrillage;
-        NbActionsTodraw01 = _projets.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
+        NbActionsTodraw01 = _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
         
 
         // In single-phase projects NbActionsTodraw02 stays 0, so wall 2 never has actions to draw.
         if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase)
         {
-            NbActionsTodraw02 = _projets.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
+            NbActionsTodraw02 = _project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
         }
 
         IndexSubActionTodraw = indexSubActionToDraw;
@@ -289,7 +289,7 @@ internal class ActionsPrinting
 
     private bool IsSomethingToDraw(Project.EnumEcran onWall, int iPhase)
     {
-        DonneesProjet donnees = onWall == Project.EnumEcran.Wall1 ? _projets.DonneesProjet1 : _projets.DonneesProjet2;
+        DonneesProjet donnees = onWall == Project.EnumEcran.Wall1 ? _project.DonneesProjet1 : _project.DonneesProjet2;
 
         foreach (KReaAction act in donnees.Phasage.GetPhasesOrderedByBranchHierarchy()[iPhase].Actions)
         {
@@ -323,7 +323,7 @@ internal class ActionsPrinting
         // needs both to decide whether the phase is finished.
         string commentEcran1 = GetComments(e, Project.EnumEcran.Wall1, out _);
         
-        string commentEcran2 = _projets.ProjectOptions.TypeProjet == EnumTypeProjet.SinglePhase ? 
+        string commentEcran2 = _project.ProjectOptions.TypeProjet == EnumTypeProjet.SinglePhase ? 
             string.Empty : 
             GetComments(e, Project.EnumEcran.Wall2, out _);
 
@@ -353,9 +353,9 @@ internal class ActionsPrinting
     private void DrawActionsTabAction(IPrintPageEventArgs e, StringBuilder sb)
     {
         var act = CurrentEcran == Project.EnumEcran.Wall1
-            ? _projets.DonneesProjet1.Phasage
+            ? _project.DonneesProjet1.Phasage
                 .GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions[IndexActionTodraw01]
-            : _projets.DonneesProjet2.Phasage
+            : _project.DonneesProjet2.Phasage
                 .GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions[IndexActionTodraw02];
 
 
@@ -660,7 +660,7 @@ internal class ActionsPrinting
             // Without a phase list (inline mode), or past its end, the phase number is used
             // directly as the position.
             _indexInPhasagePhaseList = (_phasesToPrint != null && IndexPhaseToDraw < _phasesToPrint.Count) ?
-                _projets.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy().IndexOf(_phasesToPrint[IndexPhaseToDraw]) : 
+                _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy().IndexOf(_phasesToPrint[IndexPhaseToDraw]) : 
                 IndexPhaseToDraw;
 
             NeedDisplayPhase = true;
@@ -707,7 +707,7 @@ internal class ActionsPrinting
         {
             CurrentEcran = Project.EnumEcran.Wall1;
         }
-        else if (_projets.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase)
+        else if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase)
         {
             if (CurrentEcran == Project.EnumEcran.Wall1)
             {
@@ -808,8 +808,8 @@ internal class ActionsPrinting
         }
 
         string comment = currentEcran == Project.EnumEcran.Wall1
-            ? _projets.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Commentaire
-            : _projets.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Commentaire;
+            ? _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Commentaire
+            : _project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Commentaire;
 
         if (comment != string.Empty)
         {

@@ -19,7 +19,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
     /// </summary>
     internal class PhasePrinting
     {
-        private readonly Project _projets;
+        private readonly Project _project;
         private readonly List<Phase> _phasesToPrint;
         public Project.EnumEcran _CurrentEcran;
 
@@ -87,7 +87,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
             // move them.
             LoadQuadrillage();
 
-            _projets = project;
+            _project = project;
             _phasesToPrint = phasesToPrint;
             _CurrentEcran = currentEcran;
             _nbPhasesTodraw = phasesToPrint.Count;
@@ -278,7 +278,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
 
                 // A new ActionsPrinting gets a copy of the current progress state on every pass.
                 // It must advance that state, otherwise this loop never ends.
-                _actionsPrinting = new ActionsPrinting(_quadrillage, _projets, _phasesToPrint, XQuadrillage, IndexPhaseTodraw, YQuadrillage, _IndexActionTodraw01, _IndexActionTodraw02, _IndexSubActionToDraw, _NeedDisplayTitleOfSubActions, _CurrentEcran, _NeedDisplayComment, typeVerification);
+                _actionsPrinting = new ActionsPrinting(_quadrillage, _project, _phasesToPrint, XQuadrillage, IndexPhaseTodraw, YQuadrillage, _IndexActionTodraw01, _IndexActionTodraw02, _IndexSubActionToDraw, _NeedDisplayTitleOfSubActions, _CurrentEcran, _NeedDisplayComment, typeVerification);
                 _actionsPrinting.DrawActionsTab(e);
                 GetResultDrawActions();
             }

@@ -208,11 +208,11 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 return;
             }
 
-            List<T> settingsList = GetAllLinesOfTypeInList<T>(results);
+            List<T> linesOfType = GetAllLinesOfTypeInList<T>(results);
 
-            if (settingsList.Count > 0)
+            if (linesOfType.Count > 0)
             {
-                PrintDatas<T>(e, settingsList, out needDisplay);
+                PrintDatas<T>(e, linesOfType, out needDisplay);
             }
             else
             {

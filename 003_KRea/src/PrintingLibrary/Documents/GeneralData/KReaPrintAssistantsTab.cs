@@ -228,9 +228,9 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
         {
             List<T> listT = [];
 
-            foreach (LineToPrintWizard lineType in list)
+            foreach (LineToPrintWizard line in list)
             {
-                if (lineType is T r)
+                if (line is T r)
                 {
                     listT.Add(r);
                 }

@@ -28,14 +28,6 @@ namespace KRea.PrintingLibrary.Documents
 
         protected DonneesProjet DonneesProjet { get; set; }
 
-        /// <summary>
-        /// The names under which part of the pages call the members above.
-        /// </summary>
-        protected DonneesProjet _DonneesProjet { get => DonneesProjet; set => DonneesProjet = value; }
-        protected void printCartouche(IPrintPageEventArgs e, string title, bool doubleEcran = false, bool adjustMargin = true) => PrintCartouche(e, title, doubleEcran, adjustMargin);
-        protected void printColumns(IPrintPageEventArgs e, int nbCol) => PrintColumns(e, nbCol);
-        protected void printChartLegend(IPrintPageEventArgs e, bool showAdditionalSSIMResults) => PrintChartLegend(e, showAdditionalSSIMResults);
-
         internal int PageIndex { get; set; }
 
         protected KReaPrintTemplate()

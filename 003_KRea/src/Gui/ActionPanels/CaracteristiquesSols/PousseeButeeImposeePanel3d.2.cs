@@ -276,22 +276,22 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
                 // Rows are pasted up to, but not including, the last piece of the split. For text
                 // ending in a line break that piece is empty: "1\t2\n3\t4\n" splits into three
                 // pieces and two rows are pasted.
-                string[] array = text.Replace("\r\n", "\n").Split('\n');
+                string[] lines = text.Replace("\r\n", "\n").Split('\n');
                 GridView gridView = (GridView)ctlPointsListControl.FocusedView;
                 int focusedRowHandle = gridView.FocusedRowHandle < 0 ? _currentAction.PointsPressionImposees.Count : gridView.FocusedRowHandle;
-                int num = gridView.FocusedColumn.VisibleIndex;
-                for (int i = 0; i < array.Length - 1; i++)
+                int iCol = gridView.FocusedColumn.VisibleIndex;
+                for (int i = 0; i < lines.Length - 1; i++)
                 {
-                    string[] array2 = array[i].Split('\t');
+                    string[] oneLine = lines[i].Split('\t');
                     // Cells per line are capped at the visible columns from the focused column
                     // onwards. Example: 5 visible columns, focus at index 3, a line of 4 cells
                     // gives 2 pasted cells.
-                    int num2 = ((gridView.VisibleColumns.Count - num < array2.Length) ? (gridView.VisibleColumns.Count - num) : array2.Length);
-                    for (int j = 0; j < num2; j++)
+                    int iColMax = ((gridView.VisibleColumns.Count - iCol < oneLine.Length) ? (gridView.VisibleColumns.Count - iCol) : oneLine.Length);
+                    for (int j = 0; j < iColMax; j++)
                     {
                         // Line i goes to row focus + i. Rows past the end of the list become new
                         // points in AddData.
-                        AddData(focusedRowHandle + i, gridView.VisibleColumns[j + num].FieldName, array2[j]);
+                        AddData(focusedRowHandle + i, gridView.VisibleColumns[j + iCol].FieldName, oneLine[j]);
                     }
                 }
                 // Marking the key as handled keeps the grid from running its own paste on top of
@@ -386,10 +386,10 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
                 list.RemoveAt(0);
             }
             // A positive result is reported to the user with the IgnoredPoints message.
-            int num = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.Pb);
-            if (num > 0)
+            int nbInvalidPoints = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.Pb);
+            if (nbInvalidPoints > 0)
             {
-                Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], num));
+                Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], nbInvalidPoints));
             }
             ChargeGridListControl();
             FireNeedSaveTo();
@@ -428,10 +428,10 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
             {
                 list.RemoveAt(0);
             }
-            int num = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.Pa);
-            if (num > 0)
+            int nbInvalidPoints = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.Pa);
+            if (nbInvalidPoints > 0)
             {
-                Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], num));
+                Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], nbInvalidPoints));
             }
             ChargeGridListControl();
             FireNeedSaveTo();

@@ -327,12 +327,12 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
 
             // The editor works on a copy, so cancelling leaves SolApresModifications untouched.
             // Only OK copies the result back.
-            var tmp = new Soil();
-            tmp.CopyFrom(solPh0, true, true);
+            var copie = new Soil();
+            copie.CopyFrom(solPh0, true, true);
 
-            if (EditSoil(tmp) == DialogResult.OK)
+            if (EditSoil(copie) == DialogResult.OK)
             {
-                _action.SolApresModifications.CopyFrom(tmp, false, true);
+                _action.SolApresModifications.CopyFrom(copie, false, true);
                 FireNeedSaveTo();
             }
         }
@@ -391,12 +391,12 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
              }
 
 
-            var tmp = new Soil();
-            tmp.CopyFrom(solPrec, true, true);
+            var copie = new Soil();
+            copie.CopyFrom(solPrec, true, true);
 
-            if (EditSoil(tmp) == DialogResult.OK)
+            if (EditSoil(copie) == DialogResult.OK)
             {
-                _action.SolApresModifications.CopyFrom(tmp, false, true);
+                _action.SolApresModifications.CopyFrom(copie, false, true);
                 FireNeedSaveTo();
             }
         }
@@ -434,11 +434,11 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             if (cmbSol.SelectedItemValue == null) return;
 
 
-            var tmp = new Soil();
-            tmp.CopyFrom(solOrigine, true, true);
-            if (EditSoil(tmp) == DialogResult.OK)
+            var copie = new Soil();
+            copie.CopyFrom(solOrigine, true, true);
+            if (EditSoil(copie) == DialogResult.OK)
             {
-                _action.SolApresModifications.CopyFrom(tmp, false, true);
+                _action.SolApresModifications.CopyFrom(copie, false, true);
                 FireNeedSaveTo();
             }
         }

@@ -46,27 +46,27 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             IsPanelLoading = true;
 
             base.OnDataUpdated(actionSource);
-            var actioEncastrement = (ActionEncastrement)actionSource;
+            var actionEncastrement = (ActionEncastrement)actionSource;
 
-            actioEncastrement.CheckIntegrity();
+            actionEncastrement.CheckIntegrity();
 
             // The radio must be set before InitFromAction, which branches on the radio selection
             // and not on the action's TypeActivation.
-            ctlActivationDesactivationRadio.SelectedItem = actioEncastrement.TypeActivation;
+            ctlActivationDesactivationRadio.SelectedItem = actionEncastrement.TypeActivation;
 
             // The combo is rebuilt on every update, before any selection by identifier is made.
-            GuiTools.CreateComboBoxDesactivation(cmbNumAction, GenerateDesactivationComboString, actioEncastrement);
+            GuiTools.CreateComboBoxDesactivation(cmbNumAction, GenerateDesactivationComboString, actionEncastrement);
 
-            switch (actioEncastrement.TypeActivation)
+            switch (actionEncastrement.TypeActivation)
             {
                 case EnumActiverDesactiver.NouveauBouton:
-                    InitFromAction(actioEncastrement);
+                    InitFromAction(actionEncastrement);
                     break;
                 case EnumActiverDesactiver.Desactiver:
                     // With no target, the combo is left empty and flagged with an error instead of
                     // keeping a stale selection.
-                    if (actioEncastrement.ActionCible != null)
-                        cmbNumAction.SelectionneActionByGuid(actioEncastrement.ActionCible.Identifiant);
+                    if (actionEncastrement.ActionCible != null)
+                        cmbNumAction.SelectionneActionByGuid(actionEncastrement.ActionCible.Identifiant);
                     else
                     {
                         cmbNumAction.SelectedIndex = -1;
@@ -74,11 +74,11 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     }
                     break;
                 case EnumActiverDesactiver.ModifierBouton:
-                    if (actioEncastrement.ActionCible != null)
+                    if (actionEncastrement.ActionCible != null)
                     {
-                        InitFromAction(actioEncastrement);
+                        InitFromAction(actionEncastrement);
 
-                        cmbNumAction.SelectionneActionByGuid(actioEncastrement.ActionCible.Identifiant);
+                        cmbNumAction.SelectionneActionByGuid(actionEncastrement.ActionCible.Identifiant);
                     }
                     else
                     {
@@ -93,7 +93,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 }
 
             // Affiche/masque les controles selon la competence
-            AfficheMasqueControls(actioEncastrement);
+            AfficheMasqueControls(actionEncastrement);
 
             GuiTools.UpdateControlsIfFormEmpty(this);
 
@@ -215,32 +215,32 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             if (action == null)
                 return string.Empty;
 
-            var action2 = (ActionEncastrement)action;
+            var encastrement = (ActionEncastrement)action;
 
             // Only this program adds the initial moment to the combo text. The other program omits
             // it.
             if (Configuration.ProgramName == Configuration.EnumProgram.KRea)
             {
                 return string.Format("{0} ({1} {2}) {3} {4} | {5} {6} | {7} {8}",
-                    action2.DisplayName,
+                    encastrement.DisplayName,
                     Project.Localizer["CommonMessages.Phase", LocalizedGroup.CommonMessages],
-                    action2.ParentPhase.NomPhasePourOnglet,
+                    encastrement.ParentPhase.NomPhasePourOnglet,
                     Project.Localizer["EncastrementPanel.Control.txtAncrageZa", LocalizedGroup.Controls],
-                    action2.NiveauApplication.DisplayValueAndUnit,
+                    encastrement.NiveauApplication.DisplayValueAndUnit,
                     Project.Localizer["EncastrementPanel.Control.txtAncrageRr", LocalizedGroup.Controls],
-                    action2.RaideurRotation.DisplayValueAndUnit,
+                    encastrement.RaideurRotation.DisplayValueAndUnit,
                     Project.Localizer["EncastrementPanel.Control.txtAncrageMinit", LocalizedGroup.Controls],
-                    action2.MomentInitial.DisplayValueAndUnit);
+                    encastrement.MomentInitial.DisplayValueAndUnit);
             }
 
             return string.Format("{0} ({1} {2}) {3} {4} | {5} {6}",
-                action2.DisplayName,
+                encastrement.DisplayName,
                 Project.Localizer["CommonMessages.Phase", LocalizedGroup.CommonMessages],
-                action2.ParentPhase.NomPhasePourOnglet,
+                encastrement.ParentPhase.NomPhasePourOnglet,
                 Project.Localizer["EncastrementPanel.Control.txtAncrageZa", LocalizedGroup.Controls],
-                action2.NiveauApplication.DisplayValueAndUnit,
+                encastrement.NiveauApplication.DisplayValueAndUnit,
                 Project.Localizer["EncastrementPanel.Control.txtAncrageRr", LocalizedGroup.Controls],
-                action2.RaideurRotation.DisplayValueAndUnit);
+                encastrement.RaideurRotation.DisplayValueAndUnit);
         }
 
         private void ChargeControls()

@@ -206,20 +206,20 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             if (action == null) return string.Empty;
             // Every action listed in this combo is expected to be an ActionForceLineaire; any
             // other type throws here.
-            ActionForceLineaire act2 = (ActionForceLineaire)action;
+            ActionForceLineaire forceLineaire = (ActionForceLineaire)action;
             // Example of the label: number, phase name, then level, force and angle, each with its
             // unit, separated by "|".
             return string.Format(
                 "{0} ({1} {2}) {3} {4} | {5} {6} | {7} {8}",
-                act2.NumeroAction,
+                forceLineaire.NumeroAction,
                 Project.Localizer["CommonMessages.Phase", LocalizedGroup.Common],
-                act2.ParentPhase.NomPhasePourOnglet,
+                forceLineaire.ParentPhase.NomPhasePourOnglet,
                 Project.Localizer["ForceLineairePanel.Control.txtForceZ", LocalizedGroup.ActionPanels],
-                act2.NiveauApplication.DisplayValueAndUnit,
+                forceLineaire.NiveauApplication.DisplayValueAndUnit,
                 Project.Localizer["ForceLineairePanel.Control.txtForceF", LocalizedGroup.ActionPanels],
-                act2.ValeurEffort.DisplayValueAndUnit,
+                forceLineaire.ValeurEffort.DisplayValueAndUnit,
                 Project.Localizer["ForceLineairePanel.Control.txtForceAlpha", LocalizedGroup.ActionPanels],
-                act2.Angle.DisplayValueAndUnit
+                forceLineaire.Angle.DisplayValueAndUnit
             );
         }
 

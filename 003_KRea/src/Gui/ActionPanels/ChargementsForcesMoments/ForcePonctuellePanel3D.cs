@@ -218,9 +218,9 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     break;
                 // Only the target is saved; the force values stay as they were.
                 case EnumActiverDesactiver.desactiver:
-                    ActionDesactivable action2 = cmbNumAction.SelectedItemValue as ActionDesactivable;
-                    if (action2 != null)
-                        action.ActionCible = action2;
+                    ActionDesactivable actionADesactiver = cmbNumAction.SelectedItemValue as ActionDesactivable;
+                    if (actionADesactiver != null)
+                        action.ActionCible = actionADesactiver;
                     break;
                 default: break;
             }

@@ -40,16 +40,16 @@ public partial class RemblaiementPanel : ActionPanel, IEventSink<KReaAction>
         GuiTools.CreateRadioGroupFromEnum(typeof(OptionTalusRisberme.EnumTalusRisberme), ctlTalusRisberme, null);
         GuiTools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteRemblaiRadio, actionRemblaiement.GetNumEcran());
 
-        List<Soil> allSoility = actionRemblaiement.ParentPhase.ParentPhasage.ParentDonneesProjet.GetSolsEtRemblaisInitiaux();
+        List<Soil> sols = actionRemblaiement.ParentPhase.ParentPhasage.ParentDonneesProjet.GetSolsEtRemblaisInitiaux();
 
         // The fill being edited is taken out of the list, so Transférer never offers copying this
         // layer onto itself.
-        if (allSoility.Contains(actionRemblaiement.SolRemblai))
+        if (sols.Contains(actionRemblaiement.SolRemblai))
         {
-            allSoility.Remove(actionRemblaiement.SolRemblai);
+            sols.Remove(actionRemblaiement.SolRemblai);
         }
 
-        GuiTools.CreateComboBoxSols(cmbSol, allSoility, true);
+        GuiTools.CreateComboBoxSols(cmbSol, sols, true);
     }
 
     public override void OnDataUpdated(KReaAction actionSource)

@@ -34,7 +34,7 @@ namespace KRea.Gui.ActionPanels.Travaux
 
         public void InitPanel(KReaBusinessLibrary.Actions.KReaAction source)
         {
-            var newActionSouce = GuiTools.CreateWallComboBoxFromStructure(Project.ActiveProject.Structure3D, cmbListEcrans, true);
+            GuiTools.CreateWallComboBoxFromStructure(Project.ActiveProject.Structure3D, cmbListEcrans, true);
             ChargeControls(source);
 
 

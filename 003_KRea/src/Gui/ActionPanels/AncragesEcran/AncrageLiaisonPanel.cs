@@ -535,11 +535,11 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 double result;
                 if (double.TryParse(txtAncrageAlpha.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out result))
                 {
-                    double val = Math.Cos(Convert.ToDouble(txtAncrageAlpha.Text, System.Globalization.CultureInfo.CurrentCulture) * Math.PI / 180);
-                    if (val != 0)
+                    double cosAlpha = Math.Cos(Convert.ToDouble(txtAncrageAlpha.Text, System.Globalization.CultureInfo.CurrentCulture) * Math.PI / 180);
+                    if (cosAlpha != 0)
                     {
                         double lu = Convert.ToDouble(txtAncrageLu.Text, CultureInfo.CurrentCulture);
-                        _assistantAncrageLiaison.LongueurUtile.Value = lu / val;
+                        _assistantAncrageLiaison.LongueurUtile.Value = lu / cosAlpha;
                     }
                 }
                 AssistantCalculRaideurForm assistantWindow = new AssistantCalculRaideurForm(_assistantAncrageLiaison, _typeAction);

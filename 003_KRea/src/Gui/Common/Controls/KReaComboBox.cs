@@ -148,8 +148,7 @@ namespace KRea.Gui.Common.Controls
 
         public void AddItem(object itemValue, string itemLabel)
         {
-            int index = Properties.Items.Count;
-            InsertItem(index, itemValue, itemLabel);
+            InsertItem(Properties.Items.Count, itemValue, itemLabel);
         }
 
         public void InsertItem(int index, object itemValue, string itemLabel)

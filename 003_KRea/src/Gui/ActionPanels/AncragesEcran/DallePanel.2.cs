@@ -175,10 +175,10 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 // The phase's position in the ordered phase list of this phasing is used as an
                 // index into the ordered lists of both project data sets, so those lists must have
                 // at least as many phases or the indexing throws.
-                int phasesCount = action.ParentPhase.ParentPhasage.GetPhasesOrderedByBranchHierarchy().IndexOf(action.ParentPhase);
+                int indexPhase = action.ParentPhase.ParentPhasage.GetPhasesOrderedByBranchHierarchy().IndexOf(action.ParentPhase);
                 Project parent = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject;
-                bool mustCheck1ELU = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU && (!parent.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[phasesCount].EcranConsole) && (!parent.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[phasesCount].CanSetEcranConsole);
-                bool mustCheck2ELU = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU && (!parent.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[phasesCount].EcranConsole) && (!parent.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[phasesCount].CanSetEcranConsole);
+                bool mustCheck1ELU = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU && (!parent.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[indexPhase].EcranConsole) && (!parent.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[indexPhase].CanSetEcranConsole);
+                bool mustCheck2ELU = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU && (!parent.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[indexPhase].EcranConsole) && (!parent.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[indexPhase].CanSetEcranConsole);
 
                 if (cmbNumAction.SelectedItemValue != null)
                 {

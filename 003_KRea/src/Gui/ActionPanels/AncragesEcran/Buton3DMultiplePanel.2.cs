@@ -104,10 +104,10 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
         /// </summary>
         private void butonsGridControl_InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            ActionButon3DMultipleLine Ligne = (ActionButon3DMultipleLine)((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle);
-            Ligne.ButonAction = new ActionButon3D(_currentAction.ParentPhase);
-            Ligne.ButonAction.ModifierPrecontrainte = true;
-            Ligne.ButonAction.ModifierComportementElasto = true;
+            ActionButon3DMultipleLine currentLine = (ActionButon3DMultipleLine)((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle);
+            currentLine.ButonAction = new ActionButon3D(_currentAction.ParentPhase);
+            currentLine.ButonAction.ModifierPrecontrainte = true;
+            currentLine.ButonAction.ModifierComportementElasto = true;
         }
 
     }

@@ -118,10 +118,10 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
         private void poutresGridControl_InitNewRow(object sender, InitNewRowEventArgs e)
         {
             var view = (GridView)sender;
-            var histoLine = (ActionPoutre3DMultipleLine)view.GetRow(e.RowHandle);
+            var newLine = (ActionPoutre3DMultipleLine)view.GetRow(e.RowHandle);
             // Each new row gets its own ActionPoutre3D on the same phase as this action. The cast
             // relies on rows coming from the factory passed to InitGrid.
-            histoLine.PoutreAction = new ActionPoutre3D(_currentAction.ParentPhase);
+            newLine.PoutreAction = new ActionPoutre3D(_currentAction.ParentPhase);
         }
     }
 }

@@ -332,12 +332,12 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             // Only adds when the grid is bound to the BindingList created by
             // ChargeGridListControl; the point goes into both lists so grid and model stay in
             // step.
-            BindingList<PointPressionsImposees>? pipo = ctlPointsListControl.DataSource as BindingList<PointPressionsImposees>;
-            if (pipo != null)
+            BindingList<PointPressionsImposees>? bindingList = ctlPointsListControl.DataSource as BindingList<PointPressionsImposees>;
+            if (bindingList != null)
             {
                 PointPressionsImposees newPointPressionsImposees = new();
                 _currentAction.PointsPressionImposees.Add(newPointPressionsImposees);
-                pipo.Add(newPointPressionsImposees);
+                bindingList.Add(newPointPressionsImposees);
                 OnDataUpdated(_currentAction);
             }
         }

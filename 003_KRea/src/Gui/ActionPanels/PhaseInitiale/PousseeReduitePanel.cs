@@ -49,16 +49,16 @@ public partial class PousseeReduitePanel : ActionPanel, IEventSink<KReaAction>, 
     {
         base.OnDataUpdated(actionSource);
         IsPanelLoading = true;
-        ActionPousseeReduite state = (ActionPousseeReduite)actionSource;
+        ActionPousseeReduite action = (ActionPousseeReduite)actionSource;
         // Integrity is checked before any value is read into the controls.
-        state.CheckIntegrity();
-        txtPousseeReduiteC.SetValueFromSource(state.CoefficientMultiplicateurButee, false);
-        txtPousseeReduiteR.SetValueFromSource(state.CoefficientReducteurPoussee, false);
-        txtPousseeReduiteZb.SetValueFromSource(state.NiveauInferieur, false);
-        txtPousseeReduiteZt.SetValueFromSource(state.NiveauSuperieur, false);
-        lblButeeMultiplieeParRC.SetValueFromSource(state.ButeeMultiplieeRC, false);
-        lblPousseeEauMultiplieeParR.SetValueFromSource(state.CoefficientReducteurPoussee, false);
-        lblPousseeMultiplieeParR.SetValueFromSource(state.CoefficientReducteurPoussee, false);
+        action.CheckIntegrity();
+        txtPousseeReduiteC.SetValueFromSource(action.CoefficientMultiplicateurButee, false);
+        txtPousseeReduiteR.SetValueFromSource(action.CoefficientReducteurPoussee, false);
+        txtPousseeReduiteZb.SetValueFromSource(action.NiveauInferieur, false);
+        txtPousseeReduiteZt.SetValueFromSource(action.NiveauSuperieur, false);
+        lblButeeMultiplieeParRC.SetValueFromSource(action.ButeeMultiplieeRC, false);
+        lblPousseeEauMultiplieeParR.SetValueFromSource(action.CoefficientReducteurPoussee, false);
+        lblPousseeMultiplieeParR.SetValueFromSource(action.CoefficientReducteurPoussee, false);
         GuiTools.UpdateControlsIfFormEmpty(this);
         IsPanelLoading = false;
     }
@@ -98,10 +98,10 @@ public partial class PousseeReduitePanel : ActionPanel, IEventSink<KReaAction>, 
             _Assistant.CopyFrom(_currentaction.AssistantRC);
             // Soil layers are read on the active side for the initial phase, and the dialog also
             // receives the initial toe level of the wall.
-            System.Collections.Generic.List<Soil> ListeCouchesSol =
+            System.Collections.Generic.List<Soil> listeCouchesSol =
                 _currentaction.ParentPhase.ParentPhasage.ParentDonneesProjet.GetGeometrieSol(EnumCoteParoi.coteActif,
                                                                                             _currentaction.ParentPhase.ParentPhasage.InitialPhase, true, true, false, false, false, false, true, 0);
-            using (AssistantRCForm frmAssistant = new(_Assistant, _currentaction.NiveauSuperieur, _currentaction.NiveauInferieur, _currentaction.ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetNiveauPiedEcranInitial(), ListeCouchesSol))
+            using (AssistantRCForm frmAssistant = new(_Assistant, _currentaction.NiveauSuperieur, _currentaction.NiveauInferieur, _currentaction.ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.GetNiveauPiedEcranInitial(), listeCouchesSol))
                 if (frmAssistant.ShowDialog() == DialogResult.OK)
                 {
                     // update

@@ -136,46 +136,46 @@ namespace KRea.Gui.ActionPanels.Travaux
         {
             base.OnSaveToData(actionSource);
 
-            ActionExcavationEau actionEcavationEau = (ActionExcavationEau)actionSource;
+            ActionExcavationEau actionExcavationEau = (ActionExcavationEau)actionSource;
 
             // dans qu'elle cote de l'ecran on enleve le sol
             if (ctlCoteExcavationRadio.SelectedItem != null)
             {
                 // si changement de cote, alors la cote du toit du sol sert de valeur par defaut pour zh
-                if (actionEcavationEau.CoteApplication != (EnumCoteParoi)ctlCoteExcavationRadio.SelectedItem)
-                    txtGeometrieZh.Text = actionEcavationEau.ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit((EnumCoteParoi)ctlCoteExcavationRadio.SelectedItem, actionEcavationEau.ParentPhase).DisplayValue;
+                if (actionExcavationEau.CoteApplication != (EnumCoteParoi)ctlCoteExcavationRadio.SelectedItem)
+                    txtGeometrieZh.Text = actionExcavationEau.ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit((EnumCoteParoi)ctlCoteExcavationRadio.SelectedItem, actionExcavationEau.ParentPhase).DisplayValue;
 
                 // The side is compared with the stored one before this assignment. On a side
                 // change, the zh box has already been replaced with the soil top level of the new
                 // side, so the saved zh defaults to that level and the typed value is lost.
-                actionEcavationEau.CoteApplication = (EnumCoteParoi)ctlCoteExcavationRadio.SelectedItem;
+                actionExcavationEau.CoteApplication = (EnumCoteParoi)ctlCoteExcavationRadio.SelectedItem;
             }
 
             // Saved after the side handling above, so on a side change this stores the new side's
             // soil top level.
-            actionEcavationEau.NiveauExcavation.SaveInputValue(txtGeometrieZh.Text);
+            actionExcavationEau.NiveauExcavation.SaveInputValue(txtGeometrieZh.Text);
 
-            actionEcavationEau.optionTalusRisberme.IsActif = chkTalusRisberme.Checked;
+            actionExcavationEau.optionTalusRisberme.IsActif = chkTalusRisberme.Checked;
 
             // When the slope or berm option is off, its geometry and type are not saved, and the
             // previous values stay on the action.
-            if (actionEcavationEau.optionTalusRisberme.IsActif)
+            if (actionExcavationEau.optionTalusRisberme.IsActif)
             {
                 // zBase (next step) is saved from the zh text, not from a field of its own. It
                 // therefore always equals the excavation level just saved.
-                actionEcavationEau.optionTalusRisberme.zTete.SaveInputValue(txtZTete.Text);
+                actionExcavationEau.optionTalusRisberme.zTete.SaveInputValue(txtZTete.Text);
                 // mise a jour de zBase avec zh
-                actionEcavationEau.optionTalusRisberme.zBase.SaveInputValue(txtGeometrieZh.Text);
+                actionExcavationEau.optionTalusRisberme.zBase.SaveInputValue(txtGeometrieZh.Text);
 
-                actionEcavationEau.optionTalusRisberme.aDistanceTete.SaveInputValue(txtA.Text);
-                actionEcavationEau.optionTalusRisberme.bDistanceBase.SaveInputValue(txtB.Text);
-                actionEcavationEau.optionTalusRisberme.aeCoefMultiplicateur.SaveInputValue(txtAE.Text);
+                actionExcavationEau.optionTalusRisberme.aDistanceTete.SaveInputValue(txtA.Text);
+                actionExcavationEau.optionTalusRisberme.bDistanceBase.SaveInputValue(txtB.Text);
+                actionExcavationEau.optionTalusRisberme.aeCoefMultiplicateur.SaveInputValue(txtAE.Text);
 
                 // With no type selected, Talus is stored.
                 if (ctlTalusRisberme.SelectedItem != null)
-                    actionEcavationEau.optionTalusRisberme.TypeTalusRisberme = (OptionTalusRisberme.EnumTalusRisberme)ctlTalusRisberme.SelectedItem;
+                    actionExcavationEau.optionTalusRisberme.TypeTalusRisberme = (OptionTalusRisberme.EnumTalusRisberme)ctlTalusRisberme.SelectedItem;
                 else
-                    actionEcavationEau.optionTalusRisberme.TypeTalusRisberme = OptionTalusRisberme.EnumTalusRisberme.Talus;
+                    actionExcavationEau.optionTalusRisberme.TypeTalusRisberme = OptionTalusRisberme.EnumTalusRisberme.Talus;
             }
         }
 

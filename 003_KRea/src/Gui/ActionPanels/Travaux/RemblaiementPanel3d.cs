@@ -242,10 +242,10 @@ namespace KRea.Gui.ActionPanels.Travaux
 
             // ExportSoil returns a localisation key describing the failure, or an empty or null
             // string on success.
-            var isOk = ExternalDataSoils.Instance.ExportSoil(_currentAction.SolRemblai);
-            if (!string.IsNullOrEmpty(isOk))
+            var returnMessage = ExternalDataSoils.Instance.ExportSoil(_currentAction.SolRemblai);
+            if (!string.IsNullOrEmpty(returnMessage))
             {
-                txtNomCouche.SetError(Project.Localizer[isOk]);
+                txtNomCouche.SetError(Project.Localizer[returnMessage]);
             }
             else
             {

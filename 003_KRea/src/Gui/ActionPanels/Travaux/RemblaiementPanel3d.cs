@@ -52,20 +52,20 @@ namespace KRea.Gui.ActionPanels.Travaux
         /// <summary>
         /// Initilisation du contrôle
         /// </summary>
-        private void InitPanel(ActionRemblaiement3D ActionRemblaiement3D)
+        private void InitPanel(ActionRemblaiement3D actionRemblaiement3D)
         {
             // RAZ des valeurs
-            GuiTools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteRemblaiRadio, ActionRemblaiement3D.GetNumEcran());
+            GuiTools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteRemblaiRadio, actionRemblaiement3D.GetNumEcran());
 
             // Remplissage combo Listes Ecrans
             GuiTools.CreateWallComboBoxFromStructure(Project.ActiveProject.Structure3D, cmbListEcrans, true);
 
             // Remplissage combo des sols
-            List<Soil> sols = ActionRemblaiement3D.ParentPhase.ParentPhasage.ParentDonneesProjet.GetSolsEtRemblaisInitiaux();
+            List<Soil> sols = actionRemblaiement3D.ParentPhase.ParentPhasage.ParentDonneesProjet.GetSolsEtRemblaisInitiaux();
             // The action's own fill soil is taken out of the transfer list, so the list only
             // offers other soils to copy from.
-            if (sols.Contains(ActionRemblaiement3D.SolRemblai))
-                sols.Remove(ActionRemblaiement3D.SolRemblai);
+            if (sols.Contains(actionRemblaiement3D.SolRemblai))
+                sols.Remove(actionRemblaiement3D.SolRemblai);
             GuiTools.CreateComboBoxSols(cmbSol, sols, true);
         }
 

@@ -98,7 +98,7 @@ public partial class ParoiMouleAnisotropePanel : KReaPanelWithUpdateHandler, IEv
 
         // The modulus is editable only when the preset value is 0. Picking a preset locks it to
         // the preset's value.
-        txtModuleYoung.IsReadOnly = (UInt16)assistant.ValeurModuleYoungPredefini != 0;
+        txtModuleYoung.IsReadOnly = assistant.ValeurModuleYoungPredefini != EnumCaracteristiquesEcranPieuxBeton.Personnalise;
 
         txtModuleYoung.SetValueFromSource(assistant.ModuleYoung);
         txtEpaisseurEcran.SetValueFromSource(assistant.EpaisseurEcran);
@@ -140,7 +140,7 @@ public partial class ParoiMouleAnisotropePanel : KReaPanelWithUpdateHandler, IEv
 
         // Preset value 0 means the typed modulus is kept. Any other preset overwrites it with that
         // preset's display value, whatever the text box holds.
-        if ((UInt16)assistant.ValeurModuleYoungPredefini == 0)
+        if (assistant.ValeurModuleYoungPredefini == EnumCaracteristiquesEcranPieuxBeton.Personnalise)
             assistant.ModuleYoung.SaveInputValue(txtModuleYoung.Text);
         else
             assistant.ModuleYoung.SaveInputValue(AssistantParoiComposite.GetModuleYoungFromCaracteristiquesEcranPieuxBeton(assistant.ValeurModuleYoungPredefini).DisplayValue);

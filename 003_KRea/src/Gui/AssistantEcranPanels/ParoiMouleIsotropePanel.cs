@@ -60,12 +60,12 @@ public class ParoiMouleIsotropePanel : KReaPanelWithUpdateHandler, IEventSink<As
     /// </summary>
     public AssistantParoiMouleeIsotrope GetResults()
     {
-        AssistantParoiMouleeIsotrope _Results =
+        AssistantParoiMouleeIsotrope assistantResult =
             new AssistantParoiMouleeIsotrope();
 
-        _Results.CopyFrom(_AssistantParoiMouleeIsotrope);
+        assistantResult.CopyFrom(_AssistantParoiMouleeIsotrope);
 
-        return _Results;
+        return assistantResult;
     }
 
     #endregion Public Methods
@@ -105,42 +105,42 @@ public class ParoiMouleIsotropePanel : KReaPanelWithUpdateHandler, IEventSink<As
         IsPanelLoading = true;
         // -----------------------------------
 
-        AssistantParoiMouleeIsotrope _AssistantParoiMouleeIsotrope =
+        AssistantParoiMouleeIsotrope assistant =
             (AssistantParoiMouleeIsotrope)assistantSource;
         // Runs before any value is read, so the controls show the checked state.
-        _AssistantParoiMouleeIsotrope.CheckIntegrity();
+        assistant.CheckIntegrity();
 
         // ComboBox Valeur predefini du module d'Young caracterisant l'ecran
         txtModuleYoung.IsReadOnly =
-            _AssistantParoiMouleeIsotrope.ValeurModuleYoungPredefini !=
+            assistant.ValeurModuleYoungPredefini !=
             EnumCaracteristiquesEcranPieuxBeton.InformationsIncompletes;
 
         // Module de Young caracterisant l'ecran
         txtModuleYoung.SetValueFromSource(
-            _AssistantParoiMouleeIsotrope.ModuleYoung, false);
+            assistant.ModuleYoung, false);
 
         // Ep de l'ecran
         txtEpaisseurEcran.SetValueFromSource(
-            _AssistantParoiMouleeIsotrope.EpaisseurEcran, false);
+            assistant.EpaisseurEcran, false);
 
         // Poids surfacique
         txtPoidsSurfacique.SetValueFromSource(
-            _AssistantParoiMouleeIsotrope.PoidsSurfacique, false);
+            assistant.PoidsSurfacique, false);
 
         // EI
         txtProduitEI.SetValueFromSource(
-            _AssistantParoiMouleeIsotrope.EI, false);
+            assistant.EI, false);
 
         // EA
         txtProduitEA.SetValueFromSource(
-            _AssistantParoiMouleeIsotrope.EA, false);
+            assistant.EA, false);
 
         cmbContinueModuleYoungE.SelectedItemValue =
-            _AssistantParoiMouleeIsotrope.ValeurModuleYoungPredefini;
+            assistant.ValeurModuleYoungPredefini;
 
-        // "this." is the panel's field. The local of the same name is the argument, and its values
-        // are copied into the field.
-        this._AssistantParoiMouleeIsotrope.CopyFrom(_AssistantParoiMouleeIsotrope);
+        // "this." is the panel's field. The local is the argument, and its values are copied into
+        // the field.
+        this._AssistantParoiMouleeIsotrope.CopyFrom(assistant);
 
         GuiTools.UpdateControlsIfFormEmpty(this);
 
@@ -156,36 +156,36 @@ public class ParoiMouleIsotropePanel : KReaPanelWithUpdateHandler, IEventSink<As
         if (IsPanelLoading)
             return;
 
-        AssistantParoiMouleeIsotrope _AssistantParoiMouleeIsotrope =
+        AssistantParoiMouleeIsotrope assistant =
             (AssistantParoiMouleeIsotrope)assistantSource;
 
         // Load combobox values
-        _AssistantParoiMouleeIsotrope.ValeurModuleYoungPredefini =
+        assistant.ValeurModuleYoungPredefini =
             (EnumCaracteristiquesEcranPieuxBeton)cmbContinueModuleYoungE.SelectedItemValue!;
 
         // Module d'Young
-        if (_AssistantParoiMouleeIsotrope.ValeurModuleYoungPredefini ==
+        if (assistant.ValeurModuleYoungPredefini ==
             EnumCaracteristiquesEcranPieuxBeton.InformationsIncompletes)
         {
-            _AssistantParoiMouleeIsotrope.ModuleYoung.SaveInputValue(
+            assistant.ModuleYoung.SaveInputValue(
                 txtModuleYoung.Text);
         }
         else
         {
-            _AssistantParoiMouleeIsotrope.ModuleYoung.SaveInputValue(
+            assistant.ModuleYoung.SaveInputValue(
                 AssistantParoiComposite.
                 GetModuleYoungFromCaracteristiquesEcranPieuxBeton(
-                    _AssistantParoiMouleeIsotrope.
+                    assistant.
                     ValeurModuleYoungPredefini).DisplayValue);
         }
 
         // Epaisseur
-        _AssistantParoiMouleeIsotrope.EpaisseurEcran.SaveInputValue(
+        assistant.EpaisseurEcran.SaveInputValue(
             txtEpaisseurEcran.Text);
 
         // Redisplays the saved data, so the derived EI, EA and weight are refreshed after each
         // edit.
-        OnDataUpdated(_AssistantParoiMouleeIsotrope);
+        OnDataUpdated(assistant);
     }
 
     public void OnShallUnsubscribe(Assistant source)

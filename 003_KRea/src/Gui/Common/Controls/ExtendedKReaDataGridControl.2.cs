@@ -169,7 +169,7 @@ namespace KRea.Gui.Common.Controls
             {
                 this.SuspendLayout();
 
-                int VisibleIndex = 0;
+                int visibleIndex = 0;
                 // Configuration des colonnes
                 foreach (GridColumn column in dataGridView.Columns)
                 {
@@ -185,9 +185,9 @@ namespace KRea.Gui.Common.Controls
                     else
                     {
                         column.Visible = true;
-                        column.VisibleIndex = VisibleIndex;
+                        column.VisibleIndex = visibleIndex;
                     }
-                    VisibleIndex++;
+                    visibleIndex++;
                 }
 
             }
@@ -214,7 +214,7 @@ namespace KRea.Gui.Common.Controls
             {
                 this.SuspendLayout();
 
-                int VisibleIndex = 0;
+                int visibleIndex = 0;
                 // Configuration des colonnes
                 foreach (var dataGridColumnName in dataPropertiesNames)
                 {
@@ -255,10 +255,10 @@ namespace KRea.Gui.Common.Controls
 
                     column.OptionsColumn.AllowEdit = !readOnlyProperties.Contains(dataGridColumnName);
                     column.Visible = true;
-                    column.VisibleIndex = VisibleIndex; // l'ordre d'affichage en tableau correspond à l'ordre d'entrée des noms de colonnes.
+                    column.VisibleIndex = visibleIndex; // l'ordre d'affichage en tableau correspond à l'ordre d'entrée des noms de colonnes.
                     dataGridView.Columns.Add(column);
 
-                    VisibleIndex++;
+                    visibleIndex++;
                 }
 
                 if (orderColumns != null)

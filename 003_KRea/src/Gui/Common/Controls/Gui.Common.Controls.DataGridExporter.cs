@@ -199,12 +199,12 @@ namespace KRea.Gui.Common.Controls
         {
             Rectangle rect = selection ?? control.DisplayRectangle;
 
-            using (Bitmap GridImage = new Bitmap(control.Width, control.Height))
+            using (Bitmap gridImage = new Bitmap(control.Width, control.Height))
             {
-                control.DrawToBitmap(GridImage, control.DisplayRectangle);
+                control.DrawToBitmap(gridImage, control.DisplayRectangle);
                 // The clone is returned because the full bitmap is disposed when the using block
                 // ends. The caller owns the returned bitmap.
-                return GridImage.Clone(rect, GridImage.PixelFormat);                
+                return gridImage.Clone(rect, gridImage.PixelFormat);                
             }
         }
 
@@ -233,7 +233,7 @@ namespace KRea.Gui.Common.Controls
                 dataSet.Tables.Add(sourceTable);
 
                 // Créer les en-têtes
-                var _excelParameterList = withHeaders ? CreateExcelHeaders(sourceTable.Columns.Count) : new Parameters();
+                var excelParameterList = withHeaders ? CreateExcelHeaders(sourceTable.Columns.Count) : new Parameters();
 
                 // Extraire les tooltips
                 var tooltips = ExtractTooltips(gridView);
@@ -245,7 +245,7 @@ namespace KRea.Gui.Common.Controls
                     // The XML text is parsed before it is written, so the exporter output must be
                     // well-formed XML or the export fails.
                     doc.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?> " + 
-                        ExportXL.ExportDataSet(dataSet, _excelParameterList, withHeaders, "Excel_Extract.xsl", tooltips));
+                        ExportXL.ExportDataSet(dataSet, excelParameterList, withHeaders, "Excel_Extract.xsl", tooltips));
 
                     excelFile.WriteLine(doc.InnerXml);
                 }

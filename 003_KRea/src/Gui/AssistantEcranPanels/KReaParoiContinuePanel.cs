@@ -127,8 +127,8 @@ namespace KRea.Gui.AssistantEcranPanels
             bindingSourceDeviation.Clear();
             // Sub-sections are recomputed on every refresh using the active project's depth
             // convention, so the grid is rebuilt from scratch each time.
-            List<AssistantDeviationResultLine> _sousSectionsList = source.CalculSousSectionsDeviation(Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs);
-            foreach (AssistantDeviationResultLine l in _sousSectionsList)
+            List<AssistantDeviationResultLine> sousSectionsList = source.CalculSousSectionsDeviation(Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs);
+            foreach (AssistantDeviationResultLine l in sousSectionsList)
             {
                 bindingSourceDeviation.Add(l);
             }

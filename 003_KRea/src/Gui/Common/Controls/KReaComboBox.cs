@@ -204,13 +204,13 @@ namespace KRea.Gui.Common.Controls
         /// </summary>
         public void SelectionneActionByGuid(Guid identifiant)
         {
-            foreach (ImageComboBoxItem combogItem in this.Properties.Items)
+            foreach (ImageComboBoxItem comboItem in this.Properties.Items)
             {
-                if (combogItem.Value != null && combogItem.Value is KReaAction)
+                if (comboItem.Value != null && comboItem.Value is KReaAction)
                 {
-                    if (((KReaAction)combogItem.Value).Identifiant == identifiant)
+                    if (((KReaAction)comboItem.Value).Identifiant == identifiant)
                     {
-                        this.SelectedItem = combogItem;
+                        this.SelectedItem = comboItem;
                         break;
                     }
                 }

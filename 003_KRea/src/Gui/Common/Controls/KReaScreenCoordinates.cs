@@ -116,9 +116,9 @@ namespace KRea.Gui.Common.Controls
             // Only controls implementing INotifyValueChanged get the handler. The recursion also
             // reaches the combos nested in tplEcran and tplCoupleEcran. Each call subscribes
             // again, so two calls make every edit save twice.
-            if (control is INotifyValueChanged Temp)
+            if (control is INotifyValueChanged notifiedControl)
             {
-                Temp.ValueUpdated += delegue;
+                notifiedControl.ValueUpdated += delegue;
             }
 
         }
@@ -136,8 +136,8 @@ namespace KRea.Gui.Common.Controls
 
             // for any other control, test if INotifyValueChanged implemented, and unsubscribe it
 
-            if (control is INotifyValueChanged Temp)
-                Temp.ValueUpdated -= delegue;
+            if (control is INotifyValueChanged notifiedControl)
+                notifiedControl.ValueUpdated -= delegue;
 
 
             // If the control has child, unplug them recursively

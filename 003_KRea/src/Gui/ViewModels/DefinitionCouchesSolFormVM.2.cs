@@ -55,8 +55,8 @@ namespace KRea.Gui.ViewModels
             // numbered 1. This happens after BeginEdit, so a cancel removes it again.
             if (donneesProjetEnCours.CouchesSol.Count == 0)
             {
-                Soil Newsol = new Soil(1);
-                donneesProjetEnCours.AddSoil(Newsol);
+                Soil newSol = new Soil(1);
+                donneesProjetEnCours.AddSoil(newSol);
                 
             }
 

@@ -295,14 +295,14 @@ namespace KRea.Gui.ViewModels
                 if (soilToEdit == null)
                     return;
 
-                Data KA, KP;
+                Data ka, kp;
 
                 KeriselAbsiReader reader = new KeriselAbsiReader();
-                GuiTools.GetKaKpFromAssistantAndUpdateAssistantDestination(assistant, soilToEdit.AssistantKayKpy, reader, out KA, out KP);
-                if (!DataHelper.IsNullOrVoid(KA) )
-                    soilToEdit.CoefficientPousseeActiveHorizontale.Value = KA.Value;
-                if (!DataHelper.IsNullOrVoid(KP))
-                    soilToEdit.CoefficientPousseePassiveHorizontale.Value = KP.Value;
+                GuiTools.GetKaKpFromAssistantAndUpdateAssistantDestination(assistant, soilToEdit.AssistantKayKpy, reader, out ka, out kp);
+                if (!DataHelper.IsNullOrVoid(ka) )
+                    soilToEdit.CoefficientPousseeActiveHorizontale.Value = ka.Value;
+                if (!DataHelper.IsNullOrVoid(kp))
+                    soilToEdit.CoefficientPousseePassiveHorizontale.Value = kp.Value;
             }
             catch (Exception ex)
             {

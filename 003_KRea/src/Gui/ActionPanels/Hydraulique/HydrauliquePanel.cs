@@ -95,8 +95,8 @@ namespace KRea.Gui.ActionPanels.Hydraulique
             // PointsHydrauliques must be mirrored here, or this list must be rebuilt, before the
             // grid shows it.
             BindingList<PointHydraulique> datasourceList = new BindingList<PointHydraulique>();
-            foreach (PointHydraulique P in _currentAction.PointsHydrauliques)
-                datasourceList.Add(P);
+            foreach (PointHydraulique point in _currentAction.PointsHydrauliques)
+                datasourceList.Add(point);
             // Lets the grid's new-item row create PointHydraulique instances. OnEditedRow then
             // adds them to the model.
             datasourceList.AllowNew = true;

@@ -269,17 +269,17 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
         /// </summary>
         static string GenerateDesactivationString(KReaAction action)
         {
-            var param = action as ActionButon3D;
-            if (param == null)
+            var buton = action as ActionButon3D;
+            if (buton == null)
             {
                 return string.Empty;
             }
 
             var localizer = Project.Localizer;
 
-            return $"{param.NumeroAction}"
-                   + $"   ( {localizer["CommonMessages.Phase", LocalizedGroup.General]} {param.ParentPhase.NomPhasePourOnglet} )"
-                   + $"   z1={param.Noeud1.LevelPoint.DisplayValueAndUnit} / z2={param.Noeud2.LevelPoint.DisplayValueAndUnit}";
+            return $"{buton.NumeroAction}"
+                   + $"   ( {localizer["CommonMessages.Phase", LocalizedGroup.General]} {buton.ParentPhase.NomPhasePourOnglet} )"
+                   + $"   z1={buton.Noeud1.LevelPoint.DisplayValueAndUnit} / z2={buton.Noeud2.LevelPoint.DisplayValueAndUnit}";
         }
         private void btnAssistant_Click(object sender, EventArgs e)
         {

@@ -119,9 +119,9 @@ namespace KRea.Gui.ActionPanels
             {
                 // When the previous phase holds several actions of this type, the last one in the
                 // list is copied. The cast relies on the query returning only this action type.
-                var condition = (ActionCoefficientPartiels)lastActions[lastActions.Count - 1];
+                var lastAction = (ActionCoefficientPartiels)lastActions[lastActions.Count - 1];
 
-                _currentAction.CopyFrom(condition);
+                _currentAction.CopyFrom(lastAction);
             }
 
             // Refreshes the combo from the copied values.

@@ -43,7 +43,7 @@ namespace  KRea.ChartTools
 
                 Chart.CrosshairOptions.GroupHeaderPattern = "{V:N" + horizontalPrecision + "} " + horizontalUnit;
                 Chart.CrosshairOptions.ShowGroupHeaders = true;
-                Chart.CustomDrawCrosshair += ChartControl1_CustomDrawCrosshair;
+                Chart.CustomDrawCrosshair += ChartControl_CustomDrawCrosshair;
 
                 chartControl.Paint += DrawFilligrane;
                 chartControl.Paint += OnCustomPaint;
@@ -73,7 +73,7 @@ namespace  KRea.ChartTools
             }
         }
 
-        private void ChartControl1_CustomDrawCrosshair(object? sender, CustomDrawCrosshairEventArgs e)
+        private void ChartControl_CustomDrawCrosshair(object? sender, CustomDrawCrosshairEventArgs e)
         {
             string horizontalUnit = ProgramDataTypes.Instance.GetUnitLabel( EnumDataType.Elevation , UnitConverter.ActiveUnitSystem , false );
             int horizontalPrecision = ProgramDataTypes.Instance.GetPrecision( EnumDataType.Elevation , UnitConverter.ActiveUnitSystem );
@@ -483,7 +483,7 @@ namespace  KRea.ChartTools
             {
                 if ( Program.IsRuntime )
                 {
-                    chartControl.CustomDrawCrosshair -= ChartControl1_CustomDrawCrosshair;
+                    chartControl.CustomDrawCrosshair -= ChartControl_CustomDrawCrosshair;
                     chartControl.Paint -= DrawFilligrane;
                     chartControl.Paint -= OnCustomPaint;
                 }

@@ -366,13 +366,13 @@ namespace  KRea.ChartTools
             var rect = DisplayRectangle;
 
             // creation d'une image temporaire via une bitmap
-            using var pictureBox1Img = new Bitmap(rect.Width, rect.Height);
+            using var chartImage = new Bitmap(rect.Width, rect.Height);
 
             // dessin du chart dans l'image temporaire
-            DrawToBitmap( pictureBox1Img , rect );
+            DrawToBitmap( chartImage , rect );
 
             // extraction de l'image dans une image plus petite 
-            return pictureBox1Img.Clone(rect, PixelFormat.DontCare);
+            return chartImage.Clone(rect, PixelFormat.DontCare);
         }
 
         public void TooltipStickNearestLine(bool b)

@@ -313,9 +313,9 @@ namespace KRea.ChartTools
                 unit: unitDisp,
                 Xmin: valuesMinMaxes.Umin,
                 Xmax: valuesMinMaxes.Umax);
-            string fontColProp = LigneResultatsELS.EnumDeplacementRotation.Deplacement.LocalizedString();
+            string displacementLabel = LigneResultatsELS.EnumDeplacementRotation.Deplacement.LocalizedString();
             string propName = "U";
-            string chartTitle = $"{fontColProp} {propName} [{unitDisp}]";
+            string chartTitle = $"{displacementLabel} {propName} [{unitDisp}]";
             // Reuses the first title when present so repeated redraws do not stack titles.
             if (chartDisp.Chart.Titles.Count == 0)
                 chartDisp.Chart.Titles.Add(new ChartTitle { Text = chartTitle });

@@ -678,11 +678,11 @@ namespace KRea.DrawingLibrary
         private void InitAncrageLiaisonToDraw(Phase selectedPhase)
         {
             List<KReaAction> actionAncrageLiaison3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.AncrageLiaison3D, selectedPhase, true, false, true);
-            List<KReaAction> anectionAncrageLiaisonToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.AncrageLiaison, selectedPhase, true, false, true);
+            List<KReaAction> actionAncrageLiaisonToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.AncrageLiaison, selectedPhase, true, false, true);
             _ctx._ActionsAncrageLiaisonToDraw = new List<ActionAncrageLiaisonToDraw>();
 
             //Ajouter les Ancrages/Liaisons 2D
-            foreach (KReaAction item in anectionAncrageLiaisonToDraw)
+            foreach (KReaAction item in actionAncrageLiaisonToDraw)
             {
                 ActionAncrageLiaison action = (ActionAncrageLiaison)item;
                 _ctx._ActionsAncrageLiaisonToDraw.Add(new ActionAncrageLiaisonToDraw(action.ParentPhase, action.TypeLiaison, action.NiveauAncrageEcran1, action.NiveauAncrageEcran2, action.Raideur, action.Precontrainte) { SourceDisplayName = action.DisplayName });

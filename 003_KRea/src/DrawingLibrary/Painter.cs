@@ -205,15 +205,15 @@ namespace KRea.DrawingLibrary
             _ctx._ActionsPBImposeeToDraw = new List<KReaAction>();
             // Keeps only the last imposed action per side up to the selected phase. That makes at
             // most two entries.
-            ActionPousseeButeeImposee Action1 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Paroi1, phaseSelectionnee.IndexInOrderedPhaseList);
-            if (Action1 != null)
+            ActionPousseeButeeImposee actionParoi1 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Paroi1, phaseSelectionnee.IndexInOrderedPhaseList);
+            if (actionParoi1 != null)
             {
-                _ctx._ActionsPBImposeeToDraw.Add(Action1);
+                _ctx._ActionsPBImposeeToDraw.Add(actionParoi1);
             }
-            ActionPousseeButeeImposee Action2 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Paroi2, phaseSelectionnee.IndexInOrderedPhaseList);
-            if (Action2 != null)
+            ActionPousseeButeeImposee actionParoi2 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Paroi2, phaseSelectionnee.IndexInOrderedPhaseList);
+            if (actionParoi2 != null)
             {
-                _ctx._ActionsPBImposeeToDraw.Add(Action2);
+                _ctx._ActionsPBImposeeToDraw.Add(actionParoi2);
             }
 
             _ctx._ActionsPBImposeeToDraw3D = new List<Actions3D.ActionPousseeButeeImposee3d>();

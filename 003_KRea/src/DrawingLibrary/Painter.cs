@@ -2211,22 +2211,22 @@ namespace KRea.DrawingLibrary
             float x1 = xmax, y1 = ymax;
             float x2 = x1 + tailleFleche, y2 = y1;
 
-            Pen penVentRouge3 = LineStyles.SeismeDrawLine.Pen;
+            Pen penSeisme = LineStyles.SeismeDrawLine.Pen;
             PointF p1 = new PointF(x1, y1), p2 = new PointF(x2, y2);
-            _ctx._GraphicController.DrawArrow(penVentRouge3, p1, p2);
+            _ctx._GraphicController.DrawArrow(penSeisme, p1, p2);
 
             x2 = x1; y2 = y1 + direction * tailleFleche;
             p2 = new PointF(x2, y2);
-            _ctx._GraphicController.DrawArrow(penVentRouge3, p1, p2);
+            _ctx._GraphicController.DrawArrow(penSeisme, p1, p2);
 
             // Each label goes at the middle of its arrow.
             x1 = xmax + tailleFleche / 2; y1 = ymax;
             p1 = new PointF(x1, y1);
-            _ctx._LabelsToDraw.Add(new LabelToDraw("kh", p1, penVentRouge3.Color, StringAlignment.Far, StringAlignment.Far));
+            _ctx._LabelsToDraw.Add(new LabelToDraw("kh", p1, penSeisme.Color, StringAlignment.Far, StringAlignment.Far));
 
             x1 = xmax; y1 = ymax + direction * tailleFleche / 2;
             p1 = new PointF(x1, y1);
-            _ctx._LabelsToDraw.Add(new LabelToDraw(" kv", p1, penVentRouge3.Color, StringAlignment.Far, StringAlignment.Far));
+            _ctx._LabelsToDraw.Add(new LabelToDraw(" kv", p1, penSeisme.Color, StringAlignment.Far, StringAlignment.Far));
         }
 
         private void DrawProjectSettings(bool isMinimized)
@@ -3017,8 +3017,8 @@ namespace KRea.DrawingLibrary
 
             PointF pp1 = new PointF(p1, y1);
             PointF pp2 = new PointF(p2, y2);
-            Pen penAzur16 = LineStyles.ForceLineaireDrawLine.Pen;
-            _ctx._GraphicController.DrawArrow(penAzur16, pp1, pp2);
+            Pen penForceLineaire = LineStyles.ForceLineaireDrawLine.Pen;
+            _ctx._GraphicController.DrawArrow(penForceLineaire, pp1, pp2);
 
             SerializableDictionary<DrawingSettings.EnumDataToDraw, DrawingSettings.EnumEmplacementToDraw> parametres = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(DrawingSettings.EnumEntityToDraw.ForceLineaire);
             foreach (KeyValuePair<DrawingSettings.EnumDataToDraw, DrawingSettings.EnumEmplacementToDraw> param in parametres)
@@ -3071,7 +3071,7 @@ namespace KRea.DrawingLibrary
                 switch (dataToDraw)
                 {
                     case DrawingSettings.EnumDataToDraw.Niveau:
-                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionForceLineaireToDraw.NiveauApplication.DisplayValueAndUnit, pp1, penAzur16.Color, emplacementToDraw, actionForceLineaireToDraw, alignX, alignY));
+                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionForceLineaireToDraw.NiveauApplication.DisplayValueAndUnit, pp1, penForceLineaire.Color, emplacementToDraw, actionForceLineaireToDraw, alignX, alignY));
                         break;
                     case DrawingSettings.EnumDataToDraw.Angle:
                         {
@@ -3080,7 +3080,7 @@ namespace KRea.DrawingLibrary
                             float angle = ((actionForceLineaireToDraw.Angle < 0) ? 1 : -1) * (float)Tools.RadiansToDegrees(actionForceLineaireToDraw.Angle);
                             // The label shows the real effort, while the arrow length uses the
                             // scaled value.
-                            _ctx._LabelsToDraw.Add(new LabelToDraw(actionForceLineaireToDraw.ValeurEffortToDisplay.DisplayValueAndUnit, pp1, penAzur16.Color, emplacementToDraw, angle, alignX, alignY));
+                            _ctx._LabelsToDraw.Add(new LabelToDraw(actionForceLineaireToDraw.ValeurEffortToDisplay.DisplayValueAndUnit, pp1, penForceLineaire.Color, emplacementToDraw, angle, alignX, alignY));
                         }
                         break;
                 }

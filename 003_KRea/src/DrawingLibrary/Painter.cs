@@ -1099,12 +1099,12 @@ namespace KRea.DrawingLibrary
 
                     double tmpValeurZt = System.Math.Abs(action.ValeurChargeZtToDisplay.Value);
                     double tmpValeurZb = System.Math.Abs(action.ValeurChargeZbToDisplay.Value);
-                    bool zoroCharge = tmpValeurZt == 0 && tmpValeurZb == 0;
+                    bool zeroCharge = tmpValeurZt == 0 && tmpValeurZb == 0;
                     // Each non-zero load gets a floor of 1/60 of the drawing width. When only one
                     // end is zero, that end is also raised to the floor. Example: width 30,
                     // maximum 100 and value 5 give 0.375, raised to 0.5. A value of 100 gives 7.5.
-                    double valeurZt = zoroCharge ? 0 : System.Math.Max(tmpValeurZt * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
-                    double valeurZb = zoroCharge ? 0 : System.Math.Max(tmpValeurZb * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
+                    double valeurZt = zeroCharge ? 0 : System.Math.Max(tmpValeurZt * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
+                    double valeurZb = zeroCharge ? 0 : System.Math.Max(tmpValeurZb * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
 
                     action.ValeurChargeZt = new Data(action.ValeurChargeZt.Name, valeurZt, action.ValeurChargeZt.DataTypeName);
                     action.ValeurChargeZb = new Data(action.ValeurChargeZb.Name, valeurZb, action.ValeurChargeZb.DataTypeName);
@@ -2165,17 +2165,17 @@ namespace KRea.DrawingLibrary
 
                     // Labels sit 10 pixels below the top of the client area, at the left and right
                     // frame bounds. A zero value adds no label.
-                    float tmp = ScreenToAreaPoint(new Point(0, 10)).Y;
+                    float yLabels = ScreenToAreaPoint(new Point(0, 10)).Y;
                     if (!(surExcavGaucheData.Value == 0))
                     {
                         float surExcGauche = _ctx._xMin;
-                        PointF l2 = new PointF(surExcGauche, tmp);
+                        PointF l2 = new PointF(surExcGauche, yLabels);
                         _ctx._LabelsToDraw.Add(new LabelToDraw(string.Format("∆a = {0}", surExcavGaucheData.DisplayValueAndUnit), l2, Color.Red, StringAlignment.Far, StringAlignment.Far));
                     }
                     if (!(surExcavDroiteData.Value == 0))
                     {
                         float surExcDroite = _ctx._xMax;
-                        PointF l2 = new PointF(surExcDroite, tmp);
+                        PointF l2 = new PointF(surExcDroite, yLabels);
                         _ctx._LabelsToDraw.Add(new LabelToDraw(string.Format("∆a = {0}", surExcavDroiteData.DisplayValueAndUnit), l2, Color.Red, StringAlignment.Near, StringAlignment.Far));
                     }
                 }

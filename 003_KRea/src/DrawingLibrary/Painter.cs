@@ -1097,14 +1097,14 @@ namespace KRea.DrawingLibrary
                     // maximum of 0 gives coef 0.
                     double coef = _chargeTrapezoidaleMax.Value == 0 ? 0 : ((_ctx.LargeurZoneDessin / _chargeTrapezoidaleMax.Value) * (CoeffLargeurChargeTrapezoidaleMax));
 
-                    double tmpValeurZt = System.Math.Abs(action.ValeurChargeZtToDisplay.Value);
-                    double tmpValeurZb = System.Math.Abs(action.ValeurChargeZbToDisplay.Value);
-                    bool zeroCharge = tmpValeurZt == 0 && tmpValeurZb == 0;
+                    double valeurAbsolueZt = System.Math.Abs(action.ValeurChargeZtToDisplay.Value);
+                    double valeurAbsolueZb = System.Math.Abs(action.ValeurChargeZbToDisplay.Value);
+                    bool zeroCharge = valeurAbsolueZt == 0 && valeurAbsolueZb == 0;
                     // Each non-zero load gets a floor of 1/60 of the drawing width. When only one
                     // end is zero, that end is also raised to the floor. Example: width 30,
                     // maximum 100 and value 5 give 0.375, raised to 0.5. A value of 100 gives 7.5.
-                    double valeurZt = zeroCharge ? 0 : System.Math.Max(tmpValeurZt * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
-                    double valeurZb = zeroCharge ? 0 : System.Math.Max(tmpValeurZb * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
+                    double valeurZt = zeroCharge ? 0 : System.Math.Max(valeurAbsolueZt * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
+                    double valeurZb = zeroCharge ? 0 : System.Math.Max(valeurAbsolueZb * coef, _ctx.LargeurZoneDessin * CoeffLargeurChargeTrapezoidaleMin);
 
                     action.ValeurChargeZt = new Data(action.ValeurChargeZt.Name, valeurZt, action.ValeurChargeZt.DataTypeName);
                     action.ValeurChargeZb = new Data(action.ValeurChargeZb.Name, valeurZb, action.ValeurChargeZb.DataTypeName);
@@ -1133,11 +1133,11 @@ namespace KRea.DrawingLibrary
                     // The reference length is the smaller of frame height and drawing width. The
                     // largest |effort| maps to half of it.
                     double coef = _valeurEffortMax.Value == 0 ? 0 : ((System.Math.Min(hauteur, _ctx.LargeurZoneDessin) / _valeurEffortMax.Value) * (CoeffValeurEffortMax));
-                    double ValeurEffortTemp = System.Math.Abs(action.ValeurEffortToDisplay.Value);
+                    double valeurAbsolueEffort = System.Math.Abs(action.ValeurEffortToDisplay.Value);
                     // Non-zero efforts get a floor of one sixth of the reference. Example:
                     // reference 20 and maximum 200 give coef 0.05. A value of 200 gives 10, and a
                     // value of 10 gives 0.5, raised to 3.33.
-                    double valeurEffort = ValeurEffortTemp == 0 ? 0 : System.Math.Max(ValeurEffortTemp * coef, System.Math.Min(hauteur, _ctx.LargeurZoneDessin) * CoeffValeurEffortMin);
+                    double valeurEffort = valeurAbsolueEffort == 0 ? 0 : System.Math.Max(valeurAbsolueEffort * coef, System.Math.Min(hauteur, _ctx.LargeurZoneDessin) * CoeffValeurEffortMin);
                     action.ValeurEffort = new Data(action.ValeurEffort.Name, valeurEffort, action.ValeurEffort.DataTypeName);
                 }
             }

@@ -1168,19 +1168,19 @@ namespace KRea.DrawingLibrary
 
                         if (!DataHelper.IsNullOrVoid(action.OptionTalusRisberme.ADistanceTete))
                         {
-                            double valTest = action.OptionTalusRisberme.ADistanceTete.Value;
-                            if (valTest > _ctx._LargeurRisbermeMax.Value)
+                            double largeur = action.OptionTalusRisberme.ADistanceTete.Value;
+                            if (largeur > _ctx._LargeurRisbermeMax.Value)
                             {
-                                _ctx._LargeurRisbermeMax.Value = valTest;
+                                _ctx._LargeurRisbermeMax.Value = largeur;
                             }
                         }
 
                         if (!DataHelper.IsNullOrVoid(action.OptionTalusRisberme.BDistanceBase))
                         {
-                            double valTest = action.OptionTalusRisberme.BDistanceBase.Value;
-                            if (valTest > _ctx._LargeurRisbermeMax.Value)
+                            double largeur = action.OptionTalusRisberme.BDistanceBase.Value;
+                            if (largeur > _ctx._LargeurRisbermeMax.Value)
                             {
-                                _ctx._LargeurRisbermeMax.Value = valTest;
+                                _ctx._LargeurRisbermeMax.Value = largeur;
                             }
                         }
                     }
@@ -1200,19 +1200,19 @@ namespace KRea.DrawingLibrary
 
                         if (!DataHelper.IsNullOrVoid(action.OptionTalusRisberme.ADistanceTete))
                         {
-                            double valTest = action.OptionTalusRisberme.ADistanceTete.Value;
-                            if (valTest > _ctx._LargeurRisbermeMax.Value)
+                            double largeur = action.OptionTalusRisberme.ADistanceTete.Value;
+                            if (largeur > _ctx._LargeurRisbermeMax.Value)
                             {
-                                _ctx._LargeurRisbermeMax.Value = valTest;
+                                _ctx._LargeurRisbermeMax.Value = largeur;
                             }
                         }
 
                         if (!DataHelper.IsNullOrVoid(action.OptionTalusRisberme.BDistanceBase))
                         {
-                            double valTest = action.OptionTalusRisberme.BDistanceBase.Value;
-                            if (valTest > _ctx._LargeurRisbermeMax.Value)
+                            double largeur = action.OptionTalusRisberme.BDistanceBase.Value;
+                            if (largeur > _ctx._LargeurRisbermeMax.Value)
                             {
-                                _ctx._LargeurRisbermeMax.Value = valTest;
+                                _ctx._LargeurRisbermeMax.Value = largeur;
                             }
                         }
                     }
@@ -1232,19 +1232,19 @@ namespace KRea.DrawingLibrary
 
                         if (!DataHelper.IsNullOrVoid(action.OptionTalusRisberme.ADistanceTete))
                         {
-                            double valTest = action.OptionTalusRisberme.ADistanceTete.Value;
-                            if (valTest > _ctx._LargeurRisbermeMax.Value)
+                            double largeur = action.OptionTalusRisberme.ADistanceTete.Value;
+                            if (largeur > _ctx._LargeurRisbermeMax.Value)
                             {
-                                _ctx._LargeurRisbermeMax.Value = valTest;
+                                _ctx._LargeurRisbermeMax.Value = largeur;
                             }
                         }
 
                         if (!DataHelper.IsNullOrVoid(action.OptionTalusRisberme.BDistanceBase))
                         {
-                            double valTest = action.OptionTalusRisberme.BDistanceBase.Value;
-                            if (valTest > _ctx._LargeurRisbermeMax.Value)
+                            double largeur = action.OptionTalusRisberme.BDistanceBase.Value;
+                            if (largeur > _ctx._LargeurRisbermeMax.Value)
                             {
-                                _ctx._LargeurRisbermeMax.Value = valTest;
+                                _ctx._LargeurRisbermeMax.Value = largeur;
                             }
                         }
                     }

@@ -346,12 +346,12 @@ namespace KRea.DrawingLibrary.Drawing2D
                 {
                     // Walks forward from the action through its phase. Reaching the other action
                     // means it comes after; the walk ends when GetActionAfter returns null.
-                    KReaAction tmp = action;
-                    while (tmp != null)
+                    KReaAction currentAction = action;
+                    while (currentAction != null)
                     {
-                        if (tmp == actionsOfSameType[i])
+                        if (currentAction == actionsOfSameType[i])
                             return true;
-                        tmp = ActionHelper.GetActionAfter(action.ParentPhase, tmp);
+                        currentAction = ActionHelper.GetActionAfter(action.ParentPhase, currentAction);
                     }
                 }
             }
@@ -368,12 +368,12 @@ namespace KRea.DrawingLibrary.Drawing2D
 
                 if (actionsOfSameType[i].ParentPhase.IndexInOrderedPhaseList == action.ParentPhase.IndexInOrderedPhaseList)//same phase
                 {
-                    KReaAction tmp = action;
-                    while (tmp != null)
+                    KReaAction currentAction = action;
+                    while (currentAction != null)
                     {
-                        if (tmp == actionsOfSameType[i])
+                        if (currentAction == actionsOfSameType[i])
                             return true;
-                        tmp = ActionHelper.GetActionAfter(action.ParentPhase, tmp);
+                        currentAction = ActionHelper.GetActionAfter(action.ParentPhase, currentAction);
                     }
                 }
             }

@@ -10,17 +10,17 @@ public class ForcePonctuelle3DRenderer: IAction3DRenderer<ActionForcePonctuelle3
 {
     public GenericChart Render(Drawing3DContext ctx, ActionForcePonctuelle3D action)
     {
-        var toRenderaction = action;
+        var actionToRender = action;
         // A deactivated force that still has its original is drawn at the original's node. Colour,
         // name and arrow extremity still come from the deactivated action.
         if (action.TypeActivation == EnumActiverDesactiver.ReellementDesactive && action.ActionOriginelle != null)
         {
-            toRenderaction = (ActionForcePonctuelle3D)action.ActionOriginelle;
+            actionToRender = (ActionForcePonctuelle3D)action.ActionOriginelle;
         }
 
-        toRenderaction.Noeud.EnsureGlobalCoordinates(action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
+        actionToRender.Noeud.EnsureGlobalCoordinates(action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
 
-        var p = DrawHelpers3D.GetPoint3DFromGlobalCoords(toRenderaction.Noeud);
+        var p = DrawHelpers3D.GetPoint3DFromGlobalCoords(actionToRender.Noeud);
         // A null here is dropped by DrawModel before the charts are combined.
         if (p == null)
         {

@@ -81,12 +81,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             var LongeurRect = maxRaideur * 2;
             var xs = screen1 ? -LongeurRect : LongeurRect;
             var xe = -xs;
-            var MyRectanglePoints = new List<PointF>() {
+            var rectanglePoints = new List<PointF>() {
                 new PointF(xs, verticalPosition - HauteurRect),
                 new PointF(xs, verticalPosition + HauteurRect),
                 new PointF(xe, verticalPosition + HauteurRect),
                 new PointF(xe, verticalPosition - HauteurRect) };
-            using (var gp = ctx._GraphicController.CreateGraphicsPath(MyRectanglePoints))
+            using (var gp = ctx._GraphicController.CreateGraphicsPath(rectanglePoints))
             {
                 ctx._GraphicController.FillPath(gp, pen.Brush);
                 ctx._GraphicController.DrawPath(gp, pen);
@@ -122,7 +122,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         : (location == DrawingSettings.EnumEmplacementToDraw.Droite ? StringAlignment.Near : StringAlignment.Far);
                 }
 
-                var todrawpos = new PointF(horizontalPosition, verticalPosition);
+                var labelPosition = new PointF(horizontalPosition, verticalPosition);
 
                 switch (toDraw)
                 {
@@ -130,11 +130,11 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         ctx._LabelsToDraw.Add(new LabelToDraw((screen1 
                             ? actionAncrageLiaisonToDraw.NiveauAncrageEcran1.DisplayValueAndUnit 
                             : actionAncrageLiaisonToDraw.NiveauAncrageEcran2.DisplayValueAndUnit),
-                            todrawpos, pen.Color, location, actionAncrageLiaisonToDraw, tsHor, StringAlignment.Far));
+                            labelPosition, pen.Color, location, actionAncrageLiaisonToDraw, tsHor, StringAlignment.Far));
                         break;
                     case DrawingSettings.EnumDataToDraw.Raideur:
                         ctx._LabelsToDraw.Add(new LabelToDraw(actionAncrageLiaisonToDraw.Raideur.DisplayValueAndUnit,
-                            todrawpos, pen.Color, location, actionAncrageLiaisonToDraw,
+                            labelPosition, pen.Color, location, actionAncrageLiaisonToDraw,
                             tsHor, StringAlignment.Near));
                         break;
                     case DrawingSettings.EnumDataToDraw.Precontrainte:
@@ -144,7 +144,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         {
                             ctx._LabelsToDraw.Add(new LabelToDraw(
                                 $"{actionAncrageLiaisonToDraw.Precontrainte.Name} = {actionAncrageLiaisonToDraw.Precontrainte.DisplayValueAndUnit}",
-                                todrawpos,
+                                labelPosition,
                                 pen.Color,
                                 location, actionAncrageLiaisonToDraw,
                                 tsHor, StringAlignment.Near));

@@ -63,28 +63,28 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             float ordonnée1 = displayValEmplacementInf;
             float margeY = largeurLierne * 0.1f;
 
-            List<PointF> lernePoints = new List<PointF>();
+            List<PointF> liernePoints = new List<PointF>();
 
             {
                 // Corners in order: wall bottom, far bottom, far top, wall top.
-                lernePoints.Add(new PointF(x, displayValEmplacementInf));
-                lernePoints.Add(new PointF(y, ordonnée1));
+                liernePoints.Add(new PointF(x, displayValEmplacementInf));
+                liernePoints.Add(new PointF(y, ordonnée1));
 
                 float xCoin = y;
                 float yCoin = ordonnée1 + hauteurLierne;
-                lernePoints.Add(new PointF(xCoin, yCoin));
+                liernePoints.Add(new PointF(xCoin, yCoin));
 
                 xCoin = x;
                 yCoin = displayValEmplacementInf + hauteurLierne;
-                lernePoints.Add(new PointF(xCoin, yCoin));
+                liernePoints.Add(new PointF(xCoin, yCoin));
             }
 
-            using (GraphicsPath lernePath = _ctx._GraphicController.CreateGraphicsPath(lernePoints))
+            using (GraphicsPath liernePath = _ctx._GraphicController.CreateGraphicsPath(liernePoints))
             {
                 Pen penLierne = LineStyles.LierneBrush.Pen;
-                _ctx._GraphicController.FillPath(lernePath, penLierne.Brush);
+                _ctx._GraphicController.FillPath(liernePath, penLierne.Brush);
                 penLierne = LineStyles.LierneDrawLine.Pen;
-                _ctx._GraphicController.DrawPath(lernePath, penLierne);
+                _ctx._GraphicController.DrawPath(liernePath, penLierne);
             }
             
             Pen pen = LineStyles.ButonDrawLine.Pen;

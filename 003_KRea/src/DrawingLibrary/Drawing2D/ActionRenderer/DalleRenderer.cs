@@ -126,8 +126,8 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 abscisseMillieu += (abscisseMillieu - ordonnée1) / 2;
                 // The order of the dictionary entries sets the order in which labels are queued.
                 // Labels are only added to _LabelsToDraw here, not painted.
-                SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> dicParamSozil = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(GetEntityToDraw(actionDalleToDraw));
-                foreach (KeyValuePair<EnumDataToDraw, EnumEmplacementToDraw> pair in dicParamSozil)
+                SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> parametres = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(GetEntityToDraw(actionDalleToDraw));
+                foreach (KeyValuePair<EnumDataToDraw, EnumEmplacementToDraw> pair in parametres)
                 {
                     EnumDataToDraw dataToDraw = pair.Key;
                     EnumEmplacementToDraw emplacementToDraw = pair.Value;

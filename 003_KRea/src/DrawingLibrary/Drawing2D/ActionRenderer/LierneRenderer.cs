@@ -97,8 +97,8 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             PointF paintNomCenter = new PointF(y, displayValEmplacementSup);
 
             //Depth
-            SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> dicParamSozil = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(EnumEntityToDraw.Lierne);
-            foreach (KeyValuePair<EnumDataToDraw, EnumEmplacementToDraw> pair in dicParamSozil)
+            SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> parametres = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(EnumEntityToDraw.Lierne);
+            foreach (KeyValuePair<EnumDataToDraw, EnumEmplacementToDraw> pair in parametres)
             {
                 EnumDataToDraw dataToDraw = pair.Key;
                 EnumEmplacementToDraw emplacementToDraw = pair.Value;

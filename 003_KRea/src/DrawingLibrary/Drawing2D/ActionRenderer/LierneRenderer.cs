@@ -55,12 +55,11 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             float hauteurLierne = largeurLierne * CoeffHauteurLierne;
             float x = 0f;
-            float y = ((coteParoi == EnumCoteParoi.AGauche) ? -1 : 1) * largeurLierne;
+            float abscisseExtremite = ((coteParoi == EnumCoteParoi.AGauche) ? -1 : 1) * largeurLierne;
             float displayValEmplacementSup = (float)Helpers.GetValueForDrawing(actionLierneToDraw.NiveauApplication);
             // The bottom edge sits half a height below the level, so the rectangle is centred on
             // it. For example, level -3 and height 5 give -5.5 to -0.5.
             float displayValEmplacementInf = displayValEmplacementSup - hauteurLierne / 2;
-            float ordonnée1 = displayValEmplacementInf;
             float margeY = largeurLierne * 0.1f;
 
             List<PointF> liernePoints = new List<PointF>();
@@ -68,10 +67,10 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             {
                 // Corners in order: wall bottom, far bottom, far top, wall top.
                 liernePoints.Add(new PointF(x, displayValEmplacementInf));
-                liernePoints.Add(new PointF(y, ordonnée1));
+                liernePoints.Add(new PointF(abscisseExtremite, displayValEmplacementInf));
 
-                float xCoin = y;
-                float yCoin = ordonnée1 + hauteurLierne;
+                float xCoin = abscisseExtremite;
+                float yCoin = displayValEmplacementInf + hauteurLierne;
                 liernePoints.Add(new PointF(xCoin, yCoin));
 
                 xCoin = x;
@@ -94,7 +93,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // Only KReaAction implementations have a name. Depth and stiffness labels cast to
             // KReaAction as well, so any other implementation throws there.
             string lierneNom = (actionLierneToDraw is KReaAction kreaAction) ? kreaAction.DisplayName : string.Empty;
-            PointF paintNomCenter = new PointF(y, displayValEmplacementSup);
+            PointF paintNomCenter = new PointF(abscisseExtremite, displayValEmplacementSup);
 
             //Depth
             SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> parametres = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(EnumEntityToDraw.Lierne);

@@ -50,7 +50,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 !actionDalleToDraw.RaideurSurfacique.IsNullOrVoid()
             )
             {
-                float dalleGoodX = (_ctx.LargeurZoneDessin) / 2F;
+                float longueurDalle = (_ctx.LargeurZoneDessin) / 2F;
                 // The slab is drawn on the side opposite the screen: the left screen draws it to
                 // the right.
                 EnumCoteParoi coteParoi = _ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche
@@ -62,49 +62,48 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     coteParoi = EnumCoteParoi.AGauche;
                 }
 
-                // Signed far end of the slab. For example, a drawing width of 400 gives dalleGoodX
-                // = 200, so -200 on the left and 200 on the right.
-                float abscisseMuret = (coteParoi == EnumCoteParoi.AGauche ? -1f : 1) * dalleGoodX;
+                // Signed far end of the slab. For example, a drawing width of 400 gives
+                // longueurDalle = 200, so -200 on the left and 200 on the right.
+                float abscisseMuret = (coteParoi == EnumCoteParoi.AGauche ? -1f : 1) * longueurDalle;
                 float displayValEmplacementSup = (float)Helpers.GetValueForDrawing(actionDalleToDraw.NiveauSuperieur);
                 float displayValEmplacementInf = (float)Helpers.GetValueForDrawing(actionDalleToDraw.NiveauBaseDalle);
-                float x = 0;
-                float y = 0;
+                float abscisse1 = 0;
+                float abscisse2 = 0;
 
-                float abscisseMillieu = displayValEmplacementInf;
-                float ordonnée1 = displayValEmplacementSup;
-                // Below, x and y both hold abscissas and abscisseMillieu and ordonnée1 both hold
-                // ordinates. The eight points trace the rectangle (0,inf) to (0,sup) to
-                // (muret,sup) to (muret,inf) and back to (0,inf), with each corner added twice.
+                float ordonnee1 = displayValEmplacementInf;
+                float ordonnee2 = displayValEmplacementSup;
+                // The eight points trace the rectangle (0,inf) to (0,sup) to (muret,sup) to
+                // (muret,inf) and back to (0,inf), with each corner added twice.
                 List<PointF> dallePoints = new List<PointF>();
-                PointF emplacementSupMuret = new PointF(x, abscisseMillieu); PointF emplacementInfMuret = new PointF(y, ordonnée1);
+                PointF emplacementSupMuret = new PointF(abscisse1, ordonnee1); PointF emplacementInfMuret = new PointF(abscisse2, ordonnee2);
 
-                dallePoints.Add(new PointF(x, abscisseMillieu));
-                dallePoints.Add(new PointF(y, ordonnée1));
+                dallePoints.Add(new PointF(abscisse1, ordonnee1));
+                dallePoints.Add(new PointF(abscisse2, ordonnee2));
 
-                x = 0f;
-                y = abscisseMuret;
-                abscisseMillieu = displayValEmplacementSup;
-                ordonnée1 = abscisseMillieu;
+                abscisse1 = 0f;
+                abscisse2 = abscisseMuret;
+                ordonnee1 = displayValEmplacementSup;
+                ordonnee2 = ordonnee1;
 
-                dallePoints.Add(new PointF(x, abscisseMillieu));
-                dallePoints.Add(new PointF(y, ordonnée1));
+                dallePoints.Add(new PointF(abscisse1, ordonnee1));
+                dallePoints.Add(new PointF(abscisse2, ordonnee2));
 
-                y = abscisseMuret;
-                x = abscisseMuret;
-                ordonnée1 = displayValEmplacementSup;
-                abscisseMillieu = displayValEmplacementInf; emplacementSupMuret = new PointF(x, abscisseMillieu); emplacementInfMuret = new PointF(y, ordonnée1);
-                dallePoints.Add(new PointF(y, ordonnée1));
-                dallePoints.Add(new PointF(x, abscisseMillieu));
+                abscisse2 = abscisseMuret;
+                abscisse1 = abscisseMuret;
+                ordonnee2 = displayValEmplacementSup;
+                ordonnee1 = displayValEmplacementInf; emplacementSupMuret = new PointF(abscisse1, ordonnee1); emplacementInfMuret = new PointF(abscisse2, ordonnee2);
+                dallePoints.Add(new PointF(abscisse2, ordonnee2));
+                dallePoints.Add(new PointF(abscisse1, ordonnee1));
 
-                x = 0f;
-                y = abscisseMuret;
-                abscisseMillieu = displayValEmplacementInf;
-                ordonnée1 = abscisseMillieu; emplacementSupMuret = new PointF(x, abscisseMillieu); emplacementInfMuret = new PointF(y, ordonnée1);
-                dallePoints.Add(new PointF(y, ordonnée1));
-                dallePoints.Add(new PointF(x, abscisseMillieu));
+                abscisse1 = 0f;
+                abscisse2 = abscisseMuret;
+                ordonnee1 = displayValEmplacementInf;
+                ordonnee2 = ordonnee1; emplacementSupMuret = new PointF(abscisse1, ordonnee1); emplacementInfMuret = new PointF(abscisse2, ordonnee2);
+                dallePoints.Add(new PointF(abscisse2, ordonnee2));
+                dallePoints.Add(new PointF(abscisse1, ordonnee1));
 
                 Pen pen;
-                PointF centrePipe;
+                PointF positionNom;
 
                 // The fill goes first so that the outline is painted over it. The path is disposed
                 // on leaving this block. The slab uses the tie-beam (Lierne) fill and line styles.
@@ -120,10 +119,10 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 pen = LineStyles.ButonDrawLine.Pen;
 
                 // The name is anchored at the far end of the slab's top edge.
-                centrePipe = new PointF(abscisseMuret, displayValEmplacementSup);
+                positionNom = new PointF(abscisseMuret, displayValEmplacementSup);
 
                 //Depth
-                abscisseMillieu += (abscisseMillieu - ordonnée1) / 2;
+                ordonnee1 += (ordonnee1 - ordonnee2) / 2;
                 // The order of the dictionary entries sets the order in which labels are queued.
                 // Labels are only added to _LabelsToDraw here, not painted.
                 SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> parametres = MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(GetEntityToDraw(actionDalleToDraw));
@@ -134,7 +133,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     StringAlignment alignmentH = StringAlignment.Center;
                     StringAlignment alignmentV = StringAlignment.Far;
 
-                    // Label abscissa for each placement. With dalleGoodX = 200 and
+                    // Label abscissa for each placement. With longueurDalle = 200 and
                     // ProduitInertieSectionMaxValue = 10: AGauche with the slab on the left gives
                     // -205, just past the slab end, and with the slab on the right gives -10.
                     // Milieu gives ±102.5.
@@ -143,42 +142,42 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         case EnumEmplacementToDraw.AGauche:
                             if (coteParoi == EnumCoteParoi.AGauche)
                             {
-                                x = -(dalleGoodX + _ctx.ProduitInertieSectionMaxValue / 2);
+                                abscisse1 = -(longueurDalle + _ctx.ProduitInertieSectionMaxValue / 2);
                                 alignmentH = StringAlignment.Near;
-                                abscisseMillieu = displayValEmplacementSup;
-                                y = x;
-                                ordonnée1 = displayValEmplacementInf;
+                                ordonnee1 = displayValEmplacementSup;
+                                abscisse2 = abscisse1;
+                                ordonnee2 = displayValEmplacementInf;
                             }
                             else
                             {
-                                x = -_ctx.ProduitInertieSectionMaxValue;
-                                abscisseMillieu = displayValEmplacementSup;
-                                y = x;
-                                ordonnée1 = displayValEmplacementInf; alignmentH = StringAlignment.Near;
+                                abscisse1 = -_ctx.ProduitInertieSectionMaxValue;
+                                ordonnee1 = displayValEmplacementSup;
+                                abscisse2 = abscisse1;
+                                ordonnee2 = displayValEmplacementInf; alignmentH = StringAlignment.Near;
                             }
 
                             break;
                         case EnumEmplacementToDraw.Milieu:
-                            x = (coteParoi == EnumCoteParoi.AGauche ? -1f : 1) * (dalleGoodX + _ctx.ProduitInertieSectionMaxValue / 2) / 2;
-                            abscisseMillieu = displayValEmplacementSup;
-                            y = x;
-                            ordonnée1 = displayValEmplacementInf; alignmentH = StringAlignment.Center; alignmentV = StringAlignment.Near;
+                            abscisse1 = (coteParoi == EnumCoteParoi.AGauche ? -1f : 1) * (longueurDalle + _ctx.ProduitInertieSectionMaxValue / 2) / 2;
+                            ordonnee1 = displayValEmplacementSup;
+                            abscisse2 = abscisse1;
+                            ordonnee2 = displayValEmplacementInf; alignmentH = StringAlignment.Center; alignmentV = StringAlignment.Near;
                             break;
                         case EnumEmplacementToDraw.ADroite:
                             if (coteParoi == EnumCoteParoi.AGauche)
                             {
-                                x = _ctx.ProduitInertieSectionMaxValue;
+                                abscisse1 = _ctx.ProduitInertieSectionMaxValue;
                                 alignmentH = StringAlignment.Far;
-                                abscisseMillieu = displayValEmplacementSup;
+                                ordonnee1 = displayValEmplacementSup;
                             }
                             else
                             {
-                                x = dalleGoodX + _ctx.ProduitInertieSectionMaxValue / 2;
+                                abscisse1 = longueurDalle + _ctx.ProduitInertieSectionMaxValue / 2;
                                 alignmentH = StringAlignment.Far;
-                                abscisseMillieu = displayValEmplacementSup;
+                                ordonnee1 = displayValEmplacementSup;
                             }
-                            y = x;
-                            ordonnée1 = displayValEmplacementInf;
+                            abscisse2 = abscisse1;
+                            ordonnee2 = displayValEmplacementInf;
                             break;
                         case EnumEmplacementToDraw.Rien:
                             break;
@@ -187,10 +186,10 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                             continue;
                     }
 
-                    // In every placed case y equals x, so the top label and the base label stack
-                    // vertically at the same abscissa.
-                    emplacementSupMuret = new PointF(x, abscisseMillieu);
-                    emplacementInfMuret = new PointF(y, ordonnée1);
+                    // In every placed case abscisse2 equals abscisse1, so the top label and the base
+                    // label stack vertically at the same abscissa.
+                    emplacementSupMuret = new PointF(abscisse1, ordonnee1);
+                    emplacementInfMuret = new PointF(abscisse2, ordonnee2);
                     switch (dataToDraw)
                     {
                         case EnumDataToDraw.Depth:
@@ -206,7 +205,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         case EnumDataToDraw.UserDefinedName:
                             // The name is drawn immediately instead of being queued, and the
                             // placement setting is ignored.
-                            _ctx.DrawNom(actionDalleToDraw.UserDefinedName, centrePipe, pen.Color, coteParoi, StringAlignment.Far);
+                            _ctx.DrawNom(actionDalleToDraw.UserDefinedName, positionNom, pen.Color, coteParoi, StringAlignment.Far);
                             break;
                     }
                 }

@@ -161,28 +161,28 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             PointF flcEndPoint = new PointF(startX, endY);
             PointF flcEndPoint_flc = new PointF(endX_flc, endY_flc);
             PointF flcStartPoint_flc = new PointF(endX_flc, startY_flc);
-            Pen pd = LineStyles.SurchargeDrawLine.Pen;
+            Pen pen = LineStyles.SurchargeDrawLine.Pen;
 
             // dessiner le trait horizontal
             if (actionSurchargeToDraw.TypeAction == EnumActions.HalfLineSurchargeCaquot
                || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireCaquot
                || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeRectangulaire)
             {
-                _ctx._GraphicController.DrawLine(pd,
+                _ctx._GraphicController.DrawLine(pen,
                     flcEndPoint,
                     flcEndPoint_flc);
             }
             else
             {
-                _ctx._GraphicController.DrawLine(pd, flcEndPoint, flcEndPoint_flc);
+                _ctx._GraphicController.DrawLine(pen, flcEndPoint, flcEndPoint_flc);
             }
 
             // A negative overload points the arrow up, away from the ground; otherwise it points
             // down onto the level.
             if (actionSurchargeToDraw.ValeurSurchargeNegative)
-                _ctx._GraphicController.DrawArrow(pd, flcStartPoint, flcEndPoint);
+                _ctx._GraphicController.DrawArrow(pen, flcStartPoint, flcEndPoint);
             else
-                _ctx._GraphicController.DrawArrow(pd, flcEndPoint, flcStartPoint);
+                _ctx._GraphicController.DrawArrow(pen, flcEndPoint, flcStartPoint);
 
             // On the Butons side endX_flc - startX is positive, since startX is the leftmost point
             // there. For a span of 10 this gives round(5) = 5 arrows, at most 20.
@@ -198,8 +198,8 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 nbTraits = 2;
             else
             {
-                System.Math.DivRem(nbTraits, 2, out int r2);
-                if (r2 != 0)
+                System.Math.DivRem(nbTraits, 2, out int reste);
+                if (reste != 0)
                     nbTraits += 1;
             }
 
@@ -226,7 +226,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     int offSet = (int)System.Math.Floor((_font.Size * 1.33d) / 2d + ((deltaYDrawn - _font.Size * 1.33) / 2));
                     float PointY = _ctx._GraphicController.UnscaleY(PointYMaxDrawn - offSet);
                     flcStartPoint = new PointF(startX, PointY);
-                    _ctx._LabelsToDraw.Add(new LabelToDraw(descriptionSurcharge, flcStartPoint, pd.Color, DrawingSettings.EnumEmplacementToDraw.Milieu, actionSurchargeToDraw, StringAlignment.Center, StringAlignment.Center));
+                    _ctx._LabelsToDraw.Add(new LabelToDraw(descriptionSurcharge, flcStartPoint, pen.Color, DrawingSettings.EnumEmplacementToDraw.Milieu, actionSurchargeToDraw, StringAlignment.Center, StringAlignment.Center));
                 }
                 else
                 {
@@ -235,9 +235,9 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     flcEndPoint = new PointF(endX, endY);
 
                     if (actionSurchargeToDraw.ValeurSurchargeNegative)
-                        _ctx._GraphicController.DrawArrow(pd, flcStartPoint, flcEndPoint);
+                        _ctx._GraphicController.DrawArrow(pen, flcStartPoint, flcEndPoint);
                     else
-                        _ctx._GraphicController.DrawArrow(pd, flcEndPoint, flcStartPoint);
+                        _ctx._GraphicController.DrawArrow(pen, flcEndPoint, flcStartPoint);
                 }
             }
 
@@ -322,7 +322,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 {
 
                     case DrawingSettings.EnumDataToDraw.ValeurForceLineique:
-                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionSurchargeToDraw.ValeurSurchargeToDisplay.DisplayValueAndUnit, startPoint, pd.Color, emplacement, actionSurchargeToDraw, alignStrHorz, alignStrVert));
+                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionSurchargeToDraw.ValeurSurchargeToDisplay.DisplayValueAndUnit, startPoint, pen.Color, emplacement, actionSurchargeToDraw, alignStrHorz, alignStrVert));
                         break;
 
                     default:

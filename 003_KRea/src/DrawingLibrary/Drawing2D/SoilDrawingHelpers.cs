@@ -138,9 +138,9 @@ namespace KRea.DrawingLibrary.Drawing2D
             // dessiner la couche en rouge si elle a été modifiée dans la phase actuelle
             if (soil.IsModified)
             {
-                Brush pen = LineStyles.RedefinitionCouchesSolsDrawLine.Pen.Brush;
-                ctx._GraphicController.DrawModificationCouchesSols(pen, 30, xa, xd, top, bot);
-                pen.Dispose();
+                Brush brush = LineStyles.RedefinitionCouchesSolsDrawLine.Pen.Brush;
+                ctx._GraphicController.DrawModificationCouchesSols(brush, 30, xa, xd, top, bot);
+                brush.Dispose();
             }
 
             #region "labels"

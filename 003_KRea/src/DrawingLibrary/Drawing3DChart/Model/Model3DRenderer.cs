@@ -58,23 +58,23 @@ public class Model3DRenderer : IDisposable
         {
             var selectedphase = _ctx.Project.DonneesProjet1.Phasage.Phases[_ctx.SelectedPhaseIndex];
 
-            var layer1Types = new List<EnumActions>();
+            var actionTypes3D = new List<EnumActions>();
 
             foreach (var actionEnum in Enum.GetValues(typeof(EnumActions)))
             {
                 if (((EnumActions)actionEnum).IsAction3D())
                 {
-                    layer1Types.Add((EnumActions)actionEnum);
+                    actionTypes3D.Add((EnumActions)actionEnum);
                 }
             }
 
             var parentPhases = _ctx.Project.DonneesProjet1.Phasage.Phases[_ctx.SelectedPhaseIndex].GetAllParentPhases(true);
 
-            foreach (var layer1type in layer1Types)
+            foreach (var actionType in actionTypes3D)
             {
                 // Actions from the initial phase up to the selected one are drawn, so those set in
                 // earlier phases stay visible.
-                var actionsToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(layer1type, selectedphase);
+                var actionsToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(actionType, selectedphase);
 
                 foreach (var action in actionsToDraw)
                 {

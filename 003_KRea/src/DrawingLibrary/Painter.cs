@@ -2690,12 +2690,11 @@ namespace KRea.DrawingLibrary
             _ctx._GraphicController.DrawLine(penBlind, pSupDroit, pInfDroit);
 
             //hachures horizontales
-            float l = _ctx.HauteurZoneDessin / 40;
-            int index = (int)System.Math.Round(((double)((yh - yg) / l)), 0);
-            float dy = l;
+            float pasHachures = _ctx.HauteurZoneDessin / 40;
+            int index = (int)System.Math.Round(((double)((yh - yg) / pasHachures)), 0);
             for (int i = 1; i < index; i++)
             {
-                yd -= dy;
+                yd -= pasHachures;
                 yg = yd;
 
                 pInf = new System.Drawing.PointF(xb, yd);

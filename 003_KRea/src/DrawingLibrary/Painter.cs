@@ -2037,9 +2037,9 @@ namespace KRea.DrawingLibrary
             //Erreurs de dernière section
             if (_ctx._SectionsEcranToDraw == null || _ctx._SectionsEcranToDraw.Count == 0)
             {
-                float v = _ctx._GraphicController.UnscaleY(_ctx._GraphicController.MarginY) / 3;
+                float offsetY = _ctx._GraphicController.UnscaleY(_ctx._GraphicController.MarginY) / 3;
                 string msg = Project.Localizer["DefinitionEcranForm.SuppressionDerniereSection", LocalizedGroup.FormMessages];
-                _ctx._GraphicController.DrawLabel(new LabelToDraw(msg, new PointF(0, -v), System.Drawing.Color.Red, StringAlignment.Center, StringAlignment.Center));
+                _ctx._GraphicController.DrawLabel(new LabelToDraw(msg, new PointF(0, -offsetY), System.Drawing.Color.Red, StringAlignment.Center, StringAlignment.Center));
             }
         }
 
@@ -2232,14 +2232,14 @@ namespace KRea.DrawingLibrary
         private void DrawProjectSettings(bool isMinimized)
         {
             if (MainForm.ActiveProject == null) { return; }
-            float v = _ctx._GraphicController.UnscaleY(_ctx._GraphicController.MarginY) / 3;
+            float offsetY = _ctx._GraphicController.UnscaleY(_ctx._GraphicController.MarginY) / 3;
             // The depth arrow is drawn only on the Paroi1 screen.
             if (_ctx.Ecran == EnumEcran.Paroi1)
             {
                 _ctx._GraphicController.DrawFlecheCoteProfondeur(LineStyles.ProjectSettingsDrawLine.Pen, new PointF(_ctx._xMin, _ctx._yMax), isMinimized);
             }
 
-            float y = _ctx._yMin - v;
+            float y = _ctx._yMin - offsetY;
 
             if (MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Paroi1PlusParoi2)
             {
@@ -2259,7 +2259,7 @@ namespace KRea.DrawingLibrary
 
             if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
             {
-                y -= v;
+                y -= offsetY;
                 _ctx._LabelsToDraw.Add(new LabelToDraw(_ctx.Ecran.LocalizedString(), new PointF(0, y), System.Drawing.SystemColors.InfoText, StringAlignment.Center, StringAlignment.Center));
             }
 
@@ -2267,7 +2267,7 @@ namespace KRea.DrawingLibrary
             string strInformationPhase = string.Empty;
             if (!string.IsNullOrEmpty(strInformationPhase))
             {
-                _ctx._LabelsToDraw.Add(new LabelToDraw(strInformationPhase, new PointF(0, _ctx._yMax + 2 * v), System.Drawing.SystemColors.InfoText, StringAlignment.Center, StringAlignment.Center));
+                _ctx._LabelsToDraw.Add(new LabelToDraw(strInformationPhase, new PointF(0, _ctx._yMax + 2 * offsetY), System.Drawing.SystemColors.InfoText, StringAlignment.Center, StringAlignment.Center));
             }
         }
 

@@ -273,9 +273,9 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
 
             // Queue du tirant à 5 m derrière le point d'ancrage
             return new Point3D(
-                p1.X - 5 * direction.X,
-                p1.Y - 5 * direction.Y,
-                p1.Z - 5 * direction.Z
+                p1.X - DEFAULT_LENGTH * direction.X,
+                p1.Y - DEFAULT_LENGTH * direction.Y,
+                p1.Z - DEFAULT_LENGTH * direction.Z
             );
         }
         public static Point3D GetWallNormal(Structure3D structure, int numeroEcran, EnumCoteParoi coteApplication)
@@ -351,9 +351,9 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
 
             // Queue de flèche = 5m derrière le point d'application
             return new Point3D(
-                p1.X - 5 * fx,
-                p1.Y - 5 * fy,
-                p1.Z - 5 * fz
+                p1.X - DEFAULT_LENGTH * fx,
+                p1.Y - DEFAULT_LENGTH * fy,
+                p1.Z - DEFAULT_LENGTH * fz
             );
         }
         public static GenericChart DrawArrow(

@@ -114,10 +114,10 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
             // Taille relative selon l'étendue du projet
             double maxSize = Math.Min(ctx.Xmax, ctx.Ymax);
             maxSize = Math.Min(maxSize, ctx.Zmax - ctx.Zmin);
-            double lenghtOfAxis = 0.25 * maxSize;
+            double lengthOfAxis = 0.25 * maxSize;
 
             // Taille de la tête des axes
-            double headLength = 0.2 * lenghtOfAxis;
+            double headLength = 0.2 * lengthOfAxis;
             double headRadius = DEFAULT_HEAD_RADIUS_RATIO * headLength;
             // The axes start at the base level of the last section, or at 0 when there are no
             // sections, so they sit at the bottom of the wall.
@@ -129,21 +129,21 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
             return new List<GenericChart>
     {
         // X axis
-        DrawHelpers3D.DrawArrow(originPoint, new Point3D(lenghtOfAxis, 0, levelZInitial), axisColor, "X",
+        DrawHelpers3D.DrawArrow(originPoint, new Point3D(lengthOfAxis, 0, levelZInitial), axisColor, "X",
             headLength, headRadius, segments: 12, shaftWidth: 4),
 
         // Y axis
-        DrawHelpers3D.DrawArrow(originPoint, new Point3D(0, lenghtOfAxis, levelZInitial), axisColor, "Y",
+        DrawHelpers3D.DrawArrow(originPoint, new Point3D(0, lengthOfAxis, levelZInitial), axisColor, "Y",
             headLength, headRadius, segments: 12, shaftWidth: 4),
 
         // Z axis
-        DrawHelpers3D.DrawArrow(originPoint, new Point3D(0, 0, lenghtOfAxis + levelZInitial), axisColor, "Z",
+        DrawHelpers3D.DrawArrow(originPoint, new Point3D(0, 0, lengthOfAxis + levelZInitial), axisColor, "Z",
             headLength, headRadius, segments: 12, shaftWidth: 4),
 
         // ----- LABELS -----
-        DrawHelpers3D.DrawLabel(new Point3D(lenghtOfAxis * 1.1, 0.0, levelZInitial), "X", 0.0),
-        DrawHelpers3D.DrawLabel(new Point3D(0.0, lenghtOfAxis * 1.1, levelZInitial), "Y", 0.0),
-        DrawHelpers3D.DrawLabel(new Point3D(0.0, 0.0, lenghtOfAxis * 1.1 + levelZInitial), "Z", 0.0)
+        DrawHelpers3D.DrawLabel(new Point3D(lengthOfAxis * 1.1, 0.0, levelZInitial), "X", 0.0),
+        DrawHelpers3D.DrawLabel(new Point3D(0.0, lengthOfAxis * 1.1, levelZInitial), "Y", 0.0),
+        DrawHelpers3D.DrawLabel(new Point3D(0.0, 0.0, lengthOfAxis * 1.1 + levelZInitial), "Z", 0.0)
     };
         }
 
@@ -420,13 +420,13 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
             // both. Together they give an orthogonal basis for the circle at the cone base.
             var perp2 = CrossProduct(unitDirection, perp1);
 
-            var p1Length = Math.Sqrt(perp1.X * perp1.X + perp1.Y * perp1.Y + perp1.Z * perp1.Z);
-            var perp2Lenght = Math.Sqrt(perp2.X * perp2.X + perp2.Y * perp2.Y + perp2.Z * perp2.Z);
+            var perp1Length = Math.Sqrt(perp1.X * perp1.X + perp1.Y * perp1.Y + perp1.Z * perp1.Z);
+            var perp2Length = Math.Sqrt(perp2.X * perp2.X + perp2.Y * perp2.Y + perp2.Z * perp2.Z);
 
             // Both vectors are normalised so the base circle has radius autoHeadRadius. perp1 is
             // not unit length until here, because its size depends on the input direction.
-            perp1 = new Point3D(perp1.X / p1Length, perp1.Y / p1Length, perp1.Z / p1Length);
-            perp2 = new Point3D(perp2.X / perp2Lenght, perp2.Y / perp2Lenght, perp2.Z / perp2Lenght);
+            perp1 = new Point3D(perp1.X / perp1Length, perp1.Y / perp1Length, perp1.Z / perp1Length);
+            perp2 = new Point3D(perp2.X / perp2Length, perp2.Y / perp2Length, perp2.Z / perp2Length);
 
             // Générer les points du cercle à la base du cône
             var basePoints = new List<Point3D>();

@@ -29,10 +29,10 @@ public static class Result3DChartRenderer
 
         // The phase must be attached to a phasage, project data and project. Otherwise this chain
         // throws before anything is drawn.
-        Structure3D converter = phase.ParentPhasage.ParentDonneesProjet.ParentProject.Structure3D;
+        Structure3D structure3D = phase.ParentPhasage.ParentDonneesProjet.ParentProject.Structure3D;
         // Only the wall count is kept. It sets the upper bound of the Ecran indices treated as
         // screens.
-        var countWall = Structure3DHelper.GetStructureWalls(converter).Count;
+        var countWall = Structure3DHelper.GetStructureWalls(structure3D).Count;
 
         if (result == EnumResults3D.Deplacements)
         {
@@ -351,9 +351,9 @@ public static class Result3DChartRenderer
 
         // The depth axis spans from the structure head level to the base of the last section,
         // whatever the range of the plotted points.
-        var zTopCote = converter.CoteTete.ValueForChartControl;
+        var zTopCote = structure3D.CoteTete.ValueForChartControl;
         // Sections[^1] throws when the structure has no sections.
-        var lastSection = converter.Sections[^1];
+        var lastSection = structure3D.Sections[^1];
         var zBottomCote = lastSection.BaseSection.ValueForChartControl;
 
         // With DistanceSolRadiers the bottom level is given first, which flips the z axis
@@ -470,10 +470,10 @@ public static class Result3DChartRenderer
         // All traces are merged in the order added, so nodes, then edges, then triangles.
         var chart = GenericChart.combine(charts);
 
-        var converter = project.Structure3D;
-        var zTopCote = converter.CoteTete.ValueForChartControl;
+        var structure3D = project.Structure3D;
+        var zTopCote = structure3D.CoteTete.ValueForChartControl;
         // As in DrawResultsPlot, this throws when the structure has no sections.
-        var lastSection = converter.Sections[^1];
+        var lastSection = structure3D.Sections[^1];
         var zBottomCote = lastSection.BaseSection.ValueForChartControl;
 
         var scalesCommon = project.ProjectOptions.TypeProjetCotesProfondeurs ==

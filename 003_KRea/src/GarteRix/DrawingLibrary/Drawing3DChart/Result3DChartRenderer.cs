@@ -245,8 +245,7 @@ public static class Result3DChartRenderer
                 Y.Add(def.Y.ValueForChartControl);
                 Z.Add(def.Z.ValueForChartControl);
                 Values.Add(val);
-                var str = $"Val: {val:F2}";
-                Text.Add(str);
+                Text.Add($"Val: {val:F2}");
             }
         }
 

@@ -67,13 +67,13 @@ public class TirantLiaison3DCodec : DeactivatableActionCodec<ActionTirantLiaison
         // from the original activation when both links exist.
         if (action.ActionCible != null && action.ActionOriginelle != null)
         {
-            ActionTirantLiaison3D copy = (ActionTirantLiaison3D)action.ActionOriginelle;
+            ActionTirantLiaison3D original = (ActionTirantLiaison3D)action.ActionOriginelle;
             // CopyFrom takes the project reached through phase, phasing and project data, so
             // ParentPhase must be set before decoding.
-            action.Noeud1.CopyFrom(copy.Noeud1, action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
-            action.Noeud2.CopyFrom(copy.Noeud2, action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
-            action.CoteApplication = copy.CoteApplication;
-            action.CoefficientDilatationThermiqueLineique.CopyFrom(copy.CoefficientDilatationThermiqueLineique);
+            action.Noeud1.CopyFrom(original.Noeud1, action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
+            action.Noeud2.CopyFrom(original.Noeud2, action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
+            action.CoteApplication = original.CoteApplication;
+            action.CoefficientDilatationThermiqueLineique.CopyFrom(original.CoefficientDilatationThermiqueLineique);
         }
 
         int i = 3 + wordOffset;

@@ -51,11 +51,11 @@ public class TirantScelle3DCodec : DeactivatableActionCodec<ActionTirantScelle3D
         // original activation.
         if (action.ActionCible != null && action.ActionOriginelle != null)
         {
-            ActionTirantScelle3D copy = (ActionTirantScelle3D)action.ActionOriginelle;
-            action.Noeud.CopyFrom(copy.Noeud, action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
-            action.CoteApplication = copy.CoteApplication;
-            action.Angle.CopyFrom(copy.Angle);
-            action.InclinaisonTirantPlanVertical.CopyFrom(copy.InclinaisonTirantPlanVertical);
+            ActionTirantScelle3D original = (ActionTirantScelle3D)action.ActionOriginelle;
+            action.Noeud.CopyFrom(original.Noeud, action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
+            action.CoteApplication = original.CoteApplication;
+            action.Angle.CopyFrom(original.Angle);
+            action.InclinaisonTirantPlanVertical.CopyFrom(original.InclinaisonTirantPlanVertical);
         }
 
         int i = 3 + wordOffset;

@@ -1856,8 +1856,7 @@ namespace KRea.DrawingLibrary
                         // 0.5 = 6.5 m below the head.
                         float valeurLongueur = (float)(action.LongueurUtile.Value + action.LongueurScellement.Value / 2);
                         float valAngle = (float)System.Math.Sin(action.Angle);
-                        float val = (float)(niveau - (valeurLongueur * valAngle));
-                        y = val;
+                        y = (float)(niveau - (valeurLongueur * valAngle));
                         if (_ctx._yMax < y)
                         {
                             _ctx._yMax = y;

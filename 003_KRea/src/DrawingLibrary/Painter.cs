@@ -1025,10 +1025,10 @@ namespace KRea.DrawingLibrary
 
                     double distance = (DataHelper.IsNullOrVoid(action.DistanceEcran) ? 0 : action.DistanceEcran.Value);
                     double largeur = (DataHelper.IsNullOrVoid(action.LargeurApplication) ? 0 : action.LargeurApplication.Value);
-                    double surcharge = distance + largeur;
-                    if (surcharge > _largeurSurchargeMax.Value)
+                    double largeurSurcharge = distance + largeur;
+                    if (largeurSurcharge > _largeurSurchargeMax.Value)
                     {
-                        _largeurSurchargeMax.Value = surcharge;
+                        _largeurSurchargeMax.Value = largeurSurcharge;
                     }
                 }
             }

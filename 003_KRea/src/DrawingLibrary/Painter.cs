@@ -3120,7 +3120,7 @@ namespace KRea.DrawingLibrary
             PointF p1 = new PointF(x2, y2);
             PointF p2 = new PointF(x1, y1);
 
-            Pen penLierne = LineStyles.ButonDrawLine.Pen;
+            Pen penButon = LineStyles.ButonDrawLine.Pen;
 
             //3 lignes debut
             List<PointF> listOfPoints = new List<PointF>();
@@ -3148,10 +3148,10 @@ namespace KRea.DrawingLibrary
             //lignes fin
             using (GraphicsPath gp = _ctx._GraphicController.CreateGraphicsPath(listOfPoints))
             {
-                Pen penRemblaiement = LineStyles.LierneBrush.Pen;
-                _ctx._GraphicController.FillPath(gp, penRemblaiement.Brush);
-                penRemblaiement = LineStyles.LierneDrawLine.Pen;
-                _ctx._GraphicController.DrawPath(gp, penRemblaiement);
+                Pen penLierne = LineStyles.LierneBrush.Pen;
+                _ctx._GraphicController.FillPath(gp, penLierne.Brush);
+                penLierne = LineStyles.LierneDrawLine.Pen;
+                _ctx._GraphicController.DrawPath(gp, penLierne);
             }
 
             y2 = y2 + ((y2 - y1) / 2);
@@ -3225,11 +3225,11 @@ namespace KRea.DrawingLibrary
                     // The upper and lower levels are labelled together under the NiveauSuperieur
                     // setting.
                     case DrawingSettings.EnumDataToDraw.NiveauSuperieur:
-                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionAppuiToDraw.NiveauSuperieur.DisplayValueAndUnit, p1, penLierne.Color, emplacementToDraw, actionAppuiToDraw, alignX, alignY));
-                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionAppuiToDraw.NiveauInferieur.DisplayValueAndUnit, p2, penLierne.Color, emplacementToDraw, actionAppuiToDraw, alignX, alignY));
+                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionAppuiToDraw.NiveauSuperieur.DisplayValueAndUnit, p1, penButon.Color, emplacementToDraw, actionAppuiToDraw, alignX, alignY));
+                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionAppuiToDraw.NiveauInferieur.DisplayValueAndUnit, p2, penButon.Color, emplacementToDraw, actionAppuiToDraw, alignX, alignY));
                         break;
                     case DrawingSettings.EnumDataToDraw.RaideurSurfacique:
-                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionAppuiToDraw.RaideurSurfacique.DisplayValueAndUnit, p1, penLierne.Color, emplacementToDraw, actionAppuiToDraw, alignX, alignY));
+                        _ctx._LabelsToDraw.Add(new LabelToDraw(actionAppuiToDraw.RaideurSurfacique.DisplayValueAndUnit, p1, penButon.Color, emplacementToDraw, actionAppuiToDraw, alignX, alignY));
                         break;
                 }
             }

@@ -2138,8 +2138,7 @@ namespace KRea.DrawingLibrary
         {
             if (donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)
             {
-                Phase p = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex];
-                Phase phase = p;
+                Phase phase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex];
                 // The first phase never shows over-excavation.
                 if (phase.IndexInOrderedPhaseList > 0)
                 {

@@ -271,14 +271,14 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
         {
             Tools.CreateGaucheDroiteRadioGroupAccordingToProjectType(ctlCoteAncrageRadio, source.GetNumEcran());
 
-            string str1 = Project.Localizer["EnumActiverDesactiver.Activer" , LocalizedGroup.Enumerations];
-            string str2 = Project.Localizer["EnumActiverDesactiver.Desactiver" , LocalizedGroup.Enumerations];
-            string str3 = Project.Localizer["EnumActiverDesactiver.Modifier" , LocalizedGroup.Enumerations];
+            string activer = Project.Localizer["EnumActiverDesactiver.Activer" , LocalizedGroup.Enumerations];
+            string desactiver = Project.Localizer["EnumActiverDesactiver.Desactiver" , LocalizedGroup.Enumerations];
+            string modifier = Project.Localizer["EnumActiverDesactiver.Modifier" , LocalizedGroup.Enumerations];
 
             // Enum.GetValues returns the values sorted by their underlying value, so the label
             // array must stay in that order. AfficheMasqueControls also relies on Désactiver and
             // Modifier being items 1 and 2.
-            Tools.CreateRadioGroupFromArrays( ctlActivationDesactivationRadio , Enum.GetValues( typeof( EnumActiverDesactiver ) ) , new string[] { str1 , str2 , str3 } );
+            Tools.CreateRadioGroupFromArrays( ctlActivationDesactivationRadio , Enum.GetValues( typeof( EnumActiverDesactiver ) ) , new string[] { activer , desactiver , modifier } );
         }
 
         /// <summary>

@@ -781,12 +781,12 @@ namespace KReaBusinessLibrary.Actions
 			Project project = this.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject;
 			// The target phase is taken at the same index in the other wall's phasage, so both
 			// phasages must hold at least as many phases.
-			int num = this.ParentPhase.NumeroPhase;
+			int numeroPhase = this.ParentPhase.NumeroPhase;
 
 			if (wall != actuWall)
 			{
 				DonneesProjet donneesProjet = (wall == Project.EnumEcran.Ecran1) ? project.DonneesProjet1 : project.DonneesProjet2;
-				Phase newPhase = donneesProjet.Phasage.Phases[num];
+				Phase newPhase = donneesProjet.Phasage.Phases[numeroPhase];
 				// Remove from the old phase before adding to the new one and only then reassign
 				// ParentPhase, so the action is never listed in two phases at once.
 				this.ParentPhase.Actions.Remove(this);

@@ -158,8 +158,7 @@ namespace KReaBusinessLibrary
         {
             get
             {
-                int num = NumeroPhase;
-                return String.Format("P{0}", num.ToString("00"));
+                return String.Format("P{0}", NumeroPhase.ToString("00"));
             }
         }
 
@@ -168,11 +167,11 @@ namespace KReaBusinessLibrary
         {
             get
             {
-                int num = NumeroPhase;
-                if (num == 0)
+                int numeroPhase = NumeroPhase;
+                if (numeroPhase == 0)
                     return Localizer.Instance["MainForm.Control.lblPhaseInitiale", LocalizedGroup.Controls];
                 else
-                    return String.Format("{0} {1}", Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], num);
+                    return String.Format("{0} {1}", Localizer.Instance["CommonMessages.Phase", LocalizedGroup.Messages], numeroPhase);
             }
         }
 

@@ -2432,8 +2432,7 @@ private static string formatInLine(Action action) {
         public static string GetTitreEnveloppe(string source, int phaseDebutIndex, int phaseFinIndex)
         {
             // Formats "Title (label start to end)" using the phase numbers given.
-            string temp = string.Format("{0} ({1} {2} {3} {4})", Localizer.Instance[string.Format("{0}.LblTitle", source), LocalizedGroup.Controls], Localizer.Instance[string.Format("{0}.lblTitreEnveloppe", source), LocalizedGroup.Controls], phaseDebutIndex, Localizer.Instance[string.Format("{0}.lblTitreEnveloppeA", source), LocalizedGroup.Controls], phaseFinIndex);
-            return temp;
+            return string.Format("{0} ({1} {2} {3} {4})", Localizer.Instance[string.Format("{0}.LblTitle", source), LocalizedGroup.Controls], Localizer.Instance[string.Format("{0}.lblTitreEnveloppe", source), LocalizedGroup.Controls], phaseDebutIndex, Localizer.Instance[string.Format("{0}.lblTitreEnveloppeA", source), LocalizedGroup.Controls], phaseFinIndex);
         }
 
 

@@ -348,14 +348,14 @@ namespace KReaBusinessLibrary.Actions
 
         EnumCoteParoi GetCoteApplication(int phase)
         {
-            Data b1 = null, b2 = null;
-            b1 = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Droite, phase, true, true);
-            b2 = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Gauche, phase, true, true);
+            Data niveauToitCoteDroit = null, niveauToitCoteGauche = null;
+            niveauToitCoteDroit = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Droite, phase, true, true);
+            niveauToitCoteGauche = ParentPhase.ParentPhasage.ParentDonneesProjet.GetNiveauSolToit(EnumCoteParoi.Gauche, phase, true, true);
 
             EnumCoteParoi coteAppli;
             // Left wins only when its ground top is strictly above the right one. Otherwise the
             // side is Right.
-            if(Tools.Point1EstAuDessusDePoint2(b2, b1))
+            if(Tools.Point1EstAuDessusDePoint2(niveauToitCoteGauche, niveauToitCoteDroit))
                 coteAppli = EnumCoteParoi.Gauche;
             else
                 coteAppli = EnumCoteParoi.Droite;

@@ -38,11 +38,11 @@ namespace KReaBusinessLibrary.Assistants
 					if (CoefficientRheologiqueCouche.Value != 0)
 					{
 						// (Em/alpha)^(4/3). Example: Em/alpha = 8 gives 16.
-						var num1 = Math.Pow(ModuleDeformationPressiometriqueCouche.Value / CoefficientRheologiqueCouche.Value, 1.0 / 3.0 * 4);
-						var denom2 = Math.Pow(ProduitInertieMoyenEcran.Value, 1.0 / 3.0);
+						var numerator = Math.Pow(ModuleDeformationPressiometriqueCouche.Value / CoefficientRheologiqueCouche.Value, 1.0 / 3.0 * 4);
+						var denominator = Math.Pow(ProduitInertieMoyenEcran.Value, 1.0 / 3.0);
 						
-						if (denom2 != 0)
-							data.Value = 2.1 * num1 / denom2;
+						if (denominator != 0)
+							data.Value = 2.1 * numerator / denominator;
 					}
 				}
 

@@ -205,9 +205,9 @@ namespace KReaBusinessLibrary.Assistants
         #region méthodes influant sur les courbes
         public string getTitreCourbe(int numCourbe)
         {
-            Data temp = new Data("", EnumDataType.CoefficientReaction, true);
-            temp.Value = _kh[numCourbe];
-            return temp.DisplayValueAndUnit;
+            Data kh = new Data("", EnumDataType.CoefficientReaction, true);
+            kh.Value = _kh[numCourbe];
+            return kh.DisplayValueAndUnit;
         }
         /// <summary>
         /// Returns the segment endpoints of line i as [point][φ, c]. Lines 1 to 9 run from the φ

@@ -39,8 +39,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
             get
             {
                 // Returns null when no soil has exactly this name.
-                Soil sol = Sols.Find(new Predicate<Soil>(soil => string.CompareOrdinal(soil.Nom, name) == 0));
-                return sol;
+                return Sols.Find(new Predicate<Soil>(soil => string.CompareOrdinal(soil.Nom, name) == 0));
             }
         }
 

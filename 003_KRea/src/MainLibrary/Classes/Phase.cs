@@ -363,8 +363,7 @@ namespace KReaBusinessLibrary
         private bool ExisteActionDuTypeDansPhasage(EnumActions typeAction)
         {
             List<KReaAction> actions = ParentPhasage.GetActionsFromInitialPhaseToPhase(typeAction, this, ParentPhasage, true, true, true, null, false);
-            bool resultat = actions != null && actions.Count != 0;
-            return resultat;
+            return actions != null && actions.Count != 0;
         }
 
         [XmlIgnore]

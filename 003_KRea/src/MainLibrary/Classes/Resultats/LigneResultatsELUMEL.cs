@@ -112,8 +112,7 @@ namespace KReaBusinessLibrary.Resultats
 
             // A copy is returned rather than the stored object, so a caller that edits the result
             // leaves this row's values unchanged; use SetDataColonne to write into the row.
-            Data res = new Data(d);
-            return res;
+            return new Data(d);
         }
 
         public override void SetDataColonne(EnumColonnesResultats colonne, Data valeur)

@@ -269,23 +269,23 @@ namespace KReaBusinessLibrary
 
             string[] words = toolTipString.Split(new char[] { ' ', '\t' });
 
-            var sb1 = new StringBuilder();
-            var sb2 = new StringBuilder();
+            var currentLine = new StringBuilder();
+            var formattedText = new StringBuilder();
             foreach (string word in words) {
                 // The length is tested before the next word is appended, so a line breaks only
                 // once it already exceeds 70 characters. Lines can therefore run past 70 by one
                 // word, and every line keeps a trailing space. A single very long word is never
                 // split.
-                if (sb1.Length > width) {
-                    sb2.AppendLine(sb1.ToString());
-                    sb1 = new StringBuilder();
+                if (currentLine.Length > width) {
+                    formattedText.AppendLine(currentLine.ToString());
+                    currentLine = new StringBuilder();
                 }
-                sb1.Append(word);
-                sb1.Append(" ");
+                currentLine.Append(word);
+                currentLine.Append(" ");
             }
             // Appends the last partial line without a line break.
-            sb2.Append(sb1);
-            return sb2.ToString();
+            formattedText.Append(currentLine);
+            return formattedText.ToString();
         }
 
         public static void CreateRadioGroupFromEnum(Type enmEnumType, KReaRadioButton radioGroup)

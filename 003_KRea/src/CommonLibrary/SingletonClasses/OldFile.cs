@@ -321,9 +321,9 @@ namespace KReaBusinessLibrary
 					break;
 
 				case "//BD/":
-					double dd;
-					if (Double.TryParse(o.Parametres(1), out dd))
-					donneesProjet.ProprietesEcran.BetaD.Value = dd;
+					double betaD;
+					if (Double.TryParse(o.Parametres(1), out betaD))
+					donneesProjet.ProprietesEcran.BetaD.Value = betaD;
 					break;
 
 				case "PAROI":

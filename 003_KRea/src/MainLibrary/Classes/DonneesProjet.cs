@@ -66,11 +66,11 @@ namespace KReaBusinessLibrary.DonneesInitiales
                 if (_CouchesSol.Zip(_CouchesSol.Skip(1), Soil.CompareSoilDataByNiveauToit).Any(order => order > 0))
                     _CouchesSol.Sort(Soil.CompareSoilDataByNiveauToit);
 
-                int a = 1;
+                int numero = 1;
                 foreach (Soil ss in _CouchesSol)
                 {
-                    ss.Numero = a;
-                    a++;
+                    ss.Numero = numero;
+                    numero++;
                 }
 
                 return _CouchesSol;

@@ -963,8 +963,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
         /// <returns>True si THIS est dans la liste</returns>
         public static bool IsSolInListSols(Soil searchedSoil, System.Collections.Generic.List<Soil> list)
         {
-            Soil sol = GetSolInListSols(searchedSoil, list);
-            return sol != null;
+            return GetSolInListSols(searchedSoil, list) != null;
         }
 
         /// <summary>

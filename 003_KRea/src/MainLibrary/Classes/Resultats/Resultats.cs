@@ -459,15 +459,14 @@ namespace KReaBusinessLibrary.Resultats
             int i = 0;
             foreach (T line in LignesResultats)
             {
-                LigneResultatsELS theLine = line;
                 toReturn[i] = new double[2];
-                toReturn[i][0] = theLine.Niveau.ValueForChartControl;
+                toReturn[i][0] = line.Niveau.ValueForChartControl;
                 // Left-side earth and water pressures are negated so they plot on the opposite
                 // side of the wall axis, consistent with the minimums in CalculeMinMax.
                 if (dataToReturn == LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionHorizontaleGauche || dataToReturn == LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiquePressionEauGauche)
-                    toReturn[i][1] = -theLine.GetDataColonne(dataToReturn).ValueForChartControl;
+                    toReturn[i][1] = -line.GetDataColonne(dataToReturn).ValueForChartControl;
                 else
-                    toReturn[i][1] = theLine.GetDataColonne(dataToReturn).ValueForChartControl;
+                    toReturn[i][1] = line.GetDataColonne(dataToReturn).ValueForChartControl;
                 i++;
             }
             return toReturn;
@@ -511,18 +510,17 @@ namespace KReaBusinessLibrary.Resultats
 
             foreach (T line in LignesResultats)
             {
-                LigneResultatsELS theLine = line;
                 if (isNiveauMin)
                 {
                     // Compares chart-unit values, so the result is in chart units, not the stored
                     // unit.
-                    if (theLine.Niveau.ValueForChartControl < toReturn)
-                        toReturn = theLine.Niveau.ValueForChartControl;
+                    if (line.Niveau.ValueForChartControl < toReturn)
+                        toReturn = line.Niveau.ValueForChartControl;
                 }
                 else
                 {
-                    if (theLine.Niveau.ValueForChartControl > toReturn)
-                        toReturn = theLine.Niveau.ValueForChartControl;
+                    if (line.Niveau.ValueForChartControl > toReturn)
+                        toReturn = line.Niveau.ValueForChartControl;
                 }
             }
 

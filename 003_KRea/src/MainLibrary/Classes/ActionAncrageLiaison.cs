@@ -387,9 +387,7 @@ namespace KReaBusinessLibrary.Actions
                     break;
                 case EnumActiverDesactiver.Desactiver:
 
-                    Int32 ActionNumber = NumeroAction;
-                    
-                    Strings.Add(String.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], ActionNumber));
+                    Strings.Add(String.Format("{0} n°{1}", Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls], NumeroAction));
 
                     break;
                 case EnumActiverDesactiver.Modifier:

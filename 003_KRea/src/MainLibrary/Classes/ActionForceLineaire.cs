@@ -216,10 +216,9 @@ namespace KReaBusinessLibrary.Actions
                                                  Angle.DisplayUnitAndValue));
                     break;
                 case EnumActiverDesactiver.Desactiver:
-                    int numero = NumeroAction;
                     stringList.Add(string.Format("{0} n°{1}",
                                                  Project.Localizer[string.Format("KreaPrintSynthPhas.{0}.{1}", GetType().Name.ToString(), TypeActivation), LocalizedGroup.Controls],
-                                                 numero));
+                                                 NumeroAction));
                     break;
                 case EnumActiverDesactiver.Modifier:
                     stringList.Add(string.Format("{0} n°{1}",

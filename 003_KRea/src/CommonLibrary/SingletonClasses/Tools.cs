@@ -262,7 +262,7 @@ namespace KReaBusinessLibrary
             }
         }
 
-        public static string GetFormatedToolTipString(string toolTipString, int width = 70)
+        public static string GetFormatedToolTipString(string toolTipString, int width = KRea.CommonLibrary.Localization.TsLocalizer.DefaultToolTipWidth)
         {
             // Text of 70 characters or fewer is returned untouched, with no trailing space.
             if (toolTipString.Length <= width) return toolTipString;

@@ -339,11 +339,9 @@ namespace KReaBusinessLibrary.Localization
         public void Localize(DevExpress.XtraBars.BarManager barManager)
         {
             string parentCodeName = barManager.Form.GetType().Name;
-            string str = string.Empty;
             foreach (DevExpress.XtraBars.BarItem item in barManager.Items)
             {
-                str = GetControlToolTipLocalizedString(item.Name, parentCodeName, false);
-                item.Caption = str;
+                item.Caption = GetControlToolTipLocalizedString(item.Name, parentCodeName, false);
             }
         }
 
@@ -352,8 +350,7 @@ namespace KReaBusinessLibrary.Localization
             // The tooltip is applied whatever IsLocalized says; only the label text depends on it.
             string keyOwner, keyName;
             GetKeyParts(kReaLabelValue, kReaLabelValue.Name, parentCodeName, out keyOwner, out keyName);
-            string str = GetControlToolTipLocalizedString(keyName, keyOwner, true);
-            kReaLabelValue.SetToolTip(toolTip, str);
+            kReaLabelValue.SetToolTip(toolTip, GetControlToolTipLocalizedString(keyName, keyOwner, true));
             if (kReaLabelValue.IsLocalized)
             {
                 kReaLabelValue.LabelText = GetControlToolTipLocalizedString(keyName, keyOwner, false);

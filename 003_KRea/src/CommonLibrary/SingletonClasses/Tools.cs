@@ -690,20 +690,20 @@ private static string formatInLine(Action action) {
         switch (action.TypeAction)
         {
             case EnumActions.SurchargeCaquotPhasage:
-                ActionSurchargeCaquotPhasage action1 = (ActionSurchargeCaquotPhasage) action;
-                result = string.Format("{0}, {1}={2}", action1.ParentPhase.NomPhase, action1.ValeurSurcharge.Name, action1.ValeurSurcharge.EditionDisplayValueAndUnit);
+                ActionSurchargeCaquotPhasage surchargeCaquot = (ActionSurchargeCaquotPhasage) action;
+                result = string.Format("{0}, {1}={2}", surchargeCaquot.ParentPhase.NomPhase, surchargeCaquot.ValeurSurcharge.Name, surchargeCaquot.ValeurSurcharge.EditionDisplayValueAndUnit);
                 break;
 
             case EnumActions.SurchargeBoussinesq:
-                ActionSurchargeBoussinesq action2 = (ActionSurchargeBoussinesq)action;
-                result = string.Format("{0} - {1}, {2}={3}, {4}={5}", action2.ParentPhase.NomPhase, action2.NiveauApplication.DisplayValueAndUnit, action2.ValeurSurcharge.Name, action2.ValeurSurcharge.EditionDisplayValueAndUnit, action2.DistanceEcran.Name, action2.DistanceEcran.DisplayValueAndUnit);
+                ActionSurchargeBoussinesq surchargeBoussinesq = (ActionSurchargeBoussinesq)action;
+                result = string.Format("{0} - {1}, {2}={3}, {4}={5}", surchargeBoussinesq.ParentPhase.NomPhase, surchargeBoussinesq.NiveauApplication.DisplayValueAndUnit, surchargeBoussinesq.ValeurSurcharge.Name, surchargeBoussinesq.ValeurSurcharge.EditionDisplayValueAndUnit, surchargeBoussinesq.DistanceEcran.Name, surchargeBoussinesq.DistanceEcran.DisplayValueAndUnit);
                 break;
 
             case EnumActions.SurchargeGraux:
-                ActionSurchargeGraux action3 = (ActionSurchargeGraux)action;
+                ActionSurchargeGraux surchargeGraux = (ActionSurchargeGraux)action;
                 // Formats "phase - level, name=value, name=distance", repeating the surcharge name
                 // as the label for the distance.
-                result = string.Format("{0} - {1}, {2}={3}, {4}={5}", action3.ParentPhase.NomPhase, action3.NiveauApplication.DisplayValueAndUnit, action3.ValeurSurcharge.Name, action3.ValeurSurcharge.DisplayValueAndUnit, action3.ValeurSurcharge.Name, action3.DistanceEcran.DisplayValueAndUnit);
+                result = string.Format("{0} - {1}, {2}={3}, {4}={5}", surchargeGraux.ParentPhase.NomPhase, surchargeGraux.NiveauApplication.DisplayValueAndUnit, surchargeGraux.ValeurSurcharge.Name, surchargeGraux.ValeurSurcharge.DisplayValueAndUnit, surchargeGraux.ValeurSurcharge.Name, surchargeGraux.DistanceEcran.DisplayValueAndUnit);
                 break;
           }
 

@@ -1008,9 +1008,7 @@ private static string formatInLine(Action action) {
         {
             // Path.GetDirectoryName returns null for a root path, and Path.Combine then throws
             // ArgumentNullException.
-            string result = Path.Combine(Path.GetDirectoryName(filePath), Path.GetFileNameWithoutExtension(filePath));
-
-            return result;
+            return Path.Combine(Path.GetDirectoryName(filePath), Path.GetFileNameWithoutExtension(filePath));
         }
 
         // Méthode permettant de renvoyer le chemin de l'étude actuelle pour le calcul
@@ -1047,9 +1045,7 @@ private static string formatInLine(Action action) {
             string processId = p.Id.ToString();
             // Per-process root deleted by CleanCalculationPath. The path ends with a separator,
             // and callers append to it directly.
-            string result = Path.Combine(Path.GetTempPath(), "Solnerex", "K-Rea v4", processId) + Path.DirectorySeparatorChar;
-
-            return result;
+            return Path.Combine(Path.GetTempPath(), "Solnerex", "K-Rea v4", processId) + Path.DirectorySeparatorChar;
         }
 
         // Méthode purgeant les résultats de calculs des fichiers 

@@ -1025,8 +1025,6 @@ private static string formatInLine(Action action) {
         // Méthode permettant de renvoyer le chemin du calcul en cours
         public static string GetCalculationDirectoryPath(string filePath)
         {
-            Process p = Process.GetCurrentProcess();
-            string processId = p.Id.ToString();
             // The layout is <temp>\Solnerex\K-Rea v4\<pid>\<project name>\. The process id keeps
             // running instances apart, and two projects with the same file name in one process
             // share a folder. GetDirectoryName on the path ending in a separator gives the folder itself,

@@ -373,10 +373,10 @@ namespace KReaBusinessLibrary
         {
             if (Project.ActiveProject != null && radioGroup.Properties.Items.Count > 1)
             {
-                String txt1 = Localizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
-                String txt2 = Localizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
-                String txt3 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
-                String txt4 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
+                String gauche = Localizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
+                String droite = Localizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
+                String droiteEcran1 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
+                String gaucheEcran2 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
 
                 RadioGroupItem item = radioGroup.Properties.Items[0];
                 item.Value = EnumCoteParoi.Gauche;
@@ -384,20 +384,20 @@ namespace KReaBusinessLibrary
                 // 1 keeps "left" but gets the screen-1 "right" caption, and any other screen gets
                 // the screen-2 "left" caption with the plain "right".
                 if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) {
-                    item.Description = txt1;
+                    item.Description = gauche;
                 }
                 else {
-                    if (numEcran == Project.EnumEcran.Ecran1) item.Description = txt1; else item.Description = txt4;
+                    if (numEcran == Project.EnumEcran.Ecran1) item.Description = gauche; else item.Description = gaucheEcran2;
                 }
 
                 item = radioGroup.Properties.Items[1];
                 item.Value = EnumCoteParoi.Droite;
                 if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) {
-                    item.Description = txt2;
+                    item.Description = droite;
                 }
                 else
                 {
-                    if (numEcran == Project.EnumEcran.Ecran1) item.Description = txt3; else item.Description = txt2;
+                    if (numEcran == Project.EnumEcran.Ecran1) item.Description = droiteEcran1; else item.Description = droite;
                 }
             }
         }
@@ -417,21 +417,21 @@ namespace KReaBusinessLibrary
             {
                 if (Project.ActiveProject != null)
                 {
-                    String txt1 = Localizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
-                    String txt2 = Localizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
-                    String txt3 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
-                    String txt4 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
+                    String gauche = Localizer.Instance["CommonMessages.CoteParoiGauche", LocalizedGroup.Messages];
+                    String droite = Localizer.Instance["CommonMessages.CoteParoiDroite", LocalizedGroup.Messages];
+                    String droiteEcran1 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranDroiteEcran1", LocalizedGroup.Messages];
+                    String gaucheEcran2 = Localizer.Instance["CommonMessages.CoteParoiDoubleEcranGaucheEcran2", LocalizedGroup.Messages];
 
                     RadioGroupItem nouvelItem = new RadioGroupItem();
                     nouvelItem.Value = EnumCoteParoi.Gauche;
-                    if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) { nouvelItem.Description = txt1;  }
-                    else { if (numEcran == Project.EnumEcran.Ecran1) nouvelItem.Description = txt1; else nouvelItem.Description = txt4; }
+                    if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) { nouvelItem.Description = gauche;  }
+                    else { if (numEcran == Project.EnumEcran.Ecran1) nouvelItem.Description = gauche; else nouvelItem.Description = gaucheEcran2; }
                     radioGroup.Properties.Items.Add(nouvelItem);
 
                     nouvelItem = new RadioGroupItem();
                     nouvelItem.Value = EnumCoteParoi.Droite;
-                    if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) { nouvelItem.Description = txt2; }
-                    else { if (numEcran == Project.EnumEcran.Ecran1) nouvelItem.Description = txt3; else nouvelItem.Description = txt2; }
+                    if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) { nouvelItem.Description = droite; }
+                    else { if (numEcran == Project.EnumEcran.Ecran1) nouvelItem.Description = droiteEcran1; else nouvelItem.Description = droite; }
                     radioGroup.Properties.Items.Add(nouvelItem);
                 }
             }

@@ -52,12 +52,12 @@ namespace KReaBusinessLibrary.Actions
                     {
                         if (a is ActionDesactivable)
                         {
-                            ActionDesactivable a2 = (ActionDesactivable)a;
-                            if (a2.TypeActivation == EnumActiverDesactiver.Desactiver)
+                            ActionDesactivable actionDesactivable = (ActionDesactivable)a;
+                            if (actionDesactivable.TypeActivation == EnumActiverDesactiver.Desactiver)
                             {
-                                if (a2.GuidActionDesactive == this.Identifiant)
+                                if (actionDesactivable.GuidActionDesactive == this.Identifiant)
                                 {
-                                    return a2;
+                                    return actionDesactivable;
                                 }
                             }
                         }

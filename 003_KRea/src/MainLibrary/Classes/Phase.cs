@@ -840,10 +840,10 @@ namespace KReaBusinessLibrary
             if (nToKeepAtStart < 0)
                 nToKeepAtStart = 0;
 
-            List<KReaAction> actionMEL = GetListeDesActionsDuType(typeAction);
-            int nb = actionMEL.Count;
+            List<KReaAction> actionsDuType = GetListeDesActionsDuType(typeAction);
+            int nb = actionsDuType.Count;
             while (nb > nToKeepAtStart)
-                Actions.Remove(actionMEL[--nb]);
+                Actions.Remove(actionsDuType[--nb]);
         }
 
         /// <summary>

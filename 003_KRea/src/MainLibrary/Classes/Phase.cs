@@ -672,12 +672,12 @@ namespace KReaBusinessLibrary
 
         public int GetActionIndexByGUID(Guid guid)
         {
-            int nb = 0;
+            int index = 0;
             foreach (KReaAction action in Actions)
             {
                 if (action.Identifiant == guid)
-                    return nb;
-                nb++;
+                    return index;
+                index++;
             }
 
             return -1;

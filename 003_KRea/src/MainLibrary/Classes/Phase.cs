@@ -243,16 +243,16 @@ namespace KReaBusinessLibrary
         {
             get
             {
-                int nbTemp = 0;
+                int numero = 0;
 
                 if (ParentPhasage != null)
                 {
                     foreach (Phase phase in ParentPhasage.Phases)
                     {
                         if (phase.Equals(this))
-                            return nbTemp;
+                            return numero;
 
-                        nbTemp++;
+                        numero++;
                     }
                 }
                 return -1;

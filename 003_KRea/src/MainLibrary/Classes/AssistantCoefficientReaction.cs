@@ -222,25 +222,25 @@ namespace KReaBusinessLibrary.Assistants
         /// </summary>
         public Printing.LineToPrintWizards.LineToPrintWizard GetLineToPrintWizard(string libelle, string nomSol)
         {
-            Printing.LineToPrintWizards.LineToPrintWizardSols testInterf = null;
+            Printing.LineToPrintWizards.LineToPrintWizardSols line = null;
             switch (AssistantSelectionne)
             {
                 case EnumAssistantCoefficientReaction.Balay:
-                    testInterf = AssistantBalay.GetLineToPrintWizard();
+                    line = AssistantBalay.GetLineToPrintWizard();
                     break;
                 case EnumAssistantCoefficientReaction.Schmitt:
-                    testInterf = AssistantSchmitt.GetLineToPrintWizard();
+                    line = AssistantSchmitt.GetLineToPrintWizard();
                     break;
                 case EnumAssistantCoefficientReaction.Chadeisson:
-                    testInterf = AssistantChadeisson.GetLineToPrintWizard();
+                    line = AssistantChadeisson.GetLineToPrintWizard();
                     break;
             }
-            if (testInterf != null)
+            if (line != null)
             {
-                testInterf.Action = libelle;
-                testInterf.NomCouche = nomSol;
+                line.Action = libelle;
+                line.NomCouche = nomSol;
             }
-            return testInterf;
+            return line;
         }
         public enum EnumAssistantCoefficientReaction
         {

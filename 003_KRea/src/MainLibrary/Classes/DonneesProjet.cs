@@ -570,13 +570,13 @@ namespace KReaBusinessLibrary.DonneesInitiales
                                     int nSols = resSol.Count;                                    
                                     for (int i = nSols - 1; i >= 0; i--)
                                     {
-                                        Data zExacation;
+                                        Data zExcavation;
                                         if (!ignorerTalusRisbermes && ((ActionExcavationEau)action).optionTalusRisberme != null && ((ActionExcavationEau)action).optionTalusRisberme.IsActif)
                                         {
                                             if (((ActionExcavationEau)action).optionTalusRisberme.TypeTalusRisberme == OptionTalusRisberme.EnumTalusRisberme.Risberme)
                                             {
                                                 // risberme : z le plus haut du dessin
-                                                zExacation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
+                                                zExcavation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
                                             }
                                             else
                                             {
@@ -586,25 +586,25 @@ namespace KReaBusinessLibrary.DonneesInitiales
                                                 if (forceNiveauHautTalus)
                                                 {
                                                     if (ExisteRembApresAction(aLaPhase, coteParoi, action))
-                                                        zExacation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zBase);
+                                                        zExcavation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zBase);
                                                     else
-                                                        zExacation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
+                                                        zExcavation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
                                                 }
                                                 else
-                                                    zExacation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zBase);
+                                                    zExcavation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zBase);
                                             }
                                         }
                                         else
-                                            zExacation = new Data(((ActionExcavationEau)action).NiveauExcavation);
+                                            zExcavation = new Data(((ActionExcavationEau)action).NiveauExcavation);
 
                                         // on considère le z le plus haut pour l'excavation
-                                        if (Tools.Point1EstAuDessusOuMemeNiveauQuePoint2(resSol[i].NiveauToitCouche, zExacation))
+                                        if (Tools.Point1EstAuDessusOuMemeNiveauQuePoint2(resSol[i].NiveauToitCouche, zExcavation))
                                         {
                                             // A layer whose top lies at or above the excavation
                                             // level is cut down to that level. If that makes its
                                             // top equal to the layer just below, it now has zero
                                             // thickness and is removed.
-                                            resSol[i].NiveauToitCouche.Value = zExacation.Value;
+                                            resSol[i].NiveauToitCouche.Value = zExcavation.Value;
                                             // The i < nSols - 1 test stops the deepest layer from
                                             // being compared with a layer below it that does not
                                             // exist.
@@ -741,15 +741,15 @@ namespace KReaBusinessLibrary.DonneesInitiales
                             {
                                 if (action.CoteApplication == coteParoi && !((ActionExcavationEau)action).NiveauExcavation.IsVoid)
                                 {
-                                    Data zExacation;
+                                    Data zExcavation;
                                     if (((ActionExcavationEau)action).optionTalusRisberme != null && ((ActionExcavationEau)action).optionTalusRisberme.IsActif)
                                     {
                                         // talus / risberme => on prend le z le plus haut uniquement
-                                        zExacation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
+                                        zExcavation = new Data(((ActionExcavationEau)action).optionTalusRisberme.zTete);
                                     }
                                     else
                                     {
-                                        zExacation = new Data(((ActionExcavationEau)action).NiveauExcavation);
+                                        zExcavation = new Data(((ActionExcavationEau)action).NiveauExcavation);
                                     }
 
                                     int nSols = resSol.Count;
@@ -770,7 +770,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
                                         else
                                         {
                                             // on considère le z le plus haut pour l'excavation
-                                            if (Tools.Point1EstAuDessusOuMemeNiveauQuePoint2(resSol[i].NiveauToitCouche, zExacation))
+                                            if (Tools.Point1EstAuDessusOuMemeNiveauQuePoint2(resSol[i].NiveauToitCouche, zExcavation))
                                             {
                                                 remblaiencontre = true;
                                             }

@@ -1172,15 +1172,15 @@ namespace KReaBusinessLibrary.DonneesInitiales
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            string messageSOuhaite;
+            string messageSouhaite;
             List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.Remblaiement, -1);
             // The foreach cast relies on GetAllActionsOfType returning only fill actions for this
             // type. Passing -1 takes every phase.
             foreach (ActionRemblaiement actionRemblaiement in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.Remblaiement", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRemblaiement.ParentPhase.NumeroPhase);
+                messageSouhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.Remblaiement", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRemblaiement.ParentPhase.NumeroPhase);
 
-                retour.AddRange(actionRemblaiement.SolRemblai.GetAllLinesToPrintWizard(messageSOuhaite));
+                retour.AddRange(actionRemblaiement.SolRemblai.GetAllLinesToPrintWizard(messageSouhaite));
             }
 
             return retour;
@@ -1190,13 +1190,13 @@ namespace KReaBusinessLibrary.DonneesInitiales
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            string messageSOuhaite;
+            string messageSouhaite;
             List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.RedefinitionCouchesSols, -1);
             foreach (ActionRedefinitionCouchesSols actionRedef in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.Modification", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRedef.ParentPhase.NumeroPhase);
+                messageSouhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.Modification", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionRedef.ParentPhase.NumeroPhase);
 
-                retour.AddRange(actionRedef.SolApresModifications.GetAllLinesToPrintWizard(messageSOuhaite));
+                retour.AddRange(actionRedef.SolApresModifications.GetAllLinesToPrintWizard(messageSouhaite));
             }
 
             return retour;
@@ -1218,13 +1218,13 @@ namespace KReaBusinessLibrary.DonneesInitiales
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            string messageSOuhaite;
+            string messageSouhaite;
             List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.ModificationRaideurEcran, -1);
             foreach (ActionModificationRaideurEcran actionMod in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.ModificationRaideurEcran", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
+                messageSouhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.ModificationRaideurEcran", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
 
-                retour.Add(actionMod.AssistantParoi.GetLineToPrintWizard(messageSOuhaite));
+                retour.Add(actionMod.AssistantParoi.GetLineToPrintWizard(messageSouhaite));
             }
 
             return retour;
@@ -1234,13 +1234,13 @@ namespace KReaBusinessLibrary.DonneesInitiales
         {
             List<LineToPrintWizard> retour = new List<LineToPrintWizard>();
 
-            string messageSOuhaite;
+            string messageSouhaite;
             List<KReaAction> listeAction = this.Phasage.GetAllActionsOfType(EnumActions.RehausseEcran, -1);
             foreach (ActionRehausseEcran actionMod in listeAction)
             {
-                messageSOuhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.RehausseEcran", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
+                messageSouhaite = string.Format("{0} ({1} {2})", Localizer.Instance["KReaPrintAssistantsTab.RehausseEcran", LocalizedGroup.Controls], Localizer.Instance["KReaPrintAssistantsTab.Phase", LocalizedGroup.Controls], actionMod.ParentPhase.NumeroPhase);
 
-                retour.Add(actionMod.AssistantParoi.GetLineToPrintWizard(messageSOuhaite));
+                retour.Add(actionMod.AssistantParoi.GetLineToPrintWizard(messageSouhaite));
             }
 
             return retour;

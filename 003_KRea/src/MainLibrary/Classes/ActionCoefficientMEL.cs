@@ -302,10 +302,10 @@ namespace KReaBusinessLibrary.Actions
                 }
 
                 //  the soil is present on one side
-                var grouSoil = GetCoefficientMELSoilDataForCote(keyValuePair.Key, EnumCoteParoi.GaucheEtDroite);
-                if (grouSoil != null) // there is a group Soil
+                var groupSoil = GetCoefficientMELSoilDataForCote(keyValuePair.Key, EnumCoteParoi.GaucheEtDroite);
+                if (groupSoil != null) // there is a group Soil
                 {
-                    AddOrUpdateCoeffFromSoil(grouSoil, keyValuePair.Key, keyValuePair.Value);
+                    AddOrUpdateCoeffFromSoil(groupSoil, keyValuePair.Key, keyValuePair.Value);
                     continue;
                 }
 

@@ -184,12 +184,12 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             var desactiver = Localizer.Instance["EnumActiverDesactiver.Desactiver", LocalizedGroup.Enumerations];
             var modifier = Localizer.Instance["EnumActiverDesactiver.Modifier", LocalizedGroup.Enumerations];
 
-            var activerdDesactiver = new string[] { activer, desactiver, modifier };
+            var activerDesactiver = new string[] { activer, desactiver, modifier };
                     // The labels pair with Enum.GetValues by position, and GetValues returns
                     // values in ascending numeric order, so this array must list Activer,
                     // Desactiver, Modifier in that order. The item indexes used in
                     // AfficheMasqueControls depend on it too.
-                    Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio, Enum.GetValues(typeof(EnumActiverDesactiver)), activerdDesactiver);
+                    Tools.CreateRadioGroupFromArrays(ctlActivationDesactivationRadio, Enum.GetValues(typeof(EnumActiverDesactiver)), activerDesactiver);
         }
 
         private void AfficheMasqueControls(ActionMoment source)

@@ -450,13 +450,13 @@ namespace KRea.Gui.Common.Controls
           header = GetHeaderExcelFile(dsTable.Tables[0].Columns.Count);
 
         StreamWriter fichierSortie;
-        XmlDocument hardCopeXML;
+        XmlDocument hardCopyXML;
         fichierSortie = new StreamWriter(filePath, false, System.Text.Encoding.UTF8);
-        hardCopeXML = new XmlDocument();
+        hardCopyXML = new XmlDocument();
         // No resolver, so loading the generated XML fetches no external resource.
-        hardCopeXML.XmlResolver = null;
-        hardCopeXML.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?> " + ExportXL.ExportDataSet(dsTable, header, withHeaderColumn,"Excel_Extract.xsl", ToolTipsColumns));
-        fichierSortie.WriteLine(hardCopeXML.InnerXml);
+        hardCopyXML.XmlResolver = null;
+        hardCopyXML.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?> " + ExportXL.ExportDataSet(dsTable, header, withHeaderColumn,"Excel_Extract.xsl", ToolTipsColumns));
+        fichierSortie.WriteLine(hardCopyXML.InnerXml);
         fichierSortie.Close();
 
         // Opens the written file with the program registered for its type.

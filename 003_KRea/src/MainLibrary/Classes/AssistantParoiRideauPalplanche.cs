@@ -396,9 +396,6 @@ namespace KReaBusinessLibrary.Assistants.Paroi
 			
 			if (ComboC2Pile != null && ComboCFPile != null)
 			{
-				var combo1 = ComboC2Pile;
-				var combo2 = ComboCFPile;
-				
 				// Id and Serie 0, Height 0 and Prod "/" mark a computed section that is not in the
 				// catalogue.
 				pile = new Pile();
@@ -406,18 +403,18 @@ namespace KReaBusinessLibrary.Assistants.Paroi
 				pile.Id = 0;
 				pile.Serie = 0;
 
-				pile.NomSection = string.Format("{0} / {1}", combo1.NomSection, combo2.NomSection);
-				pile.BSyst.Value = combo1.BSyst.Value + combo2.BSyst.Value;
+				pile.NomSection = string.Format("{0} / {1}", ComboC2Pile.NomSection, ComboCFPile.NomSection);
+				pile.BSyst.Value = ComboC2Pile.BSyst.Value + ComboCFPile.BSyst.Value;
 				pile.Height.Value = 0;
 				
 				//Inertia = C1 + C2
-				pile.Inertia.Value = 1000 * (combo1.Inertia.Value+ combo2.Inertia.Value) / (combo1.BSyst.Value + combo2.BSyst.Value);
+				pile.Inertia.Value = 1000 * (ComboC2Pile.Inertia.Value+ ComboCFPile.Inertia.Value) / (ComboC2Pile.BSyst.Value + ComboCFPile.BSyst.Value);
 				
 				//Module = C1.Module / C1.Inertia * Inertia
-				pile.Module.Value = combo1.Module.Value / combo1.Inertia.Value * pile.Inertia.Value;
+				pile.Module.Value = ComboC2Pile.Module.Value / ComboC2Pile.Inertia.Value * pile.Inertia.Value;
 				
 				//Weight = C1 + C2
-				pile.Weight.Value = 1000 * (combo1.Weight.Value + combo2.Weight.Value) / (combo1.BSyst.Value + combo2.BSyst.Value);
+				pile.Weight.Value = 1000 * (ComboC2Pile.Weight.Value + ComboCFPile.Weight.Value) / (ComboC2Pile.BSyst.Value + ComboCFPile.BSyst.Value);
 				
 				pile.Prod = "/";
 			}

@@ -2472,9 +2472,9 @@ private static string formatInLine(Action action) {
         public static Data GetInertieFrom_D(Data diametre)
         {
             Data retour = new Data("I", EnumDataType.Inertie, false);
-            // 4·atan(1) is π. Gives π·D⁴/64 with D converted from mm to cm. For D = 600 mm: 60 cm,
+            // Gives π·D⁴/64 with D converted from mm to cm. For D = 600 mm: 60 cm,
             // and π × 60⁴ / 64 ≈ 636173 cm4.
-            if (!Data.IsNullOrVoid(diametre)) retour.Value = ((4 * Math.Atan(1)) / 64.0) * Math.Pow(diametre.Value / 10.0, 4.0); // mm en cm
+            if (!Data.IsNullOrVoid(diametre)) retour.Value = (Math.PI / 64.0) * Math.Pow(diametre.Value / 10.0, 4.0); // mm en cm
             return retour;
         }
 
@@ -2492,9 +2492,9 @@ private static string formatInLine(Action action) {
                 double dExt1 = diametre.Value * conversion;// Diamètre extérieur
                 // D2
                 double dext2 = (dExt1) - (2 * epaisseur.Value * conversion);
-                // 0.0490873852… is π/64, and mul = 1 leaves the value unchanged. For D = 600 mm
+                // mul = 1 leaves the value unchanged. For D = 600 mm
                 // and ep = 10 mm: 60 and 58 cm, (60⁴ − 58⁴) = 1643504, × π/64 ≈ 80675 cm4.
-                retour.Value = (1 / mul) * 0.04908738521234052 * (Math.Pow(dExt1, exposant) - Math.Pow(dext2, exposant));
+                retour.Value = (1 / mul) * (Math.PI / 64) * (Math.Pow(dExt1, exposant) - Math.Pow(dext2, exposant));
             }
             return retour;
         }

@@ -59,15 +59,15 @@ namespace KReaBusinessLibrary
                 if (PreviousPhaseID != Guid.Empty)
                     return ParentPhasage.GetPhaseInPhasageByGUID(PreviousPhaseID);
 
-                Phase phaseTemp = null;
+                Phase phasePrecedente = null;
 
                 foreach (Phase phase in ParentPhasage.Phases)
                 {
                     if (phase == this)
-                        return phaseTemp;
+                        return phasePrecedente;
 
                     if (!phase.EstDynamique)
-                        phaseTemp = phase;
+                        phasePrecedente = phase;
                 }
 
                 return null;

@@ -145,9 +145,9 @@ namespace KReaBusinessLibrary
         {
             // The end index refers to the list after removal, so moving phase 1 to index 3 in five
             // phases puts it where phase 4 was.
-            Phase phaseTemp = Phases[phaseIndexStart];
+            Phase phaseDeplacee = Phases[phaseIndexStart];
             Phases.RemoveAt(phaseIndexStart);
-            Phases.Insert(phaseIndexEnd, phaseTemp);
+            Phases.Insert(phaseIndexEnd, phaseDeplacee);
         }
 
         internal Data GetNiveauNappe(int numeroPhase, EnumCoteParoi duCote)

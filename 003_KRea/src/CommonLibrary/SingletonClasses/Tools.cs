@@ -529,11 +529,11 @@ namespace KReaBusinessLibrary
                 // Candidates are the actions of the given type still active at the current
                 // action's phase. The true argument and the current action are passed through to
                 // the phasage.
-                List<Action> tempList = atCurrentAction.ParentPhase.ParentPhasage.GetActionsActivesAtSelectedPhase(typeAction, true, atCurrentAction);
+                List<Action> actionsActives = atCurrentAction.ParentPhase.ParentPhasage.GetActionsActivesAtSelectedPhase(typeAction, true, atCurrentAction);
 
                 ImageComboBoxItem comboItem;
                 // garnir la combo avec les items
-                foreach (ActionDesactivable myAction in tempList)
+                foreach (ActionDesactivable myAction in actionsActives)
                 {
 
                     bool itemAjouterDansListe = true;

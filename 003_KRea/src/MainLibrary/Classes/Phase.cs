@@ -321,9 +321,7 @@ namespace KReaBusinessLibrary
                 lstActionNonDynamiques.RemoveAll(n => n.TypeAction == EnumActions.CoefficientMEL);
                 lstActionNonDynamiques.RemoveAll(n => n.TypeAction == EnumActions.OptionsMiverix);
 
-                bool resultat = (NumeroPhase != 0 && lstActionNonDynamiques.Count == 0);
-
-                return resultat;
+                return (NumeroPhase != 0 && lstActionNonDynamiques.Count == 0);
             }
         }
 

@@ -31,8 +31,7 @@ namespace KReaBusinessLibrary.Resultats
             }
             else
             {
-                Data extremeMinValues = Tools.GetMaxValueSynthese(extreme, newValue, isMaxValue);
-                extreme.CopyFrom(extremeMinValues);
+                extreme.CopyFrom(Tools.GetMaxValueSynthese(extreme, newValue, isMaxValue));
             }
         }
 

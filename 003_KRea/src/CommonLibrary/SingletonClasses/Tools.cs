@@ -1018,8 +1018,7 @@ private static string formatInLine(Action action) {
         {
             // Calculation files share the base name "file" inside the per-project folder; the
             // caller adds the extension.
-            string csPath = GetCalculationDirectoryPath(filePath);
-            return Path.Combine(csPath, "file");
+            return Path.Combine(GetCalculationDirectoryPath(filePath), "file");
         }
 
         // Méthode permettant de renvoyer le chemin du calcul en cours

@@ -24,7 +24,7 @@ namespace KRea.Gui.Common.Controls
 
             this.DrawItem += new ListBoxDrawItemEventHandler(KReaListBox_DrawItem);
             this.SelectedIndexChanged += new EventHandler(KReaListBox_SelectedIndexChanged);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.KReaListBox_MouseMove1);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.KReaListBox_MouseMove);
             this.MouseLeave += new System.EventHandler(this.KReaListBox_MouseLeave);
         }
 
@@ -34,7 +34,7 @@ namespace KRea.Gui.Common.Controls
             _toolTipController.HideHint();
         }
 
-        private void KReaListBox_MouseMove1(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void KReaListBox_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // IndexFromPoint returns NoMatches below the last item; the upper bound check also
             // guards against a stale index.

@@ -133,7 +133,7 @@ namespace KRea.Files
         /// <summary>
         /// Indique si les fichiers doivent être exportés avec les commentaires
         /// </summary>
-        private bool verbrose = false;
+        private bool verbose = false;
         /// <summary>
         /// Liste des lignes à écrire
         /// </summary>
@@ -195,7 +195,7 @@ namespace KRea.Files
                 // Label-only lines (separators, titles) are written only when this is true. Data
                 // lines are always written, so the reader depends on their order alone and no data
                 // line may be moved or dropped.
-                verbrose = withComments;
+                verbose = withComments;
                 linesToWrite = new List<string>();
                 // fileName is read as a URI, so it must be an absolute path or a file URI. A
                 // relative path throws here, and the catch below handles it.
@@ -452,7 +452,7 @@ namespace KRea.Files
         {
             // Skipped entirely when comments are off, so a call to this method never adds a data
             // line.
-            if (verbrose) linesToWrite.Add(commentaire);
+            if (verbose) linesToWrite.Add(commentaire);
         }
         /// <summary>
         /// Ajoute une ligne avec des data
@@ -473,7 +473,7 @@ namespace KRea.Files
         {
             // The label and its separating space appear only when comments are on. The trailing
             // space left by the last value is trimmed.
-            string curLine = verbrose ? commentaire + " " : "";
+            string curLine = verbose ? commentaire + " " : "";
             foreach (Data d in values) curLine += d.ToStringExportsCalcul() + " ";
             linesToWrite.Add(curLine.TrimEnd(' '));
         }
@@ -484,7 +484,7 @@ namespace KRea.Files
         /// <param name="values">Données</param>
         private void Addline(string commentaire, params double[] values)
         {
-            string curLine = verbrose ? commentaire + " " : "";
+            string curLine = verbose ? commentaire + " " : "";
             // Doubles are written with their default ToString, which follows the current culture's
             // decimal separator.
             foreach (double d in values) curLine += d + " ";

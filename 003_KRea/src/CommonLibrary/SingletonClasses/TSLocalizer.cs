@@ -230,7 +230,7 @@ namespace KReaBusinessLibrary.Localization
         /// <param name="parentCodeName">Le nom du parent du formulaire de premier niveau ou utilisateur de KReaPanel.</param>
         public void Localize(Control control, KReaToolTip toolTip, string parentCodeName)
         {
-            Localize(control, toolTip, parentCodeName, 70);
+            Localize(control, toolTip, parentCodeName, KRea.CommonLibrary.Localization.TsLocalizer.DefaultToolTipWidth);
         }
 
         /// <summary>

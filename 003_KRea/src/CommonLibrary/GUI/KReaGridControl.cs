@@ -125,7 +125,7 @@ namespace KRea.Gui.Common.Controls
     /// <summary>
     /// Column captions and tooltips from "parent.Control.view.column" and "parent.ToolTip.view.column".
     /// </summary>
-    public void CustomLocalize(ToolTipController toolTip, string parentCodeName, int toolTipMaxLength = 70)
+    public void CustomLocalize(ToolTipController toolTip, string parentCodeName, int toolTipMaxLength = KRea.CommonLibrary.Localization.TsLocalizer.DefaultToolTipWidth)
     {
       if (!IsLocalized)
         return;

@@ -196,11 +196,11 @@ namespace KReaBusinessLibrary.Actions
                 // A gradient with no points fails. With fewer than two points an error is
                 // recorded, but the return value is not changed by that check.
                 erreur = erreur && PointsHydrauliques.Count > 0;
-                int l = 0;
+                int numero = 0;
                 foreach (PointHydraulique p in PointsHydrauliques)
                 {
-                    l += 1;
-                    p.Numero = l;
+                    numero += 1;
+                    p.Numero = numero;
                     // The && short-circuits: once the result is false, the remaining points are
                     // not checked, so their errors are not reported.
                     erreur = erreur && p.CheckIntegrity(this);

@@ -344,11 +344,11 @@ namespace KReaBusinessLibrary.Actions
             {
                 // Only links still active at this phase can be targeted; the current action is
                 // passed in as well so the search can account for it.
-                List<KReaAction> l = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.AncrageLiaison, ParentPhase, ParentPhase.ParentPhasage, true, this);
+                List<KReaAction> liaisonsActives = ParentPhase.ParentPhasage.GetActionsActivesAtPhase(EnumActions.AncrageLiaison, ParentPhase, ParentPhase.ParentPhasage, true, this);
 
                 // A target that is no longer active at this phase is dropped, which then raises
                 // the no-selection error below.
-                if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(l, ActionCible.Identifiant))
+                if (ActionCible != null && !Tools.SearchActionInListDesactivableByGuid(liaisonsActives, ActionCible.Identifiant))
                     ActionCible = null;
                 
                 if (ActionCible == null)

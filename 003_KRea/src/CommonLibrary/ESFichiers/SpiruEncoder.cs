@@ -199,11 +199,11 @@ namespace KRea.Files
                 linesToWrite = new List<string>();
                 // fileName is read as a URI, so it must be an absolute path or a file URI. A
                 // relative path throws here, and the catch below handles it.
-                string f = new Uri(fileName).LocalPath;
+                string localPath = new Uri(fileName).LocalPath;
 
                 // The old file is removed before any line is built, so if a later step throws, no
                 // earlier output is left in its place.
-                if (File.Exists(f)) { File.Delete(f); }
+                if (File.Exists(localPath)) { File.Delete(localPath); }
 
                 // Wall-side extent of the ground profile and of uniform loads: fifty times the
                 // height of the entry interval, e.g. Ya = 10 and Yb = 4 give |10 - 4| * 50 = 300.
@@ -320,7 +320,7 @@ namespace KRea.Files
                 Addline("--------------------------------------------------");
                 Addline("FIN");
                 //Ecrit tout le crasse
-                File.WriteAllLines(f, linesToWrite);
+                File.WriteAllLines(localPath, linesToWrite);
                 #endregion
             }
             catch (Exception e)

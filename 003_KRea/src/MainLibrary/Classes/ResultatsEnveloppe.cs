@@ -275,17 +275,17 @@ namespace KReaBusinessLibrary.Resultats
                             listLigneResultats.AddRange(lignesAt(phasage.Phases[numPhase], niveau));
                         }
 
-                        // Despite its name, this flag ends up false when any line is null, and the
-                        // level is then skipped entirely rather than giving a partial envelope.
-                        bool contientAuMoinsUnNull = true;
+                        // This flag ends up false when any line is null, and the level is then
+                        // skipped entirely rather than giving a partial envelope.
+                        bool aucuneLigneNulle = true;
                         foreach (LigneResultatsELS item in listLigneResultats)
                             if (item == null)
                             {
-                                contientAuMoinsUnNull = false;
+                                aucuneLigneNulle = false;
                                 break;
                             }
 
-                        if (contientAuMoinsUnNull)
+                        if (aucuneLigneNulle)
                         {
                             foreach (LigneResultatsELS ligne in listLigneResultats)
                             {

@@ -612,11 +612,11 @@ namespace KReaBusinessLibrary
         public KReaAction GetActionBefore(KReaAction action)
         {
             KReaAction actionBefore = null;
-            foreach (KReaAction a0 in Actions)
+            foreach (KReaAction currentAction in Actions)
             {
-                if (a0.Identifiant == action.Identifiant)
+                if (currentAction.Identifiant == action.Identifiant)
                     return actionBefore;
-                actionBefore = a0;
+                actionBefore = currentAction;
             }
             return null;
         }
@@ -658,11 +658,11 @@ namespace KReaBusinessLibrary
         public KReaAction GetActionAfter(KReaAction action)
         {
             bool getNext = false;
-            foreach (KReaAction a0 in Actions)
+            foreach (KReaAction currentAction in Actions)
             {
                 if (getNext)
-                    return a0;
-                if (a0.Identifiant == action.Identifiant)
+                    return currentAction;
+                if (currentAction.Identifiant == action.Identifiant)
                     getNext = true;
             }
             return null;

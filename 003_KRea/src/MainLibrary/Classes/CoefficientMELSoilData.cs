@@ -64,29 +64,29 @@ namespace KReaBusinessLibrary.Actions
         public bool CheckIntegrity()
         {
             ErrorMessages.Clear();
-            Data d = Tools.CheckDataFormat(this.ObliquiteContrainteButee, this.ErrorMessages);
-            Data d1 = Tools.CheckDataFormat(this.CoefficientPousseePassiveHorizontale, this.ErrorMessages);
-            Data d2 = Tools.CheckDataFormat(this.CoefficientButeeAppliqueCohesion, this.ErrorMessages);
+            Data obliquite = Tools.CheckDataFormat(this.ObliquiteContrainteButee, this.ErrorMessages);
+            Data kpy = Tools.CheckDataFormat(this.CoefficientPousseePassiveHorizontale, this.ErrorMessages);
+            Data kpc = Tools.CheckDataFormat(this.CoefficientButeeAppliqueCohesion, this.ErrorMessages);
 
-            if (!Data.IsNullOrVoid(d))
+            if (!Data.IsNullOrVoid(obliquite))
             {
                 // The obliquity is a ratio to φ and must lie within [-1, 1], for example -0.66 or
                 // 0.5; a value outside keeps the previous stored value and adds an error.
-                if ((-1 > d.Value) || (d.Value > 1))
+                if ((-1 > obliquite.Value) || (obliquite.Value > 1))
                     AddError(ObliquiteContrainteButee, "CoefficientMELPanel.DeltaPPhiHorsLimite");
                 else
-                    this.ObliquiteContrainteButee.CopyFrom(d);
+                    this.ObliquiteContrainteButee.CopyFrom(obliquite);
             }
             else
                 this.ObliquiteContrainteButee.InputString = null;
 
-            if (!Data.IsNullOrVoid(d1))
-                this.CoefficientPousseePassiveHorizontale.CopyFrom(d1);
+            if (!Data.IsNullOrVoid(kpy))
+                this.CoefficientPousseePassiveHorizontale.CopyFrom(kpy);
             else
                 this.CoefficientPousseePassiveHorizontale.InputString = null;
 
-            if (!Data.IsNullOrVoid(d2))
-                this.CoefficientButeeAppliqueCohesion.CopyFrom(d2);
+            if (!Data.IsNullOrVoid(kpc))
+                this.CoefficientButeeAppliqueCohesion.CopyFrom(kpc);
             else
                 this.CoefficientButeeAppliqueCohesion.InputString = null;
 

@@ -242,8 +242,8 @@ namespace KReaBusinessLibrary
 					break;
 					
 				case "COUCHE":
-					Soil couche1 = new Soil();
-					couche1.InitFromOldFileDataLine(o);
+					Soil coucheActuelle = new Soil();
+					coucheActuelle.InitFromOldFileDataLine(o);
 
 					// With exactly one layer already read, the level of the second layer tells
 					// whether the file uses elevations (levels decreasing downward) or depths
@@ -251,7 +251,7 @@ namespace KReaBusinessLibrary
 					if (donneesProjet.CouchesSol.Count == 1 ) // on a déjà des couches de sol, mais qui n'ont pas de nom. 
 					{
 						// on regarde la cote ou la profondeur de la 1ere couche de sol par rapport à la seconde couche de sol existante
-						if(donneesProjet.CouchesSol[0].NiveauToitCouche.Value > couche1.NiveauToitCouche.Value)
+						if(donneesProjet.CouchesSol[0].NiveauToitCouche.Value > coucheActuelle.NiveauToitCouche.Value)
 							project.ProjectOptions.TypeProjetCotesProfondeurs = 
 								EnumTypeProjetCotesProfondeurs.Cotes;
 						else
@@ -271,23 +271,23 @@ namespace KReaBusinessLibrary
 					// present, must follow in that order; source[i+1] is read with no bounds
 					// check.
 					o = source[i];
-					couche1.InitFromOldFileDataLine(o);
+					coucheActuelle.InitFromOldFileDataLine(o);
 
 					if (source[i+1].MotCle == "VARIATION")
 					{
 						i++;
 						o = source[i];
-						couche1.InitFromOldFileDataLine(o);
+						coucheActuelle.InitFromOldFileDataLine(o);
 					}
 
 					if (source[i+1].MotCle == "NOM")
 					{
 						i++;
 						o = source[i];
-						couche1.InitFromOldFileDataLine(o);
+						coucheActuelle.InitFromOldFileDataLine(o);
 					}
 
-					donneesProjet.CouchesSol.Add(couche1);
+					donneesProjet.CouchesSol.Add(coucheActuelle);
 					break;
 				case "BETON":
 					break;

@@ -28,9 +28,9 @@ namespace KReaBusinessLibrary.Assistants
                 Data res = new Data("RU", EnumDataType.Effort, false);
                 if (!Data.IsNullOrVoid(EffortNormal) && !Data.IsNullOrVoid(EspacementPieux) && !Data.IsNullOrVoid(SecuriteLimiteElastique) && !Data.IsNullOrVoid(SecuriteAction))
                 {
-                    double a = (EspacementPieux.Value * SecuriteLimiteElastique.Value * SecuriteAction.Value);
-                    if (a != 0)
-                        res.Value = EffortNormal.Value / a;
+                    double diviseur = (EspacementPieux.Value * SecuriteLimiteElastique.Value * SecuriteAction.Value);
+                    if (diviseur != 0)
+                        res.Value = EffortNormal.Value / diviseur;
                 }
                 return res;
             }

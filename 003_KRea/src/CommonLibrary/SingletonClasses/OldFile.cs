@@ -305,11 +305,11 @@ namespace KReaBusinessLibrary
 						// mais c'est un peu compliqué d'autant plus que la prise en compte de l'inertie réelle dans Racker n'existait que pour des rideux 
 						//	"surdimensionnés" donc le benefice en faible.
 
-						double d;
+						double inertie;
 						// Parameter 7 of the split string holds the inertia; it is taken only if
 						// it parses, otherwise the section keeps its earlier value.
-						if (Double.TryParse(tabChaine[6], out d ))
-							donneesProjet.ProprietesEcran.Sections[0].ProduitInertieSection.Value = d;
+						if (Double.TryParse(tabChaine[6], out inertie ))
+							donneesProjet.ProprietesEcran.Sections[0].ProduitInertieSection.Value = inertie;
 					}
 					break;
 	

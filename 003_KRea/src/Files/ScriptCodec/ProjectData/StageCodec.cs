@@ -59,22 +59,22 @@ public class StageCodec : IV5ScriptCodec
 		state.InPhase = true;
 		StringBuilder stringBuilder = new StringBuilder();
 		// Yields -1 when the previous phase is not among the ordered phases.
-		int num = state.OrderedPhases.IndexOf(phase.PreviousPhase);
+		int previousPhaseIndex = state.OrderedPhases.IndexOf(phase.PreviousPhase);
 		stringBuilder.Append($"{_instruction}");
 		stringBuilder.Append($" \"{phase.NomPhase}\"");
 		if (state.CurrentPhaseIndex > 0)
 		{
 			// Fields are positional, so the type must be written whenever a later field (parent
 			// index or accidental flag) follows.
-			if (num != state.CurrentPhaseIndex - 1 || phase.NaturePhase != Phase.EnumNaturePhase.Construction || phase.IsAccidental)
+			if (previousPhaseIndex != state.CurrentPhaseIndex - 1 || phase.NaturePhase != Phase.EnumNaturePhase.Construction || phase.IsAccidental)
 			{
 				stringBuilder.Append($" {(int)phase.NaturePhase}");
 			}
 			// The parent index is omitted only when it is the immediately preceding stage, which
 			// is Decode's default.
-			if (num != state.CurrentPhaseIndex - 1 || phase.IsAccidental)
+			if (previousPhaseIndex != state.CurrentPhaseIndex - 1 || phase.IsAccidental)
 			{
-				stringBuilder.Append($" {num}");
+				stringBuilder.Append($" {previousPhaseIndex}");
 			}
 			if (phase.IsAccidental)
 			{

@@ -8,13 +8,13 @@ internal static class CodecStringExtensions
 	{
 		// Languages beyond index 1 fall back to the second variant; a string without "|" always
 		// yields its only variant.
-		int num = (int)ProgramOptions.CurrentProgramOptions.ActiveLanguage;
-		if (num > 1)
+		int languageIndex = (int)ProgramOptions.CurrentProgramOptions.ActiveLanguage;
+		if (languageIndex > 1)
 		{
-			num = 1;
+			languageIndex = 1;
 		}
-		string[] array = instruction.Split('|');
-		return (num >= array.Length) ? array[0] : array[num];
+		string[] variants = instruction.Split('|');
+		return (languageIndex >= variants.Length) ? variants[0] : variants[languageIndex];
 	}
 }
 

@@ -128,15 +128,15 @@ namespace KRea.Files.K0Codec
                     bool convergenceELUGlobale = true;
                     while (!stream1.EndOfStream)
                     {
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
                         // Blank lines yield empty arrays and are skipped.
-                        if (tmp.Length == 0) continue;
+                        if (ligne.Length == 0) continue;
                         // type est 1 pour ELS et 2 pour ELU
-                        int type = (int)tmp[0];
+                        int type = (int)ligne[0];
                         // numero de la phase
-                        int numeroPhase = (int)tmp[1];
+                        int numeroPhase = (int)ligne[1];
                         // numero d'iteration
-                        int NbIterations = (int)tmp[2];
+                        int NbIterations = (int)ligne[2];
                         // Lines for phases outside the requested combinations are ignored.
                         if (listePhasesCombinaisons.Contains(numeroPhase))
                         {
@@ -237,12 +237,12 @@ namespace KRea.Files.K0Codec
             if (estBinaire)
             {
                 bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
-                int num1 = -1;
+                int index = -1;
                 foreach (int numPhase in listePhasesCombinaisons)
                 {
-                    num1++;
-                    ChargeResultatsELUPhase(zip1, result.resultatEcran1.ResultatsELU[num1], phaseMere, numPhase, 1, isDouble);
-                    if (isDouble) ChargeResultatsELUPhase(zip1, result.resultatEcran2.ResultatsELU[num1], phaseMere, numPhase, 2, isDouble);
+                    index++;
+                    ChargeResultatsELUPhase(zip1, result.resultatEcran1.ResultatsELU[index], phaseMere, numPhase, 1, isDouble);
+                    if (isDouble) ChargeResultatsELUPhase(zip1, result.resultatEcran2.ResultatsELU[index], phaseMere, numPhase, 2, isDouble);
                 }
                 return;
             }
@@ -262,30 +262,30 @@ namespace KRea.Files.K0Codec
                 {
                     int numphase = 0;
                     int index = -1;
-                    int num = 0;
+                    int ecranCourant = 0;
                     while (!stream1.EndOfStream)
                     {
                         // LECTURE DES RESULTATS THEORIQUES A L ELU
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream1);                        
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);                        
                         // Lines with two values or fewer carry no result and are skipped.
-                        if (tmp.Length <= 2) continue;
-                        var numPhase = Convert.ToInt32(tmp[0]);
-                        var ecran = Convert.ToInt32(tmp[1]);
+                        if (ligne.Length <= 2) continue;
+                        var numPhase = Convert.ToInt32(ligne[0]);
+                        var ecran = Convert.ToInt32(ligne[1]);
                         if (listePhasesCombinaisons.Contains(numPhase))
                         {
                             var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                             // The ELU entry changes when the phase changes or wall 2's lines
                             // start; in text mode this reuses the entries created in
                             // ChargeResultatsCombinaisonsELU.
-                            if (numPhase != numphase || (num != ecran && ecran == 2))
+                            if (numPhase != numphase || (ecranCourant != ecran && ecran == 2))
                             {
                                 numphase = numPhase;
                                 // on retrouve le resultat elu
                                 index = listePhasesCombinaisons.IndexOf(numPhase);
-                                num = ecran;
+                                ecranCourant = ecran;
                             }
-                            if (phaseMere.EcranConsole) list[index].LignesResultats.Add(k0Tools.Getok0782LineToResultat(tmp));
-                            else list[index].LignesResultats.Add(k0Tools.Getok062LineToResultat(tmp));
+                            if (phaseMere.EcranConsole) list[index].LignesResultats.Add(k0Tools.Getok0782LineToResultat(ligne));
+                            else list[index].LignesResultats.Add(k0Tools.Getok062LineToResultat(ligne));
                         }                        
                     }
                 }
@@ -366,9 +366,9 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream1.EndOfStream)
                     {
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var numPhase = Convert.ToInt32(tmp[0]);
-                        var ecran = Convert.ToInt32(tmp[1]);
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var numPhase = Convert.ToInt32(ligne[0]);
+                        var ecran = Convert.ToInt32(ligne[1]);
                         if (listePhasesCombinaisons.Contains(numPhase))
                         {
                             if (numPhase != numPhaseCourante)
@@ -382,10 +382,10 @@ namespace KRea.Files.K0Codec
                             {
                                 // Same line index rule as in binary mode: two lines per beam, one
                                 // per state.
-                                int iline = Convert.ToInt32(tmp[2] - 1) * 2 + Convert.ToInt32(tmp[3] - 1);
+                                int iline = Convert.ToInt32(ligne[2] - 1) * 2 + Convert.ToInt32(ligne[3] - 1);
                                 var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                                 LigneResultatsELU line = list[index].LignesResultats[iline];
-                                k0Tools.Setok021LineToResultat(tmp, line);
+                                k0Tools.Setok021LineToResultat(ligne, line);
                             }
                         }
                     }
@@ -443,10 +443,10 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream1.EndOfStream)
                     {
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var numPhase = (int)tmp[0];
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var numPhase = (int)ligne[0];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
-                        int ecran = (int)tmp[1];
+                        int ecran = (int)ligne[1];
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                         if (numPhase != numPhaseCourante)
                         {
@@ -454,7 +454,7 @@ namespace KRea.Files.K0Codec
                             numPhaseCourante = numPhase;
                         }
                         res = list[index];
-                        k0Tools.Setok023LineToResultat(tmp, res);
+                        k0Tools.Setok023LineToResultat(ligne, res);
                     }
                 }
             }
@@ -528,23 +528,23 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream.EndOfStream)
                     {
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream);
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream);
                         // Lines with fewer than 22 values are not Miverix lines and are skipped.
-                        if (tmp.Length < 22) continue;
-                        var numPhase = (int)tmp[0];
+                        if (ligne.Length < 22) continue;
+                        var numPhase = (int)ligne[0];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         if (numPhase != numPhaseCourante)
                         {
                             index++;
                             numPhaseCourante = numPhase;
                         }
-                        int ecran = (int)tmp[1];
+                        int ecran = (int)ligne[1];
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                         elu = (ResultatsELUMISS)list[index];
                         if (elu.VerifBilanMiverix.LignesVerifBilanMiverix == null) elu.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
-                        elu.VerifBilanMiverix.coteMassif = tmp[2] == 1 ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
+                        elu.VerifBilanMiverix.coteMassif = ligne[2] == 1 ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
                         LigneVerifBilanMiverix verif = new LigneVerifBilanMiverix();
-                        k0Tools.ChargeResultatsELUKRZ(verif, tmp);
+                        k0Tools.ChargeResultatsELUKRZ(verif, ligne);
                         elu.VerifBilanMiverix.LignesVerifBilanMiverix.Add(verif);
                     }
                 }
@@ -585,8 +585,8 @@ namespace KRea.Files.K0Codec
                     var pres = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var phaseCourante = Convert.ToInt32(tmp[0]);
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var phaseCourante = Convert.ToInt32(ligne[0]);
                         if (!listePhasesCombinaisons.Contains(phaseCourante)) continue;
                         if (phaseCourante != numPhase)
                         {
@@ -594,23 +594,23 @@ namespace KRea.Files.K0Codec
                             numPhase = phaseCourante;
                         }
                         // la ligne de resultats de l'ancrage
-                        int numerocolonne = Convert.ToInt32(tmp[1]);
-                        var t = k0Tools.GetResultatAncrageFromok015Line(tmp, pres);
+                        int numerocolonne = Convert.ToInt32(ligne[1]);
+                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne, pres);
                         // Column 4 marks an anchor shared by both walls, so its force is added to
                         // both; this path assumes a double wall.
                         if (numerocolonne == 4)
                         {
-                            result.resultatEcran1.ResultatsELU[index].ResultatsEffortsAncrages.Add(t.Item1, t.Item2);
-                            result.resultatEcran2.ResultatsELU[index].ResultatsEffortsAncrages.Add(t.Item1, t.Item2);
+                            result.resultatEcran1.ResultatsELU[index].ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
+                            result.resultatEcran2.ResultatsELU[index].ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
                         }
                         else
                         {
                             // Other anchors go to the wall whose project data owns the anchor's
                             // phase.
-                            int numecran = t.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(project.DonneesProjet1) ? 1 : 2;
+                            int numecran = resultatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(project.DonneesProjet1) ? 1 : 2;
                             var l = numecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                             resultatELU = l[index];
-                            resultatELU.ResultatsEffortsAncrages.Add(t.Item1, t.Item2);
+                            resultatELU.ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
                         }
                     }
                 }
@@ -668,10 +668,10 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans two text lines; the phase and wall come from the first.
-                        var tmp1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp2 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var numPhase = (int)tmp1[0];
-                        var ecran = (int)tmp1[1];
+                        var ligne1 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne2 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var numPhase = (int)ligne1[0];
+                        var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                         if (numPhase != numPhaseCourante)
@@ -679,7 +679,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }                        
-                        k0Tools.Setok061LineToResultat(tmp1, tmp2, (ResultatsELUMISS)list[index]);                        
+                        k0Tools.Setok061LineToResultat(ligne1, ligne2, (ResultatsELUMISS)list[index]);                        
                     }
                 }
             }
@@ -720,12 +720,12 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans four text lines; the phase and wall come from the first.
-                        var tmp1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp2 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp3 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp4 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var numPhase = (int)tmp1[0];
-                        var ecran = (int)tmp1[1];
+                        var ligne1 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne2 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne3 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne4 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var numPhase = (int)ligne1[0];
+                        var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                         if (numPhase != numPhaseCourante)
@@ -733,7 +733,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }
-                        k0Tools.Setok081LineToResultat(tmp1, tmp2, tmp3, tmp4, (ResultatsELUMEL)list[index]);                        
+                        k0Tools.Setok081LineToResultat(ligne1, ligne2, ligne3, ligne4, (ResultatsELUMEL)list[index]);                        
                     }
                 }
             }
@@ -775,12 +775,12 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans four text lines; the phase and wall come from the first.
-                        var tmp1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp2 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp3 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var tmp4 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var numPhase = (int)tmp1[0];
-                        var ecran = (int)tmp1[1];
+                        var ligne1 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne2 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne3 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne4 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var numPhase = (int)ligne1[0];
+                        var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                         if (numPhase != numPhaseCourante)
@@ -788,7 +788,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }
-                        k0Tools.Setok071LineToResultat(tmp2, tmp3, tmp4, (ResultatsELUMEL)list[index]);                        
+                        k0Tools.Setok071LineToResultat(ligne2, ligne3, ligne4, (ResultatsELUMEL)list[index]);                        
                     }
                 }
             }
@@ -809,7 +809,7 @@ namespace KRea.Files.K0Codec
                 file.Extract(ms);
                 ms.Position = 0;
                 int numphase = 0;
-                ResultatsELS tmp;
+                ResultatsELS res;
                 int index = -1;
                 if (estBinaire)
                 {
@@ -819,12 +819,12 @@ namespace KRea.Files.K0Codec
                         foreach (int numPhase in listePhasesCombinaisons)
                         {
                             index++;
-                            tmp = result.resultatEcran1.ResultatsELS[index];
-                            k0Tools.ReadBinaryPhaseok13(reader, tmp, numPhase, 1, isDouble, phaseMere.HideELS);
+                            res = result.resultatEcran1.ResultatsELS[index];
+                            k0Tools.ReadBinaryPhaseok13(reader, res, numPhase, 1, isDouble, phaseMere.HideELS);
                             if (isDouble)
                             {
-                                tmp = result.resultatEcran2.ResultatsELS[index];
-                                k0Tools.ReadBinaryPhaseok13(reader, tmp, numPhase, 2, isDouble, phaseMere.HideELS);
+                                res = result.resultatEcran2.ResultatsELS[index];
+                                k0Tools.ReadBinaryPhaseok13(reader, res, numPhase, 2, isDouble, phaseMere.HideELS);
                             }
                         }
                     }
@@ -836,9 +836,9 @@ namespace KRea.Files.K0Codec
                 {                    
                     while (!stream1.EndOfStream)
                     {
-                        var tmp1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var numPhase = (int)tmp1[0];
-                        var ecran = (int)tmp1[1];
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var numPhase = (int)ligne[0];
+                        var ecran = (int)ligne[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELS : result.resultatEcran2.ResultatsELS;
                         // One ELS entry per phase already exists from the tables; the index moves
@@ -848,8 +848,8 @@ namespace KRea.Files.K0Codec
                             index++;
                             numphase = numPhase;
                         }
-                        tmp = list[index];
-                        k0Tools.Setok013LineToResultat(tmp1, tmp);                        
+                        res = list[index];
+                        k0Tools.Setok013LineToResultat(ligne, res);                        
                     }
                 }
             }
@@ -889,8 +889,8 @@ namespace KRea.Files.K0Codec
                     var pres = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
-                        var tmp = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var phaseCourante = Convert.ToInt32(tmp[0]);
+                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var phaseCourante = Convert.ToInt32(ligne[0]);
                         if (!listePhasesCombinaisons.Contains(phaseCourante)) continue;
                         if (phaseCourante != numphase)
                         {
@@ -898,23 +898,23 @@ namespace KRea.Files.K0Codec
                             numphase = phaseCourante;
                         }
                         // la ligne de resultats de l'ancrage
-                        int colonne = Convert.ToInt32(tmp[1]);
-                        var t = k0Tools.GetResultatAncrageFromok015Line(tmp,  pres );
+                        int colonne = Convert.ToInt32(ligne[1]);
+                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne,  pres );
                         // Column 4 marks an anchor shared by both walls, so its force is added to
                         // both; this path assumes a double wall.
                         if (colonne == 4)
                         {
-                            result.resultatEcran1.ResultatsELS[index].ResultatsEffortsAncrages.Add(t.Item1, t.Item2);
-                            result.resultatEcran2.ResultatsELS[index].ResultatsEffortsAncrages.Add(t.Item1, t.Item2);
+                            result.resultatEcran1.ResultatsELS[index].ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
+                            result.resultatEcran2.ResultatsELS[index].ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
                         }
                         else
                         {
                             // Other anchors go to the wall whose project data owns the anchor's
                             // phase.
-                            int numecran = t.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(project.DonneesProjet1) ? 1 : 2;
+                            int numecran = resultatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(project.DonneesProjet1) ? 1 : 2;
                             List<ResultatsELS> l = numecran == 1 ? result.resultatEcran1.ResultatsELS : result.resultatEcran2.ResultatsELS;
                             resELS = l[index];
-                            resELS.ResultatsEffortsAncrages.Add(t.Item1, t.Item2);
+                            resELS.ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
                         }
                     }
                 }
@@ -979,8 +979,8 @@ namespace KRea.Files.K0Codec
                     using (StreamReader stream1 = new StreamReader(ms, Encoding.GetEncoding("Windows-1252")))
                     {
                         int numphase = 0;
-                        int num = 0;
-                        ResultatsELS tmp = new ResultatsELS();
+                        int ecranCourant = 0;
+                        ResultatsELS res = new ResultatsELS();
                         while (!stream1.EndOfStream)
                         {
                             var line = k0Tools.getNextArrayFromStreamReader(stream1);
@@ -992,18 +992,18 @@ namespace KRea.Files.K0Codec
                                 // the second wall's lines begin for the same phase; lines for wall
                                 // 1 then wall 2 of one phase thus give one entry in each list at
                                 // the same position.
-                                if (numPhase != numphase || (num != ecran && ecran == 2))
+                                if (numPhase != numphase || (ecranCourant != ecran && ecran == 2))
                                 {
                                     var list = ecran == 1 ? result.resultatEcran1.ResultatsELS : result.resultatEcran2.ResultatsELS;
                                     list.Add(new ResultatsELS());
-                                    tmp = list[list.Count - 1];
+                                    res = list[list.Count - 1];
                                     numphase = numPhase;
-                                    num = ecran;
+                                    ecranCourant = ecran;
                                 }
                                 // Columns 2, 3, 24 and 25 of the text line are not carried into
                                 // the result; columns 9 and 10 are integers, the rest are kept as
                                 // read.
-                                tmp.LignesResultats.Add(new LigneResultatsELS(line[4], line[5], line[6], line[7], line[8], Convert.ToInt32(line[9]), Convert.ToInt32(line[10]), line[11], line[12], line[13], line[14], line[15], line[16], line[17], line[18], line[19], line[20], line[21], line[22], line[23], line[26]));
+                                res.LignesResultats.Add(new LigneResultatsELS(line[4], line[5], line[6], line[7], line[8], Convert.ToInt32(line[9]), Convert.ToInt32(line[10]), line[11], line[12], line[13], line[14], line[15], line[16], line[17], line[18], line[19], line[20], line[21], line[22], line[23], line[26]));
                             }
                         }
                     }

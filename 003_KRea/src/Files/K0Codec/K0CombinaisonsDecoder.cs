@@ -323,12 +323,12 @@ namespace KRea.Files.K0Codec
               int ecran = 0;
               while (!sr.EndOfStream)
               {
-                double[] str = sr.GetNextArrayFromStreamReader();
+                double[] ligne = sr.GetNextArrayFromStreamReader();
                 // Rows with two values or fewer carry no result data and are skipped.
-                if (str.Length > 2)
+                if (ligne.Length > 2)
                 {
-                  int phase = Convert.ToInt32(str[0]);
-                  int ecranLu = Convert.ToInt32(str[1]);
+                  int phase = Convert.ToInt32(ligne[0]);
+                  int ecranLu = Convert.ToInt32(ligne[1]);
                   if (listePhasesCombinaisons.Contains(phase))
                   {
                     List<ResultatsELU> listTmp = ecranLu == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU;
@@ -345,11 +345,11 @@ namespace KRea.Files.K0Codec
                     }
                     if (phaseMere.EcranConsole)
                     {
-                      listTmp[index].LignesResultats.Add(str.Getok0782LineToResultat());
+                      listTmp[index].LignesResultats.Add(ligne.Getok0782LineToResultat());
                     }
                     else
                     {
-                      listTmp[index].LignesResultats.Add(str.Getok062LineToResultat());
+                      listTmp[index].LignesResultats.Add(ligne.Getok062LineToResultat());
                     }
                   }
                 }
@@ -455,9 +455,9 @@ namespace KRea.Files.K0Codec
           {
             while (!sr.EndOfStream)
             {
-              double[] str = sr.GetNextArrayFromStreamReader();
-              int numPhase = Convert.ToInt32(str[0]);
-              int ecran = Convert.ToInt32(str[1]);
+              double[] ligne = sr.GetNextArrayFromStreamReader();
+              int numPhase = Convert.ToInt32(ligne[0]);
+              int ecran = Convert.ToInt32(ligne[1]);
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 if (numPhase != phaseProcessed)
@@ -468,10 +468,10 @@ namespace KRea.Files.K0Codec
                  // Charge dans chacun des résultats si on est pas en console
                 if (!phase.EcranConsole)
                 {
-                  int numLigne = (Convert.ToInt32(str[2] - 1) * 2 + Convert.ToInt32(str[3] - 1));
+                  int numLigne = (Convert.ToInt32(ligne[2] - 1) * 2 + Convert.ToInt32(ligne[3] - 1));
                   List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                   LigneResultatsELU line = listTmp[index].LignesResultats[numLigne];
-                  str.Setok021LineToResultat(line);
+                  ligne.Setok021LineToResultat(line);
                 }
               }
             }
@@ -533,11 +533,11 @@ namespace KRea.Files.K0Codec
           {
             while (!sr.EndOfStream)
             {
-              double[] str = sr.GetNextArrayFromStreamReader();
-              int numPhase = (int)str[0];
+              double[] ligne = sr.GetNextArrayFromStreamReader();
+              int numPhase = (int)ligne[0];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                int ecran = (int)str[1];
+                int ecran = (int)ligne[1];
                 List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                 if (numPhase != phaseProcessed)
                 {
@@ -546,7 +546,7 @@ namespace KRea.Files.K0Codec
                 }
                 ResultatsELU resELU = listTmp[index];
 
-                str.Setok023LineToResultat(resELU);
+                ligne.Setok023LineToResultat(resELU);
               }
             }
           }
@@ -619,13 +619,13 @@ namespace KRea.Files.K0Codec
             {
               while (!sr.EndOfStream)
               {
-                double[] str = sr.GetNextArrayFromStreamReader();
+                double[] valeurs = sr.GetNextArrayFromStreamReader();
                 // Text rows with fewer than 22 values are skipped.
-                if (str.Length < 22)
+                if (valeurs.Length < 22)
                 {
                   continue;
                 }
-                int numPhase = (int)str[0];
+                int numPhase = (int)valeurs[0];
                 if (listePhasesCombinaisons.Contains(numPhase))
                 {
                   if (numPhase != phaseProcessed)
@@ -634,17 +634,17 @@ namespace KRea.Files.K0Codec
                     phaseProcessed = numPhase;
                   }
 
-                  int ecran = (int)str[1];
+                  int ecran = (int)valeurs[1];
                   List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                   ResultatsELUMISS resELUMISS = (ResultatsELUMISS)listTmp[index];
                   if (resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix == null)
                   {
                     resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
                   }
-                  resELUMISS.VerifBilanMiverix.CoteMassif = (str[2] == 1) ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
+                  resELUMISS.VerifBilanMiverix.CoteMassif = (valeurs[2] == 1) ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
 
                   LigneVerifBilanMiverix ligne = new();
-                  ligne.ChargeResultatsELUKRZ(str);
+                  ligne.ChargeResultatsELUKRZ(valeurs);
 
                   resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix.Add(ligne);
                 }
@@ -689,8 +689,8 @@ namespace KRea.Files.K0Codec
             ProjectAnchorData anchorData = new ProjectAnchorData(_project);
             while (!sr.EndOfStream)
             {
-              double[] str = sr.GetNextArrayFromStreamReader();
-              int phase = Convert.ToInt32(str[0]);
+              double[] ligne = sr.GetNextArrayFromStreamReader();
+              int phase = Convert.ToInt32(ligne[0]);
               if (listePhasesCombinaisons.Contains(phase))
               {
                 if (phase != phaseProcessed)
@@ -698,8 +698,8 @@ namespace KRea.Files.K0Codec
                   index++;
                   phaseProcessed = phase;
                 }
-                int numEcran = Convert.ToInt32(str[1]);
-                Tuple<KReaAction, ResultatsEffortsAncrage> resutatAncrage = str.GetResultatAncrageFromok015Line(anchorData);
+                int numEcran = Convert.ToInt32(ligne[1]);
+                Tuple<KReaAction, ResultatsEffortsAncrage> resutatAncrage = ligne.GetResultatAncrageFromok015Line(anchorData);
 
                 // Paroi double
                 if (numEcran == 4)
@@ -777,10 +777,10 @@ namespace KRea.Files.K0Codec
             {
               // Text records in ok061 take two lines each. Both lines are read before the filter
               // so that the line pairs stay aligned.
-              double[] str = sr.GetNextArrayFromStreamReader();
-              double[] str1 = sr.GetNextArrayFromStreamReader();
-              int numPhase = (int)str[0];
-              int numEcran = (int)str[1];
+              double[] ligne1 = sr.GetNextArrayFromStreamReader();
+              double[] ligne2 = sr.GetNextArrayFromStreamReader();
+              int numPhase = (int)ligne1[0];
+              int numEcran = (int)ligne1[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
@@ -789,7 +789,7 @@ namespace KRea.Files.K0Codec
                   index++;
                   phaseProcessed = numPhase;
                 }
-                str.Setok061LineToResultat(str1, (ResultatsELUMISS)listTmp[index]);
+                ligne1.Setok061LineToResultat(ligne2, (ResultatsELUMISS)listTmp[index]);
               }
             }
           }
@@ -834,12 +834,12 @@ namespace KRea.Files.K0Codec
             {
               // Text records in ok081 take four lines each. All four lines are read before the
               // filter so that the groups stay aligned.
-              double[] str = sr.GetNextArrayFromStreamReader();
-              double[] str1 = sr.GetNextArrayFromStreamReader();
-              double[] str2 = sr.GetNextArrayFromStreamReader();
-              double[] str3 = sr.GetNextArrayFromStreamReader();
-              int numPhase = (int)str[0];
-              int numEcran = (int)str[1];
+              double[] ligne1 = sr.GetNextArrayFromStreamReader();
+              double[] ligne2 = sr.GetNextArrayFromStreamReader();
+              double[] ligne3 = sr.GetNextArrayFromStreamReader();
+              double[] ligne4 = sr.GetNextArrayFromStreamReader();
+              int numPhase = (int)ligne1[0];
+              int numEcran = (int)ligne1[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
@@ -848,7 +848,7 @@ namespace KRea.Files.K0Codec
                   index++;
                   phaseProcessed = numPhase;
                 }
-                str.Setok081LineToResultat(str1, str2, str3, (ResultatsELUMEL)listTmp[index]);
+                ligne1.Setok081LineToResultat(ligne2, ligne3, ligne4, (ResultatsELUMEL)listTmp[index]);
               }
             }
           }
@@ -894,12 +894,12 @@ namespace KRea.Files.K0Codec
             {
               // Same four-line layout as ok081. The first line supplies only the phase and wall
               // numbers.
-              double[] str = sr.GetNextArrayFromStreamReader();
-              double[] str1 = sr.GetNextArrayFromStreamReader();
-              double[] str2 = sr.GetNextArrayFromStreamReader();
-              double[] str3 = sr.GetNextArrayFromStreamReader();
-              int numPhase = (int)str[0];
-              int numEcran = (int)str[1];
+              double[] ligne1 = sr.GetNextArrayFromStreamReader();
+              double[] ligne2 = sr.GetNextArrayFromStreamReader();
+              double[] ligne3 = sr.GetNextArrayFromStreamReader();
+              double[] ligne4 = sr.GetNextArrayFromStreamReader();
+              int numPhase = (int)ligne1[0];
+              int numEcran = (int)ligne1[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
@@ -908,7 +908,7 @@ namespace KRea.Files.K0Codec
                   index++;
                   phaseProcessed = numPhase;
                 }
-                str1.Setok071LineToResultat(str2, str3, (ResultatsELUMEL)listTmp[index]);
+                ligne2.Setok071LineToResultat(ligne3, ligne4, (ResultatsELUMEL)listTmp[index]);
               }
             }
           }
@@ -959,9 +959,9 @@ namespace KRea.Files.K0Codec
           {
             while (!sr.EndOfStream)
             {
-              double[] str = sr.GetNextArrayFromStreamReader();
-              int numPhase = (int)str[0];
-              int numEcran = (int)str[1];
+              double[] ligne = sr.GetNextArrayFromStreamReader();
+              int numPhase = (int)ligne[0];
+              int numEcran = (int)ligne[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 List<ResultatsELS> listeTemp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
@@ -971,7 +971,7 @@ namespace KRea.Files.K0Codec
                   phaseProcessed = numPhase;
                 }
                 resELS = listeTemp[index];
-                str.Setok013LineToResultat(resELS);
+                ligne.Setok013LineToResultat(resELS);
               }
             }
           }
@@ -1014,8 +1014,8 @@ namespace KRea.Files.K0Codec
             ProjectAnchorData anchorData = new ProjectAnchorData(_project);
             while (!sr.EndOfStream)
             {
-              double[] str = sr.GetNextArrayFromStreamReader();
-              int phase = Convert.ToInt32(str[0]);
+              double[] ligne = sr.GetNextArrayFromStreamReader();
+              int phase = Convert.ToInt32(ligne[0]);
               if (listePhasesCombinaisons.Contains(phase))
               {
                 if (phase != phaseProcessed)
@@ -1023,8 +1023,8 @@ namespace KRea.Files.K0Codec
                   index++;
                   phaseProcessed = phase;
                 }
-                int numEcran = Convert.ToInt32(str[1]);
-                Tuple<KReaAction, ResultatsEffortsAncrage> resultAncrage = str.GetResultatAncrageFromok015Line(anchorData);
+                int numEcran = Convert.ToInt32(ligne[1]);
+                Tuple<KReaAction, ResultatsEffortsAncrage> resultAncrage = ligne.GetResultatAncrageFromok015Line(anchorData);
 
                 // Paroi double
                 if (numEcran == 4)
@@ -1115,9 +1115,9 @@ namespace KRea.Files.K0Codec
             ResultatsELS resELS = new ResultatsELS();
             while (!sr.EndOfStream)
             {
-              double[] str = sr.GetNextArrayFromStreamReader();
-              int numPhase = Convert.ToInt32(str[0]);
-              int ecran = Convert.ToInt32(str[1]);
+              double[] ligne = sr.GetNextArrayFromStreamReader();
+              int numPhase = Convert.ToInt32(ligne[0]);
+              int ecran = Convert.ToInt32(ligne[1]);
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 List<ResultatsELS> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
@@ -1134,8 +1134,8 @@ namespace KRea.Files.K0Codec
                 // Maps fixed columns of a text row into the ELS line. Columns 2, 3, 24 and 25 are
                 // not read, and column 26 is the last value passed, so a text row needs at least
                 // 27 values.
-                resELS.LignesResultats.Add(new LigneResultatsELS(str[4], str[5], str[6], str[7], str[8], Convert.ToInt32(str[9]), Convert.ToInt32(str[10]),
-                  str[11], str[12], str[13], str[14], str[15], str[16], str[17], str[18], str[19], str[20], str[21], str[22], str[23], str[26]));
+                resELS.LignesResultats.Add(new LigneResultatsELS(ligne[4], ligne[5], ligne[6], ligne[7], ligne[8], Convert.ToInt32(ligne[9]), Convert.ToInt32(ligne[10]),
+                  ligne[11], ligne[12], ligne[13], ligne[14], ligne[15], ligne[16], ligne[17], ligne[18], ligne[19], ligne[20], ligne[21], ligne[22], ligne[23], ligne[26]));
               }
             }
           }

@@ -76,7 +76,6 @@ namespace KRea.Files.K0Codec
 
         internal static LigneResultatsELS ReadBinaryLineok011(this BinaryReader b, long atPos = -1)
         {
-            LigneResultatsELS l = null;
             if (atPos != -1)
             {
                 b.BaseStream.Seek(atPos, SeekOrigin.Begin);
@@ -107,8 +106,7 @@ namespace KRea.Files.K0Codec
             // here.
             b.BaseStream.Seek(16, SeekOrigin.Current);
             double force = b.ReadDouble();
-            l = new LigneResultatsELS(z, rotation, dep, m, v, rSolG, rSolD, m_abs, v_abs, u_abs, sigmaz_gauche, sigmah_gauche, teta_gauche, sigmaz_droit, sigmah_droit, tau_droit, eau_act, eau_pas, pression_init_gauche, pression_init_droite, force);
-            return l;
+            return new LigneResultatsELS(z, rotation, dep, m, v, rSolG, rSolD, m_abs, v_abs, u_abs, sigmaz_gauche, sigmah_gauche, teta_gauche, sigmaz_droit, sigmah_droit, tau_droit, eau_act, eau_pas, pression_init_gauche, pression_init_droite, force);
         }
 
         internal static void ReadBinaryPhaseok13(this BinaryReader b, ResultatsELS resultats, int numPhase, int numEcran, bool isDoubleEcran, bool hideEls)

@@ -862,30 +862,30 @@ namespace KRea.Files.K0Codec
             resultatsMEL.VerifBilanVertMEL.FacteurCorrecteurInclinaison.Value = ligne4[7];
         }
 
-        internal static void ChargeResultatsELUKRZ(this LigneVerifBilanMiverix ligneKrz, Double[] resul)
+        internal static void ChargeResultatsELUKRZ(this LigneVerifBilanMiverix ligneKrz, Double[] ligne)
         {
             // Columns 0 to 2 are not used; the counts are stored as doubles in the text file and
             // truncated to int.
-            ligneKrz.Situation = (int)resul[3];
-            ligneKrz.NbTirants = (int)resul[4];
-            ligneKrz.NbBlocs = (int)resul[5];
-            ligneKrz.AngleSpirale.Value = resul[6];
-            ligneKrz.NiveauPointEffortTranchantNul.Value = resul[7];
-            ligneKrz.DistanceProjectionVerticaleTeteEcran.Value = resul[8];
-            ligneKrz.NiveauSol.Value = resul[9];
-            ligneKrz.NiveauPointAncrageTirant.Value = resul[10];
-            ligneKrz.InclinaisonAncrage.Value = resul[11];
-            ligneKrz.PoidsTotalMassif.Value = resul[12];
-            ligneKrz.ComposanteHorizontaleReactionEcran.Value = resul[13];
-            ligneKrz.ComposanteVerticaleReactionEcran.Value = resul[14];
-            ligneKrz.ComposanteHorizontaleEffortPoussee.Value = resul[15];
-            ligneKrz.ComposanteVerticaleEffortPoussee.Value = resul[16];
-            ligneKrz.ComposanteHorizontaleReactionSol.Value = resul[17];
-            ligneKrz.ComposanteVerticaleReactionSol.Value = resul[18];
-            ligneKrz.ValeurEffortAncrageDestabilisant.Value = resul[19];
-            ligneKrz.ValeurEffortAncrageReference.Value = resul[20];
-            ligneKrz.ValeurCalculEffortAncrageDestabilisant.Value = resul[21];
-            ligneKrz.ValeurCalculEffortAncrageReference.Value = resul[22];
+            ligneKrz.Situation = (int)ligne[3];
+            ligneKrz.NbTirants = (int)ligne[4];
+            ligneKrz.NbBlocs = (int)ligne[5];
+            ligneKrz.AngleSpirale.Value = ligne[6];
+            ligneKrz.NiveauPointEffortTranchantNul.Value = ligne[7];
+            ligneKrz.DistanceProjectionVerticaleTeteEcran.Value = ligne[8];
+            ligneKrz.NiveauSol.Value = ligne[9];
+            ligneKrz.NiveauPointAncrageTirant.Value = ligne[10];
+            ligneKrz.InclinaisonAncrage.Value = ligne[11];
+            ligneKrz.PoidsTotalMassif.Value = ligne[12];
+            ligneKrz.ComposanteHorizontaleReactionEcran.Value = ligne[13];
+            ligneKrz.ComposanteVerticaleReactionEcran.Value = ligne[14];
+            ligneKrz.ComposanteHorizontaleEffortPoussee.Value = ligne[15];
+            ligneKrz.ComposanteVerticaleEffortPoussee.Value = ligne[16];
+            ligneKrz.ComposanteHorizontaleReactionSol.Value = ligne[17];
+            ligneKrz.ComposanteVerticaleReactionSol.Value = ligne[18];
+            ligneKrz.ValeurEffortAncrageDestabilisant.Value = ligne[19];
+            ligneKrz.ValeurEffortAncrageReference.Value = ligne[20];
+            ligneKrz.ValeurCalculEffortAncrageDestabilisant.Value = ligne[21];
+            ligneKrz.ValeurCalculEffortAncrageReference.Value = ligne[22];
         }
     }
 }

@@ -204,7 +204,7 @@ namespace KRea.Files.K0Codec
       }
 
 
-      void WritePhasagek02(int fromPhase, int toPhase, int offset = 0, Combinaison numComb = null )
+      void WritePhasagek02(int fromPhase, int toPhase, int offset = 0, Combinaison comb = null )
       {
          try
          {
@@ -219,22 +219,22 @@ namespace KRea.Files.K0Codec
                _linesToWrite.Add($"{idPhase + offset}");
 
                if (_verbose) _linesToWrite.Add($"// Forces linéiques");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_FORCE_LINEAIRE, numComb);
+               WriteActionLinesk02(idPhase, EnumActions.ACTION_FORCE_LINEAIRE, comb);
 
                if (_verbose) _linesToWrite.Add("// Moments");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_MOMENT, numComb);
+               WriteActionLinesk02(idPhase, EnumActions.ACTION_MOMENT, comb);
 
                if (_verbose) _linesToWrite.Add("// Charges Trapézoidales");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_CHARGE_TRAPEZOIDALE, numComb);
+               WriteActionLinesk02(idPhase, EnumActions.ACTION_CHARGE_TRAPEZOIDALE, comb);
 
                if (_verbose) _linesToWrite.Add("// Surcharges de Caquot");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_CAQUOT, numComb);
+               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_CAQUOT, comb);
 
                if (_verbose) _linesToWrite.Add("// Surcharges de Boussinesq");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_BOUSSINESQ, numComb);
+               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_BOUSSINESQ, comb);
 
                if (_verbose) _linesToWrite.Add("// Surcharges de Graux");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_GRAUX, numComb);
+               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_GRAUX, comb);
 
                _linesToWrite.Add("0");
             }

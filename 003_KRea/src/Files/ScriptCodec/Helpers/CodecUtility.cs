@@ -152,11 +152,9 @@ public static class CodecUtility
     /// </summary>
     public static string Localize(string key)
     {
-        var s = Project.Localizer[
+        return Project.Localizer[
             $"CodecParsingError.{key}",
             LocalizedGroup.UserDefined];
-
-        return s;
     }
 
     /// <summary>

@@ -36,11 +36,9 @@ public class ExportXL
         var myXPathDoc = new XPathDocument(xtr);
         myXslTrans.Transform(myXPathDoc, null, writerXml, null);
         writerXml.Close();
-        var encd = Encoding.UTF8;
-        var encodedBytes = encd.GetBytes(Encoding.UTF8.GetString(strm.ToArray()));
-        var strModifiedXML = Encoding.UTF8.GetString(encodedBytes);
+        var encodedBytes = Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(strm.ToArray()));
 
-        return strModifiedXML;
+        return Encoding.UTF8.GetString(encodedBytes);
     }
 
     private static string CreateXml(DataSet ds, Parameters param, bool WithHeaderColumn,

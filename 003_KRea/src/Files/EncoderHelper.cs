@@ -10,9 +10,9 @@ namespace KRea.Files
         public static IProjectEncoder ProjectEncoder(this Project project)
         {
             EnumTypeProjet typeProjet = project.ProjectOptions.TypeProjet;
-            // One unsigned test covers enum values 0 and 1. A negative value casts to a large
-            // number, for example -1 to 4294967295, so it falls through to the exception.
-            if ((uint)typeProjet <= 1u)
+            // Single and double walls share the 2D encoder. Any other value, a negative one
+            // included, falls through to the exception.
+            if (typeProjet == EnumTypeProjet.SimpleEcran || typeProjet == EnumTypeProjet.DoubleEcran)
                 return new K0Codec.K0Encoder();
             // Projects of any other type are rejected rather than encoded with a wrong codec.
             if (typeProjet == EnumTypeProjet.Type3D)
@@ -25,7 +25,7 @@ namespace KRea.Files
             EnumTypeProjet typeProjet = project.ProjectOptions.TypeProjet;
             // Decoder selection must stay in step with ProjectEncoder so results are read with the
             // matching format.
-            if ((uint)typeProjet <= 1u)
+            if (typeProjet == EnumTypeProjet.SimpleEcran || typeProjet == EnumTypeProjet.DoubleEcran)
                 return new K0Codec.K0Decoder();
             if (typeProjet == EnumTypeProjet.Type3D)
                 return new Project3DCodec.Res3DDecoder();

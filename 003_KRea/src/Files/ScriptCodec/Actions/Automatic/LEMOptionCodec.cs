@@ -104,19 +104,19 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
 
                 // A soil line must match an existing entry by both name and side; an unknown pair
                 // aborts with a parse error instead of adding a soil.
-                CoefficientMELSoilData s = action.CoefficientsMELSoilData.Find(s => s.NomSol == name && s.CoteApplication == side);
+                CoefficientMELSoilData soilData = action.CoefficientsMELSoilData.Find(s => s.NomSol == name && s.CoteApplication == side);
 
-                if (s is null)
+                if (soilData is null)
                 {
                     throw new CodecParsingException(state.CurrentLineIndex, string.Format(CodecUtility.Localize("SoilNotFound"), name, side.LocalizedString()), ActionProperties);
                 }
 
-                state.CurrentLine.WordDoubleToData(2, s.AngleFrottement);
-                state.CurrentLine.WordDoubleToData(3, s.Cohesion);
-                state.CurrentLine.WordDoubleToData(4, s.IncrementCohesion);
-                state.CurrentLine.WordDoubleToData(5, s.ObliquiteContrainteButee);
-                state.CurrentLine.WordDoubleToData(6, s.CoefficientPousseePassiveHorizontale);
-                state.CurrentLine.WordDoubleToData(7, s.CoefficientButeeAppliqueCohesion);
+                state.CurrentLine.WordDoubleToData(2, soilData.AngleFrottement);
+                state.CurrentLine.WordDoubleToData(3, soilData.Cohesion);
+                state.CurrentLine.WordDoubleToData(4, soilData.IncrementCohesion);
+                state.CurrentLine.WordDoubleToData(5, soilData.ObliquiteContrainteButee);
+                state.CurrentLine.WordDoubleToData(6, soilData.CoefficientPousseePassiveHorizontale);
+                state.CurrentLine.WordDoubleToData(7, soilData.CoefficientButeeAppliqueCohesion);
 
                 ++state.CurrentLineIndex;
             }
@@ -161,16 +161,16 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
         // decoder reads at fixed indices 0 to 7.
         if (!action.AutoCorrectionAngleContreButee)
         {
-            foreach (CoefficientMELSoilData s in action.CoefficientsMELSoilData)
+            foreach (CoefficientMELSoilData soilData in action.CoefficientsMELSoilData)
             {
-                stringBuilder.Append($"\n        \"{s.NomSol}\"");
-                stringBuilder.Append($" {(int)s.CoteApplication}");
-                stringBuilder.Append($" {s.AngleFrottement.ToStringExportsCalcul()}");
-                stringBuilder.Append($" {s.Cohesion.ToStringExportsCalcul()}");
-                stringBuilder.Append($" {s.IncrementCohesion.ToStringExportsCalcul()}");
-                stringBuilder.Append($" {s.ObliquiteContrainteButee.ToStringExportsCalcul()}");
-                stringBuilder.Append($" {s.CoefficientPousseePassiveHorizontale.ToStringExportsCalcul()}");
-                stringBuilder.Append($" {s.CoefficientButeeAppliqueCohesion.ToStringExportsCalcul()}");
+                stringBuilder.Append($"\n        \"{soilData.NomSol}\"");
+                stringBuilder.Append($" {(int)soilData.CoteApplication}");
+                stringBuilder.Append($" {soilData.AngleFrottement.ToStringExportsCalcul()}");
+                stringBuilder.Append($" {soilData.Cohesion.ToStringExportsCalcul()}");
+                stringBuilder.Append($" {soilData.IncrementCohesion.ToStringExportsCalcul()}");
+                stringBuilder.Append($" {soilData.ObliquiteContrainteButee.ToStringExportsCalcul()}");
+                stringBuilder.Append($" {soilData.CoefficientPousseePassiveHorizontale.ToStringExportsCalcul()}");
+                stringBuilder.Append($" {soilData.CoefficientButeeAppliqueCohesion.ToStringExportsCalcul()}");
             }
         }
     }

@@ -139,9 +139,9 @@ namespace KRea.Files.ScriptCodec.Actions
                 else
                 {
                     line.Append($" {screenChoice.NumerosEcrans.Count}");
-                    foreach (var num in screenChoice.NumerosEcrans)
+                    foreach (var numeroEcran in screenChoice.NumerosEcrans)
                     {
-                        line.Append($" {num}");
+                        line.Append($" {numeroEcran}");
                     }
                 }
             }

@@ -74,9 +74,9 @@ public class Boussinesq3DCodec : SideDeactivatableActionCodec<ActionSurchargeBou
         else
         {
             line.Append($" {action.NumerosEcrans.Count}");
-            foreach (var num in action.NumerosEcrans)
+            foreach (var numeroEcran in action.NumerosEcrans)
             {
-                line.Append($" {num}");
+                line.Append($" {numeroEcran}");
             }
         }
         line.Append($" {action.NiveauApplication.ToStringExportsCalcul()}");

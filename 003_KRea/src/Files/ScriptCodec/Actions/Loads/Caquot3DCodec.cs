@@ -70,9 +70,9 @@ public class Caquot3DCodec : SideDeactivatableActionCodec<ActionSurchargeCaquot3
         else
         {
             line.Append($" {action.NumerosEcrans.Count}");
-            foreach (var num in action.NumerosEcrans)
+            foreach (var numeroEcran in action.NumerosEcrans)
             {
-                line.Append($" {num}");
+                line.Append($" {numeroEcran}");
             }
         }
         line.Append($" {action.NiveauApplication.ToStringExportsCalcul()}");

@@ -69,9 +69,9 @@ public class ChargeSurfacique3DCodec : DeactivatableActionCodec<ChargeSurfacique
         else
         {
             line.Append($" {action.NumerosEcrans.Count}");
-            foreach (var num in action.NumerosEcrans)
+            foreach (var numeroEcran in action.NumerosEcrans)
             {
-                line.Append($" {num}");
+                line.Append($" {numeroEcran}");
             }
         }
         line.Append($" {action.NiveauHautTrapeze.ToStringExportsCalcul()}");

@@ -99,9 +99,9 @@ public class ForcePonctuelle3DMultipleCodec : IV5ScriptCodec
         // Each sub-action is briefly appended to the phase so the single codec, which encodes the
         // action at CurrentActionIndex, can find it; it is removed straight after, leaving the
         // phase's action list as it was.
-        foreach (ActionDesactivable f in action.GetActions())
+        foreach (ActionDesactivable force in action.GetActions())
         {
-            phase.Actions.Add(f);
+            phase.Actions.Add(force);
             state.CurrentActionIndex = phase.Actions.Count - 1;
             lines.AddRange(_forcePonctuelle3DCodec.Encode(state, project));
             // Removing the last entry assumes the single codec did not add or remove actions in

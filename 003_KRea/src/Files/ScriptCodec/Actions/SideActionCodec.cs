@@ -110,11 +110,9 @@ namespace KRea.Files.ScriptCodec.Actions
             }
             catch
             {
-                int idx = state.CurrentLineIndex;
-                string line = state.CurrentLine.ToString();
                 // This hint is built from fixed literal words and does not use the localized mask
                 // above.
-                throw new CodecParsingException(idx, line, $"{instruction} {(state.WallCount2D > 1 ? "écran " : " ")}{(allowScreenChoice ? "Ecran " : "")}Côté {ActionProperties}");
+                throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), $"{instruction} {(state.WallCount2D > 1 ? "écran " : " ")}{(allowScreenChoice ? "Ecran " : "")}Côté {ActionProperties}");
             }
         }
         #endregion

@@ -30,9 +30,8 @@ public class BoolValueCodec : IV5ScriptCodec
 		// valid.
 		if (_isUnique && state != null)
 		{
-			IV5ScriptDecoderState iV5ScriptDecoderState = state;
-			iV5ScriptDecoderState.IncrementUniqueInstructionCount(_instruction);
-			int uniqueInstructionCount = iV5ScriptDecoderState.GetUniqueInstructionCount(_instruction);
+			state.IncrementUniqueInstructionCount(_instruction);
+			int uniqueInstructionCount = state.GetUniqueInstructionCount(_instruction);
 			if (uniqueInstructionCount > 1)
 			{
 				throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), string.Format(Project.Localizer["CodecParsingError.UniqueInstructionError", LocalizedGroup.Errors], _instruction));

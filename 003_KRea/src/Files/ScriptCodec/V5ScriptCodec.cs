@@ -186,17 +186,17 @@ public class V5ScriptCodec : IV5ScriptDecoderState
 
     // The file is scanned ahead of time for the 3D flag, because the project type decides how
     // walls are counted. Lines with no value and comment lines are ignored.
-    foreach (var word in Script)
+    foreach (var line in Script)
     {
-      if (word.Words.Count < 2)
+      if (line.Words.Count < 2)
         continue;
-      string firstWord = word.Words[0];
+      string firstWord = line.Words[0];
       if (firstWord.StartsWith("//"))
         continue;
       if (!keys.Contains(firstWord.ToUpperInvariant()))
         continue;
 
-      string value = word.Words[1].Trim('"');
+      string value = line.Words[1].Trim('"');
       // Only "1" or "true" (in any case) turns 3D on. Any other value leaves the project 2D.
       is3D = value == "1" || value.Equals("true", StringComparison.OrdinalIgnoreCase);
       break;

@@ -300,17 +300,17 @@ public class V5ScriptCodec : IV5ScriptDecoderState
             }
 
             // Check if current instruction is philogical
-            bool isPhylogicalOption = false;
+            bool isOptionalInstruction = false;
             foreach (var targetWord in optionalInstructions)
             {
               var contained = targetWord.ToUpperInvariant().Split('|');
               if (targetWord.ToUpperInvariant() == word || contained.Contains(word))
               {
-                isPhylogicalOption = true;
+                isOptionalInstruction = true;
               }
             }
 
-            if (!isPhylogicalOption)
+            if (!isOptionalInstruction)
             {
               var coderDecoder = CodecUtility.GetCodec(this, word, project);
               coderDecoder.Decode(this, project);
@@ -368,16 +368,16 @@ public class V5ScriptCodec : IV5ScriptDecoderState
             }
             else
             {
-              bool isPhylogicalOption = false;
+              bool isOptionalInstruction = false;
               foreach (var targetWord in optionalInstructions)
               {
                 var contained = targetWord.ToUpperInvariant().Split('|');
                 if (targetWord.ToUpperInvariant() == word || contained.Contains(word))
                 {
-                  isPhylogicalOption = true;
+                  isOptionalInstruction = true;
                 }
               }
-              if (isPhylogicalOption)
+              if (isOptionalInstruction)
               {
                 var coderDecoder = CodecUtility.GetCodec(this, word, project);
                 coderDecoder.Decode(this, project);

@@ -51,13 +51,13 @@ public class BoolValueCodec : IV5ScriptCodec
 
 	public List<string> Encode(IV5ScriptDecoderState state, Project project)
 	{
-		List<string> list = new List<string>();
+		List<string> lines = new List<string>();
 		// Values equal to the default produce no line, so Decode is never called for them and the
 		// project keeps its own value.
 		if (_dataGetter(state, project) != _defaultValue)
 		{
-			list.Add(_instruction + " " + _dataGetter(state, project).ToIntString());
+			lines.Add(_instruction + " " + _dataGetter(state, project).ToIntString());
 		}
-		return list;
+		return lines;
 	}
 }

@@ -55,22 +55,22 @@ public class IssCalculationCodec : IV5ScriptCodec
 
 	public List<string> Encode(IV5ScriptDecoderState state, Project project)
 	{
-		List<string> list = new List<string>();
+		List<string> lines = new List<string>();
 		DonneesProjet donneesProjet = ((state.CurrentWall != 1) ? project.DonneesProjet2 : project.DonneesProjet1);
 		Phase phase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[state.CurrentPhaseIndex];
 		// Only the off state is written, and only where it can be set, so decoding the line back
 		// restores it.
 		if (phase.CanSetEcranConsole && !phase.EcranConsole)
 		{
-			string text = "    " + _instruction;
+			string line = "    " + _instruction;
 			if (state.WallCount2D > 1)
 			{
 				// The wall number is written only when there is more than one wall, matching what
 				// Decode accepts.
-				text += $" {state.CurrentWall}";
+				line += $" {state.CurrentWall}";
 			}
-			list.Add(text);
+			lines.Add(line);
 		}
-		return list;
+		return lines;
 	}
 }

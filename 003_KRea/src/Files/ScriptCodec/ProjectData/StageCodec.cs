@@ -54,7 +54,7 @@ public class StageCodec : IV5ScriptCodec
 
 	public List<string> Encode(IV5ScriptDecoderState state, Project project)
 	{
-		List<string> list = new List<string>();
+		List<string> lines = new List<string>();
 		Phase phase = state.OrderedPhases[state.CurrentPhaseIndex];
 		state.InPhase = true;
 		StringBuilder stringBuilder = new StringBuilder();
@@ -81,7 +81,7 @@ public class StageCodec : IV5ScriptCodec
 				stringBuilder.Append(" 1");
 			}
 		}
-		list.Add(stringBuilder.ToString());
-		return list;
+		lines.Add(stringBuilder.ToString());
+		return lines;
 	}
 }

@@ -145,7 +145,7 @@ namespace KRea.Files.K0Codec
           // Rows are matched to a combination through its position in listePhasesCombinaisons. If
           // the same phase number appears twice in that list, IndexOf always returns the first
           // position.
-          int indexRombininPhase = -1;
+          int indexCombinaison = -1;
           bool elsOK = true;
           bool eluOK = true;
           while (!sr.EndOfStream)
@@ -159,41 +159,41 @@ namespace KRea.Files.K0Codec
             int value = (int)strCouple[2];
             if (listePhasesCombinaisons.Contains(indexPhase))
             {
-              indexRombininPhase = listePhasesCombinaisons.IndexOf(indexPhase);
+              indexCombinaison = listePhasesCombinaisons.IndexOf(indexPhase);
               // 1 POUR ELS
               if (typeLine == 1)
               {
-                resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].NbIterations = value;
+                resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].NbIterations = value;
                 // elsOK carries over from row to row. Once one ELS row fails to converge (count
                 // not below NbIterationParPhase), every later combination is also marked as not
                 // converged, even if its own count is below the limit.
-                resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].AConverge = elsOK && value < _project.ProjectOptions.NbIterationParPhase.Value;
-                elsOK = resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].AConverge;
+                resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].AConverge = elsOK && value < _project.ProjectOptions.NbIterationParPhase.Value;
+                elsOK = resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].AConverge;
               }
               else
               {
                 // On ELU rows only the largest iteration count seen is kept. ELS and ELU
                 // convergence are then re-evaluated against the same limit, so the ELS flag can
                 // also be cleared here.
-                if (resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].NbIterations < value)
+                if (resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].NbIterations < value)
                 {
-                  resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].NbIterations = value;
+                  resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].NbIterations = value;
                 }
-                resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].AConverge = elsOK && resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].NbIterations < _project.ProjectOptions.NbIterationParPhase.Value;
-                elsOK = resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].AConverge;
-                resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].AConverge = eluOK && resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].NbIterations < _project.ProjectOptions.NbIterationParPhase.Value;
-                eluOK = resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].AConverge;
+                resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].AConverge = elsOK && resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].NbIterations < _project.ProjectOptions.NbIterationParPhase.Value;
+                elsOK = resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].AConverge;
+                resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].AConverge = eluOK && resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].NbIterations < _project.ProjectOptions.NbIterationParPhase.Value;
+                eluOK = resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].AConverge;
               }
               // On a double wall the convergence results are read once, from wall 1, and the same
               // values are copied onto wall 2.
               if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
               {
-                resultComb.ResultatEcran2.ResultatsELS[indexRombininPhase].NbIterations = resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].NbIterations;
-                resultComb.ResultatEcran2.ResultatsELS[indexRombininPhase].AConverge = resultComb.ResultatEcran1.ResultatsELS[indexRombininPhase].AConverge;
+                resultComb.ResultatEcran2.ResultatsELS[indexCombinaison].NbIterations = resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].NbIterations;
+                resultComb.ResultatEcran2.ResultatsELS[indexCombinaison].AConverge = resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].AConverge;
                 if (_project.ProjectOptions.EffectuerVerificationsELU)
                 {
-                  resultComb.ResultatEcran2.ResultatsELU[indexRombininPhase].NbIterations = resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].NbIterations;
-                  resultComb.ResultatEcran2.ResultatsELU[indexRombininPhase].AConverge = resultComb.ResultatEcran1.ResultatsELU[indexRombininPhase].AConverge;
+                  resultComb.ResultatEcran2.ResultatsELU[indexCombinaison].NbIterations = resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].NbIterations;
+                  resultComb.ResultatEcran2.ResultatsELU[indexCombinaison].AConverge = resultComb.ResultatEcran1.ResultatsELU[indexCombinaison].AConverge;
                 }
               }
             }
@@ -280,14 +280,14 @@ namespace KRea.Files.K0Codec
       if (_estBinaire)
       {
         bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
-        int indexRombininPhase = -1;
+        int indexCombinaison = -1;
         foreach (int numPhase in listePhasesCombinaisons)
         {
-          indexRombininPhase++;
-          ChargeResultatsELUPhase(zip1, result.ResultatEcran1.ResultatsELU[indexRombininPhase], phaseMere, numPhase, 1, isDouble);
+          indexCombinaison++;
+          ChargeResultatsELUPhase(zip1, result.ResultatEcran1.ResultatsELU[indexCombinaison], phaseMere, numPhase, 1, isDouble);
           if (isDouble)
           {
-            ChargeResultatsELUPhase(zip1, result.ResultatEcran2.ResultatsELU[indexRombininPhase], phaseMere, numPhase, 2, isDouble);
+            ChargeResultatsELUPhase(zip1, result.ResultatEcran2.ResultatsELU[indexCombinaison], phaseMere, numPhase, 2, isDouble);
           }
         }
       }

@@ -150,13 +150,13 @@ namespace KRea.Files.K0Codec
           bool eluOK = true;
           while (!sr.EndOfStream)
           {
-            double[] strCouple = sr.GetNextArrayFromStreamReader();
-            if (strCouple.Length == 0) continue;
+            double[] ligne = sr.GetNextArrayFromStreamReader();
+            if (ligne.Length == 0) continue;
             // Each row holds three numbers: the row type, the phase number and the iteration
             // count. A type of 1 is ELS; every other value is handled as ELU.
-            int typeLine = (int)strCouple[0];
-            int indexPhase = (int)strCouple[1];
-            int value = (int)strCouple[2];
+            int typeLine = (int)ligne[0];
+            int indexPhase = (int)ligne[1];
+            int value = (int)ligne[2];
             if (listePhasesCombinaisons.Contains(indexPhase))
             {
               indexCombinaison = listePhasesCombinaisons.IndexOf(indexPhase);

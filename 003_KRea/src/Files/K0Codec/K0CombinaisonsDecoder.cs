@@ -331,7 +331,7 @@ namespace KRea.Files.K0Codec
                   int ecranLu = Convert.ToInt32(ligne[1]);
                   if (listePhasesCombinaisons.Contains(phase))
                   {
-                    List<ResultatsELU> listTmp = ecranLu == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU;
+                    List<ResultatsELU> resultatsEcran = ecranLu == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU;
                     // The same grouping rule as for the ELS text file applies: the next prefilled
                     // container is used on a phase change, and the same index on a switch to wall 2.
                     if (phase != phaseProcessed || ecran != ecranLu && ecranLu == 2)
@@ -345,11 +345,11 @@ namespace KRea.Files.K0Codec
                     }
                     if (phaseMere.EcranConsole)
                     {
-                      listTmp[index].LignesResultats.Add(ligne.Getok0782LineToResultat());
+                      resultatsEcran[index].LignesResultats.Add(ligne.Getok0782LineToResultat());
                     }
                     else
                     {
-                      listTmp[index].LignesResultats.Add(ligne.Getok062LineToResultat());
+                      resultatsEcran[index].LignesResultats.Add(ligne.Getok062LineToResultat());
                     }
                   }
                 }
@@ -433,8 +433,8 @@ namespace KRea.Files.K0Codec
                 {
                   // Two sections per bar. For example, bar 3, section 2 gives (3-1)*2 + (2-1) = 5.
                   int numLigne = ((numBarre - 1) * 2 + (numSection - 1));
-                  List<ResultatsELU> listTmp = (numEcran == 1) ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU;
-                  LigneResultatsELU line = listTmp[index].LignesResultats[numLigne];
+                  List<ResultatsELU> resultatsEcran = (numEcran == 1) ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU;
+                  LigneResultatsELU line = resultatsEcran[index].LignesResultats[numLigne];
                   readerBin.ReadBinaryLineToResultat(line);
                 }
                 else
@@ -469,8 +469,8 @@ namespace KRea.Files.K0Codec
                 if (!phase.EcranConsole)
                 {
                   int numLigne = (Convert.ToInt32(ligne[2] - 1) * 2 + Convert.ToInt32(ligne[3] - 1));
-                  List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
-                  LigneResultatsELU line = listTmp[index].LignesResultats[numLigne];
+                  List<ResultatsELU> resultatsEcran = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                  LigneResultatsELU line = resultatsEcran[index].LignesResultats[numLigne];
                   ligne.Setok021LineToResultat(line);
                 }
               }
@@ -501,13 +501,13 @@ namespace KRea.Files.K0Codec
               Int16 ecran = readerbin.ReadInt16();
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                List<ResultatsELU> resultatsEcran = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                 if (numPhase != phaseProcessed)
                 {
                   index++;
                   phaseProcessed = numPhase;
                 }
-                ResultatsELU resELU = listTmp[index];
+                ResultatsELU resELU = resultatsEcran[index];
 
                 resELU.ValeurCaracteristiqueResultanteButeeMobiliseeGauche.Value = readerbin.ReadDouble();
                 resELU.ValeurCaracteristiqueResultanteButeeMobiliseeDroite.Value = readerbin.ReadDouble();
@@ -538,13 +538,13 @@ namespace KRea.Files.K0Codec
               if (listePhasesCombinaisons.Contains(numPhase))
               {
                 int ecran = (int)ligne[1];
-                List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                List<ResultatsELU> resultatsEcran = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                 if (numPhase != phaseProcessed)
                 {
                   index++;
                   phaseProcessed = numPhase;
                 }
-                ResultatsELU resELU = listTmp[index];
+                ResultatsELU resELU = resultatsEcran[index];
 
                 ligne.Setok023LineToResultat(resELU);
               }
@@ -584,8 +584,8 @@ namespace KRea.Files.K0Codec
                     phaseProcessed = numPhase;
                   }
 
-                  List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
-                  ResultatsELUMISS resELUMISS = (ResultatsELUMISS)listTmp[index];
+                  List<ResultatsELU> resultatsEcran = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                  ResultatsELUMISS resELUMISS = (ResultatsELUMISS)resultatsEcran[index];
                   if (resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix == null)
                   {
                     resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
@@ -635,8 +635,8 @@ namespace KRea.Files.K0Codec
                   }
 
                   int ecran = (int)valeurs[1];
-                  List<ResultatsELU> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
-                  ResultatsELUMISS resELUMISS = (ResultatsELUMISS)listTmp[index];
+                  List<ResultatsELU> resultatsEcran = (ecran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                  ResultatsELUMISS resELUMISS = (ResultatsELUMISS)resultatsEcran[index];
                   if (resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix == null)
                   {
                     resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
@@ -712,8 +712,8 @@ namespace KRea.Files.K0Codec
                   // For all other wall numbers, the owning wall is worked out from the project
                   // data of the action, not from the wall number in the row.
                   int numECr = (resutatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(_project.DonneesProjet1)) ? 1 : 2;
-                  List<ResultatsELU> listTmp = (numECr == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
-                  resELU = listTmp[index];
+                  List<ResultatsELU> resultatsEcran = (numECr == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                  resELU = resultatsEcran[index];
                   resELU.ResultatsEffortsAncrages.Add(resutatAncrage.Item1, resutatAncrage.Item2);
                 }
               }
@@ -783,13 +783,13 @@ namespace KRea.Files.K0Codec
               int numEcran = (int)ligne1[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                List<ResultatsELU> resultatsEcran = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                 if (numPhase != phaseProcessed)
                 {
                   index++;
                   phaseProcessed = numPhase;
                 }
-                ligne1.Setok061LineToResultat(ligne2, (ResultatsELUMISS)listTmp[index]);
+                ligne1.Setok061LineToResultat(ligne2, (ResultatsELUMISS)resultatsEcran[index]);
               }
             }
           }
@@ -842,13 +842,13 @@ namespace KRea.Files.K0Codec
               int numEcran = (int)ligne1[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                List<ResultatsELU> resultatsEcran = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                 if (numPhase != phaseProcessed)
                 {
                   index++;
                   phaseProcessed = numPhase;
                 }
-                ligne1.Setok081LineToResultat(ligne2, ligne3, ligne4, (ResultatsELUMEL)listTmp[index]);
+                ligne1.Setok081LineToResultat(ligne2, ligne3, ligne4, (ResultatsELUMEL)resultatsEcran[index]);
               }
             }
           }
@@ -902,13 +902,13 @@ namespace KRea.Files.K0Codec
               int numEcran = (int)ligne1[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                List<ResultatsELU> listTmp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                List<ResultatsELU> resultatsEcran = (numEcran == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                 if (numPhase != phaseProcessed)
                 {
                   index++;
                   phaseProcessed = numPhase;
                 }
-                ligne2.Setok071LineToResultat(ligne3, ligne4, (ResultatsELUMEL)listTmp[index]);
+                ligne2.Setok071LineToResultat(ligne3, ligne4, (ResultatsELUMEL)resultatsEcran[index]);
               }
             }
           }
@@ -964,13 +964,13 @@ namespace KRea.Files.K0Codec
               int numEcran = (int)ligne[1];
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                List<ResultatsELS> listeTemp = (numEcran == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
+                List<ResultatsELS> resultatsEcran = (numEcran == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
                 if (numPhase != phaseProcessed)
                 {
                   index++;
                   phaseProcessed = numPhase;
                 }
-                resELS = listeTemp[index];
+                resELS = resultatsEcran[index];
                 ligne.Setok013LineToResultat(resELS);
               }
             }
@@ -1035,8 +1035,8 @@ namespace KRea.Files.K0Codec
                 else
                 {
                   int numECr = (resultAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(_project.DonneesProjet1)) ? 1 : 2;
-                  List<ResultatsELS> listTmp = (numECr == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
-                  resELS = listTmp[index];
+                  List<ResultatsELS> resultatsEcran = (numECr == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
+                  resELS = resultatsEcran[index];
                   resELS.ResultatsEffortsAncrages.Add(resultAncrage.Item1, resultAncrage.Item2);
                 }
               }
@@ -1120,14 +1120,14 @@ namespace KRea.Files.K0Codec
               int ecran = Convert.ToInt32(ligne[1]);
               if (listePhasesCombinaisons.Contains(numPhase))
               {
-                List<ResultatsELS> listTmp = (ecran == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
+                List<ResultatsELS> resultatsEcran = (ecran == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
                 // A new result starts when the phase number changes, or when the same phase moves
                 // on to wall 2. Text rows must therefore come grouped by phase, with wall 1 before
                 // wall 2; interleaved phases would produce extra entries.
                 if (numPhase != phaseProcessed || (numeroEcranPrecedent != ecran && ecran == 2))
                 {
-                  listTmp.Add(new ResultatsELS());
-                  resELS = listTmp[listTmp.Count - 1];
+                  resultatsEcran.Add(new ResultatsELS());
+                  resELS = resultatsEcran[resultatsEcran.Count - 1];
                   phaseProcessed = numPhase;
                   numeroEcranPrecedent = ecran;
                 }

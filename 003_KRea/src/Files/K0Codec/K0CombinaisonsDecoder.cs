@@ -711,8 +711,8 @@ namespace KRea.Files.K0Codec
                 {
                   // For all other wall numbers, the owning wall is worked out from the project
                   // data of the action, not from the wall number in the row.
-                  int numECr = (resutatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(_project.DonneesProjet1)) ? 1 : 2;
-                  List<ResultatsELU> resultatsEcran = (numECr == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
+                  int numEcranAncrage = (resutatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(_project.DonneesProjet1)) ? 1 : 2;
+                  List<ResultatsELU> resultatsEcran = (numEcranAncrage == 1 ? result.ResultatEcran1.ResultatsELU : result.ResultatEcran2.ResultatsELU);
                   resELU = resultatsEcran[index];
                   resELU.ResultatsEffortsAncrages.Add(resutatAncrage.Item1, resutatAncrage.Item2);
                 }
@@ -1034,8 +1034,8 @@ namespace KRea.Files.K0Codec
                 }
                 else
                 {
-                  int numECr = (resultAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(_project.DonneesProjet1)) ? 1 : 2;
-                  List<ResultatsELS> resultatsEcran = (numECr == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
+                  int numEcranAncrage = (resultAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(_project.DonneesProjet1)) ? 1 : 2;
+                  List<ResultatsELS> resultatsEcran = (numEcranAncrage == 1 ? result.ResultatEcran1.ResultatsELS : result.ResultatEcran2.ResultatsELS);
                   resELS = resultatsEcran[index];
                   resELS.ResultatsEffortsAncrages.Add(resultAncrage.Item1, resultAncrage.Item2);
                 }

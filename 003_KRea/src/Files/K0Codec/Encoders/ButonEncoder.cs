@@ -25,7 +25,7 @@ namespace KRea.Files.K0Codec.Encoders
             if (avantPhasage)
             {
                 soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data(butonAction.NiveauApplication));
-                // Fields: offset number, wall, side (1 when CoteApplication casts to 0, else 2),
+                // Fields: offset number, wall, side (1 for the left side, else 2),
                 // level, angle, mode (1 for compression, else 2), ordered phase index, option.
                 lignes.Add(string.Format("{0} {1} {2} {3} {4} {5} {6} {7}",
                     butonAction.NumeroAction + idOffset,

@@ -7,11 +7,11 @@ public static class ZipExtensions
   /// A null entry leaves the stream untouched; the stream's position is left at the end of the
   /// copied data.
   /// </summary>
-  public static void Extract(this ZipArchiveEntry zipArchive, System.IO.MemoryStream ms)
+  public static void Extract(this ZipArchiveEntry entry, System.IO.MemoryStream ms)
     {
-    if (zipArchive != null)
+    if (entry != null)
       {
-      using (System.IO.Stream srm = zipArchive.Open())
+      using (System.IO.Stream srm = entry.Open())
         {
         srm.CopyTo(ms);
         }

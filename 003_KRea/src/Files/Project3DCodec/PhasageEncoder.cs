@@ -97,22 +97,22 @@ internal class PhasageEncoder: Project3dEncoderBase
     
     private static List<string> WritePopulatedTriangles(Phase phase, MesherResults results, PhasageResults phasageResults)
     {
-        List<string> links = new ();
+        List<string> lines = new ();
         int index = 0;
         
         foreach (var triangle in phasageResults.Triangles)
         {
             index++;
-            links.Add(StructureWriter.WritePopulatedTriangle(index, triangle));
+            lines.Add(StructureWriter.WritePopulatedTriangle(index, triangle));
         }
 
-        links.Insert(0, index.ToString());
-        return links;
+        lines.Insert(0, index.ToString());
+        return lines;
     }
     
     private static List<string> WritePopulatedQuads(Phase phase, MesherResults results, PhasageResults phasageResults)
     {
-        List<string> links = new ();
+        List<string> lines = new ();
         int index = 0;
         // The wall quads, set up before any phase (under Guid.Empty), come first in the phases that
         // follow the initial one: each phase lists only what changes from the phase it follows.
@@ -123,11 +123,11 @@ internal class PhasageEncoder: Project3dEncoderBase
         foreach (var quad in quads)
         {
             index++;
-            links.Add(StructureWriter.WritePopulatedQuad(index, quad));
+            lines.Add(StructureWriter.WritePopulatedQuad(index, quad));
         }
 
-        links.Insert(0, index.ToString());
-        return links;
+        lines.Insert(0, index.ToString());
+        return lines;
     }
     
     private static List<string> WriteTirantPhase(Phase phase, MesherResults results, PhasageResults phasageResults)
@@ -147,16 +147,16 @@ internal class PhasageEncoder: Project3dEncoderBase
     
     private static List<string> WriteLiernesPhase(Phase phase, MesherResults results, PhasageResults phasageResults)
     {
-        List<string> links = new ();
+        List<string> lines = new ();
         int index = 0;
         
         foreach (var lnn1 in phasageResults.Segments)
         {
             index++;
-            links.Add(StructureWriter.WritePopulatedEdgePOU2(index, lnn1));
+            lines.Add(StructureWriter.WritePopulatedEdgePOU2(index, lnn1));
         }
 
-        links.Insert(0, index.ToString());
-        return links;
+        lines.Insert(0, index.ToString());
+        return lines;
     }
 }

@@ -84,11 +84,11 @@ internal class PhasageEncoder: Project3dEncoderBase
     {
         List<string> punctualForce = new ();
         
-        foreach (var node in phasageResults.PunctualForces)
+        foreach (var force in phasageResults.PunctualForces)
         {
             // The point load reference is looked up by node index through the action geometries.
-            var kernelRef = results.ActionGeometries.GetPunctualForceKernelRef(node.Index);
-            punctualForce.Add(StructureWriter.WritePunctualForce(kernelRef, node));
+            var kernelRef = results.ActionGeometries.GetPunctualForceKernelRef(force.Index);
+            punctualForce.Add(StructureWriter.WritePunctualForce(kernelRef, force));
         }
 
         punctualForce.Insert(0, punctualForce.Count.ToString());

@@ -121,9 +121,9 @@ namespace KRea.Files.K0Codec
                 ms.Position = 0;
                 using (StreamReader stream1 = new StreamReader(ms, Encoding.GetEncoding("Windows-1252")))
                 {
-                    // numphase is the position of the phase number in listePhasesCombinaisons,
+                    // indexCombinaison is the position of the phase number in listePhasesCombinaisons,
                     // i.e. the index into the result lists, not the phase number itself.
-                    int numphase = -1;
+                    int indexCombinaison = -1;
                     bool convergenceGlobale = true;
                     bool convergenceELUGlobale = true;
                     while (!stream1.EndOfStream)
@@ -140,42 +140,42 @@ namespace KRea.Files.K0Codec
                         // Lines for phases outside the requested combinations are ignored.
                         if (listePhasesCombinaisons.Contains(numeroPhase))
                         {
-                            numphase = listePhasesCombinaisons.IndexOf(numeroPhase);
+                            indexCombinaison = listePhasesCombinaisons.IndexOf(numeroPhase);
                             if (type == 1)
                             {
                                 // ELS
-                                resultComb.resultatEcran1.ResultatsELS[numphase].NbIterations = NbIterations;
+                                resultComb.resultatEcran1.ResultatsELS[indexCombinaison].NbIterations = NbIterations;
                                 // Convergence is cumulative along the file: once one combination
                                 // has reached the iteration limit, all later ones are marked as
                                 // not converged. For example with a limit of 50, counts 10, 50, 12
                                 // give true, false, false.
-                                resultComb.resultatEcran1.ResultatsELS[numphase].AConverge = convergenceGlobale && NbIterations < project.ProjectOptions.NbIterationParPhase.Value;
-                                convergenceGlobale = resultComb.resultatEcran1.ResultatsELS[numphase].AConverge;
+                                resultComb.resultatEcran1.ResultatsELS[indexCombinaison].AConverge = convergenceGlobale && NbIterations < project.ProjectOptions.NbIterationParPhase.Value;
+                                convergenceGlobale = resultComb.resultatEcran1.ResultatsELS[indexCombinaison].AConverge;
                             }
                             else
                             {
                                 // ELU
-                                if (resultComb.resultatEcran1.ResultatsELU[numphase].NbIterations < NbIterations) resultComb.resultatEcran1.ResultatsELU[numphase].NbIterations = NbIterations;
+                                if (resultComb.resultatEcran1.ResultatsELU[indexCombinaison].NbIterations < NbIterations) resultComb.resultatEcran1.ResultatsELU[indexCombinaison].NbIterations = NbIterations;
                                 // An ELU line also recomputes ELS convergence from the ELS count
                                 // already stored, so the cumulative ELS flag keeps propagating
                                 // through ELU lines.
-                                resultComb.resultatEcran1.ResultatsELS[numphase].AConverge = convergenceGlobale && resultComb.resultatEcran1.ResultatsELS[numphase].NbIterations < project.ProjectOptions.NbIterationParPhase.Value;
-                                convergenceGlobale = resultComb.resultatEcran1.ResultatsELS[numphase].AConverge;
-                                resultComb.resultatEcran1.ResultatsELU[numphase].AConverge = convergenceELUGlobale && resultComb.resultatEcran1.ResultatsELU[numphase].NbIterations < project.ProjectOptions.NbIterationParPhase.Value;
-                                convergenceELUGlobale = resultComb.resultatEcran1.ResultatsELU[numphase].AConverge;
+                                resultComb.resultatEcran1.ResultatsELS[indexCombinaison].AConverge = convergenceGlobale && resultComb.resultatEcran1.ResultatsELS[indexCombinaison].NbIterations < project.ProjectOptions.NbIterationParPhase.Value;
+                                convergenceGlobale = resultComb.resultatEcran1.ResultatsELS[indexCombinaison].AConverge;
+                                resultComb.resultatEcran1.ResultatsELU[indexCombinaison].AConverge = convergenceELUGlobale && resultComb.resultatEcran1.ResultatsELU[indexCombinaison].NbIterations < project.ProjectOptions.NbIterationParPhase.Value;
+                                convergenceELUGlobale = resultComb.resultatEcran1.ResultatsELU[indexCombinaison].AConverge;
                             }
                             // The second wall shares the iteration count and convergence of the
                             // first, as the file holds one line per phase for both walls.
                             if (this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
                             {
-                                resultComb.resultatEcran2.ResultatsELS[numphase].NbIterations = resultComb.resultatEcran1.ResultatsELS[numphase].NbIterations;
-                                resultComb.resultatEcran2.ResultatsELS[numphase].AConverge = resultComb.resultatEcran1.ResultatsELS[numphase].AConverge;
+                                resultComb.resultatEcran2.ResultatsELS[indexCombinaison].NbIterations = resultComb.resultatEcran1.ResultatsELS[indexCombinaison].NbIterations;
+                                resultComb.resultatEcran2.ResultatsELS[indexCombinaison].AConverge = resultComb.resultatEcran1.ResultatsELS[indexCombinaison].AConverge;
                                 // ELU entries for wall 2 exist only when ELU checks are enabled,
                                 // so they are touched only then.
                                 if (project.ProjectOptions.EffectuerVerificationsELU)
                                 {
-                                    resultComb.resultatEcran2.ResultatsELU[numphase].NbIterations = resultComb.resultatEcran1.ResultatsELU[numphase].NbIterations;
-                                    resultComb.resultatEcran2.ResultatsELU[numphase].AConverge = resultComb.resultatEcran1.ResultatsELU[numphase].AConverge;
+                                    resultComb.resultatEcran2.ResultatsELU[indexCombinaison].NbIterations = resultComb.resultatEcran1.ResultatsELU[indexCombinaison].NbIterations;
+                                    resultComb.resultatEcran2.ResultatsELU[indexCombinaison].AConverge = resultComb.resultatEcran1.ResultatsELU[indexCombinaison].AConverge;
                                 }
                             }
                         }

@@ -608,8 +608,8 @@ namespace KRea.Files.K0Codec
                             // Other anchors go to the wall whose project data owns the anchor's
                             // phase.
                             int numecran = resultatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(project.DonneesProjet1) ? 1 : 2;
-                            var l = numecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
-                            resultatELU = l[index];
+                            var list = numecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
+                            resultatELU = list[index];
                             resultatELU.ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
                         }
                     }
@@ -912,8 +912,8 @@ namespace KRea.Files.K0Codec
                             // Other anchors go to the wall whose project data owns the anchor's
                             // phase.
                             int numecran = resultatAncrage.Item1.ParentPhase.ParentPhasage.ParentDonneesProjet.Equals(project.DonneesProjet1) ? 1 : 2;
-                            List<ResultatsELS> l = numecran == 1 ? result.resultatEcran1.ResultatsELS : result.resultatEcran2.ResultatsELS;
-                            resELS = l[index];
+                            List<ResultatsELS> list = numecran == 1 ? result.resultatEcran1.ResultatsELS : result.resultatEcran2.ResultatsELS;
+                            resELS = list[index];
                             resELS.ResultatsEffortsAncrages.Add(resultatAncrage.Item1, resultatAncrage.Item2);
                         }
                     }

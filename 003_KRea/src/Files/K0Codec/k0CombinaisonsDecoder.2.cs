@@ -301,10 +301,10 @@ namespace KRea.Files.K0Codec
             if (phase.EcranConsole)
             {
                 var actionMel = ActionHelper.GetActionMEL(phase);
-                var resultatsMwel = (ResultatsELUMEL)resultats;
+                var resultatsMel = (ResultatsELUMEL)resultats;
                 // isMel holds only when the MEL action uses the SSIM-MISS method and its D method
                 // succeeded; the cast assumes a cantilever wall was given a ResultatsELUMEL entry.
-                isMel = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.METHODE_SSIM_MISS && resultatsMwel.VerifDefButMEL.MethodeDReussie;
+                isMel = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.METHODE_SSIM_MISS && resultatsMel.VerifDefButMEL.MethodeDReussie;
             }
             k0Tools.ChargeBinaryResultatsELUPhase(zip1, numPhase, numEcran, resultats, phase.EcranConsole, isMel, isDouble, ActionHelper.IsMelWithSsimResult(phase));
         }

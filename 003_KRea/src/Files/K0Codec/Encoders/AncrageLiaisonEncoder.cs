@@ -13,7 +13,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             List<string> result = [];
 
-            bool ancrageHorizonatl = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.Horizontal;
+            bool ancrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.Horizontal;
 
             if (indiceEcran == 1)
             {
@@ -29,7 +29,7 @@ namespace KRea.Files.K0Codec.Encoders
                     // each wall with its level, then length, 1 compression else 2, phase index,
                     // and 1 if anchoring is horizontal or prestress is unchanged, else 2.
                     result.Add($"{actionAL.NumeroAction} {(actionAL.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Tirant ? 1 : 2)} 1 " +
-                        $"{actionAL.NiveauAncrageEcran1.ToStringExportsCalcul()} 2 {actionAL.NiveauAncrageEcran2.ToStringExportsCalcul()} {actionAL.Longueur.ToStringExportsCalcul()} {(actionAL.ModeTravailUnilateral == EnumModeTravail.Compression ? 1 : 2)} {actionAL.ParentPhase.IndexInOrderedPhaseList} {(ancrageHorizonatl || !actionAL.ChangePrecontrainte ? 1 : 2)}"); ;
+                        $"{actionAL.NiveauAncrageEcran1.ToStringExportsCalcul()} 2 {actionAL.NiveauAncrageEcran2.ToStringExportsCalcul()} {actionAL.Longueur.ToStringExportsCalcul()} {(actionAL.ModeTravailUnilateral == EnumModeTravail.Compression ? 1 : 2)} {actionAL.ParentPhase.IndexInOrderedPhaseList} {(ancrageHorizontal || !actionAL.ChangePrecontrainte ? 1 : 2)}"); ;
                 }
                 else
                 {

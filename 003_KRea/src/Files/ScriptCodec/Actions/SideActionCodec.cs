@@ -54,8 +54,8 @@ namespace KRea.Files.ScriptCodec.Actions
                 // "2 3 5" is three words.
                 if (actionToAdd is IChoiceMultipleScreen screenChoice)
                 {
-                    int nexScreenWord = 1 + wordOffset;
-                    if (nexScreenWord >= words.Count || !int.TryParse(words[nexScreenWord], out int screenCount) || screenCount < 0)
+                    int nextScreenWord = 1 + wordOffset;
+                    if (nextScreenWord >= words.Count || !int.TryParse(words[nextScreenWord], out int screenCount) || screenCount < 0)
                     {
                         throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), instruction + " <nombreEcrans|0> <num...> <côté> ...");
                     }
@@ -70,7 +70,7 @@ namespace KRea.Files.ScriptCodec.Actions
                     {
                         // Uses >= so at least one word must remain after the screen numbers for
                         // the side.
-                        if (nexScreenWord + screenCount >= words.Count)
+                        if (nextScreenWord + screenCount >= words.Count)
                         {
                             throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), instruction + " <nombreEcrans|0> <num...> <côté> ...");
                         }
@@ -78,7 +78,7 @@ namespace KRea.Files.ScriptCodec.Actions
                         for (int w = 0; w < screenCount; w++)
                         {
                             int screenNum;
-                            if (!int.TryParse(words[nexScreenWord + 1 + w], out screenNum) || screenNum < 0)
+                            if (!int.TryParse(words[nextScreenWord + 1 + w], out screenNum) || screenNum < 0)
                             {
                                 throw new CodecParsingException(state.CurrentLineIndex, state.CurrentLine.ToString(), instruction + " <nombreEcrans|0> <num...> <côté> ...");
                             }

@@ -582,7 +582,7 @@ namespace KRea.Files.K0Codec
                     int numPhase = 0;
                     int index = -1;
                     ResultatsELU resultatELU;
-                    var pres = new ProjectAnchorData(project);
+                    var anchorData = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
                         var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
@@ -595,7 +595,7 @@ namespace KRea.Files.K0Codec
                         }
                         // la ligne de resultats de l'ancrage
                         int numerocolonne = Convert.ToInt32(ligne[1]);
-                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne, pres);
+                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne, anchorData);
                         // Column 4 marks an anchor shared by both walls, so its force is added to
                         // both; this path assumes a double wall.
                         if (numerocolonne == 4)
@@ -886,7 +886,7 @@ namespace KRea.Files.K0Codec
                     int numphase = 0;
                     int index = -1;
                     ResultatsELS resELS;
-                    var pres = new ProjectAnchorData(project);
+                    var anchorData = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
                         var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
@@ -899,7 +899,7 @@ namespace KRea.Files.K0Codec
                         }
                         // la ligne de resultats de l'ancrage
                         int colonne = Convert.ToInt32(ligne[1]);
-                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne,  pres );
+                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne,  anchorData );
                         // Column 4 marks an anchor shared by both walls, so its force is added to
                         // both; this path assumes a double wall.
                         if (colonne == 4)

@@ -97,7 +97,7 @@ public partial class Impression3DForm : DialogForm
             }
             else
             {
-                int num = (int) MessageBox.Show("Aucun document à imprimer. Vérifiez vos sélections.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Aucun document à imprimer. Vérifiez vos sélections.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         catch (Exception ex)
@@ -384,7 +384,7 @@ public partial class Impression3DForm : DialogForm
         // Each click replaces any earlier SnapshotForm, including the one prefilled from the saved
         // options. Printing then reads its snapshots from this newest instance.
         this._snapshotForm = new SnapshotForm();
-        int num = (int) this._snapshotForm.ShowDialog();
+        this._snapshotForm.ShowDialog();
     }
 
     protected override void Dispose(bool disposing)

@@ -183,9 +183,9 @@ public partial class Impression3DForm : DialogForm
             foreach (CheckedListBoxItem checkedListBoxItem in (CollectionBase) this.checkedComboEcransCoupes.Properties.Items)
             {
                 object obj = checkedListBoxItem.Value;
-                if (obj is int num5)
+                if (obj is int screen1)
                 {
-                    screen = num5;
+                    screen = screen1;
                     if (this._printOptions3D.CoupeResultats.SelectedEcrans.Contains(screen))
                         checkedListBoxItem.CheckState = CheckState.Checked;
                 }
@@ -198,22 +198,21 @@ public partial class Impression3DForm : DialogForm
             foreach (CheckedListBoxItem item in (CollectionBase) this.checkedComboEcransEnveloppes.Properties.Items)
             {
                 object obj = item.Value;
-                if (obj is int num7)
+                if (obj is int screenNumber)
                 {
-                    int num = num7;
-                    bool flag = false;
+                    bool listed = false;
                     // A screen is ticked if any envelope line lists it. UpdateOptionsFromControls
                     // gives every line the same screen list, so this restores exactly the saved
                     // selection.
                     foreach (LigneParametrageImpressionEnveloppes3D printOptionsLignesParametrageImpressionEnveloppe in this._printOptions3D.LignesParametrageImpressionEnveloppes)
                     {
-                        if (printOptionsLignesParametrageImpressionEnveloppe.SelectedScreen.Contains(num))
+                        if (printOptionsLignesParametrageImpressionEnveloppe.SelectedScreen.Contains(screenNumber))
                         {
-                            flag = true;
+                            listed = true;
                             break;
                         }
                     }
-                    if (flag)
+                    if (listed)
                         item.CheckState = CheckState.Checked;
                 }
             }
@@ -286,8 +285,7 @@ public partial class Impression3DForm : DialogForm
                                         object obj = checkedListBoxItem.Value;
                                         if (obj is EnumCoupeResultats enumCoupeResultats)
                                         {
-                                            PrintOptions3DCoupeResultats printOptions3DCoupeResultats = this._printOptions3D.CoupeResultats;
-                                            printOptions3DCoupeResultats.ResultToPrint |= enumCoupeResultats;
+                                            this._printOptions3D.CoupeResultats.ResultToPrint |= enumCoupeResultats;
                                         }
                                     }
                                 }
@@ -297,13 +295,12 @@ public partial class Impression3DForm : DialogForm
                 if (checkedListBoxItem.CheckState == CheckState.Checked)
                 {
                     object obj = checkedListBoxItem.Value;
-                    if (obj is int num6)
+                    if (obj is int screenNumber)
                     {
-                        int num = num6;
                         // Skips duplicate screen numbers so each screen appears only once in
                         // SelectedEcrans.
-                        if (!this._printOptions3D.CoupeResultats.SelectedEcrans.Contains(num))
-                            this._printOptions3D.CoupeResultats.SelectedEcrans.Add(num);
+                        if (!this._printOptions3D.CoupeResultats.SelectedEcrans.Contains(screenNumber))
+                            this._printOptions3D.CoupeResultats.SelectedEcrans.Add(screenNumber);
                     }
                 }
             }
@@ -315,27 +312,26 @@ public partial class Impression3DForm : DialogForm
             // The lines are rebuilt only when envelopes are ticked. Unticking the box leaves the
             // previous lines in place and only clears the Enveloppes flag.
             this._printOptions3D.LignesParametrageImpressionEnveloppes.Clear();
-            List<int> intList = new List<int>();
+            List<int> selectedScreens = new List<int>();
             foreach (CheckedListBoxItem checkedListBoxItem in (CollectionBase) this.checkedComboEcransEnveloppes.Properties.Items)
             {
                 if (checkedListBoxItem.CheckState == CheckState.Checked)
                 {
                     object obj = checkedListBoxItem.Value;
-                    if (obj is int num8)
+                    if (obj is int screenNumber)
                     {
-                        int num = num8;
-                        intList.Add(num);
+                        selectedScreens.Add(screenNumber);
                     }
                 }
             }
             List<KReaBusinessLibrary.Helpers.Enveloppe> projectEnveloppes = ProjectPhasageHelper.GetProjectEnveloppes(KReaBusinessLibrary.Project.ActiveProject);
             // One line is added per project envelope, even when no screen is ticked. All lines
-            // share the same intList instance, so changing one line's screens changes them all.
+            // share the same selectedScreens instance, so changing one line's screens changes them all.
             foreach (KReaBusinessLibrary.Helpers.Enveloppe enveloppe in projectEnveloppes)
             {
                 LigneParametrageImpressionEnveloppes3D parametrageImpressionEnveloppes3D = new LigneParametrageImpressionEnveloppes3D();
                 parametrageImpressionEnveloppes3D.Enveloppe = enveloppe;
-                parametrageImpressionEnveloppes3D.SelectedScreen = intList;
+                parametrageImpressionEnveloppes3D.SelectedScreen = selectedScreens;
                 this._printOptions3D.LignesParametrageImpressionEnveloppes.Add(parametrageImpressionEnveloppes3D);
             }
         }

@@ -502,8 +502,7 @@ namespace KRea.Gui.Forms
       {
         foreach (var sol in KReaBusinessLibrary.Assistants.Paroi.ExternalDataSoils.Instance.Sols)
         {
-          Soil solAAjouter = sol;
-          listeSols.Add(solAAjouter);
+          listeSols.Add(sol);
         }
       }
       ctlBddSolListControl.DataSource = listeSols;

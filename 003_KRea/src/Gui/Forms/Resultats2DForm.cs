@@ -1115,9 +1115,8 @@ public partial class Resultats2DForm : BaseForm
 
                 dt.Rows.Add(row);
 
-                foreach (var couche in _donneesProjet.CouchesSol)
+                foreach (var leSol in _donneesProjet.CouchesSol)
                 {
-                    var leSol = couche;
                     row = dt.NewRow();
                     row[0] = leSol.Nom;
 
@@ -1206,9 +1205,8 @@ public partial class Resultats2DForm : BaseForm
 
             dt.Rows.Add(row);
 
-            foreach (var couche in _donneesProjet.CouchesSol)
+            foreach (var leSol in _donneesProjet.CouchesSol)
             {
-                var leSol = couche;
                 row = dt.NewRow();
                 row[0] = leSol.Nom;
                 row[1] = leSol.NiveauToitCouche.DisplayValue;
@@ -1272,13 +1270,12 @@ public partial class Resultats2DForm : BaseForm
             var i = 1;
             foreach (var sect in _donneesProjet.ProprietesEcran.Sections)
             {
-                var sectionToprint = sect;
                 row = dt.NewRow();
                 row[0] = i;
-                row[1] = sectionToprint.CoteSection.DisplayValue;
-                row[2] = sectionToprint.ProduitInertieSection.DisplayValue;
-                row[3] = sectionToprint.RigiditeCylindriqueSection.DisplayValue;
-                row[4] = sectionToprint.PoidsSurfaciqueSection.DisplayValue;
+                row[1] = sect.CoteSection.DisplayValue;
+                row[2] = sect.ProduitInertieSection.DisplayValue;
+                row[3] = sect.RigiditeCylindriqueSection.DisplayValue;
+                row[4] = sect.PoidsSurfaciqueSection.DisplayValue;
                 dt.Rows.Add(row);
                 i++;
             }

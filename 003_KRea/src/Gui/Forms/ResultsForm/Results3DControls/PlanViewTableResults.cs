@@ -54,37 +54,37 @@ public class PlanViewTableResults : UserControl
     /// </summary>
     internal void RefreshResults(Phase phase, double niveau, EnumSubResults3D enumSubResults3D)
     {
-        DataTable x = new();
+        DataTable dataTable = new();
         if (phase?.Resultats3D == null)
         {
-            PlanViewGridControl.DataSource = x;
+            PlanViewGridControl.DataSource = dataTable;
             return;
         }
 
-        DataTableHelpers tableHelper = new(x, "Resultats3DForm.Control.PlanViewTable");
+        DataTableHelpers tableHelper = new(dataTable, "Resultats3DForm.Control.PlanViewTable");
         if (IsBeamEffortResult(enumSubResults3D))
         {
             // Levels are doubles, so they are matched with IsAlmostEqualTo rather than ==. A null
             // collection counts as empty.
-            List<EffortsSectionPoutre>? list = phase.Resultats3D.EffortsPoutres?.Where((EffortsSectionPoutre e) => e.Z.Value.IsAlmostEqualTo(niveau)).ToList() ?? new List<EffortsSectionPoutre>();
-            if (list.Count == 0)
+            List<EffortsSectionPoutre>? efforts = phase.Resultats3D.EffortsPoutres?.Where((EffortsSectionPoutre e) => e.Z.Value.IsAlmostEqualTo(niveau)).ToList() ?? new List<EffortsSectionPoutre>();
+            if (efforts.Count == 0)
             {
-                PlanViewGridControl.DataSource = x;
+                PlanViewGridControl.DataSource = dataTable;
                 return;
             }
 
             // Headers and units come from the first item, so every row must share its descriptors.
-            // The count check above guarantees list[0] exists.
+            // The count check above guarantees efforts[0] exists.
             tableHelper.AddColumn("X", EnumDataType.NotSigncificant);
             tableHelper.AddColumn("Y", EnumDataType.NotSigncificant);
-            tableHelper.AddColumn(list[0].N);
-            tableHelper.AddColumn(list[0].Vy);
-            tableHelper.AddColumn(list[0].Vz);
-            tableHelper.AddColumn(list[0].My);
-            tableHelper.AddColumn(list[0].Mz);
-            foreach (EffortsSectionPoutre item in list)
+            tableHelper.AddColumn(efforts[0].N);
+            tableHelper.AddColumn(efforts[0].Vy);
+            tableHelper.AddColumn(efforts[0].Vz);
+            tableHelper.AddColumn(efforts[0].My);
+            tableHelper.AddColumn(efforts[0].Mz);
+            foreach (EffortsSectionPoutre item in efforts)
             {
-                DataRow dataRow = x.NewRow();
+                DataRow dataRow = dataTable.NewRow();
                 dataRow["X"] = item.X.DisplayValue;
                 dataRow["Y"] = item.Y.DisplayValue;
                 tableHelper.AddDataToRow(dataRow, item.N);
@@ -92,15 +92,15 @@ public class PlanViewTableResults : UserControl
                 tableHelper.AddDataToRow(dataRow, item.Vz);
                 tableHelper.AddDataToRow(dataRow, item.My);
                 tableHelper.AddDataToRow(dataRow, item.Mz);
-                x.Rows.Add(dataRow);
+                dataTable.Rows.Add(dataRow);
             }
         }
         else
         {
-            List<DeplacementsNoeudPlaque>? list2 = phase.Resultats3D.DeplacementsPlaques?.Where((DeplacementsNoeudPlaque d) => d.Z.Value.IsAlmostEqualTo(niveau)).ToList() ?? new List<DeplacementsNoeudPlaque>();
-            if (list2.Count == 0)
+            List<DeplacementsNoeudPlaque>? deplacements = phase.Resultats3D.DeplacementsPlaques?.Where((DeplacementsNoeudPlaque d) => d.Z.Value.IsAlmostEqualTo(niveau)).ToList() ?? new List<DeplacementsNoeudPlaque>();
+            if (deplacements.Count == 0)
             {
-                PlanViewGridControl.DataSource = x;
+                PlanViewGridControl.DataSource = dataTable;
                 return;
             }
             else
@@ -112,47 +112,47 @@ public class PlanViewTableResults : UserControl
                 if (enumSubResults3D == EnumSubResults3D.DepZ)
                 {
                     tableHelper.AddColumn("U", EnumDataType.NotSigncificant);
-                    tableHelper.AddColumn(list2[0].Ux);
-                    tableHelper.AddColumn(list2[0].Uy);
-                    tableHelper.AddColumn(list2[0].Uz);
-                    tableHelper.AddColumn(list2[0].Un);
+                    tableHelper.AddColumn(deplacements[0].Ux);
+                    tableHelper.AddColumn(deplacements[0].Uy);
+                    tableHelper.AddColumn(deplacements[0].Uz);
+                    tableHelper.AddColumn(deplacements[0].Un);
                 }
                 else if (enumSubResults3D == EnumSubResults3D.IncrementsDepZ)
                 {
                     tableHelper.AddColumn("dU", EnumDataType.NotSigncificant);
-                    tableHelper.AddColumn(list2[0].DeltaUx);
-                    tableHelper.AddColumn(list2[0].DeltaUy);
-                    tableHelper.AddColumn(list2[0].DeltaUz);
-                    tableHelper.AddColumn(list2[0].DeltaUn);
+                    tableHelper.AddColumn(deplacements[0].DeltaUx);
+                    tableHelper.AddColumn(deplacements[0].DeltaUy);
+                    tableHelper.AddColumn(deplacements[0].DeltaUz);
+                    tableHelper.AddColumn(deplacements[0].DeltaUn);
                 }
 
-                foreach (DeplacementsNoeudPlaque deplacementsNoeudPlaque in list2)
+                foreach (DeplacementsNoeudPlaque deplacementsNoeudPlaque in deplacements)
                 {
-                    DataRow dataRow2 = x.NewRow();
-                    dataRow2["X"] = deplacementsNoeudPlaque.X.DisplayValue;
-                    dataRow2["Y"] = deplacementsNoeudPlaque.Y.DisplayValue;
+                    DataRow dataRow = dataTable.NewRow();
+                    dataRow["X"] = deplacementsNoeudPlaque.X.DisplayValue;
+                    dataRow["Y"] = deplacementsNoeudPlaque.Y.DisplayValue;
                     if (enumSubResults3D == EnumSubResults3D.DepZ)
                     {
                         // Resultant magnitude from the raw values; Un is not part of it. Example:
                         // Ux=3, Uy=4, Uz=0 gives "5.00".
-                        double value2 = Math.Sqrt(Math.Pow(deplacementsNoeudPlaque.Ux.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.Uy.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.Uz.Value, 2.0));
-                        dataRow2["U"] = value2.ToString("F2");
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.Ux);
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.Uy);
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.Uz);
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.Un);
+                        double norm = Math.Sqrt(Math.Pow(deplacementsNoeudPlaque.Ux.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.Uy.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.Uz.Value, 2.0));
+                        dataRow["U"] = norm.ToString("F2");
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.Ux);
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.Uy);
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.Uz);
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.Un);
                     }
                     else if (enumSubResults3D == EnumSubResults3D.IncrementsDepZ)
                     {
-                        double value3 = Math.Sqrt(Math.Pow(deplacementsNoeudPlaque.DeltaUx.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.DeltaUy.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.DeltaUz.Value, 2.0));
-                        dataRow2["dU"] = value3.ToString("F2");
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.DeltaUx);
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.DeltaUy);
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.DeltaUz);
-                        tableHelper.AddDataToRow(dataRow2, deplacementsNoeudPlaque.DeltaUn);
+                        double norm = Math.Sqrt(Math.Pow(deplacementsNoeudPlaque.DeltaUx.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.DeltaUy.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.DeltaUz.Value, 2.0));
+                        dataRow["dU"] = norm.ToString("F2");
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.DeltaUx);
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.DeltaUy);
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.DeltaUz);
+                        tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.DeltaUn);
                     }
 
-                    x.Rows.Add(dataRow2);
+                    dataTable.Rows.Add(dataRow);
                 }
             }
         }
@@ -161,7 +161,7 @@ public class PlanViewTableResults : UserControl
         // build its columns from the new table instead of keeping the previous set.
         PlanViewGridControl.DataSource = null;
         gridView1.Columns.Clear();
-        PlanViewGridControl.DataSource = x;
+        PlanViewGridControl.DataSource = dataTable;
         // Tooltips go on after rebinding, once the new columns exist.
         tableHelper.ApplyTooltip(gridView1);
     }

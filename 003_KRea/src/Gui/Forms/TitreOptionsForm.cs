@@ -196,17 +196,17 @@ namespace KRea.Gui.Forms
 
                 // Captured before the instance is replaced, because the new instance starts from
                 // its constructor defaults.
-                var temp1 = new Data(_tempOptionsSource.TolerenceConvergence);
-                var temp2 = new Data(_tempOptionsSource.PrecisionGeometrie);
-                var temp3 = new Data(_tempOptionsSource.BalayageChamps);
-                var temp4 = new Data(_tempOptionsSource.InclinaisonChamps);
-                var temp5 = new Data(_tempOptionsSource.NombreDecoupage);
-                var temp6 = new Data(_tempOptionsSource.PasDeBalayageMiverix);
-                var temp7 = _tempOptionsSource.TypeProjetCotesProfondeurs;
-                var temp8 = new CoefficientsPartiels();
-                var temp9 = _tempOptionsSource is not null ? new Data(_tempOptionsSource.RaideurLiaisonsParfaites) : null;
+                var tolerenceConvergence = new Data(_tempOptionsSource.TolerenceConvergence);
+                var precisionGeometrie = new Data(_tempOptionsSource.PrecisionGeometrie);
+                var balayageChamps = new Data(_tempOptionsSource.BalayageChamps);
+                var inclinaisonChamps = new Data(_tempOptionsSource.InclinaisonChamps);
+                var nombreDecoupage = new Data(_tempOptionsSource.NombreDecoupage);
+                var pasDeBalayageMiverix = new Data(_tempOptionsSource.PasDeBalayageMiverix);
+                var typeProjetCotesProfondeurs = _tempOptionsSource.TypeProjetCotesProfondeurs;
+                var personalizedPartialCoef = new CoefficientsPartiels();
+                var raideurLiaisonsParfaites = _tempOptionsSource is not null ? new Data(_tempOptionsSource.RaideurLiaisonsParfaites) : null;
 
-                temp8.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
+                personalizedPartialCoef.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
 
                 // Rebuilds the working options as a fresh instance of the subclass that matches
                 // the current TypeProjet, so the double-screen cast below holds after the user
@@ -230,12 +230,12 @@ namespace KRea.Gui.Forms
                 _tempOptionsSource.CalculateSLSPhaseSeismic = calculateSLSPhaseSeismic;
                 _tempOptionsSource.CalculateSLSPhaseAccidental = calculateSLSPhaseAccidental;
 
-                _tempOptionsSource.TolerenceConvergence.Value = temp1.Value;
-                _tempOptionsSource.PrecisionGeometrie.Value = temp2.Value;
-                _tempOptionsSource.BalayageChamps.Value = temp3.Value;
-                _tempOptionsSource.InclinaisonChamps.Value = temp4.Value;
-                _tempOptionsSource.NombreDecoupage.Value = temp5.Value;
-                _tempOptionsSource.PasDeBalayageMiverix.Value = temp6.Value;
+                _tempOptionsSource.TolerenceConvergence.Value = tolerenceConvergence.Value;
+                _tempOptionsSource.PrecisionGeometrie.Value = precisionGeometrie.Value;
+                _tempOptionsSource.BalayageChamps.Value = balayageChamps.Value;
+                _tempOptionsSource.InclinaisonChamps.Value = inclinaisonChamps.Value;
+                _tempOptionsSource.NombreDecoupage.Value = nombreDecoupage.Value;
+                _tempOptionsSource.PasDeBalayageMiverix.Value = pasDeBalayageMiverix.Value;
                 _tempOptionsSource.MethodeAncrageButon = methodeAncrageButon;
                 _tempOptionsSource.MethodeAncrageButonSimplifie = methodeAncrageButonSimplifie;
                 _tempOptionsSource.MethodeAncrageTirantAncrage = methodeAncrageTirantAncrage;
@@ -245,16 +245,16 @@ namespace KRea.Gui.Forms
                 // one being discarded. Its name is forced to Personalized whatever was copied.
                 _tempOptionsSource.PersonalizedPartialCoef = new CoefficientsPartiels();
 
-                _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(temp8);
+                _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(personalizedPartialCoef);
                 _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
 
-                _tempOptionsSource.TypeProjetCotesProfondeurs = temp7;
+                _tempOptionsSource.TypeProjetCotesProfondeurs = typeProjetCotesProfondeurs;
 
                 _tempOptionsSource.TypeProjet = this.TypeProjet;
 
-                if (temp9 is not null)
+                if (raideurLiaisonsParfaites is not null)
                 {
-                    _tempOptionsSource.RaideurLiaisonsParfaites.Value = temp9.Value;
+                    _tempOptionsSource.RaideurLiaisonsParfaites.Value = raideurLiaisonsParfaites.Value;
                 }
             }
             else
@@ -832,12 +832,12 @@ namespace KRea.Gui.Forms
             var methodeAncrageButon = _tempOptionsSource.MethodeAncrageButon;
             var methodePonderationResistance = _tempOptionsSource.MethodePonderationResistance;
 
-            var temp1 = new Data(_tempOptionsSource.TolerenceConvergence);
-            var temp2 = new Data(_tempOptionsSource.PrecisionGeometrie);
-            var temp3 = new Data(_tempOptionsSource.BalayageChamps);
-            var temp4 = new Data(_tempOptionsSource.InclinaisonChamps);
-            var temp5 = new Data(_tempOptionsSource.NombreDecoupage);
-            var temp6 = new Data(_tempOptionsSource.PasDeBalayageMiverix);
+            var tolerenceConvergence = new Data(_tempOptionsSource.TolerenceConvergence);
+            var precisionGeometrie = new Data(_tempOptionsSource.PrecisionGeometrie);
+            var balayageChamps = new Data(_tempOptionsSource.BalayageChamps);
+            var inclinaisonChamps = new Data(_tempOptionsSource.InclinaisonChamps);
+            var nombreDecoupage = new Data(_tempOptionsSource.NombreDecoupage);
+            var pasDeBalayageMiverix = new Data(_tempOptionsSource.PasDeBalayageMiverix);
             var afficherValCaractElu = _tempOptionsSource.AfficherValCaractElu;
             var calculateSLSPhaseSeismic = _tempOptionsSource.CalculateSLSPhaseSeismic;
             var calculateSLSPhaseAccidental = _tempOptionsSource.CalculateSLSPhaseAccidental;
@@ -852,12 +852,12 @@ namespace KRea.Gui.Forms
                     _tempOptionsSource.MethodeCalculMiverix = methodeCalculMiverix;
                     _tempOptionsSource.MethodeAncrage = methodeAncrage;
                     _tempOptionsSource.MethodeTalusRisberme = methodeTalusRisberme;
-                    _tempOptionsSource.TolerenceConvergence.Value = temp1.Value;
-                    _tempOptionsSource.PrecisionGeometrie.Value = temp2.Value;
-                    _tempOptionsSource.BalayageChamps.Value = temp3.Value;
-                    _tempOptionsSource.InclinaisonChamps.Value = temp4.Value;
-                    _tempOptionsSource.NombreDecoupage.Value = temp5.Value;
-                    _tempOptionsSource.PasDeBalayageMiverix.Value = temp6.Value;
+                    _tempOptionsSource.TolerenceConvergence.Value = tolerenceConvergence.Value;
+                    _tempOptionsSource.PrecisionGeometrie.Value = precisionGeometrie.Value;
+                    _tempOptionsSource.BalayageChamps.Value = balayageChamps.Value;
+                    _tempOptionsSource.InclinaisonChamps.Value = inclinaisonChamps.Value;
+                    _tempOptionsSource.NombreDecoupage.Value = nombreDecoupage.Value;
+                    _tempOptionsSource.PasDeBalayageMiverix.Value = pasDeBalayageMiverix.Value;
                     _tempOptionsSource.AfficherValCaractElu = afficherValCaractElu;                    
                     _tempOptionsSource.MethodePonderationResistance = methodePonderationResistance;
                     _tempOptionsSource.CalculateSLSPhaseSeismic = calculateSLSPhaseSeismic;
@@ -881,13 +881,13 @@ namespace KRea.Gui.Forms
             // always evaluated.
             if (cmbCoefPartiels.SelectedItemValue != null & _tempOptionsSource != null)
             {
-                ProgramCoefficientsPartiels.EnumCoefficientsPartiels temp = (ProgramCoefficientsPartiels.EnumCoefficientsPartiels)cmbCoefPartiels.SelectedItemValue;
+                ProgramCoefficientsPartiels.EnumCoefficientsPartiels selectedCoefPartiels = (ProgramCoefficientsPartiels.EnumCoefficientsPartiels)cmbCoefPartiels.SelectedItemValue;
 
                 // Personalized leaves PartialCoefs as they are. Any other choice overwrites them
                 // with the preset set for the current program.
-                if (temp != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized)
+                if (selectedCoefPartiels != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized)
                 {
-                    _tempOptionsSource.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(temp));
+                    _tempOptionsSource.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(selectedCoefPartiels));
                 }
             }
         }

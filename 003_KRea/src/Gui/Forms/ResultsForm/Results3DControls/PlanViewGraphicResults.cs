@@ -291,7 +291,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             ((LineSeriesView)displacementSeries.View).LineMarkerOptions.Size = 6;
         }
 
-        private void AddDisplacementToSeries(Bounds bounds, EnumSubResults3D selectedValue, Series tmpSeries, DeplacementsNoeudPlaque line)
+        private void AddDisplacementToSeries(Bounds bounds, EnumSubResults3D selectedValue, Series series, DeplacementsNoeudPlaque line)
         {
             if (selectedValue == EnumSubResults3D.DisplacementX)
             {
@@ -303,7 +303,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 // Growing the bounds keeps scaled points inside the view. This must happen before
                 // RefreshPlot calls OrthonormalizeGraph.
                 bounds.ExpandTo(x, y);
-                tmpSeries.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(norm.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(norm.ToString("F2")) });
             }
             else if (selectedValue == EnumSubResults3D.DeltaDisplacementX)
             {
@@ -311,7 +311,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 var x = line.X.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUx.ValueForChartControl;
                 var y = line.Y.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUy.ValueForChartControl;
                 bounds.ExpandTo(x, y);
-                tmpSeries.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(norm.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(norm.ToString("F2")) });
             }
             else if (selectedValue == EnumSubResults3D.DisplacementY)
             {
@@ -321,7 +321,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 var x = line.X.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.Ux.ValueForChartControl;
                 var y = line.Y.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.Uy.ValueForChartControl;
                 bounds.ExpandTo(x, y);
-                tmpSeries.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(normDef.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(normDef.ToString("F2")) });
             }
             else if (selectedValue == EnumSubResults3D.DeltaDisplacementY)
             {
@@ -329,7 +329,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 var x = line.X.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUx.ValueForChartControl;
                 var y = line.Y.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUy.ValueForChartControl;
                 bounds.ExpandTo(x, y);
-                tmpSeries.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(normDef.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(normDef.ToString("F2")) });
             }
         }
 
@@ -347,24 +347,24 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // is passed in.
             _currentPhaseLiernes ??= ActionHelper.GetActionsActivesAtPhase(_currentPhase.ParentPhasage, EnumActions.Lierne3D, _currentPhase).Cast<ActionLierne3D>().ToList();
 
-            var tmpLiernes = _currentPhaseLiernes.Where(l => l.NiveauApplication.ValueForChartControl.IsAlmostEqualTo(_currentNiveau))
+            var liernesAtLevel = _currentPhaseLiernes.Where(l => l.NiveauApplication.ValueForChartControl.IsAlmostEqualTo(_currentNiveau))
                                                           .ToList();
 
             // With no tie beam at this level, only the walls are drawn.
-            if (tmpLiernes.Any() == false)
+            if (liernesAtLevel.Any() == false)
                 return;
 
-            HashSet<int> tmpWallIndex = new HashSet<int>();
-            Dictionary<int, PopulatedMeshSegment> tmpEdges = new Dictionary<int, PopulatedMeshSegment>();
+            HashSet<int> lierneEdgeIndexes = new HashSet<int>();
+            Dictionary<int, PopulatedMeshSegment> lierneEdges = new Dictionary<int, PopulatedMeshSegment>();
 
-            foreach (var item in tmpLiernes)
+            foreach (var item in liernesAtLevel)
             {
                 var edges = meshResults!.ActionGeometries.GetActionMeshEdges(item, meshResults);
                 foreach (var edge in edges)
                 {
-                    tmpWallIndex.Add(edge.Index);
+                    lierneEdgeIndexes.Add(edge.Index);
                     // Dictionary.Add throws if two tie beams report the same edge index.
-                    tmpEdges.Add(edge.Index, edge);
+                    lierneEdges.Add(edge.Index, edge);
                 }
             }
 
@@ -388,13 +388,13 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
             foreach (EffortsSectionPoutre line in _currentPhase.Resultats3D!.EffortsPoutres)
             {
-                if (tmpWallIndex.Contains(line.NumPoutre) == false)
+                if (lierneEdgeIndexes.Contains(line.NumPoutre) == false)
                     continue;
 
                 if (!line.Z.ValueForChartControl.IsAlmostEqualTo(_currentNiveau))//must be the same floor
                     continue;
 
-                var wallNumber = GetWall(line, structureWalls, tmpEdges, precision);
+                var wallNumber = GetWall(line, structureWalls, lierneEdges, precision);
 
                 if (wallNumber == -1) //could not find wall
                     continue;
@@ -433,7 +433,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         private int GetWall(EffortsSectionPoutre line, List<WallStructure> walls, Dictionary<int, PopulatedMeshSegment> edgeDict, double tolerance)
         {
             // The indexer cannot miss here, because the caller skips any NumPoutre that is not in
-            // tmpWallIndex, and that set holds the same keys as this dictionary.
+            // lierneEdgeIndexes, and that set holds the same keys as this dictionary.
             var edge = edgeDict[line.NumPoutre];
             WallStructure? foundWall = null;
             foreach (WallStructure wall in walls)

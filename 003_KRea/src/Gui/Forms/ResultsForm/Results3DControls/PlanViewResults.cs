@@ -177,31 +177,31 @@ public partial class PlanViewResults : UserControl
 
         // Partie choix de l'affichage de résultats entre le tableau et le graphique des efforts dans les liernes
 
-        var grp1 = MenuHelper.CreateKreaGroupBox("grpSwitchVisual", 0);
+        var grpSwitchVisual = MenuHelper.CreateKreaGroupBox("grpSwitchVisual", 0);
         var tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub1");
 
         _radioGraphTable = MenuHelper.CreateKreaRadioButton(typeof(EnumTableGraphResultType), "rdxGraphTable", false);
-        MenuHelper.StartInit(grp1, tableSub, _radioGraphTable);
-        grp1.Controls.Add(tableSub);
+        MenuHelper.StartInit(grpSwitchVisual, tableSub, _radioGraphTable);
+        grpSwitchVisual.Controls.Add(tableSub);
         tableSub.Controls.Add(_radioGraphTable, 0, 0);
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-        menu.Controls.Add(grp1, 0, 0);
-        MenuHelper.EndInit(grp1, tableSub, _radioGraphTable);
+        menu.Controls.Add(grpSwitchVisual, 0, 0);
+        MenuHelper.EndInit(grpSwitchVisual, tableSub, _radioGraphTable);
 
         // Partie choix de l'action lierne ou des voiles pour les résultats
 
-        var grp2 = MenuHelper.CreateKreaGroupBox("grpTypeRecherche", 1);
+        var grpTypeRecherche = MenuHelper.CreateKreaGroupBox("grpTypeRecherche", 1);
         tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub2");
         _rdxChoixActionLierne = MenuHelper.CreateKreaRadioButton(typeof(EnumScreenAction), "rdxScreenLierne", false);
 
-        MenuHelper.StartInit(grp2, tableSub, _rdxChoixActionLierne);
-        grp2.Controls.Add(tableSub);
+        MenuHelper.StartInit(grpTypeRecherche, tableSub, _rdxChoixActionLierne);
+        grpTypeRecherche.Controls.Add(tableSub);
         tableSub.Controls.Add(_rdxChoixActionLierne, 0, 0);
 
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-        menu.Controls.Add(grp2, 1, 0);
+        menu.Controls.Add(grpTypeRecherche, 1, 0);
 
-        MenuHelper.EndInit(grp2, tableSub, _rdxChoixActionLierne);
+        MenuHelper.EndInit(grpTypeRecherche, tableSub, _rdxChoixActionLierne);
 
         // dans le cas où l'on change le choix du type de recherche, soit sur une hauteur donnée ou soit sur une action lierne donnée
 
@@ -226,21 +226,21 @@ public partial class PlanViewResults : UserControl
 
         // Partie choix de la phase
 
-        var grp3 = MenuHelper.CreateKreaGroupBox("grpPhase", 3);
+        var grpPhase = MenuHelper.CreateKreaGroupBox("grpPhase", 3);
         tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub4");
         _cmbPhases = MenuHelper.CreateKreaComboBox("cmbPhases");
 
-        MenuHelper.StartInit(grp3, tableSub, _cmbPhases);
-        grp3.Controls.Add(tableSub);
+        MenuHelper.StartInit(grpPhase, tableSub, _cmbPhases);
+        grpPhase.Controls.Add(tableSub);
         tableSub.Controls.Add(_cmbPhases, 0, 0);
 
         GuiTools.CreateComboBoxFromArray(_cmbPhases, _phases.ToArray<object>(),
             _phases.Select(p => $"{p.NomPhasePourOnglet} {p.NomPhase}").ToArray());
 
-        MenuHelper.EndInit(grp3, tableSub, _cmbPhases);
+        MenuHelper.EndInit(grpPhase, tableSub, _cmbPhases);
 
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-        menu.Controls.Add(grp3, 3, 0);
+        menu.Controls.Add(grpPhase, 3, 0);
 
         // partie choix du niveau dans le cas où la recherche est à une hauteur donnée        
 
@@ -259,34 +259,34 @@ public partial class PlanViewResults : UserControl
 
         // partie choix de la grandeur à tracer
 
-        var grp5 = MenuHelper.CreateKreaGroupBox("grpGrandeur", 5);
+        var grpGrandeur = MenuHelper.CreateKreaGroupBox("grpGrandeur", 5);
         tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub6");
         _cmbGrandeur = MenuHelper.CreateKreaComboBox("cmbGrandeur");
 
-        MenuHelper.StartInit(grp5, tableSub, _cmbGrandeur);
-        grp5.Controls.Add(tableSub);
+        MenuHelper.StartInit(grpGrandeur, tableSub, _cmbGrandeur);
+        grpGrandeur.Controls.Add(tableSub);
         tableSub.Controls.Add(_cmbGrandeur, 0, 0);
 
-        MenuHelper.EndInit(grp5, tableSub, _cmbGrandeur);
+        MenuHelper.EndInit(grpGrandeur, tableSub, _cmbGrandeur);
 
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-        menu.Controls.Add(grp5, 5, 0);
+        menu.Controls.Add(grpGrandeur, 5, 0);
 
         // partie choix du facteur d'échelle
 
-        var grp6 = MenuHelper.CreateKreaGroupBox("grpFacteurEchelle", 6);
+        var grpFacteurEchelle = MenuHelper.CreateKreaGroupBox("grpFacteurEchelle", 6);
         tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub7");
         _txtFacteurEchelle = MenuHelper.CreateKreaLabelValue("txtFacteurEchelle");
 
-        MenuHelper.StartInit(grp6, tableSub, _txtFacteurEchelle);
-        grp6.Controls.Add(tableSub);
+        MenuHelper.StartInit(grpFacteurEchelle, tableSub, _txtFacteurEchelle);
+        grpFacteurEchelle.Controls.Add(tableSub);
         tableSub.Controls.Add(_txtFacteurEchelle, 0, 0);
 
-        MenuHelper.EndInit(grp6, tableSub, _txtFacteurEchelle);
+        MenuHelper.EndInit(grpFacteurEchelle, tableSub, _txtFacteurEchelle);
 
         // The scale factor column has a fixed width of 170 px, while the other columns autosize.
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170));
-        menu.Controls.Add(grp6, 6, 0);
+        menu.Controls.Add(grpFacteurEchelle, 6, 0);
 
         _grpSnapshot = MenuHelper.CreateKreaGroupBox("grpSnapshot", 7);
         tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub8");
@@ -476,9 +476,9 @@ public partial class PlanViewResults : UserControl
                 if (currentLierne != null && 
                     availableLiernes.Any(l => l.Identifiant == currentLierne.Identifiant))
                 {
-                    var name1 = availableLiernes.First(l =>
+                    var matchingLierne = availableLiernes.First(l =>
                         l.Identifiant == currentLierne.Identifiant);
-                    _cmbActionLierne.SelectedItemValue = name1;
+                    _cmbActionLierne.SelectedItemValue = matchingLierne;
                 }
                 else if (availableLiernes.Count > 0)
                 {

@@ -286,8 +286,8 @@ public partial class TreePhasageControl : UserControl
       {
         if (previousPhase.ParentNodeId != previousPhase.PreviousPhase.ParentNodeId)
         {
-          var siblings2 = phases.FindAll(p => !p.EstDynamique && p.PreviousPhase == previousPhase.PreviousPhase);
-          if (siblings2.Count == 1)
+          var previousPhaseSiblings = phases.FindAll(p => !p.EstDynamique && p.PreviousPhase == previousPhase.PreviousPhase);
+          if (previousPhaseSiblings.Count == 1)
           {
             return previousPhase.ParentNodeId;
           }

@@ -482,12 +482,12 @@ namespace KRea.Gui.Forms
 
             if (this.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
-                ProjectOptionsDoubleEcran opt2 = (ProjectOptionsDoubleEcran)opt;
+                ProjectOptionsDoubleEcran optDoubleEcran = (ProjectOptionsDoubleEcran)opt;
 
-                opt2.DistanceEntreEcrans.SaveInputValue(txtDistance.Text);
+                optDoubleEcran.DistanceEntreEcrans.SaveInputValue(txtDistance.Text);
 
-                temp = DataHelper.CheckDataFormat(opt2.DistanceEntreEcrans);
-                opt2.DistanceEntreEcrans.CopyFrom(temp);
+                temp = DataHelper.CheckDataFormat(optDoubleEcran.DistanceEntreEcrans);
+                optDoubleEcran.DistanceEntreEcrans.CopyFrom(temp);
 
                 // When switching to double screen and the project has no second screen yet, the
                 // second screen is created and its phasing initialised from screen 1.

@@ -1011,25 +1011,24 @@ public partial class Resultats2DForm : BaseForm
         dt.Rows.Add(dt.NewRow());
         row = dt.NewRow();
         row[0] = global::KReaBusinessLibrary.Project.Localizer["Resultats2DForm.Control.ctlRowSystemesUnites",LocalizedGroup.Gui];
-        var tempValue = options.UnitSystem;
-        var strTempValue = string.Empty;
-        switch (tempValue)
+        var unitSystemLabel = string.Empty;
+        switch (options.UnitSystem)
         {
             case EnumUnitSystem.MetricSystem1_KN:
-                strTempValue = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem1_KN",LocalizedGroup.Global];
+                unitSystemLabel = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem1_KN",LocalizedGroup.Global];
                 break;
             case EnumUnitSystem.MetricSystem2_MN:
-                strTempValue = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem2_MN",LocalizedGroup.Global];
+                unitSystemLabel = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem2_MN",LocalizedGroup.Global];
                 break;
             case EnumUnitSystem.MetricSystem3_t:
-                strTempValue = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem3_t",LocalizedGroup.Global];
+                unitSystemLabel = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem3_t",LocalizedGroup.Global];
                 break;
             case EnumUnitSystem.ImperialSystem:
-                strTempValue = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.Imperial",LocalizedGroup.Global];
+                unitSystemLabel = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.Imperial",LocalizedGroup.Global];
                 break;
         }
 
-        row[1] = strTempValue;
+        row[1] = unitSystemLabel;
         dt.Rows.Add(row);
 
         row = dt.NewRow();

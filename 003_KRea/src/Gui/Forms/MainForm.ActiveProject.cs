@@ -43,14 +43,14 @@ namespace KRea.Gui.Forms
 
             if (ok == true)
             {
-                var mydocs = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                var exeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
                 // For K_Rea the example subfolder name comes from the localized resource and is
                 // appended straight to the assembly folder. Other programs use the fixed
                 // "examples" subfolder.
                 var dir = (Configuration.ProgramName == Configuration.EnumProgram.K_Rea) ?
-                    mydocs + Project.Localizer["MainForm.Control.exampleDir", LocalizedGroup.Control] :
-                    mydocs + "\\examples\\";
+                    exeDir + Project.Localizer["MainForm.Control.exampleDir", LocalizedGroup.Control] :
+                    exeDir + "\\examples\\";
 
                 OpenFileDialog dialog = TSFileDialog.GetOpenProjectFileDialog(dir);
 

@@ -388,8 +388,7 @@ public class Result3DControl : UserControl
     /// </summary>
     private void CmbPhases_SelectedValueChanged(object sender, EventArgs e)
     {
-        var val = _cmbPhases.SelectedItemValue as Phase;
-        _currentPhase = val;
+        _currentPhase = _cmbPhases.SelectedItemValue as Phase;
         UpdatePhase();
     }
 

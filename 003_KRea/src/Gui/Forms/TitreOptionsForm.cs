@@ -454,10 +454,10 @@ namespace KRea.Gui.Forms
             // existing project is edited, and this must run before the mode is overwritten below.
             if (!IsOpenedForNewProject && opt.TypeProjetCotesProfondeurs != (EnumTypeProjetCotesProfondeurs)ctlDefinitionProjetRadio.SelectedItem)
             {
-                var val = new Data("tmp", EnumDataType.Longueur);
-                val.SaveInputValue(txtNewRefCote.Text);
-                val = DataHelper.CheckDataFormat(val);
-                MainForm.ActiveProject.Transpose(val.Value);
+                var newRefCote = new Data("tmp", EnumDataType.Longueur);
+                newRefCote.SaveInputValue(txtNewRefCote.Text);
+                newRefCote = DataHelper.CheckDataFormat(newRefCote);
+                MainForm.ActiveProject.Transpose(newRefCote.Value);
             }
 
             opt.TypeProjetCotesProfondeurs = (EnumTypeProjetCotesProfondeurs)ctlDefinitionProjetRadio.SelectedItem;

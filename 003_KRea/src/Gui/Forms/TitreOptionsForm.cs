@@ -187,7 +187,7 @@ namespace KRea.Gui.Forms
                 var methodeAncrageButon = _tempOptionsSource.MethodeAncrageButon;
                 var methodeAncrageButonSimplifie = _tempOptionsSource.MethodeAncrageButonSimplifie;
                 var methodeAncrageTirantAncrage = _tempOptionsSource.MethodeAncrageTirantAncrage;
-                var methodeAncrageTirandLiaison = _tempOptionsSource.MethodeAncrageTirantLiaison;
+                var methodeAncrageTirantLiaison = _tempOptionsSource.MethodeAncrageTirantLiaison;
                 var methodePonderationResistance = _tempOptionsSource.MethodePonderationResistance;
                 var methodeTalusRisberme = _tempOptionsSource.MethodeTalusRisberme;
                 var afficherValCaractElu = _tempOptionsSource.AfficherValCaractElu;
@@ -239,7 +239,7 @@ namespace KRea.Gui.Forms
                 _tempOptionsSource.MethodeAncrageButon = methodeAncrageButon;
                 _tempOptionsSource.MethodeAncrageButonSimplifie = methodeAncrageButonSimplifie;
                 _tempOptionsSource.MethodeAncrageTirantAncrage = methodeAncrageTirantAncrage;
-                _tempOptionsSource.MethodeAncrageTirantLiaison = methodeAncrageTirandLiaison;
+                _tempOptionsSource.MethodeAncrageTirantLiaison = methodeAncrageTirantLiaison;
                 _tempOptionsSource.MethodePonderationResistance = methodePonderationResistance;
                 // A new object, so the working copy never shares its coefficient instance with the
                 // one being discarded. Its name is forced to Personalized whatever was copied.

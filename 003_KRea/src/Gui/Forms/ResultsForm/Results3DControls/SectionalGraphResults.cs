@@ -244,12 +244,12 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             var dispLabel = EnumDeplacementRotation.Deplacement.LocalizedString();
             var paramName = "U";
             var unitLabel = Project.ActiveProject.GetUnitLabel(KReaBusinessLibrary.ConvertibleData.EnumDataType.Deplacements);
-            var chartTitle_ = $"{dispLabel} {paramName} [{unitLabel}]";
-            var titles_ = resultGraphWithMinMax1.Chart.Chart.Titles;
-            if (titles_.Count == 0)
-                titles_.Add(new DevExpress.XtraCharts.ChartTitle() { Text = chartTitle_ });
+            var chartTitle = $"{dispLabel} {paramName} [{unitLabel}]";
+            var titles = resultGraphWithMinMax1.Chart.Chart.Titles;
+            if (titles.Count == 0)
+                titles.Add(new DevExpress.XtraCharts.ChartTitle() { Text = chartTitle });
             else
-                titles_[0].Text = chartTitle_;
+                titles[0].Text = chartTitle;
 
             //Update MinMax control
             UpdateMinMaxWall(

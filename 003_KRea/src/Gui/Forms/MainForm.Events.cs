@@ -370,10 +370,10 @@ namespace KRea.Gui.Forms
         {
             try
             {
-                using var progamOptionsForm = new ProgramOptionsForm(ProgramOptions.CurrentProgramOptions);
-                if (progamOptionsForm.ShowDialog() == DialogResult.OK)
+                using var programOptionsForm = new ProgramOptionsForm(ProgramOptions.CurrentProgramOptions);
+                if (programOptionsForm.ShowDialog() == DialogResult.OK)
                 {
-                    progamOptionsForm.GetResults(ProgramOptions.CurrentProgramOptions);
+                    programOptionsForm.GetResults(ProgramOptions.CurrentProgramOptions);
                     ProgramOptions.CurrentProgramOptions.Save();
                 }
             }

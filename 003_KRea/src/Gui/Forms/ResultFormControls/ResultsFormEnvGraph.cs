@@ -166,13 +166,13 @@ namespace KRea.Gui.Forms.ResultFormControls
             if (fromEnv.LignesResultatsEnveloppe.Count == 0) return;
             // In depth projects the first envelope line gives the start of the level axis and the
             // last its end; in elevation projects the two swap.
-            var real = envelopInSameSystem ? fromEnv.LignesResultatsEnveloppe.First().Niveau : fromEnv.LignesResultatsEnveloppe.Last().Niveau;
-            var realMax = envelopInSameSystem ? fromEnv.LignesResultatsEnveloppe.Last().Niveau : fromEnv.LignesResultatsEnveloppe.First().Niveau;
+            var niveauMin = envelopInSameSystem ? fromEnv.LignesResultatsEnveloppe.First().Niveau : fromEnv.LignesResultatsEnveloppe.Last().Niveau;
+            var niveauMax = envelopInSameSystem ? fromEnv.LignesResultatsEnveloppe.Last().Niveau : fromEnv.LignesResultatsEnveloppe.First().Niveau;
             // When the helper gives 0 the axes are left as they are.
             if (chartBound != 0)
                 chart.Chart.SetAxisMinMaxValues(-chartBound, chartBound,
-                    real.ValueForChartControl,
-                    realMax.ValueForChartControl, envelopInSameSystem, false);
+                    niveauMin.ValueForChartControl,
+                    niveauMax.ValueForChartControl, envelopInSameSystem, false);
         }
 
         /// <summary>

@@ -318,7 +318,7 @@ namespace KRea.Gui.Forms
             CreateTableGridColumn("Head", Project.Localizer["TablePousseeButeeTerresForm." + symbol], 0, FixedStyle.Left);
         }
 
-        private void CreateTableGridColumn(string fieldName, string caption, int colWitdh = 0, FixedStyle fixedType = FixedStyle.None)
+        private void CreateTableGridColumn(string fieldName, string caption, int colWidth = 0, FixedStyle fixedType = FixedStyle.None)
         {
             GridColumn gc = ctlTableList.Columns.AddField(fieldName);
             gc.Caption = caption;
@@ -330,8 +330,8 @@ namespace KRea.Gui.Forms
             gc.Fixed = fixedType;
             if (fixedType != FixedStyle.None)
                 gc.OptionsColumn.AllowEdit = false;
-            if (colWitdh != 0)
-                gc.Width = colWitdh;
+            if (colWidth != 0)
+                gc.Width = colWidth;
         }
 
         private static string GetMessageInterpolationFromValue(EnumTypeResultatKerisel type)

@@ -125,23 +125,23 @@ namespace KRea.Gui.Forms
         {
             // A line with NumeroPhase 0 is the added select-all line and gets the select-all label
             // instead of a phase name.
-            var ligneTemp = (PrintOptions.LigneParametrageImpressionParPhase)e.Row;
+            var ligne = (PrintOptions.LigneParametrageImpressionParPhase)e.Row;
             if (e.Column.FieldName == "Libelle")
-                e.Value = ligneTemp.NumeroPhase == 0
+                e.Value = ligne.NumeroPhase == 0
                     ? Project.Localizer["ImpressionForm.Control.lblCocheTout", LocalizedGroup.Control]
-                    : GetLibellePhase(ligneTemp);
+                    : GetLibellePhase(ligne);
         }
 
-        private string GetLibellePhase(PrintOptions.LigneParametrageImpressionParPhase ligneTemp)
+        private string GetLibellePhase(PrintOptions.LigneParametrageImpressionParPhase ligne)
         {
             // Combination lines add the combination name after the phase label, e.g. "Phase 3 -
             // name".
-            if (ligneTemp.IsCombinaison)
+            if (ligne.IsCombinaison)
             {
-                return string.Format("{0} {1} - {2}", Project.Localizer["ImpressionForm.Control.lblPhase", LocalizedGroup.Control], MainForm.ActiveProject.GetPhaseStringFromIndex(ligneTemp.NumeroPhase), ligneTemp.Combinaison.Nom);
+                return string.Format("{0} {1} - {2}", Project.Localizer["ImpressionForm.Control.lblPhase", LocalizedGroup.Control], MainForm.ActiveProject.GetPhaseStringFromIndex(ligne.NumeroPhase), ligne.Combinaison.Nom);
             }
             else
-                return string.Format("{0} {1}", Project.Localizer["ImpressionForm.Control.lblPhase", LocalizedGroup.Control], MainForm.ActiveProject.GetPhaseStringFromIndex(ligneTemp.NumeroPhase));
+                return string.Format("{0} {1}", Project.Localizer["ImpressionForm.Control.lblPhase", LocalizedGroup.Control], MainForm.ActiveProject.GetPhaseStringFromIndex(ligne.NumeroPhase));
         }
 
         private void CtlGridPhase_ShowingEditor(object sender, CancelEventArgs e)
@@ -302,7 +302,7 @@ namespace KRea.Gui.Forms
 
         private List<int> GetSelectedTassementPhases()
         {
-            var list = new List<int>();
+            var selectedPhases = new List<int>();
             if (chkTassement.Checked)
             {
                 // Item values are the IndexInOrderedPhaseList numbers added in
@@ -311,11 +311,11 @@ namespace KRea.Gui.Forms
                     if (item.CheckState == CheckState.Checked
                         && item.Value is int indexInOrderedPhaseList)
                     {
-                        list.Add(indexInOrderedPhaseList);
+                        selectedPhases.Add(indexInOrderedPhaseList);
                     }
             }
 
-            return list;
+            return selectedPhases;
         }
 
         private void InitPanel(PrintOptions paramImpression)
@@ -580,11 +580,11 @@ namespace KRea.Gui.Forms
 
         private static void GridEnveloppeCustomUnboundColumnData(CustomColumnDataEventArgs e)
         {
-            var ligneTemp = (PrintOptions.LigneParametrageImpressionEnveloppes)e.Row;
+            var ligne = (PrintOptions.LigneParametrageImpressionEnveloppes)e.Row;
             if (e.Column.FieldName == "Libelle")
-                e.Value = ligneTemp.NumeroPhaseDebut == 0
+                e.Value = ligne.NumeroPhaseDebut == 0
                     ? Project.Localizer["ImpressionForm.Control.lblCocheTout", LocalizedGroup.Control]
-                    : ligneTemp.LibelleEnveloppe;
+                    : ligne.LibelleEnveloppe;
 
         }
 

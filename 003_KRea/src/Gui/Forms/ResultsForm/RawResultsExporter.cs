@@ -24,9 +24,9 @@ namespace KRea.Gui.Forms.ResultsForm
             // S'il est null → fallback "Resultats3D" pour name généreux
             try
             {
-                var burRes = project?.GetResultFilePath();
-                if (!string.IsNullOrWhiteSpace(burRes))
-                    return Path.GetFileNameWithoutExtension(burRes);
+                var resultFilePath = project?.GetResultFilePath();
+                if (!string.IsNullOrWhiteSpace(resultFilePath))
+                    return Path.GetFileNameWithoutExtension(resultFilePath);
             }
             catch { /* ignore fallback */ }
             return "Resultats3D";

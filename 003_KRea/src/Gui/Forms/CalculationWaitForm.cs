@@ -136,11 +136,11 @@ public partial class CalculationWaitForm : WaitForm
 		if (arg.GetType() != typeof(string))
 			return;
 
-		string newOuput = (string)arg;
+		string newOutput = (string)arg;
 
 		// Each update adds a new line to the log, so the text starts with an empty line and grows
 		// with every call.
-		calculationOutputMemoEdit.Text = $"{calculationOutputMemoEdit.Text}\r\n{newOuput}";
+		calculationOutputMemoEdit.Text = $"{calculationOutputMemoEdit.Text}\r\n{newOutput}";
 		// Moves the caret to the end and scrolls there so the newest line stays visible; Update
 		// repaints at once.
 		calculationOutputMemoEdit.SelectionStart = calculationOutputMemoEdit.Text.Length;

@@ -126,10 +126,10 @@ namespace KRea.Gui.Forms
 			{
 				// The Rankine assistant receives no calculation flag and no ratio, unlike the
 				// other two.
-				using var rankinForm = new RankineForm(_delegateUpdateKaKpFromAssistant,
+				using var rankineForm = new RankineForm(_delegateUpdateKaKpFromAssistant,
 					_assistantKayKpy, _soil, true);
-				rankinForm.ShowDialog();
-				rankinForm.ClearDependencies();
+				rankineForm.ShowDialog();
+				rankineForm.ClearDependencies();
 			}
 			catch (Exception exception)
 			{

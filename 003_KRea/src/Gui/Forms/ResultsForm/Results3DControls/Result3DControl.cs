@@ -276,46 +276,46 @@ public class Result3DControl : UserControl
         usedPhases.RemoveAt(0);
 
         var grpPhase = MenuHelper.CreateKreaGroupBox("grpPhase", ControlOrder: 1);
-        var tableLayoutSub1 = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub1");
+        var tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub1");
         _cmbPhases = MenuHelper.CreateKreaComboBox("cmbPhases");
-        MenuHelper.StartInit(grpPhase, tableLayoutSub1, _cmbPhases);
-        grpPhase.Controls.Add(tableLayoutSub1);
-        tableLayoutSub1.Controls.Add(_cmbPhases, 0, 0);
+        MenuHelper.StartInit(grpPhase, tableSub, _cmbPhases);
+        grpPhase.Controls.Add(tableSub);
+        tableSub.Controls.Add(_cmbPhases, 0, 0);
         // Items are the phase objects themselves, so SelectedItemValue gives back a Phase. The
         // displayed text is the tab name followed by the phase name.
         GuiTools.CreateComboBoxFromArray(_cmbPhases, usedPhases.ToArray(), usedPhases.Select(p => p.NomPhasePourOnglet + " " + p.NomPhase).ToArray());
-        MenuHelper.EndInit(grpPhase, tableLayoutSub1, _cmbPhases);
+        MenuHelper.EndInit(grpPhase, tableSub, _cmbPhases);
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
         menu.Controls.Add(grpPhase, column: 0, row: 0);
 
         var grpFacteurEchelle = MenuHelper.CreateKreaGroupBox("grpFacteurEchelle", ControlOrder: 2);
-        tableLayoutSub1 = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub2");
+        tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub2");
         _txtFacteurEchelle = MenuHelper.CreateKreaLabelValue("txtFacteurEchelle");
-        MenuHelper.StartInit(grpFacteurEchelle, tableLayoutSub1, _txtFacteurEchelle);
-        grpFacteurEchelle.Controls.Add(tableLayoutSub1);
-        tableLayoutSub1.Controls.Add(_txtFacteurEchelle, 0, 0);
-        MenuHelper.EndInit(grpFacteurEchelle, tableLayoutSub1, _txtFacteurEchelle);
+        MenuHelper.StartInit(grpFacteurEchelle, tableSub, _txtFacteurEchelle);
+        grpFacteurEchelle.Controls.Add(tableSub);
+        tableSub.Controls.Add(_txtFacteurEchelle, 0, 0);
+        MenuHelper.EndInit(grpFacteurEchelle, tableSub, _txtFacteurEchelle);
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170));
         menu.Controls.Add(grpFacteurEchelle, column: 1, row: 0);
 
         var grpResultats = MenuHelper.CreateKreaGroupBox("grpResultats", ControlOrder: 3);
-        tableLayoutSub1 = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub3");
+        tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub3");
         _cmbTypeResultats = MenuHelper.CreateKreaComboBox("cmbTypeResultats");
-        MenuHelper.StartInit(grpResultats, tableLayoutSub1, _cmbTypeResultats);
-        grpResultats.Controls.Add(tableLayoutSub1);
-        tableLayoutSub1.Controls.Add(_cmbTypeResultats, 0, 0);
+        MenuHelper.StartInit(grpResultats, tableSub, _cmbTypeResultats);
+        grpResultats.Controls.Add(tableSub);
+        tableSub.Controls.Add(_cmbTypeResultats, 0, 0);
         GuiTools.CreateComboBoxFromEnumValues(_cmbTypeResultats, new[] { EnumSubResults3D.Ux, EnumSubResults3D.dUx });
-        MenuHelper.EndInit(grpResultats, tableLayoutSub1, _cmbTypeResultats);
+        MenuHelper.EndInit(grpResultats, tableSub, _cmbTypeResultats);
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
         menu.Controls.Add(grpResultats, column: 2, row: 0);
 
         _grpStructure = MenuHelper.CreateKreaGroupBox("grpSwicthEcranRadier", ControlOrder: 4);
-        tableLayoutSub1 = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub4");
+        tableSub = MenuHelper.CreateSubTableLayoutPanel("tableLayoutSub4");
         _rdxStructure = MenuHelper.CreateKreaRadioButton(typeof(EnumStructureFilter), "cmbStructure", new());
-        MenuHelper.StartInit(_grpStructure, tableLayoutSub1, _rdxStructure);
-        _grpStructure.Controls.Add(tableLayoutSub1);
-        tableLayoutSub1.Controls.Add(_rdxStructure, 0, 0);
-        MenuHelper.EndInit(_grpStructure, tableLayoutSub1, _rdxStructure);
+        MenuHelper.StartInit(_grpStructure, tableSub, _rdxStructure);
+        _grpStructure.Controls.Add(tableSub);
+        tableSub.Controls.Add(_rdxStructure, 0, 0);
+        MenuHelper.EndInit(_grpStructure, tableSub, _rdxStructure);
         menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
         menu.Controls.Add(_grpStructure, column: 3, row: 0);
 

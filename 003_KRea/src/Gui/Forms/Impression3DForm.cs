@@ -155,8 +155,7 @@ public partial class Impression3DForm : DialogForm
         {
             foreach (CheckedListBoxItem checkedListBoxItem in (CollectionBase) this.checkedComboEcransSynthese.Properties.Items)
             {
-                object obj = checkedListBoxItem.Value;
-                if (obj is int screen1)
+                if (checkedListBoxItem.Value is int screen1)
                 {
                     screen = screen1;
                     if (this._printOptions3D.EcransSyntheseGraphique.Contains(screen))
@@ -182,8 +181,7 @@ public partial class Impression3DForm : DialogForm
             }
             foreach (CheckedListBoxItem checkedListBoxItem in (CollectionBase) this.checkedComboEcransCoupes.Properties.Items)
             {
-                object obj = checkedListBoxItem.Value;
-                if (obj is int screen1)
+                if (checkedListBoxItem.Value is int screen1)
                 {
                     screen = screen1;
                     if (this._printOptions3D.CoupeResultats.SelectedEcrans.Contains(screen))
@@ -197,8 +195,7 @@ public partial class Impression3DForm : DialogForm
         {
             foreach (CheckedListBoxItem item in (CollectionBase) this.checkedComboEcransEnveloppes.Properties.Items)
             {
-                object obj = item.Value;
-                if (obj is int screenNumber)
+                if (item.Value is int screenNumber)
                 {
                     bool listed = false;
                     // A screen is ticked if any envelope line lists it. UpdateOptionsFromControls
@@ -227,8 +224,7 @@ public partial class Impression3DForm : DialogForm
             }
             foreach (CheckedListBoxItem checkedListBoxItem in (CollectionBase) this.resultatsLiernesCheckedCombo.Properties.Items)
             {
-                object obj = checkedListBoxItem.Value;
-                if (obj is EnumSubResults3D enumSubResults3D && this._printOptions3D.ResultatsLierneToPrint.Contains(enumSubResults3D))
+                if (checkedListBoxItem.Value is EnumSubResults3D enumSubResults3D && this._printOptions3D.ResultatsLierneToPrint.Contains(enumSubResults3D))
                     checkedListBoxItem.CheckState = CheckState.Checked;
             }
         }
@@ -259,8 +255,7 @@ public partial class Impression3DForm : DialogForm
             {
                 if (checkedListBoxItem.CheckState == CheckState.Checked)
                 {
-                    object obj = checkedListBoxItem.Value;
-                    if (obj is int screen1)
+                    if (checkedListBoxItem.Value is int screen1)
                     {
                         screen = screen1;
                         this._printOptions3D.EcransSyntheseGraphique.Add(screen);
@@ -282,8 +277,7 @@ public partial class Impression3DForm : DialogForm
                 {
                                     if (checkedListBoxItem.CheckState == CheckState.Checked)
                                     {
-                                        object obj = checkedListBoxItem.Value;
-                                        if (obj is EnumCoupeResultats enumCoupeResultats)
+                                        if (checkedListBoxItem.Value is EnumCoupeResultats enumCoupeResultats)
                                         {
                                             this._printOptions3D.CoupeResultats.ResultToPrint |= enumCoupeResultats;
                                         }
@@ -294,8 +288,7 @@ public partial class Impression3DForm : DialogForm
             {
                 if (checkedListBoxItem.CheckState == CheckState.Checked)
                 {
-                    object obj = checkedListBoxItem.Value;
-                    if (obj is int screenNumber)
+                    if (checkedListBoxItem.Value is int screenNumber)
                     {
                         // Skips duplicate screen numbers so each screen appears only once in
                         // SelectedEcrans.
@@ -317,8 +310,7 @@ public partial class Impression3DForm : DialogForm
             {
                 if (checkedListBoxItem.CheckState == CheckState.Checked)
                 {
-                    object obj = checkedListBoxItem.Value;
-                    if (obj is int screenNumber)
+                    if (checkedListBoxItem.Value is int screenNumber)
                     {
                         selectedScreens.Add(screenNumber);
                     }
@@ -351,8 +343,7 @@ public partial class Impression3DForm : DialogForm
             {
                 if (checkedListBoxItem.CheckState == CheckState.Checked)
                 {
-                    object obj = checkedListBoxItem.Value;
-                    if (obj is EnumSubResults3D enumSubResults3D)
+                    if (checkedListBoxItem.Value is EnumSubResults3D enumSubResults3D)
                         this._printOptions3D.ResultatsLierneToPrint.Add(enumSubResults3D);
                 }
             }

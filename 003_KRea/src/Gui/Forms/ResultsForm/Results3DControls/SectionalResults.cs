@@ -93,8 +93,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             {
                 var meshResults = this._phase.ParentPhasage.ParentDonneesProjet.ParentProject.Structure3D.MeshResults;
                 var selectedStrut = this._cmbStrut.SelectedItemValue as KReaAction;
-                var edgesId = MainForm.ActiveProject.Structure3D.MeshResults.ActionGeometries.GetActionMeshEdges(selectedStrut, meshResults);
-                List<int> edgesIds = edgesId.Select(n => n.Index).ToList();
+                var strutEdges = MainForm.ActiveProject.Structure3D.MeshResults.ActionGeometries.GetActionMeshEdges(selectedStrut, meshResults);
+                List<int> edgesIds = strutEdges.Select(n => n.Index).ToList();
                 // Strut efforts are stored per beam element. A strut's efforts are those whose
                 // NumPoutre equals the Index of one of the mesh edges belonging to the selected
                 // action.

@@ -47,9 +47,9 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         {
             // Nothing is drawn until both a wall and an envelope are selected.
             if (resultsCombo.SelectedItemValue == null || cboEnveloppes.SelectedItemValue == null) return;
-            var wallName = (int)resultsCombo.SelectedItemValue;
+            var wallNumber = (int)resultsCombo.SelectedItemValue;
             var enveloppe = (Enveloppe)cboEnveloppes.SelectedItemValue;
-            EnvelopsResultsHelper.CreateGraphsFromScreen(enveloppe, wallName, resultGraphWithMinMax1,
+            EnvelopsResultsHelper.CreateGraphsFromScreen(enveloppe, wallNumber, resultGraphWithMinMax1,
                 resultGraphWithMinMax2, resultGraphWithMinMax3, false);
         }
         internal void RefreshResults()

@@ -126,11 +126,11 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
                 // A null marks an exhausted pressure list, so the remaining rows get "-".
                 // RessortsPression is a struct, hence the nullable cast.
-                var currentPresure = indexPressure >= linePress.Count ? null : (RessortsPression?)linePress[indexPressure];
+                var currentPressure = indexPressure >= linePress.Count ? null : (RessortsPression?)linePress[indexPressure];
 
-                if (currentPresure != null && Tools.IsAlmostEqualTo(currentPresure.Value.Z.ValueForChartControl, lastZ))
+                if (currentPressure != null && Tools.IsAlmostEqualTo(currentPressure.Value.Z.ValueForChartControl, lastZ))
                 {
-                    RessortsPression lineTodisplay = currentPresure.Value;
+                    RessortsPression lineTodisplay = currentPressure.Value;
 
                     // Net pressure is exterior minus interior, each as earth plus water: PhExt 40,
                     // UExt 10, PhInt 25, UInt 5 gives "20.00".

@@ -180,7 +180,7 @@ namespace KRea.Gui.Common.Controls
                     // ECRAN1 edits the abscissa in txtX and ECRAN2 in txtY, with the other field
                     // showing Zero. OnSaveToData reads the same field for each value, so the two
                     // switches must stay in step.
-                    case EnumCoupleEcran.ECRAN1:
+                    case EnumCoupleEcran.X:
 
                         // manage editable control
                         txtX.SetValueFromSource(point.AbscissePoint);
@@ -196,7 +196,7 @@ namespace KRea.Gui.Common.Controls
 
                         break;
 
-                    case EnumCoupleEcran.ECRAN2:
+                    case EnumCoupleEcran.Y:
 
                         // manage grayed out control
                         txtX.SetValueFromSource(Zero);
@@ -351,11 +351,11 @@ namespace KRea.Gui.Common.Controls
                 // We save the right part of the point abscissa, depending on the continuity conditions
                 switch (point.CoupleEcran)
                 {
-                    case EnumCoupleEcran.ECRAN1:
+                    case EnumCoupleEcran.X:
                         point.AbscissePoint.SaveInputValue(txtX.Text);
                         break;
 
-                    case EnumCoupleEcran.ECRAN2:
+                    case EnumCoupleEcran.Y:
                         point.AbscissePoint.SaveInputValue(txtY.Text);
                         break;
                 }

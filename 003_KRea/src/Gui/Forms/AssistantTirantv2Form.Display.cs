@@ -10,8 +10,8 @@ partial class AssistantTirantv2Form
         private void AfficheMasqueControl()
         {
             ctlModeFadmRadio.Visible = tmpAssistant.CalculerFadm;
-            txtFadm.Visible = tmpAssistant.CalculerFadm && tmpAssistant.ModeFadm == AssistantTirantv2.EnumModeFadm.Fadm;
-            txtSigadm.Visible = tmpAssistant.CalculerFadm && tmpAssistant.ModeFadm == AssistantTirantv2.EnumModeFadm.SigAdm;
+            txtFadm.Visible = tmpAssistant.CalculerFadm && tmpAssistant.ModeFadm == AssistantTirantv2.EnumModeFadm.EffortUltime;
+            txtSigadm.Visible = tmpAssistant.CalculerFadm && tmpAssistant.ModeFadm == AssistantTirantv2.EnumModeFadm.ContrainteUltime;
             txtFadmCalc.Visible = tmpAssistant.CalculerFadm;
         }
     }

@@ -82,7 +82,7 @@ public class MenuCalculatorsTests : IDisposable
         NewProject();
         // Passive page of a smooth vertical wall under level ground: phi' 30° gives 3, 35° gives tan²(62.5°).
         KeriselAbsiReader reader = new KeriselAbsiReader();
-        Assert.Equal(EnumTypeResultatKerisel.OK,
+        Assert.Equal(EnumTypeResultatKerisel.Exact,
             reader.GetData(AssistantKeriselAbsi.EnumTypeMilieu.BUTEE, 0, 0, 0, 30, out Data exact));
         Assert.Equal(3, exact.Value, 4);
 

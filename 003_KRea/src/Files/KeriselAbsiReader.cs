@@ -362,7 +362,7 @@ namespace KRea.Files
             {
                 resultat = new Data("");
                 resultat.Value = 1;
-                return EnumTypeResultatKerisel.OK;
+                return EnumTypeResultatKerisel.Exact;
             }
 
             switch (typeMilieu)
@@ -415,16 +415,16 @@ namespace KRea.Files
             {
                 if (borne3.estEgalAUneBorne && borne4.estEgalAUneBorne)
                 {
-                    mode = EnumTypeResultatKerisel.OK;
+                    mode = EnumTypeResultatKerisel.Exact;
                 }
                 else
                 {
-                    mode = EnumTypeResultatKerisel.NB_MANQUANTE_1;
+                    mode = EnumTypeResultatKerisel.Interpole;
                 }
             }
             else
             {
-                mode = EnumTypeResultatKerisel.NB_MANQUANTE_2;
+                mode = EnumTypeResultatKerisel.DoubleInterpole;
             }
 
             return mode;

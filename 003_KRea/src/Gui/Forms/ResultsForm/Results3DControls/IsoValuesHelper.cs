@@ -105,16 +105,16 @@ public static class IsoValuesHelper
         {
             switch (enumTypeResultIso)
             {
-                case EnumTypeResultIso.Ux: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUx(action, meshResults); break;
-                case EnumTypeResultIso.Uy: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUy(action, meshResults); break;
-                case EnumTypeResultIso.Uz: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUz(action, meshResults); break;
-                case EnumTypeResultIso.U: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUn(action, meshResults); break;
-                case EnumTypeResultIso.Myy: data = resultats3D.GetMomentPlaquesMyyIsoValuesData(action, meshResults); break;
-                case EnumTypeResultIso.Mxx: data = resultats3D.GetMomentPlaquesMxxIsoValuesData(action, meshResults); break;
-                case EnumTypeResultIso.Ty: data = resultats3D.GetEffortsTranchantsVerticalSysData(action, meshResults); break;
-                case EnumTypeResultIso.Tx: data = resultats3D.GetEffortsTranchantsVerticalSxsData(action, meshResults); break;
-                case EnumTypeResultIso.Nyy: data = resultats3D.GetEffortNormalPlaquesIsoNyyValuesData(action, meshResults); break;
-                case EnumTypeResultIso.Nxx: data = resultats3D.GetEffortNormalPlaquesIsoNxxValuesData(action, meshResults); break;
+                case EnumTypeResultIso.MT: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUx(action, meshResults); break;
+                case EnumTypeResultIso.PF: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUy(action, meshResults); break;
+                case EnumTypeResultIso.Shear: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUz(action, meshResults); break;
+                case EnumTypeResultIso.Efforts1: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUn(action, meshResults); break;
+                case EnumTypeResultIso.KminuActionPhase: data = resultats3D.GetMomentPlaquesMyyIsoValuesData(action, meshResults); break;
+                case EnumTypeResultIso.KplusActionPhase: data = resultats3D.GetMomentPlaquesMxxIsoValuesData(action, meshResults); break;
+                case EnumTypeResultIso.FhActionPhase: data = resultats3D.GetEffortsTranchantsVerticalSysData(action, meshResults); break;
+                case EnumTypeResultIso.FsActionPhase: data = resultats3D.GetEffortsTranchantsVerticalSxsData(action, meshResults); break;
+                case EnumTypeResultIso.FrPhase: data = resultats3D.GetEffortNormalPlaquesIsoNyyValuesData(action, meshResults); break;
+                case EnumTypeResultIso.FvPhase: data = resultats3D.GetEffortNormalPlaquesIsoNxxValuesData(action, meshResults); break;
             }
         }
         else
@@ -126,16 +126,16 @@ public static class IsoValuesHelper
 
             switch (enumTypeResultIso)
             {
-                case EnumTypeResultIso.Ux: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUx(wallStructure); break;
-                case EnumTypeResultIso.Uy: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUy(wallStructure); break;
-                case EnumTypeResultIso.Uz: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUz(wallStructure); break;
-                case EnumTypeResultIso.U: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUn(wallStructure); break;
-                case EnumTypeResultIso.MyyEcran: data = resultats3D.GetMomentPlaquesIsoMyyValuesData(wallStructure); break;
-                case EnumTypeResultIso.MxxEcran: data = resultats3D.GetMomentPlaquesIsoMxxValuesData(wallStructure); break;
-                case EnumTypeResultIso.TyEcran: data = resultats3D.GetEffortsTranchantsPlaquesIsoSyValuesData(wallStructure); break;
-                case EnumTypeResultIso.TxEcran: data = resultats3D.GetEffortsTranchantsPlaquesIsoSxValuesData(wallStructure); break;
-                case EnumTypeResultIso.NyyEcran: data = resultats3D.GetEffortNormalPlaquesIsoNyyValuesData(wallStructure); break;
-                case EnumTypeResultIso.NxxEcran: data = resultats3D.GetEffortNormalPlaquesIsoNxxValuesData(wallStructure); break;
+                case EnumTypeResultIso.MT: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUx(wallStructure); break;
+                case EnumTypeResultIso.PF: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUy(wallStructure); break;
+                case EnumTypeResultIso.Shear: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUz(wallStructure); break;
+                case EnumTypeResultIso.Efforts1: data = resultats3D.GetDeplacementPlaquesIsoValuesDataUn(wallStructure); break;
+                case EnumTypeResultIso.UtilisationRelle: data = resultats3D.GetMomentPlaquesIsoMyyValuesData(wallStructure); break;
+                case EnumTypeResultIso.Hmax: data = resultats3D.GetMomentPlaquesIsoMxxValuesData(wallStructure); break;
+                case EnumTypeResultIso.UtilisationVarianteBarre: data = resultats3D.GetEffortsTranchantsPlaquesIsoSyValuesData(wallStructure); break;
+                case EnumTypeResultIso.KminuA: data = resultats3D.GetEffortsTranchantsPlaquesIsoSxValuesData(wallStructure); break;
+                case EnumTypeResultIso.Fd: data = resultats3D.GetEffortNormalPlaquesIsoNyyValuesData(wallStructure); break;
+                case EnumTypeResultIso.HminusPrimary: data = resultats3D.GetEffortNormalPlaquesIsoNxxValuesData(wallStructure); break;
             }
         }
         return data;
@@ -176,10 +176,10 @@ public static class IsoValuesHelper
 
         // Only the four displacement types take the displacement triangulation. Moments, shears
         // and normal forces, including the Ecran variants, go through TriangulateForces.
-        bool isDisplacement = enumTypeResultIso == EnumTypeResultIso.Ux
-                           || enumTypeResultIso == EnumTypeResultIso.Uy
-                           || enumTypeResultIso == EnumTypeResultIso.Uz
-                           || enumTypeResultIso == EnumTypeResultIso.U;
+        bool isDisplacement = enumTypeResultIso == EnumTypeResultIso.MT
+                           || enumTypeResultIso == EnumTypeResultIso.PF
+                           || enumTypeResultIso == EnumTypeResultIso.Shear
+                           || enumTypeResultIso == EnumTypeResultIso.Efforts1;
 
         List<IsoTriangle> triangles = isDisplacement
             ? TriangulationUtils.TriangulateDisplacements(isoData)

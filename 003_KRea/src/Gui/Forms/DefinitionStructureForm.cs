@@ -91,7 +91,7 @@ public partial class DefinitionStructureForm : DialogForm, IEventSink<Structure3
     {
         if (kReaComboBoxF.SelectedItemValue is EnumFormeFouille selectedFormeFouille)
         {
-            var isRectangulaire = selectedFormeFouille == EnumFormeFouille.Rectangulaire;
+            var isRectangulaire = selectedFormeFouille == EnumFormeFouille.Rectangle;
             LongeurLabel.Visible = isRectangulaire;
             LargeurLabel.Visible = isRectangulaire;
             chkferme.Visible = !isRectangulaire;

@@ -26,7 +26,7 @@ public class Structure3DCodec : IV5ScriptCodec
             int wordOffset = 1;
             structure.FormeFouille = (EnumFormeFouille)state.CurrentLine.GetWordInt(wordOffset);
             wordOffset++;
-            if (structure.FormeFouille == EnumFormeFouille.RectangleL1L2)
+            if (structure.FormeFouille == EnumFormeFouille.Rectangle)
             {
                 state.CurrentLine.WordDoubleToData(wordOffset, structure.RectangularStructure.XLength);
                 wordOffset++;
@@ -169,7 +169,7 @@ public class Structure3DCodec : IV5ScriptCodec
         StringBuilder line = new();
         line.Append($"{_instruction}");
         line.Append($" {(int)structure.FormeFouille}");
-        if (structure.FormeFouille == EnumFormeFouille.RectangleL1L2)
+        if (structure.FormeFouille == EnumFormeFouille.Rectangle)
         {
             line.Append($" {structure.RectangularStructure.XLength.ToStringExportsCalcul()}");
             line.Append($" {structure.RectangularStructure.YLength.ToStringExportsCalcul()}");

@@ -1758,11 +1758,11 @@ namespace KRea.DrawingLibrary
             }
             catch (NullReferenceException exception)
             {
-                KReaBusinessLibrary.ExceptionManager.ManageException(exception, LogLevel.Error);
+                KReaBusinessLibrary.ExceptionManager.ManageException(exception, LogLevel.ERROR);
             }
             catch (Exception ex)
             {
-                KReaBusinessLibrary.ExceptionManager.ManageException(ex, LogLevel.Error);
+                KReaBusinessLibrary.ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 

@@ -2019,11 +2019,11 @@ namespace KRea.DrawingLibrary
             }
             catch (System.NullReferenceException ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Critical);
+                ExceptionManager.ManageException(ex, LogLevel.FATAL);
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Critical);
+                ExceptionManager.ManageException(ex, LogLevel.FATAL);
             }
         }
 

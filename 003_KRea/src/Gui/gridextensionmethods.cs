@@ -36,7 +36,7 @@ namespace KRea.Gui
                 }
                 catch (Exception e)
                 {
-                    ExceptionManager.ManageException(e, LogLevel.Error);
+                    ExceptionManager.ManageException(e, LogLevel.ERROR);
                 }
             }
         }

@@ -701,7 +701,7 @@ internal class PrintingManager
                 }
                 catch (Exception ex)
                 {
-                    ExceptionManager.ManageException(ex, LogLevel.Error);
+                    ExceptionManager.ManageException(ex, LogLevel.ERROR);
                 }
 
                 // Each chart takes a quarter of the draw area whatever its visibility. For
@@ -992,7 +992,7 @@ internal class PrintingManager
                 }
                 catch (Exception ex)
                 {
-                    ExceptionManager.ManageException(ex, LogLevel.Error);
+                    ExceptionManager.ManageException(ex, LogLevel.ERROR);
                 }
 
                 x += DrawArea.Width / 4;

@@ -200,7 +200,7 @@ namespace KRea.PrintingLibrary
                 // The exception is logged and not rethrown, so printing of the rest of the page
                 // goes on. In that case CurrentIndexTodraw may already hold the new starting index
                 // without the rows having been drawn.
-                ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.Error);
+                ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.ERROR);
             }
         }
 

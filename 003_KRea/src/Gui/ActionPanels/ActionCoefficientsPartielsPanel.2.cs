@@ -114,7 +114,7 @@ public class ActionCoefficientsPartielsPanel : ActionPanel,
         catch (System.Exception ex)
         {
             // Dialog errors are logged here rather than escaping the click handler.
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 

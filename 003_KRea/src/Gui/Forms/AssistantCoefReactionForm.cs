@@ -111,7 +111,7 @@ namespace KRea.Gui.Forms
             }
             catch (Exception err)
             {
-                ExceptionManager.ManageException(err, KReaBusinessLibrary.LogLevel.Trace);
+                ExceptionManager.ManageException(err, KReaBusinessLibrary.LogLevel.DEBUG);
             }
         }
 
@@ -174,7 +174,7 @@ namespace KRea.Gui.Forms
             }
             catch (Exception err)
             {
-                ExceptionManager.ManageException(err, KReaBusinessLibrary.LogLevel.Trace);
+                ExceptionManager.ManageException(err, KReaBusinessLibrary.LogLevel.DEBUG);
             }
         }
         #endregion
@@ -189,7 +189,7 @@ namespace KRea.Gui.Forms
             }
             catch (Exception err)
             {
-                ExceptionManager.ManageException(err, KReaBusinessLibrary.LogLevel.Trace);
+                ExceptionManager.ManageException(err, KReaBusinessLibrary.LogLevel.DEBUG);
             }
         }
         #endregion

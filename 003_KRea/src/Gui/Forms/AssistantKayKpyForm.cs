@@ -100,7 +100,7 @@ namespace KRea.Gui.Forms
 			{
 				// Errors are logged here rather than rethrown, so OK still closes the dialog.
 				KReaBusinessLibrary.ExceptionManager.ManageException(exception,
-					KReaBusinessLibrary.LogLevel.Error);
+					KReaBusinessLibrary.LogLevel.ERROR);
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace KRea.Gui.Forms
 			catch (Exception exception)
 			{
 				KReaBusinessLibrary.ExceptionManager.ManageException(exception,
-					KReaBusinessLibrary.LogLevel.Error);
+					KReaBusinessLibrary.LogLevel.ERROR);
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace KRea.Gui.Forms
 			catch (Exception exception)
 			{
 				KReaBusinessLibrary.ExceptionManager.ManageException(exception,
-					KReaBusinessLibrary.LogLevel.Error);
+					KReaBusinessLibrary.LogLevel.ERROR);
 			}
 		}
 

@@ -249,7 +249,7 @@ namespace KRea.Gui.Forms
 
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -385,7 +385,7 @@ namespace KRea.Gui.Forms
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
 
             return pressionsImposees;

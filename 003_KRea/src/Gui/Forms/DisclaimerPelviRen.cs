@@ -25,7 +25,7 @@ namespace KRea.Gui.Forms
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
             // On a failed or missing lookup this clears the designer placeholder text, leaving the
             // disclaimer box empty.

@@ -102,7 +102,7 @@ public partial class Impression3DForm : DialogForm
         }
         catch (Exception ex)
         {
-            KReaBusinessLibrary.ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.Error);
+            KReaBusinessLibrary.ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.ERROR);
         }
         finally
         {

@@ -217,7 +217,7 @@ public partial class ImpressionForm : DialogForm
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Fatal);
+            ExceptionManager.ManageException(ex, LogLevel.FATAL);
         }
         finally
         {

@@ -270,7 +270,7 @@ namespace KRea.Gui.Forms
             {
                 // The exception is logged and not rethrown, so the dialog stays open after a
                 // failed print.
-                ExceptionManager.ManageException(exception, LogLevel.Default);
+                ExceptionManager.ManageException(exception, LogLevel.ERROR);
             }
             finally
             {

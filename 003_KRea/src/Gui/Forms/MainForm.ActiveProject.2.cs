@@ -198,7 +198,7 @@ namespace KRea.Gui.Forms
             {
                 iExportResultats.Enabled = true;
                 iCalculsCalculer.Enabled = true;
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
         #endregion
@@ -223,7 +223,7 @@ namespace KRea.Gui.Forms
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
         #endregion

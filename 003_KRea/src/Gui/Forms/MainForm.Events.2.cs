@@ -526,7 +526,7 @@ public partial class MainForm : BaseForm
         }
         catch (Exception exc)
         {
-            ExceptionManager.ManageException(exc, LogLevel.Warning);
+            ExceptionManager.ManageException(exc, LogLevel.WARNING);
         }
     }
 

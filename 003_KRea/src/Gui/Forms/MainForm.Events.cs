@@ -506,7 +506,7 @@ namespace KRea.Gui.Forms
             catch (Exception ex)
             {
                 // A failure to open it is logged at error level.
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
         

@@ -370,7 +370,7 @@ public partial class MainForm : BaseForm
 			}
 			catch (Exception ex)
 			{
-				ExceptionManager.ManageException(ex, LogLevel.Fatal);
+				ExceptionManager.ManageException(ex, LogLevel.FATAL);
 			}
         }
         finally
@@ -520,7 +520,7 @@ public partial class MainForm : BaseForm
                 // Any exception during selection ends the loop and closes the form after logging
                 // it as fatal.
                 fermerKea = true;
-                ExceptionManager.ManageException(ex, LogLevel.Fatal);
+                ExceptionManager.ManageException(ex, LogLevel.FATAL);
             }
         }
         // Disposed only after the loop, because the same dialog instance is reused on every pass.
@@ -590,7 +590,7 @@ public partial class MainForm : BaseForm
 		}
 		catch (Exception ex)
 		{
-			ExceptionManager.ManageException(ex, LogLevel.Fatal);
+			ExceptionManager.ManageException(ex, LogLevel.FATAL);
 			return false;
 		}
 	}

@@ -105,7 +105,7 @@ public partial class SplashScreenPelviRenForm : BaseForm
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Emergency);
+            ExceptionManager.ManageException(ex, LogLevel.FATAL);
         }
     }
 

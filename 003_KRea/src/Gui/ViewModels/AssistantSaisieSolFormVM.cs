@@ -72,7 +72,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -88,7 +88,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -104,7 +104,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -135,7 +135,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -155,7 +155,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -177,7 +177,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -198,7 +198,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
             finally
             {
@@ -226,7 +226,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -271,7 +271,7 @@ namespace KRea.Gui.ViewModels
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 

@@ -140,7 +140,7 @@ namespace KRea.PrintingLibrary.Utils
             }
             catch (Exception ex)
             {
-                ExceptionManager.Manager.ManageException(ex, LogLevel.Warning);
+                ExceptionManager.Manager.ManageException(ex, LogLevel.WARNING);
             }
         }
 
@@ -159,7 +159,7 @@ namespace KRea.PrintingLibrary.Utils
             }
             catch (Exception ex)
             {
-                ExceptionManager.Manager.ManageException(ex, LogLevel.Warning);
+                ExceptionManager.Manager.ManageException(ex, LogLevel.WARNING);
             }
         }
 

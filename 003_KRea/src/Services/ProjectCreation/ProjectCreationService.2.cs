@@ -60,7 +60,7 @@ namespace KRea.Services.ProjectCreation
             }
             catch (Exception exception)
             {
-                ExceptionManager.ManageException(exception, LogLevel.Fatal);
+                ExceptionManager.ManageException(exception, LogLevel.FATAL);
                 // Cleanup also runs after an exception, so a project left half-created releases
                 // its licence and offers to delete its file.
                 CleanupFailedProjectCreation();
@@ -125,7 +125,7 @@ namespace KRea.Services.ProjectCreation
                 }
                 catch (Exception exception)
                 {
-                    ExceptionManager.ManageException(exception, LogLevel.Error);
+                    ExceptionManager.ManageException(exception, LogLevel.ERROR);
                 }
             }
         }

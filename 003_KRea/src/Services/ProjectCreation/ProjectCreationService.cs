@@ -132,7 +132,7 @@ namespace KRea.Services.ProjectCreation
                 {
                     // A failed delete is only logged as a warning, so cleanup still finishes and
                     // the cancel goes through.
-                    ExceptionManager.ManageException(ex, LogLevel.WARN);
+                    ExceptionManager.ManageException(ex, LogLevel.WARNING);
                 }
             }
         }

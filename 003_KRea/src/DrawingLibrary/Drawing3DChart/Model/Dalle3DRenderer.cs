@@ -98,7 +98,7 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
             }
             catch(Exception ex)
             {
-                KReaBusinessLibrary.ExceptionManager.Manager.ManageException(ex, KReaBusinessLibrary.LogLevel.Error);
+                KReaBusinessLibrary.ExceptionManager.Manager.ManageException(ex, KReaBusinessLibrary.LogLevel.ERROR);
                 return null;
             }
            

@@ -324,7 +324,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             {
                 // Any failure in the assistant is logged at fatal level and not rethrown, so the
                 // panel stays open.
-                ExceptionManager.ManageException(ex, LogLevel.Fatal);
+                ExceptionManager.ManageException(ex, LogLevel.FATAL);
             }
         }
         #endregion

@@ -276,7 +276,7 @@ namespace KRea.Gui.ActionPanels.Automatique
 			}
 			catch (Exception ex)
 			{
-				ExceptionManager.ManageException(ex, LogLevel.Error);
+				ExceptionManager.ManageException(ex, LogLevel.ERROR);
 			}
 		}
 
@@ -339,7 +339,7 @@ namespace KRea.Gui.ActionPanels.Automatique
 			}
 			catch (Exception ex)
 			{
-				ExceptionManager.ManageException(ex, LogLevel.Error);
+				ExceptionManager.ManageException(ex, LogLevel.ERROR);
 			}
 		}
 

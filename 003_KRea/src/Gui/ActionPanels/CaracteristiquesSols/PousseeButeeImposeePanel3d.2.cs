@@ -306,7 +306,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 
@@ -400,7 +400,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 
@@ -442,7 +442,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 

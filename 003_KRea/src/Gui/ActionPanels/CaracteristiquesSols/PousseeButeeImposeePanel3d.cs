@@ -370,7 +370,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             }
             catch (Exception exception)
             {
-                ExceptionManager.ManageException(exception, LogLevel.Error);
+                ExceptionManager.ManageException(exception, LogLevel.ERROR);
             }
         }
 
@@ -497,7 +497,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             }
             catch (Exception exception)
             {
-                ExceptionManager.ManageException(exception, LogLevel.Error);
+                ExceptionManager.ManageException(exception, LogLevel.ERROR);
             }
         }
 
@@ -560,7 +560,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             }
             catch (Exception exception)
             {
-                ExceptionManager.ManageException(exception, LogLevel.Error);
+                ExceptionManager.ManageException(exception, LogLevel.ERROR);
             }
         }
 

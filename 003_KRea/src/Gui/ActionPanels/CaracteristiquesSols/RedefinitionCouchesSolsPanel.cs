@@ -264,7 +264,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             {
                 // Failures while opening the database form or editing the imported soil are logged
                 // at error level instead of propagating out of the click handler.
-                ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.LogLevel_Erreur);
+                ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.ERROR);
             }
 		}
 

@@ -404,7 +404,7 @@ public class RedefinitionCouchesSolsPanel3D : ActionPanel,
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 

@@ -122,7 +122,7 @@ public partial class PousseeReduitePanel : ActionPanel, IEventSink<KReaAction>, 
         {
             // Any failure is logged and swallowed. If it comes after the copy into the action, the
             // action's assistant holds the new values but the fields may not.
-            ExceptionManager.ManageException(ex, LogLevel.ModeAppelDebug);
+            ExceptionManager.ManageException(ex, LogLevel.DEBUG);
         }
     }
 }

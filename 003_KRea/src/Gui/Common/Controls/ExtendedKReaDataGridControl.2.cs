@@ -486,7 +486,7 @@ namespace KRea.Gui.Common.Controls
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 
@@ -653,7 +653,7 @@ namespace KRea.Gui.Common.Controls
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
 

@@ -449,7 +449,7 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 
@@ -637,7 +637,7 @@ public partial class ExtendedKReaDataGridControl : UserControl, ISupportInitiali
         }
         catch (Exception ex)
         {
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 

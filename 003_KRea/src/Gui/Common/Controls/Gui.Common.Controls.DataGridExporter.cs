@@ -258,7 +258,7 @@ namespace KRea.Gui.Common.Controls
             }
             catch (Exception ex)
             {
-                ExceptionManager.ManageException(ex, LogLevel.Critical);
+                ExceptionManager.ManageException(ex, LogLevel.FATAL);
             }
         }
 

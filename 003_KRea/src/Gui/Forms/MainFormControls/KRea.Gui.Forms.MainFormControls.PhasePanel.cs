@@ -659,7 +659,7 @@ namespace KRea.Gui.Forms.MainFormControls
             {
                 // Only exceptions raised while building and showing the menu reach this handler.
                 // Item clicks run later, outside this try.
-                KReaBusinessLibrary.ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.Error);
+                KReaBusinessLibrary.ExceptionManager.ManageException(ex, KReaBusinessLibrary.LogLevel.ERROR);
             }
         }
 

@@ -799,7 +799,7 @@ namespace KRea.Gui.Forms.MainFormControls
             catch (Exception exc)
             {
                 // Any failure while building the menu is logged, and no menu is shown.
-                ExceptionManager.ManageException(exc, LogLevel.Error);
+                ExceptionManager.ManageException(exc, LogLevel.ERROR);
             }
         }
         #endregion

@@ -241,7 +241,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
                             }
                             catch (Exception ex)
                             {
-                                ExceptionManager.ManageException(ex, LogLevel.Error);
+                                ExceptionManager.ManageException(ex, LogLevel.ERROR);
                             }
 
                             Cell cell;

@@ -179,7 +179,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
 
                 DrawingArea.ShowULSElements = true;
             } catch (System.Exception ex) {
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             } finally {
                 DrawingArea.ShowULSElements = true;
             }

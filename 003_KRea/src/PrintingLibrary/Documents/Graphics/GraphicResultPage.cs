@@ -148,7 +148,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 }
                 catch (Exception ex)
                 {
-                    ExceptionManager.ManageException(ex, LogLevel.Error);
+                    ExceptionManager.ManageException(ex, LogLevel.ERROR);
                 }
 
                 // Each chart takes a quarter of the page width; integer division can leave a few

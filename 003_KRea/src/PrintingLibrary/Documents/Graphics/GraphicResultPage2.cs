@@ -138,7 +138,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 }
                 catch (Exception ex)
                 {
-                    ExceptionManager.ManageException(ex, LogLevel.Error);
+                    ExceptionManager.ManageException(ex, LogLevel.ERROR);
                 }
 
                 x += DrawArea.Width / PrintingConstants.CHART_COLUMNS;

@@ -83,7 +83,7 @@ internal class Lierne3DDocument : KReaPrintTemplate
         catch (Exception ex)
         {
             // A chart error is logged and the page is still printed with its title block.
-            ExceptionManager.ManageException(ex, LogLevel.Error);
+            ExceptionManager.ManageException(ex, LogLevel.ERROR);
         }
     }
 }

@@ -444,7 +444,7 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
             }
             catch (Exception exc)
             {
-                ExceptionManager.ManageException(exc, LogLevel.Error);
+                ExceptionManager.ManageException(exc, LogLevel.ERROR);
             }
 
             x += width;

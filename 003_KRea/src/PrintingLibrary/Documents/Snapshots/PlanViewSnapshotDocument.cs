@@ -81,7 +81,7 @@ namespace KRea.PrintingLibrary.Documents.Snapshots
             {
                 // A failed chart draw is logged and the page is still emitted with its title
                 // block, so printing never stops on a chart error.
-                ExceptionManager.ManageException(ex, LogLevel.Error);
+                ExceptionManager.ManageException(ex, LogLevel.ERROR);
             }
         }
     }

@@ -272,7 +272,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                         }
                         catch (Exception exc)
                         {
-                            ExceptionManager.ManageException(exc, LogLevel.Error);
+                            ExceptionManager.ManageException(exc, LogLevel.ERROR);
                         }
 
                         Cell c;
@@ -475,7 +475,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                         }
                         catch (Exception ex)
                         {
-                            ExceptionManager.ManageException(ex, LogLevel.Error);
+                            ExceptionManager.ManageException(ex, LogLevel.ERROR);
                         }
                     }
                     point.Y = cells.Select(d => d.BottomY).Max();
@@ -518,7 +518,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                             }
                             catch (Exception exc)
                             {
-                                ExceptionManager.ManageException(exc, LogLevel.Error);
+                                ExceptionManager.ManageException(exc, LogLevel.ERROR);
                             }
                             Cell c;
                             // Null or Void Data shows the raw property value as text.
@@ -584,7 +584,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                             }
                             catch (Exception exc)
                             {
-                                ExceptionManager.ManageException(exc, LogLevel.Error);
+                                ExceptionManager.ManageException(exc, LogLevel.ERROR);
                             }
                             Cell c;
                             if (data == null || DataHelper.IsNullOrVoid(data))
@@ -683,7 +683,7 @@ namespace KRea.PrintingLibrary.Rendering.Grid
                                 }
                                 catch (Exception exc)
                                 {
-                                    ExceptionManager.ManageException(exc, LogLevel.Error);
+                                    ExceptionManager.ManageException(exc, LogLevel.ERROR);
                                 }
                                 Cell c;
                                 if (data == null || DataHelper.IsNullOrVoid(data))

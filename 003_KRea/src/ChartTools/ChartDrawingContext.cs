@@ -17,7 +17,7 @@ namespace KRea.ChartTools
         {
             get
             {
-                if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELS)
+                if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS)
                     return LigneResultatsELS.EnumPressionTerreEau.Terre;
                 if(DisplayType == EnumEcranDessinMainForm.Groupes)
                     return LigneResultatsELS.EnumPressionTerreEau.Terre;
@@ -37,7 +37,7 @@ namespace KRea.ChartTools
         {
             get
             {
-                if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELS)
+                if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS)
                     return false;
                 if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELU)
                     return false;
@@ -137,7 +137,7 @@ namespace KRea.ChartTools
                     // In Groupes mode this assignment runs after the first wall's, so it replaces
                     // that value. Here it is false for Groupes and for ELS combinations, whatever
                     // the first wall returned.
-                    ShowAdditionalSSIMResults = TypeVerification != KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELS
+                    ShowAdditionalSSIMResults = TypeVerification != KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS
                         && displayType != EnumEcranDessinMainForm.Groupes
                         && ActionHelper.IsMelWithSsimResult(_phases[numeroPhase]);
                 }
@@ -268,7 +268,7 @@ namespace KRea.ChartTools
                 return null;
 
             // Any other verification type, including CombinaisonsELU, goes to the ELU path.
-            if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELS)
+            if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS)
                 return GetElsExtremas(fromData.ResultatsELS, caller);
             else
                 return GetEluExtremas( fromData.ResultatsELU, fromData.ResultatsELS, caller);

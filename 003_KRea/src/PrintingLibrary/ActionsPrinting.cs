@@ -140,7 +140,7 @@ namespace KRea.PrintingLibrary
 					if (NeedDisplayTitleOfSubActions)
 					{
 						sb.Clear();
-						foreach (var st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification))
+						foreach (var st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS))
 						{
 							sb.Append(st.addTab());
 						}
@@ -163,12 +163,12 @@ namespace KRea.PrintingLibrary
 				{
                     
 					// In Verification mode, the MEL coefficient action prints nothing in line.
-					if (_typeVerification != EnumTypeAffichage.Verification)
+					if (_typeVerification != EnumTypeAffichage.ELS)
 					{
 						if (NeedDisplayTitleOfSubActions)
 						{
 							sb.Clear();
-							foreach (var st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification))
+							foreach (var st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS))
 							{
 								sb.Append(st.addTab());
 							}
@@ -198,7 +198,7 @@ namespace KRea.PrintingLibrary
 				else
 				{
 					sb.Clear();
-					foreach (var st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification))
+					foreach (var st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS))
 					{
 						sb.Append(st.addTab());
 					}
@@ -209,7 +209,7 @@ namespace KRea.PrintingLibrary
 
 					if (act is ISoilAction action)
 					{
-						if (action.DesignValues != null && _typeVerification != EnumTypeAffichage.Verification)
+						if (action.DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
 						{
 							sb.Clear();
 							var listSubString = action.GetStringSubToPrint(true);
@@ -260,12 +260,12 @@ namespace KRea.PrintingLibrary
 			var nbIterations = 0;
 			var aConverge = false;
 			var phases = _donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy();
-			if (_typeVerification == EnumTypeAffichage.Verification)
+			if (_typeVerification == EnumTypeAffichage.ELS)
 			{
 				// The results are used only when HasResults reports them for the selected check
 				// type. Otherwise the iteration count stays 0 and aConverge stays false, so no
 				// note is printed.
-				if (phases[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.Verification))
+				if (phases[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.ELS))
 				{
 					nbIterations = phases[indexPhase].ResultatsELS.NbIterations;
 					aConverge = phases[indexPhase].ResultatsELS.AConverge;
@@ -273,7 +273,7 @@ namespace KRea.PrintingLibrary
 			}
 			else
 			{
-				if (phases[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.Verification))
+				if (phases[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.ELS))
 				{
 					nbIterations = phases[indexPhase].ResultatsELU.NbIterations;
 					aConverge = phases[indexPhase].ResultatsELU.AConverge;
@@ -309,7 +309,7 @@ namespace KRea.PrintingLibrary
         {
 	        // Excavation is skipped on screen 2 only.
 	        return act.HasError || 
-	               (typeVerification == EnumTypeAffichage.Verification && 
+	               (typeVerification == EnumTypeAffichage.ELS && 
 	                (act.TypeAction == KReaAction.EnumActions.ActionVerificationGlobaleBallast || 
 	                 act.TypeAction == KReaAction.EnumActions.ActionVerificationGlobaleLongrinaEncastre || 
 	                 act.TypeAction == KReaAction.EnumActions.ActionVerificationGlobaleCaissonTirant)) 
@@ -406,7 +406,7 @@ namespace KRea.PrintingLibrary
 		{
             if (NeedDisplayTitleOfSubActions)
             {
-	            var stringList = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification);
+	            var stringList = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
                 foreach (var st in stringList)
                 {
                     sb.AppendLine(st.addTab());
@@ -432,10 +432,10 @@ namespace KRea.PrintingLibrary
         }
         private bool DrawActionsTabActionModifCouche(PrintPageEventArgs e, StringBuilder sb, KReaAction act)
         {
-            var stringList = ((ActionRedefinitionCouchesSols)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification);
+            var stringList = ((ActionRedefinitionCouchesSols)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
             // If the title was already drawn on an earlier page and there are no design values to
             // print, the action is already complete.
-            var incrementeActionIndex = !NeedDisplayTitleOfSubActions && (((ActionRedefinitionCouchesSols)act).DesignValues == null || _typeVerification == EnumTypeAffichage.Verification);
+            var incrementeActionIndex = !NeedDisplayTitleOfSubActions && (((ActionRedefinitionCouchesSols)act).DesignValues == null || _typeVerification == EnumTypeAffichage.ELS);
             if (NeedDisplayTitleOfSubActions)
             {
                 // Layer redefinition starts with 2 full-width header lines; the remaining items
@@ -452,7 +452,7 @@ namespace KRea.PrintingLibrary
                     NeedDisplayTitleOfSubActions = true;
                 }
             }
-            if (!NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.Verification)
+            if (!NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
             {
                 incrementeActionIndex = DrawDesignValues(e, sb, ((ActionRedefinitionCouchesSols)act).DesignValues);
             }
@@ -463,8 +463,8 @@ namespace KRea.PrintingLibrary
         }
         private bool DrawActionsTabActionRemblaiement(PrintPageEventArgs e, StringBuilder sb, KReaAction act)
         {
-            var stringList = ((ActionRemblaiement)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification);
-            var incrementeActionIndex = !NeedDisplayTitleOfSubActions && (((ActionRemblaiement)act).DesignValues == null || _typeVerification == EnumTypeAffichage.Verification);
+            var stringList = ((ActionRemblaiement)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
+            var incrementeActionIndex = !NeedDisplayTitleOfSubActions && (((ActionRemblaiement)act).DesignValues == null || _typeVerification == EnumTypeAffichage.ELS);
             if (NeedDisplayTitleOfSubActions)
             {
                 // Backfill starts with 1 full-width header line; the remaining items are drawn in
@@ -486,7 +486,7 @@ namespace KRea.PrintingLibrary
             // values are drawn in a later pass.
             if (!NeedDisplayTitleOfSubActions)
             {
-                if (((ActionRemblaiement)act).DesignValues != null &&  _typeVerification != EnumTypeAffichage.Verification)
+                if (((ActionRemblaiement)act).DesignValues != null &&  _typeVerification != EnumTypeAffichage.ELS)
                     incrementeActionIndex = DrawDesignValues(e, sb, ((ActionRemblaiement)act).DesignValues);
                 
                 if (incrementeActionIndex)
@@ -513,7 +513,7 @@ namespace KRea.PrintingLibrary
         {
 	        if (NeedDisplayTitleOfSubActions)
 	        {
-		        var stringList = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification);
+		        var stringList = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
 		        foreach (var st in stringList)
 		        {
 			        sb.AppendLine(st.addTab());
@@ -568,7 +568,7 @@ namespace KRea.PrintingLibrary
         private bool DrawActionMelSubActionTitle(PrintPageEventArgs e, StringBuilder sb, KReaAction act)
         {
 	        bool incrementeActionIndex;
-			var stringList = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.Verification);
+			var stringList = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
             foreach (var st in stringList)
             {
                 sb.AppendLine(st.addTab());

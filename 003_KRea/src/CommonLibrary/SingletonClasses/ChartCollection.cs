@@ -66,7 +66,7 @@ namespace KRea.ChartTools
     internal static bool IsEls(ChartDrawingContext context)
     {
       return context.TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS
-        || context.TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.CombinaisonsELS;
+        || context.TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS;
     }
   }
 

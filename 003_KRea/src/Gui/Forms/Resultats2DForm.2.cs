@@ -410,7 +410,7 @@ namespace KRea.Gui.Forms
                 // back to ELS below.
                 resultatFormMenu.ChoixElsEtEluEnabled = resultatFormMenu.ChartWanted;
 
-                if (!resultatFormMenu.ChoixElsEtEluEnabled && resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELS_ELU)
+                if (!resultatFormMenu.ChoixElsEtEluEnabled && resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ElsEtElu)
                 {
                     resultatFormMenu.ChoixElsElu = EnumTypeAffichage.ELS;
                 }
@@ -552,7 +552,7 @@ namespace KRea.Gui.Forms
                     else
                         resultatFormMenu.SetChecksTitle(Project.Localizer["MainForm.Control.chkEcranConsoleMISS", LocalizedGroup.Resultats2DForm] ?? "");
 
-                    if (resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELS_ELU)
+                    if (resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ElsEtElu)
                     {
                         var resultatsEls = combIndex != -1 ? combin?.ResultatsELS[combIndex] : phase.ResultatsELS;
 

@@ -360,7 +360,7 @@ public partial class Resultats2DForm : BaseForm
         if (isTabPhase)
         {
             resultatFormMenu.ChoixElsEtEluEnabled = resultatFormMenu.ChartWanted;
-            if (!resultatFormMenu.ChoixElsEtEluEnabled && resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELI)
+            if (!resultatFormMenu.ChoixElsEtEluEnabled && resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ElsEtElu)
             {
                 resultatFormMenu.ChoixElsElu = EnumTypeAffichage.ELS;
             }
@@ -488,7 +488,7 @@ public partial class Resultats2DForm : BaseForm
                     resultatFormMenu.SetChecksTitle(global::KReaBusinessLibrary.Project.Localizer["MainForm.Control.chkEcranConsoleMISS",LocalizedGroup.Gui] ?? "");
                 }
 
-                if (resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELI)
+                if (resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ElsEtElu)
                 {
                     var resultatsELS = numeroCombinaison != -1
                                            ? resultatCombinaison?.ResultatsELS[numeroCombinaison]

@@ -64,15 +64,15 @@ namespace KRea.PrintingLibrary.Utils
         private static string GetResultType(Phase phase, EnumTypeAffichage typeVerif, bool groupedChart)
         {
             // MaxMin takes precedence over the grouped flag.
-            if (typeVerif == EnumTypeAffichage.MaxMin)
+            if (typeVerif == EnumTypeAffichage.ELS)
             {
-                return EnumTypeAffichage.MaxMin.LocalizedString();
+                return EnumTypeAffichage.ELS.LocalizedString();
             }
 
             // Grouped charts always show Max, whatever the other verification type.
             if (groupedChart)
             {
-                return EnumTypeAffichage.Max.LocalizedString();
+                return EnumTypeAffichage.ELU.LocalizedString();
             }
 
             string combinaisonDe = EnumTypeAffichage.CombinaisonDe.LocalizedString();

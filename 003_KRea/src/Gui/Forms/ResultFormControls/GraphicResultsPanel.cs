@@ -83,7 +83,7 @@ public class GraphicResultsPanel : UserControl
         if (!phases[indexInOrderedPhaseList].HasResults(donneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU))
             return;
 
-        bool hasSsimLoadResults = (enumTypeAffichage != EnumTypeAffichage.ExigencesNormatives) && ActionHelper.IsMelWithSsimResult(phases[indexInOrderedPhaseList]);
+        bool hasSsimLoadResults = (enumTypeAffichage != EnumTypeAffichage.ELS) && ActionHelper.IsMelWithSsimResult(phases[indexInOrderedPhaseList]);
 
         // The legend is reset to show ULS on every call, so the service-state branch below can
         // hide it again without the previous call leaving it hidden.
@@ -97,7 +97,7 @@ public class GraphicResultsPanel : UserControl
         pressionsGraph.MinMax.Clear();
 
         // Remplissage des cellules des graphiques
-        if (enumTypeAffichage == EnumTypeAffichage.ExigencesNormatives)
+        if (enumTypeAffichage == EnumTypeAffichage.ELS)
         {
             var resultatsELS = numeroComb == -1 ? phases[indexInOrderedPhaseList].ResultatsELS : resComb.ResultatsELS[numeroComb];
             deplacementRotationGraph.SetElsExtremas(resultatsELS, MinMaxPresenter.Lines.Line1);
@@ -121,7 +121,7 @@ public class GraphicResultsPanel : UserControl
             tranchantNormalGraph.SetEluExtremas(resultatsELU, MinMaxPresenter.Lines.Line1);
             pressionsGraph.SetEluExtremas(resultatsELU, MinMaxPresenter.Lines.Line1);
 
-            if (enumTypeAffichage == EnumTypeAffichage.CalculsAutomatiques)
+            if (enumTypeAffichage == EnumTypeAffichage.ElsEtElu)
             {
                 // In automatic-calculation display, service values are added below the ULS ones:
                 // line 2 on the moment and shear charts, line 3 on the pressure chart, and line 1

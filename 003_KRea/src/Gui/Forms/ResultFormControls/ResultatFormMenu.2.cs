@@ -94,7 +94,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             {
                 // While the phase group is hidden, callers always get Els, whatever the radio
                 // still holds.
-                if (!ChoixElsEluVisible) return EnumTypeAffichage.Els;
+                if (!ChoixElsEluVisible) return EnumTypeAffichage.ELS;
 
                 return ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem).GetValueOrDefault();
             }
@@ -118,7 +118,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             {
                 // Move the selection off ElsEtElu before disabling that item, so the radio group
                 // never keeps a disabled choice selected.
-                if (ChoixElsElu == EnumTypeAffichage.ElsEtElu && !value) ChoixElsElu = EnumTypeAffichage.Els;
+                if (ChoixElsElu == EnumTypeAffichage.ElsEtElu && !value) ChoixElsElu = EnumTypeAffichage.ELS;
 
                 var item = ctlPhaseRadio.Properties.Items.GetItemByValue(EnumTypeAffichage.ElsEtElu);
                 if (item != null)
@@ -187,10 +187,10 @@ namespace KRea.Gui.Forms.ResultFormControls
             {
                 // The check group is set before the phase is reset to Els. When hiding, it always
                 // ends hidden. When showing, it follows the radio's choice.
-                gbxVerificationELU.Visible = value && ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem).GetValueOrDefault() != EnumTypeAffichage.Els;
+                gbxVerificationELU.Visible = value && ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem).GetValueOrDefault() != EnumTypeAffichage.ELS;
                 gbxPhaseType.Visible = value;
                 if (!value)
-                    ChoixElsElu = EnumTypeAffichage.Els;
+                    ChoixElsElu = EnumTypeAffichage.ELS;
             }
         }
 
@@ -276,7 +276,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             if (_isLoading) return;
 
             // Cache le groupe de vérifications ELU lorsque ELU n'est pas sélectionné comme résultat
-            gbxVerificationELU.Visible = ChoixElsElu != EnumTypeAffichage.Els;
+            gbxVerificationELU.Visible = ChoixElsElu != EnumTypeAffichage.ELS;
 
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }

@@ -55,7 +55,7 @@ namespace KRea.Gui.Forms.ResultFormControls
         {
             // While the phase group is hidden this reports Els whatever the radio holds, so
             // callers never see ELU from a hidden choice.
-            get => ChoixElsEluVisible ? (EnumTypeAffichage?)ctlPhaseRadio.SelectedItem ?? default : EnumTypeAffichage.Els;
+            get => ChoixElsEluVisible ? (EnumTypeAffichage?)ctlPhaseRadio.SelectedItem ?? default : EnumTypeAffichage.ELS;
             set => ctlPhaseRadio.SelectedItem = value;
         }
 
@@ -76,7 +76,7 @@ namespace KRea.Gui.Forms.ResultFormControls
                 // selected.
                 if (ChoixElsElu == EnumTypeAffichage.ElsEtElu && !value)
                 {
-                    ChoixElsElu = EnumTypeAffichage.Els;
+                    ChoixElsElu = EnumTypeAffichage.ELS;
                 }
 
                 var item = ctlPhaseRadio.Properties.Items.GetItemByValue(EnumTypeAffichage.ElsEtElu);
@@ -128,14 +128,14 @@ namespace KRea.Gui.Forms.ResultFormControls
             get => gbxPhaseType.Visible;
             set
             {
-                gbxVerificationELU.Visible = value && ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem ?? default) != EnumTypeAffichage.Els;
+                gbxVerificationELU.Visible = value && ((EnumTypeAffichage?)ctlPhaseRadio.SelectedItem ?? default) != EnumTypeAffichage.ELS;
                 gbxPhaseType.Visible = value;
 
                 // Forcing Els keeps the radio consistent with what the getter reports while
                 // hidden.
                 if (!value)
                 {
-                    ChoixElsElu = EnumTypeAffichage.Els;
+                    ChoixElsElu = EnumTypeAffichage.ELS;
                 }
             }
         }
@@ -220,7 +220,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             if (_isLoading) return;
 
             // The ULS check buttons are hidden for ELS alone and shown for ELU or ELS+ELU.
-            gbxVerificationELU.Visible = ChoixElsElu != EnumTypeAffichage.Els;
+            gbxVerificationELU.Visible = ChoixElsElu != EnumTypeAffichage.ELS;
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 

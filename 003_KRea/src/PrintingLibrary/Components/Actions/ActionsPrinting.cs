@@ -160,12 +160,12 @@ internal class ActionsPrinting
             }
             else if (act.GetType() == typeof(ActionCoefficientMEL))
             {
-                if (_typeVerification != EnumTypeAffichage.verificationELS)
+                if (_typeVerification != EnumTypeAffichage.ELS)
                 {
                     if (NeedDisplayTitleOfSubActions)
                     {
                         stBuilder.Clear();
-                        List<string> toPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
+                        List<string> toPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
                         foreach (string st in toPrint)
                         {
                             stBuilder.Append(st.AddTab());
@@ -195,7 +195,7 @@ internal class ActionsPrinting
             {
                 stBuilder.Clear();
 
-                foreach (string st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS))
+                foreach (string st in act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS))
                 {
                     stBuilder.Append(st.AddTab());
                 }
@@ -204,7 +204,7 @@ internal class ActionsPrinting
 
                 if (act as ISoilAction != null)
                 {
-                    if (((ISoilAction)act).DesignValues != null && _typeVerification != EnumTypeAffichage.verificationELS)
+                    if (((ISoilAction)act).DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
                     {
                         stBuilder.Clear();
                         List<string> soilActionValues = ((ISoilAction)act).GetStringSubToPrint(true);
@@ -256,9 +256,9 @@ internal class ActionsPrinting
         int nbIterations = 0;
         bool converge = false;
         List<Phase> phaseOrderedByBranchHierarchy = _donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy();
-        if (_typeVerification == EnumTypeAffichage.verificationELS)
+        if (_typeVerification == EnumTypeAffichage.ELS)
         {
-            if (phaseOrderedByBranchHierarchy[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.verificationELS))
+            if (phaseOrderedByBranchHierarchy[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.ELS))
             {
                 nbIterations = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELS.NbIterations;
                 converge = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELS.AConverge;
@@ -266,7 +266,7 @@ internal class ActionsPrinting
         }
         else
         {
-            if (phaseOrderedByBranchHierarchy[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.verificationELS))
+            if (phaseOrderedByBranchHierarchy[indexPhase].HasResults(_typeVerification != EnumTypeAffichage.ELS))
             {
                 nbIterations = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELU.NbIterations;
                 converge = phaseOrderedByBranchHierarchy[indexPhase].ResultatsELU.AConverge;
@@ -309,7 +309,7 @@ internal class ActionsPrinting
     private static bool IsIgnorableAction(KReaAction act, Project.EnumEcran ecran, EnumTypeAffichage typeVerification)
     {
         return act.HasError ||
-               (typeVerification == EnumTypeAffichage.verificationELS &&
+               (typeVerification == EnumTypeAffichage.ELS &&
                 (act.TypeAction is EnumActions.ADefinitionNappeELS or EnumActions.ADefinitionRenfo
                     or EnumActions.AVerifSurface)) ||
                (ecran == Project.EnumEcran.Wall2 && act.TypeAction == EnumActions.AReinitialiserCouchesSols);
@@ -416,7 +416,7 @@ internal class ActionsPrinting
 
         if (NeedDisplayTitleOfSubActions)
         {
-            List<string> toPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
+            List<string> toPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
 
             foreach (string st in toPrint)
             {
@@ -451,11 +451,11 @@ internal class ActionsPrinting
     private bool DrawActionsTabActionModifCouche(IPrintPageEventArgs e, StringBuilder sb, KReaAction act)
     {
         List<string> modifCoucheActionValues =
-            ((ActionRedefinitionCouchesSols)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
+            ((ActionRedefinitionCouchesSols)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
         // && binds tighter than ||. The value is true in ELS, or when the title is already done
         // and there are no design values; in those cases nothing else needs drawing.
         bool stillTowork = !NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues == null ||
-                           _typeVerification == EnumTypeAffichage.verificationELS;
+                           _typeVerification == EnumTypeAffichage.ELS;
 
         if (NeedDisplayTitleOfSubActions)
         {
@@ -474,7 +474,7 @@ internal class ActionsPrinting
             }
         }
 
-        if (!NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.verificationELS)
+        if (!NeedDisplayTitleOfSubActions && ((ActionRedefinitionCouchesSols)act).DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
         {
             stillTowork = DrawDesignValues(e, sb, ((ActionRedefinitionCouchesSols)act).DesignValues);
         }
@@ -490,9 +490,9 @@ internal class ActionsPrinting
     private bool DrawActionsTabActionRemblaiement(IPrintPageEventArgs e, StringBuilder sb, KReaAction act)
     {
         List<string> remblaiActionValues =
-            ((ActionRemblaiement)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
+            ((ActionRemblaiement)act).GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
         bool stillTowork = !NeedDisplayTitleOfSubActions && ((ActionRemblaiement)act).DesignValues == null ||
-                           _typeVerification == EnumTypeAffichage.verificationELS;
+                           _typeVerification == EnumTypeAffichage.ELS;
 
         if (NeedDisplayTitleOfSubActions)
         {
@@ -511,7 +511,7 @@ internal class ActionsPrinting
 
         if (!NeedDisplayTitleOfSubActions)
         {
-            if (((ActionRemblaiement)act).DesignValues != null && _typeVerification != EnumTypeAffichage.verificationELS)
+            if (((ActionRemblaiement)act).DesignValues != null && _typeVerification != EnumTypeAffichage.ELS)
             {
                 stillTowork = DrawDesignValues(e, sb, ((ActionRemblaiement)act).DesignValues);
             }
@@ -543,7 +543,7 @@ internal class ActionsPrinting
     {
         if (NeedDisplayTitleOfSubActions)
         {
-            List<string> stringsToPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
+            List<string> stringsToPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
 
             foreach (string st in stringsToPrint)
             {
@@ -611,7 +611,7 @@ internal class ActionsPrinting
 
     private bool DrawActionMelSubActionTitle(IPrintPageEventArgs e, StringBuilder sb, KReaAction act)
     {
-        List<string> toPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.verificationELS);
+        List<string> toPrint = act.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
         foreach (string st in toPrint)
         {
             sb.AppendLine(st.AddTab());

@@ -531,7 +531,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// NatureSurcharge appears only when the display type is not GLOBAL. It is appended last,
 		// so it stays the rightmost column and the earlier columns keep their positions in both
 		// modes.
-		if (_typeVerification != EnumTypeAffichage.GLOBAL) PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+		if (_typeVerification != EnumTypeAffichage.ELS) PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
 		#endregion
 	}
 
@@ -551,7 +551,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
 		};
 		// As for Caquot, the nature column appears only outside GLOBAL and goes last.
-		if (_typeVerification != EnumTypeAffichage.GLOBAL)
+		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
 		}
@@ -575,7 +575,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
 		};
 		// As for Caquot, the nature column appears only outside GLOBAL and goes last.
-		if (_typeVerification != EnumTypeAffichage.GLOBAL)
+		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
 		}
@@ -595,7 +595,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		};
 		// Outside GLOBAL, two nature columns are added in this order: permanent or variable, then
 		// favourable or unfavourable. In GLOBAL mode the table ends at ValeurMoment.
-		if (_typeVerification != EnumTypeAffichage.GLOBAL)
+		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NatureSurchargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NatureSurchargeFavorableDefavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
@@ -619,7 +619,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		};
 		// The same two nature columns as for the moment are added, in the same order, after the
 		// bottom load value.
-		if (_typeVerification != EnumTypeAffichage.GLOBAL)
+		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NatureChargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NatureChargeFavorableDefavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
@@ -641,7 +641,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		};
 		// The property names here put Defavorable before Favorable, unlike the moment and
 		// trapezoid tables, so a rename must follow the name as it stands on ActionForceLineaire.
-		if (_typeVerification != EnumTypeAffichage.GLOBAL)
+		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NatureSurchargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
 			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NatureSurchargeDefavorableFavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));

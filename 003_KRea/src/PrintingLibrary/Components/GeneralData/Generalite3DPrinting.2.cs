@@ -23,7 +23,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
         {
             _Rectangle = rectangle;
             // Every display type other than ServiceabilityLimitState counts as ELU.
-            _IsELU = !enumTypeVerification.Equals(EnumTypeAffichage.ServiceabilityLimitState);
+            _IsELU = !enumTypeVerification.Equals(EnumTypeAffichage.ELS);
             _structure3D = structure3D;
         }
 

@@ -35,7 +35,7 @@ internal class GeneralitePrinting
         // rectangle unchanged.
         _rectangle = rectangle;
         // Any display type other than brute counts as ELU.
-        _isELU = !enumTypeVerification.Equals(EnumTypeAffichage.brute);
+        _isELU = !enumTypeVerification.Equals(EnumTypeAffichage.ELS);
     }
 
 

@@ -155,7 +155,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
                 // This is a static flag shared by every drawing area. It is turned back on in
                 // finally, so a failed render does not leave ultimate-limit-state elements hidden
                 // elsewhere.
-                DrawingArea.ShowULSElements = _typeVerification != KReaBusinessLibrary.Printing.EnumTypeAffichage.Els;
+                DrawingArea.ShowULSElements = _typeVerification != KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS;
                 
                 // The drawing shows the selected phase, so the phase being printed is selected
                 // first, by its index in the branch-ordered list.

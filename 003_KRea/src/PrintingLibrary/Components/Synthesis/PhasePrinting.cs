@@ -169,7 +169,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                 drawingPanel.InitPanel();
                 YQuadrillage = 1;
 
-                DrawingArea.ShowULSElements = _typeVerification != EnumTypeAffichage.IMPRESSION; // Le typeVerification impression est sans unités. La valeur n'est pas utilisée actuellement
+                DrawingArea.ShowULSElements = _typeVerification != EnumTypeAffichage.ELS; // Le typeVerification impression est sans unités. La valeur n'est pas utilisée actuellement
 
                 // This changes the selection on the active project itself, and nothing here
                 // restores the previous selection after printing.

@@ -38,7 +38,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
             DonneesProjet = donneesProjet;
             TypeVerification = typeVerification;
             // ULS results are requested for every mode except SLS (Els).
-            _resultsSynthese = DonneesProjet.GetListResultatsSynthese(TypeVerification != EnumTypeAffichage.Els, false, null);
+            _resultsSynthese = DonneesProjet.GetListResultatsSynthese(TypeVerification != EnumTypeAffichage.ELS, false, null);
 
             CurrentIndexTodraw = 0;
             CurrentColumnIndexTodraw = 0;
@@ -46,7 +46,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
 
 
         void SetPropertiesToDisplay() {
-            if (TypeVerification == EnumTypeAffichage.Els) {
+            if (TypeVerification == EnumTypeAffichage.ELS) {
                 SetPropertiesElsToDisplay();
             } else {
                 SetPropertiesEluToDisplay();

@@ -45,14 +45,14 @@ namespace KRea.PrintingLibrary.Components.Synthesis
             DonneesProjet = donneesProjet;
             TypeVerification = typeVerification;
             // ULS results are fetched for every display type except IMPRESSION.
-            _resultsSynthese = DonneesProjet.GetListResultatsSynthese(TypeVerification != EnumTypeAffichage.IMPRESSION);
+            _resultsSynthese = DonneesProjet.GetListResultatsSynthese(TypeVerification != EnumTypeAffichage.ELS);
             CurrentIndexTodraw = 0;
             CurrentColumnIndexTodraw = 0;
         }
 
         private void SetPropertiesToDisplay()
         {
-            if (TypeVerification == EnumTypeAffichage.IMPRESSION)
+            if (TypeVerification == EnumTypeAffichage.ELS)
             {
                 SetPropertiesElsToDisplay();
             }

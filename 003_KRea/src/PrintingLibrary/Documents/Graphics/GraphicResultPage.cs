@@ -90,7 +90,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 , extrema1?.MomentExtrema
                 , extrema2?.MomentExtrema
                 , !_context.IsPureEluMel
-                ,_context.TypeVerification != EnumTypeAffichage.Verification);
+                ,_context.TypeVerification != EnumTypeAffichage.ELS);
             PrintAndClearSb(e, drawArea, sb);
             
             drawArea=MoveToNextCol(drawArea);
@@ -99,7 +99,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 , extrema1?.EffortExtrema
                 , extrema2?.EffortExtrema
                 , !_context.IsPureEluMel
-                , _context.TypeVerification != EnumTypeAffichage.Verification);
+                , _context.TypeVerification != EnumTypeAffichage.ELS);
             
             PrintAndClearSb(e, drawArea, sb);
 
@@ -113,7 +113,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                     , extrema1?.PressionDifferentielleExtrema
                     , extrema2?.PressionDifferentielleExtrema
                     , true
-                    ,_context.TypeVerification != EnumTypeAffichage.Verification);
+                    ,_context.TypeVerification != EnumTypeAffichage.ELS);
                 PrintAndClearSb(e, drawArea, sb);
             }
             else

@@ -98,7 +98,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                 , extrema1?.EffortExtrema
                 , extrema2?.EffortExtrema
                 , !_context.IsPureEluMel
-                , _context.TypeVerification != EnumTypeAffichage.Verification);
+                , _context.TypeVerification != EnumTypeAffichage.ELS);
             PrintAndClearSb(e, drawArea, sb);
 
             drawArea=MoveToNextCol(drawArea);
@@ -111,7 +111,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
                     , extrema1?.MomentExtrema
                     , extrema2?.MomentExtrema
                     , !_context.IsPureEluMel
-                    , _context.TypeVerification != EnumTypeAffichage.Verification);
+                    , _context.TypeVerification != EnumTypeAffichage.ELS);
                 PrintAndClearSb(e, drawArea, sb);
 
                 drawArea = MoveToNextCol(drawArea);

@@ -92,7 +92,7 @@ internal class Enveloppes3DDocument : KReaPrintTemplate
     {
 
         // The title always uses the ELS display type.
-        string title = PageTitleHelper.GetEnvelopTitle(_source, _enveloppe.Start.IndexInOrderedPhaseList, _enveloppe.End.IndexInOrderedPhaseList, EnumTypeAffichage.EtatLimiteService) + " - " + $"{EnumScreenAction.Results.LocalizedString()} {_ecran}";
+        string title = PageTitleHelper.GetEnvelopTitle(_source, _enveloppe.Start.IndexInOrderedPhaseList, _enveloppe.End.IndexInOrderedPhaseList, EnumTypeAffichage.ELS) + " - " + $"{EnumScreenAction.Results.LocalizedString()} {_ecran}";
 
         PrintCartouche(e, title, true, false);
         DrawArea = CartoucheDrawAera;

@@ -281,7 +281,7 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
 
                         // Static flag shared by every DrawingArea. The finally block resets it to
                         // true.
-                        DrawingLibrary.DrawingArea.ShowULSElements = (_typeVerification != EnumTypeAffichage.Imperfections);
+                        DrawingLibrary.DrawingArea.ShowULSElements = (_typeVerification != EnumTypeAffichage.ELS);
                         drawingPanel.Invalidate();
                         drawingPanel.drawingArea1.Invalidate();
 
@@ -385,7 +385,7 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
                 {
                     // ULS lines are included unless this is the imperfections view, matching
                     // ShowULSElements.
-                    var lignes = action.GetStringToPrint(_typeVerification != EnumTypeAffichage.Imperfections);
+                    var lignes = action.GetStringToPrint(_typeVerification != EnumTypeAffichage.ELS);
 
                     for (int j = _actionLineIndex; j < lignes.Count; j++)
                     {
@@ -467,7 +467,7 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
             if (action.HasError)
                 return false;
 
-            if (_typeVerification == EnumTypeAffichage.Imperfections)
+            if (_typeVerification == EnumTypeAffichage.ELS)
             {
                 if (action.TypeAction == EnumActions.ULSDispWithVerifUlsCalculationForm ||
                     action.TypeAction == EnumActions.ULSStrengthWithVerifUlsCalculationForm ||

@@ -84,7 +84,7 @@ internal sealed class KreaPrintResultsTab : KReaPrintTemplate
     /// <summary>
     /// ELU results are printed unless ELS is asked for, the project checks ELU and the phase has them.
     /// </summary>
-    private bool IsElu => _typeVerification != EnumTypeAffichage.EtatLimiteService
+    private bool IsElu => _typeVerification != EnumTypeAffichage.ELS
                           && DonneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU
                           && Phase.ResultatsELU != null;
 

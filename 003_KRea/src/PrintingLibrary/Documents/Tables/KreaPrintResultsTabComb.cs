@@ -160,7 +160,7 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
         // project has ELU results. Otherwise ELS is used. Only the first entry of either list is
         // read, so it must not be empty.
         if (DonneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU
-            && _typeVerification != EnumTypeAffichage.EtatLimiteService
+            && _typeVerification != EnumTypeAffichage.ELS
             && DonneesProjet.ParentProject.HasEluResults)
         {
             butMob = _results.ResultatsELU[0].ValeurCaracteristiqueResultanteButeeMobilisable;
@@ -185,10 +185,10 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
         // The table prints only in the Tabs step and only if the phase has results for the shown
         // limit state (ELU unless ELS is selected).
         if (_currentStep == EnumPrintStep.Tabs &&
-            orderedPhases[_phaseIndex].HasResults(_typeVerification != EnumTypeAffichage.EtatLimiteService))
+            orderedPhases[_phaseIndex].HasResults(_typeVerification != EnumTypeAffichage.ELS))
         {
             // ELS lines are converted to the ELU line type, so one table class prints both states.
-            List<LigneResultatsELU> lignes = _typeVerification != EnumTypeAffichage.EtatLimiteService
+            List<LigneResultatsELU> lignes = _typeVerification != EnumTypeAffichage.ELS
                 ? _results.ResultatsELU[0].LignesResultats
                 : _results.ResultatsELS[0].LignesResultats.ConvertAll(LigneResultatsELU.ELSToELU);
             var decalage = ActionHelper.IsMelWithSsimResult(orderedPhases[_phaseIndex]);

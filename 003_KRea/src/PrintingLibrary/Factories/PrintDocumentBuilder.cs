@@ -342,9 +342,9 @@ namespace KRea.PrintingLibrary.Factories
         {
             // One reader instance serves all three line queries.
             var keriselAbsiReader = new Files.KeriselAbsiReader();
-            resultsSol = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInSol, keriselAbsiReader);
-            resultsEcran = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInEcran, keriselAbsiReader);
-            resultsAncrage = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.LineToPrintInConsoles, keriselAbsiReader);
+            resultsSol = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.Sol, keriselAbsiReader);
+            resultsEcran = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.Ecran, keriselAbsiReader);
+            resultsAncrage = donneesProjet.GetAllLinesToPrintWizard(LineToPrintType.Ancrage, keriselAbsiReader);
         }
     }
 }

@@ -75,42 +75,42 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             if (_needDisplayK0 && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardK0>(e, LineToPrintType.Terrain, out _needDisplayK0);
+                PrintAssistant<LineToPrintWizardK0>(e, LineToPrintType.Sol, out _needDisplayK0);
             }
 
             if (_needDisplayKa && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardKA>(e, LineToPrintType.Terrain, out _needDisplayKa);
+                PrintAssistant<LineToPrintWizardKA>(e, LineToPrintType.Sol, out _needDisplayKa);
             }
 
             if (_needDisplayCoulomb && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardCoulomb>(e, LineToPrintType.Terrain, out _needDisplayCoulomb);
+                PrintAssistant<LineToPrintWizardCoulomb>(e, LineToPrintType.Sol, out _needDisplayCoulomb);
             }
 
             if (_needDisplayRankine && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardRankine>(e, LineToPrintType.Terrain, out _needDisplayRankine);
+                PrintAssistant<LineToPrintWizardRankine>(e, LineToPrintType.Sol, out _needDisplayRankine);
             }
 
             if (_needDisplayKacKpc && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardKacKpc>(e, LineToPrintType.Terrain, out _needDisplayKacKpc);
+                PrintAssistant<LineToPrintWizardKacKpc>(e, LineToPrintType.Sol, out _needDisplayKacKpc);
             }
 
             if (_needDisplayKhBalay && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardKhBalay>(e, LineToPrintType.Terrain, out _needDisplayKhBalay);
+                PrintAssistant<LineToPrintWizardKhBalay>(e, LineToPrintType.Sol, out _needDisplayKhBalay);
             }
 
             if (_needDisplayKhSchmitt && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardKhSchmitt>(e, LineToPrintType.Terrain, out _needDisplayKhSchmitt);
+                PrintAssistant<LineToPrintWizardKhSchmitt>(e, LineToPrintType.Sol, out _needDisplayKhSchmitt);
             }
 
             if (_needDisplayKhChadeisson && e.HasMorePages == false)
             {
-                PrintAssistant<LineToPrintWizardKhChadeisson>(e, LineToPrintType.Terrain, out _needDisplayKhChadeisson);
+                PrintAssistant<LineToPrintWizardKhChadeisson>(e, LineToPrintType.Sol, out _needDisplayKhChadeisson);
             }
 
             // Ecran
@@ -191,7 +191,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             switch (subLinetype)
             {
-                case LineToPrintType.Terrain:
+                case LineToPrintType.Sol:
                     results = _resultsSol;
                     break;
                 case LineToPrintType.Ecran:

@@ -57,7 +57,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             // The Sectional type produces only the beam moment and shear charts. Every other type
             // produces the four wall charts, in this order: displacement, moment or Nxx, shear or
             // Nyy, then pressure.
-            if (_sectionalResultSnapshot.SectionalResultsSnapParameters.WallStrutResultsType == EnumWallStrutResultsType.Sectional)
+            if (_sectionalResultSnapshot.SectionalResultsSnapParameters.WallStrutResultsType == EnumWallStrutResultsType.Strut)
             {
                 AddStrutCharts();
                 return;

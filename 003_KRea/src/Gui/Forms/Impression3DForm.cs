@@ -135,8 +135,8 @@ public partial class Impression3DForm : DialogForm
         this.resultatsLiernesCheckedCombo.Properties.Items.Clear();
         foreach (var result in new[]
                  {
-                     EnumSubResults3D.effortsSurSectionPoutreN, EnumSubResults3D.effortsSurSectionPoutreV_y, EnumSubResults3D.effortsSurSectionPoutreV_z,
-                     EnumSubResults3D.effortsSurSectionPoutreM_y, EnumSubResults3D.effortsSurSectionPoutreM_z
+                     EnumSubResults3D.EffortsPoutreN, EnumSubResults3D.EffortsPoutreVy, EnumSubResults3D.EffortsPoutreVz,
+                     EnumSubResults3D.EffortsPoutreMy, EnumSubResults3D.EffortsPoutreMz
                  })
             this.resultatsLiernesCheckedCombo.Properties.Items.Add(result, result.LocalizedString());
     }

@@ -15,19 +15,19 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         {
             switch (value)
             {
-                case EnumSubResults3D.effortsSurSectionPoutreN:
+                case EnumSubResults3D.EffortsPoutreN:
                     return r => r.N;
 
-                case EnumSubResults3D.effortsSurSectionPoutreV_y:
+                case EnumSubResults3D.EffortsPoutreVy:
                     return r => r.Vy;
 
-                case EnumSubResults3D.effortsSurSectionPoutreV_z:
+                case EnumSubResults3D.EffortsPoutreVz:
                     return r => r.Vz;
 
-                case EnumSubResults3D.effortsSurSectionPoutreM_y:
+                case EnumSubResults3D.EffortsPoutreMy:
                     return r => r.My;
 
-                case EnumSubResults3D.effortsSurSectionPoutreM_z:
+                case EnumSubResults3D.EffortsPoutreMz:
                     return r => r.Mz;
 
                 default:

@@ -109,7 +109,7 @@ public class PlanViewTableResults : UserControl
                 tableHelper.AddColumn("Y", EnumDataType.NotSigncificant);
                 // Only DepZ and IncrementsDepZ add value columns. Any other non-beam sub-result
                 // gives rows with just X and Y.
-                if (enumSubResults3D == EnumSubResults3D.DepZ)
+                if (enumSubResults3D == EnumSubResults3D.DisplacementX)
                 {
                     tableHelper.AddColumn("U", EnumDataType.NotSigncificant);
                     tableHelper.AddColumn(deplacements[0].Ux);
@@ -117,7 +117,7 @@ public class PlanViewTableResults : UserControl
                     tableHelper.AddColumn(deplacements[0].Uz);
                     tableHelper.AddColumn(deplacements[0].Un);
                 }
-                else if (enumSubResults3D == EnumSubResults3D.IncrementsDepZ)
+                else if (enumSubResults3D == EnumSubResults3D.DeltaDisplacementX)
                 {
                     tableHelper.AddColumn("dU", EnumDataType.NotSigncificant);
                     tableHelper.AddColumn(deplacements[0].DeltaUx);
@@ -131,7 +131,7 @@ public class PlanViewTableResults : UserControl
                     DataRow dataRow = dataTable.NewRow();
                     dataRow["X"] = deplacementsNoeudPlaque.X.DisplayValue;
                     dataRow["Y"] = deplacementsNoeudPlaque.Y.DisplayValue;
-                    if (enumSubResults3D == EnumSubResults3D.DepZ)
+                    if (enumSubResults3D == EnumSubResults3D.DisplacementX)
                     {
                         // Resultant magnitude from the raw values; Un is not part of it. Example:
                         // Ux=3, Uy=4, Uz=0 gives "5.00".
@@ -142,7 +142,7 @@ public class PlanViewTableResults : UserControl
                         tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.Uz);
                         tableHelper.AddDataToRow(dataRow, deplacementsNoeudPlaque.Un);
                     }
-                    else if (enumSubResults3D == EnumSubResults3D.IncrementsDepZ)
+                    else if (enumSubResults3D == EnumSubResults3D.DeltaDisplacementX)
                     {
                         double norm = Math.Sqrt(Math.Pow(deplacementsNoeudPlaque.DeltaUx.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.DeltaUy.Value, 2.0) + Math.Pow(deplacementsNoeudPlaque.DeltaUz.Value, 2.0));
                         dataRow["dU"] = norm.ToString("F2");

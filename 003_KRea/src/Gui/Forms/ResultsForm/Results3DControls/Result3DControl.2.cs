@@ -66,14 +66,14 @@ public class Result3DControl : System.Windows.Forms.UserControl
         EnumSubResults3D subResult, Resultats3D? r)
         => subResult switch
         {
-            EnumSubResults3D.DepZ or
+            EnumSubResults3D.DisplacementX or
             EnumSubResults3D.DepX or
             EnumSubResults3D.DepY or
             EnumSubResults3D.UtotalUXUYUZ or
             EnumSubResults3D.Tassements or
             EnumSubResults3D.SImplicit => (r.UMin.ValueForChartControl, r.UMax.ValueForChartControl),
 
-            EnumSubResults3D.IncrementsDepZ or
+            EnumSubResults3D.DeltaDisplacementX or
             EnumSubResults3D.IncrementsDepX or
             EnumSubResults3D.IncrementsDepY or
             EnumSubResults3D.UtotalUXUYUZIncrements or
@@ -273,7 +273,7 @@ public class Result3DControl : System.Windows.Forms.UserControl
 
             grpResultats.Controls.Add(subTableLayoutPanel);
             subTableLayoutPanel.Controls.Add(_cmbTypeResultats, column: 0, row: 0);
-            GuiTools.CreateComboBoxFromEnumValues<EnumSubResults3D>(_cmbTypeResultats, EnumSubResults3D.DepZ, EnumSubResults3D.IncrementsDepZ);
+            GuiTools.CreateComboBoxFromEnumValues<EnumSubResults3D>(_cmbTypeResultats, EnumSubResults3D.DisplacementX, EnumSubResults3D.DeltaDisplacementX);
             MenuHelper.EndInit(grpResultats, subTableLayoutPanel, _cmbTypeResultats);
 
             menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
@@ -314,7 +314,7 @@ public class Result3DControl : System.Windows.Forms.UserControl
     {
         // Selects by value; the phase must be one of the combo items.
         _cmbPhases.SelectedItemValue = _currentPhase;
-        _cmbTypeResultats.SelectedItemValue = EnumSubResults3D.DepZ;
+        _cmbTypeResultats.SelectedItemValue = EnumSubResults3D.DisplacementX;
         _rdxStructure.SelectedItem = EnumStructureFilter.OnlySoil;
         UpdatePhase();
     }

@@ -65,7 +65,7 @@ namespace ServicesTests
 
                 // Behind the check, the copy calculated and its synthesis written as the screen writes it.
                 ProjectFixture.Calculate(Project.ActiveProject);
-                SyntheseEncoder.GenereFichierSyntheseResultat(Project.ActiveProject, target + "Quai_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.ParPhaseDeConstruction, null);
+                SyntheseEncoder.GenereFichierSyntheseResultat(Project.ActiveProject, target + "Quai_SYNTHESE.xml", SyntheseEncoder.EnumTypeSortie.XML, null);
 
                 Button analyse = ProjectFixture.Part<Button>(form, "btnAnalyse");
                 analyse.PerformClick();

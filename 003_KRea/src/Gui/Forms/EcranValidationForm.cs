@@ -111,7 +111,7 @@ public partial class EcranValidationForm : Form
                         targetDir + Path.GetFileNameWithoutExtension(sourceFilePath) + "_SYNTHESE.xml";
                     KReaBusinessLibrary.Validation.SyntheseEncoder.GenereFichierSyntheseResultat(
                         KReaBusinessLibrary.Project.ActiveProject, splitOutputFile,
-                        KReaBusinessLibrary.Validation.SyntheseEncoder.EnumTypeSortie.ParPhaseDeConstruction, combinaisonsDecoder);
+                        KReaBusinessLibrary.Validation.SyntheseEncoder.EnumTypeSortie.XML, combinaisonsDecoder);
                     splitOutputFile =
                         targetDir + Path.GetFileNameWithoutExtension(sourceFilePath) + ".csv";
                     KReaBusinessLibrary.Validation.SyntheseEncoder.GenereFichierSyntheseResultat(

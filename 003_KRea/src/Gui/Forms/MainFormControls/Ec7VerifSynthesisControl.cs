@@ -37,7 +37,7 @@ namespace KRea.Gui.Forms.MainFormControls
                     this.verifVertResultLabel.Text = mel.VerifBilanVertMEL.ResultanteEffortsVerticaux.DisplayValue;
                     // The resultant is shown as OK only when it points downward. Otherwise it is
                     // flagged as an error.
-                    this.verifVertResultLabel.MessageType = mel.VerifBilanVertMEL.EstVersLeBasResultante ? Customization.EnumMessageType.Ok : Customization.EnumMessageType.IsError;
+                    this.verifVertResultLabel.MessageType = mel.VerifBilanVertMEL.EstVersLeBasResultante ? Customization.EnumMessageType.OKMessage : Customization.EnumMessageType.ErrorMessage;
                 }
                 else
                 {
@@ -60,7 +60,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
                         //Résultat Bilan Verticaux
                         this.verifVertResultLabel.Text = miss.VerifBilanVertMISS.ResultanteEffortsVerticaux.DisplayValue;
-                        this.verifVertResultLabel.MessageType = miss.VerifBilanVertMISS.EstVersLeBasResultante ? Customization.EnumMessageType.Ok : Customization.EnumMessageType.IsError;
+                        this.verifVertResultLabel.MessageType = miss.VerifBilanVertMISS.EstVersLeBasResultante ? Customization.EnumMessageType.OKMessage : Customization.EnumMessageType.ErrorMessage;
                     }
                 }
             }

@@ -94,7 +94,7 @@ public class CreationDialogsTests : MainFormFixture
         {
             Assert.True(new FormService().ShowTitleOptionsForm());
         }
-        Assert.Equal(KReaBusinessLibrary.ConvertibleData.EnumUnitSystem.Metrique_kN, Project.ActiveProject.ProjectOptions.UnitSystem);
+        Assert.Equal(KReaBusinessLibrary.ConvertibleData.EnumUnitSystem.MetricSystem1_KN, Project.ActiveProject.ProjectOptions.UnitSystem);
         Assert.InRange(Project.ActiveProject.ProjectOptions.PoidsVolumiqueEau.Value, 0.99 * water, 1.01 * water);
     }
 

@@ -187,7 +187,7 @@ namespace KRea.ChartTools
         {
             // The minimum half-width is 1 under UnitSIV4 and 10 under any other unit system. It is
             // also 10 when there is no active project.
-            double bound = KReaBusinessLibrary.Project.ActiveProject?.ProjectOptions.UnitSystem == EnumUnitSystem.UnitSIV4 ? 1 : 10;
+            double bound = KReaBusinessLibrary.Project.ActiveProject?.ProjectOptions.UnitSystem == EnumUnitSystem.MetricSystem1_KN ? 1 : 10;
             xmin = Math.Min(xmin, -bound);
             xmax = Math.Max(xmax, bound);
             return (xmin, xmax);

@@ -200,7 +200,7 @@ namespace KRea.ChartTools
         /// </summary>
         private static (double x_min, double x_max) GetBoundsWithLimit(double xmin, double xmax)
         {
-            double yMinVal = MainForm.ActiveProject?.ProjectOptions.UnitSystem == EnumUnitSystem.SI
+            double yMinVal = MainForm.ActiveProject?.ProjectOptions.UnitSystem == EnumUnitSystem.MetricSystem1_KN
                 ? 1 : 10;
             xmin = Math.Min(xmin, -yMinVal);
             xmax = Math.Max(xmax, yMinVal);

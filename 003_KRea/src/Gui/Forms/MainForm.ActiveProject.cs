@@ -201,7 +201,7 @@ namespace KRea.Gui.Forms
             {
                 return ProgramOptions.CurrentProgramOptions.DefaultUnitSystem;
             }
-            return EnumUnitSystem.International;
+            return EnumUnitSystem.MetricSystem1_KN;
         }
         #endregion
 

@@ -16,7 +16,7 @@ namespace KRea.Gui.Forms
             GuiTools.CreateRadioGroupFromEnum(typeof(EnumUnitSystem), ctlUnitesRadio, null);
             // The KReaCV edition does not offer Metric_kN.
             if (KReaBusinessLibrary.Configuration.ProgramName == KReaBusinessLibrary.Configuration.EnumProgram.KReaCV)
-                ctlUnitesRadio.RemoveItem(EnumUnitSystem.Metric_kN);
+                ctlUnitesRadio.RemoveItem(EnumUnitSystem.MetricSystem1_KN);
             // Runs last so the selection is applied to the items built from EnumUnitSystem, after
             // the edition-specific removal.
             OnDataUpdated(source);

@@ -1169,13 +1169,13 @@ namespace KRea.Gui.Forms
             // An unlisted unit system leaves the cell empty.
             switch (unitSystem)
             {
-                case EnumUnitSystem.MetricSystem1:
+                case EnumUnitSystem.MetricSystem1_KN:
                     txt = Project.Localizer["EnumUnitSystem.MetricSystem1_KN", LocalizedGroup.EnumType];
                     break;
-                case EnumUnitSystem.MetricSystem2:
+                case EnumUnitSystem.MetricSystem2_MN:
                     txt = Project.Localizer["EnumUnitSystem.MetricSystem2_MN", LocalizedGroup.EnumType];
                     break;
-                case EnumUnitSystem.MetricSystem3:
+                case EnumUnitSystem.MetricSystem3_t:
                     txt = Project.Localizer["EnumUnitSystem.MetricSystem3_t", LocalizedGroup.EnumType];
                     break;
                 case EnumUnitSystem.Imperial:

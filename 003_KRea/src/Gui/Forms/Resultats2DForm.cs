@@ -1023,7 +1023,7 @@ public partial class Resultats2DForm : BaseForm
             case EnumUnitSystem.MetricSystem3_t:
                 unitSystemLabel = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.MetricSystem3_t",LocalizedGroup.Global];
                 break;
-            case EnumUnitSystem.ImperialSystem:
+            case EnumUnitSystem.Imperial:
                 unitSystemLabel = global::KReaBusinessLibrary.Project.Localizer["EnumUnitSystem.Imperial",LocalizedGroup.Global];
                 break;
         }

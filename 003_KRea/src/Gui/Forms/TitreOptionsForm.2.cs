@@ -704,7 +704,7 @@ namespace KRea.Gui.Forms
             // For this program configuration, the METRE1 unit system is not offered.
             if (Configuration.ProgramName == Configuration.EnumProgram.KReaV6ExcelOpenfem)
             {
-                ctlUnitesRadio.RemoveItem(EnumUnitSystem.METRE1);
+                ctlUnitesRadio.RemoveItem(EnumUnitSystem.MetricSystem2_MN);
             }
             GuiTools.CreateRadioGroupFromEnum(typeof(Project.EnumEcran), ctlEcranRadio, null);
 
@@ -789,7 +789,7 @@ namespace KRea.Gui.Forms
                 chkEffectuerVerificationsElu.Enabled = false;
                 ctlDefinitionProjetRadio.SelectedItem = EnumTypeProjetCotesProfondeurs.ProfondeursProgressives;
                 ctlDefinitionProjetRadio.Enabled = false;
-                ctlUnitesRadio.SelectedItem = EnumUnitSystem.METRE2;
+                ctlUnitesRadio.SelectedItem = EnumUnitSystem.MetricSystem1_KN;
                 ctlUnitesRadio.Enabled = false;
             }
             else

@@ -707,7 +707,7 @@ namespace KRea.Gui.Forms
             // Under the Miverix program the MN metric system is removed from the choices.
             if(KReaBusinessLibrary.Configuration.ProgramName == KReaBusinessLibrary.Configuration.EnumProgram.Miverix)
             {
-                ctlUnitesRadio.RemoveItem(EnumUnitSystem.Metrique_MN);
+                ctlUnitesRadio.RemoveItem(EnumUnitSystem.MetricSystem2_MN);
             }
 
             GuiTools.CreateRadioGroupFromEnum(typeof(Project.EnumEcran), ctlEcranRadio);
@@ -783,7 +783,7 @@ namespace KRea.Gui.Forms
                 chkEffectuerVerificationsElu.Enabled = false;
                 ctlDefinitionProjetRadio.SelectedItem = EnumTypeProjetCotesProfondeurs.Profondeurs;
                 ctlDefinitionProjetRadio.Enabled = false;
-                ctlUnitesRadio.SelectedItem = EnumUnitSystem.Metrique_kN;
+                ctlUnitesRadio.SelectedItem = EnumUnitSystem.MetricSystem1_KN;
                 ctlUnitesRadio.Enabled = false;
             }
             else
@@ -910,7 +910,7 @@ namespace KRea.Gui.Forms
 
             // The radio was switched to kN with its handler suppressed; the fields are read in the
             // project's current units and shown again in kN.
-            if (MainForm.ActiveProject.ProjectOptions.UnitSystem != EnumUnitSystem.Metrique_kN)
+            if (MainForm.ActiveProject.ProjectOptions.UnitSystem != EnumUnitSystem.MetricSystem1_KN)
             {
                 CheckIntegrity();
                 CtlUnitesRadio_SelectedIndexChanged(ctlUnitesRadio, EventArgs.Empty);

@@ -432,7 +432,7 @@ public static class CodecUtility
             {
                 project.ProjectOptions.UnitSystem = value;
             },
-            EnumUnitSystem.SI);
+            EnumUnitSystem.MetricSystem1_KN);
     }
 
     private static IV5ScriptCodec WaterCondModeCodec

@@ -16,7 +16,7 @@ public class LocalizerTests
         Assert.Equal("CommonMessages.UnitLabelKiloNewton", localizer["CommonMessages.UnitLabelKiloNewton", LocalizedGroup.ERROR_MESSAGE]);
         Assert.Equal(string.Empty, localizer["MainForm.ToolTip.NoSuchControl", LocalizedGroup.ToolTips]);
 
-        Assert.True(Localizer.Instance.Load(EnumProgramLanguage.SPANISH));
+        Assert.True(Localizer.Instance.Load(EnumProgramLanguage.Spanish));
         Assert.Equal("Este campo es obligatorio.", localizer["CommonErrors.ErreurChampObligatoire", LocalizedGroup.Erreurs]);
     }
 }

@@ -221,7 +221,7 @@ namespace KRea.Gui.Forms
 		/// </summary>
 		private void BtnOpenFaq_Click(object sender, EventArgs e)
 		{
-			if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == EnumProgramLanguage.Francais)
+			if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == EnumProgramLanguage.French)
 			{
 				GuiHelper.ShellExecute("https://support.example/support-technique/");
 			}
@@ -274,7 +274,7 @@ namespace KRea.Gui.Forms
 			string subject;
 			string mailBody;
 
-			if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == EnumProgramLanguage.Francais)
+			if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == EnumProgramLanguage.French)
 			{
 				subject = "[ICL] Information clé de licences";
 

@@ -387,7 +387,7 @@ namespace KRea.Gui.Forms
 
         private void IAideDonnerSonAvis_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.fr)
+            if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.French)
             {
                 GuiHelper.ShellExecute("https://forms.monday.com/forms/FEEDBACK_FORM_ID?r=euc1");
             }

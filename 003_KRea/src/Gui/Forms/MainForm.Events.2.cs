@@ -483,7 +483,7 @@ public partial class MainForm : BaseForm
 
     private void IAideSiteSolnerex_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (ProgramOptions.CurrentProgramOptions.ActiveLanguage == EnumProgramLanguage.enuFrancais)
+        if (ProgramOptions.CurrentProgramOptions.ActiveLanguage == EnumProgramLanguage.French)
             GuiHelper.ShellExecute("https://www.vendor-site.example");
         else
             GuiHelper.ShellExecute("https://www.vendor-site.example/en/");

@@ -721,9 +721,9 @@ namespace KRea.Gui.Forms
 
         private void InitForm()
         {
-            pbxFrancais.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH ? Properties.Resources.SplashScreen_DrapeauFRActif : Properties.Resources.SplashScreen_DrapeauFR;
-            pbxEnglish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.ENGLISH ? Properties.Resources.SplashScreen_DrapeauUKActif : Properties.Resources.SplashScreen_DrapeauUK;
-            pbxSpanish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.SPANISH ? Properties.Resources.SplashScreen_DrapeauSPActif : Properties.Resources.SplashScreen_DrapeauSP;
+            pbxFrancais.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.French ? Properties.Resources.SplashScreen_DrapeauFRActif : Properties.Resources.SplashScreen_DrapeauFR;
+            pbxEnglish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.English ? Properties.Resources.SplashScreen_DrapeauUKActif : Properties.Resources.SplashScreen_DrapeauUK;
+            pbxSpanish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.Spanish ? Properties.Resources.SplashScreen_DrapeauSPActif : Properties.Resources.SplashScreen_DrapeauSP;
 
             string _displayVersion = KReaBusinessLibrary.Helpers.VersionHelper.GetDisplayVersion(null);
 
@@ -746,9 +746,9 @@ namespace KRea.Gui.Forms
             GuiTools.SwitchCurrentLanguage(selectedLanguage);
             KRea.CommonLibrary.Localization.TsLocalizer.Localize(this, kReaToolTip, 70);
 
-            pbxFrancais.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH ? Properties.Resources.SplashScreen_DrapeauFRActif : Properties.Resources.SplashScreen_DrapeauFR;
-            pbxEnglish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.ENGLISH ? Properties.Resources.SplashScreen_DrapeauUKActif : Properties.Resources.SplashScreen_DrapeauUK;
-            pbxSpanish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.SPANISH ? Properties.Resources.SplashScreen_DrapeauSPActif : Properties.Resources.SplashScreen_DrapeauSP;
+            pbxFrancais.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.French ? Properties.Resources.SplashScreen_DrapeauFRActif : Properties.Resources.SplashScreen_DrapeauFR;
+            pbxEnglish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.English ? Properties.Resources.SplashScreen_DrapeauUKActif : Properties.Resources.SplashScreen_DrapeauUK;
+            pbxSpanish.Image = KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.Spanish ? Properties.Resources.SplashScreen_DrapeauSPActif : Properties.Resources.SplashScreen_DrapeauSP;
             string fileVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             fileVersion = fileVersion.Remove(fileVersion.Length - 2, 2);
             // Le titre du logiciel est le nom du logiciel translaté pour la version dans la langue dans laquelle il est présenté
@@ -766,7 +766,7 @@ namespace KRea.Gui.Forms
 
         private void pbxLogoSociete_Click(object sender, EventArgs e)
         {
-            if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH)
+            if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.French)
             {
                 KRea.CommonLibrary.GuiHelper.ShellExecute("https://www.vendor.example");
             }
@@ -807,32 +807,32 @@ namespace KRea.Gui.Forms
 
         private void pbxFrancais_Click(object sender, EventArgs e)
         {
-            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH);
+            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.French);
         }
 
         private void pbxEnglish_Click(object sender, EventArgs e)
         {
-            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.ENGLISH);
+            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.English);
         }
 
         private void pbxSpanish_Click(object sender, EventArgs e)
         {
-            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.SPANISH);
+            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.Spanish);
         }
 
         private void lblFrancais_Click(object sender, EventArgs e)
         {
-            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH);
+            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.French);
         }
 
         private void lblSpanish_Click(object sender, EventArgs e)
         {
-            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.SPANISH);
+            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.Spanish);
         }
 
         private void lblEnglish_Click(object sender, EventArgs e)
         {
-            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.ENGLISH);
+            SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.English);
         }
 
         private void btnQuitter_Click(object sender, EventArgs e)
@@ -1003,24 +1003,24 @@ namespace KRea.Gui.Forms
 		private void pbxFrancais_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if ((e.KeyCode == System.Windows.Forms.Keys.Enter) || (e.KeyCode == System.Windows.Forms.Keys.Enter) || (e.KeyCode == System.Windows.Forms.Keys.Space))
-				SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH);
+				SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.French);
         }
 
 		private void pbxEnglish_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if((e.KeyCode == System.Windows.Forms.Keys.Enter) || (e.KeyCode == System.Windows.Forms.Keys.Enter) ||(e.KeyCode == System.Windows.Forms.Keys.Space))
-				SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.ENGLISH);
+				SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.English);
 		}
 
 		private void pbxSpanish_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if((e.KeyCode == System.Windows.Forms.Keys.Enter) || (e.KeyCode == System.Windows.Forms.Keys.Enter) || (e.KeyCode == System.Windows.Forms.Keys.Space))
-				SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.SPANISH);
+				SwitchCurrentLanguage(KReaBusinessLibrary.Localization.EnumProgramLanguage.Spanish);
 		}
 
         private void lnkPlanningFormation_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
-            if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.FRENCH)
+            if (KReaBusinessLibrary.DonneesInitiales.ProgramOptions.CurrentProgramOptions.ActiveLanguage == KReaBusinessLibrary.Localization.EnumProgramLanguage.French)
             {
                 KRea.CommonLibrary.GuiHelper.ShellExecute("https://training.vendor.example/");
             }

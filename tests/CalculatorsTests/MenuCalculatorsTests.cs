@@ -174,7 +174,7 @@ public class MenuCalculatorsTests : IDisposable
 
         ProjectOptions options = project.ProjectOptions;
         Assert.Equal("Quai nord", options.TitreProjet);
-        Assert.Equal(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized, options.SelectedPartialCoef);
+        Assert.Equal(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises, options.SelectedPartialCoef);
         Assert.Equal(1, options.PartialCoefs.Coefficients.AngleFrottement.Value, 9);
         Assert.Equal(1, options.PartialCoefs.Coefficients.PressionPassiveSolPhaseDurable.Value, 9);
     }

@@ -196,12 +196,12 @@ namespace KRea.Gui
             // When MEL factors are selected but the set is empty, the project falls back to the
             // RPacNormal set. Any non-MEL selection is reloaded from the program's reference set,
             // which overwrites the stored values. A non-empty MEL set is kept as it is.
-            if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.MEL && Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsMEL.IsEmpty())
+            if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises && Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsMEL.IsEmpty())
             {
-                Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.RPacNormal;
-                Project.ActiveProject.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.RPacNormal));
+                Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7;
+                Project.ActiveProject.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7));
             }
-            else if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.MEL)
+            else if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
             {
                 Project.ActiveProject.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName));
             }

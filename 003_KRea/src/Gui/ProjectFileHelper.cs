@@ -257,16 +257,16 @@ public class ProjectFileHelper
     {
         //Conversion d'un projet avec des coefficients perso pour le summer 2025 qui utilise maintenant les fichiers de coefficients
         if (project.ProjectOptions.PartialCoefs.CoefficientsPartielsName ==
-            ProgramCoefficientsPartiels.EnumCoefficientsPartiels.KMB_Coeffs_Optimises && project.ProjectOptions.PartialCoefs.CoefficientsMEL.IsEmpty())
+            ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises && project.ProjectOptions.PartialCoefs.CoefficientsMEL.IsEmpty())
         {
             project.ProjectOptions.PartialCoefs.CoefficientsPartielsName =
-                ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Par_defaut;
+                ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7;
             project.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance
                 .GetCoefficientsPartielsByNormeForCurrentProgram(
-                    ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Par_defaut));
+                    ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7));
         }
         else if (project.ProjectOptions.PartialCoefs.CoefficientsPartielsName !=
-                 ProgramCoefficientsPartiels.EnumCoefficientsPartiels.KMB_Coeffs_Optimises)
+                 ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
         {
             project.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance
                 .GetCoefficientsPartielsByNormeForCurrentProgram(project.ProjectOptions.PartialCoefs

@@ -212,13 +212,13 @@ namespace KRea.Gui
         /// set; any named set is reloaded from the program's tables, dropping edited values.
         /// </summary>
         private static void UpdatePartialFactor() {
-            if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.AUTRE_POUR_InternalUseOnlyImportedFromKAT) {
+            if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises) {
                 if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsMEL.IsEmpty()) {
                     // Certainement un KWIN venant de KATTR : on met à jour
-                    Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.EUROCODES_7_2004_AVEC_EC2;
-                    Project.ActiveProject.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.EUROCODES_7_2004_AVEC_EC2));
+                    Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7;
+                    Project.ActiveProject.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7));
                 }
-            } else if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.AUTRE_POUR_InternalUseOnlyImportedFromKAT) {
+            } else if (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises) {
                 //on remplace les coef par ceux du CoefficientsPartielsName choisi
                 Project.ActiveProject.ProjectOptions.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName));
             }

@@ -116,7 +116,7 @@ public class AssistantCoefPartielsForm : DialogForm,
     // When set, the approach selector and the "personalized" title suffix stay on even if the
     // factor set's own name is a predefined one.
     this.forcePersonnalized = sourceOpt.SelectedPartialCoef ==
-      ProgramCoefficientsPartiels.EnumCoefficientsPartiels.CoefficientsPartielsPersonalized;
+      ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
 
     // The dialog edits a private copy. The caller's options change only through SetResult, so
     // Cancel leaves them as they were.
@@ -134,9 +134,9 @@ public class AssistantCoefPartielsForm : DialogForm,
     // These two entries are removed so the combo offers only the standard approaches a custom set
     // can be based on.
     this.cmbApprocheEC7.RemoveItem(
-      ProgramCoefficientsPartiels.EnumCoefficientsPartiels.CoefficientsPartielsPersonalized);
+      ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises);
     this.cmbApprocheEC7.RemoveItem(
-      ProgramCoefficientsPartiels.EnumCoefficientsPartiels.CoefficientsPartielsDimensionnementAncrages);
+      ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Approche_3);
 
     // The fields are filled before the check, because the check reads the text boxes.
     this.OnDataUpdated(this.formPartialFactors);
@@ -264,7 +264,7 @@ public class AssistantCoefPartielsForm : DialogForm,
     {
       selectedMethod = (this.cmbApprocheEC7.SelectedItemValue != null) ?
         (ProgramCoefficientsPartiels.EnumCoefficientsPartiels)this.cmbApprocheEC7.SelectedItemValue :
-         ProgramCoefficientsPartiels.EnumCoefficientsPartiels.CoefficientsPartielsDimensionnementStatique;
+         ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7;
     }
     else
     {
@@ -314,7 +314,7 @@ public class AssistantCoefPartielsForm : DialogForm,
   {
     this.Text = $"{Project.Localizer["AssistantCoefPartielsForm.Control.AssistantCoefPartielsForm", LocalizedGroup.Forms]} - {approche.LocalizedString()}";
     // The suffix is added for a custom set or when custom mode is forced by the options.
-    if(this.formPartialFactors.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.CoefficientsPartielsPersonalized ||
+    if(this.formPartialFactors.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises ||
       this.forcePersonnalized)
     {
       this.Text = $"{this.Text} {Project.Localizer["AssistantCoefPartielsForm.Control.AssistantCoefPartielsFormPersonalized", LocalizedGroup.Forms]}";
@@ -328,7 +328,7 @@ public class AssistantCoefPartielsForm : DialogForm,
   private void AfficheMasqueControls(ProgramCoefficientsPartiels.EnumCoefficientsPartiels methode)
   {
     // In custom mode the title names the chosen base approach instead of the set's own name.
-    if (methode ==  KReaBusinessLibrary.DonneesInitiales.CoefPartiels.ProgramCoefficientsPartiels.EnumCoefficientsPartiels.CoefficientsPartielsPersonalized ||
+    if (methode ==  KReaBusinessLibrary.DonneesInitiales.CoefPartiels.ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises ||
       this.forcePersonnalized)
     {
       this.kpApprocheEC7.Visible = true;

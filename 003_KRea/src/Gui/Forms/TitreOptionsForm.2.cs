@@ -59,7 +59,7 @@ namespace KRea.Gui.Forms
             }
             // The copied set is always relabelled as Personalized, whatever name the source set
             // carried.
-            _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+            _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
 
             // Each edit in these numeric fields triggers a full revalidation, so error messages
             // show up as the user types rather than only on confirm.
@@ -244,7 +244,7 @@ namespace KRea.Gui.Forms
 
                 _tempOptionsSource.PersonalizedPartialCoef = new CoefficientsPartiels();
                 _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(partialCoefs);
-                _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+                _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
 
                 _tempOptionsSource.TypeProjetCotesProfondeurs = typeProjetCotesProfondeurs;
                 // TypeProjet is set explicitly because the constructors take only the unit system
@@ -438,7 +438,7 @@ namespace KRea.Gui.Forms
 
             ProjectOptions.PersonalizedPartialCoef = new CoefficientsPartiels();
             ProjectOptions.PersonalizedPartialCoef.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
-            ProjectOptions.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+            ProjectOptions.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
 
             ProjectOptions.TitreProjet = txtTitre.Text.Trim();
             ProjectOptions.NumeroAffaire = txtNumeroAffaire.Text.Trim();
@@ -893,7 +893,7 @@ namespace KRea.Gui.Forms
 
                 // A Personalized selection leaves the current coefficients alone. Any other
                 // selection overwrites them with the program's standard set for that norm.
-                if (selectedCoef != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized)
+                if (selectedCoef != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
                 {
                     //prise des coefficients partiels
                     _tempOptionsSource.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(selectedCoef));

@@ -69,7 +69,7 @@ namespace KRea.Gui.Forms
                 _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(projectOptions.PersonalizedPartialCoef);
             }
 
-            _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+            _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
 
             // Attached after the initial fill. Each update revalidates the whole form, which also
             // rebuilds the working options.
@@ -246,7 +246,7 @@ namespace KRea.Gui.Forms
                 _tempOptionsSource.PersonalizedPartialCoef = new CoefficientsPartiels();
 
                 _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(personalizedPartialCoef);
-                _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+                _tempOptionsSource.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
 
                 _tempOptionsSource.TypeProjetCotesProfondeurs = typeProjetCotesProfondeurs;
 
@@ -433,7 +433,7 @@ namespace KRea.Gui.Forms
 
             opt.PersonalizedPartialCoef = new CoefficientsPartiels();
             opt.PersonalizedPartialCoef.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
-            opt.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized;
+            opt.PersonalizedPartialCoef.CoefficientsPartielsName = ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises;
             // The factors in force: the user's own set (a chosen standard set is reloaded over them by the project's check).
             opt.PartialCoefs.CopyFrom(_tempOptionsSource.PersonalizedPartialCoef);
 
@@ -589,7 +589,7 @@ namespace KRea.Gui.Forms
                         // Personalized is selected.
                         form.SetResult(_tempOptionsSource);
                         // A set of the user's own is kept as such: the working options keep it when they are rebuilt.
-                        if (_tempOptionsSource.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized)
+                        if (_tempOptionsSource.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
                             _tempOptionsSource.PersonalizedPartialCoef.CopyFrom(_tempOptionsSource.PartialCoefs);
                         cmbCoefPartiels.SelectedItemValue = _tempOptionsSource.SelectedPartialCoef;
                     }
@@ -885,7 +885,7 @@ namespace KRea.Gui.Forms
 
                 // Personalized leaves PartialCoefs as they are. Any other choice overwrites them
                 // with the preset set for the current program.
-                if (selectedCoefPartiels != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personalized)
+                if (selectedCoefPartiels != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
                 {
                     _tempOptionsSource.PartialCoefs.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(selectedCoefPartiels));
                 }

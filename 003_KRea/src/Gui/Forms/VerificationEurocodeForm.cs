@@ -355,11 +355,11 @@ namespace KRea.Gui.Forms
             // Global (non-partial) coefficients are considered present unless the active set is
             // Eurocode or EC7Annexe3Partie1, or a personalised set based on one of those two. Only
             // then are the characteristic (K) columns and labels shown.
-            bool coefGlobauxPresent = Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Eurocode &&
-                Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.EC7Annexe3Partie1 &&
-               (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise ||
-                    Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsNamePersonnalized != (ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Eurocode) &&
-                    Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsNamePersonnalized != (ProgramCoefficientsPartiels.EnumCoefficientsPartiels.EC7Annexe3Partie1));
+            bool coefGlobauxPresent = Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7 &&
+                Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Approche_1_1 &&
+               (Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsName != ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises ||
+                    Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsNamePersonnalized != (ProgramCoefficientsPartiels.EnumCoefficientsPartiels.NF94_282_Eurocode7) &&
+                    Project.ActiveProject.ProjectOptions.PartialCoefs.CoefficientsPartielsNamePersonnalized != (ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Approche_1_1));
 
             this.ctlColTdsbK.Visible = coefGlobauxPresent;
             this.ctlColTdsbK2.Visible = coefGlobauxPresent;

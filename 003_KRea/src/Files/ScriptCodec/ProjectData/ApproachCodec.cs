@@ -33,16 +33,16 @@ public class ApproachCodec : IV5ScriptCodec
       else
       {
         // set personnalized cannot have the previous parameters set automatically. So, Exception
-        if (approach.CoefficientsPartielsName== EnumCoefficientsPartiels.Personnalise)
+        if (approach.CoefficientsPartielsName== EnumCoefficientsPartiels.Personnalises)
           throw new Exception();
       }
 
       // A custom approach names a base norm in word 3 and starts from that norm's program
       // defaults. That base norm may not itself be Personnalise.
-      if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalise)
+      if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalises)
       {
         approach.CoefficientsPartielsNamePersonnalized = state.CurrentLine.GetWordAsEnum<EnumCoefficientsPartiels>(3);
-        if (approach.CoefficientsPartielsNamePersonnalized == EnumCoefficientsPartiels.Personnalise)
+        if (approach.CoefficientsPartielsNamePersonnalized == EnumCoefficientsPartiels.Personnalises)
           throw new Exception();
         approach.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsNamePersonnalized).Coefficients);
         approach.CoefficientsMEL.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(approach.CoefficientsPartielsNamePersonnalized).CoefficientsMEL);
@@ -83,13 +83,13 @@ public class ApproachCodec : IV5ScriptCodec
     sb.Append($" {(int)approach.CoefficientsPartielsName}");
     // The method word is omitted when it is Conforme2014, which the decoder then leaves untouched,
     // except for Personnalise, where the decoder requires it.
-    if (project.ProjectOptions.MethodePonderationResistance!= ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Conforme2014 || approach.CoefficientsPartielsName==EnumCoefficientsPartiels.Personnalise)
+    if (project.ProjectOptions.MethodePonderationResistance!= ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Conforme2014 || approach.CoefficientsPartielsName==EnumCoefficientsPartiels.Personnalises)
       sb.Append($" {(int)project.ProjectOptions.MethodePonderationResistance}");
 
-    if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalise)
+    if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalises)
       sb.Append($" {(int)approach.CoefficientsPartielsNamePersonnalized}");
     script.Add(sb.ToString());
-    if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalise)
+    if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalises)
     {
       script.Add(PartialFactorsHelpers.GenerateCoefLine(approach.Coefficients, _ssimInstruction));
       script.Add(PartialFactorsHelpers.GenerateCoefLine(approach.CoefficientsMEL, _lemInstruction));

@@ -34,17 +34,17 @@ public class ApproachCodec : IV5ScriptCodec
             {
                 // A customized set must also name the set it is based on, so the resistance method
                 // is required to keep word 3 in place.
-                if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
+                if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
                     throw new Exception();
             }
 
             // The customized set first takes a copy of the coefficients of its base set, and the
             // following lines then override single values.
-            if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
+            if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
             {
                 coefficientsPartiels.CoefficientsPartielsNamePersonnalized = state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumCoefficientsPartiels>(3);
                 // The base set cannot itself be the customized set.
-                if (coefficientsPartiels.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
+                if (coefficientsPartiels.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
                     throw new Exception();
                 coefficientsPartiels.Coefficients.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(coefficientsPartiels.CoefficientsPartielsNamePersonnalized).Coefficients);
                 coefficientsPartiels.CoefficientsMEL.CopyFrom(ProgramCoefficientsPartiels.Instance.GetCoefficientsPartielsByNormeForCurrentProgram(coefficientsPartiels.CoefficientsPartielsNamePersonnalized).CoefficientsMEL);
@@ -91,10 +91,10 @@ public class ApproachCodec : IV5ScriptCodec
         currentLine.Append($" {(int)coefficientsPartiels.CoefficientsPartielsName}");
         // The method is written when non-zero, or always for the customized set, since decode
         // reads the base set at word 3.
-        if (project.ProjectOptions.MethodePonderationResistance != 0 || coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
+        if (project.ProjectOptions.MethodePonderationResistance != 0 || coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
             currentLine.Append($" {(int)project.ProjectOptions.MethodePonderationResistance}");
 
-        if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
+        if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
         {
             currentLine.Append($" {(int)coefficientsPartiels.CoefficientsPartielsNamePersonnalized}");
         }
@@ -102,7 +102,7 @@ public class ApproachCodec : IV5ScriptCodec
 
         // Coefficient lines follow the approach line so that decode picks them up in its
         // look-ahead loop.
-        if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalise)
+        if (coefficientsPartiels.CoefficientsPartielsName == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
         {
             script.Add(PartialFactorsHelpers.GenerateCoefLine(coefficientsPartiels.Coefficients, ssimInstruction));
             script.Add(PartialFactorsHelpers.GenerateCoefLine(coefficientsPartiels.CoefficientsMEL, lemInstruction));

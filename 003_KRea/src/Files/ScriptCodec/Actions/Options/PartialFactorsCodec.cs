@@ -30,13 +30,13 @@ public class PartialFactorsCodec : ActionCodec<ActionCoefficientPartiels>
     {
         // Word 1 is the selected set, written as the integer value of the enum.
         action.SelectedPartialCoef = state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumCoefficientsPartiels>(1);
-        if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.PersonnalisésEntreDeuxApproches)
+        if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
         {
             // With a custom set, word 2 names the set the custom coefficients are based on.
             action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized = state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumCoefficientsPartiels>(2);
             // A custom set cannot be based on another custom set, so that value is rejected and
             // decoding stops.
-            if (action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.PersonnalisésEntreDeuxApproches)
+            if (action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
             {
                 throw new Exception();
             }
@@ -63,7 +63,7 @@ public class PartialFactorsCodec : ActionCodec<ActionCoefficientPartiels>
         // The enum is written as its integer so that GetWordAsEnum in DecodeProperties reads it
         // back.
         line.Append($" {((int) action.SelectedPartialCoef)}");
-        if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.PersonnalisésEntreDeuxApproches)
+        if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
         {
             line.Append($" {((int) action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized)}");
             // The newline and indent put each coefficient list on its own line, led by its

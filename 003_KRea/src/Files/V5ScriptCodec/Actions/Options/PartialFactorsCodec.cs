@@ -30,13 +30,13 @@ namespace KRea.Files.V5ScriptCodec.Actions.Options
 
             // Only a custom set carries a base set and following coefficient lines; any other
             // choice ends at word 1.
-            if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalisee)
+            if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
             {
                 action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized = state.CurrentLine.GetWordAsEnum<ProgramCoefficientsPartiels.EnumCoefficientsPartiels>(2);
 
                 // A custom set must start from a named base set; naming the custom set itself
                 // would refer to itself, so the line is rejected.
-                if (action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalisee)
+                if (action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
                     throw new Exception();
 
                 // Consumes each following non-empty line whose first word is the SSIM or LEM
@@ -66,7 +66,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Options
         {
             line.Append($" {(int)action.SelectedPartialCoef}");
 
-            if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalisee)
+            if (action.SelectedPartialCoef == ProgramCoefficientsPartiels.EnumCoefficientsPartiels.Personnalises)
             {
                 line.Append($" {(int)action.PersonalizedPartialCoef.CoefficientsPartielsNamePersonnalized}");
                 // The coefficient lines go on new indented lines, so the decoder's lookahead finds

@@ -202,7 +202,7 @@ namespace KRea.Gui.Forms
             if (cmbMethodeResistances.SelectedItemValue != null)
                 this._tempOptionsSource.MethodePonderationResistance = (ProgramCoefficientsPartiels.EnumMethodePonderationResistances)cmbMethodeResistances.SelectedItemValue;
             else
-                this._tempOptionsSource.MethodePonderationResistance = ProgramCoefficientsPartiels.EnumMethodePonderationResistances.KReaHistorique;
+                this._tempOptionsSource.MethodePonderationResistance = ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Kerisel;
 
             if (cmbMethodeTalusRisberme.SelectedItemValue != null)
                 this._tempOptionsSource.MethodeTalusRisberme = (OptionTalusRisberme.EnumMethodeTalusRisberme)cmbMethodeTalusRisberme.SelectedItemValue;

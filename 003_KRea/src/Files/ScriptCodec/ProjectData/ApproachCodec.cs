@@ -83,7 +83,7 @@ public class ApproachCodec : IV5ScriptCodec
     sb.Append($" {(int)approach.CoefficientsPartielsName}");
     // The method word is omitted when it is Conforme2014, which the decoder then leaves untouched,
     // except for Personnalise, where the decoder requires it.
-    if (project.ProjectOptions.MethodePonderationResistance!= ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Conforme2014 || approach.CoefficientsPartielsName==EnumCoefficientsPartiels.Personnalises)
+    if (project.ProjectOptions.MethodePonderationResistance!= ProgramCoefficientsPartiels.EnumMethodePonderationResistances.Kerisel || approach.CoefficientsPartielsName==EnumCoefficientsPartiels.Personnalises)
       sb.Append($" {(int)project.ProjectOptions.MethodePonderationResistance}");
 
     if (approach.CoefficientsPartielsName == EnumCoefficientsPartiels.Personnalises)

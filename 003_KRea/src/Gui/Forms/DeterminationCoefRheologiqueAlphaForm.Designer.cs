@@ -127,32 +127,32 @@ namespace KRea.Gui.Forms
                 switch (soilType)
                 {
                     case ProgramSoilType.EnumSoilType.Peat:
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Normal);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Tourbe_NormalementConsolide);
                         break;
                     case ProgramSoilType.EnumSoilType.Clay:
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.ClayNormal);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.WellConsolidated);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.CompactBetween);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Argile_SurConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Argile_NormalementConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Argile_SousConsolide);
                         break;
                     case ProgramSoilType.EnumSoilType.Silt:
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SiltyLooseNormal);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SiltyDenseNormal);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SiltyLooseBetween);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Limon_SurConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Limon_NormalementConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Limon_SousConsolide);
                         break;
                     case ProgramSoilType.EnumSoilType.Sand:
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SandLoosePorosity45);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SandLooseDenseitymax35);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SandLooseDenseitymax30);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Sable_SurConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Sable_NormalementConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Sable_SousConsolide);
                         break;
                     case ProgramSoilType.EnumSoilType.GravelAndSand:
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.GravelLooseDensityMax35);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.GravelLooseDensityMax30);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SableEtGraviers_SurConsolide);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SableEtGraviers_NormalementConsolide);
                         break;
                     case ProgramSoilType.EnumSoilType.Rock:
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SimilarWithGOST);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SimilarWithSNIP);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.RockFractured);
-                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.RockAltered);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_TresPeuFracture);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_Normal);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_TresFracture);
+                        AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_TresAltere);
                         break;
                     default:
                         break;

@@ -126,29 +126,29 @@ namespace KRea.Gui.Forms
             {
                 switch (soilType)
                 {
-                    case ProgramSoilType.EnumSoilType.Peat:
+                    case ProgramSoilType.EnumSoilType.Tourbe:
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Tourbe_NormalementConsolide);
                         break;
-                    case ProgramSoilType.EnumSoilType.Clay:
+                    case ProgramSoilType.EnumSoilType.Argile:
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Argile_SurConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Argile_NormalementConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Argile_SousConsolide);
                         break;
-                    case ProgramSoilType.EnumSoilType.Silt:
+                    case ProgramSoilType.EnumSoilType.Limon:
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Limon_SurConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Limon_NormalementConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Limon_SousConsolide);
                         break;
-                    case ProgramSoilType.EnumSoilType.Sand:
+                    case ProgramSoilType.EnumSoilType.Sable:
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Sable_SurConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Sable_NormalementConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Sable_SousConsolide);
                         break;
-                    case ProgramSoilType.EnumSoilType.GravelAndSand:
+                    case ProgramSoilType.EnumSoilType.SableEtGraviers:
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SableEtGraviers_SurConsolide);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.SableEtGraviers_NormalementConsolide);
                         break;
-                    case ProgramSoilType.EnumSoilType.Rock:
+                    case ProgramSoilType.EnumSoilType.Roche:
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_TresPeuFracture);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_Normal);
                         AddSoilStateFromSoilTypeToRadioGroup(ProgramSoilType.EnumSoilTypeState.Roche_TresFracture);

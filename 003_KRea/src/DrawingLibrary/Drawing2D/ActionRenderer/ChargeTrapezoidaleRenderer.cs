@@ -144,7 +144,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             // Only the label kinds and placements listed in the active project's settings are
             // drawn. Any other placement is skipped by the default case.
-            SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> _dicoDessins = KRea.Gui.Forms.MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(EnumEntityToDraw.ChargeTrapèzeFlèche); //récupérer les dessins à dessiner
+            SerializableDictionary<EnumDataToDraw, EnumEmplacementToDraw> _dicoDessins = KRea.Gui.Forms.MainForm.ActiveProject.DrawingSettings.GetParametre4Entity(EnumEntityToDraw.ChargeTrapezoidale); //récupérer les dessins à dessiner
 
             foreach (var kvpdessins in _dicoDessins)
             {

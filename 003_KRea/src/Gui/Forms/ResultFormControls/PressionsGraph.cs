@@ -43,7 +43,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             // they never overwrite the soil line.
             SetMinMaxText(resultats.ValeurCaracteristiquePressionEauMin,
                 resultats.ValeurCaracteristiquePressionEauMax,
-                (MinMaxPresenter.Lines)(line==MinMaxPresenter.Lines.Left?1:3), ColorWaterEls);
+                (MinMaxPresenter.Lines)(line==MinMaxPresenter.Lines.Line1?1:3), ColorWaterEls);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace KRea.Gui.Forms.ResultFormControls
                 line, ColorElu);
             SetMinMaxText(resultats.ValeurCaracteristiquePressionEauMin,
                 resultats.ValeurCaracteristiquePressionEauMax,
-                (MinMaxPresenter.Lines)(line == MinMaxPresenter.Lines.Left ? 1 : 3), ColorWaterElu);
+                (MinMaxPresenter.Lines)(line == MinMaxPresenter.Lines.Line1 ? 1 : 3), ColorWaterElu);
         }
         private void PressionsGraph_Load(object sender, EventArgs e)
         {

@@ -199,7 +199,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 MenuHelper.StartInit(groupbox, tableLayoutSubGroup1, _radioGraphTable);
                 groupbox.Controls.Add(tableLayoutSubGroup1);
                 tableLayoutSubGroup1.Controls.Add(_radioGraphTable, 0, 0);
-                _radioGraphTable.SelectedItem = EnumTableGraphResultType.Graphique;
+                _radioGraphTable.SelectedItem = EnumTableGraphResultType.Graph;
                 menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
                 menu.Controls.Add(groupbox, 0, 0);
                 MenuHelper.EndInit(groupbox, tableLayoutSubGroup1, _radioGraphTable);
@@ -285,7 +285,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         }
         private void InitMenuDefaultValues()
         {
-            _radioGraphTable.SelectedItem = EnumTableGraphResultType.Graphique;
+            _radioGraphTable.SelectedItem = EnumTableGraphResultType.Graph;
             _cmbPhases.SelectedItemValue = _currentPhase;
             UpdateWallsCombobox();
             UpdateGrandeur();
@@ -505,7 +505,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // The cast relies on the radio items being in the same order as the
             // EnumTableGraphResultType values.
             EnumTableGraphResultType selectedOption = (EnumTableGraphResultType)_radioGraphTable.SelectedIndex;
-            if (selectedOption == EnumTableGraphResultType.Graphique)
+            if (selectedOption == EnumTableGraphResultType.Graph)
             {
                 UpdateWallsCombobox();
             }
@@ -527,7 +527,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             _grpResultats.Visible = _radioGraphTable.SelectedIndex == 0;
             _grpGrandeur.Visible = _radioGraphTable.SelectedIndex == 0;
 
-            if (selectedOption == EnumTableGraphResultType.Graphique)
+            if (selectedOption == EnumTableGraphResultType.Graph)
             {
                 SwitchToGraphMode();
             }

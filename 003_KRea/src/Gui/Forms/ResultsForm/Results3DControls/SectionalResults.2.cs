@@ -47,7 +47,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             if (_phase == null || (this._cmbCoordinates.SelectedItemValue == null && this._cmbStrut.SelectedItemValue == null)) 
                 return;
             
-            bool isTable = (EnumTableGraphResultType)this._radioGraphTable.SelectedItem == EnumTableGraphResultType.Tableau;
+            bool isTable = (EnumTableGraphResultType)this._radioGraphTable.SelectedItem == EnumTableGraphResultType.Table;
             
             if (((EnumWallStrutResultsType)this._cmbTypeResults.SelectedItemValue) == EnumWallStrutResultsType.tsEcran)
             {
@@ -106,7 +106,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         /// </summary>
         internal void UpdateGraphTableResultsType(EnumTableGraphResultType currentTypeResult)
         {
-            bool isTable = (EnumTableGraphResultType)this._radioGraphTable.SelectedItem == EnumTableGraphResultType.Tableau;
+            bool isTable = (EnumTableGraphResultType)this._radioGraphTable.SelectedItem == EnumTableGraphResultType.Table;
             // Both views are docked to fill the same area, and only one is visible at a time.
             this.sectionalGraphResults1.Visible = !isTable;
             this.sectionalTableResults1.Visible = isTable;
@@ -187,7 +187,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             MenuHelper.StartInit(groupDisplay, subPanel, this._radioGraphTable);
             groupDisplay.Controls.Add(subPanel);
             subPanel.Controls.Add(this._radioGraphTable, 0, 0);
-            this._radioGraphTable.SelectedItem = EnumTableGraphResultType.Graphique;
+            this._radioGraphTable.SelectedItem = EnumTableGraphResultType.Graph;
             MenuHelper.EndInit(groupDisplay, subPanel, this._radioGraphTable);
             menu.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             menu.Controls.Add(groupDisplay, 0, 0);
@@ -502,7 +502,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             this.UpdateGraphTableResultsType((EnumTableGraphResultType)this._radioGraphTable.SelectedItem);
             // Snapshots are built from the graph's state, so the snapshot group is only shown in
             // graph mode.
-            this._grpSnapshot.Visible = ((EnumTableGraphResultType)this._radioGraphTable.SelectedItem) == EnumTableGraphResultType.Graphique;
+            this._grpSnapshot.Visible = ((EnumTableGraphResultType)this._radioGraphTable.SelectedItem) == EnumTableGraphResultType.Graph;
             RefreshSectionalResults();
         }
 

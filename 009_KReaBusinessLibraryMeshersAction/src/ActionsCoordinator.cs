@@ -307,9 +307,9 @@ public class ActionsCoordinator
     {
         switch (action.TypeAction)
         {
-            case EnumActions.ActionButon3D:
+            case EnumActions.Buton3D:
                 return new ButonPopulator(Project, action, MeshContext);
-            case EnumActions.ButonBracon:
+            case EnumActions.Bracon3D:
                 return new BraconPopulator(action, MeshContext);
             case EnumActions.ChargeSurfacique3D:
                 return new ChargeSurfaciquePopulator(Project, action, MeshContext);
@@ -317,23 +317,23 @@ public class ActionsCoordinator
                 return new DallePopulator(Project, action, MeshContext, _actionToScreen);
             case EnumActions.Excavation3D:
                 return new ExcavationPopulator(action, MeshContext);
-            case EnumActions.ForcePonctuelle:
+            case EnumActions.ForcePonctuelle3D:
                 return new ForcePonctuellePopulator(action, MeshContext);
             case EnumActions.Hydraulique3D:
                 return new HydrauliquePopulator(action, MeshContext);
-            case EnumActions.Ligne:
+            case EnumActions.Lierne3D:
                 return new LiernePopulator(Project, action, MeshContext);
-            case EnumActions.ModificationEcran:
+            case EnumActions.ModificationEcran3D:
                 return new ModificationEcranPopulator(Project, action, MeshContext);
-            case EnumActions.Poutre:
+            case EnumActions.Poutre3D:
                 return new PoutrePopulator(action, MeshContext);
-            case EnumActions.Radier:
+            case EnumActions.Radier3D:
                 return new RadierPopulator(Project, action, MeshContext, _actionToScreen);
             case EnumActions.Remblaiement3D:
                 return new RemblaiementPopulator(action, MeshContext);
-            case EnumActions.TirantLiaison:
+            case EnumActions.TirantLiaison3D:
                 return new TirantLiaisonPopulator(action, MeshContext);
-            case EnumActions.TirantScelle:
+            case EnumActions.TirantScelle3D:
                 return new TirantScellePopulator(Project, action, MeshContext);
             default:
                 return null;

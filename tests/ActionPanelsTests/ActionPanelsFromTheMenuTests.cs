@@ -87,7 +87,7 @@ public class ActionPanelsFromTheMenuTests : IDisposable
     public void A_wrong_water_level_stays_on_its_box_marked()
     {
         Project project = NewProject();
-        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.Hydraulique.HydrauliquePanel>(project, "Hydraulique", EnumActions.Hydraulique);
+        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.Hydraulique.HydrauliquePanel>(project, "Hydraulique", EnumActions.ActionHydraulique);
         var action = (ActionHydraulique)project.CurrentAction;
 
         Type(Part<KReaLabelValue>(panel, "txtGeometrieZw"), "abc");
@@ -178,7 +178,7 @@ public class ActionPanelsFromTheMenuTests : IDisposable
     public void A_level_typed_in_the_grid_of_imposed_pressures_3D_lands_in_its_point()
     {
         Project project = New3DProject();
-        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.CaracteristiquesSols.PousseeButeeImposeePanel3d>(project, "CaracteristiquesSols", EnumActions.Butee3dPousseeImposee);
+        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.CaracteristiquesSols.PousseeButeeImposeePanel3d>(project, "CaracteristiquesSols", EnumActions.PousseeButeeImposee3D);
         var action = (ActionPousseeButeeImposee3d)project.CurrentAction;
         var grid = Part<KReaDataGridControl>(panel, "ctlPointsListControl");
         grid.CreateControl();
@@ -197,7 +197,7 @@ public class ActionPanelsFromTheMenuTests : IDisposable
     public void Levels_pasted_on_the_new_row_of_the_grid_of_imposed_pressures_3D_become_new_points()
     {
         Project project = New3DProject();
-        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.CaracteristiquesSols.PousseeButeeImposeePanel3d>(project, "CaracteristiquesSols", EnumActions.Butee3dPousseeImposee);
+        var panel = AddFromTheMenu<KRea.Gui.ActionPanels.CaracteristiquesSols.PousseeButeeImposeePanel3d>(project, "CaracteristiquesSols", EnumActions.PousseeButeeImposee3D);
         var action = (ActionPousseeButeeImposee3d)project.CurrentAction;
         var grid = Part<KReaDataGridControl>(panel, "ctlPointsListControl");
         grid.CreateControl();

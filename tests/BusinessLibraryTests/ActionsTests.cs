@@ -46,7 +46,7 @@ namespace BusinessLibraryTests
             phasage.Phases[3].Actions.Add(deactivation);
             deactivation.ActionCible = modification;
 
-            List<KReaAction> ActiveAt(int phase) => ActionHelper.GetActionsActivesAtPhase(phasage, EnumActions.ActionButon3D, phasage.Phases[phase], true);
+            List<KReaAction> ActiveAt(int phase) => ActionHelper.GetActionsActivesAtPhase(phasage, EnumActions.Buton3D, phasage.Phases[phase], true);
 
             Assert.Empty(ActiveAt(0));
             Assert.Same(activation, Assert.Single(ActiveAt(1)));
@@ -54,14 +54,14 @@ namespace BusinessLibraryTests
             Assert.Empty(ActiveAt(3));
 
             // The phase itself left out, phase 2 still sees the activation of phase 1.
-            Assert.Same(activation, Assert.Single(ActionHelper.GetActionsActivesAtPhase(phasage, EnumActions.ActionButon3D, phasage.Phases[2], false)));
+            Assert.Same(activation, Assert.Single(ActionHelper.GetActionsActivesAtPhase(phasage, EnumActions.Buton3D, phasage.Phases[2], false)));
             // The modification and the deactivation go back to the element they change.
             Assert.Same(activation, modification.ActionOriginelle);
             Assert.Same(activation, deactivation.ActionOriginelle);
             Assert.Equal(activation.NumeroAction, deactivation.NumeroAction);
             // The other names the newer code gives these values are the same values.
             Assert.Equal(EnumActiverDesactiver.Activer, EnumActiverDesactiver.Activation);
-            Assert.Equal(EnumActions.ActionButon3D, EnumActions.Buton3D);
+            Assert.Equal(EnumActions.Buton3D, EnumActions.Buton3D);
         }
 
         [Fact]

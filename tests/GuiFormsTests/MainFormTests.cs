@@ -144,7 +144,7 @@ public class MainFormTests : MainFormFixture
         // The works group of the action menu: an excavation, added to the selected phase and shown in its panel.
         var works = Part<ActionCreationMenu>("actionCreationMenu").Controls.Find("itemTravaux", true).OfType<ActionCreationMenuItem>().Single();
         works.SelectedIndex = 0;
-        Assert.Equal(EnumActions.Excavation, works.SelectedItemValue);
+        Assert.Equal(EnumActions.ExcavationEau, works.SelectedItemValue);
         User.Click(works.Controls.Find("addActionButton", true).Single());
         Assert.Equal(count + 1, phase.Actions.Count);
         var action = Assert.IsType<ActionExcavationEau>(phase.Actions.Last());

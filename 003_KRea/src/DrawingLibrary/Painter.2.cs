@@ -178,24 +178,24 @@ namespace KRea.DrawingLibrary
             var selectedPhase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[KReaBusinessLibrary.Project.ActiveProject.SelectedPhaseIndex];
             _wallSideRenderer.InitDrawingObjects(selectedPhase);
             //INITIALISER les moments
-            ctx._ActionsMomentToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionMoment, selectedPhase);
+            ctx._ActionsMomentToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Moment, selectedPhase);
             //INITIALISER les liernes
-            ctx._ActionsLiernesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionLierne, selectedPhase);
-            ctx._ActionsLiernesToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionLierne3D, selectedPhase));
+            ctx._ActionsLiernesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Lierne, selectedPhase);
+            ctx._ActionsLiernesToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Lierne3D, selectedPhase));
             //INITIALISER les Appuis Surfaciques
-            ctx._ActionsAppuisSurfaciquesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionAppuiSurfacique, selectedPhase);
+            ctx._ActionsAppuisSurfaciquesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.AppuiSurfacique, selectedPhase);
             //INITIALISER les Pose de blindage
-            ctx._ActionsPoseBlindageToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionPoseBlindage, selectedPhase);
+            ctx._ActionsPoseBlindageToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.PoseBlindage, selectedPhase);
             //INITIALISER les Encastrements
-            ctx._ActionsEncastrementToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionEncastrement, selectedPhase);
+            ctx._ActionsEncastrementToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Encastrement, selectedPhase);
             //INITIALISER les Excavations/Eau
-            ctx._ActionsExcavationEauToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionExcavationEau, selectedPhase);
-            ctx._ActionsRemblaiementToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRemblaiement, selectedPhase);
-            ctx._ActionsRemblaiementToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRemblaiement3D, selectedPhase));
+            ctx._ActionsExcavationEauToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ExcavationEau, selectedPhase);
+            ctx._ActionsRemblaiementToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Remblaiement, selectedPhase);
+            ctx._ActionsRemblaiementToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Remblaiement3D, selectedPhase));
             //INITIALISER les Modifications d'écran
             ctx._ActionsModifEcranToDraw = new List<ActionModificationEcran3D>();
 
-            var actionsModifEcrans = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionModifEcran3D, selectedPhase);
+            var actionsModifEcrans = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ModificationEcran3D, selectedPhase);
             foreach (var action in actionsModifEcrans)
             {
                 if (action is ActionModificationEcran3D modifEcran)
@@ -219,14 +219,14 @@ namespace KRea.DrawingLibrary
             //!!!! Le Dessin des Actions PBI 2D doit se superposer graphiquement à celles 3D !!!!
             //!!!! Les Actions 3D peuvent remplacer les Actions 2D (dans projet 2 écrans) !!!!
             ctx._ActionsPBImposeeToDraw = new List<KReaAction>();
-            var actionPBI2DGauche = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.ActionPousseeButeeImposee, EnumCoteParoi.Gauche, selectedPhase.IndexInOrderedPhaseList);
+            var actionPBI2DGauche = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Gauche, selectedPhase.IndexInOrderedPhaseList);
             if (actionPBI2DGauche != null)
                 ctx._ActionsPBImposeeToDraw.Add(actionPBI2DGauche);
-            var actionPBI2DDroite = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.ActionPousseeButeeImposee, EnumCoteParoi.Droite, selectedPhase.IndexInOrderedPhaseList);
+            var actionPBI2DDroite = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Droite, selectedPhase.IndexInOrderedPhaseList);
             if (actionPBI2DDroite != null)
                 ctx._ActionsPBImposeeToDraw.Add(actionPBI2DDroite);
             ctx._ActionsPBImposeeToDraw3D = new List<ActionPousseeButeeImposee3d>();
-            var actionsPBI3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionPousseeButeeImposee3d, selectedPhase);
+            var actionsPBI3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.PousseeButeeImposee3D, selectedPhase);
             var actionsPBI3Deun = actionsPBI3D.Cast<ActionPousseeButeeImposee3d>().Where(a => a.NumeroEcran == 0 || a.NumeroEcran == ctx.CurrentProject.CurrentWall);
             var actionsPBIGauche = actionsPBI3Deun.Where(a => a.CoteApplication == EnumCoteParoi.Gauche).ToList();
             if (actionsPBIGauche.Count > 0)
@@ -274,11 +274,11 @@ namespace KRea.DrawingLibrary
             CalculMinMaxSurchargesProjet(donneesProjet, resetValues);
 
             //INITIALISER les Surcharges
-            var actionsSurchargeCaquot = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionSurchargeCaquot, selectedPhase);
-            var actionsSurchargeGraux = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionSurchargeGraux, selectedPhase);
-            var actionsSurchargeWhito = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionSurchargeBoussinesq, selectedPhase);
-            var actionsSurchargeCaquotPhasage = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionSurchargeCaquotPhasage, selectedPhase);
-            var actionsSurchargeCaquot3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionSurchargeCaquot3D, selectedPhase);
+            var actionsSurchargeCaquot = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.SurchargeCaquot, selectedPhase);
+            var actionsSurchargeGraux = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.SurchargeGraux, selectedPhase);
+            var actionsSurchargeWhito = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.SurchargeBoussinesq, selectedPhase);
+            var actionsSurchargeCaquotPhasage = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.SurchargeCaquotPhasage, selectedPhase);
+            var actionsSurchargeCaquot3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.SurchargeCaquot3D, selectedPhase);
 
             //Determiner l'affichage d'un lambda pour Gauche, Droite ou Les deux
             var peutAfficherGauche = true;
@@ -314,9 +314,9 @@ namespace KRea.DrawingLibrary
                 // Inserer les excavations/eau, remblai/déblais au début
                 foreach (var act in phase.Actions)
                 {
-                    if (act.TypeAction == EnumActions.ActionExcavationEau || act.TypeAction == EnumActions.ActionRemblaiement)
+                    if (act.TypeAction == EnumActions.ExcavationEau || act.TypeAction == EnumActions.Remblaiement)
                         phaseActions.Insert(0, act);
-                    else if (act.TypeAction == EnumActions.ActionRemblaiement3D)
+                    else if (act.TypeAction == EnumActions.Remblaiement3D)
                         phaseActions.Insert(0, act);
                     else
                         phaseActions.Add(act);
@@ -328,7 +328,7 @@ namespace KRea.DrawingLibrary
                     var act = phaseActions[actionIndex];
                     switch (act.TypeAction)
                     {
-                        case EnumActions.ActionExcavationEau:
+                        case EnumActions.ExcavationEau:
                             if (ctx._ActionsExcavationEauToDraw.Contains(act))
                             {
                                 var actionExcavationEau = (ActionExcavationEau)act;
@@ -345,7 +345,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionRemblaiement:
+                        case EnumActions.Remblaiement:
                             if (ctx._ActionsRemblaiementToDraw.Contains(act))
                             {
                                 var actionRemblaiement = (ActionRemblaiement)act;
@@ -365,7 +365,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionRemblaiement3D:
+                        case EnumActions.Remblaiement3D:
                             if (ctx._ActionsRemblaiementToDraw.Contains(act))
                             {
                                 var actionRemblaiement = (ActionRemblaiement3D)act;
@@ -385,7 +385,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionSurchargeGraux:
+                        case EnumActions.SurchargeGraux:
                             if (actionsSurchargeGraux.Contains(act))
                             {
                                 var actionSurchargeGraux = (ActionSurchargeGraux)act;
@@ -407,7 +407,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionSurchargeBoussinesq:
+                        case EnumActions.SurchargeBoussinesq:
                             if (actionsSurchargeWhito.Contains(act))
                             {
                                 var actionSurchargeWhito = (ActionSurchargeBoussinesq)act;
@@ -429,7 +429,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionSurchargeCaquot:
+                        case EnumActions.SurchargeCaquot:
                             if (actionsSurchargeCaquot.Contains(act))
                             {
                                 var actionSurchargeCaquot = (ActionSurchargeCaquot)act;
@@ -454,12 +454,12 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionSurchargeCaquotPhasage:
+                        case EnumActions.SurchargeCaquotPhasage:
                             if (actionsSurchargeCaquotPhasage.Contains(act))
                             {
                                 var actionSurchargeCaquotPhasage = (ActionSurchargeCaquotPhasage)act;
                                 if (actionSurchargeCaquotPhasage.CoteApplication == EnumCoteParoi.Gauche & peutAfficherGauche)
-                                    ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.ActionSurchargeCaquot,
+                                    ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.SurchargeCaquot,
                                         EnumCoteParoi.Gauche,
                                         actionSurchargeCaquotPhasage.NiveauApplication,
                                         new Data("DistanceEcran", 0),
@@ -467,7 +467,7 @@ namespace KRea.DrawingLibrary
                                         actionSurchargeCaquotPhasage.ValeurSurcharge));
 
                                 if (actionSurchargeCaquotPhasage.CoteApplication == EnumCoteParoi.Droite & peutAfficherDroite)
-                                    ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.ActionSurchargeCaquot,
+                                    ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.SurchargeCaquot,
                                         EnumCoteParoi.Droite,
                                         actionSurchargeCaquotPhasage.NiveauApplication,
                                         new Data("DistanceEcran", 0),
@@ -476,7 +476,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.ActionSurchargeCaquot3D:
+                        case EnumActions.SurchargeCaquot3D:
                             if (actionsSurchargeCaquot3D.Contains(act))
                             {
                                 var actionSurchargeCquot3D = (ActionSurchargeCaquot3D)act;
@@ -505,9 +505,9 @@ namespace KRea.DrawingLibrary
         private void InitActionDalleToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
             var actionsDalleFond = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionDalleFond, selectedPhase);
-            var actionsDalles3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionDalle3D, selectedPhase);
+            var actionsDalles3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Dalle3D, selectedPhase);
 
-            var pourradierModels = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRadier3D, selectedPhase);
+            var pourradierModels = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Radier3D, selectedPhase);
 
             var actionsDallesToDraw = new List<KReaAction>();
             ctx._ActionsDallesToDraw = actionsDallesToDraw;
@@ -559,7 +559,7 @@ namespace KRea.DrawingLibrary
 
         private void InitRisbermeToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            var actionsRisberme = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRisberme, selectedPhase);
+            var actionsRisberme = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Risberme, selectedPhase);
 
             //INITIALISER les risbermes
             ctx._ActionsRisbermeToDraw = new List<ActionRisbermeToDraw>();
@@ -577,8 +577,8 @@ namespace KRea.DrawingLibrary
 
         private void InitAncrageLiaisonToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            var actionsTirantLiaison = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionTirantLiaison3d, selectedPhase);
-            var actionsAncrageLiaison = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionAncrageLiaison, selectedPhase);
+            var actionsTirantLiaison = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.TirantLiaison3D, selectedPhase);
+            var actionsAncrageLiaison = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.AncrageLiaison, selectedPhase);
 
             //INITIALISER les AncragesLiaison (Actions 2D)
             ctx._ActionsAncrageLiaisonToDraw = new List<ActionAncrageLiaisonToDraw>();
@@ -626,7 +626,7 @@ namespace KRea.DrawingLibrary
 
         private void InitChargesTrapezoidalesToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            var actionsChargeTrapezoidales = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionChargeTrapezoidale, selectedPhase);
+            var actionsChargeTrapezoidales = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ChargesTrapezoidales, selectedPhase);
             var actionsChargeSurfacique3D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ChargeSurfacique3D, selectedPhase, true, false, true, null, false, ActiveProject.CurrentWall);
 
             //INITIALISER les Charges Trapezoidales
@@ -655,8 +655,8 @@ namespace KRea.DrawingLibrary
 
         private void InitForceLineaireToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            var actionsForceLineaire = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionForcePonctuelle3d, selectedPhase);
-            var actionsForceLineaire2D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionForceLineaire, selectedPhase);
+            var actionsForceLineaire = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ForcePonctuelle3D, selectedPhase);
+            var actionsForceLineaire2D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ForceLineaire, selectedPhase);
 
             //INITIALISER les Forces Ponctuelles
             ctx._ActionsForceLineaireToDraw = new List<ActionForceLineaireToDraw>();
@@ -724,10 +724,10 @@ namespace KRea.DrawingLibrary
 
         private void InitButonToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            var actionsButon2D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionButon, selectedPhase);
-            var actionsPoutre = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionPoutre3D, selectedPhase);
+            var actionsButon2D = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Buton, selectedPhase);
+            var actionsPoutre = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Poutre3D, selectedPhase);
             var actionsButon =
-                ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionButon3D, selectedPhase);
+                ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Buton3D, selectedPhase);
 
             //INITIALISER les Butons
             ctx._ActionsButonToDraw = new List<ActionButonToDraw>();
@@ -781,15 +781,15 @@ namespace KRea.DrawingLibrary
 
         private void InitTirantToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            var actionsTirant = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionTirant, selectedPhase);
-            actionsTirant.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionTirantScelle3D, selectedPhase));
+            var actionsTirant = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Tirant, selectedPhase);
+            actionsTirant.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.TirantScelle3D, selectedPhase));
 
             //INITIALISER les Tirants
             ctx._ActionsTirantToDraw = new List<ActionTirantToDraw>();
             foreach (var actionTirant in actionsTirant)
             {
                 var drawTirant = true;
-                if (actionTirant.TypeAction == EnumActions.ActionTirantScelle3D)
+                if (actionTirant.TypeAction == EnumActions.TirantScelle3D)
                 {
                     if (actionTirant is ActionTirantScelle3D tirant3D)
                     {
@@ -839,32 +839,32 @@ namespace KRea.DrawingLibrary
 
                     switch (act.TypeAction)
                     {
-                        case EnumActions.ActionSurchargeCaquot:
+                        case EnumActions.SurchargeCaquot:
                             var actionSurchargeCaquot = (ActionSurchargeCaquot)act;
                             if (actionSurchargeCaquot.ValeurSurcharge.Value != 0) valSurchage.Value = Math.Abs(actionSurchargeCaquot.ValeurSurcharge.Value);
                             break;
 
-                        case EnumActions.ActionSurchargeCaquotPhasage:
+                        case EnumActions.SurchargeCaquotPhasage:
                             var actionSurchargeCaquotPhasage = (ActionSurchargeCaquotPhasage)act;
                             if (actionSurchargeCaquotPhasage.ValeurSurcharge.Value != 0) valSurchage.Value = Math.Abs(actionSurchargeCaquotPhasage.ValeurSurcharge.Value);
                             break;
 
-                        case EnumActions.ActionSurchargeBoussinesq:
+                        case EnumActions.SurchargeBoussinesq:
                             var actionSurchargeWhito = (ActionSurchargeBoussinesq)act;
                             if (actionSurchargeWhito.ValeurSurcharge.Value != 0) valSurchage.Value = Math.Abs(actionSurchargeWhito.ValeurSurcharge.Value);
                             break;
 
-                        case EnumActions.ActionSurchargeGraux:
+                        case EnumActions.SurchargeGraux:
                             var actionSurchargeGraux = (ActionSurchargeGraux)act;
                             if (actionSurchargeGraux.ValeurSurcharge.Value != 0) valSurchage.Value = Math.Abs(actionSurchargeGraux.ValeurSurcharge.Value);
                             break;
 
-                        case EnumActions.ActionSurchargeCaquot3D:
+                        case EnumActions.SurchargeCaquot3D:
                             var actionSurchargeCaquot3D = (ActionSurchargeCaquot3D)act;
                             if (actionSurchargeCaquot3D.ValeurSurcharge.Value != 0) valSurchage.Value = Math.Abs(actionSurchargeCaquot3D.ValeurSurcharge.Value);
                             break;
 
-                        case EnumActions.ActionSurchargeBoussinesq3D:
+                        case EnumActions.SurchargeBoussinesq3D:
                             var actionSurchargeWhito3D = (ActionSurchargeBoussinesq3D)act;
                             if (actionSurchargeWhito3D.ValeurSurcharge.Value != 0) valSurchage.Value = Math.Abs(actionSurchargeWhito3D.ValeurSurcharge.Value);
                             break;
@@ -927,9 +927,9 @@ namespace KRea.DrawingLibrary
                 for (var i = 0; i < ctx._ActionsSurchargeToDraw.Count; i++)
                 {
                     var currAction = ctx._ActionsSurchargeToDraw[i];
-                    if (currAction.TypeAction != EnumActions.ActionSurchargeCaquot &&
-                        currAction.TypeAction != EnumActions.ActionSurchargeCaquot3D &&
-                        currAction.TypeAction != EnumActions.ActionSurchargeCaquotPhasage)
+                    if (currAction.TypeAction != EnumActions.SurchargeCaquot &&
+                        currAction.TypeAction != EnumActions.SurchargeCaquot3D &&
+                        currAction.TypeAction != EnumActions.SurchargeCaquotPhasage)
                     {
                         var distance = DataHelper.IsNullOrVoid(currAction.DistanceEcran) ? 0 : currAction.DistanceEcran.Value;
                         var largeur = (DataHelper.IsNullOrVoid(currAction.LargeurApplication) ? 0 : currAction.LargeurApplication.Value) + distance;
@@ -943,9 +943,9 @@ namespace KRea.DrawingLibrary
             for (var i = 0; i < ctx._ActionsSurchargeToDraw.Count; i++)
             {
                 var currAction = ctx._ActionsSurchargeToDraw[i];
-                if (currAction.TypeAction != EnumActions.ActionSurchargeCaquot &&
-                    currAction.TypeAction != EnumActions.ActionSurchargeCaquot3D &&
-                    currAction.TypeAction != EnumActions.ActionSurchargeCaquotPhasage)
+                if (currAction.TypeAction != EnumActions.SurchargeCaquot &&
+                    currAction.TypeAction != EnumActions.SurchargeCaquot3D &&
+                    currAction.TypeAction != EnumActions.SurchargeCaquotPhasage)
                 {
                     //Ponderer les valeurs a dessiner
                     var distance = !DataHelper.IsNullOrVoid(currAction.DistanceEcran) && currAction.DistanceEcran.Value != 0 ? currAction.DistanceEcran.Value : 0;
@@ -1048,7 +1048,7 @@ namespace KRea.DrawingLibrary
             if (resetValues)
                 ctx._LargeurRisbermeMax = new Data();
             var selectedPhase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[ActiveProject.SelectedPhaseIndex];
-            var actionsExcavations = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionExcavationEau, selectedPhase);
+            var actionsExcavations = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ExcavationEau, selectedPhase);
             if (actionsExcavations.Count > 0)
             {
                 actionsExcavations.RemoveAll(n => ((ActionExcavationEau)n).optionTalusRisberme == null || !((ActionExcavationEau)n).optionTalusRisberme.IsActif);
@@ -1069,7 +1069,7 @@ namespace KRea.DrawingLibrary
                         }
                     }
             }
-            var actionsRemblaiements = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRemblaiement, selectedPhase);
+            var actionsRemblaiements = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Remblaiement, selectedPhase);
             if (actionsRemblaiements.Count > 0)
             {
                 actionsRemblaiements.RemoveAll(n => ((ActionRemblaiement)n).optionTalusRisberme == null || !((ActionRemblaiement)n).optionTalusRisberme.IsActif);
@@ -1090,7 +1090,7 @@ namespace KRea.DrawingLibrary
                         }
                     }
             }
-                var actionsRemblaiement3Ds = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ActionRemblaiement3D, selectedPhase);
+                var actionsRemblaiement3Ds = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Remblaiement3D, selectedPhase);
                 if (actionsRemblaiement3Ds.Count > 0)
                 {
                     actionsRemblaiement3Ds.RemoveAll(n => ((ActionRemblaiement3D)n).optionTalusRisberme == null || !((ActionRemblaiement3D)n).optionTalusRisberme.IsActif);
@@ -1493,7 +1493,7 @@ namespace KRea.DrawingLibrary
                     var surFromogramme = ctx._ActionsSurchargeToDraw[i];
 
                     //Surcharge: Mesuree
-                    if (surFromogramme.TypeAction != EnumActions.ActionSurchargeCaquot)
+                    if (surFromogramme.TypeAction != EnumActions.SurchargeCaquot)
                     {
                         valeurMesuree = (surFromogramme.CoteApplication == EnumCoteParoi.Gauche ? -1 : 1)
                                         * (float)(surFromogramme.DistanceEcran.Value + surFromogramme.LargeurApplication.Value);
@@ -1779,7 +1779,7 @@ namespace KRea.DrawingLibrary
         private void DrawPousseeReduites(DonneesProjet donneesProjet)
         {
             var selectedPhase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[ActiveProject.SelectedPhaseIndex];
-            var actionsPousseeReduite = ActionHelper.GetAllActionsOfTypeAtPhase(donneesProjet.Phasage, EnumActions.ActionPousseeReduite, selectedPhase);
+            var actionsPousseeReduite = ActionHelper.GetAllActionsOfTypeAtPhase(donneesProjet.Phasage, EnumActions.PousseeReduite, selectedPhase);
 
             for (var i = 0; i < actionsPousseeReduite.Count; i++)
             {
@@ -1797,7 +1797,7 @@ namespace KRea.DrawingLibrary
 
             var proj = poussee.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject;
             IReadOnlyList<KReaAction> actionsBlindages = ActionHelper.GetAllActionsOfTypeAtPhase(proj.DonneesProjet1.Phasage,
-                EnumActions.ActionPoseBlindage,
+                EnumActions.PoseBlindage,
                 poussee.ParentPhase.ParentPhasage.GetPhasesOrderedByBranchHierarchy()[ActiveProject.SelectedPhaseIndex]);
 
             niveauPousseReduiteSup.CopyFrom(poussee.NiveauSuperieur);
@@ -1858,7 +1858,7 @@ namespace KRea.DrawingLibrary
         private void DrawBindages(DonneesProjet donneesProjet)
         {
             var selectedPhase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[ActiveProject.SelectedPhaseIndex];
-            var actionsPoseBlindages = ActionHelper.GetAllActionsOfTypeAtPhase(donneesProjet.Phasage, EnumActions.ActionPoseBlindage, selectedPhase);
+            var actionsPoseBlindages = ActionHelper.GetAllActionsOfTypeAtPhase(donneesProjet.Phasage, EnumActions.PoseBlindage, selectedPhase);
 
             for (var i = 0; i < actionsPoseBlindages.Count; i++)
             {
@@ -2024,75 +2024,75 @@ namespace KRea.DrawingLibrary
         {
             switch (action.TypeAction)
             {
-                case EnumActions.ActionSurchargeCaquot:
+                case EnumActions.SurchargeCaquot:
                     break;
 
-                case EnumActions.ActionPousseeReduite:
+                case EnumActions.PousseeReduite:
                     break;
 
                 case EnumActions.ActionSuppressionAppui:
                     break;
 
-                case EnumActions.ActionSurchargeBoussinesq:
+                case EnumActions.SurchargeBoussinesq:
                     break;
 
-                case EnumActions.ActionSurchargeGraux:
+                case EnumActions.SurchargeGraux:
                     break;
 
-                case EnumActions.ActionMoment:
+                case EnumActions.Moment:
                     if (avantEcran) return;
                     if (!ctx._ActionsMomentToDraw.Contains(action)) return;
                     _momentRenderer.DrawMoment((ActionMoment)action);
                     break;
 
-                case EnumActions.ActionChargeTrapezoidale:
+                case EnumActions.ChargesTrapezoidales:
                     break;
 
-                case EnumActions.ActionForceLineaire:
+                case EnumActions.ForceLineaire:
                     break;
 
-                case EnumActions.ActionExcavationEau:
+                case EnumActions.ExcavationEau:
                     if (!avantEcran) return;
                     if (!ctx._ActionsExcavationEauToDraw.Contains(action)) return;
                     _excavationEauRenderer.DrawExcavationEau((ActionExcavationEau)action);
                     break;
 
-                case EnumActions.ActionRemblaiement:
+                case EnumActions.Remblaiement:
                     if (!avantEcran) return;
                     if (!ctx._ActionsRemblaiementToDraw.Contains(action)) return;
                     DrawRemblaiement((ActionRemblaiement)action);
                     break;
 
-                case EnumActions.ActionRemblaiement3D:
+                case EnumActions.Remblaiement3D:
                     if (!avantEcran) return;
                     if (!ctx._ActionsRemblaiementToDraw.Contains(action)) return;
                     DrawRemblaiement3D((ActionRemblaiement3D)action);
                     break;
 
-                case EnumActions.ActionRisberme:
+                case EnumActions.Risberme:
                     break;
 
-                case EnumActions.ActionPoseBlindage:
+                case EnumActions.PoseBlindage:
                     break;
 
-                case EnumActions.ActionButon:
+                case EnumActions.Buton:
                     break;
 
-                case EnumActions.ActionTirant:
-                case EnumActions.ActionTirantScelle3D:
+                case EnumActions.Tirant:
+                case EnumActions.TirantScelle3D:
                     if (!avantEcran) return;
                     if (!ctx._ActionsTirantToDraw.Contains(action)) return;
                     _tirantRenderer.DrawTirant((ActionTirantToDraw)action);
                     break;
 
-                case EnumActions.ActionEncastrement:
+                case EnumActions.Encastrement:
                     if (avantEcran) return;
                     if (!ctx._ActionsEncastrementToDraw.Contains(action)) return;
                     DrawEncastrement((ActionEncastrement)action);
                     break;
 
-                case EnumActions.ActionAncrageLiaison:
-                case EnumActions.ActionTirantLiaison3d:
+                case EnumActions.AncrageLiaison:
+                case EnumActions.TirantLiaison3D:
                     if (avantEcran) return;
                     if (!ctx._ActionsAncrageLiaisonToDraw.Contains(action)) return;
                     _tirantLiaison3DRenderer.DrawAncrageLiaison((ActionAncrageLiaisonToDraw)action);
@@ -2105,13 +2105,13 @@ namespace KRea.DrawingLibrary
                     _actionHydrauliqueRenderer.DrawGradientHydraulique(donneesProjet, (ActionHydraulique)action);
                     break;
 
-                case EnumActions.ActionPousseeButeeImposee:
+                case EnumActions.PousseeButeeImposee:
                     if (avantEcran) return;
                     if (!ctx._ActionsPBImposeeToDraw.Contains(action)) return;
                     DrawPBImposee(donneesProjet, (ActionPousseeButeeImposee)action);
                     break;
 
-                case EnumActions.ActionPousseeButeeImposee3d:
+                case EnumActions.PousseeButeeImposee3D:
                     if (avantEcran) return;
                     if (!ctx._ActionsPBImposeeToDraw3D.Contains(action)) return;
                     DrawPBImposee3D(donneesProjet, (ActionPousseeButeeImposee3d)action);

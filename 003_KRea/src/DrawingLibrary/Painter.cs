@@ -176,7 +176,7 @@ namespace KRea.DrawingLibrary
             _ctx._ActionsEncastrementToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Encastrement, phaseSelectionnee, true, false, true);
             _ctx._ActionsExcavationEauToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ExcavationEau, phaseSelectionnee, true, false, true);
             _ctx._ActionsRemblaiementToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblaiement, phaseSelectionnee, true, false, true);
-            _ctx._ActionsRemblaiementToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblaiement3d, phaseSelectionnee, true, false, true));
+            _ctx._ActionsRemblaiementToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblaiement3D, phaseSelectionnee, true, false, true));
 
             _ctx._ActionsModifEcranToDraw = new List<ActionModificationEcran3D>();
             List<KReaAction> actionsModifEcran = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ModifEcran, phaseSelectionnee, true, false, true);
@@ -270,8 +270,8 @@ namespace KRea.DrawingLibrary
             List<KReaAction> actionBoussinesqsToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeBoussinesq, selectedPhase, true, false, true);
             List<KReaAction> actionGrauxToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeGraux, selectedPhase, true, false, true);
             List<KReaAction> actionSurchargeCaquotPhasageToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeCaquotPhasage, selectedPhase, true, false, true);
-            List<KReaAction> actionSurchargeCaquotPhasage3D = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeCaquotPhasage3D, selectedPhase, true, false, true);
-            List<KReaAction> actionSurchargeBoussinesqPhasage3D = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeBoussinesqPhasage3D, selectedPhase, true, false, true);
+            List<KReaAction> actionSurchargeCaquotPhasage3D = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeCaquot3D, selectedPhase, true, false, true);
+            List<KReaAction> actionSurchargeBoussinesqPhasage3D = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.SurchargeBoussinesq3D, selectedPhase, true, false, true);
 
             bool paroi1DessinCaquot = true, paroi2DessinCaquot = true;
             bool paroi1DessinSurcharge = true, paroi1DessinBoussinesq = true,
@@ -313,7 +313,7 @@ namespace KRea.DrawingLibrary
                 {
                     // Only these three action types can switch the flags. Every other type is only
                     // read against the flags as they stand.
-                    if (action.TypeAction == EnumActions.ExcavationEau || action.TypeAction == EnumActions.Remblaiement || action.TypeAction == EnumActions.Remblaiement3d)
+                    if (action.TypeAction == EnumActions.ExcavationEau || action.TypeAction == EnumActions.Remblaiement || action.TypeAction == EnumActions.Remblaiement3D)
                     {
                         actionsList.Insert(0, action);
                     }
@@ -370,7 +370,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.Remblaiement3d:
+                        case EnumActions.Remblaiement3D:
                             if (_ctx._ActionsRemblaiementToDraw.Contains(action))
                             {
                                 Actions3D.ActionRemblaiement3D actionR3D = (Actions3D.ActionRemblaiement3D)action;
@@ -465,7 +465,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.SurchargeCaquotPhasage3D:
+                        case EnumActions.SurchargeCaquot3D:
                             if (actionSurchargeCaquotPhasage3D.Contains(action))
                             {
                                 Actions3D.ActionSurchargeCaquot3D s3dCaquot = (Actions3D.ActionSurchargeCaquot3D)action;
@@ -483,7 +483,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.SurchargeBoussinesqPhasage3D:
+                        case EnumActions.SurchargeBoussinesq3D:
                             if (actionSurchargeBoussinesqPhasage3D.Contains(action))
                             {
                                 Actions3D.ActionSurchargeBoussinesq3D s3d = (Actions3D.ActionSurchargeBoussinesq3D)action;
@@ -576,13 +576,13 @@ namespace KRea.DrawingLibrary
                         case EnumActions.Moment:
                             break;
 
-                        case EnumActions.PressionTrapezoidale:
+                        case EnumActions.ChargesTrapezoidales:
                             break;
 
                         case EnumActions.ForceLineaire:
                             break;
 
-                        case EnumActions.Dalle3d:
+                        case EnumActions.Dalle3D:
                             break;
                     }
                 }
@@ -592,9 +592,9 @@ namespace KRea.DrawingLibrary
         private void InitActionDalleToDraw(Phase selectedPhase)
         {
             List<KReaAction> actionDallesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Dalle, selectedPhase, true, false, true);
-            List<KReaAction> actionDallesToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Dalle3d, selectedPhase, true, false, true);
-            List<KReaAction> actionRadierToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.RadierDalle3d, selectedPhase, true, false, true);
-            List<KReaAction> actionPoutreToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Poutre3d, selectedPhase, true, false, true);
+            List<KReaAction> actionDallesToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Dalle3D, selectedPhase, true, false, true);
+            List<KReaAction> actionRadierToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Radier3D, selectedPhase, true, false, true);
+            List<KReaAction> actionPoutreToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Poutre3D, selectedPhase, true, false, true);
 
             _ctx._ActionsDallesToDraw = new List<KReaAction>();
 
@@ -648,7 +648,7 @@ namespace KRea.DrawingLibrary
                 // real one.
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
                 {
-                    TypeAction = EnumActions.Poutre3d,
+                    TypeAction = EnumActions.Poutre3D,
                     TypeActivation = EnumActiverDesactiver.Activer,
                     CoteApplication = cote,
                     UserDefinedName = action3d.DisplayName
@@ -677,7 +677,7 @@ namespace KRea.DrawingLibrary
 
         private void InitAncrageLiaisonToDraw(Phase selectedPhase)
         {
-            List<KReaAction> actionAncrageLiaison3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.AncrageLiaison3D, selectedPhase, true, false, true);
+            List<KReaAction> actionAncrageLiaison3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.TirantLiaison3D, selectedPhase, true, false, true);
             List<KReaAction> actionAncrageLiaisonToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.AncrageLiaison, selectedPhase, true, false, true);
             _ctx._ActionsAncrageLiaisonToDraw = new List<ActionAncrageLiaisonToDraw>();
 
@@ -707,7 +707,7 @@ namespace KRea.DrawingLibrary
 
         private void InitChargesTrapezoidalesToDraw(Phase selectedPhase)
         {
-            List<KReaAction> actionChargesTrapezoidalesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.PressionTrapezoidale, selectedPhase, true, false, true);
+            List<KReaAction> actionChargesTrapezoidalesToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ChargesTrapezoidales, selectedPhase, true, false, true);
             // The 3D resultant pressures are fetched for the displayed wall only, through the last
             // argument.
             List<KReaAction> actionChargesTrapezoidales3DToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.PressionResultante3D, selectedPhase, true, false, true, null, false, MainForm.ActiveProject.CurrentWall);
@@ -731,7 +731,7 @@ namespace KRea.DrawingLibrary
 
         private void InitForceLineaireToDraw(DonneesProjet donneesProjet, Phase selectedPhase)
         {
-            List<KReaAction> actionForceLineaireToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ForcePonctuelle3d, selectedPhase, true, false, true);
+            List<KReaAction> actionForceLineaireToDraw3d = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ForcePonctuelle3D, selectedPhase, true, false, true);
             List<KReaAction> actionForceLineaireToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ForceLineaire, selectedPhase, true, false, true);
             _ctx._ActionsForceLineaireToDraw = new List<ActionForceLineaireToDraw>();
 
@@ -795,9 +795,9 @@ namespace KRea.DrawingLibrary
 
         private void InitButonToDraw(Phase selectedPhase)
         {
-            List<KReaAction> actionsButonDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Butons, selectedPhase, true, false, true);
-            List<KReaAction> actionButon3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Butons3D, selectedPhase, true, false, true);
-            List<KReaAction> actionBracon3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Bracon3d, selectedPhase, true, false, true);
+            List<KReaAction> actionsButonDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Buton, selectedPhase, true, false, true);
+            List<KReaAction> actionButon3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Buton3D, selectedPhase, true, false, true);
+            List<KReaAction> actionBracon3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Bracon3D, selectedPhase, true, false, true);
             _ctx._ActionsButonToDraw = new List<ActionButonToDraw>();
 
             foreach (KReaAction item in actionsButonDraw)
@@ -933,7 +933,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.SurchargeCaquotPhasage3D:
+                        case EnumActions.SurchargeCaquot3D:
                             Actions3D.ActionSurchargeCaquot3D sCaquot3D = (Actions3D.ActionSurchargeCaquot3D)action;
                             if (!(sCaquot3D.ValeurSurcharge.Value == 0))
                             {
@@ -941,7 +941,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
 
-                        case EnumActions.SurchargeBoussinesqPhasage3D:
+                        case EnumActions.SurchargeBoussinesq3D:
                             Actions3D.ActionSurchargeBoussinesq3D sBoussinesq3D = (Actions3D.ActionSurchargeBoussinesq3D)action;
                             if (!(sBoussinesq3D.ValeurSurcharge.Value == 0))
                             {
@@ -1018,7 +1018,7 @@ namespace KRea.DrawingLibrary
                 for (int i = 0; i < _ctx._ActionsSurchargeToDraw.Count; i++)
                 {
                     ActionSurchargeToDraw action = _ctx._ActionsSurchargeToDraw[i];
-                    if (action.TypeAction == EnumActions.SurchargeCaquot || action.TypeAction == EnumActions.SurchargeCaquotPhasage3D || action.TypeAction == EnumActions.SurchargeCaquotPhasage)
+                    if (action.TypeAction == EnumActions.SurchargeCaquot || action.TypeAction == EnumActions.SurchargeCaquot3D || action.TypeAction == EnumActions.SurchargeCaquotPhasage)
                     {
                         continue;
                     }
@@ -1040,7 +1040,7 @@ namespace KRea.DrawingLibrary
             {
                 ActionSurchargeToDraw action = _ctx._ActionsSurchargeToDraw[i];
                 // Every Caquot kind keeps the fixed half-drawing width set when it was created.
-                if (action.TypeAction == EnumActions.SurchargeCaquot || action.TypeAction == EnumActions.SurchargeCaquotPhasage3D || action.TypeAction == EnumActions.SurchargeCaquotPhasage)
+                if (action.TypeAction == EnumActions.SurchargeCaquot || action.TypeAction == EnumActions.SurchargeCaquot3D || action.TypeAction == EnumActions.SurchargeCaquotPhasage)
                 {
                     continue;
                 }
@@ -1219,7 +1219,7 @@ namespace KRea.DrawingLibrary
                 }
             }
 
-            List<KReaAction> actionRemblaiement3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblaiement3d, selectedPhase, true, false, true);
+            List<KReaAction> actionRemblaiement3dToDraw = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblaiement3D, selectedPhase, true, false, true);
             if (actionRemblaiement3dToDraw.Count > 0)
             {
                 actionRemblaiement3dToDraw.RemoveAll(n => ((Actions3D.ActionRemblaiement3D)n).OptionTalusRisberme == null || ((Actions3D.ActionRemblaiement3D)n).OptionTalusRisberme.IsActif == false);
@@ -2340,7 +2340,7 @@ namespace KRea.DrawingLibrary
                     DrawRemblaiement((ActionRemblaiement)action);
                     break;
 
-                case EnumActions.Remblaiement3d:
+                case EnumActions.Remblaiement3D:
                     if (!avantEcran)
                     {
                         break;
@@ -2358,7 +2358,7 @@ namespace KRea.DrawingLibrary
                 case EnumActions.PoseBlindage:
                     break;
 
-                case EnumActions.Butons:
+                case EnumActions.Buton:
                     break;
 
                 case EnumActions.Tirant:
@@ -2386,14 +2386,14 @@ namespace KRea.DrawingLibrary
                     DrawEncastrement((ActionEncastrement)action);
                     break;
 
-                case EnumActions.PressionTrapezoidale:
+                case EnumActions.ChargesTrapezoidales:
                     break;
 
                 case EnumActions.ForceLineaire:
                     break;
 
                 case EnumActions.AncrageLiaison:
-                case EnumActions.AncrageLiaison3D:
+                case EnumActions.TirantLiaison3D:
                     if (avantEcran)
                     {
                         break;

@@ -313,7 +313,7 @@ namespace KRea.PrintingLibrary
 	                (act.TypeAction == KReaAction.EnumActions.ActionVerificationGlobaleBallast || 
 	                 act.TypeAction == KReaAction.EnumActions.ActionVerificationGlobaleLongrinaEncastre || 
 	                 act.TypeAction == KReaAction.EnumActions.ActionVerificationGlobaleCaissonTirant)) 
-                || (ecran == Project.EnumEcran.Ecran2 && act.TypeAction == KReaAction.EnumActions.ActionExcavation);
+                || (ecran == Project.EnumEcran.Ecran2 && act.TypeAction == KReaAction.EnumActions.ExcavationEau);
 
         }
         

@@ -72,17 +72,17 @@ namespace KRea.PrintingLibrary
             _typeVerification = typeVerification;
             GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionOrdreHauban, out _needDisplayTirant, out _listeTirants);
             GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionOrdreButon, out _needDisplayButon, out _listeButons);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionAncrageLiaison, out _needDisplayAncrageLiaison, out _listeAncrageLiaison);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.AncrageLiaison, out _needDisplayAncrageLiaison, out _listeAncrageLiaison);
             GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionEncastrementMur, out _needDisplayEncastrement, out _listeEncastrements);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionSurchargeCaquot, out _needDisplaySurchargeCaquot, out _listeSurchargesCaquot);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionSurchargeBoussinesq, out _needDisplaySurchargeBoussinesq, out _listeSurchargesBoussinesq);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionSurchargeGraux, out _needDisplaySurchargeGraux, out _listeSurchargesGraux);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionChargeTrapezoidale, out _needDisplayChargesTrapezoidales, out _listeChargesTrapezoidales);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionForceLineaire, out _needDisplayForceLineaire, out _listeForcesLineaires);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionMoment, out _needDisplayMoment, out _listeMoments);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.SurchargeCaquot, out _needDisplaySurchargeCaquot, out _listeSurchargesCaquot);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.SurchargeBoussinesq, out _needDisplaySurchargeBoussinesq, out _listeSurchargesBoussinesq);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.SurchargeGraux, out _needDisplaySurchargeGraux, out _listeSurchargesGraux);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.ChargesTrapezoidales, out _needDisplayChargesTrapezoidales, out _listeChargesTrapezoidales);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.ForceLineaire, out _needDisplayForceLineaire, out _listeForcesLineaires);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.Moment, out _needDisplayMoment, out _listeMoments);
             GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionSurchargeLierne, out _needDisplayLierne, out _listeLiernes);
             GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionAppuiS01, out _needDisplayAppuiS, out _listeAppuis);
-            GetActionsSurchargeAncrage(KReaAction.EnumActions.ActionDalle, out _needDisplayDalle, out _listeDalles);
+            GetActionsSurchargeAncrage(KReaAction.EnumActions.Dalle, out _needDisplayDalle, out _listeDalles);
         }
 
         /// <summary>
@@ -133,27 +133,27 @@ namespace KRea.PrintingLibrary
             if(_needDisplayButon && !e.HasMorePages)
                 PrintDatas(e,KReaAction.EnumActions.ActionOrdreButon, _listeButons, out _needDisplayButon);
             if (_needDisplayAncrageLiaison && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionAncrageLiaison, _listeAncrageLiaison, out _needDisplayAncrageLiaison);
+                PrintDatas(e, KReaAction.EnumActions.AncrageLiaison, _listeAncrageLiaison, out _needDisplayAncrageLiaison);
             if (_needDisplayEncastrement && !e.HasMorePages)
                 PrintDatas(e, KReaAction.EnumActions.ActionEncastrementMur, _listeEncastrements, out _needDisplayEncastrement);
             if (_needDisplaySurchargeCaquot && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionSurchargeCaquot, _listeSurchargesCaquot, out _needDisplaySurchargeCaquot);
+                PrintDatas(e, KReaAction.EnumActions.SurchargeCaquot, _listeSurchargesCaquot, out _needDisplaySurchargeCaquot);
             if (_needDisplaySurchargeBoussinesq && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionSurchargeBoussinesq, _listeSurchargesBoussinesq, out _needDisplaySurchargeBoussinesq);
+                PrintDatas(e, KReaAction.EnumActions.SurchargeBoussinesq, _listeSurchargesBoussinesq, out _needDisplaySurchargeBoussinesq);
             if (_needDisplaySurchargeGraux && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionSurchargeGraux, _listeSurchargesGraux, out _needDisplaySurchargeGraux);
+                PrintDatas(e, KReaAction.EnumActions.SurchargeGraux, _listeSurchargesGraux, out _needDisplaySurchargeGraux);
             if (_needDisplayChargesTrapezoidales && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionChargeTrapezoidale, _listeChargesTrapezoidales, out _needDisplayChargesTrapezoidales);
+                PrintDatas(e, KReaAction.EnumActions.ChargesTrapezoidales, _listeChargesTrapezoidales, out _needDisplayChargesTrapezoidales);
             if (_needDisplayForceLineaire && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionForceLineaire, _listeForcesLineaires, out _needDisplayForceLineaire);
+                PrintDatas(e, KReaAction.EnumActions.ForceLineaire, _listeForcesLineaires, out _needDisplayForceLineaire);
             if (_needDisplayMoment && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionMoment, _listeMoments, out _needDisplayMoment);
+                PrintDatas(e, KReaAction.EnumActions.Moment, _listeMoments, out _needDisplayMoment);
             if (_needDisplayLierne && !e.HasMorePages)
                 PrintDatas(e, KReaAction.EnumActions.ActionSurchargeLierne, _listeLiernes, out _needDisplayLierne);
             if (_needDisplayAppuiS && !e.HasMorePages)
                 PrintDatas(e, KReaAction.EnumActions.ActionAppuiS01, _listeAppuis, out _needDisplayAppuiS);
             if (_needDisplayDalle && !e.HasMorePages)
-                PrintDatas(e, KReaAction.EnumActions.ActionDalle, _listeDalles, out _needDisplayDalle);
+                PrintDatas(e, KReaAction.EnumActions.Dalle, _listeDalles, out _needDisplayDalle);
            
             GC.Collect();
         }
@@ -199,26 +199,26 @@ namespace KRea.PrintingLibrary
         {
             listActions = new List<KReaAction>();
             List<KReaAction> lstAllActions;
-            if(enumActions==KReaAction.EnumActions.ActionSurchargeCaquot)
+            if(enumActions==KReaAction.EnumActions.SurchargeCaquot)
                 lstAllActions = GetAllSurchargesCaquot(_DonneesProjet.Phasage);
             else lstAllActions = _DonneesProjet.Phasage.GetAllActionsOfType(enumActions, false);
             foreach (var action in lstAllActions)
             {
                 if (!CheckActionActive(action))
                     continue;
-                if (action.TypeAction == KReaAction.EnumActions.ActionSurchargeBoussinesq &&
+                if (action.TypeAction == KReaAction.EnumActions.SurchargeBoussinesq &&
                     ((ActionSurchargeBoussinesq)action).ValeurSurcharge.Value == 0)
                 {
                     continue;
                 }
 
-                if (action.TypeAction == KReaAction.EnumActions.ActionSurchargeCaquotPhasage &&
+                if (action.TypeAction == KReaAction.EnumActions.SurchargeCaquotPhasage &&
                     ((ActionSurchargeCaquotForPrinting)action).ValeurSurcharge.Value == 0)
                 {
                     continue;
                 }
 
-                if (action.TypeAction == KReaAction.EnumActions.ActionSurchargeGraux &&
+                if (action.TypeAction == KReaAction.EnumActions.SurchargeGraux &&
                     ((ActionSurchargeGraux)action).ValeurSurcharge.Value == 0)
                 {
                     continue;
@@ -250,8 +250,8 @@ namespace KRea.PrintingLibrary
             {
                 foreach (var act in phase.Actions)
                 {
-                    if (act.TypeAction != KReaAction.EnumActions.ActionSurchargeCaquotPhasage && act.TypeAction != KReaAction.EnumActions.ActionExcavationEau
-                        && act.TypeAction != KReaAction.EnumActions.ActionRemblaiement)
+                    if (act.TypeAction != KReaAction.EnumActions.SurchargeCaquotPhasage && act.TypeAction != KReaAction.EnumActions.ExcavationEau
+                        && act.TypeAction != KReaAction.EnumActions.Remblaiement)
                         continue;
                     // Fresh objects are needed here because the previous phase's pair may already
                     // sit in listActions. Reusing them would overwrite rows that were already
@@ -268,7 +268,7 @@ namespace KRea.PrintingLibrary
                     }
                     // The first phase (index 0) keeps its initial ground levels, so only later
                     // excavations move the row's level.
-                    if (act.TypeAction == KReaAction.EnumActions.ActionExcavationEau && phase.IndexInOrderedPhaseList > 0)
+                    if (act.TypeAction == KReaAction.EnumActions.ExcavationEau && phase.IndexInOrderedPhaseList > 0)
                     {
                         if (act.CoteApplication == KReaAction.EnumCoteParoi.Aval)
                         {
@@ -281,7 +281,7 @@ namespace KRea.PrintingLibrary
                             actionAmont.ValeurSurcharge.Value = 0;
                         }
                     }
-                    if (act.TypeAction == KReaAction.EnumActions.ActionRemblaiement && phase.IndexInOrderedPhaseList > 0)
+                    if (act.TypeAction == KReaAction.EnumActions.Remblaiement && phase.IndexInOrderedPhaseList > 0)
                     {
                         if (act.CoteApplication == KReaAction.EnumCoteParoi.Aval)
                         {
@@ -294,7 +294,7 @@ namespace KRea.PrintingLibrary
                             actionAmont.ValeurSurcharge.Value = 0;
                         }
                     }
-                    if (act.TypeAction == KReaAction.EnumActions.ActionSurchargeCaquotPhasage)
+                    if (act.TypeAction == KReaAction.EnumActions.SurchargeCaquotPhasage)
                     {
                         if (act.CoteApplication == KReaAction.EnumCoteParoi.Aval)
                         {

@@ -190,8 +190,8 @@ namespace KRea.DrawingLibrary.Drawing2D
             }
 
             //Pressions pressiométriques et butées
-            List<KReaAction> actionsPBImposees = ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.Poussee_butee_imposee, false);
-            actionsPBImposees.AddRange(ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.Poussee_butee_imposee_3D, false));
+            List<KReaAction> actionsPBImposees = ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.PousseeButeeImposee, false);
+            actionsPBImposees.AddRange(ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.PousseeButeeImposee3D, false));
             foreach (ActionPousseeButeeImposee actionPBImposees in actionsPBImposees)
             {
                 foreach (PointPressionsImposees pint in actionPBImposees.PointsPressionImposees)

@@ -145,7 +145,7 @@ namespace KRea.DrawingLibrary.Drawing2D
 
             int numeroMur = CurrentProject.CurrentWall;
             // Water-excavation actions are only gathered for the current wall.
-            _ActionsHydrauliqueToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ACTION_EXCAVATION_EAU, selectedPhase, true, false, true, null, false, numeroMur));
+            _ActionsHydrauliqueToDraw.AddRange(ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ExcavationEau, selectedPhase, true, false, true, null, false, numeroMur));
 
             // Reset so the levels of a previously drawn phase are not kept when no action applies
             // now.
@@ -235,7 +235,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             // calcul pousée surfacique hydrostatique
 
             List<KReaAction> hydrauliques = ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.ActionHydraulique, false);
-            hydrauliques.AddRange(ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.ACTION_EXCAVATION_EAU, false));
+            hydrauliques.AddRange(ActionHelper.GetAllActionsOfType(donneesProjet.Phasage, EnumActions.ExcavationEau, false));
 
             foreach (KReaAction hydraulique in hydrauliques)
             {

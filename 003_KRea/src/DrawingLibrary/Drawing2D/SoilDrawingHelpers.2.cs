@@ -248,7 +248,7 @@ internal static class SoilDrawingHelpers {
 	/// </summary>
 	private static bool ExisteExcavationOuRemblaiementAfter(DonneesProjet donneesProjet, KReaAction action, KReaBusinessLibrary.Actions.EnumCoteParoi coteApplication, Drawing2DContext ctx) {
 		Phase parentPhase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[ctx.SelectedPhaseIndex];
-		List<KReaBusinessLibrary.Actions.KReaAction> actionsExcavation = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.Excavation, parentPhase, includeActionsForTheSelectedPhase: true, intoCalcul: false, selectedOnly: true);
+		List<KReaBusinessLibrary.Actions.KReaAction> actionsExcavation = ActionHelper.GetActionsFromInitialPhaseToPhase(donneesProjet.Phasage, EnumActions.ExcavationEau, parentPhase, includeActionsForTheSelectedPhase: true, intoCalcul: false, selectedOnly: true);
 
 		for (int i = actionsExcavation.Count - 1; i >= 0; i--) {
 			// Hash codes are compared to skip the action itself.

@@ -331,7 +331,7 @@ namespace KRea.DrawingLibrary.Drawing2D
         {
             Phase selectedPhase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[ctx.SelectedPhaseIndex];
             //Excavation
-            var actionsOfSameType = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Excavation, selectedPhase, true, false, true);
+            var actionsOfSameType = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.ExcavationEau, selectedPhase, true, false, true);
 
             for (int i = actionsOfSameType.Count - 1; i >= 0; i--)
             {
@@ -357,7 +357,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             }
 
             //Remblai
-            actionsOfSameType = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblai, selectedPhase, true, false, true);
+            actionsOfSameType = ActionHelper.GetActionsFromInitialPhaseToPhase(EnumActions.Remblaiement, selectedPhase, true, false, true);
             for (int i = actionsOfSameType.Count - 1; i >= 0; i--)
             {
                 if (actionsOfSameType[i].CoteApplication != coteApplication || actionsOfSameType[i].GetHashCode() == action.GetHashCode())

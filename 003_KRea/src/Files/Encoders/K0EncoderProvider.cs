@@ -32,30 +32,30 @@ namespace KRea.Files.Encoders
         {
             Encoders.Add(KReaAction.EnumActions.ExcavationEau, new ExcavationEauEncoder());
             Encoders.Add(KReaAction.EnumActions.Remblaiement, new RemblaiementEncoder());
-            Encoders.Add(KReaAction.EnumActions.ModifCouche, new ModifCoucheEncoder());
+            Encoders.Add(KReaAction.EnumActions.RedefinitionCouchesSols, new ModifCoucheEncoder());
             Encoders.Add(KReaAction.EnumActions.PousseeReduite, new PousseeReduiteEncoder());
-            Encoders.Add(KReaAction.EnumActions.Blindage, new BlindageEncoder());
-            Encoders.Add(KReaAction.EnumActions.ModifRaideur, new ModifRaideurEcranEncoder());
-            Encoders.Add(KReaAction.EnumActions.Rehausse, new RehausseEncoder());
-            Encoders.Add(KReaAction.EnumActions.ModifBetaD, new ModifBetaDEncoder());
+            Encoders.Add(KReaAction.EnumActions.PoseBlindage, new BlindageEncoder());
+            Encoders.Add(KReaAction.EnumActions.ModificationRaideurEcran, new ModifRaideurEcranEncoder());
+            Encoders.Add(KReaAction.EnumActions.RehausseEcran, new RehausseEncoder());
+            Encoders.Add(KReaAction.EnumActions.ModificationFacteurBetaD, new ModifBetaDEncoder());
             Encoders.Add(KReaAction.EnumActions.PousseeButeePoussee, new PousseButeeeImposeeEncoder());
             Encoders.Add(KReaAction.EnumActions.ActionHydraulique, new ActionHydrauliqueEncoder());
-            Encoders.Add(KReaAction.EnumActions.ActionMel, new ActionMelEncoder());
-            Encoders.Add(KReaAction.EnumActions.Caquot, new CaquotEncoder());
-            Encoders.Add(KReaAction.EnumActions.Boussinesq, new BoussinesqEncoder());
-            Encoders.Add(KReaAction.EnumActions.Graux, new GrauxEncoder());
+            Encoders.Add(KReaAction.EnumActions.CoefficientMEL, new ActionMelEncoder());
+            Encoders.Add(KReaAction.EnumActions.SurchargeCaquot, new CaquotEncoder());
+            Encoders.Add(KReaAction.EnumActions.SurchargeBoussinesq, new BoussinesqEncoder());
+            Encoders.Add(KReaAction.EnumActions.SurchargeGraux, new GrauxEncoder());
             Encoders.Add(KReaAction.EnumActions.Moment, new MomentEncoder());
-            Encoders.Add(KReaAction.EnumActions.Trapez, new TrapezEncoder());
+            Encoders.Add(KReaAction.EnumActions.ChargesTrapezoidales, new TrapezEncoder());
             Encoders.Add(KReaAction.EnumActions.Force, new ForceEncoder());
-            Encoders.Add(KReaAction.EnumActions.Surfacique, new AppuiSurfaciqueEncoder());
-            Encoders.Add(KReaAction.EnumActions.Liernes, new LierneEncoder());
+            Encoders.Add(KReaAction.EnumActions.AppuiSurfacique, new AppuiSurfaciqueEncoder());
+            Encoders.Add(KReaAction.EnumActions.Lierne, new LierneEncoder());
             Encoders.Add(KReaAction.EnumActions.Buton, new ButonEncoder());
             Encoders.Add(KReaAction.EnumActions.Tirant, new TirantEncoder());
             Encoders.Add(KReaAction.EnumActions.Encastrement, new EncastrementEncoder());
             Encoders.Add(KReaAction.EnumActions.Dalle, new DalleEncoder());
             Encoders.Add(KReaAction.EnumActions.AncrageLiaison, new AncrageLiaisonEncoder());
             Encoders.Add(KReaAction.EnumActions.Seisme, new SeismeEncoder());
-            Encoders.Add(KReaAction.EnumActions.Miverix, new MiverixEncoder());
+            Encoders.Add(KReaAction.EnumActions.OptionsMiverix, new MiverixEncoder());
         }
     }
 }

@@ -227,19 +227,19 @@ namespace KRea.Files.K0Codec
                     linesToWrite.Add($"{i + offset}");
 
                     if (verbrose) linesToWrite.Add("// Forces linéiques");
-                    WriteActionLinesk02(i, EnumActions.FORCE_LINEAIRE, numComb);
+                    WriteActionLinesk02(i, EnumActions.ForceLineaire, numComb);
 
                     if (verbrose) linesToWrite.Add("// Moments");
-                    WriteActionLinesk02(i, EnumActions.MOMENT, numComb);
+                    WriteActionLinesk02(i, EnumActions.Moment, numComb);
                    
                     if (verbrose) linesToWrite.Add("// Charges Trapézoidales");
-                    WriteActionLinesk02(i, EnumActions.CHARGE_TRAP, numComb);
+                    WriteActionLinesk02(i, EnumActions.ChargesTrapezoidales, numComb);
                    
                     if (verbrose) linesToWrite.Add("// Surcharges de Caquot");
-                    WriteActionLinesk02(i, EnumActions.SURCHARGE_CAQUOT, numComb);
+                    WriteActionLinesk02(i, EnumActions.SurchargeCaquot, numComb);
                   
                     if (verbrose) linesToWrite.Add("// Surcharges de Boussinesq");
-                    WriteActionLinesk02(i, EnumActions.SURCHARGE_BOUSS, numComb);
+                    WriteActionLinesk02(i, EnumActions.SurchargeBoussinesq, numComb);
                    
                     if (verbrose) linesToWrite.Add("// Surcharges de Graux");
                     WriteActionLinesk02(i, EnumActions.GRAUX, numComb);
@@ -319,7 +319,7 @@ namespace KRea.Files.K0Codec
                 {
                     switch (typeAction)
                     {
-                        case EnumActions.SURCHARGE_CAQUOT:
+                        case EnumActions.SurchargeCaquot:
                             // Each cast assumes the helper returned only actions of the requested
                             // concrete type; a mismatched item throws and the catch writes the
                             // error marker.
@@ -327,7 +327,7 @@ namespace KRea.Files.K0Codec
                             WritePsi<ActionSurchargeCaquotPhasage>(combinaisons, action, idOffset, comb);
                             break;
                             
-                        case EnumActions.SURCHARGE_BOUSS:
+                        case EnumActions.SurchargeBoussinesq:
                             var action_b = (ActionSurchargeBoussinesq)value;
                             WritePsi<ActionSurchargeBoussinesq>(combinaisons, action_b, idOffset, comb);
                             break;
@@ -337,17 +337,17 @@ namespace KRea.Files.K0Codec
                             WritePsi<ActionSurchargeGraux>(combinaisons, action_g, idOffset, comb);
                             break;
 
-                        case EnumActions.MOMENT:
+                        case EnumActions.Moment:
                             var action_m = (ActionMoment)value;
                             WritePsi<ActionMoment>(combinaisons, action_m, idOffset, comb);
                             break;
 
-                        case EnumActions.CHARGE_TRAP:
+                        case EnumActions.ChargesTrapezoidales:
                             var action_ctz = (ActionChargeTrapezoidale)value;
                             WritePsi<ActionChargeTrapezoidale>(combinaisons, action_ctz, idOffset, comb);
                             break;
 
-                        case EnumActions.FORCE_LINEAIRE:
+                        case EnumActions.ForceLineaire:
                             var action_fl = (ActionForceLineaire)value;
                             WritePsi<ActionForceLineaire>(combinaisons, action_fl, idOffset, comb);
                             break;

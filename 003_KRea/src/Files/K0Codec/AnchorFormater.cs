@@ -16,16 +16,16 @@ public static class AnchorFormater
     {
         switch (actionType)
         {
-            case EnumActions.PalplanchesAncrageSolide:
-            case EnumActions.TirantAncrage:
-            case EnumActions.TirantNappeBotte:
+            case EnumActions.Buton:
+            case EnumActions.Tirant:
+            case EnumActions.AncrageLiaison:
                 return new ForceAnchorFormater();
-            case EnumActions.ArmatureRacinairesAncrage:
+            case EnumActions.Encastrement:
                 return new MomentAnchorFormater();
-            case EnumActions.InclusionRigide:
+            case EnumActions.Lierne:
                 return new OrthoradialAnchorFormater();
-            case EnumActions.EntretoiseCanal:
-            case EnumActions.EntretoiseConsole:
+            case EnumActions.AppuiSurfacique:
+            case EnumActions.Dalle:
                 return new ForceAndMomentAnchorFormater();
             default:
                 // Any support type not listed above throws here, so adding a new support type to

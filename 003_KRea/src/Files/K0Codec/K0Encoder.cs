@@ -219,22 +219,22 @@ namespace KRea.Files.K0Codec
                _linesToWrite.Add($"{idPhase + offset}");
 
                if (_verbose) _linesToWrite.Add($"// Forces linéiques");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_FORCE_LINEAIRE, comb);
+               WriteActionLinesk02(idPhase, EnumActions.ForceLineaire, comb);
 
                if (_verbose) _linesToWrite.Add("// Moments");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_MOMENT, comb);
+               WriteActionLinesk02(idPhase, EnumActions.Moment, comb);
 
                if (_verbose) _linesToWrite.Add("// Charges Trapézoidales");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_CHARGE_TRAPEZOIDALE, comb);
+               WriteActionLinesk02(idPhase, EnumActions.ChargesTrapezoidales, comb);
 
                if (_verbose) _linesToWrite.Add("// Surcharges de Caquot");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_CAQUOT, comb);
+               WriteActionLinesk02(idPhase, EnumActions.SurchargeCaquotPhasage, comb);
 
                if (_verbose) _linesToWrite.Add("// Surcharges de Boussinesq");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_BOUSSINESQ, comb);
+               WriteActionLinesk02(idPhase, EnumActions.SurchargeBoussinesq, comb);
 
                if (_verbose) _linesToWrite.Add("// Surcharges de Graux");
-               WriteActionLinesk02(idPhase, EnumActions.ACTION_SURCHARGE_GRAUX, comb);
+               WriteActionLinesk02(idPhase, EnumActions.SurchargeGraux, comb);
 
                _linesToWrite.Add("0");
             }
@@ -299,27 +299,27 @@ namespace KRea.Files.K0Codec
 
                switch (typeAction)
                {
-                  case EnumActions.ACTION_SURCHARGE_CAQUOT:
+                  case EnumActions.SurchargeCaquotPhasage:
                      ActionSurchargeCaquotPhasage surfaceCaquot = (ActionSurchargeCaquotPhasage)action.value;
                      WritePsi(combinaisons, surfaceCaquot, idOffset, comb);
                      break;
-                  case EnumActions.ACTION_SURCHARGE_BOUSSINESQ:
+                  case EnumActions.SurchargeBoussinesq:
                      ActionSurchargeBoussinesq surfaceBoussinesq = (ActionSurchargeBoussinesq)action.value;
                      WritePsi(combinaisons, surfaceBoussinesq, idOffset, comb);
                      break;
-                  case EnumActions.ACTION_SURCHARGE_GRAUX:
+                  case EnumActions.SurchargeGraux:
                      ActionSurchargeGraux surfaceGraux = (ActionSurchargeGraux)action.value;
                      WritePsi(combinaisons, surfaceGraux, idOffset, comb);
                      break;
-                  case EnumActions.ACTION_MOMENT:
+                  case EnumActions.Moment:
                      ActionMoment Moment = (ActionMoment)action.value;
                      WritePsi(combinaisons, Moment, idOffset, comb);
                      break;
-                  case EnumActions.ACTION_CHARGE_TRAPEZOIDALE:
+                  case EnumActions.ChargesTrapezoidales:
                      ActionChargeTrapezoidale ChargeTrapez = (ActionChargeTrapezoidale)action.value;
                      WritePsi(combinaisons, ChargeTrapez, idOffset, comb);
                      break;
-                  case EnumActions.ACTION_FORCE_LINEAIRE:
+                  case EnumActions.ForceLineaire:
                      ActionForceLineaire LineLoad = (ActionForceLineaire)action.value;
                      WritePsi(combinaisons, LineLoad, idOffset, comb);
                      break;

@@ -220,9 +220,9 @@ namespace KRea.Files.Project3DCodec
             // Any action type without a matching enum throws NotSupportedException.
             return typeof(T) switch
             {
-                Type t when t == typeof(ActionSurchargeCaquot3D) => EnumActions.SURCHARGE_CAQUOT_3D,
-                Type t when t == typeof(ActionSurchargeBoussinesq3D) => EnumActions.SURCHARGE_BOUSSINESQ_3D,
-                Type t when t == typeof(ActionForcePonctuelle3D) => EnumActions.FORCE_PONCTUELLE_3D,
+                Type t when t == typeof(ActionSurchargeCaquot3D) => EnumActions.SurchargeCaquot3D,
+                Type t when t == typeof(ActionSurchargeBoussinesq3D) => EnumActions.SurchargeBoussinesq3D,
+                Type t when t == typeof(ActionForcePonctuelle3D) => EnumActions.ForcePonctuelle3D,
                 _ => throw new NotSupportedException(typeof(T).Name),
             };
         }

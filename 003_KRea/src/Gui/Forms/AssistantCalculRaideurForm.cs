@@ -77,13 +77,13 @@ namespace KRea.Gui.Forms
                 assistant.CheckIntegrity();
                 switch (typeAction)
                 {
-                    case EnumActions.ButonDynamique:
+                    case EnumActions.Buton:
                         InitButon(assistant);
                         break;
-                    case EnumActions.CalculCaracteristiqueTirant:
+                    case EnumActions.Tirant:
                         InitTirant(assistant);
                         break;
-                    case EnumActions.CalculRaideurAncrageLiaison:
+                    case EnumActions.AncrageLiaison:
                         InitAncrageLiaison(assistant);
                         break;
 
@@ -106,15 +106,15 @@ namespace KRea.Gui.Forms
             // reach the project assistant only through this call.
             switch (typeActionProjet)
             {
-                case EnumActions.ButonDynamique:
+                case EnumActions.Buton:
                     AssistantButon assistantB = (AssistantButon)assistantProjet;
                     assistantB.CopyFrom(_AssistantButon);
                     break;
-                case EnumActions.CalculCaracteristiqueTirant:
+                case EnumActions.Tirant:
                     AssistantTirant assistantT = (AssistantTirant)assistantProjet;
                     assistantT.CopyFrom(_AssistantTirant);
                     break;
-                case EnumActions.CalculRaideurAncrageLiaison:
+                case EnumActions.AncrageLiaison:
                     AssistantAncrageLiaison assistantA = (AssistantAncrageLiaison)assistantProjet;
                     assistantA.CopyFrom(_AssistantAncrageLiaison);
                     break;
@@ -225,8 +225,8 @@ namespace KRea.Gui.Forms
         {
             // Tp, F, Υ, σe and RU only exist for the tie-rod calculation, so both panels are shown
             // only for that action.
-            assistantTirantPanel.Visible = (typeAction == EnumActions.CalculCaracteristiqueTirant);
-            resultatTirantPanel.Visible = (typeAction == EnumActions.CalculCaracteristiqueTirant);
+            assistantTirantPanel.Visible = (typeAction == EnumActions.Tirant);
+            resultatTirantPanel.Visible = (typeAction == EnumActions.Tirant);
         }
 
         #endregion

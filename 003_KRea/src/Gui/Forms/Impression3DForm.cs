@@ -129,7 +129,7 @@ public partial class Impression3DForm : DialogForm
         }
 
         this.choixLiernesCheckedCombo.Properties.Items.Clear();
-        foreach (var lierne in KReaBusinessLibrary.ActionHelper.GetAllActionsOfType(project.DonneesProjet1.Phasage, KReaBusinessLibrary.Actions.EnumActions.ActionLierne3D).OfType<ActionLierne3D>())
+        foreach (var lierne in KReaBusinessLibrary.ActionHelper.GetAllActionsOfType(project.DonneesProjet1.Phasage, KReaBusinessLibrary.Actions.EnumActions.Lierne3D).OfType<ActionLierne3D>())
             this.choixLiernesCheckedCombo.Properties.Items.Add(lierne, lierne.DisplayName);
 
         this.resultatsLiernesCheckedCombo.Properties.Items.Clear();

@@ -73,7 +73,7 @@ public partial class MainForm
 				panel = new ApplicationMomentPanel((ActionMoment)action);
 				break;
 
-			case EnumActions.ChargeTrapezoidale:
+			case EnumActions.ChargesTrapezoidales:
 				panel = new ChargesTrapezoidalesSurEcranPanel((ActionChargeTrapezoidale)action);
 				break;
 
@@ -152,7 +152,7 @@ public partial class MainForm
 				panel = new EncastrementPanel((ActionEncastrement)action);
 				break;
 
-			case EnumActions.ModificationRaideur:
+			case EnumActions.ModificationRaideurEcran:
 				// The same action class gets a different panel depending on which program is
 				// running.
 				if (Configuration.ProgramName == Configuration.EnumProgram.Soutenement)
@@ -178,7 +178,7 @@ public partial class MainForm
 				break;
 
 			// Facteurs beta
-			case EnumActions.FacteurBetaD:
+			case EnumActions.ModificationFacteurBetaD:
 				panel = new ModificationFacteurBetaDPanel((ActionModificationFacteurBetaD)action);
 				break;
 
@@ -191,12 +191,12 @@ public partial class MainForm
 				panel = new PousseeButeeImposeePanel((ActionPousseeButeeImposee)action);
 				break;
 
-			case EnumActions.PousseeButeeImposee3d:
+			case EnumActions.PousseeButeeImposee3D:
 				panel = new PousseeButeeImposeePanel3d((ActionPousseeButeeImposee3d)action);
 				break;
 
 			// Poussée d'eau
-			case EnumActions.Hydraulique:
+			case EnumActions.ActionHydraulique:
 				panel = new HydrauliquePanel((ActionHydraulique)action);
 				break;
 
@@ -210,7 +210,7 @@ public partial class MainForm
 				break;
 
 			//Options Miverix
-			case EnumActions.OptionMiverix:
+			case EnumActions.OptionsMiverix:
 				panel = new OptionsMiverixPanel((ActionOptionMiverix)action);
 				break;
 

@@ -42,10 +42,10 @@ namespace KRea.Gui.Forms
             // InvalidCastException here.
             switch (action.TypeAction)
             {
-                case EnumActions.StableReduite:
+                case EnumActions.PousseeReduite:
                     newPanel = new PousseeReduitePanel((ActionPousseeReduite)action);
                     break;
-                case EnumActions.PressionMax:
+                case EnumActions.PressionMaximale:
                     newPanel = new PressionMaximalePanel((ActionPressionMaximale)action);
                     break;
                 case EnumActions.SurchargeCaquot:
@@ -61,7 +61,7 @@ namespace KRea.Gui.Forms
                 case EnumActions.Moment:
                     newPanel = new ApplicationMomentPanel((ActionMoment)action);
                     break;
-                case EnumActions.ChargeTrapezodale:
+                case EnumActions.ChargesTrapezoidales:
                     newPanel = new ChargesTrapezoidalesSurEcranPanel((ActionChargeTrapezoidale)action);
                     break;
                 case EnumActions.ForceLineaire:
@@ -76,7 +76,7 @@ namespace KRea.Gui.Forms
                 case EnumActions.ChargeSurfacique3D:
                     newPanel = new ChargeSurfaciquePanel3D((ChargeSurfacique3D)action);
                     break;
-                case EnumActions.Excavation:
+                case EnumActions.ExcavationEau:
                     newPanel = new ExcavationEauPanel((ActionExcavationEau)action);
                     break;
                 case EnumActions.Remblaiement:
@@ -142,19 +142,19 @@ namespace KRea.Gui.Forms
                 case EnumActions.RedefinitionCouchesSols:
                     newPanel = new RedefinitionCouchesSolsPanel((ActionRedefinitionCouchesSols)action);
                     break;
-                case EnumActions.ButeePousseeImposee:
+                case EnumActions.PousseeButeeImposee:
                     newPanel = new PousseeButeeImposeePanel((ActionPousseeButeeImposee)action);
                     break;
-                case EnumActions.Butee3dPousseeImposee:
+                case EnumActions.PousseeButeeImposee3D:
                     newPanel = new PousseeButeeImposeePanel3d((ActionPousseeButeeImposee3d)action);
                     break;
-                case EnumActions.Hydraulique:
+                case EnumActions.ActionHydraulique:
                     newPanel = new HydrauliquePanel((ActionHydraulique)action);
                     break;
                 case EnumActions.Hydraulique3D:
                     newPanel = new HydrauliquePanel3D((ActionHydraulique3D)action);
                     break;
-                case EnumActions.MaturiteEtPlanEnduitMel:
+                case EnumActions.CoefficientMEL:
                     newPanel = new CoefficientMelPanel((ActionCoefficientMEL)action);
                     break;
                 case EnumActions.TraitementRessortsKrantz:
@@ -163,13 +163,13 @@ namespace KRea.Gui.Forms
                 case EnumActions.Seisme:
                     newPanel = new ActionSeismePanel((ActionSeisme)action);
                     break;
-                case EnumActions.FacteursPartiels:
+                case EnumActions.CoefficientPartiel:
                     newPanel = new ActionCoefficientsPartielsPanel((ActionCoefficientPartiels)action);
                     break;
                 case EnumActions.Dalle3D:
                     newPanel = new DallePanel3D((ActionDalle3D)action);
                     break;
-                case EnumActions.ModificationEcran3d:
+                case EnumActions.ModificationEcran3D:
                     newPanel = new ModificationEcranPanel3d((ActionModificationEcran3D)action);
                     break;
                 case EnumActions.Bracon3D:
@@ -187,16 +187,16 @@ namespace KRea.Gui.Forms
                 case EnumActions.ForcePonctuelle3D:
                     newPanel = new ForcePonctuellePanel3D((ActionForcePonctuelle3D)action);
                     break;
-                case EnumActions.Buton3dMultiple:
+                case EnumActions.Buton3DMultiple:
                     newPanel = new Buton3DMultiplePanel((Buton3DMultiple)action);
                     break;
-                case EnumActions.TirantScelle3dMultiple:
+                case EnumActions.TirantScelle3DMultiple:
                     newPanel = new TirantScelle3DMultiplePanel((TirantScelle3DMultiple)action);
                     break;
-                case EnumActions.Poutre3dMultiple:
+                case EnumActions.Poutre3DMultiple:
                     newPanel = new Poutre3DMultiplePanel((Poutre3DMultiple)action);
                     break;
-                case EnumActions.ForcePonctuelle3dMultiple:
+                case EnumActions.ForcePonctuelle3DMultiple:
                     newPanel = new ForcePonctuelle3DMultiplePanel((ForcePonctuelle3DMultiple)action);
                     break;
             }

@@ -101,7 +101,7 @@ namespace KRea.PrintingLibrary.Factories
                 List<Phase> phases = new List<Phase>();
                 foreach (var phase in phasageLines)
                 {
-                    var lierneActions = ActionHelper.GetActionsActivesAtPhase(KReaBusinessLibrary.Actions.EnumActions.ActionLierne3D, phase, true);
+                    var lierneActions = ActionHelper.GetActionsActivesAtPhase(KReaBusinessLibrary.Actions.EnumActions.Lierne3D, phase, true);
                     var isPresent = lierneActions.Contains(lierne);
                     if (isPresent)
                     {

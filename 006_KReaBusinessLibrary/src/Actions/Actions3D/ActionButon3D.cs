@@ -145,7 +145,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
                 // Includes the strut itself as an argument; the list is then scanned for any other
                 // active strut on the same node pair.
                 IEnumerable<ActionButon3D> actions = ActionHelper.GetActionsActivesAtPhase(
-                        this.ParentPhase.ParentPhasage, EnumActions.ActionButon3D, this.ParentPhase, true, this)
+                        this.ParentPhase.ParentPhasage, EnumActions.Buton3D, this.ParentPhase, true, this)
                     .Cast<ActionButon3D>();
 
                 var oButons = actions.ToList();
@@ -252,7 +252,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         {
             // Collecte de toutes les actions éventuellement désactivables
             List<KReaAction> allActions = ActionHelper.GetActionsActivesAtPhase(
-                    this.ParentPhase.ParentPhasage, EnumActions.ActionButon3D, this.ParentPhase, true, this)
+                    this.ParentPhase.ParentPhasage, EnumActions.Buton3D, this.ParentPhase, true, this)
                 .OfType<KReaAction>()
                 .ToList();
 
@@ -266,7 +266,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
         private void InitInfos()
         {
-            this.TypeAction = EnumActions.ActionButon3D;
+            this.TypeAction = EnumActions.Buton3D;
             this.TypeActivation = EnumActiverDesactiver.Activer;
             this.InitDataMembers();
         }

@@ -198,7 +198,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         {
             // The list excludes this action itself, so a modification can only target another tie
             // rod still active at this phase.
-            var activeActions = ActionHelper.GetActionsActivesAtPhase(ParentPhase.ParentPhasage, EnumActions.ActionTirantLiaison3D, ParentPhase, true, this).OfType<KReaAction>().ToList();
+            var activeActions = ActionHelper.GetActionsActivesAtPhase(ParentPhase.ParentPhasage, EnumActions.TirantLiaison3D, ParentPhase, true, this).OfType<KReaAction>().ToList();
             if (ActionCible == null || !KReaAction.SearchActionInListDesactivableByGuid(activeActions, ActionCible.Identifiant))
             {
                 // The reference is cleared on failure, so a later save never keeps a link to an
@@ -222,7 +222,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         #region Autres Méthodes privées
         private void InitInfos()
         {
-            TypeAction = EnumActions.ActionTirantLiaison3D;
+            TypeAction = EnumActions.TirantLiaison3D;
             TypeActivation = EnumActiverDesactiver.Activer;
             InitDataMembers();
         }
@@ -295,7 +295,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             action.TypeActivation = EnumActiverDesactiver.Activer;
             action.Identifiant = Identifiant;
             action.CoteApplication = CoteApplication;
-            action.TypeAction = EnumActions.ActionTirantLiaison3D;
+            action.TypeAction = EnumActions.TirantLiaison3D;
 
 
             action.ModifierPrecontrainte = ModifierPrecontrainte;

@@ -38,13 +38,13 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         #region Constructeurs
         public ActionTirantScelle3D()
         {
-            TypeAction = EnumActions.ActionTirantScelle3D;
+            TypeAction = EnumActions.TirantScelle3D;
         }
 
         public ActionTirantScelle3D(Phase parentPhase)
             : base(parentPhase)
         {
-            TypeAction = EnumActions.ActionTirantScelle3D;
+            TypeAction = EnumActions.TirantScelle3D;
         }
         #endregion
 
@@ -132,7 +132,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
                 // Vérification que deux ancrages ne sont pas l'un au dessus de l'autre (même coordonnées) ou au même endroit
                 var anchors = ActionHelper
-                    .GetActionsActivesAtPhase(ParentPhase.ParentPhasage, EnumActions.ActionTirantScelle3D, ParentPhase, true, this)
+                    .GetActionsActivesAtPhase(ParentPhase.ParentPhasage, EnumActions.TirantScelle3D, ParentPhase, true, this)
                     .Cast<ActionTirantScelle3D>()
                     .ToList();
 

@@ -12,7 +12,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
         : KReaAction, IKReaActionMultiple
     {
         public List<ActionButon3DMultipleLine> Lines { get; set; } = new List<ActionButon3DMultipleLine>();
-        public EnumActions TypeActions => EnumActions.ActionButon3D;
+        public EnumActions TypeActions => EnumActions.Buton3D;
         public Buton3DMultiple() { }
         public Buton3DMultiple(Phase parentPhase)
             : this()

@@ -271,10 +271,10 @@ public class ActionsCoordinator
     {
         switch (action.TypeAction)
         {
-            case EnumActions.ActionButon3D:
+            case EnumActions.Buton3D:
                 return new ButonPopulator(Project, action, MeshContext);
 
-            case EnumActions.Bracon:
+            case EnumActions.Bracon3D:
                 return new BraconPopulator(action, MeshContext);
 
             case EnumActions.ChargeSurfacique3D:
@@ -289,27 +289,27 @@ public class ActionsCoordinator
             case EnumActions.ForcePonctuelle3D:
                 return new ForcePonctuellePopulator(action, MeshContext);
 
-            case EnumActions.ActionHydraulique3D:
+            case EnumActions.Hydraulique3D:
                 return new HydrauliquePopulator(action, MeshContext);
 
             case EnumActions.Lierne3D:
                 return new LiernePopulator(Project, action, MeshContext);
 
-            case EnumActions.ActionModificationEcran3D:
+            case EnumActions.ModificationEcran3D:
                 return new ModificationEcranPopulator(Project, action, MeshContext);
 
             case EnumActions.Poutre3D:
                 return new PoutrePopulator(action, MeshContext);
 
-            case EnumActions.ActionRadier3D:
+            case EnumActions.Radier3D:
                 return new RadierPopulator(Project, action, MeshContext,_actionToScreen);
 
             case EnumActions.Remblaiement3D:
                 return new RemblaiementPopulator(action, MeshContext);
 
-            case EnumActions.ActionTirantLiaison3D:
+            case EnumActions.TirantLiaison3D:
                 return new TirantLiaisonPopulator(Project, action, MeshContext);
-            case EnumActions.ActionTirantScelle3D:
+            case EnumActions.TirantScelle3D:
                 return new TirantScellePopulator(Project, action, MeshContext);
             default:
                 return null;

@@ -88,13 +88,13 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // Types not listed get an empty label string, but the mid-span label is still queued.
             switch (actionSurchargeToDraw.TypeAction)
             {
-                case EnumActions.Caquot:
+                case EnumActions.SurchargeCaquot:
                 case EnumActions.ActionAppliqueeCaquot:
                 case EnumActions.ActionSurEcran:
                     surchargeLabel = EnumLabelSurchargeToDraw.Caquot.LocalizedString();
                     break;
                 case EnumActions.ActionAppliqueeBoussinesq:
-                case EnumActions.Boussinesq:
+                case EnumActions.SurchargeBoussinesq:
                     surchargeLabel = EnumLabelSurchargeToDraw.Boussinesq.LocalizedString();
                     break;
                 case EnumActions.Graux_Piles_Palplanches:
@@ -123,7 +123,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // True for ActionSurEcran, Caquot and ActionAppliqueeCaquot. For these, the horizontal
             // extent comes from _xMin or _xMax below, so this half-width is used only to place the
             // value labels. Other types use LargeurApplication, or 0 when it is missing.
-            if (!(actionSurchargeToDraw.TypeAction != EnumActions.ActionSurEcran && actionSurchargeToDraw.TypeAction != EnumActions.Caquot)
+            if (!(actionSurchargeToDraw.TypeAction != EnumActions.ActionSurEcran && actionSurchargeToDraw.TypeAction != EnumActions.SurchargeCaquot)
                 || (actionSurchargeToDraw.TypeAction == EnumActions.ActionAppliqueeCaquot))
             {
                 LongueurParoiApplication = _ctx.LargeurZoneDessin / 2;
@@ -137,7 +137,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // Définition des coordonnées X des points de début de la surcharge    
             if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.CoteRemblai)
             {
-                if (actionSurchargeToDraw.TypeAction == EnumActions.ActionSurEcran || actionSurchargeToDraw.TypeAction == EnumActions.Caquot
+                if (actionSurchargeToDraw.TypeAction == EnumActions.ActionSurEcran || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                     || (actionSurchargeToDraw.TypeAction == EnumActions.ActionAppliqueeCaquot))
                 {
                     surphotoSupXAppeuil = _ctx._xMin;
@@ -151,7 +151,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             }
             else
             {
-                if (actionSurchargeToDraw.TypeAction == EnumActions.ActionSurEcran || actionSurchargeToDraw.TypeAction == EnumActions.Caquot
+                if (actionSurchargeToDraw.TypeAction == EnumActions.ActionSurEcran || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                     || (actionSurchargeToDraw.TypeAction == EnumActions.ActionAppliqueeCaquot))
                 {
                     surphotoSupXAppeuil = 0f;

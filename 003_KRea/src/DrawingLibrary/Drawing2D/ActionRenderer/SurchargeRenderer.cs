@@ -59,7 +59,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // The label names the calculation method; a type with no case gets an empty label.
             switch (actionSurchargeToDraw.TypeAction)
             {
-                case EnumActions.SurchargeLinéaireCaquot:
+                case EnumActions.SurchargeCaquot:
                     descriptionSurcharge = EnumLabelSurchargeToDraw.Caquot.LocalizedString();
                     break;
 
@@ -107,7 +107,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // Caquot linear, half-line and rectangular loads span half the drawing; other types
             // use their own width, or 0 if that width is missing.
             if (actionSurchargeToDraw.TypeAction == EnumActions.HalfLineSurchargeCaquot
-                || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireCaquot
+                || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                 || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeRectangulaire)
                 largeurDrawn = _ctx.LargeurZoneDessin / 2;
             else
@@ -119,7 +119,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Butons) // application côte butons
             {
                 if (actionSurchargeToDraw.TypeAction == EnumActions.HalfLineSurchargeCaquot
-                    || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireCaquot
+                    || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                     || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeRectangulaire)
                 {
                     startX = _ctx._xMin;
@@ -134,7 +134,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             else // application côté tirant 
             {
                 if (actionSurchargeToDraw.TypeAction == EnumActions.HalfLineSurchargeCaquot
-                    || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireCaquot
+                    || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                     || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeRectangulaire)
                 {
                     startX = 0;
@@ -165,7 +165,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             // dessiner le trait horizontal
             if (actionSurchargeToDraw.TypeAction == EnumActions.HalfLineSurchargeCaquot
-               || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireCaquot
+               || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeRectangulaire)
             {
                 _ctx._GraphicController.DrawLine(pen,
@@ -244,12 +244,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // dessiner les labels
             // décodage des clés du dictionnaire de définition 
             DrawingSettings.EnumEntityToDraw eEntityToDraw = DrawingSettings.EnumEntityToDraw.ChargeSurcharge;
-            if (actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireFoppl)
+            if (actionSurchargeToDraw.TypeAction == EnumActions.SurchargeGraux)
             {
                 eEntityToDraw = DrawingSettings.EnumEntityToDraw.ChargeSurcharge;
 
             }
-            else if (actionSurchargeToDraw.TypeAction == EnumActions.SurchargeLinéaireFoppl)
+            else if (actionSurchargeToDraw.TypeAction == EnumActions.SurchargeGraux)
             {
                 eEntityToDraw = DrawingSettings.EnumEntityToDraw.ChargeSurcharge;
 

@@ -50,45 +50,45 @@ namespace KRea.Files.K0Codec.Encoders
             Encoders = new()
             {
                 //Excavation, water
-                { EnumActions.EXCAVATION_EAU, new ExcavationEauEncoder() },
+                { EnumActions.ExcavationEau, new ExcavationEauEncoder() },
 
                 //Filling
-                { EnumActions.REMBLAIEMENT, new RemblaiementEncoder()},
+                { EnumActions.Remblaiement, new RemblaiementEncoder()},
 
                 //Soil modification
                 { EnumActions.MODIF_COUCHE, new ModifCoucheEncoder() },
 
                 //Reduced thrust
-                { EnumActions.POUSSEE_REDUITE, new PousseeReduiteEncoder() },
+                { EnumActions.PousseeReduite, new PousseeReduiteEncoder() },
 
                 //Blinding, Raideur (Stiffness), Rehaussage, Beta angle, Imposed butt thrust
                 { EnumActions.BLINDAGE, new BlindageEncoder() },
                 { EnumActions.MODIF_RAIDEUR_ECRAN, new ModifRaideurEcranEncoder() },
                 { EnumActions.REHAUSSE, new RehausseEncoder() },
-                { EnumActions.MODIF_BETAD, new ModifBetaDEncoder() },
-                { EnumActions.POUSSE_BUTEE_IMPOSEE, new PousseButeeeImposeeEncoder() },
+                { EnumActions.ModificationFacteurBetaD, new ModifBetaDEncoder() },
+                { EnumActions.PousseeButeeImposee, new PousseButeeeImposeeEncoder() },
 
                 //Uplift (Hydraulic (Eau), Mel)
-                { EnumActions.ACTION_HYDRAULIQUE, new ActionHydrauliqueEncoder() },
+                { EnumActions.ActionHydraulique, new ActionHydrauliqueEncoder() },
                 { EnumActions.ACTION_MEL, new ActionMelEncoder() },
 
                 //Stresses (charge linéique (Line surcharge), charge uniforme (Uniform surcharge), Graux, moment, Loi du trapèze (Trapez), forces (Forces linéaires), Pression (Uniform pressure), panneaux (slabs(Lierne, Dalle)), Appuis, Ancrages)
                 { EnumActions.CHARGE_LINEIQUE, new CaquotEncoder() },
                 { EnumActions.CHARGE_UNIFORME, new BoussinesqEncoder() },
-                { EnumActions.SURCHARGE_GRAUX, new GrauxEncoder() },
-                { EnumActions.MOMENT, new MomentEncoder() },
+                { EnumActions.SurchargeGraux, new GrauxEncoder() },
+                { EnumActions.Moment, new MomentEncoder() },
                 { EnumActions.LOI_TRAPEZE, new TrapezEncoder() },
-                { EnumActions.FORCE_LINEAIRE, new ForceEncoder() },
+                { EnumActions.ForceLineaire, new ForceEncoder() },
                 { EnumActions.UNIFORM_PRESSURE, new AppuiSurfaciqueEncoder() },
-                { EnumActions.LIERNE, new LierneEncoder() },
-                { EnumActions.BUTON, new ButonEncoder() },
-                { EnumActions.TIRANT, new TirantEncoder() },
-                { EnumActions.ENCASTREMENT, new EncastrementEncoder() },
-                { EnumActions.DALLE, new DalleEncoder() },
+                { EnumActions.Lierne, new LierneEncoder() },
+                { EnumActions.Buton, new ButonEncoder() },
+                { EnumActions.Tirant, new TirantEncoder() },
+                { EnumActions.Encastrement, new EncastrementEncoder() },
+                { EnumActions.Dalle, new DalleEncoder() },
                 { EnumActions.LIAISON, new AncrageLiaisonEncoder() },
 
                 //Seism
-                { EnumActions.SEISME, new SeismeEncoder() },
+                { EnumActions.Seisme, new SeismeEncoder() },
 
                 //Miverix
                 { EnumActions.COMPONENT_ROTATION, new MiverixEncoder() }

@@ -117,7 +117,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             // modification with a higher percentage than this one.
             for (int indexPhase = source.ParentPhase.IndexInOrderedPhaseList; indexPhase < phases.Count; indexPhase++)
             {
-                var listeAction = ActionHelper.GetListeDesActionsDuType(phases[indexPhase], EnumActions.ModificationRaideur);
+                var listeAction = ActionHelper.GetListeDesActionsDuType(phases[indexPhase], EnumActions.ModificationRaideurEcran);
 
                 if (listeAction.Count > 0)
                 {
@@ -155,7 +155,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 // current phase, looking for a lower percentage.
                 for (int indexPhase = 1; indexPhase <= source.ParentPhase.IndexInOrderedPhaseList; indexPhase++)
                 {
-                    var listeAction = ActionHelper.GetListeDesActionsDuType(phases[indexPhase], EnumActions.ModificationRaideur);
+                    var listeAction = ActionHelper.GetListeDesActionsDuType(phases[indexPhase], EnumActions.ModificationRaideurEcran);
                     if (listeAction.Count > 0)
                     {
                         foreach (ActionModificationRaideurEcran action in listeAction)

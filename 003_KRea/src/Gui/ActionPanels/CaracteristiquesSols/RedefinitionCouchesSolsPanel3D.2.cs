@@ -358,7 +358,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
             // Example: current side left and wall 2 match an action on both sides with wall 0, but
             // not one on the right side with wall 2.
             var actionPrec = ActionHelper
-                .GetListeDesActionsDuType(phasePrec, EnumActions.REDEFINITION_COUCHES_SOLS_3D, null)
+                .GetListeDesActionsDuType(phasePrec, EnumActions.RedefinitionCouchesSols3D, null)
                 .Cast<ActionRedefinitionCouchesSols3D>()
                 .Where(r => r.SolAModifier?.Identifiant == solRef.Identifiant
                          && (coteCourant == EnumCoteParoi.GaucheEtDroiteDansQuatrieme

@@ -336,7 +336,7 @@ public class RedefinitionCouchesSolsPanel3D : ActionPanel,
 
         // Candidats : actions de redéfinition de la phase N-1 qui modifient le même sol,
         // avec compatibilité côté et au moins un écran commun avec la config courante.
-        var candidates = ActionHelper.GetListeDesActionsDuType(phasePrecedente, EnumActions.RedefCouchesSols3D)
+        var candidates = ActionHelper.GetListeDesActionsDuType(phasePrecedente, EnumActions.RedefinitionCouchesSols3D)
             .Cast<ActionRedefinitionCouchesSols3D>()
             .Where(r => r.SolAModifier?.Identifiant == solRef.Identifiant
                      && (coteCourant == EnumCoteParoi.GaucheEtDroite

@@ -122,7 +122,7 @@ public partial class RemblaiementPanel : ActionPanel, IEventSink<KReaAction>
 
         // The side gets an error when the phase already holds a Rabattre or Remblai action on that
         // same side.
-        if (ActionHelper.ExisteAction(action.ParentPhase, EnumActions.Rabattre, action.CoteApplication, action) || ActionHelper.ExisteAction(action.ParentPhase, EnumActions.Remblai, action.CoteApplication, action))
+        if (ActionHelper.ExisteAction(action.ParentPhase, EnumActions.Rabattre, action.CoteApplication, action) || ActionHelper.ExisteAction(action.ParentPhase, EnumActions.Remblaiement, action.CoteApplication, action))
         {
             ctlCoteRemblaiRadio.SetError("RemblaiementPanel.CoteApplicationNonDisponible");
         }

@@ -119,7 +119,7 @@ namespace KRea.Gui.ActionPanels.Travaux
 
             // The chosen side is flagged as unavailable when the phase already has an excavation
             // or a fouille claquée on that side.
-            if (ActionHelper.ExisteAction(action.ParentPhase, EnumActions.Excavation, action.CoteApplication, action)
+            if (ActionHelper.ExisteAction(action.ParentPhase, EnumActions.ExcavationEau, action.CoteApplication, action)
                 ||
                 ActionHelper.ExisteAction(action.ParentPhase, EnumActions.FouilleClaquee, action.CoteApplication, action))
                 ctlCoteRemblaiRadio.SetError("RemblaiementPanel.CoteApplicationNonDisponible");

@@ -41,23 +41,23 @@ public class ActionCreationMenu : UserControl
     private static readonly (string Name, EnumActions[] Actions2D, EnumActions[] Actions3D)[] Groups =
     {
         ("Travaux",
-            new[] { EnumActions.Excavation, EnumActions.Remblaiement, EnumActions.PoseBlindage },
+            new[] { EnumActions.ExcavationEau, EnumActions.Remblaiement, EnumActions.PoseBlindage },
             new[] { EnumActions.Excavation3D, EnumActions.Remblaiement3D }),
         ("AncragesEcran",
             new[] { EnumActions.Tirant, EnumActions.Buton, EnumActions.Encastrement, EnumActions.Lierne, EnumActions.AppuiSurfacique, EnumActions.AncrageLiaison, EnumActions.Dalle },
             new[] { EnumActions.TirantScelle3D, EnumActions.TirantLiaison3D, EnumActions.Buton3D, EnumActions.Bracon3D, EnumActions.Lierne3D, EnumActions.Poutre3D, EnumActions.Dalle3D, EnumActions.Radier3D }),
         ("ChargementsForcesMoments",
-            new[] { EnumActions.SurchargeCaquot, EnumActions.SurchargeBoussinesq, EnumActions.SurchargeGraux, EnumActions.ForceLineaire, EnumActions.Moment, EnumActions.ChargeTrapezodale },
+            new[] { EnumActions.SurchargeCaquot, EnumActions.SurchargeBoussinesq, EnumActions.SurchargeGraux, EnumActions.ForceLineaire, EnumActions.Moment, EnumActions.ChargesTrapezoidales },
             new[] { EnumActions.SurchargeCaquot3D, EnumActions.SurchargeBoussinesq3D, EnumActions.ChargeSurfacique3D, EnumActions.ForcePonctuelle3D }),
         ("CaracteristiquesSols",
-            new[] { EnumActions.RedefinitionCouchesSols, EnumActions.ButeePousseeImposee, EnumActions.StableReduite },
-            new[] { EnumActions.RedefinitionCouchesSols3D, EnumActions.Butee3dPousseeImposee }),
+            new[] { EnumActions.RedefinitionCouchesSols, EnumActions.PousseeButeeImposee, EnumActions.PousseeReduite },
+            new[] { EnumActions.RedefinitionCouchesSols3D, EnumActions.PousseeButeeImposee3D }),
         ("Hydraulique",
-            new[] { EnumActions.Hydraulique },
+            new[] { EnumActions.ActionHydraulique },
             new[] { EnumActions.Hydraulique3D }),
         ("StructureEcran",
             new[] { EnumActions.ModificationRaideurEcran, EnumActions.AssistantCorrosion, EnumActions.RehausseEcran, EnumActions.ModificationFacteurBetaD },
-            new[] { EnumActions.ModificationEcran3d })
+            new[] { EnumActions.ModificationEcran3D })
     };
 
     private readonly FlowLayoutPanel _layout;
@@ -123,10 +123,10 @@ public class ActionCreationMenu : UserControl
         if (project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
             removed.AddRange(new[] { EnumActions.AncrageLiaison, EnumActions.Dalle });
         if (initialPhase)
-            removed.AddRange(new[] { EnumActions.PoseBlindage, EnumActions.RedefinitionCouchesSols, EnumActions.ButeePousseeImposee,
-                EnumActions.ChargeTrapezodale, EnumActions.ForceLineaire, EnumActions.Moment, EnumActions.SurchargeGraux });
+            removed.AddRange(new[] { EnumActions.PoseBlindage, EnumActions.RedefinitionCouchesSols, EnumActions.PousseeButeeImposee,
+                EnumActions.ChargesTrapezoidales, EnumActions.ForceLineaire, EnumActions.Moment, EnumActions.SurchargeGraux });
         else
-            removed.Add(EnumActions.StableReduite);
+            removed.Add(EnumActions.PousseeReduite);
 
         if (Configuration.ProgramName != Configuration.EnumProgram.PelviRen)
         {
@@ -134,7 +134,7 @@ public class ActionCreationMenu : UserControl
             return removed;
         }
         removed.AddRange(new[] { EnumActions.SurchargeGraux, EnumActions.Lierne, EnumActions.AppuiSurfacique, EnumActions.Dalle, EnumActions.PoseBlindage,
-            EnumActions.ButeePousseeImposee, EnumActions.StableReduite, EnumActions.ModificationRaideurEcran, EnumActions.RehausseEcran });
+            EnumActions.PousseeButeeImposee, EnumActions.PousseeReduite, EnumActions.ModificationRaideurEcran, EnumActions.RehausseEcran });
         if (initialPhase) removed.Add(EnumActions.SurchargeBoussinesq);
         // The beta.D factor only where a wall applies it.
         if (!project.DonneesProjet1.ProprietesEcran.AppliquerModificationFacteurBetaD
@@ -172,7 +172,7 @@ public class ActionCreationMenu : UserControl
     {
         switch (typeAction)
         {
-            case EnumActions.Excavation: return new ActionExcavationEau(phase);
+            case EnumActions.ExcavationEau: return new ActionExcavationEau(phase);
             case EnumActions.Remblaiement: return new ActionRemblaiement(phase, Project.ActiveProject.DonneesProjet1);
             case EnumActions.PoseBlindage: return new ActionPoseBlindage(phase);
             case EnumActions.Excavation3D: return new ActionExcavation3D(phase);
@@ -197,23 +197,23 @@ public class ActionCreationMenu : UserControl
             case EnumActions.SurchargeGraux: return new ActionSurchargeGraux(phase);
             case EnumActions.ForceLineaire: return new ActionForceLineaire(phase);
             case EnumActions.Moment: return new ActionMoment(phase);
-            case EnumActions.ChargeTrapezodale: return new ActionChargeTrapezoidale(phase);
+            case EnumActions.ChargesTrapezoidales: return new ActionChargeTrapezoidale(phase);
             case EnumActions.SurchargeCaquot3D: return new ActionSurchargeCaquot3D(phase);
             case EnumActions.SurchargeBoussinesq3D: return new ActionSurchargeBoussinesq3D(phase);
             case EnumActions.ChargeSurfacique3D: return new ChargeSurfacique3D(phase);
             case EnumActions.ForcePonctuelle3D: return new ActionForcePonctuelle3D(phase);
             case EnumActions.RedefinitionCouchesSols: return new ActionRedefinitionCouchesSols(phase);
-            case EnumActions.ButeePousseeImposee: return new ActionPousseeButeeImposee(phase);
-            case EnumActions.StableReduite: return new ActionPousseeReduite(phase);
+            case EnumActions.PousseeButeeImposee: return new ActionPousseeButeeImposee(phase);
+            case EnumActions.PousseeReduite: return new ActionPousseeReduite(phase);
             case EnumActions.RedefinitionCouchesSols3D: return new ActionRedefinitionCouchesSols3D(phase);
-            case EnumActions.Butee3dPousseeImposee: return new ActionPousseeButeeImposee3d(phase);
-            case EnumActions.Hydraulique: return new ActionHydraulique(phase);
+            case EnumActions.PousseeButeeImposee3D: return new ActionPousseeButeeImposee3d(phase);
+            case EnumActions.ActionHydraulique: return new ActionHydraulique(phase);
             case EnumActions.Hydraulique3D: return new ActionHydraulique3D(phase);
             case EnumActions.ModificationRaideurEcran:
             case EnumActions.AssistantCorrosion: return new ActionModificationRaideurEcran(phase);
             case EnumActions.RehausseEcran: return new ActionRehausseEcran(phase);
             case EnumActions.ModificationFacteurBetaD: return new ActionModificationFacteurBetaD(phase);
-            case EnumActions.ModificationEcran3d: return new ActionModificationEcran3D(phase);
+            case EnumActions.ModificationEcran3D: return new ActionModificationEcran3D(phase);
             default: return null;
         }
     }

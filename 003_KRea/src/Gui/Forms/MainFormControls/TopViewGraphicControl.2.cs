@@ -421,7 +421,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
         void DrawButons(Bounds bounds)
         {
-            var butons = GetActionsOfType(EnumActions.ActionButon3D);
+            var butons = GetActionsOfType(EnumActions.Buton3D);
             butons.AddRange(GetActionsOfType(EnumActions.BracingJack3D));
 
             foreach (var action in butons)

@@ -390,7 +390,7 @@ public class TopViewGraphicControl : UserControl
     /// </summary>
     private void DrawPoutres(Bounds bounds)
     {
-        var actions = GetActionsOfType(EnumActions.ActionPoutre);
+        var actions = GetActionsOfType(EnumActions.Poutre3D);
         actions.AddRange(GetActionsOfType(EnumActions.ActionPoutreMur));
 
         foreach (var action in actions)
@@ -430,7 +430,7 @@ public class TopViewGraphicControl : UserControl
 
     private void DrawBracons(Bounds bounds)
     {
-        var actions = GetActionsOfType(EnumActions.ActionBracon);
+        var actions = GetActionsOfType(EnumActions.Bracon3D);
         foreach (var action in actions)
         {
             if (action is ActionBracon3D anchor)
@@ -471,7 +471,7 @@ public class TopViewGraphicControl : UserControl
 
     private void DrawButons(Bounds bounds)
     {
-        var actions = GetActionsOfType(EnumActions.ActionButon);
+        var actions = GetActionsOfType(EnumActions.Buton);
         actions.AddRange(GetActionsOfType(EnumActions.ActionButonSchneebeli));
         foreach (var action in actions)
         {
@@ -546,7 +546,7 @@ public class TopViewGraphicControl : UserControl
 
     private void DrawSurcharges(Bounds bounds)
     {
-        var actions = GetActionsOfType(EnumActions.ActionSurchargeBoussinesq);
+        var actions = GetActionsOfType(EnumActions.SurchargeBoussinesq);
 
         foreach (ActionSurchargeBoussinesq3D boussinesq in actions)
         {

@@ -16,8 +16,8 @@ namespace KRea.PrintingLibrary.Components.Actions
     {
         public ActionSurchargeCaquotForPrinting() : base()
         {
-            // No action type is set, so the localized name comes from EnumActions.None.
-            TypeAction = EnumActions.None;
+            // No action type is set, so the localized name comes from EnumActions.NotSet.
+            TypeAction = EnumActions.NotSet;
 
             Niveau = new Data("z", EnumDataType.Level, false);
             ValeurSurcharge = new Data("q", EnumDataType.ForceLinearForceOrPressure, true);

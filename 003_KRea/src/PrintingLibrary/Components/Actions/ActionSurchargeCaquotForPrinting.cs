@@ -42,7 +42,7 @@ namespace KRea.PrintingLibrary.Components.Actions
         public ActionSurchargeCaquotForPrinting()
         {
             // Fixing the type here makes GetLocalizedActionName return the surcharge name.
-            this.TypeAction = EnumActions.Surcharge;
+            this.TypeAction = EnumActions.ACTION_SURCHARGE;
             this.Niveau = new Data("z", EnumDataType.LevelRef, false);
             this.ValeurSurcharge = new Data("q", EnumDataType.Surcharge, true);
         }

@@ -298,7 +298,7 @@ namespace KRea.PrintingLibrary.Components.Actions
         {
             return act.HasError || ((typeVerification == EnumTypeAffichage.ELS && (act.TypeAction == KReaBusinessLibrary.Actions.EnumActions.ACTION_COMBI ||
                                                                                    act.TypeAction == KReaBusinessLibrary.Actions.EnumActions.ACTION_SURCHARGE ||
-                                                                                   act.TypeAction == KReaBusinessLibrary.Actions.EnumActions.ACTION_SEISME)) || (ecran == Project.EnumEcran.Ecran2 &&
+                                                                                   act.TypeAction == KReaBusinessLibrary.Actions.EnumActions.Seisme)) || (ecran == Project.EnumEcran.Ecran2 &&
                                                                                                                                                                  act.TypeAction ==
                                                                                                                                                                  KReaBusinessLibrary.Actions.EnumActions.ACTION_ANCRAGE_RACINAGE));
         }

@@ -129,88 +129,88 @@ namespace KRea.PrintingLibrary.Components.Actions
             // read later by the constructor and DrawTab.
             switch (_enumAction)
             {
-                case EnumActions.ActionSurchargeCaquot:
+                case EnumActions.SurchargeCaquot:
                     _actionLibelle = ".ActionSurchargeCaquot";
                     SetPropertiesSurchargeCaquotToDisplay();
                     break;
-                case EnumActions.ActionSurchageBoussinesq:
+                case EnumActions.SurchargeBoussinesq:
                     _actionLibelle = ".ActionSurchargeBoussinesq";
                     SetPropertiesSurchargeBoussinesqToDisplay();
                     break;
-                case EnumActions.ActionSurchargeGraux:
+                case EnumActions.SurchargeGraux:
                     _actionLibelle = ".ActionSurchargeGraux";
                     SetPropertiesSurchargeGrauxToDisplay();
                     break;
-                case EnumActions.ActionSurchargeMoment:
+                case EnumActions.Moment:
                     _actionLibelle = ".ActionSurchargeMoment";
                     SetPropertiesMomentToDisplay();
                     break;
-                case EnumActions.ActionChargesTrapezoidales:
+                case EnumActions.ChargesTrapezoidales:
                     _actionLibelle = ".ActionChargesTrapezoidales";
                     SetPropertiesChargesTrapezoidalesToDisplay();
                     break;
-                case EnumActions.ActionForceLineaire:
+                case EnumActions.ForceLineaire:
                     _actionLibelle = ".ActionForceLineaire";
                     SetPropertiesForceLineaireToDisplay();
                     break;
-                case EnumActions.ActionButon:
+                case EnumActions.Buton:
                     _actionLibelle = ".ActionButon";
                     SetPropertiesButonToDisplay();
                     break;
-                case EnumActions.ActionTirant:
+                case EnumActions.Tirant:
                     _actionLibelle = ".ActionTirant";
                     SetPropertiesTirantToDisplay();
                     break;
-                case EnumActions.ActionEncastrement:
+                case EnumActions.Encastrement:
                     _actionLibelle = ".ActionEncastrement";
                     SetPropertiesEncastrementToDisplay();
                     break;
-                case EnumActions.ActionAncrageLiaison:
+                case EnumActions.AncrageLiaison:
                     _actionLibelle = ".ActionAncrageLiaison";
                     SetPropertiesAncrageLiaisonToDisplay();
                     break;
-                case EnumActions.ActionAppuiSurfacique:
+                case EnumActions.AppuiSurfacique:
                     _actionLibelle = ".ActionAppuiSurfacique";
                     SetPropertiesAppuiSurfaciqueToDisplay();
                     break;
-                case EnumActions.ActionLierne:
+                case EnumActions.Lierne:
                     _actionLibelle = ".ActionLierne";
                     SetPropertiesLierneToDisplay();
                     break;
-                case EnumActions.ActionDalle:
+                case EnumActions.Dalle:
                     _actionLibelle = ".ActionDalle";
                     SetPropertiesDalleToDisplay();
                     break;
-                case EnumActions.ActionTirantScelle3D:
+                case EnumActions.TirantScelle3D:
                     _actionLibelle = ".ActionTirantScelle3D";
                     SetPropertiesTirantScelle3DToDisplay();
                     break;
-                case EnumActions.ActionButon3D:
+                case EnumActions.Buton3D:
                     _actionLibelle = ".ActionButon3D";
                     SetPropertiesButon3DToDisplay();
                     break;
-                case EnumActions.ActionPoutre3D:
+                case EnumActions.Poutre3D:
                     _actionLibelle = ".ActionPoutre3D";
                     SetPropertiesPoutre3DToDisplay();
                     break;
-                case EnumActions.ActionLierne3D:
+                case EnumActions.Lierne3D:
                     _actionLibelle = ".ActionLierne3D";
                     SetPropertiesLierne3DToDisplay();
                     break;
-                case EnumActions.ActionDalle3D:
+                case EnumActions.Dalle3D:
                     _actionLibelle = ".ActionDalle3D";
                     SetPropertiesDalle3DToDisplay();
                     break;
-                case EnumActions.ActionRadier3D:
+                case EnumActions.Radier3D:
                     _actionLibelle = ".ActionRadier3D";
                     SetPropertiesRadier3DToDisplay();
                     break;
-                case EnumActions.ActionBracon3D:
+                case EnumActions.Bracon3D:
                     _actionLibelle = ".ActionBracon3D";
                     SetPropertiesBraconToDisplay();
                     break;
                 // These kinds have no column layout in this table.
-                case EnumActions.ActionNone:
+                case EnumActions.NotSet:
                 case EnumActions.ActionCommentaire:
                 case EnumActions.ActionImageCorrecteur:
                 case EnumActions.ActionSurchargeArcBoutementRenversement:

@@ -141,102 +141,102 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// both the suffix and PropertiesToDisplay untouched.
 		switch (_enumAction)
 		{
-			case EnumActions.ACTION_SURCHARGE_CAQUOT:
+			case EnumActions.SurchargeCaquotPhasage:
 				_actionLibelle = ".ActionSurchargeCaquot";
 				SetPropertiesSurchargeCaquotToDisplay();
 				break;
-			case EnumActions.ACTION_SURCHARGE_BOUSSINESQ:
+			case EnumActions.SurchargeBoussinesq:
 				_actionLibelle = ".ActionSurchargeBoussinesq";
 				SetPropertiesSurchargeBoussinesqToDisplay();
 				break;
-			case EnumActions.ACTION_SURCHARGE_GRAUX:
+			case EnumActions.SurchargeGraux:
 				_actionLibelle = ".ActionSurchargeGraux";
 				SetPropertiesSurchargeGrauxToDisplay();
 				break;
-			case EnumActions.ACTION_SURCHARGE_MOMENT:
+			case EnumActions.Moment:
 				_actionLibelle = ".ActionSurchargeMoment";
 				SetPropertiesMomentToDisplay();
 				break;
-			case EnumActions.ACTION_CHARGES_TRAPEZOIDALES:
+			case EnumActions.ChargesTrapezoidales:
 				_actionLibelle = ".ActionChargesTrapezoidales";
 				SetPropertiesChargesTrapezoidalesToDisplay();
 				break;
-			case EnumActions.ACTION_FORCE_LINEAIRE:
+			case EnumActions.ForceLineaire:
 				_actionLibelle = ".ActionForceLineaire";
 				SetPropertiesForceLineaireToDisplay();
 				break;
 			
-			case EnumActions.ACTION_BUTON:
+			case EnumActions.Buton:
 				_actionLibelle = ".ActionButon";
 				SetPropertiesButonToDisplay();
 				break;
             
-			case EnumActions.ACTION_TIRANT:
+			case EnumActions.Tirant:
 				_actionLibelle = ".ActionTirant";
 				SetPropertiesTirantToDisplay();
 				break;
 			
-			case EnumActions.ACTION_ENCASTREMENT:
+			case EnumActions.Encastrement:
 				_actionLibelle = ".ActionEncastrement";
 				SetPropertiesEncastrementToDisplay();
 				break;
 			
-			case EnumActions.ACTION_ANCRAGE_MUR_LIAISON:
+			case EnumActions.AncrageLiaison:
 				_actionLibelle = ".ActionAncrageLiaison";
 				SetPropertiesAncrageLiaisonToDisplay();
 				break;
 			
-			case EnumActions.ACTION_APPUI_SURFACIQUE:
+			case EnumActions.AppuiSurfacique:
 				_actionLibelle = ".ActionAppuiSurfacique";
 				SetPropertiesAppuiSurfaciqueToDisplay();
 				break;
 			
-			case EnumActions.ACTION_LIERNE:
+			case EnumActions.Lierne:
 				_actionLibelle = ".ActionLierne";
 				SetPropertiesLierneToDisplay();
 				break;
 			
-			case EnumActions.ACTION_DALLE:
+			case EnumActions.Dalle:
 				_actionLibelle = ".ActionDalle";
 				SetPropertiesDalleToDisplay();
 				break;
 			
-			case EnumActions.ACTION_TIRANT_SCELLE_3D:
+			case EnumActions.TirantScelle3D:
 				_actionLibelle = ".ActionTirantScelle3D";
 				SetPropertiesTirantScelle3DToDisplay();
 				break;
 			
-			case EnumActions.ACTION_BUTON_3D:
+			case EnumActions.Buton3D:
 				_actionLibelle = ".ActionButon3D";
 				SetPropertiesButon3DToDisplay();
 				break;
 			
-			case EnumActions.ACTION_POUTRE_3D:
+			case EnumActions.Poutre3D:
 				_actionLibelle = ".ActionPoutre3D";
 				SetPropertiesPoutre3DToDisplay();
 				break;
 			
-			case EnumActions.ACTION_LIERNE_3D:
+			case EnumActions.Lierne3D:
 				_actionLibelle = ".ActionLierne3D";
 				SetPropertiesLierne3DToDisplay();
 				break;
 			
-			case EnumActions.ACTION_DALLE_3D:
+			case EnumActions.Dalle3D:
 				_actionLibelle = ".ActionDalle3D";
 				SetPropertiesDalle3DToDisplay();
 				break;
 			
-			case EnumActions.ACTION_RADIER_3D:
+			case EnumActions.Radier3D:
 				_actionLibelle = ".ActionRadier3D";
 				SetPropertiesRadier3DToDisplay();
 				break;
 			
-			case EnumActions.ACTION_BRACON_3D:
+			case EnumActions.Bracon3D:
 				_actionLibelle = ".ActionBracon3D";
 				SetPropertiesBraconToDisplay();
 				break;
 			
-			case EnumActions.ACTION_TIRANT_LIAISON_3D:
+			case EnumActions.TirantLiaison3D:
 				_actionLibelle = ".ActionTirantLiaison3D";
 				SetPropertiesTirantLiaison3DToDisplay();
 				break;

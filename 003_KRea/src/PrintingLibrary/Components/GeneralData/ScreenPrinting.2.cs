@@ -34,7 +34,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
                 _sectionEcran.Add(new SectionEcran(item));
             }
             List<KReaAction> actionRehausses;
-            actionRehausses = ActionHelper.GetAllActionsOfType(DonneesProjet.Phasage, EnumActions.REHAUSSE_ECRAN, false);
+            actionRehausses = ActionHelper.GetAllActionsOfType(DonneesProjet.Phasage, EnumActions.RehausseEcran, false);
 
             // Each raising is inserted at index 0, so the raisings end up in front of the sections
             // in the reverse of the order the phasing returns them.

@@ -40,7 +40,7 @@ internal class ScreenPrinting : AElementPrinting
         }
 
         // Now Search For Rehausse Ecran Actions and updates stored information
-        var lActions = (DonneesProjet.Phasage.GetAllActionsOfType(EnumActions.ActionRehausseEcran));
+        var lActions = (DonneesProjet.Phasage.GetAllActionsOfType(EnumActions.RehausseEcran));
         foreach (var lAction in lActions)
         {
             var lActionRehausseEcran = (ActionRehausseEcran)lAction;

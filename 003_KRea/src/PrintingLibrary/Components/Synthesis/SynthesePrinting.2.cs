@@ -123,13 +123,13 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
         void SetPropertiesEffortAncrageToDisplay() {
             _tempNbCol = 0;
             _tempIndexCol = 0;
-            bool shouldReset = SetPropertiesEffortAncrageToDisplay<ActionAncrageLiaison>(EnumActions.ActionAncrageLiaison);
-            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionButon>(EnumActions.ActionButon);
-            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionEncastrement>(EnumActions.ActionEncastrement);
-            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionTirant>(EnumActions.ActionTirant);
-            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionLierne>(EnumActions.ActionLierne);
-            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionAppuiSurfacique>(EnumActions.ActionAppuiSurfacique);
-            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionDalle>(EnumActions.ActionDalle);
+            bool shouldReset = SetPropertiesEffortAncrageToDisplay<ActionAncrageLiaison>(EnumActions.AncrageLiaison);
+            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionButon>(EnumActions.Buton);
+            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionEncastrement>(EnumActions.Encastrement);
+            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionTirant>(EnumActions.Tirant);
+            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionLierne>(EnumActions.Lierne);
+            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionAppuiSurfacique>(EnumActions.AppuiSurfacique);
+            shouldReset = shouldReset && SetPropertiesEffortAncrageToDisplay<ActionDalle>(EnumActions.Dalle);
             CurrentColumnIndexTodraw = shouldReset ? -1 : CurrentColumnIndexTodraw + _tempNbCol;
         }
 

@@ -151,12 +151,12 @@ namespace KRea.PrintingLibrary.Components.Synthesis
             _effortColIndex = 0;
 
             var terminatedEnough = SetPropertiesEffortAncrageToDisplay<ActionAncrageLiaison>(EnumActions.ANCRAGE);
-            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionButon>(EnumActions.BUTON);
-            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionEncastrement>(EnumActions.ENCASTREMENT);
-            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionTirant>(EnumActions.TIRANT);
-            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionLierne>(EnumActions.LIERNE);
-            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionAppuiSurfacique>(EnumActions.APPUI_SURFACIQUE);
-            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionDalle>(EnumActions.DALLE);
+            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionButon>(EnumActions.Buton);
+            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionEncastrement>(EnumActions.Encastrement);
+            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionTirant>(EnumActions.Tirant);
+            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionLierne>(EnumActions.Lierne);
+            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionAppuiSurfacique>(EnumActions.AppuiSurfacique);
+            terminatedEnough = terminatedEnough && SetPropertiesEffortAncrageToDisplay<ActionDalle>(EnumActions.Dalle);
 
             if (terminatedEnough)
             {

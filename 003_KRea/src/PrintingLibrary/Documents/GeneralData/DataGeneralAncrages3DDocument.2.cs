@@ -56,10 +56,10 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             // The lists are captured once, at construction time. Later changes to the project
             // phasing do not reach this document.
-            GetActionsAncrage3D(EnumActions.TirantScell3D, out _needDisplayTirantScelle3D, out _listeTirantsScelle3D);
+            GetActionsAncrage3D(EnumActions.TirantScelle3D, out _needDisplayTirantScelle3D, out _listeTirantsScelle3D);
             GetActionsAncrage3D(EnumActions.TirantLiaison3D, out _needDisplayTirantLiaison3D, out _listeTirantsLiaison3D);
-            GetActionsAncrage3D(EnumActions.Butons3D, out _needDisplayButon3D, out _listeButons3D);
-            GetActionsAncrage3D(EnumActions.Bracons3D, out _needDisplayBracon, out _listeBracons);
+            GetActionsAncrage3D(EnumActions.Buton3D, out _needDisplayButon3D, out _listeButons3D);
+            GetActionsAncrage3D(EnumActions.Bracon3D, out _needDisplayBracon, out _listeBracons);
             GetActionsAncrage3D(EnumActions.Poutre3D, out _needDisplayPoutre3D, out _listePoutres3D);
             GetActionsAncrage3D(EnumActions.Lierne3D, out _needDisplayLierne3D, out _listeLiernes3D);
             GetActionsAncrage3D(EnumActions.Dalle3D, out _needDisplayDalle3D, out _listeDalles3D);
@@ -105,13 +105,13 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             // Once one table sets HasMorePages, every later table is skipped for this page and
             // picks up on the next one. This keeps the type order intact across pages.
             if (_needDisplayTirantScelle3D && !e.HasMorePages)
-                PrintDatas(e, EnumActions.TirantScell3D, _listeTirantsScelle3D, out _needDisplayTirantScelle3D);
+                PrintDatas(e, EnumActions.TirantScelle3D, _listeTirantsScelle3D, out _needDisplayTirantScelle3D);
             if (_needDisplayTirantLiaison3D && !e.HasMorePages)
                 PrintDatas(e, EnumActions.TirantLiaison3D, _listeTirantsLiaison3D, out _needDisplayTirantLiaison3D);
             if (_needDisplayButon3D && !e.HasMorePages)
-                PrintDatas(e, EnumActions.Butons3D, _listeButons3D, out _needDisplayButon3D);
+                PrintDatas(e, EnumActions.Buton3D, _listeButons3D, out _needDisplayButon3D);
             if (_needDisplayBracon && !e.HasMorePages)
-                PrintDatas(e, EnumActions.Bracons3D, _listeBracons, out _needDisplayBracon);
+                PrintDatas(e, EnumActions.Bracon3D, _listeBracons, out _needDisplayBracon);
             if (_needDisplayPoutre3D && !e.HasMorePages)
                 PrintDatas(e, EnumActions.Poutre3D, _listePoutres3D, out _needDisplayPoutre3D);
             if (_needDisplayLierne3D && !e.HasMorePages)

@@ -54,10 +54,10 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
         internal DataGeneralAncrages3DDocument(EnumTypeAffichage typeVerification)
         {
             _typeVerification = typeVerification;
-            GetActionsAncrage3D(EnumActions.TirantScellé3D, out _needDisplayTirantScelle3D, out _listeTirantsScelle3D);
+            GetActionsAncrage3D(EnumActions.TirantScelle3D, out _needDisplayTirantScelle3D, out _listeTirantsScelle3D);
             GetActionsAncrage3D(EnumActions.TirantLiaison3D, out _needDisplayTirantLiaison3D, out _listeTirantsLiaison3D);
             GetActionsAncrage3D(EnumActions.Buton3D, out _needDisplayButon3D, out _listeButons3D);
-            GetActionsAncrage3D(EnumActions.Bracon, out _needDisplayBracon, out _listeBracons);
+            GetActionsAncrage3D(EnumActions.Bracon3D, out _needDisplayBracon, out _listeBracons);
             GetActionsAncrage3D(EnumActions.Poutre3D, out _needDisplayPoutre3D, out _listePoutres3D);
             GetActionsAncrage3D(EnumActions.Lierne3D, out _needDisplayLierne3D, out _listeLiernes3D);
             GetActionsAncrage3D(EnumActions.Dalle3D, out _needDisplayDalle3D, out _listeDalles3D);
@@ -96,7 +96,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             // wait until the overflowing table finishes on a following page.
             if (_needDisplayTirantScelle3D && !e.HasMorePages)
             {
-                PrintDatas(e, EnumActions.TirantScellé3D, _listeTirantsScelle3D, out _needDisplayTirantScelle3D);
+                PrintDatas(e, EnumActions.TirantScelle3D, _listeTirantsScelle3D, out _needDisplayTirantScelle3D);
             }
 
             if (_needDisplayTirantLiaison3D && !e.HasMorePages)
@@ -109,7 +109,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             }
             if (_needDisplayBracon && !e.HasMorePages)
             {
-                PrintDatas(e, EnumActions.Bracon, _listeBracons, out _needDisplayBracon);
+                PrintDatas(e, EnumActions.Bracon3D, _listeBracons, out _needDisplayBracon);
             }
             if (_needDisplayPoutre3D && !e.HasMorePages)
             {

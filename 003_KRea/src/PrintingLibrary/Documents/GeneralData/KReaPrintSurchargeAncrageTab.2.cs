@@ -72,26 +72,26 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 ? ActiveProject.DonneesProjet1
                 : ActiveProject.DonneesProjet2;
             _typeVerification = typeVerification;
-            GetActionsSurchargeAncrage(EnumActions.ActionTirant, out _needDisplayTirant, out _listeTirants);
-            GetActionsSurchargeAncrage(EnumActions.ActionButon, out _needDisplayButon, out _listeButons);
-            GetActionsSurchargeAncrage(EnumActions.ActionAncrageLiaison, out _needDisplayAncrageLiaison,
+            GetActionsSurchargeAncrage(EnumActions.Tirant, out _needDisplayTirant, out _listeTirants);
+            GetActionsSurchargeAncrage(EnumActions.Buton, out _needDisplayButon, out _listeButons);
+            GetActionsSurchargeAncrage(EnumActions.AncrageLiaison, out _needDisplayAncrageLiaison,
                 out _listeAncrageLiaison);
-            GetActionsSurchargeAncrage(EnumActions.ActionEncastrement, out _needDisplayEncastrement,
+            GetActionsSurchargeAncrage(EnumActions.Encastrement, out _needDisplayEncastrement,
                 out _listeEncastrements);
-            GetActionsSurchargeAncrage(EnumActions.ActionSurchargeCaquot, out _needDisplaySurchargeCaquot,
+            GetActionsSurchargeAncrage(EnumActions.SurchargeCaquot, out _needDisplaySurchargeCaquot,
                 out _listeSurchargesCaquot);
-            GetActionsSurchargeAncrage(EnumActions.ActionSurchargeBoussinesq, out _needDisplaySurchargeBoussinesq,
+            GetActionsSurchargeAncrage(EnumActions.SurchargeBoussinesq, out _needDisplaySurchargeBoussinesq,
                 out _listeSurchargesBoussinesq);
-            GetActionsSurchargeAncrage(EnumActions.ActionSurchargeGraux, out _needDisplaySurchargeGraux,
+            GetActionsSurchargeAncrage(EnumActions.SurchargeGraux, out _needDisplaySurchargeGraux,
                 out _listeSurchargesGraux);
-            GetActionsSurchargeAncrage(EnumActions.ActionSurchargeTrapezoidal, out _needDisplayChargesTrapezoidales,
+            GetActionsSurchargeAncrage(EnumActions.ChargesTrapezoidales, out _needDisplayChargesTrapezoidales,
                 out _listeChargesTrapezoidales);
-            GetActionsSurchargeAncrage(EnumActions.ActionSurchargeLineic, out _needDisplayForceLineaire,
+            GetActionsSurchargeAncrage(EnumActions.ForceLineaire, out _needDisplayForceLineaire,
                 out _listeForcesLineaires);
-            GetActionsSurchargeAncrage(EnumActions.ActionSurchargeMoment, out _needDisplayMoment, out _listeMoments);
-            GetActionsSurchargeAncrage(EnumActions.ActionLierne, out _needDisplayLierne, out _listeLiernes);
+            GetActionsSurchargeAncrage(EnumActions.Moment, out _needDisplayMoment, out _listeMoments);
+            GetActionsSurchargeAncrage(EnumActions.Lierne, out _needDisplayLierne, out _listeLiernes);
             GetActionsSurchargeAncrage(EnumActions.ActionAppuiSimple, out _needDisplayAppuiS, out _listeAppuis);
-            GetActionsSurchargeAncrage(EnumActions.ActionDalle, out _needDisplayDalle, out _listeDalles);
+            GetActionsSurchargeAncrage(EnumActions.Dalle, out _needDisplayDalle, out _listeDalles);
         }
 
         /// <summary>
@@ -142,47 +142,47 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             DrawArea = CartoucheDrawAera;
 
             if (_needDisplayTirant && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionTirant, _listeTirants, out _needDisplayTirant);
+                PrintDatas(e, EnumActions.Tirant, _listeTirants, out _needDisplayTirant);
 
             if (_needDisplayButon && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionButon, _listeButons, out _needDisplayButon);
+                PrintDatas(e, EnumActions.Buton, _listeButons, out _needDisplayButon);
 
             if (_needDisplayAncrageLiaison && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionAncrageLiaison, _listeAncrageLiaison, out _needDisplayAncrageLiaison);
+                PrintDatas(e, EnumActions.AncrageLiaison, _listeAncrageLiaison, out _needDisplayAncrageLiaison);
 
             if (_needDisplayEncastrement && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionEncastrement, _listeEncastrements, out _needDisplayEncastrement);
+                PrintDatas(e, EnumActions.Encastrement, _listeEncastrements, out _needDisplayEncastrement);
 
             if (_needDisplaySurchargeCaquot && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionSurchargeCaquot, _listeSurchargesCaquot,
+                PrintDatas(e, EnumActions.SurchargeCaquot, _listeSurchargesCaquot,
                     out _needDisplaySurchargeCaquot);
 
             if (_needDisplaySurchargeBoussinesq && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionSurchargeBoussinesq, _listeSurchargesBoussinesq,
+                PrintDatas(e, EnumActions.SurchargeBoussinesq, _listeSurchargesBoussinesq,
                     out _needDisplaySurchargeBoussinesq);
 
             if (_needDisplaySurchargeGraux && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionSurchargeGraux, _listeSurchargesGraux,
+                PrintDatas(e, EnumActions.SurchargeGraux, _listeSurchargesGraux,
                     out _needDisplaySurchargeGraux);
 
             if (_needDisplayChargesTrapezoidales && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionSurchargeTrapezoidal, _listeChargesTrapezoidales,
+                PrintDatas(e, EnumActions.ChargesTrapezoidales, _listeChargesTrapezoidales,
                     out _needDisplayChargesTrapezoidales);
 
             if (_needDisplayForceLineaire && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionSurchargeLineic, _listeForcesLineaires, out _needDisplayForceLineaire);
+                PrintDatas(e, EnumActions.ForceLineaire, _listeForcesLineaires, out _needDisplayForceLineaire);
 
             if (_needDisplayMoment && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionSurchargeMoment, _listeMoments, out _needDisplayMoment);
+                PrintDatas(e, EnumActions.Moment, _listeMoments, out _needDisplayMoment);
 
             if (_needDisplayLierne && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionLierne, _listeLiernes, out _needDisplayLierne);
+                PrintDatas(e, EnumActions.Lierne, _listeLiernes, out _needDisplayLierne);
 
             if (_needDisplayAppuiS && !e.HasMorePages)
                 PrintDatas(e, EnumActions.ActionAppuiSimple, _listeAppuis, out _needDisplayAppuiS);
 
             if (_needDisplayDalle && !e.HasMorePages)
-                PrintDatas(e, EnumActions.ActionDalle, _listeDalles, out _needDisplayDalle);
+                PrintDatas(e, EnumActions.Dalle, _listeDalles, out _needDisplayDalle);
 
             // Forces a collection after each page, since every table builds a new grid per page.
             System.GC.Collect();
@@ -233,7 +233,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             // Caquot surcharges are rebuilt phase by phase instead of being read directly as
             // actions.
-            if (enumActions == EnumActions.ActionSurchargeCaquot)
+            if (enumActions == EnumActions.SurchargeCaquot)
                 tempList = GetAllSurchargesCaquot(_DonneesProjet.Phasage);
             else
                 tempList = ActionHelper.GetAllActionsOfType(_DonneesProjet.Phasage, enumActions, false);
@@ -243,7 +243,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 if (!CheckActionActive(action))
                     continue;
 
-                if (action.TypeAction == EnumActions.ActionSurchargeBoussinesq &&
+                if (action.TypeAction == EnumActions.SurchargeBoussinesq &&
                     ((ActionSurchargeBoussinesq)action).ValeurSurcharge.Value == 0)
                 {
                     continue;
@@ -252,13 +252,13 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 // Caquot entries come from GetAllSurchargesCaquot as
                 // ActionSurchargeCaquotPhasage-typed printing objects, so they are filtered by
                 // that type.
-                if (action.TypeAction == EnumActions.ActionSurchargeCaquotPhasage &&
+                if (action.TypeAction == EnumActions.SurchargeCaquotPhasage &&
                     ((ActionSurchargeCaquotForPrinting)action).ValeurSurcharge.Value == 0)
                 {
                     continue;
                 }
 
-                if (action.TypeAction == EnumActions.ActionSurchargeGraux &&
+                if (action.TypeAction == EnumActions.SurchargeGraux &&
                     ((ActionSurchargeGraux)action).ValeurSurcharge.Value == 0)
                 {
                     continue;
@@ -293,9 +293,9 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 foreach (var action in phase.Actions)
                 {
                     //on recherche toutes les actions qui jouent un rôle dans l'application d'une surcharge caquot
-                    if (action.TypeAction != EnumActions.ActionSurchargeCaquotPhasage &&
-                        action.TypeAction != EnumActions.ActionExcavationEau &&
-                        action.TypeAction != EnumActions.ActionRemblaiement)
+                    if (action.TypeAction != EnumActions.SurchargeCaquotPhasage &&
+                        action.TypeAction != EnumActions.ExcavationEau &&
+                        action.TypeAction != EnumActions.Remblaiement)
                         continue;
 
                     // Entry into a new phase: new objects are created, so entries already added to
@@ -314,7 +314,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
                     // Phase index 0 is skipped, so an excavation in the first phase does not reset
                     // the level.
-                    if (action.TypeAction == EnumActions.ActionExcavationEau && phase.IndexInOrderedPhaseList > 0)
+                    if (action.TypeAction == EnumActions.ExcavationEau && phase.IndexInOrderedPhaseList > 0)
                     {
                         if (action.CoteApplication == EnumCoteParoi.ParoiDeGauche)
                         {
@@ -330,7 +330,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         }
                     }
 
-                    if (action.TypeAction == EnumActions.ActionRemblaiement && phase.IndexInOrderedPhaseList > 0)
+                    if (action.TypeAction == EnumActions.Remblaiement && phase.IndexInOrderedPhaseList > 0)
                     {
                         if (action.CoteApplication == EnumCoteParoi.ParoiDeGauche)
                         {
@@ -346,7 +346,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         }
                     }
 
-                    if (action.TypeAction == EnumActions.ActionSurchargeCaquotPhasage)
+                    if (action.TypeAction == EnumActions.SurchargeCaquotPhasage)
                     {
                         if (action.CoteApplication == EnumCoteParoi.ParoiDeGauche)
                         {

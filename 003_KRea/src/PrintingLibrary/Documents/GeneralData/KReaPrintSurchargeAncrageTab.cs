@@ -86,7 +86,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
 
         // Tirants
         GetActionsSurchargeAncrage(EnumActions.Tirant, out _needDisplayTirant, out _listeTirants);
-        GetActionsSurchargeAncrage(EnumActions.Butons, out _needDisplayButon, out _listeButons);
+        GetActionsSurchargeAncrage(EnumActions.Buton, out _needDisplayButon, out _listeButons);
 
         GetActionsSurchargeAncrage(EnumActions.AncrageLiaison,
             out _needDisplayAncrageLiaison, out _listeAncrageLiaison);
@@ -109,7 +109,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
         GetActionsSurchargeAncrage(EnumActions.ForceLineaire,
             out _needDisplayForceLineaire, out _listeForcesLineaires);
 
-        GetActionsSurchargeAncrage(EnumActions.Moments,
+        GetActionsSurchargeAncrage(EnumActions.Moment,
             out _needDisplayMoment, out _listeMoments);
 
         GetActionsSurchargeAncrage(EnumActions.Lierne,
@@ -182,7 +182,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
 
         if (_needDisplayButon && !e.HasMorePages)
         {
-            PrintDatas(e, EnumActions.Butons, _listeButons, out _needDisplayButon);
+            PrintDatas(e, EnumActions.Buton, _listeButons, out _needDisplayButon);
         }
 
         if (_needDisplayAncrageLiaison && !e.HasMorePages)
@@ -222,7 +222,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
 
         if (_needDisplayMoment && !e.HasMorePages)
         {
-            PrintDatas(e, EnumActions.Moments, _listeMoments, out _needDisplayMoment);
+            PrintDatas(e, EnumActions.Moment, _listeMoments, out _needDisplayMoment);
         }
 
         if (_needDisplayLierne && !e.HasMorePages)

@@ -194,6 +194,6 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
             throw new CodecParsingException(state.CurrentLineIndex, CodecUtility.Localize("LEMNotCompatible"), ActionProperties);
         }
 
-        return (ActionCoefficientMEL)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.ActionCoefficientMEL);
+        return (ActionCoefficientMEL)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.CoefficientMEL);
     }
 }

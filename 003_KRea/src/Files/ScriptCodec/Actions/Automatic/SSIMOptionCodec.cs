@@ -88,7 +88,7 @@ namespace KRea.Files.ScriptCodec.Actions.Automatic
             
             parentPhase.UpdateActionsAutomatiques();
 
-            return (ActionOptionMiverix)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.OptionsEffortsSLS);
+            return (ActionOptionMiverix)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.OptionsMiverix);
         }
     }
 }

@@ -174,7 +174,7 @@ namespace KRea.Files.ScriptCodec.Actions.Automatic
         /// </summary>
         protected override ActionSeisme GetNewAction(IV5ScriptDecoderState state, Phase parentPhase)
         {
-            List<KReaAction> removed = parentPhase.Actions.Where(a => a.TypeAction == EnumActions.ActionPhaseSeisme).ToList();
+            List<KReaAction> removed = parentPhase.Actions.Where(a => a.TypeAction == EnumActions.Seisme).ToList();
             foreach (KReaAction action in removed) parentPhase.Actions.Remove(action);
 
             List<Phase> previousPhases = parentPhase.GetAllParentPhases(false);
@@ -182,12 +182,12 @@ namespace KRea.Files.ScriptCodec.Actions.Automatic
             // Links this phase to the last entry returned by GetAllParentPhases; this throws if
             // the list is empty.
             parentPhase.PreviousPhaseID = previousPhases[previousPhases.Count - 1].Identifiant;
-            parentPhase.Actions.RemoveAll(a => a.TypeAction == EnumActions.ActionPhaseSeisme);
+            parentPhase.Actions.RemoveAll(a => a.TypeAction == EnumActions.Seisme);
             parentPhase.Actions.AddRange(removed);
 
             // The cast fails if the action found is not an ActionSeisme, and seisme is null if
             // none is found.
-            ActionSeisme seisme = (ActionSeisme)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.CreerCalculDynamique);
+            ActionSeisme seisme = (ActionSeisme)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.Seisme);
             seisme.Update();
 
             return seisme;

@@ -163,7 +163,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Automatic
         {
             // THKS actions are taken out and re-added after the phase is made dynamic, so they end
             // up after every other action in the list.
-            var seismeAction = parentPhase.Actions.Where(a => a.TypeAction == EnumActions.THKS).ToList();
+            var seismeAction = parentPhase.Actions.Where(a => a.TypeAction == EnumActions.Seisme).ToList();
 
             foreach (var action in seismeAction)
             {
@@ -177,11 +177,11 @@ namespace KRea.Files.V5ScriptCodec.Actions.Automatic
             // chain would fail on the index-from-end lookup.
             parentPhase.PreviousPhaseID = previousPhases[^1].Identifiant;
 
-            parentPhase.Actions.RemoveAll(a => a.TypeAction == EnumActions.THKS);
+            parentPhase.Actions.RemoveAll(a => a.TypeAction == EnumActions.Seisme);
             parentPhase.Actions.AddRange(seismeAction);
             // The seismic action is assumed to already exist on the phase once it is dynamic; it
             // is looked up and refreshed rather than created here.
-            var newAction = (ActionSeisme)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.SEISM);
+            var newAction = (ActionSeisme)parentPhase.Actions.Find(a => a.TypeAction == EnumActions.Seisme);
             newAction.Update();
             return newAction;
         }

@@ -371,7 +371,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 List<KReaAction> actionsToUpdate = new();
                 // Only sheet walls and anchors active at the current phase are listed, so this
                 // list must be rebuilt whenever the phase changes.
-                actionsToUpdate.AddRange(ActionHelper.GetActionsActivesAtPhase(_currentPhase.ParentPhasage, EnumActions.Berlinoise, _currentPhase, true));
+                actionsToUpdate.AddRange(ActionHelper.GetActionsActivesAtPhase(_currentPhase.ParentPhasage, EnumActions.PoseBlindage, _currentPhase, true));
                 actionsToUpdate.AddRange(ActionHelper.GetActionsActivesAtPhase(_currentPhase.ParentPhasage, EnumActions.Tirant, _currentPhase, true));
 
 

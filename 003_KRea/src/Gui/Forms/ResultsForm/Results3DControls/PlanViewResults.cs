@@ -371,7 +371,7 @@ public partial class PlanViewResults : UserControl
 
         // Ties are taken from the selected phase's ParentPhasage.
         var availableLiernes = ActionHelper.GetAllActionsOfType(Phase.ParentPhasage,
-            EnumActions.ActionLierne3D, true);
+            EnumActions.Lierne3D, true);
         GuiTools.CreateComboBoxFromArray(_cmbActionLierne, availableLiernes.ToArray<object>(),
             availableLiernes.Select(l => l.DisplayName).ToArray());
         // No handler is attached yet, so the views are not switched here. The chart view is
@@ -460,7 +460,7 @@ public partial class PlanViewResults : UserControl
             // mettre à jour la grandeur résultat de la phase, le facteur d'échelle et le numéro du niveau
 
             var availableLiernes = ActionHelper.GetAllActionsOfType(Phase.ParentPhasage,
-                EnumActions.ActionLierne3D, true);
+                EnumActions.Lierne3D, true);
             UpdateLierneOptionAvailability(availableLiernes.Count > 0);
             var currentLierne = _cmbActionLierne.SelectedItemValue as ActionLierne3D;
             // The tie combo is rebuilt for the new phase without firing ActionLierneChanged. That
@@ -630,7 +630,7 @@ public partial class PlanViewResults : UserControl
 
         foreach (var phase in phases)
         {
-            var actions = ActionHelper.GetActionsActivesAtPhase(EnumActions.ActionLierne3D, phase, true, null);
+            var actions = ActionHelper.GetActionsActivesAtPhase(EnumActions.Lierne3D, phase, true, null);
             // A phase is kept only if the tie is among the ties active in that phase. For
             // deactivable actions with a TypeActivation other than Sans, the Identifiant of
             // ActionOriginelle is compared. If ActionOriginelle is null, the action's own

@@ -403,7 +403,7 @@ public class Result3DControl : UserControl
         // Otherwise it is hidden and forced back to Soil, so a stale structure choice cannot be
         // drawn.
         var lstPAI = ActionHelper.GetActionsActivesAtPhase(EnumActions.PAI, _currentPhase, true);
-        lstPAI.AddRange(ActionHelper.GetActionsActivesAtPhase(EnumActions.Radier, _currentPhase, true));
+        lstPAI.AddRange(ActionHelper.GetActionsActivesAtPhase(EnumActions.Radier3D, _currentPhase, true));
         if (lstPAI.Count > 0)
         {
             _grpStructure.Visible = true;

@@ -51,7 +51,7 @@ public abstract class ActionPopulatorBase
         var isFirstAction = true;
         if (Action is ActionDesactivable doubleActivation)
         {
-            isFirstAction = doubleActivation.TypeActivation == EnumActiverDesactiver.Activation;
+            isFirstAction = doubleActivation.TypeActivation == EnumActiverDesactiver.Activer;
             if (isFirstAction && doubleActivation.HasCurrentDoubleActivation)
             {
                 isFirstAction = doubleActivation.IsFakeActivation;
@@ -78,13 +78,13 @@ public abstract class ActionPopulatorBase
         {
             switch (doubleActivation.TypeActivation)
             {
-                case EnumActiverDesactiver.Activation:
+                case EnumActiverDesactiver.Activer:
                     State = ActionState.Active;
                     break;
-                case EnumActiverDesactiver.Modification:
+                case EnumActiverDesactiver.Modifier:
                     State = ActionState.Modified;
                     break;
-                case EnumActiverDesactiver.Desactivation:
+                case EnumActiverDesactiver.Desactiver:
                     State = ActionState.Deleted;
                     break;
             }

@@ -220,7 +220,7 @@ public class ActionsCoordinator
                         if (actionMultiple is
                             {
                                 HasCurrentDoubleActivation: true,
-                                TypeActivation: EnumActiverDesactiver.Activation
+                                TypeActivation: EnumActiverDesactiver.Activer
                             })
                         {
                             // La première action sur la phase n'a pas de montage, pour la suite il faut récupérer l'action fictive
@@ -254,7 +254,7 @@ public class ActionsCoordinator
                         HasCurrentDoubleActivation: true,
                     } 
                     doubleActivation and ActionDesactivable{
-                        TypeActivation: EnumActiverDesactiver.Activation
+                        TypeActivation: EnumActiverDesactiver.Activer
                     } actionActivable)
                 {
                     if (!actionsActivationDictionary.ContainsKey(phase.Identifiant))

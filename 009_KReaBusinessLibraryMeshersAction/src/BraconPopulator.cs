@@ -27,7 +27,7 @@ internal class BraconPopulator : ActionPopulatorBase
         var bracon = _bracon3D;
         // For a modification or deactivation the geometry comes from the original action, so the
         // points match the ones already in the mesh.
-        if (bracon.TypeActivation != EnumActiverDesactiver.Activation)
+        if (bracon.TypeActivation != EnumActiverDesactiver.Activer)
         {
             bracon = _bracon3D.ActionOriginelle as ActionBracon3D;
         }

@@ -29,7 +29,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             ActionButon3D butonAction = _butonAction;
             // An activation or deactivation action carries no geometry of its own, so the nodes
             // are read from the original action.
-            if (_butonAction.TypeActivation != EnumActiverDesactiver.Rien)
+            if (_butonAction.TypeActivation != EnumActiverDesactiver.Activer)
                 butonAction = (_butonAction.ActionOriginelle as ActionButon3D);
             _point1 = ScreenCoordinateToVec3.ConvertToVec3(butonAction.Noeud1, Tag, _butonAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
             _point2 = ScreenCoordinateToVec3.ConvertToVec3(butonAction.Noeud2, Tag, _butonAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);

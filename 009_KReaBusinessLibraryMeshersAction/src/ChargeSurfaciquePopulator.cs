@@ -28,7 +28,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             _walls = project.Structure3D.GetWalls();
             _chargeSurfacique = (ChargeSurfacique3D)kReaAction;
             ChargeSurfacique3D action = _chargeSurfacique;
-            if (action.TypeActivation != EnumActiverDesactiver.Rien)
+            if (action.TypeActivation != EnumActiverDesactiver.Activer)
                 action = (ChargeSurfacique3D)action.ActionOriginelle;
             // The levels come from the original action so a deactivation uses the same band as the
             // load it removes.
@@ -39,7 +39,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
         public override void AddGeometriesToStructure()
         {
             ChargeSurfacique3D actionSurfacique = _chargeSurfacique;
-            if (actionSurfacique.TypeActivation != EnumActiverDesactiver.Rien)
+            if (actionSurfacique.TypeActivation != EnumActiverDesactiver.Activer)
                 actionSurfacique = (ChargeSurfacique3D)actionSurfacique.ActionOriginelle;
             List<WallStructure> walls = _walls;
             if (!actionSurfacique.EstTousLesEcrans)
@@ -85,7 +85,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                             mesherResults.PopulatedSurfaceForces.Add(id, surfaceForce);
                         }
 
-                        if (_chargeSurfacique.TypeActivation == EnumActiverDesactiver.Rien)
+                        if (_chargeSurfacique.TypeActivation == EnumActiverDesactiver.Activer)
                         {
                             surfaceForce.Qz += GetValeurMoyenneAtZ(_chargeSurfacique, quad.Centroid3D.Z);
                             surfaceForce.Betaz += GetGradientVertical(_chargeSurfacique);
@@ -95,7 +95,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                             ChargeSurfacique3D? actionCible = _chargeSurfacique.ActionCible as ChargeSurfacique3D;
                             // A swap adds the new load and subtracts the target's; a plain
                             // deactivation only subtracts the target's.
-                            if (_chargeSurfacique.TypeActivation == EnumActiverDesactiver.ActiverDesactiver)
+                            if (_chargeSurfacique.TypeActivation == EnumActiverDesactiver.Modifier)
                             {
                                 surfaceForce.Qz += GetValeurMoyenneAtZ(_chargeSurfacique, quad.Centroid3D.Z);
                                 surfaceForce.Betaz += GetGradientVertical(_chargeSurfacique);

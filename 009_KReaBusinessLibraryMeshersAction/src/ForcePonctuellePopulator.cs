@@ -25,7 +25,7 @@ internal class ForcePonctuellePopulator : ActionPopulatorBase {
 		var originalAction = _forcePonctuelleAction;
 		// For any activation type other than Activation the position comes from the originating
 		// action, so every stage of the load resolves to the same point.
-		if (originalAction.TypeActivation != EnumActiverDesactiver.Activation)
+		if (originalAction.TypeActivation != EnumActiverDesactiver.Activer)
 			originalAction = (ActionForcePonctuelle3D)originalAction.ActionOriginelle;
 		_point = ScreenCoordinateToVec3.ConvertToVec3(originalAction.Noeud, Tag, originalAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject);
 		if (IsFirstAction()) {

@@ -25,7 +25,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
         public override void AddGeometriesToStructure()
         {
             var tirantLiaisonAction = _tirantLiaisonAction;
-            if (tirantLiaisonAction.TypeActivation != EnumActiverDesactiver.Active)
+            if (tirantLiaisonAction.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 // A deactivation action takes its end points from the action that created the rod.
                 tirantLiaisonAction = _tirantLiaisonAction.ActionOriginelle as ActionTirantLiaison3D;

@@ -32,7 +32,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
         public override void AddGeometriesToStructure()
         {
             var tirantScelleAction = _tirantScelleAction;
-            if (tirantScelleAction.TypeActivation != EnumActiverDesactiver.Active)
+            if (tirantScelleAction.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 // A deactivation action reads the head position from the action that created the
                 // anchor.
@@ -93,7 +93,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
         {
             // The wall's horizontal normal is its direction rotated by 90 degrees, then
             // normalised; two wall nodes at one place give a zero length.
-            var wall = _walls[(_tirantScelleAction.TypeActivation != EnumActiverDesactiver.Active
+            var wall = _walls[(_tirantScelleAction.TypeActivation != EnumActiverDesactiver.Activer
                 ? _tirantScelleAction.ActionOriginelle as ActionTirantScelle3D
                 : _tirantScelleAction).Noeud.NumeroEcran];
             var x1 = wall.Node1.X.Value;
@@ -107,7 +107,7 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             var v = ey / length;
 
             var tirantScelleAction = _tirantScelleAction;
-            if (tirantScelleAction.TypeActivation != EnumActiverDesactiver.Active)
+            if (tirantScelleAction.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 tirantScelleAction = _tirantScelleAction.ActionOriginelle as ActionTirantScelle3D;
             }

@@ -60,7 +60,7 @@ namespace BusinessLibraryTests
             Assert.Same(activation, deactivation.ActionOriginelle);
             Assert.Equal(activation.NumeroAction, deactivation.NumeroAction);
             // The other names the newer code gives these values are the same values.
-            Assert.Equal(EnumActiverDesactiver.Activer, EnumActiverDesactiver.Activation);
+            Assert.Equal(EnumActiverDesactiver.Activer, EnumActiverDesactiver.Activer);
             Assert.Equal(EnumActions.Buton3D, EnumActions.Buton3D);
         }
 

@@ -57,7 +57,7 @@ namespace FilesTests
             mesh.PhasageResults[phase.Identifiant].TieRods.Add(tirant);
 
             // A Caquot surcharge of 10 on all the walls from phase 1.
-            var caquot = new ActionSurchargeCaquot3D(phase) { TypeActivation = EnumActiverDesactiver.Debut };
+            var caquot = new ActionSurchargeCaquot3D(phase) { TypeActivation = EnumActiverDesactiver.Activer };
             caquot.ValeurSurcharge.Value = 10;
             caquot.NiveauApplication.Value = 0;
             phase.Actions.Add(caquot);

@@ -152,7 +152,7 @@ namespace KRea.Files.Project3DCodec
                 {
                     // The first Debut occurrence in parent-to-child order wins; later occurrences
                     // of the same NumeroAction are ignored.
-                    if (act.TypeActivation == EnumActiverDesactiver.Debut && !seen.ContainsKey(act.NumeroAction))
+                    if (act.TypeActivation == EnumActiverDesactiver.Activer && !seen.ContainsKey(act.NumeroAction))
                     {
                         seen.Add(act.NumeroAction, act);
                     }
@@ -194,8 +194,8 @@ namespace KRea.Files.Project3DCodec
 
                 var newVal = act.TypeActivation switch
                 {
-                    EnumActiverDesactiver.Debut => GetQ(act),  // permanent: always set
-                    EnumActiverDesactiver.Desactivation => 0d,       // removed
+                    EnumActiverDesactiver.Activer => GetQ(act),  // permanent: always set
+                    EnumActiverDesactiver.Desactiver => 0d,       // removed
                     _ => prev                       // other value: no change
                 };
 

@@ -23,7 +23,7 @@ namespace KRea.Files.Project3DCodec
                 foreach (T act in ActionHelper.GetListeDesActionsDuType(
                                      phase, GetEnumAction<T>(), null).Cast<T>())
                 {
-                    if (act.TypeActivation == EnumActiverDesactiver.TypeActivantAuSystemeConstruction &&
+                    if (act.TypeActivation == EnumActiverDesactiver.Activer &&
                         !dict.ContainsKey(act.NumeroAction))
                     {
                         dict.Add(act.NumeroAction, act);
@@ -55,9 +55,9 @@ namespace KRea.Files.Project3DCodec
                 // nothing is written.
                 double qCurrent = act.TypeActivation switch
                 {
-                    EnumActiverDesactiver.TypeActivantAuSystemeConstruction => GetQ(act),  // active en construction
-                    EnumActiverDesactiver.TypeActivantAuSystemeExploitation => GetQ(act),  // s'active plus tard
-                    EnumActiverDesactiver.TypeDesactive => 0.0,  // désactivée DEFINITIVEMENT
+                    EnumActiverDesactiver.Activer => GetQ(act),  // active en construction
+                    EnumActiverDesactiver.Activer => GetQ(act),  // s'active plus tard
+                    EnumActiverDesactiver.Desactiver => 0.0,  // désactivée DEFINITIVEMENT
                     _ => qPrev
                 };
 

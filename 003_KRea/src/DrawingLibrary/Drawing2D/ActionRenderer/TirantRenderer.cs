@@ -99,7 +99,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             Pen penLongue;
             // The dashed style is used only for a deactivated anchor with zero prestress in the
             // selected phase.
-            if (actionTirantToDraw.TypeActivation == EnumActiverDesactiver.Desactive
+            if (actionTirantToDraw.TypeActivation == EnumActiverDesactiver.Desactiver
                 && actionTirantToDraw.Precontrainte.Value == 0
                 && actionTirantToDraw.ParentPhase.IndexInOrderedPhaseList == ActiveProject.SelectedPhaseIndex)
             {

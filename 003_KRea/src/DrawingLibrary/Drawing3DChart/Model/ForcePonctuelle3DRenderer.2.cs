@@ -15,7 +15,7 @@ public class ForcePonctuelle3DRenderer : IAction3DRenderer<ActionForcePonctuelle
 
         // A deactivating action is drawn at the position of the action it switches off, when that
         // action is known.
-        if (action.TypeActivation == EnumActiverDesactiver.Desactive && action.ActionOriginelle != null)
+        if (action.TypeActivation == EnumActiverDesactiver.Desactiver && action.ActionOriginelle != null)
         {
             renderAction = (ActionForcePonctuelle3D)action.ActionOriginelle;
         }

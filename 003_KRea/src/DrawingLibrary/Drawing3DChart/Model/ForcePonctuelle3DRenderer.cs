@@ -13,7 +13,7 @@ public class ForcePonctuelle3DRenderer: IAction3DRenderer<ActionForcePonctuelle3
         var actionToRender = action;
         // A deactivated force that still has its original is drawn at the original's node. Colour,
         // name and arrow extremity still come from the deactivated action.
-        if (action.TypeActivation == EnumActiverDesactiver.ReellementDesactive && action.ActionOriginelle != null)
+        if (action.TypeActivation == EnumActiverDesactiver.Desactiver && action.ActionOriginelle != null)
         {
             actionToRender = (ActionForcePonctuelle3D)action.ActionOriginelle;
         }

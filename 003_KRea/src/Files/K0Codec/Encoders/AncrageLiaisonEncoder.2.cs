@@ -57,7 +57,7 @@ namespace KRea.Files.K0Codec.Encoders
                                 ancrageLiaison.NumeroAction + idOffset,
                                 "0", "0", "0", "0"));
                             break;
-                        case EnumActiverDesactiver.Reactiver:
+                        case EnumActiverDesactiver.Modifier:
                             lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                                 ancrageLiaison.NumeroAction + idOffset,
                                 ancrageLiaison.Raideur.ToStringExportsCalcul(),

@@ -40,10 +40,10 @@ namespace KRea.Files.K0Codec.Encoders
                         case EnumActiverDesactiver.Activer:
                             result.Add($"{actionAL.NumeroAction + idOffset} {actionAL.Raideur.ToStringExportsCalcul()} {actionAL.Precontrainte.ToStringExportsCalcul()} {actionAL.EffortMinimal.ToStringExportsCalcul()} {actionAL.EffortMaximal.ToStringExportsCalcul()}");
                             break;
-                        case EnumActiverDesactiver.Supprimer:
+                        case EnumActiverDesactiver.Desactiver:
                             result.Add($"{actionAL.NumeroAction + idOffset} 0 0 0 0");
                             break;
-                        case EnumActiverDesactiver.Correcteur:
+                        case EnumActiverDesactiver.Modifier:
                             result.Add($"{actionAL.NumeroAction + idOffset} {actionAL.Raideur.ToStringExportsCalcul()} {actionAL.Precontrainte.ToStringExportsCalcul()} {actionAL.EffortMinimal.ToStringExportsCalcul()} {actionAL.EffortMaximal.ToStringExportsCalcul()}");
                             break;
                     }

@@ -53,7 +53,7 @@ namespace KRea.Files.K0Codec.Encoders
                             appuiSurfacique.NumeroAction + idOffset,
                             "0", "0", "0", "0"));
                         break;
-                    case EnumActiverDesactiver.Reactiver:
+                    case EnumActiverDesactiver.Modifier:
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             appuiSurfacique.NumeroAction + idOffset,
                             appuiSurfacique.RaideurSurfacique.ToStringExportsCalcul(),

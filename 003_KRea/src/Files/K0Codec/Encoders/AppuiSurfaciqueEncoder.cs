@@ -34,10 +34,10 @@ namespace KRea.Files.K0Codec.Encoders
                     case EnumActiverDesactiver.Activer:
                         result.Add($"{actionAS.NumeroAction + idOffset} {actionAS.RaideurSurfacique.ToStringExportsCalcul()} {actionAS.Precontrainte.ToStringExportsCalcul()} {actionAS.PressionMinimale.ToStringExportsCalcul()} {actionAS.PressionMaximale.ToStringExportsCalcul()}");
                         break;
-                    case EnumActiverDesactiver.Supprimer:
+                    case EnumActiverDesactiver.Desactiver:
                         result.Add($"{actionAS.NumeroAction + idOffset} 0 0 0 0");
                         break;
-                    case EnumActiverDesactiver.Correcteur:
+                    case EnumActiverDesactiver.Modifier:
                         result.Add($"{actionAS.NumeroAction + idOffset} {actionAS.RaideurSurfacique.ToStringExportsCalcul()} {actionAS.Precontrainte.ToStringExportsCalcul()} {actionAS.PressionMinimale.ToStringExportsCalcul()} {actionAS.PressionMaximale.ToStringExportsCalcul()}");
                         break;
                 }

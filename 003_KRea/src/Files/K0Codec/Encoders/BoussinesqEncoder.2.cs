@@ -46,7 +46,7 @@ namespace KRea.Files.K0Codec.Encoders
                         break;
                     // Reactivation writes values but does not register the load with the loads
                     // manager again.
-                    case EnumActiverDesactiver.Reactiver:
+                    case EnumActiverDesactiver.Modifier:
                         lignes.Add(string.Format("{0} {1} {2}", charge.ActionCible.NumeroAction + idOffset,
                             charge.ParametreCorrecteur.ToStringExportsCalcul(),
                             charge.ValeurSurcharge.ToStringExportsCalcul()));

@@ -33,7 +33,7 @@ namespace KRea.Files.K0Codec.Encoders
                         result.Add($"{actionBoussinesq.NumeroAction + idOffset} {actionBoussinesq.ParametreCorrecteur.ToStringExportsCalcul()} {actionBoussinesq.ValeurSurcharge.ToStringExportsCalcul()}");
                         loadManager.AddChargeToList(indiceEcran, actionBoussinesq.CoteApplication, actionBoussinesq.NumeroAction + idOffset, actionBoussinesq);
                         break;
-                    case EnumActiverDesactiver.Supprimer:
+                    case EnumActiverDesactiver.Desactiver:
                         // Supprimer and Correcteur address the target action's number, not their
                         // own.
                         result.Add($"{actionBoussinesq.ActionCible.NumeroAction + idOffset} 0 {0}");
@@ -41,7 +41,7 @@ namespace KRea.Files.K0Codec.Encoders
                         // target was registered with.
                         loadManager.RemoveChargeFromList(indiceEcran, actionBoussinesq.CoteApplication, actionBoussinesq.ActionCible.NumeroAction + idOffset);
                         break;
-                    case EnumActiverDesactiver.Correcteur:
+                    case EnumActiverDesactiver.Modifier:
                         // Rewrites the target's values without changing the registered load list.
                         result.Add($"{actionBoussinesq.ActionCible.NumeroAction + idOffset} {actionBoussinesq.ParametreCorrecteur.ToStringExportsCalcul()} {actionBoussinesq.ValeurSurcharge.ToStringExportsCalcul()}");
                         break;

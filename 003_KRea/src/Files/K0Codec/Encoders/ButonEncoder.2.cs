@@ -47,7 +47,7 @@ namespace KRea.Files.K0Codec.Encoders
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}", butonier.ActionCible.NumeroAction + idOffset,
                             "0", "0", "0", "0"));
                         break;
-                    case EnumActiverDesactiver.Reactiver:
+                    case EnumActiverDesactiver.Modifier:
                         // Reactivation writes this action's own id and values, not those of the
                         // targeted action.
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}", butonier.NumeroAction + idOffset,

@@ -44,7 +44,7 @@ namespace KRea.Files.K0Codec.Encoders
                 // empty.
                 switch (butonAction.TypeActivation)
                 {
-                    case EnumActiverDesactiver.Activation:
+                    case EnumActiverDesactiver.Activer:
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             butonAction.NumeroAction + idOffset,
                             butonAction.Raideur.ToStringExportsCalcul(),
@@ -52,13 +52,13 @@ namespace KRea.Files.K0Codec.Encoders
                             butonAction.EffortMinimal.ToStringExportsCalcul(),
                             butonAction.EffortMaximal.ToStringExportsCalcul()));
                         break;
-                    case EnumActiverDesactiver.Desactivation:
+                    case EnumActiverDesactiver.Desactiver:
                         // Deactivation writes the targeted action's number with all four values at
                         // zero.
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             butonAction.ActionCible.NumeroAction + idOffset, "0", "0", "0", "0"));
                         break;
-                    case EnumActiverDesactiver.Modification:
+                    case EnumActiverDesactiver.Modifier:
                         // Modification writes the targeted action's number.
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             butonAction.ActionCible.NumeroAction + idOffset,

@@ -38,7 +38,7 @@ namespace KRea.Files.K0Codec.Encoders
                         loadManager.RemoveChargeFromList(indiceEcran, charge.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
                         break;
                     // Reactivation does not register the load with the loads manager again.
-                    case EnumActiverDesactiver.Reactiver:
+                    case EnumActiverDesactiver.Modifier:
                         lignes.Add(string.Format("{0} 1 {1}", charge.ActionCible.NumeroAction + idOffset,
                             charge.ValeurSurcharge.ToStringExportsCalcul()));
                         break;

@@ -31,7 +31,7 @@ namespace KRea.Files.K0Codec.Encoders
             {      
                 switch (charge.TypeActivation)
                 {
-                    case EnumActiverDesactiver.Activation:
+                    case EnumActiverDesactiver.Activer:
                         lignes.Add(string.Format("{0} 1 {1}",
                             charge.NumeroAction + idOffset,
                             charge.ValeurSurcharge.ToStringExportsCalcul()));
@@ -39,12 +39,12 @@ namespace KRea.Files.K0Codec.Encoders
                         // later removes.
                         loadManager.AddChargeToList(indiceEcran, charge.CoteApplication,charge.NumeroAction + idOffset, charge);
                         break;
-                    case EnumActiverDesactiver.Desactivation:
+                    case EnumActiverDesactiver.Desactiver:
                         lignes.Add(string.Format("{0} 1 {1}",
                             charge.ActionCible.NumeroAction + idOffset, "0"));
                         loadManager.RemoveChargeFromList(indiceEcran, charge.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
                         break;
-                    case EnumActiverDesactiver.Modification:
+                    case EnumActiverDesactiver.Modifier:
                         // Modification rewrites the targeted load's value and leaves the
                         // active-load list unchanged.
                         lignes.Add(string.Format("{0} 1 {1}",

@@ -57,7 +57,7 @@ namespace KRea.Files.K0Codec.Encoders
                             lignes.Add(string.Format("{0} {1} {2} {3} {4}", dalle.NumeroAction + idOffset,
                             "0", "0", "0", "0"));
                             break;
-                        case EnumActiverDesactiver.Reactiver:
+                        case EnumActiverDesactiver.Modifier:
                             lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                                 dalle.NumeroAction + idOffset,
                                 dalle.RaideurSurfacique.ToStringExportsCalcul(),

@@ -55,7 +55,7 @@ namespace KRea.Files.K0Codec.Encoders
                     // minimum and maximum pressure.
                     switch (dalleAction.TypeActivation)
                     {
-                        case EnumActiverDesactiver.Activation:
+                        case EnumActiverDesactiver.Activer:
                             lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                                 dalleAction.NumeroAction + idOffset,
                                 dalleAction.RaideurSurfacique.ToStringExportsCalcul(),
@@ -63,12 +63,12 @@ namespace KRea.Files.K0Codec.Encoders
                                 dalleAction.PressionMinimale.ToStringExportsCalcul(),
                                 dalleAction.PressionMaximale.ToStringExportsCalcul()));
                             break;
-                        case EnumActiverDesactiver.Desactivation:
+                        case EnumActiverDesactiver.Desactiver:
                             // Deactivation writes this slab's own number with zeroed values.
                             lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                                 dalleAction.NumeroAction + idOffset, "0", "0", "0", "0"));
                             break;
-                        case EnumActiverDesactiver.Modification:
+                        case EnumActiverDesactiver.Modifier:
                             lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                                 dalleAction.NumeroAction + idOffset,
                                 dalleAction.RaideurSurfacique.ToStringExportsCalcul(),

@@ -46,7 +46,7 @@ namespace KRea.Files.K0Codec.Encoders
                         lignes.Add(string.Format("{0} {1} 0 0 0", encastrement.ActionCible.NumeroAction + idOffset,
                             "0"));
                         break;
-                    case EnumActiverDesactiver.Reactiver:
+                    case EnumActiverDesactiver.Modifier:
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}", encastrement.NumeroAction + idOffset,
                             encastrement.RaideurRotation.ToStringExportsCalcul(),
                             encastrement.MomentInitial.ToStringExportsCalcul(),

@@ -40,7 +40,7 @@ namespace KRea.Files.K0Codec.Encoders
             {
                 switch (encastrementAction.TypeActivation)
                 {
-                    case EnumActiverDesactiver.Activation:
+                    case EnumActiverDesactiver.Activer:
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             encastrementAction.NumeroAction + idOffset,
                             encastrementAction.RaideurRotation.ToStringExportsCalcul(),
@@ -48,13 +48,13 @@ namespace KRea.Files.K0Codec.Encoders
                             encastrementAction.MomentMinimal.ToStringExportsCalcul(),
                             encastrementAction.MomentMaximal.ToStringExportsCalcul()));
                         break;
-                    case EnumActiverDesactiver.Desactivation:
+                    case EnumActiverDesactiver.Desactiver:
                         // Deactivation writes the targeted action's number with all four values at
                         // zero. Modification writes this action's own number.
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             encastrementAction.ActionCible.NumeroAction + idOffset, "0", "0", "0", "0"));
                         break;
-                    case EnumActiverDesactiver.Modification:
+                    case EnumActiverDesactiver.Modifier:
                         lignes.Add(string.Format("{0} {1} {2} {3} {4}",
                             encastrementAction.NumeroAction + idOffset,
                             encastrementAction.RaideurRotation.ToStringExportsCalcul(),

@@ -34,7 +34,7 @@ namespace KRea.Files.K0Codec.Encoders
             {
                 // Every activation type other than COMPLEMENT, annulation included, writes the
                 // force's own value under its own id.
-                if (af.TypeActivation != EnumActiverDesactiver.COMPLEMENT) // Simple linear load
+                if (af.TypeActivation != EnumActiverDesactiver.Desactiver) // Simple linear load
                 {
                     // For example, NumeroAction 3 with idOffset 100 and effort 50 would give a
                     // line of 101 or 103 followed by the formatted effort, using id 103.

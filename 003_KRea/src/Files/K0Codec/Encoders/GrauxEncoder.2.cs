@@ -42,7 +42,7 @@ namespace KRea.Files.K0Codec.Encoders
                 {
                     // Only NORMAL registers the surcharge with the loads manager, under the same
                     // offset id that is written to the file.
-                    case Actions.EnumActiverDesactiver.NORMAL: //simple linear load
+                    case Actions.EnumActiverDesactiver.Activer: //simple linear load
 
                         //on ajoute "NumAction   1 Value"
                         //NE141 NumAction ModeChargement ValeurCharGaucheDroite
@@ -54,7 +54,7 @@ namespace KRea.Files.K0Codec.Encoders
 
                     // Deactivation writes zero against the target action's id, not this action's
                     // own id, and drops the target from the current loads.
-                    case Actions.EnumActiverDesactiver.COMPLEMENT: //deactivation action
+                    case Actions.EnumActiverDesactiver.Desactiver: //deactivation action
 
                         //récupération de l'action où l'on met la valeur de la densité à 0
                         datas.Add(string.Format("{0} 1 {1}", new object[] { (ag.ActionCible.NumeroAction + idOffset), "0" }));
@@ -64,7 +64,7 @@ namespace KRea.Files.K0Codec.Encoders
 
                     // Annulation rewrites the target id with this action's value but leaves the
                     // loads manager list untouched.
-                    case Actions.EnumActiverDesactiver.ANNULATION: // Nullifying action
+                    case Actions.EnumActiverDesactiver.Modifier: // Nullifying action
                         datas.Add(string.Format("{0} 1 {1}", new object[] { (ag.ActionCible.NumeroAction + idOffset), (ag.ValeurSurcharge.ToStringExportsCalcul()) }));
                         break;
                 }

@@ -35,7 +35,7 @@ namespace KRea.Files.K0Codec.Encoders
                         break;
                     // A parameter change rewrites the target's value but leaves the wall's active
                     // load list unchanged.
-                    case EnumActiverDesactiver.ModificationParametres:
+                    case EnumActiverDesactiver.Modifier:
                         lines.Add($"{surcharge.ActionCible.NumeroAction + idOffset} 1 {surcharge.ValeurSurcharge.ToStringExportsCalcul()}");
                         break;
                 }

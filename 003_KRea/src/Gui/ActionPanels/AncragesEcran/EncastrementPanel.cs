@@ -59,7 +59,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             switch (actionEncastrement.TypeActivation)
             {
-                case EnumActiverDesactiver.NouveauBouton:
+                case EnumActiverDesactiver.Activer:
                     InitFromAction(actionEncastrement);
                     break;
                 case EnumActiverDesactiver.Desactiver:
@@ -73,7 +73,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                         cmbNumAction.SetError("EncastrementPanel.AucuneSelection");
                     }
                     break;
-                case EnumActiverDesactiver.ModifierBouton:
+                case EnumActiverDesactiver.Modifier:
                     if (actionEncastrement.ActionCible != null)
                     {
                         InitFromAction(actionEncastrement);
@@ -138,7 +138,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 // Sauvegarde des valeurs en modif seult dans les autres modes que désactiver
                 if (actionEncastrement.TypeActivation != EnumActiverDesactiver.Desactiver)
                 {
-                    if (actionEncastrement.TypeActivation == EnumActiverDesactiver.ModifierBouton)
+                    if (actionEncastrement.TypeActivation == EnumActiverDesactiver.Modifier)
                     {
                         // Modification du bouton cible si differente
 
@@ -182,7 +182,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 }
 
                 // Sauvegarde de la cible
-                if (actionEncastrement.TypeActivation != EnumActiverDesactiver.NouveauBouton)
+                if (actionEncastrement.TypeActivation != EnumActiverDesactiver.Activer)
                 {
                     bool calculNecessaire = MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU &&
                                             !actionEncastrement.ParentPhase.EcranConsole &&
@@ -268,7 +268,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             switch (source.TypeActivation)
             {
-                case EnumActiverDesactiver.NouveauBouton:
+                case EnumActiverDesactiver.Activer:
                     lblAncrageNumero.Visible = true;
 
                     selectionPanel.Visible = false;
@@ -294,7 +294,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     selectionPanel.Visible = true;
                     gbxDefinitionAncrage.Visible = false;
                     break;
-                case EnumActiverDesactiver.ModifierBouton:
+                case EnumActiverDesactiver.Modifier:
                     lblAncrageNumero.Visible = false;
 
                     selectionPanel.Visible = true;
@@ -375,7 +375,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             }
             else
             {
-                if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.NouveauBouton)
+                if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer)
                 {
 
                     lblAncrageNumero.Text = action.NumeroAction.ToString();
@@ -387,7 +387,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     chkModeAntihoraire.Checked = action.SensAntiHoraire;
 
                 }
-                else if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.ModifierBouton
+                else if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier
                          && action.ActionCible != null)
                 {
                     // Elevation and directions are not editable in modify mode, so they are shown

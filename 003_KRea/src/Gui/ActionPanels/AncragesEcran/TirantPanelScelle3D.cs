@@ -119,10 +119,10 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             switch (action.TypeActivation)
             {
-                case EnumActiverDesactiver.Active:
+                case EnumActiverDesactiver.Activer:
                     InitFromAction(action);
                     break;
-                case EnumActiverDesactiver.Desactive:
+                case EnumActiverDesactiver.Desactiver:
                     if (action.ActionCible != null)
                     {
                         cmbNumAction.SelectionneActionByGuid(action.ActionCible.Identifiant);
@@ -135,7 +135,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                         cmbNumAction.SetError("TirantPanel.AucuneSelection");
                     }
                     break;
-                case EnumActiverDesactiver.Modifie:
+                case EnumActiverDesactiver.Modifier:
                     if (action.ActionCible != null)
                     {
                         InitFromAction(action);
@@ -186,9 +186,9 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             // On déréférence l'action cible actuelle
             action.ActionCible = null;
-            if (action.TypeActivation != EnumActiverDesactiver.Desactive)
+            if (action.TypeActivation != EnumActiverDesactiver.Desactiver)
             {
-                if (action.TypeActivation == EnumActiverDesactiver.Modifie)
+                if (action.TypeActivation == EnumActiverDesactiver.Modifier)
                 {
                     // Si on change d'action cible en cours de route, les champs à l'écran seront mis à jour
                     // et il faut écraser les infos de l'ancienne action cible par celles de la nouvelle
@@ -206,7 +206,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 action.Angle.SaveInputValue(txtAncrageAlpha.Text);
                 // The vertical inclination is saved only for a new anchor, since its field is
                 // hidden in the other modes.
-                if (action.TypeActivation == EnumActiverDesactiver.Active)
+                if (action.TypeActivation == EnumActiverDesactiver.Activer)
                 {
                     action.InclinaisonTirantPlanVertical.SaveInputValue(txtInclinaisonVertical.Text);
                 }
@@ -229,7 +229,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             }
 
             // On save les nouvelles actions cibles si nécessaire
-            if (action.TypeActivation != EnumActiverDesactiver.Active)
+            if (action.TypeActivation != EnumActiverDesactiver.Activer)
             {
                 if (cmbNumAction.SelectedItemValue != null)
                     action.ActionCible = (ActionDesactivable)cmbNumAction.SelectedItemValue;
@@ -305,7 +305,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
 
             switch (source.TypeActivation)
             {
-                case EnumActiverDesactiver.Active:
+                case EnumActiverDesactiver.Activer:
                     lblAncrageNumero.Visible = true;
                     selectionPanel.Visible = false;
                     gbxDefinitionAncrage.Visible = true;
@@ -322,13 +322,13 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                     txtInclinaisonVertical.Visible = true;
 
                     break;
-                case EnumActiverDesactiver.Desactive:
+                case EnumActiverDesactiver.Desactiver:
                     btnAssistant.Visible = false;
                     selectionPanel.Visible = true;
                     gbxDefinitionAncrage.Visible = false;
                     txtInclinaisonVertical.Visible = false;
                     break;
-                case EnumActiverDesactiver.Modifie:
+                case EnumActiverDesactiver.Modifier:
                     btnAssistant.Visible = true;
                     lblAncrageNumero.Visible = false;
                     txtInclinaisonVertical.Visible = false;
@@ -412,13 +412,13 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             {
                 // In Active mode the side and angle come from the action itself. In Modifie they
                 // come from the target anchor. In Modifie with no target they are left unchanged.
-                if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Active)
+                if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Activer)
                 {
                     lblAncrageNumero.Text = action.NumeroAction.ToString();
                     ctlCoteAncrageRadio.SelectedItem = action.CoteApplication;
                     txtAncrageAlpha.SetValueFromSource(action.Angle, false);
                 }
-                else if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifie
+                else if ((EnumActiverDesactiver)ctlActivationDesactivationRadio.SelectedItem == EnumActiverDesactiver.Modifier
                     && action.ActionCible != null)
                 {
                     ctlCoteAncrageRadio.SelectedItem = ((ActionTirantScelle3D)action.ActionCible).CoteApplication;

@@ -71,18 +71,18 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             EnumActiverDesactiver typeAffiche = src.TypeActivation;
             if (!any && (ctlActivationDesactivationRadio.SelectedIndex == 1 || ctlActivationDesactivationRadio.SelectedIndex == 2))
             {
-                ctlActivationDesactivationRadio.SelectedIndex = (int)EnumActiverDesactiver.activer;
-                typeAffiche = EnumActiverDesactiver.activer;
+                ctlActivationDesactivationRadio.SelectedIndex = (int)EnumActiverDesactiver.Activer;
+                typeAffiche = EnumActiverDesactiver.Activer;
             }
             switch (typeAffiche)
             {
-                case EnumActiverDesactiver.activer:
+                case EnumActiverDesactiver.Activer:
                     selectionPanel.Visible = false;
                     gbxDefinitionForce.Visible = true;
                     point.Visible = true;
                     SetReadOnly(false);
                     break;
-                case EnumActiverDesactiver.modifier:
+                case EnumActiverDesactiver.Modifier:
                     selectionPanel.Visible = true;
                     gbxDefinitionForce.Visible = true;
                     point.Visible = false;
@@ -92,7 +92,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     txtForceQx.IsReadOnly = false;
                     break;
                 // Read-only states are left as the last mode set them.
-                case EnumActiverDesactiver.desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     selectionPanel.Visible = true;
                     gbxDefinitionForce.Visible = false;
                     break;
@@ -120,7 +120,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             action.CheckIntegrity();
 
             // With an empty combo or no target, the combo keeps no selection.
-            if ((action.TypeActivation == EnumActiverDesactiver.modifier || action.TypeActivation == EnumActiverDesactiver.desactiver)
+            if ((action.TypeActivation == EnumActiverDesactiver.Modifier || action.TypeActivation == EnumActiverDesactiver.Desactiver)
                 && action.ActionCible != null
                 && cmbNumAction.Properties.Items.Count > 0)
             {
@@ -129,7 +129,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 
             ctlActivationDesactivationRadio.SelectedItem = action.TypeActivation;
             point.OnDataUpdated(action.Noeud);
-            if (action.TypeActivation == EnumActiverDesactiver.modifier &&
+            if (action.TypeActivation == EnumActiverDesactiver.Modifier &&
     action.ActionCible is ActionForcePonctuelle3D forcePon)
                 
             {
@@ -199,7 +199,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 
             switch (action.TypeActivation)
             {
-                case EnumActiverDesactiver.activer:
+                case EnumActiverDesactiver.Activer:
 
                     // A new force has no target.
                     action.ActionCible = null;
@@ -207,7 +207,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     action.ValeurForceY.SaveInputValue(txtForceQy.Text);
                     action.ValeurForceZ.SaveInputValue(txtForceQz.Text);
                     break;
-                case EnumActiverDesactiver.modifier:
+                case EnumActiverDesactiver.Modifier:
                     ActionDesactivable actionCible = cmbNumAction.SelectedItemValue as ActionDesactivable;
                     // With nothing picked in the combo, the previous target is kept.
                     if (actionCible != null)
@@ -217,7 +217,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     action.ValeurForceZ.SaveInputValue(txtForceQz.Text);
                     break;
                 // Only the target is saved; the force values stay as they were.
-                case EnumActiverDesactiver.desactiver:
+                case EnumActiverDesactiver.Desactiver:
                     ActionDesactivable actionADesactiver = cmbNumAction.SelectedItemValue as ActionDesactivable;
                     if (actionADesactiver != null)
                         action.ActionCible = actionADesactiver;

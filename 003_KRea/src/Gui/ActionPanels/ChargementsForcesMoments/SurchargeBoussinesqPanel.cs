@@ -82,7 +82,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     InitFromAction(act, false);
                     break;
 
-                case (EnumActiverDesactiver.Désactiver):
+                case (EnumActiverDesactiver.Desactiver):
                     if (act.ActionCible != null)
                     {
                         cmbNumAction.SelectionneActionByGuid(act.ActionCible.Identifiant);
@@ -264,7 +264,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     ctlElasticNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.ElastoplastiqueAvecReduction && source.ParentPhase.IndexInOrderedPhaseList > 0;
                     break;
 
-                case EnumActiverDesactiver.Désactiver:
+                case EnumActiverDesactiver.Desactiver:
                     selectionPanel.Visible = true;
                     gbxDefinitionSurcharge.Visible = false;
                     gbxNatureAction.Visible = false;

@@ -102,7 +102,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             ctlActivationDesactivationRadio.SelectedItem = action.TypeActivation;
             GuiTools.CreateComboBoxDesactivation(cmbNumAction, GenerateDesactivationString, action);
 
-            if (action.TypeActivation == EnumActiverDesactiver.ACTIVER)
+            if (action.TypeActivation == EnumActiverDesactiver.Activer)
             {
                 InitFromAction(action);
             }
@@ -112,7 +112,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     cmbNumAction.SelectionneActionByGuid(action.ActionCible.Identifiant);
                 else
                     cmbNumAction.SetError("ButonPanel.AucuneSelection");
-                if (action.TypeActivation == EnumActiverDesactiver.MODIFIER)
+                if (action.TypeActivation == EnumActiverDesactiver.Modifier)
                 {
                     InitFromAction(action);
                     // This runs after InitFromAction, so the wall combo shows the target's wall
@@ -149,7 +149,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             // combo has a selection.
             action.ActionCible = null;
 
-            if (action.TypeActivation == EnumActiverDesactiver.ACTIVER)
+            if (action.TypeActivation == EnumActiverDesactiver.Activer)
             {
                 if (ctlCoteSurchargeRadio.SelectedItem != null) action.CoteApplication = (EnumCoteParoi)ctlCoteSurchargeRadio.SelectedItem;
                 // The level is saved before HandleLoadSide, which is given the same level box and
@@ -182,7 +182,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     action.ActionCible = (ActionDesactivable)cmbNumAction.SelectedItemValue;
                 // A modification changes only the value q. Level, side, nature and wall stay as
                 // they were.
-                if (action.TypeActivation == EnumActiverDesactiver.MODIFIER)
+                if (action.TypeActivation == EnumActiverDesactiver.Modifier)
                     action.ValeurSurcharge.SaveInputValue(txtSurchargeCaquot.Text);
             }
         }
@@ -219,7 +219,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             bool firstPhase = action.ParentPhase.IndexInOrderedPhaseList == 0;
             switch (action.TypeActivation)
             {
-                case EnumActiverDesactiver.ACTIVER:
+                case EnumActiverDesactiver.Activer:
                     selectionPanel.Visible = false;
                     gbxInfoSurcharge.Visible = true;
                     txtSurchargeZ.Visible = true;
@@ -239,13 +239,13 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     }
                     break;
 
-                case EnumActiverDesactiver.DESACTIVER:
+                case EnumActiverDesactiver.Desactiver:
                     selectionPanel.Visible = true;
                     gbxInfoSurcharge.Visible = false;
 
                     break;
 
-                case EnumActiverDesactiver.MODIFIER:
+                case EnumActiverDesactiver.Modifier:
                     selectionPanel.Visible = true;
                     gbxInfoSurcharge.Visible = true;
                     txtSurchargeZ.Visible = false;

@@ -80,7 +80,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             // The deactivation list must be filled before the selection by Guid below, and before
             // AfficheMasqueControls counts its items.
             GuiTools.CreateComboBoxDesactivation(cmbNumAction, GenerateDesactivationString, action);
-            if (action.TypeActivation == EnumActiverDesactiver.Activation)
+            if (action.TypeActivation == EnumActiverDesactiver.Activer)
             {
                 InitFromAction(action);
             }
@@ -95,7 +95,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     cmbNumAction.SetError("ButonPanel.AucuneSelection");
                 }
 
-                if (action.TypeActivation == EnumActiverDesactiver.Modification)
+                if (action.TypeActivation == EnumActiverDesactiver.Modifier)
                 {
                     InitFromAction(action);
                     if (action.ActionCible != null)
@@ -141,7 +141,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             action.ActionCible = null;
 
             var activation = action.TypeActivation;
-            if (activation == EnumActiverDesactiver.Activation)
+            if (activation == EnumActiverDesactiver.Activer)
             {
                 var numEcrans = GetSelectedWalls(action);
 
@@ -169,7 +169,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     action.ActionCible = (ActionDesactivable)cmbNumAction.SelectedItemValue;
                 }
 
-                if (activation == EnumActiverDesactiver.Modification)
+                if (activation == EnumActiverDesactiver.Modifier)
                 {
                     // A modification saves only the load value q. Level, side, nature and walls
                     // belong to the target and are not saved here.
@@ -234,7 +234,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 
             switch (a.TypeActivation)
             {
-                case EnumActiverDesactiver.Activation:
+                case EnumActiverDesactiver.Activer:
                     selectionPanel.Visible = false;
 
                     gbxInfoSurcharge.Visible = true;
@@ -256,12 +256,12 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     }
                     break;
 
-                case EnumActiverDesactiver.Desactivation:
+                case EnumActiverDesactiver.Desactiver:
                     selectionPanel.Visible = true;
                     gbxInfoSurcharge.Visible = false;
                     break;
 
-                case EnumActiverDesactiver.Modification:
+                case EnumActiverDesactiver.Modifier:
                     selectionPanel.Visible = true;
                     gbxInfoSurcharge.Visible = true;
 

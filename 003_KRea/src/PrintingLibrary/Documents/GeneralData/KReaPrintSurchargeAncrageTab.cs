@@ -455,7 +455,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
         {
             // Switchable actions count only when always active. Any other activation mode hides
             // them from the report.
-            return actionDesactivable.TypeActivation == EnumActiverDesactiver.TOUJOURS_ACTIVE;
+            return actionDesactivable.TypeActivation == EnumActiverDesactiver.Activer;
         }
 
         // Actions that cannot be deactivated are always printed.

@@ -33,7 +33,7 @@ namespace KRea.Files.K0Codec.Encoders
                     butonAction.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2,
                     butonAction.NiveauApplication.ToStringExportsCalcul(),
                     butonAction.Angle.ToStringExportsCalcul(),
-                    butonAction.ModeTravail == EnumModeTravail.Compression ? 1 : 2,
+                    butonAction.ModeTravail == EnumModeTravail.Unilateral ? 1 : 2,
                     butonAction.ParentPhase.IndexInOrderedPhaseList,
                     //L'option 1 signifie qu'il n'y pas de changement de précontrainte minimale
                     !ancragePrecontrainte && butonAction.ChangePrecontrainte ? "2" : "1"));

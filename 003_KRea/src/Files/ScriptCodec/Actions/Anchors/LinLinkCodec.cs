@@ -84,11 +84,11 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
                 // direction.
                 if (action.TravailEnTraction)
                 {
-                    action.ModeTravailUnilateral = EnumModeTravail.UNILATERAL_GROUND;
+                    action.ModeTravailUnilateral = EnumModeTravail.Unilateral;
                 }
                 else
                 {
-                    action.ModeTravailUnilateral = EnumModeTravail.BILATERAL;
+                    action.ModeTravailUnilateral = EnumModeTravail.Bilateral;
                     action.TravailEnCompression = true; // Enforce compression
                 }
 
@@ -100,7 +100,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
                 // 1e10 is the sentinel for "no maximum".
                 action.TravailEnCompression = false;
                 action.TravailEnTraction = true;
-                action.ModeTravailUnilateral = EnumModeTravail.BILATERAL;
+                action.ModeTravailUnilateral = EnumModeTravail.Bilateral;
 
                 action.EffortMinimal.Value = 0;
                 action.EffortMaximal.Value = 1e10;

@@ -57,10 +57,10 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
                 action.TravailEnCompression = true;
             }
             // Any tension flag gives Strut mode; otherwise Tie mode, with compression forced on.
-            if (action.TravailEnTraction) action.ModeTravailUnilateral = KReaBusinessLibrary.Actions.EnumModeTravail.Strut;
+            if (action.TravailEnTraction) action.ModeTravailUnilateral = KReaBusinessLibrary.Actions.EnumModeTravail.Unilateral;
             else
             {
-                action.ModeTravailUnilateral = KReaBusinessLibrary.Actions.EnumModeTravail.Tie;
+                action.ModeTravailUnilateral = KReaBusinessLibrary.Actions.EnumModeTravail.Bilateral;
                 action.TravailEnCompression = true;
             }
 
@@ -73,7 +73,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
             // one, and only the maximum force may follow.
             action.TravailEnCompression = false;
             action.TravailEnTraction = true;
-            action.ModeTravailUnilateral = KReaBusinessLibrary.Actions.EnumModeTravail.Tie;
+            action.ModeTravailUnilateral = KReaBusinessLibrary.Actions.EnumModeTravail.Bilateral;
             action.EffortMinimal.Value = 0;
             action.EffortMaximal.Value = 1e10;
             if (state.CurrentLine.Words.Count > 7 + wordOffset)

@@ -39,10 +39,10 @@ namespace KRea.Files.V5ScriptCodec.Actions.Anchors
             // A strut not working in tension is forced to compression, so both flags false cannot
             // result.
             if (action.TravailEnTraction)
-                action.ModeTravail = EnumModeTravail.TractionOnly;
+                action.ModeTravail = EnumModeTravail.Traction;
             else
             {
-                action.ModeTravail = EnumModeTravail.NegligeableTraction;
+                action.ModeTravail = EnumModeTravail.Unilateral;
                 action.TravailEnCompression = true;
             }
             ReadElastoplasticValues(state, action, 9 + wordOffset);

@@ -40,10 +40,10 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
                 action.TravailEnTraction = false;
                 action.TravailEnCompression = true;
             }
-            if (action.TravailEnTraction) action.ModeTravail = EnumModeTravail.TractionCompression;
+            if (action.TravailEnTraction) action.ModeTravail = EnumModeTravail.Bilateral;
             else
             {
-                action.ModeTravail = EnumModeTravail.Compression;
+                action.ModeTravail = EnumModeTravail.Unilateral;
                 action.TravailEnCompression = true;
             }
             ReadElastoplasticValues(state, action, 9 + wordOffset);

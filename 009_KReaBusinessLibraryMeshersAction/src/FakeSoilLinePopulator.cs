@@ -54,8 +54,8 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
                             PopulatedMeshSegment populatedMeshSegment = new(mesherResults.PopulatedMeshEdges.Count + 1, populatedNode1, populatedNode2)
                             {
                                 IsActif = true,
-                                ISolBase1 = SoilHelper.GetIndexZone(EnumCoteParoi.Left, wall.Number, _walls.Count),
-                                ISolBase2 = SoilHelper.GetIndexZone(EnumCoteParoi.Right, wall.Number, _walls.Count),
+                                ISolBase1 = SoilHelper.GetIndexZone(EnumCoteParoi.Gauche, wall.Number, _walls.Count),
+                                ISolBase2 = SoilHelper.GetIndexZone(EnumCoteParoi.Droite, wall.Number, _walls.Count),
                             };
                             mesherResults.PopulatedMeshEdges.Add(populatedMeshSegment);
                         }

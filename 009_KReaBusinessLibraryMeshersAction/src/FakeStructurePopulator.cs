@@ -79,8 +79,8 @@ internal class FakeStructurePopulator : ActionPopulatorBase {
 				quad.CoefficientDilatationThermiqueLineaireHorizontal = anisotropicResults.AlphaX;
 				quad.CoefficientDilatationThermiqueLineaireVertical = anisotropicResults.AlphaY;
 				quad.Temperature = _fakeStructureAction.Temperature;
-				quad.SolInterieur = SoilHelper.GetIndexZone(EnumCoteParoi.Interieur, wall.Number, _walls.Count);
-				quad.SolExterieur = SoilHelper.GetIndexZone(EnumCoteParoi.Exterieur, wall.Number, _walls.Count);
+				quad.SolInterieur = SoilHelper.GetIndexZone(EnumCoteParoi.Gauche, wall.Number, _walls.Count);
+				quad.SolExterieur = SoilHelper.GetIndexZone(EnumCoteParoi.Droite, wall.Number, _walls.Count);
 				quad.SolBase = 0;
 				quad.IsActif = true;
 				

@@ -113,8 +113,8 @@ namespace KReaBusinessLibrary.Meshers.ActionsPopulator
             }
 
             // Applying the anchor on the exterior side keeps the normal; the other side flips it.
-            var orient = tirantScelleAction.CoteApplication == EnumCoteParoi.Exterieur ? u : -u;
-            var orient2 = tirantScelleAction.CoteApplication == EnumCoteParoi.Exterieur ? v : -v;
+            var orient = tirantScelleAction.CoteApplication == EnumCoteParoi.Droite ? u : -u;
+            var orient2 = tirantScelleAction.CoteApplication == EnumCoteParoi.Droite ? v : -v;
             var angleRad = KReaBusinessLibrary.Tools.DegreesToRadians(tirantScelleAction.Angle.Value);
             var inclinationRad = KReaBusinessLibrary.Tools.DegreesToRadians(tirantScelleAction.InclinaisonTirantPlanVertical.Value);
             var orientSquared = orient * orient;

@@ -2403,7 +2403,7 @@ namespace KRea.DrawingLibrary
         {
             // Pressures applied to both sides at once are not drawn.
             if (action.PointsPressionImposees.Count == 0) return;
-            if (action.CoteApplication == EnumCoteParoi.Les2Cote) return;
+            if (action.CoteApplication == EnumCoteParoi.GaucheEtDroite) return;
             if (!(action.IsButeeLimiteImposee || action.IsPousseeLimiteImposee || action.IsPressionsReposImposees)) return;
 
             if (action.IsPressionsReposImposees)
@@ -2417,7 +2417,7 @@ namespace KRea.DrawingLibrary
         private void DrawPBImposee3D(DonneesProjet donneesProjet, ActionPousseeButeeImposee3d action)
         {
             if (action.PointsPressionImposees.Count == 0) return;
-            if (action.CoteApplication == EnumCoteParoi.Les2Cote) return;
+            if (action.CoteApplication == EnumCoteParoi.GaucheEtDroite) return;
             if (!(action.IsButeeLimiteImposee || action.IsPousseeLimiteImposee || action.IsPressionsReposImposees)) return;
 
             if (action.IsPressionsReposImposees)

@@ -205,12 +205,12 @@ namespace KRea.DrawingLibrary
             _ctx._ActionsPBImposeeToDraw = new List<KReaAction>();
             // Keeps only the last imposed action per side up to the selected phase. That makes at
             // most two entries.
-            ActionPousseeButeeImposee actionParoi1 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Paroi1, phaseSelectionnee.IndexInOrderedPhaseList);
+            ActionPousseeButeeImposee actionParoi1 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Gauche, phaseSelectionnee.IndexInOrderedPhaseList);
             if (actionParoi1 != null)
             {
                 _ctx._ActionsPBImposeeToDraw.Add(actionParoi1);
             }
-            ActionPousseeButeeImposee actionParoi2 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Paroi2, phaseSelectionnee.IndexInOrderedPhaseList);
+            ActionPousseeButeeImposee actionParoi2 = donneesProjet.GetLastActionDutype<ActionPousseeButeeImposee>(EnumActions.PousseeButeeImposee, EnumCoteParoi.Droite, phaseSelectionnee.IndexInOrderedPhaseList);
             if (actionParoi2 != null)
             {
                 _ctx._ActionsPBImposeeToDraw.Add(actionParoi2);
@@ -221,14 +221,14 @@ namespace KRea.DrawingLibrary
             // Cast throws if the list holds any other action type. The filter then keeps the
             // actions for all screens or for the displayed wall.
             IEnumerable<Actions3D.ActionPousseeButeeImposee3d> actionPBImposeeA3d = actionPBImposeesAction3D.Cast<Actions3D.ActionPousseeButeeImposee3d>().Where(a => a.EstTousLesEcrans || a.NumerosEcrans.Contains(_ctx.CurrentProject.CurrentWall));
-            List<Actions3D.ActionPousseeButeeImposee3d> actionPBIA3Paroi1 = actionPBImposeeA3d.Where(a => a.CoteApplication == EnumCoteParoi.Paroi1).ToList(); /*Prend la derniere action*/
+            List<Actions3D.ActionPousseeButeeImposee3d> actionPBIA3Paroi1 = actionPBImposeeA3d.Where(a => a.CoteApplication == EnumCoteParoi.Gauche).ToList(); /*Prend la derniere action*/
             if (actionPBIA3Paroi1.Count > 0)
             {
                 // The last element per side is the one drawn, so the order of the list decides
                 // which action wins.
                 _ctx._ActionsPBImposeeToDraw3D.Add(actionPBIA3Paroi1[actionPBIA3Paroi1.Count - 1]);
             };
-            List<Actions3D.ActionPousseeButeeImposee3d> actionPBIA3Paroi2 = actionPBImposeeA3d.Where(a => a.CoteApplication == EnumCoteParoi.Paroi2).ToList(); /*Prend la derniere action*/
+            List<Actions3D.ActionPousseeButeeImposee3d> actionPBIA3Paroi2 = actionPBImposeeA3d.Where(a => a.CoteApplication == EnumCoteParoi.Droite).ToList(); /*Prend la derniere action*/
             if (actionPBIA3Paroi2.Count > 0)
             {
                 _ctx._ActionsPBImposeeToDraw3D.Add(actionPBIA3Paroi2[actionPBIA3Paroi2.Count - 1]);
@@ -335,7 +335,7 @@ namespace KRea.DrawingLibrary
                             if (_ctx._ActionsExcavationEauToDraw.Contains(action))
                             {
                                 ActionExcavationEau excavAction = (ActionExcavationEau)action;
-                                if (excavAction.CoteApplication == EnumCoteParoi.Paroi1)
+                                if (excavAction.CoteApplication == EnumCoteParoi.Gauche)
                                 {
                                     paroi1DessinCaquot = false;//Une surcharge Caquot laissée devant un remblai/ excav - elle n'est pas affichée.
                                     paroi1ExcavationPresente = true;
@@ -355,7 +355,7 @@ namespace KRea.DrawingLibrary
                             if (_ctx._ActionsRemblaiementToDraw.Contains(action))
                             {
                                 ActionRemblaiement remblaiementAction = (ActionRemblaiement)action;
-                                if (remblaiementAction.CoteApplication == EnumCoteParoi.Paroi1)
+                                if (remblaiementAction.CoteApplication == EnumCoteParoi.Gauche)
                                 {
                                     paroi1DessinCaquot = false;
                                     paroi1DessinSurcharge = false;
@@ -374,7 +374,7 @@ namespace KRea.DrawingLibrary
                             if (_ctx._ActionsRemblaiementToDraw.Contains(action))
                             {
                                 Actions3D.ActionRemblaiement3D actionR3D = (Actions3D.ActionRemblaiement3D)action;
-                                if (actionR3D.CoteApplication == EnumCoteParoi.Paroi1)
+                                if (actionR3D.CoteApplication == EnumCoteParoi.Gauche)
                                 {
                                     paroi1DessinCaquot = false;
                                     paroi1DessinSurcharge = false;
@@ -393,14 +393,14 @@ namespace KRea.DrawingLibrary
                             if (actionGrauxToDraw.Contains(action))
                             {
                                 ActionSurchargeGraux s = (ActionSurchargeGraux)action;
-                                if (s.CoteApplication == EnumCoteParoi.Paroi1 && paroi1DessinSurcharge)
+                                if (s.CoteApplication == EnumCoteParoi.Gauche && paroi1DessinSurcharge)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi1, s.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Gauche, s.NiveauApplication,
                                                                                          s.DistanceEcran, s.LargeurApplication, s.ValeurSurcharge));
                                 }
-                                if (s.CoteApplication == EnumCoteParoi.Paroi2 && paroi2DessinSurcharge)
+                                if (s.CoteApplication == EnumCoteParoi.Droite && paroi2DessinSurcharge)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi2, s.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Droite, s.NiveauApplication,
                                                                                          s.DistanceEcran, s.LargeurApplication, s.ValeurSurcharge));
                                 }
                             }
@@ -410,14 +410,14 @@ namespace KRea.DrawingLibrary
                             if (actionBoussinesqsToDraw.Contains(action))
                             {
                                 ActionSurchargeBoussinesq s = (ActionSurchargeBoussinesq)action;
-                                if (s.CoteApplication == EnumCoteParoi.Paroi1 && paroi1DessinBoussinesq)
+                                if (s.CoteApplication == EnumCoteParoi.Gauche && paroi1DessinBoussinesq)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi1, s.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Gauche, s.NiveauApplication,
                                                                                          s.DistanceEcran, s.LargeurApplication, s.ValeurSurcharge));
                                 }
-                                if (s.CoteApplication == EnumCoteParoi.Paroi2 && paroi2DessinBoussinesq)
+                                if (s.CoteApplication == EnumCoteParoi.Droite && paroi2DessinBoussinesq)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi2, s.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Droite, s.NiveauApplication,
                                                                                         s.DistanceEcran, s.LargeurApplication, s.ValeurSurcharge));
                                 }
                             }
@@ -433,12 +433,12 @@ namespace KRea.DrawingLibrary
                                 ActionSurchargeCaquot s = (ActionSurchargeCaquot)action;
                                 if (paroi1DessinCaquot)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi1, donneesProjet.CouchesSol[0].NiveauToitCouche,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Gauche, donneesProjet.CouchesSol[0].NiveauToitCouche,
                                                                                         new Data("DistanceEcran", 0, EnumDataType.Length), new Data("LargeurApplication", _ctx.LargeurZoneDessin / 2, EnumDataType.Length), s.ValeurSurcharge));
                                 }
                                 if (paroi2DessinCaquot)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi2, donneesProjet.CouchesSol[0].NiveauToitCouche,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Droite, donneesProjet.CouchesSol[0].NiveauToitCouche,
                                                                                         new Data("DistanceEcran", 0, EnumDataType.Length), new Data("LargeurApplication", _ctx.LargeurZoneDessin / 2, EnumDataType.Length), s.ValeurSurcharge));
                                 }
                             }
@@ -448,18 +448,18 @@ namespace KRea.DrawingLibrary
                             if (actionSurchargeCaquotPhasageToDraw.Contains(action))
                             {
                                 ActionSurchargeCaquotPhasage s = (ActionSurchargeCaquotPhasage)action;
-                                if (s.CoteApplication == EnumCoteParoi.Paroi1 && paroi1DessinCaquot)
+                                if (s.CoteApplication == EnumCoteParoi.Gauche && paroi1DessinCaquot)
                                 {
                                     // Phased Caquot surcharges are stored with type
                                     // SurchargeCaquot. ChercheMaxLargeursSurchargesToDraw and the
                                     // horizontal extent loop in GetArea skip them like plain
                                     // Caquot surcharges.
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.SurchargeCaquot, EnumCoteParoi.Paroi1, s.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.SurchargeCaquot, EnumCoteParoi.Gauche, s.NiveauApplication,
                                                                                         new Data("DistanceEcran", 0, EnumDataType.Length), new Data("LargeurApplication", _ctx.LargeurZoneDessin / 2, EnumDataType.Length), s.ValeurSurcharge));
                                 }
-                                if (s.CoteApplication == EnumCoteParoi.Paroi2 && paroi2DessinCaquot)
+                                if (s.CoteApplication == EnumCoteParoi.Droite && paroi2DessinCaquot)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.SurchargeCaquot, EnumCoteParoi.Paroi2, s.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(EnumActions.SurchargeCaquot, EnumCoteParoi.Droite, s.NiveauApplication,
                                                                                         new Data("DistanceEcran", 0, EnumDataType.Length), new Data("LargeurApplication", _ctx.LargeurZoneDessin / 2, EnumDataType.Length), s.ValeurSurcharge));
                                 }
                             }
@@ -470,14 +470,14 @@ namespace KRea.DrawingLibrary
                             {
                                 Actions3D.ActionSurchargeCaquot3D s3dCaquot = (Actions3D.ActionSurchargeCaquot3D)action;
                                 var estToutLesEcrans = s3dCaquot.EstTousLesEcrans || s3dCaquot.NumerosEcrans.Contains(MainForm.ActiveProject.CurrentWall);
-                                if (s3dCaquot.CoteApplication == EnumCoteParoi.Paroi1 && paroi1DessinCaquot && estToutLesEcrans)
+                                if (s3dCaquot.CoteApplication == EnumCoteParoi.Gauche && paroi1DessinCaquot && estToutLesEcrans)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi1, s3dCaquot.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Gauche, s3dCaquot.NiveauApplication,
                                                                                         new Data("DistanceEcran", 0, EnumDataType.Length), new Data("LargeurApplication", _ctx.LargeurZoneDessin / 2, EnumDataType.Length), s3dCaquot.ValeurSurcharge));
                                 }
-                                if (s3dCaquot.CoteApplication == EnumCoteParoi.Paroi2 && paroi2DessinCaquot && estToutLesEcrans)
+                                if (s3dCaquot.CoteApplication == EnumCoteParoi.Droite && paroi2DessinCaquot && estToutLesEcrans)
                                 {
-                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Paroi2, s3dCaquot.NiveauApplication,
+                                    _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, EnumCoteParoi.Droite, s3dCaquot.NiveauApplication,
                                                                                         new Data("DistanceEcran", 0, EnumDataType.Length), new Data("LargeurApplication", _ctx.LargeurZoneDessin / 2, EnumDataType.Length), s3dCaquot.ValeurSurcharge));
                                 }
                             }
@@ -534,7 +534,7 @@ namespace KRea.DrawingLibrary
                                 double distD = SignedDist(xB, yA);
 
                                 // Côté réellement choisi pour la surcharge
-                                bool isParoi1 = s3d.CoteApplication == EnumCoteParoi.Paroi1;
+                                bool isParoi1 = s3d.CoteApplication == EnumCoteParoi.Gauche;
 
                                 // Negating the distances makes positive values mean "on the chosen
                                 // side" for both sides. The min and max below then measure from
@@ -565,7 +565,7 @@ namespace KRea.DrawingLibrary
                                 Data distanceEcran = new Data("DistanceEcran", clampedDistanceEcran, EnumDataType.Length);
                                 Data largeurApplication = new Data("LargeurApplication", distanceEcranValue, EnumDataType.Length);
 
-                                _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, isParoi1 ? EnumCoteParoi.Paroi1 : EnumCoteParoi.Paroi2,
+                                _ctx._ActionsSurchargeToDraw.Add(new ActionSurchargeToDraw(action.TypeAction, isParoi1 ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite,
                                                                                      s3d.NiveauApplication, distanceEcran, largeurApplication, s3d.ValeurSurcharge));
                             }
                             break;
@@ -608,7 +608,7 @@ namespace KRea.DrawingLibrary
                 ActionDalle3D action3d = (ActionDalle3D)item;
                 // 3D slabs are drawn on the side opposite to the displayed screen: a Paroi1 screen
                 // gets Paroi2 and the reverse.
-                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Paroi2 : EnumCoteParoi.Paroi1;
+                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
                 { TypeActivation = EnumActiverDesactiver.Activer, CoteApplication = cote, UserDefinedName = action3d.DisplayName };
                 action.NiveauBaseDalle.CopyFrom(action3d.NiveauBaseDalle);
@@ -624,7 +624,7 @@ namespace KRea.DrawingLibrary
             foreach (KReaAction item in actionRadierToDraw3d)
             {
                 Actions3D.ActionRadier3D action3d = (Actions3D.ActionRadier3D)item;
-                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Paroi2 : EnumCoteParoi.Paroi1;
+                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
                 { TypeActivation = EnumActiverDesactiver.Activer, CoteApplication = cote, UserDefinedName = action3d.DisplayName };
                 action.NiveauBaseDalle.CopyFrom(action3d.NiveauBaseDalle);
@@ -643,7 +643,7 @@ namespace KRea.DrawingLibrary
                 if (MainForm.ActiveProject.CurrentWall != action3d.Noeud1.NumeroEcran && MainForm.ActiveProject.CurrentWall != action3d.Noeud2.NumeroEcran) continue;
                 var activeNode = MainForm.ActiveProject.CurrentWall == action3d.Noeud1.NumeroEcran ? action3d.Noeud1 : action3d.Noeud2;
 
-                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Paroi2 : EnumCoteParoi.Paroi1;
+                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
                 // TypeAction stays Poutre3d, so this converted slab can still be told apart from a
                 // real one.
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
@@ -814,7 +814,7 @@ namespace KRea.DrawingLibrary
                     // A 3D strut is drawn at the level of the node on the displayed wall, always
                     // on the Paroi1 side, and carries only its axial stiffness.
                     _ctx._ActionsButonToDraw.Add(new ActionButonToDraw(action3d.ParentPhase, MainForm.ActiveProject.CurrentWall == action3d.Noeud1.NumeroEcran ? action3d.Noeud1.LevelPoint : action3d.Noeud2.LevelPoint,
-                        EnumCoteParoi.Paroi1, action3d.RigiditeAxiale) { SourceDisplayName = action3d.DisplayName });
+                        EnumCoteParoi.Gauche, action3d.RigiditeAxiale) { SourceDisplayName = action3d.DisplayName });
                 }
             }
 
@@ -1317,15 +1317,15 @@ namespace KRea.DrawingLibrary
             List<Soil> listeCouches;
             if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
             {
-                listeCouches = donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Paroi1, lastPhase, true, true, true, true, false, false, true);
-                listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Paroi2, lastPhase, true, true, true, true, false, false, true));
-                listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet2.GetGeometrieSol(EnumCoteParoi.Paroi1, lastPhase, true, true, true, true, false, false, true));
-                listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet2.GetGeometrieSol(EnumCoteParoi.Paroi2, lastPhase, true, true, true, true, false, false, true));
+                listeCouches = donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Gauche, lastPhase, true, true, true, true, false, false, true);
+                listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Droite, lastPhase, true, true, true, true, false, false, true));
+                listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet2.GetGeometrieSol(EnumCoteParoi.Gauche, lastPhase, true, true, true, true, false, false, true));
+                listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet2.GetGeometrieSol(EnumCoteParoi.Droite, lastPhase, true, true, true, true, false, false, true));
             }
             else
             {
-                listeCouches = donneesProjet.GetGeometrieSol(EnumCoteParoi.Paroi1, lastPhase, true, true, true, true, false, false, true);
-                listeCouches.AddRange(donneesProjet.GetGeometrieSol(EnumCoteParoi.Paroi2, lastPhase, true, true, true, true, false, false, true));
+                listeCouches = donneesProjet.GetGeometrieSol(EnumCoteParoi.Gauche, lastPhase, true, true, true, true, false, false, true);
+                listeCouches.AddRange(donneesProjet.GetGeometrieSol(EnumCoteParoi.Droite, lastPhase, true, true, true, true, false, false, true));
             }
 
             for (int i = 0; i < listeCouches.Count; i++)
@@ -2502,7 +2502,7 @@ namespace KRea.DrawingLibrary
                         // the other side. Medium is half-way, and small is at the wall on Paroi1
                         // and far out on the other side. Other placements add no label.
                         case DrawingSettings.EnumEmplacementToDraw.InGrande:
-                            if (action.CoteApplication == EnumCoteParoi.Paroi1)
+                            if (action.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 x = _ctx._xMin;
                             }
@@ -2512,7 +2512,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
                         case DrawingSettings.EnumEmplacementToDraw.InMoyenne:
-                            if (action.CoteApplication == EnumCoteParoi.Paroi1)
+                            if (action.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 x = _ctx._xMin / 2;
                             }
@@ -2522,7 +2522,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
                         case DrawingSettings.EnumEmplacementToDraw.InPetite:
-                            if (action.CoteApplication == EnumCoteParoi.Paroi1)
+                            if (action.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 x = 0;
                             }
@@ -2598,7 +2598,7 @@ namespace KRea.DrawingLibrary
                     switch (emplacementToDraw)
                     {
                         case DrawingSettings.EnumEmplacementToDraw.InGrande:
-                            if (action.CoteApplication == EnumCoteParoi.Paroi1)
+                            if (action.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 x = _ctx._xMin;
                             }
@@ -2608,7 +2608,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
                         case DrawingSettings.EnumEmplacementToDraw.InMoyenne:
-                            if (action.CoteApplication == EnumCoteParoi.Paroi1)
+                            if (action.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 x = _ctx._xMin / 2;
                             }
@@ -2618,7 +2618,7 @@ namespace KRea.DrawingLibrary
                             }
                             break;
                         case DrawingSettings.EnumEmplacementToDraw.InPetite:
-                            if (action.CoteApplication == EnumCoteParoi.Paroi1)
+                            if (action.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 x = 0;
                             }
@@ -2864,7 +2864,7 @@ namespace KRea.DrawingLibrary
             {
                 DrawingSettings.EnumDataToDraw dataToDraw = param.Key;
                 DrawingSettings.EnumEmplacementToDraw emplacementToDraw = param.Value;
-                StringAlignment stringAlignX = action.CoteApplication == EnumCoteParoi.Paroi1 ? StringAlignment.Near : StringAlignment.Far;
+                StringAlignment stringAlignX = action.CoteApplication == EnumCoteParoi.Gauche ? StringAlignment.Near : StringAlignment.Far;
                 StringAlignment stringAlignY = StringAlignment.Center;
                 bool right = false;
                 switch (emplacementToDraw)
@@ -2881,7 +2881,7 @@ namespace KRea.DrawingLibrary
                 float x;
                 // The wall boundary is on the negative side for Paroi1 and the positive side
                 // otherwise.
-                float borneDuTerrain = (action.CoteApplication == EnumCoteParoi.Paroi1 ? -1 : 1) * _ctx.ProduitInertieSectionMaxValue;
+                float borneDuTerrain = (action.CoteApplication == EnumCoteParoi.Gauche ? -1 : 1) * _ctx.ProduitInertieSectionMaxValue;
                 switch (dataToDraw)
                 {
                     case DrawingSettings.EnumDataToDraw.Dessinatelier_Contrainte:
@@ -2939,7 +2939,7 @@ namespace KRea.DrawingLibrary
             {
                 DrawingSettings.EnumDataToDraw dataToDraw = param.Key;
                 DrawingSettings.EnumEmplacementToDraw emplacementToDraw = param.Value;
-                StringAlignment stringAlignX = action.CoteApplication == EnumCoteParoi.Paroi1 ? StringAlignment.Near : StringAlignment.Far;
+                StringAlignment stringAlignX = action.CoteApplication == EnumCoteParoi.Gauche ? StringAlignment.Near : StringAlignment.Far;
                 StringAlignment stringAlignY = StringAlignment.Center;
                 bool right = false;
                 switch (emplacementToDraw)
@@ -2954,7 +2954,7 @@ namespace KRea.DrawingLibrary
                         continue;
                 }
                 float x;
-                float borneDuTerrain = (action.CoteApplication == EnumCoteParoi.Paroi1 ? -1 : 1) * _ctx.ProduitInertieSectionMaxValue;
+                float borneDuTerrain = (action.CoteApplication == EnumCoteParoi.Gauche ? -1 : 1) * _ctx.ProduitInertieSectionMaxValue;
                 switch (dataToDraw)
                 {
                     case DrawingSettings.EnumDataToDraw.Dessinatelier_Contrainte:
@@ -3006,7 +3006,7 @@ namespace KRea.DrawingLibrary
             y2 = y1 - (actionForceLineaireToDraw.ValeurEffortNegative ? -1 : 1) * (float)(System.Math.Sin(actionForceLineaireToDraw.Angle) * actionForceLineaireToDraw.ValeurEffort.Value);
 
             /*Calcul en abscisse le plus grand. La force étant orientee soit a gauche soit a droite. On récupere le cote application*/
-            actionForceLineaireToDraw.CoteApplication = p2 > p1 ? EnumCoteParoi.Paroi2 : EnumCoteParoi.Paroi1;
+            actionForceLineaireToDraw.CoteApplication = p2 > p1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
 
             //étape 2 : dessiner la fleche + voir si label a ajouter pour niveau
 
@@ -3027,7 +3027,7 @@ namespace KRea.DrawingLibrary
                 switch (emplacementToDraw)
                 {
                     case DrawingSettings.EnumEmplacementToDraw.InGrande:
-                        if (actionForceLineaireToDraw.CoteApplication == EnumCoteParoi.Paroi1)
+                        if (actionForceLineaireToDraw.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             p1 = p2;
                             alignX = StringAlignment.Far;
@@ -3041,7 +3041,7 @@ namespace KRea.DrawingLibrary
                         }
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.InPetite:
-                        if (actionForceLineaireToDraw.CoteApplication == EnumCoteParoi.Paroi1)
+                        if (actionForceLineaireToDraw.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             p1 = 0 + _ctx.ProduitInertieSectionMaxValue / 2;
                             alignX = StringAlignment.Far;
@@ -3104,7 +3104,7 @@ namespace KRea.DrawingLibrary
             // An activation is drawn on its own side, and a deactivation on the side of the action
             // it targets.
             EnumCoteParoi coteParoi = actionAppuiToDraw.TypeActivation == EnumActiverDesactiver.Activer ? actionAppuiToDraw.CoteApplication : actionAppuiToDraw.ActionCible.CoteApplication;
-            float largeurParoi = coteParoi == EnumCoteParoi.Paroi1 ? -largeur : +largeur;
+            float largeurParoi = coteParoi == EnumCoteParoi.Gauche ? -largeur : +largeur;
 
             float niveauSup = (float)Helpers.GetValueForDrawing(actionAppuiToDraw.NiveauSuperieur);
             float niveauInf = (float)Helpers.GetValueForDrawing(actionAppuiToDraw.NiveauInferieur);
@@ -3166,7 +3166,7 @@ namespace KRea.DrawingLibrary
                 {
                     case DrawingSettings.EnumEmplacementToDraw.InGrande:
                         {
-                            if (coteParoi == EnumCoteParoi.Paroi1)
+                            if (coteParoi == EnumCoteParoi.Gauche)
                             {
                                 x2 = -(largeur + (_ctx.ProduitInertieSectionMaxValue / 2));
                                 alignX = StringAlignment.Near;
@@ -3186,7 +3186,7 @@ namespace KRea.DrawingLibrary
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.InMoyenne:
                         {
-                            x2 = ((coteParoi == EnumCoteParoi.Paroi1 ? -1 : 1) * (largeur + (_ctx.ProduitInertieSectionMaxValue / 2))) / 2;
+                            x2 = ((coteParoi == EnumCoteParoi.Gauche ? -1 : 1) * (largeur + (_ctx.ProduitInertieSectionMaxValue / 2))) / 2;
                             y2 = niveauSup;
                             x1 = x2;
                             y4 = niveauInf;
@@ -3196,7 +3196,7 @@ namespace KRea.DrawingLibrary
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.InPetite:
                         {
-                            if (coteParoi == EnumCoteParoi.Paroi1)
+                            if (coteParoi == EnumCoteParoi.Gauche)
                             {
                                 x2 = 0 + _ctx.ProduitInertieSectionMaxValue;
                                 alignX = StringAlignment.Far;

@@ -261,16 +261,16 @@ namespace KRea.PrintingLibrary
                         prevPhaseIndex = phase.IndexInOrderedPhaseList;
                         action = new ActionSurchargeCaquotForPrinting();
                         action.NomPhase = phase.NomPhasePourOnglet;
-                        action.CoteApplication = KReaAction.EnumCoteParoi.Aval;
+                        action.CoteApplication = KReaAction.EnumCoteParoi.Droite;
                         actionAmont = new ActionSurchargeCaquotForPrinting();
                         actionAmont.NomPhase = phase.NomPhasePourOnglet;
-                        actionAmont.CoteApplication = KReaAction.EnumCoteParoi.Amont;
+                        actionAmont.CoteApplication = KReaAction.EnumCoteParoi.Gauche;
                     }
                     // The first phase (index 0) keeps its initial ground levels, so only later
                     // excavations move the row's level.
                     if (act.TypeAction == KReaAction.EnumActions.ExcavationEau && phase.IndexInOrderedPhaseList > 0)
                     {
-                        if (act.CoteApplication == KReaAction.EnumCoteParoi.Aval)
+                        if (act.CoteApplication == KReaAction.EnumCoteParoi.Droite)
                         {
                             action.Niveau.CopyFrom(((ActionExcavationEau)act).NiveauExcavation);
                             action.ValeurSurcharge.Value = 0;
@@ -283,7 +283,7 @@ namespace KRea.PrintingLibrary
                     }
                     if (act.TypeAction == KReaAction.EnumActions.Remblaiement && phase.IndexInOrderedPhaseList > 0)
                     {
-                        if (act.CoteApplication == KReaAction.EnumCoteParoi.Aval)
+                        if (act.CoteApplication == KReaAction.EnumCoteParoi.Droite)
                         {
                             action.Niveau.CopyFrom(((ActionRemblaiement)act).NiveauBaseRemblai);
                             action.ValeurSurcharge.Value = 0;
@@ -296,7 +296,7 @@ namespace KRea.PrintingLibrary
                     }
                     if (act.TypeAction == KReaAction.EnumActions.SurchargeCaquotPhasage)
                     {
-                        if (act.CoteApplication == KReaAction.EnumCoteParoi.Aval)
+                        if (act.CoteApplication == KReaAction.EnumCoteParoi.Droite)
                         {
                             action.ValeurSurcharge.CopyFrom(((ActionSurchargeCaquotPhasage)act).ValeurSurcharge);
                             action.Niveau.CopyFrom(((ActionSurchargeCaquotPhasage)act).NiveauApplication);

@@ -96,7 +96,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                 for (int i = _ActionsHydrauliqueToDraw.Count - 1; i >= 0; i--)
                 {
                     ActionHydraulique actionHydrau = (ActionHydraulique)_ActionsHydrauliqueToDraw[i];
-                    if (actionHydrau.CoteApplication == EnumCoteParoi.GaucheDuMur)
+                    if (actionHydrau.CoteApplication == EnumCoteParoi.Gauche)
                     {
                         if (actionGBdrawn)
                         {
@@ -116,7 +116,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                             actionGBdrawn = true;
                         }
                     }
-                    if (actionHydrau.CoteApplication == EnumCoteParoi.DroiteDuMur)
+                    if (actionHydrau.CoteApplication == EnumCoteParoi.Droite)
                     {
                         if (actionDBdrawn)
                         {

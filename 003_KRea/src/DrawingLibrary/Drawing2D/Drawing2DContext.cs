@@ -134,7 +134,7 @@ namespace KRea.DrawingLibrary.Drawing2D
         {
             // On the left side the text ends at the point (Far), so it lies left of the wall. Any
             // other side starts the text at the point.
-            DrawNom(nom, position, couleur, coteAction == EnumCoteParoi.GAUCHE ? StringAlignment.Far : StringAlignment.Near, alignementVertical);
+            DrawNom(nom, position, couleur, coteAction == EnumCoteParoi.Gauche ? StringAlignment.Far : StringAlignment.Near, alignementVertical);
         }
 
         internal void InitialiseNiveauxPhreatiques(DonneesProjet donneesProjet, Phase selectedPhase)
@@ -175,7 +175,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                         continue;
                     }
 
-                    if (hydraulique.CoteApplication == EnumCoteParoi.GAUCHE)
+                    if (hydraulique.CoteApplication == EnumCoteParoi.Gauche)
                     {
 
                         // Only the first action met on this side sets the level; any other one on
@@ -196,7 +196,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                         }
                     }
 
-                    if (hydraulique.CoteApplication == EnumCoteParoi.DROITE)
+                    if (hydraulique.CoteApplication == EnumCoteParoi.Droite)
                     {
 
                         if (nivDroiteInitialise) { _ActionsHydrauliqueToDraw.Remove(hydraulique); }

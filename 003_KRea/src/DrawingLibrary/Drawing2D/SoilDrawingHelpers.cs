@@ -20,7 +20,7 @@ namespace KRea.DrawingLibrary.Drawing2D
         internal static void DrawSoil(Soil soil, Data baseSoil, EnumCoteParoi duCote, Drawing2DContext ctx)
         {
             // Generic is the left side and spans _xMin to 0. Any other side spans 0 to _xMax.
-            bool isLeft = duCote == EnumCoteParoi.Generic;
+            bool isLeft = duCote == EnumCoteParoi.Gauche;
             float bot = (float)Helpers.GetValueForDrawing(baseSoil);
             float top = (float)Helpers.GetValueForDrawing(soil.NiveauToitCouche);
             float xa = 0;
@@ -218,7 +218,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             // On the Critere side the shape grows toward positive x, on the other side toward
             // negative x. A Talus starts from the outer edge of the drawing, a berm from the wall
             // at x = 0.
-            if (action.CoteApplication == EnumCoteParoi.Critere)
+            if (action.CoteApplication == EnumCoteParoi.Droite)
             {
                 if (talusRisberme.TypeTalusRisberme == OptionTalusRisberme.EnumTalusRisberme.Talus)
                     xa = ctx._xMax;
@@ -287,7 +287,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                     case EnumEmplacementToDraw.LeftOuter:
                         // LeftOuter is used only for the Generic side, and RightOuter only for the
                         // other side.
-                        if (action.CoteApplication != EnumCoteParoi.Generic)
+                        if (action.CoteApplication != EnumCoteParoi.Gauche)
                             continue;
                         alignH = StringAlignment.Far;
                         xa = ctx._xMin;
@@ -297,7 +297,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                         xa = -ctx.ProduitInertieSectionMaxValue / 2;
                         break;
                     case EnumEmplacementToDraw.RightOuter:
-                        if (action.CoteApplication == EnumCoteParoi.Generic)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                             continue;
                         alignH = StringAlignment.Near;
                         xa = ctx._xMax;

@@ -28,7 +28,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             // query wall 0.
             int currentWall = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Diaphragme ? donneesProjet.ParentProject.CurrentWall : 0;
 
-            List<Soil> listOfCurrentSoilsForActionInFrontWall = donneesProjet.GetGeometrieSol(EnumCoteParoi.Generic,
+            List<Soil> listOfCurrentSoilsForActionInFrontWall = donneesProjet.GetGeometrieSol(EnumCoteParoi.Gauche,
                                                                                                 selectedPhase,
                                                                                                 true,
                                                                                                 false,
@@ -39,11 +39,11 @@ namespace KRea.DrawingLibrary.Drawing2D
                 // Each layer's base is the top of the next one, so the list must run from the top
                 // down. The last layer reaches down to yMin.
                 Data baseSoil = new Data(i == listOfCurrentSoilsForActionInFrontWall.Count - 1 ? yMin : listOfCurrentSoilsForActionInFrontWall[i + 1].NiveauToitCouche);
-                SoilDrawingHelpers.DrawSoil(listOfCurrentSoilsForActionInFrontWall[i], baseSoil, EnumCoteParoi.Generic, _ctx);
+                SoilDrawingHelpers.DrawSoil(listOfCurrentSoilsForActionInFrontWall[i], baseSoil, EnumCoteParoi.Gauche, _ctx);
             }
 
             //Pour le cote Critere
-            listOfCurrentSoilsForActionInFrontWall = donneesProjet.GetGeometrieSol(EnumCoteParoi.Critere,
+            listOfCurrentSoilsForActionInFrontWall = donneesProjet.GetGeometrieSol(EnumCoteParoi.Droite,
                                                                                     selectedPhase,
                                                                                     true,
                                                                                     false,
@@ -51,7 +51,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             for (int i = 0; i < listOfCurrentSoilsForActionInFrontWall.Count; i++)
             {
                 Data baseSoil = new Data(i == listOfCurrentSoilsForActionInFrontWall.Count - 1 ? yMin : listOfCurrentSoilsForActionInFrontWall[i + 1].NiveauToitCouche);
-                SoilDrawingHelpers.DrawSoil(listOfCurrentSoilsForActionInFrontWall[i], baseSoil, EnumCoteParoi.Critere, _ctx);
+                SoilDrawingHelpers.DrawSoil(listOfCurrentSoilsForActionInFrontWall[i], baseSoil, EnumCoteParoi.Droite, _ctx);
             }
         }
     }

@@ -590,7 +590,7 @@ namespace KRea.Files.K0Codec
                   {
                     resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
                   }
-                  resELUMISS.VerifBilanMiverix.CoteMassif = (coteParoi == 1) ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
+                  resELUMISS.VerifBilanMiverix.CoteMassif = (coteParoi == 1) ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite;
                   for (int i = 0; i < nbLignes; i++)
                   {
                     // Each line repeats the phase, wall and side keys. They are read here only to
@@ -641,7 +641,7 @@ namespace KRea.Files.K0Codec
                   {
                     resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
                   }
-                  resELUMISS.VerifBilanMiverix.CoteMassif = (valeurs[2] == 1) ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
+                  resELUMISS.VerifBilanMiverix.CoteMassif = (valeurs[2] == 1) ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite;
 
                   LigneVerifBilanMiverix ligne = new();
                   ligne.ChargeResultatsELUKRZ(valeurs);

@@ -500,7 +500,7 @@ namespace KRea.Files.K0Codec
                                 elu = (ResultatsELUMISS)list[index];
                                 if (elu.VerifBilanMiverix.LignesVerifBilanMiverix == null) elu.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
                                 // A side value of 1 means left, any other value right.
-                                elu.VerifBilanMiverix.coteMassif = massif == 1 ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
+                                elu.VerifBilanMiverix.coteMassif = massif == 1 ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite;
                                 for (int i =0; i < nbLigne; i++)
                                 {
                                     // Each line repeats phase, wall and side before its data;
@@ -542,7 +542,7 @@ namespace KRea.Files.K0Codec
                         var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                         elu = (ResultatsELUMISS)list[index];
                         if (elu.VerifBilanMiverix.LignesVerifBilanMiverix == null) elu.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
-                        elu.VerifBilanMiverix.coteMassif = ligne[2] == 1 ? EnumCoteParoi.GAUCHE : EnumCoteParoi.DROITE;
+                        elu.VerifBilanMiverix.coteMassif = ligne[2] == 1 ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite;
                         LigneVerifBilanMiverix verif = new LigneVerifBilanMiverix();
                         k0Tools.ChargeResultatsELUKRZ(verif, ligne);
                         elu.VerifBilanMiverix.LignesVerifBilanMiverix.Add(verif);

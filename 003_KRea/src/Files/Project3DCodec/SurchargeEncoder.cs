@@ -118,7 +118,7 @@ namespace KRea.Files.Project3DCodec
             // and the other side gives 4-6.
             if (numerosEcrans is null || numerosEcrans.Count == 0)
                 // No specific ecran: depends on the side
-                return coteParoi == EnumCoteParoi.Amont
+                return coteParoi == EnumCoteParoi.Gauche
                     ? Enumerable.Range(1, wallCount)
                     : Enumerable.Range(wallCount + 1, wallCount);
 

@@ -58,7 +58,7 @@ namespace KRea.Gui.Forms
                     // as justified.
                     if (resultatELU.VerifBilanMiverix is not null && resultatELU.VerifBilanMiverix.LignesVerifBilanMiverix.Count > 0)
                     {
-                        if (resultatELU.VerifBilanMiverix.coteMassif == KReaBusinessLibrary.Actions.EnumCoteParoi.DROITE)
+                        if (resultatELU.VerifBilanMiverix.coteMassif == KReaBusinessLibrary.Actions.EnumCoteParoi.Droite)
                         {
                             lblCoteMassif.Text = Project.Localizer["VerificationEurocodeForm.Control.lblMassifDroite", LocalizedGroup.NotSet];
                         }
@@ -84,7 +84,7 @@ namespace KRea.Gui.Forms
                             }
                             else
                             {
-                                pbxMiverix.Image = (resultatELU.coteButee == KReaBusinessLibrary.Actions.EnumCoteParoi.GAUCHE ? Resources.Figure_Miverix_Droite_Ecran_Principal_Gauche : Resources.Figure_Miverix_Droite_Ecran_Principal_Droite);
+                                pbxMiverix.Image = (resultatELU.coteButee == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? Resources.Figure_Miverix_Droite_Ecran_Principal_Gauche : Resources.Figure_Miverix_Droite_Ecran_Principal_Droite);
                             }
                             ctlColTeta.Visible = false;
                         }
@@ -96,7 +96,7 @@ namespace KRea.Gui.Forms
                             }
                             else
                             {
-                                pbxMiverix.Image = (resultatELU.coteButee == KReaBusinessLibrary.Actions.EnumCoteParoi.GAUCHE ?Resources.Figure_Miverix_Spirale_Ecran_Principal_Gauche : Resources.Figure_Miverix_Spirale_Ecran_Principal_Droite);
+                                pbxMiverix.Image = (resultatELU.coteButee == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ?Resources.Figure_Miverix_Spirale_Ecran_Principal_Gauche : Resources.Figure_Miverix_Spirale_Ecran_Principal_Droite);
                             }
                             ctlColTeta.Visible = true;
                         }

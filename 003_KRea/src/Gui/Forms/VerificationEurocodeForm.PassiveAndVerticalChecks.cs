@@ -48,7 +48,7 @@ namespace KRea.Gui.Forms
 
                     string strSens;
 
-                    if (resultatsELUMEL.coteButee == EnumCoteParoi.Droit)
+                    if (resultatsELUMEL.coteButee == EnumCoteParoi.Droite)
                         strSens = Project.Localizer["VerificationEurocodeForm.Control.lblCoteButeeDroite", LocalizedGroup.DialogsForms];
                     else
                         strSens = Project.Localizer["VerificationEurocodeForm.Control.lblCoteButeeGauche", LocalizedGroup.DialogsForms];
@@ -230,7 +230,7 @@ namespace KRea.Gui.Forms
                     var valeurCaracteristiqueResultanteButeeMobilisable = resultatsELUMISS.ValeurCaracteristiqueResultanteButeeMobilisable.DisplayValueAndUnit;
 
                     string strSens;
-                    if (resultatsELUMISS.coteButee == EnumCoteParoi.Droit)
+                    if (resultatsELUMISS.coteButee == EnumCoteParoi.Droite)
                         strSens = Project.Localizer["VerificationEurocodeForm.Control.lblCoteButeeDroite", LocalizedGroup.DialogsForms];
                     else
                         strSens = Project.Localizer["VerificationEurocodeForm.Control.lblCoteButeeGauche", LocalizedGroup.DialogsForms];

@@ -57,15 +57,15 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             float xMax = ctx.LargeurZoneDessin / 2;
 
             // on calcule ici le coté normalement
-            EnumCoteParoi coteApplication = ctx.Ecran == EnumEcran.Principal ? EnumCoteParoi.Tirants : EnumCoteParoi.Butons;
+            EnumCoteParoi coteApplication = ctx.Ecran == EnumEcran.Principal ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
 
             // si paroi en déblais, on le fait du coté butons normalement
             if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Deblais)
-                coteApplication = EnumCoteParoi.Butons;
+                coteApplication = EnumCoteParoi.Gauche;
 
             // Butons side is drawn to the left (negative x), the other side to the right, so every
             // x below is mirrored by this sign.
-            float signeCote = ((coteApplication == EnumCoteParoi.Butons) ? -1 : 1);
+            float signeCote = ((coteApplication == EnumCoteParoi.Gauche) ? -1 : 1);
             float xBandeau = signeCote * xMax;
 
 
@@ -168,7 +168,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 {
                     case DrawingSettings.EnumEmplacementToDraw.Gauche:
 
-                        if (coteApplication == EnumCoteParoi.Butons)
+                        if (coteApplication == EnumCoteParoi.Gauche)
                         {
                             // Left on the Butons side sits past the far edge of the band, moved
                             // out by half the largest section inertia product.
@@ -192,7 +192,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     case DrawingSettings.EnumEmplacementToDraw.Milieu:
                         // Middle is halfway out, with the sign of the side. For xMax 10 and
                         // inertia product 2 on the Butons side this gives -(10 + 1) / 2 = -5.5.
-                        startX = (((coteApplication == EnumCoteParoi.Butons) ? -1 : 1) * (xMax + (ctx.ProduitInertieSectionMaxValue / 2))) / 2;
+                        startX = (((coteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * (xMax + (ctx.ProduitInertieSectionMaxValue / 2))) / 2;
                         startY = niveauSupDessinDalle;
                         endX = startX;
                         endY = niveauInfDessinDalle;
@@ -200,7 +200,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         AlignStrVert = StringAlignment.Near;
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.Droite:
-                        if (coteApplication == EnumCoteParoi.Butons)
+                        if (coteApplication == EnumCoteParoi.Gauche)
                         {
                             // Right on the Butons side sits just right of the wall, one inertia
                             // product off the axis.

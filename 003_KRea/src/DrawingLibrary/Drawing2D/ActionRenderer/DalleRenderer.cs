@@ -54,17 +54,17 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 // The slab is drawn on the side opposite the screen: the left screen draws it to
                 // the right.
                 EnumCoteParoi coteParoi = _ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche
-                    ? EnumCoteParoi.ADroite
-                    : EnumCoteParoi.AGauche;
+                    ? EnumCoteParoi.Droite
+                    : EnumCoteParoi.Gauche;
                 // Tunnel projects always draw it on the left, whichever screen is shown.
                 if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Tunnel)
                 {
-                    coteParoi = EnumCoteParoi.AGauche;
+                    coteParoi = EnumCoteParoi.Gauche;
                 }
 
                 // Signed far end of the slab. For example, a drawing width of 400 gives
                 // longueurDalle = 200, so -200 on the left and 200 on the right.
-                float abscisseMuret = (coteParoi == EnumCoteParoi.AGauche ? -1f : 1) * longueurDalle;
+                float abscisseMuret = (coteParoi == EnumCoteParoi.Gauche ? -1f : 1) * longueurDalle;
                 float displayValEmplacementSup = (float)Helpers.GetValueForDrawing(actionDalleToDraw.NiveauSuperieur);
                 float displayValEmplacementInf = (float)Helpers.GetValueForDrawing(actionDalleToDraw.NiveauBaseDalle);
                 float abscisse1 = 0;
@@ -140,7 +140,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     switch (emplacementToDraw)
                     {
                         case EnumEmplacementToDraw.AGauche:
-                            if (coteParoi == EnumCoteParoi.AGauche)
+                            if (coteParoi == EnumCoteParoi.Gauche)
                             {
                                 abscisse1 = -(longueurDalle + _ctx.ProduitInertieSectionMaxValue / 2);
                                 alignmentH = StringAlignment.Near;
@@ -158,13 +158,13 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
                             break;
                         case EnumEmplacementToDraw.Milieu:
-                            abscisse1 = (coteParoi == EnumCoteParoi.AGauche ? -1f : 1) * (longueurDalle + _ctx.ProduitInertieSectionMaxValue / 2) / 2;
+                            abscisse1 = (coteParoi == EnumCoteParoi.Gauche ? -1f : 1) * (longueurDalle + _ctx.ProduitInertieSectionMaxValue / 2) / 2;
                             ordonnee1 = displayValEmplacementSup;
                             abscisse2 = abscisse1;
                             ordonnee2 = displayValEmplacementInf; alignmentH = StringAlignment.Center; alignmentV = StringAlignment.Near;
                             break;
                         case EnumEmplacementToDraw.ADroite:
-                            if (coteParoi == EnumCoteParoi.AGauche)
+                            if (coteParoi == EnumCoteParoi.Gauche)
                             {
                                 abscisse1 = _ctx.ProduitInertieSectionMaxValue;
                                 alignmentH = StringAlignment.Far;

@@ -135,7 +135,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             //------------------------------------------
 
             // Définition des coordonnées X des points de début de la surcharge    
-            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.CoteRemblai)
+            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche)
             {
                 if (actionSurchargeToDraw.TypeAction == EnumActions.ActionSurEcran || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
                     || (actionSurchargeToDraw.TypeAction == EnumActions.ActionAppliqueeCaquot))
@@ -281,7 +281,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     {
                         case EnumEmplacementToDraw.Top:
                             stringAlignmentHorizontal = StringAlignment.Far;
-                            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.CoteRemblai)
+                            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 surphotoSupXAppeuil = -(LongueurParoiApplication + DistanceEcran);
                             }
@@ -295,11 +295,11 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         case EnumEmplacementToDraw.Middle:
                             // This is the middle of the span on the active side. For example,
                             // width 5 and distance 2 give ±4.5.
-                            surphotoSupXAppeuil = ((actionSurchargeToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * ((LongueurParoiApplication / 2) + DistanceEcran);
+                            surphotoSupXAppeuil = ((actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * ((LongueurParoiApplication / 2) + DistanceEcran);
                             break;
                         case EnumEmplacementToDraw.Bottom:
                             stringAlignmentHorizontal = StringAlignment.Near;
-                            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.CoteRemblai)
+                            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche)
                             {
                                 surphotoSupXAppeuil = -DistanceEcran - (DistanceEcran == 0 ? _ctx.ProduitInertieSectionMaxValue : 0); ;
                             }

@@ -93,8 +93,8 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             float endTirantY = 0f;
             // Only X is scaled by xMult, so anchors are stretched horizontally but not vertically.
             // The backfill side goes to negative X.
-            startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * lenShort * xMult * cosAlpha);
-            endTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * lenTotal * xMult * cosAlpha);
+            startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * lenShort * xMult * cosAlpha);
+            endTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * lenTotal * xMult * cosAlpha);
 
             // A positive angle lowers the far end below the anchor level.
             startTirantY = tirantAncrageY - lenShort * sinAlpha;
@@ -125,7 +125,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // The free segment ends at the useful length, which is the middle of the bond. For
             // example, free runs 0–10 and bond runs 7–13, so they overlap over the first half of
             // the bond.
-            endTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * lenUtile * xMult * cosAlpha);
+            endTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * lenUtile * xMult * cosAlpha);
             endTirantY = tirantAncrageY - lenUtile * sinAlpha;
 
             startTirant = new(startTirantX, startTirantY);
@@ -154,7 +154,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     // On the backfill side, Top goes to the left edge and Bottom goes just right
                     // of the wall. The other side is mirrored.
                     case EnumEmplacementToDraw.Top:
-                        if (actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai)
+                        if (actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             startTirantX = _ctx._xMin;
                             stringAlignmentHorizontal = StringAlignment.Far;
@@ -168,11 +168,11 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         }
                         break;
                     case EnumEmplacementToDraw.Middle:
-                        startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * lenTotal * cosAlpha * xMult) / 2;
+                        startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * lenTotal * cosAlpha * xMult) / 2;
                         startTirantY = tirantAncrageY;
                         break;
                     case EnumEmplacementToDraw.Bottom:
-                        if (actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai)
+                        if (actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             startTirantX = _ctx.ProduitInertieSectionMaxValue / 2;
                             startTirantY = tirantAncrageY;
@@ -189,12 +189,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     // only in vertical alignment, which puts their labels on opposite sides of the
                     // line.
                     case EnumEmplacementToDraw.HalfWay:
-                        startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * lenTotal * cosAlpha * xMult) / 2;
+                        startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * lenTotal * cosAlpha * xMult) / 2;
                         startTirantY = tirantAncrageY - (lenTotal * sinAlpha) / 2;
                         stringAlignmentVertical = StringAlignment.Near;
                         break;
                     case EnumEmplacementToDraw.HalfWayInt:
-                        startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.CoteRemblai) ? -1 : 1) * lenTotal * cosAlpha * xMult) / 2;
+                        startTirantX = (((actionTirantToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * lenTotal * cosAlpha * xMult) / 2;
                         startTirantY = tirantAncrageY - (lenTotal * sinAlpha) / 2;
                         stringAlignmentVertical = StringAlignment.Far;
                         break;

@@ -47,21 +47,21 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 switch (emplacement)
                 {
                     case DrawingSettings.EnumEmplacementToDraw.Gauche:
-                        if (action.CoteApplication == EnumCoteParoi.Butons)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                             startX = ctx._xMin;
                         else
                             startX = 0;
                         break;
 
                     case DrawingSettings.EnumEmplacementToDraw.Milieu:
-                        if (action.CoteApplication == EnumCoteParoi.Butons)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                             startX = ctx._xMin / 2;
                         else
                             startX = ctx._xMax / 2;
                         break;
 
                     case DrawingSettings.EnumEmplacementToDraw.Droite:
-                        if (action.CoteApplication == EnumCoteParoi.Butons)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                             startX = 0;
                         else
                             startX = ctx._xMax;

@@ -46,7 +46,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     // ADroite to 0, the wall. A right-side action mirrors this, for example _xMax
                     // = 60 gives 30 for Milieu.
                     case EnumEmplacementToDraw.AGauche:
-                        if (action.CoteApplication == EnumCoteParoi.AGauche)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             LimiteGaucheOuDroiteDuDessin = _ctx._xMin;
                         }
@@ -56,7 +56,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         }
                         break;
                     case EnumEmplacementToDraw.Milieu:
-                        if (action.CoteApplication == EnumCoteParoi.AGauche)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             LimiteGaucheOuDroiteDuDessin = _ctx._xMin / 2;
                         }
@@ -66,7 +66,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         }
                         break;
                     case EnumEmplacementToDraw.ADroite:
-                        if (action.CoteApplication == EnumCoteParoi.AGauche)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             LimiteGaucheOuDroiteDuDessin = 0;
                         }

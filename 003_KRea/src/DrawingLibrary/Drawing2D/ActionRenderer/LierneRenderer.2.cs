@@ -61,7 +61,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             float startX = 0;
             float endX = 0;
-            float signeCote = ((coteApplication == EnumCoteParoi.Butons) ? -1 : 1);
+            float signeCote = ((coteApplication == EnumCoteParoi.Gauche) ? -1 : 1);
             endX = signeCote * largeurDrawn;
 
             float niveauYDrawn = (float)Helpers.GetValueForDrawing(actionLierneToDraw.NiveauApplication);
@@ -114,7 +114,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 switch (emplacement)
                 {
                     case DrawingSettings.EnumEmplacementToDraw.Gauche:
-                        if (coteApplication == EnumCoteParoi.Butons)
+                        if (coteApplication == EnumCoteParoi.Gauche)
                         {
                             startX = -(largeurDrawn + (ctx.ProduitInertieSectionMaxValue / 2));
                             AlignStrHorz = StringAlignment.Near;
@@ -129,14 +129,14 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         break;
 
                     case DrawingSettings.EnumEmplacementToDraw.Milieu:
-                        startX = (((coteApplication == EnumCoteParoi.Butons) ? -1 : 1) * (largeurDrawn + (ctx.ProduitInertieSectionMaxValue / 2))) / 2;
+                        startX = (((coteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * (largeurDrawn + (ctx.ProduitInertieSectionMaxValue / 2))) / 2;
                         niveauYDrawn = (float)Helpers.GetValueForDrawing(actionLierneToDraw.NiveauApplication);
                         AlignStrHorz = StringAlignment.Center;
                         AlignStrVert = StringAlignment.Near;
                         break;
 
                     case DrawingSettings.EnumEmplacementToDraw.Droite:
-                        if (coteApplication == EnumCoteParoi.Butons)
+                        if (coteApplication == EnumCoteParoi.Gauche)
                         {
                             startX = (0 + ctx.ProduitInertieSectionMaxValue);
                             AlignStrHorz = StringAlignment.Far;

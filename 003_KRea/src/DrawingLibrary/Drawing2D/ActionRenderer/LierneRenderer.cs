@@ -55,7 +55,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             float hauteurLierne = largeurLierne * CoeffHauteurLierne;
             float x = 0f;
-            float abscisseExtremite = ((coteParoi == EnumCoteParoi.AGauche) ? -1 : 1) * largeurLierne;
+            float abscisseExtremite = ((coteParoi == EnumCoteParoi.Gauche) ? -1 : 1) * largeurLierne;
             float displayValEmplacementSup = (float)Helpers.GetValueForDrawing(actionLierneToDraw.NiveauApplication);
             // The bottom edge sits half a height below the level, so the rectangle is centred on
             // it. For example, level -3 and height 5 give -5.5 to -0.5.
@@ -109,7 +109,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 switch (emplacementToDraw)
                 {
                     case EnumEmplacementToDraw.AGauche:
-                        if (coteParoi == EnumCoteParoi.AGauche)
+                        if (coteParoi == EnumCoteParoi.Gauche)
                         {
                             x = -(largeurLierne + _ctx.ProduitInertieSectionMaxValue / 2);
                             alignmentH = StringAlignment.Near;
@@ -122,12 +122,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         }
                         break;
                     case EnumEmplacementToDraw.Milieu:
-                        x = ((coteParoi == EnumCoteParoi.AGauche) ? -1 : 1) * (largeurLierne + _ctx.ProduitInertieSectionMaxValue / 2) / 2;
+                        x = ((coteParoi == EnumCoteParoi.Gauche) ? -1 : 1) * (largeurLierne + _ctx.ProduitInertieSectionMaxValue / 2) / 2;
                         displayValEmplacementInf = displayValEmplacementSup;
                         alignmentH = StringAlignment.Center; alignmentV = StringAlignment.Near;
                         break;
                     case EnumEmplacementToDraw.ADroite:
-                        if (coteParoi == EnumCoteParoi.AGauche)
+                        if (coteParoi == EnumCoteParoi.Gauche)
                         {
                             x = _ctx.ProduitInertieSectionMaxValue;
                             alignmentH = StringAlignment.Far;

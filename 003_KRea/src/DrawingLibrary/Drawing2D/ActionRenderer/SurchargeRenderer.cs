@@ -116,7 +116,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
 
             // application  :  calcul des points XY pour la Force Lineique Continue norme 3.x
-            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Butons) // application côte butons
+            if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche) // application côte butons
             {
                 if (actionSurchargeToDraw.TypeAction == EnumActions.HalfLineSurchargeCaquot
                     || actionSurchargeToDraw.TypeAction == EnumActions.SurchargeCaquot
@@ -272,7 +272,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 {
                     case DrawingSettings.EnumEmplacementToDraw.Gauche:
                         alignStrHorz = StringAlignment.Far;
-                        if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Butons)
+                        if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             startX = -(largeurDrawn + distanceDrawn);
 
@@ -290,13 +290,13 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         break;
 
                     case DrawingSettings.EnumEmplacementToDraw.Milieu:
-                        startX = ((actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Butons) ? -1 : 1) * (largeurDrawn / 2 + distanceDrawn);
+                        startX = ((actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche) ? -1 : 1) * (largeurDrawn / 2 + distanceDrawn);
 
                         break;
 
                     case DrawingSettings.EnumEmplacementToDraw.Droite:
                         alignStrHorz = StringAlignment.Near;
-                        if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Butons)
+                        if (actionSurchargeToDraw.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             if (distanceDrawn == 0)
                                 startX = -distanceDrawn - _ctx.ProduitInertieSectionMaxValue;

@@ -88,8 +88,8 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             // Upstream anchors point towards negative X; Y is lowered by the length times
             // sin(angle) without the horizontal coefficient, so only X is scaled.
-            X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont ? -1 : 1) * longueurAvantLiaison * coef * cosinusAngle;
-            X2 = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont ? -1 : 1) * longueur * coef * cosinusAngle;
+            X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? -1 : 1) * longueurAvantLiaison * coef * cosinusAngle;
+            X2 = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? -1 : 1) * longueur * coef * cosinusAngle;
             Y = niveauAncrage - longueurAvantLiaison * sinusAngle;
             Y2 = niveauAncrage - longueur * sinusAngle;
 
@@ -116,7 +116,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
 
             X = 0;
             Y = niveauAncrage;
-            X2 = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont ? -1 : 1) * longueurUtile * coef * cosinusAngle;
+            X2 = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? -1 : 1) * longueurUtile * coef * cosinusAngle;
             Y2 = niveauAncrage - longueurUtile * sinusAngle;
             point = new PointF(X, Y);
             point2 = new PointF(X2, Y2);
@@ -143,7 +143,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 switch (location)
                 {
                     case DrawingSettings.EnumEmplacementToDraw.Gauche:
-                        if (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont)
+                        if (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche)
                         {
                             X = ctx._xMin;
                             tsHor = StringAlignment.Far;
@@ -157,11 +157,11 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                         }
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.Apexe:
-                        X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont ? -1 : 1) * longueur * cosinusAngle * coef / 2;
+                        X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? -1 : 1) * longueur * cosinusAngle * coef / 2;
                         Y = niveauAncrage;
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.Droite:
-                        if (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont)
+                        if (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche)
                         {
                             X = 0 + ctx.ProduitInertieSectionMaxValue / 2;
                             tsHor = StringAlignment.Far;
@@ -177,12 +177,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     // Both mid-length placements share a point but align differently, one above
                     // and one below the line.
                     case DrawingSettings.EnumEmplacementToDraw.AutreDuMilieu:
-                        X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont ? -1 : 1) * longueur * cosinusAngle * coef / 2;
+                        X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? -1 : 1) * longueur * cosinusAngle * coef / 2;
                         Y = niveauAncrage - longueur * sinusAngle / 2;
                         tsVert = StringAlignment.Near;
                         break;
                     case DrawingSettings.EnumEmplacementToDraw.MilieuLongueur:
-                        X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Amont ? -1 : 1) * longueur * cosinusAngle * coef / 2;
+                        X = (actionTirantToDraw.CoteApplication == KReaBusinessLibrary.Actions.EnumCoteParoi.Gauche ? -1 : 1) * longueur * cosinusAngle * coef / 2;
                         Y = niveauAncrage - longueur * sinusAngle / 2;
                         tsVert = StringAlignment.Far;
                         break;

@@ -143,8 +143,8 @@ public class Model3DRenderer : IDisposable
     {
         var charts = new List<GenericChart>();
 
-        charts.AddRange(DrawSoilLevelAlongWallOnSide(wall, currentPhase, EnumCoteParoi.Inside, wallHeight, Constants.INSIDE_SOIL_COLOR));
-        charts.AddRange(DrawSoilLevelAlongWallOnSide(wall, currentPhase, EnumCoteParoi.Outside, wallHeight, Constants.OUTSIDE_SOIL_COLOR));
+        charts.AddRange(DrawSoilLevelAlongWallOnSide(wall, currentPhase, EnumCoteParoi.Gauche, wallHeight, Constants.INSIDE_SOIL_COLOR));
+        charts.AddRange(DrawSoilLevelAlongWallOnSide(wall, currentPhase, EnumCoteParoi.Droite, wallHeight, Constants.OUTSIDE_SOIL_COLOR));
 
         return charts;
     }

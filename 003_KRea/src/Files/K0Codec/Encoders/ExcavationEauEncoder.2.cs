@@ -46,7 +46,7 @@ namespace KRea.Files.K0Codec.Encoders
                 // as zeros, and the two trailing zeros are the threshold count and Darcy factor.
                 str = string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} 0 0",
                                      indiceEcran,
-                                     ae.CoteApplication == Actions.EnumCoteParoi.GAUCHE ? 1 : 2,
+                                     ae.CoteApplication == Actions.EnumCoteParoi.Gauche ? 1 : 2,
                                      ae.NiveauExcavation.ToStringExportsCalcul(),
                                      "0",
                                      "0",
@@ -78,7 +78,7 @@ namespace KRea.Files.K0Codec.Encoders
                 // remaining slots.
                 str = string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} 0 0",
                                      indiceEcran,
-                                     ae.CoteApplication == Actions.EnumCoteParoi.GAUCHE ? 1 : 2,
+                                     ae.CoteApplication == Actions.EnumCoteParoi.Gauche ? 1 : 2,
                                      ae.NiveauExcavation.ToStringExportsCalcul(),
                                      ae.optionTalusRisberme.TypeTalusRisberme == Actions.OptionTalusRisberme.EnumTalusRisberme.TALUS ? "1" : "2",
                                      "1",

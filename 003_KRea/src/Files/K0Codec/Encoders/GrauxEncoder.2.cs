@@ -27,7 +27,7 @@ namespace KRea.Files.K0Codec.Encoders
                 //NE140	NumAction NumEcran Cote(1/2) DebutExecutionAvant(0:Debut Tache Def/1:Fin tache Def) GammaApplication LargeurApplication AngleConstantFormuleTangente(Graux RGU-F41-C)	ProportionnaliteTangenteAngleFrottement(Graux RGU-F41-C)
                 datas.Add(string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8}", ag.NumeroAction + idOffset,
                                                                                 indiceEcran,
-                                                                                (action.CoteApplication == Actions.EnumCoteParoi.GAUCHE ? 1 : 2),
+                                                                                (action.CoteApplication == Actions.EnumCoteParoi.Gauche ? 1 : 2),
                                                                                 action.ParentPhase.IndexInOrderedPhaseList == 0 ? 0 : 1,
                                                                                 ag.NiveauApplication.ToStringExportsCalcul(),
                                                                                 ag.DistanceEcran.ToStringExportsCalcul(),

@@ -96,7 +96,7 @@ namespace KRea.Files.V5ScriptCodec.Actions
 				action.CoteApplication = state.CurrentLine.GetWordAsEnum<EnumCoteParoi>(1 + totalOffset);
 				// Both sides at once is accepted only when the derived codec sets
 				// allowLeftAndRight.
-				if (!allowLeftAndRight && action.CoteApplication == EnumCoteParoi.Gauche_et_droite)
+				if (!allowLeftAndRight && action.CoteApplication == EnumCoteParoi.GaucheEtDroite)
 					throw new Exception();
 
 				// Les éventuels paramètres spécifiques à l’action

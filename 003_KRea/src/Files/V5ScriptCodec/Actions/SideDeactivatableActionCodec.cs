@@ -63,7 +63,7 @@ namespace KRea.Files.V5ScriptCodec.Actions
 					action.CoteApplication = state.CurrentLine.GetWordAsEnum<EnumCoteParoi>(2 + wordOffset);
 					// A new action must target one side; both sides fails the line with the
 					// activation syntax.
-					if (action.CoteApplication == EnumCoteParoi.Gauche_et_droite)
+					if (action.CoteApplication == EnumCoteParoi.GaucheEtDroite)
 						throw new Exception();
 
 					// New action

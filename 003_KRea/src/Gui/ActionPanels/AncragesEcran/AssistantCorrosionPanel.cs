@@ -224,7 +224,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
                 betad = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ProprietesEcran.BetaD.Value;
                 // The last betaD action up to the current phase overrides the project-wide betaD
                 // value.
-                var action_betad = action.ParentPhase.ParentPhasage.ParentDonneesProjet.GetLastActionDutype<ActionModificationFacteurBetaD>(EnumActions.ModificationFacteurBetaD, EnumCoteParoi.Invariant_Both, action.ParentPhase.IndexInOrderedPhaseList);
+                var action_betad = action.ParentPhase.ParentPhasage.ParentDonneesProjet.GetLastActionDutype<ActionModificationFacteurBetaD>(EnumActions.ModificationFacteurBetaD, EnumCoteParoi.GaucheEtDroite, action.ParentPhase.IndexInOrderedPhaseList);
 
                 if (action_betad != null)
                     betad = action_betad.CoefficientBetaD.Value;

@@ -91,18 +91,18 @@ namespace KRea.Gui.ActionPanels.Automatique
 			// With manual passive-side selection, the soil filter is forced to the side opposite
 			// the chosen one, and the filter radio is disabled so the user cannot change it.
 			if (!chkSelectionButeeAutomatique.Checked)
-				ctlCoteRadio.SelectedItem = actionSource.CoteButee == EnumCoteParoi.Droit ? EnumCoteParoi.Gauche : EnumCoteParoi.Droit;
+				ctlCoteRadio.SelectedItem = actionSource.CoteButee == EnumCoteParoi.Droite ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite;
 
 			// If no filter side is selected, the Cote column visibility and the grid filter are
 			// left as they were.
 			if (ctlCoteRadio.SelectedItem == null) return;
-			ctlColCote.Visible = (EnumCoteParoi)ctlCoteRadio.SelectedItem == EnumCoteParoi.GaucheEtDroit;
+			ctlColCote.Visible = (EnumCoteParoi)ctlCoteRadio.SelectedItem == EnumCoteParoi.GaucheEtDroite;
 			
 			// The old filter is cleared first so switching sides never stacks two conditions. The
 			// match uses the localized side text, which is the same text the unbound InputCote
 			// column shows.
 			ctlListSols.ActiveFilter.Clear();
-			if (!((EnumCoteParoi)ctlCoteRadio.SelectedItem == EnumCoteParoi.GaucheEtDroit))
+			if (!((EnumCoteParoi)ctlCoteRadio.SelectedItem == EnumCoteParoi.GaucheEtDroite))
 				ctlListSols.ActiveFilter.Add(ctlListSols.Columns["InputCote"],
 					new ColumnFilterInfo("[InputCote] Like '" + ((EnumCoteParoi)ctlCoteRadio.SelectedItem).LocalizedString() + "'"));
 		}
@@ -116,10 +116,10 @@ namespace KRea.Gui.ActionPanels.Automatique
 			GuiTools.CreateRadioGroupFromEnum(typeof(EnumCoteParoi), ctlCoteRadio);
 			// Left and right is the starting filter, so every listed soil is visible until a side
 			// is chosen.
-			ctlCoteRadio.SelectedItem = EnumCoteParoi.GaucheEtDroit;
+			ctlCoteRadio.SelectedItem = EnumCoteParoi.GaucheEtDroite;
 			
 			SurExcavationPanelTool.DefImageSurexc(source.ParentPhase.ParentPhasage, source.ParentPhase, EnumCoteParoi.Gauche, pbxSurExcG);
-			SurExcavationPanelTool.DefImageSurexc(source.ParentPhase.ParentPhasage, source.ParentPhase, EnumCoteParoi.Droit, pbxSurExcD);
+			SurExcavationPanelTool.DefImageSurexc(source.ParentPhase.ParentPhasage, source.ParentPhase, EnumCoteParoi.Droite, pbxSurExcD);
 		}
 
 		private void ChargeGridControl(ActionCoefficientMEL actionCoefficientMel)
@@ -128,7 +128,7 @@ namespace KRea.Gui.ActionPanels.Automatique
 				actionCoefficientMel.ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.Gauche, actionCoefficientMel.ParentPhase, 
 				true, true, true);
 			var listSoilsR =
-				actionCoefficientMel.ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.Droit, actionCoefficientMel.ParentPhase, 
+				actionCoefficientMel.ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.Droite, actionCoefficientMel.ParentPhase, 
 					true, true, true);
 
 			var localCoefficientsMELSoilData = new BindingList<CoefficientMELSoilData>();

@@ -124,11 +124,11 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             AfficheMasqueControls(action);
             // The picture follows the side that InitFromAction selected. If no side is selected,
             // the previous image stays.
-            if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.EXTERIEUR))
+            if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.Droite))
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_CaquotExt;
             }
-            else if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.INTERIEUR))
+            else if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.Gauche))
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_CaquotInt;
             }

@@ -112,11 +112,11 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
 
             // This runs after the side radio has been set from the data. If neither side is
             // selected, the picture is left unchanged.
-            if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.Right))
+            if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.Droite))
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_CaquotExt;
             }
-            else if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.Left))
+            else if (Equals(ctlCoteSurchargeRadio.SelectedItem, EnumCoteParoi.Gauche))
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_CaquotInt;
             }

@@ -184,7 +184,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             AfficheMasqueControls(source);
 
             // The picture follows the stored side, interior or otherwise, not the side radio.
-            if (source.CoteApplication == EnumCoteParoi.Int)
+            if (source.CoteApplication == EnumCoteParoi.Gauche)
                 pbxAction.Image = Resources.Action_SurchargeCaquotInt;
             else
                 pbxAction.Image = Resources.Action_SurchargeCaquotExt;
@@ -322,7 +322,7 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
             // back to interior side, permanent nature and empty texts.
             if (surchargeCaquotP == null)
             {
-                ctlCoteSurchargeRadio.SelectedItem = EnumCoteParoi.Int;
+                ctlCoteSurchargeRadio.SelectedItem = EnumCoteParoi.Gauche;
                 ctlNatureActionRadio.SelectedItem = EnumNatureChargePermanenteVariable.Permanente;
 
                 txtSurchargeCaquot.Text = string.Empty;

@@ -64,11 +64,11 @@ namespace KRea.Gui.ActionPanels.Travaux
             AfficheMasqueControls(source);
             // Only the two known sides change the picture; any other value keeps the current
             // image.
-            if (object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.Exterieur)) //Exterieur
+            if (object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.Droite)) //Exterieur
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_ExcavationExterieur;
             }
-            else if(object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.Interieur)) //Interieur
+            else if(object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.Gauche)) //Interieur
             {
                 pbxAction.Image = KRea.Properties.Resources.Action_ExcavationInterieur;
             }

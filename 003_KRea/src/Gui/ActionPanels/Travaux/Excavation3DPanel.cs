@@ -63,11 +63,11 @@ namespace KRea.Gui.ActionPanels.Travaux
             AfficheMasqueControls();
 
             // A side other than these two leaves the current image in place.
-            if (object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.coteExcavationExterieur))
+            if (object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.Droite))
             {
                 pbxAction.Image = Properties.Resources.Action_ExcavationExterieur;
             }
-            else if (object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.coteExcavationInterieur))
+            else if (object.Equals(ctlCoteExcavationRadio.SelectedItem, EnumCoteParoi.Gauche))
             {
                 pbxAction.Image = Properties.Resources.Action_ExcavationInterieur;
             }

@@ -298,7 +298,7 @@ public partial class RemblaiementPanel : ActionPanel, IEventSink<KReaAction>
         {
             // The dialog's custom colours come from the project's soils, so existing layer colours
             // can be reused.
-            colorDialog.CustomColors = Configuration.GetCustomColorsFromSoilList(_currentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.Both, _currentAction.ParentPhase, true, true, true));
+            colorDialog.CustomColors = Configuration.GetCustomColorsFromSoilList(_currentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(EnumCoteParoi.GaucheEtDroite, _currentAction.ParentPhase, true, true, true));
             // RgbCouleur holds an OLE colour value, hence FromOle.
             colorDialog.Color = System.Drawing.ColorTranslator.FromOle(_currentAction.SolRemblai.RgbCouleur);
 

@@ -108,11 +108,11 @@ namespace KRea.Gui.ActionPanels.Travaux
             AfficheMasqueControls(action);
 
             // Image de la main cote remblai
-            if (Equals(ctlCoteRemblaiRadio.SelectedItem, EnumCoteParoi.Exterieur))
+            if (Equals(ctlCoteRemblaiRadio.SelectedItem, EnumCoteParoi.Droite))
             {
                 pbxAction.Image = Properties.Resources.Action_RemblaiementExt;
             }
-            else if (Equals(ctlCoteRemblaiRadio.SelectedItem, EnumCoteParoi.Interieur))
+            else if (Equals(ctlCoteRemblaiRadio.SelectedItem, EnumCoteParoi.Gauche))
             {
                 pbxAction.Image = Properties.Resources.Action_RemblaiementInt;
             }
@@ -300,7 +300,7 @@ namespace KRea.Gui.ActionPanels.Travaux
                 // The custom colour slots are filled from the project's soils, so existing layer
                 // colours can be reused.
                 dialog.CustomColors = Configuration.GetCustomColorsFromSoilList(_currentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.GetListeSols(
-                    EnumCoteParoi.Tous, _currentAction.ParentPhase, true, true, true));
+                    EnumCoteParoi.GaucheEtDroite, _currentAction.ParentPhase, true, true, true));
                 // The stored colour is an OLE value, so it is converted before it is used as the
                 // dialog's starting colour.
                 dialog.Color = ColorTranslator.FromOle(_currentAction.SolRemblai.RgbCouleur);

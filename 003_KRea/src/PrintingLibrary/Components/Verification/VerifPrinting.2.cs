@@ -96,7 +96,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                 }
 
                 // Any side other than right is reported as left.
-                string strButeePresentee = phase.ResultatsELU.coteButee == EnumCoteParoi.DROITE ? Project.Localizer["KreaPrintVerif.Annotation.ButeeConsidereDroite"] : Project.Localizer["KreaPrintVerif.Annotation.ButeeConsidereGauche"];
+                string strButeePresentee = phase.ResultatsELU.coteButee == EnumCoteParoi.Droite ? Project.Localizer["KreaPrintVerif.Annotation.ButeeConsidereDroite"] : Project.Localizer["KreaPrintVerif.Annotation.ButeeConsidereGauche"];
                 bloc.LignesResultat.Add(new ResultatVerifLigne(strButeePresentee, string.Empty, FontsConfigPrinting.DataFont, 0));
 
                 _listResultatVerifBloc.Add(bloc);

@@ -305,18 +305,18 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                         exeIdx = phase.IndexInOrderedPhaseList;
                         currentActionCaquotExcLeft = new ActionSurchargeCaquotForPrinting();
                         currentActionCaquotExcLeft.NomPhase = phase.NomPhasePourOnglet;
-                        currentActionCaquotExcLeft.CoteApplication = EnumCoteParoi.ParoiDeGauche;
+                        currentActionCaquotExcLeft.CoteApplication = EnumCoteParoi.Gauche;
 
                         currentActionCaquotExcRight = new ActionSurchargeCaquotForPrinting();
                         currentActionCaquotExcRight.NomPhase = phase.NomPhasePourOnglet;
-                        currentActionCaquotExcRight.CoteApplication = EnumCoteParoi.ParoiDeDroite;
+                        currentActionCaquotExcRight.CoteApplication = EnumCoteParoi.Droite;
                     }
 
                     // Phase index 0 is skipped, so an excavation in the first phase does not reset
                     // the level.
                     if (action.TypeAction == EnumActions.ExcavationEau && phase.IndexInOrderedPhaseList > 0)
                     {
-                        if (action.CoteApplication == EnumCoteParoi.ParoiDeGauche)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             currentActionCaquotExcLeft.Niveau.CopyFrom(
                                 ((ActionExcavationEau)action).NiveauExcavation);
@@ -332,7 +332,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
                     if (action.TypeAction == EnumActions.Remblaiement && phase.IndexInOrderedPhaseList > 0)
                     {
-                        if (action.CoteApplication == EnumCoteParoi.ParoiDeGauche)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             currentActionCaquotExcLeft.Niveau.CopyFrom(
                                 ((ActionRemblaiement)action).NiveauBaseRemblai);
@@ -348,7 +348,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
                     if (action.TypeAction == EnumActions.SurchargeCaquotPhasage)
                     {
-                        if (action.CoteApplication == EnumCoteParoi.ParoiDeGauche)
+                        if (action.CoteApplication == EnumCoteParoi.Gauche)
                         {
                             currentActionCaquotExcLeft.ValeurSurcharge.CopyFrom(
                                 ((ActionSurchargeCaquotPhasage)action).ValeurSurcharge);

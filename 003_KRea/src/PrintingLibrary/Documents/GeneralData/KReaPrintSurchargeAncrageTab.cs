@@ -366,11 +366,11 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
                     indexProceeded = phase.IndexInOrderedPhaseList;
                     actionCaquot1 = new ActionSurchargeCaquotForPrinting();
                     actionCaquot1.NomPhase = phase.NomPhasePourOnglet;
-                    actionCaquot1.CoteApplication = EnumCoteParoi.COTE_1;
+                    actionCaquot1.CoteApplication = EnumCoteParoi.Gauche;
 
                     actionCaquot2 = new ActionSurchargeCaquotForPrinting();
                     actionCaquot2.NomPhase = phase.NomPhasePourOnglet;
-                    actionCaquot2.CoteApplication = EnumCoteParoi.COTE_2;
+                    actionCaquot2.CoteApplication = EnumCoteParoi.Droite;
                 }
 
                 // From the second phase on, a water excavation moves the side's level to the
@@ -380,7 +380,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
                     && phase.IndexInOrderedPhaseList > 0)
                 {
                     // Any side other than COTE_1 is treated as side 2.
-                    if (kreaAction.CoteApplication == EnumCoteParoi.COTE_1)
+                    if (kreaAction.CoteApplication == EnumCoteParoi.Gauche)
                     {
                         actionCaquot1.Niveau.CopyFrom(((ActionExcavationEau)kreaAction).NiveauExcavation);
                         actionCaquot1.ValeurSurcharge.Value = 0;
@@ -396,7 +396,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
                 if (kreaAction.TypeAction == EnumActions.Remblaiement
                     && phase.IndexInOrderedPhaseList > 0)
                 {
-                    if (kreaAction.CoteApplication == EnumCoteParoi.COTE_1)
+                    if (kreaAction.CoteApplication == EnumCoteParoi.Gauche)
                     {
                         actionCaquot1.Niveau.CopyFrom(((ActionRemblaiement)kreaAction).NiveauBaseRemblai);
                         actionCaquot1.ValeurSurcharge.Value = 0;
@@ -410,7 +410,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
 
                 if (kreaAction.TypeAction == EnumActions.SurchargeCaquotPhasage)
                 {
-                    if (kreaAction.CoteApplication == EnumCoteParoi.COTE_1)
+                    if (kreaAction.CoteApplication == EnumCoteParoi.Gauche)
                     {
                         actionCaquot1.ValeurSurcharge.CopyFrom(((ActionSurchargeCaquotPhasage)kreaAction).ValeurSurcharge);
                         actionCaquot1.Niveau.CopyFrom(((ActionSurchargeCaquotPhasage)kreaAction).NiveauApplication);

@@ -303,7 +303,7 @@ namespace KRea.DrawingLibrary.Drawing3DChart.Model
             Point3D normal = new Point3D(-wallDir.Y, wallDir.X, 0);
 
             // Ajustement côté paroi (amont/aval)
-            if (coteApplication == EnumCoteParoi.Amont)
+            if (coteApplication == EnumCoteParoi.Gauche)
                 normal = new Point3D(-normal.X, -normal.Y, 0);
 
             return normal;

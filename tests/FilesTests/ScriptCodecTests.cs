@@ -67,7 +67,7 @@ namespace FilesTests
             phase1.UpdateActionsAutomatiques();
             ActionCoefficientMEL mel = phase1.Actions.OfType<ActionCoefficientMEL>().Single();
             mel.MethodeAutomatique = false;
-            mel.CalculMEL = ActionCoefficientMEL.EnumCalculMEL.LEMFicheD;
+            mel.CalculMEL = ActionCoefficientMEL.EnumCalculMEL.MethodeD;
             mel.MethodeFicheD = ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre;
             mel.NiveauBaseFiche.Value = -8;
 

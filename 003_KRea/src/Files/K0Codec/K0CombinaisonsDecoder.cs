@@ -297,7 +297,7 @@ namespace KRea.Files.K0Codec
         if (phaseMere.EcranConsole)
         {
           ActionCoefficientMEL actionMEL = ActionHelper.GetActionMEL(phaseMere);
-          if (actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.OEDRAZO)
+          if (actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF)
           {
             name = ("file.ok072");
           }
@@ -376,7 +376,7 @@ namespace KRea.Files.K0Codec
         var defBut = ((ResultatsELUMEL)resultats).VerifDefButMEL;
         // The MEF variant is used only when a MEL action exists, its method is MEF, and the stored
         // D method succeeded.
-        isMefBut = actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MEF && defBut.MethodeDReussie;
+        isMefBut = actionMEL != null && actionMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD && defBut.MethodeDReussie;
       }
 
       zip1.ChargeBinaryResultatsELUPhase(numPhase, numEcran, resultats, phase.EcranConsole, isMefBut, isDouble, phase.IsMelWithSsimResult());

@@ -160,7 +160,7 @@ namespace KRea.Files.K0Codec
             {
                 var actionMel = ActionHelper.GetActionMEL(iPhase);
                 var dest = (ResultatsELUMEL)resultatsDest;
-                var calculNormal = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MEL;
+                var calculNormal = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF;
                 if (calculNormal)
                 {
                     // file.ok071 is read only when the MEL calculation is not selected or when
@@ -213,7 +213,7 @@ namespace KRea.Files.K0Codec
             {
                 var actionMel = ActionHelper.GetActionMEL(iPhase);
                 var dest = (ResultatsELUMEL)resultatsDest;
-                var calculNormal = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MEL;
+                var calculNormal = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF;
                 if (calculNormal)
                 {
                     int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Cercle ? 2 : 1;

@@ -249,7 +249,7 @@ namespace KRea.Files.K0Codec
 
             // The text file depends on the wall type: cantilever walls use file.ok072 or
             // file.ok082 according to the MEL calculation method, others use file.ok062.
-            var fileok0 = phaseMere.EcranConsole ? (ActionHelper.GetActionMEL(phaseMere)?.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.ETABLISSEMENT_COEF_LIMITE
+            var fileok0 = phaseMere.EcranConsole ? (ActionHelper.GetActionMEL(phaseMere)?.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF
                 ? "file.ok072"
                 : "file.ok082")
                 : "file.ok062";
@@ -304,7 +304,7 @@ namespace KRea.Files.K0Codec
                 var resultatsMel = (ResultatsELUMEL)resultats;
                 // isMel holds only when the MEL action uses the SSIM-MISS method and its D method
                 // succeeded; the cast assumes a cantilever wall was given a ResultatsELUMEL entry.
-                isMel = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.METHODE_SSIM_MISS && resultatsMel.VerifDefButMEL.MethodeDReussie;
+                isMel = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD && resultatsMel.VerifDefButMEL.MethodeDReussie;
             }
             k0Tools.ChargeBinaryResultatsELUPhase(zip1, numPhase, numEcran, resultats, phase.EcranConsole, isMel, isDouble, ActionHelper.IsMelWithSsimResult(phase));
         }

@@ -60,7 +60,7 @@ namespace KRea.Gui.Forms
                     // Defaults to Calcul when the phase has no MEL coefficient action. In that
                     // case the figure is not updated and the information label keeps its previous
                     // visibility.
-                    ActionCoefficientMEL.EnumCalculMEL calculMEL = ActionCoefficientMEL.EnumCalculMEL.Calcul;
+                    ActionCoefficientMEL.EnumCalculMEL calculMEL = ActionCoefficientMEL.EnumCalculMEL.MethodeD;
                     var actionCoefficientMEL = ActionHelper.GetActionMEL(phase);
                     if (actionCoefficientMEL != null)
                     {
@@ -68,10 +68,10 @@ namespace KRea.Gui.Forms
                         // A Calcul request whose method D did not succeed is displayed as
                         // Reglementaire. The figure, the Zn panel and the mobilisable-resistance
                         // label below all follow this downgraded value, not the user's choice.
-                        if (calculMEL.Equals(ActionCoefficientMEL.EnumCalculMEL.Calcul)
+                        if (calculMEL.Equals(ActionCoefficientMEL.EnumCalculMEL.MethodeD)
                             && resultatsELUMEL.VerifDefButMEL.MethodeDReussie == false)
-                            calculMEL = ActionCoefficientMEL.EnumCalculMEL.Reglementaire;
-                        pbx_CB_MEL.Image = calculMEL == ActionCoefficientMEL.EnumCalculMEL.Reglementaire
+                            calculMEL = ActionCoefficientMEL.EnumCalculMEL.MethodeF;
+                        pbx_CB_MEL.Image = calculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF
                             ? Resources.figure_mel_f_contre_butee
                             : Resources.figure_mel_d_contre_butee;
                     }
@@ -150,7 +150,7 @@ namespace KRea.Gui.Forms
 
                     // Zn exists only for the Calcul method. Under Reglementaire the mobilisable
                     // counter-thrust is taken at Zc instead, as the label below states.
-                    znPanel.Visible = calculMEL.Equals(ActionCoefficientMEL.EnumCalculMEL.Calcul);
+                    znPanel.Visible = calculMEL.Equals(ActionCoefficientMEL.EnumCalculMEL.MethodeD);
 
                     lblZn.Text =
                         $@"{Project.Localizer["VerificationEurocodeForm.Control.lblZn", LocalizedGroup.DialogsForms]} = {resultatsELUMEL.VerifDefButMEL.PointTransition.DisplayValueAndUnit}";
@@ -158,7 +158,7 @@ namespace KRea.Gui.Forms
                     lblCtd.Text =
                         $@"{Project.Localizer["VerificationEurocodeForm.Control.lblCtd", LocalizedGroup.DialogsForms]} = {resultatsELUMEL.VerifDefButMEL.ContreButeeEquilibreEffortsHorizontaux.DisplayValueAndUnit}";
 
-                    if (calculMEL.Equals(ActionCoefficientMEL.EnumCalculMEL.Calcul))
+                    if (calculMEL.Equals(ActionCoefficientMEL.EnumCalculMEL.MethodeD))
                         lblContreButeeMobilisable.Text =
                             $@"{Project.Localizer["VerificationEurocodeForm.Control.lblContreButeeMobilisable", LocalizedGroup.DialogsForms]} {Project.Localizer["VerificationEurocodeForm.Control.lblZn", LocalizedGroup.DialogsForms]} :";
                     else
@@ -206,8 +206,8 @@ namespace KRea.Gui.Forms
                     {
                         // Shown only when the user asked for Calcul but the check fell back to
                         // Reglementaire, so the user knows the requested method did not complete.
-                        lblVerificationNonAboutie.Visible = actionCoefficientMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.Calcul
-                            && calculMEL == ActionCoefficientMEL.EnumCalculMEL.Reglementaire;
+                        lblVerificationNonAboutie.Visible = actionCoefficientMEL.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD
+                            && calculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF;
                     }
                 }
                 #region MISS

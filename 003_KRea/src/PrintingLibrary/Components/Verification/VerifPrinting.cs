@@ -146,7 +146,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                     // MEL results and the options are ProjectOptionsSimpleEcran. It also decides,
                     // further down, whether the Zn line is printed and which mobilisable wording
                     // is used.
-                    displayShowBetweenOptionMEL = ActionHelper.GetActionMEL(phase).CalculMEL == ActionCoefficientMEL.EnumCalculMEL.Derocher;
+                    displayShowBetweenOptionMEL = ActionHelper.GetActionMEL(phase).CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD;
 
                     string annotationGlobalMethod = displayShowBetweenOptionMEL
                         ? Project.Localizer["KreaPrintVerif.Annotation.MethodeDUtilisee"]

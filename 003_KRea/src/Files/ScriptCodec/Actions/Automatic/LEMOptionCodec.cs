@@ -64,7 +64,7 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
             ++wordOffset;
 
             action.CalculMEL = state.CurrentLine.GetWordAsEnum<ActionCoefficientMEL.EnumCalculMEL>(3 + wordOffset);
-            if (action.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.LEMFicheD)
+            if (action.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD)
             {
                 ++wordOffset;
 
@@ -137,7 +137,7 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
         if (!action.MethodeAutomatique)
         {
             stringBuilder.Append($" {(int)action.CalculMEL}");
-            if (action.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.LEMFicheD)
+            if (action.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD)
             {
                 stringBuilder.Append($" {(int)action.MethodeFicheD}");
                 if (action.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre)

@@ -68,7 +68,7 @@ namespace FilesTests
             ActionCoefficientMEL mel = phase1.Actions.OfType<ActionCoefficientMEL>().Single();
             mel.MethodeAutomatique = false;
             mel.CalculMEL = ActionCoefficientMEL.EnumCalculMEL.MethodeD;
-            mel.MethodeFicheD = ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre;
+            mel.MethodeFicheD = ActionCoefficientMEL.EnumMethodeFicheD.NiveauPersonnalise;
             mel.NiveauBaseFiche.Value = -8;
 
             string script = new V5ScriptCodec().Encode(project);

@@ -36,7 +36,7 @@ namespace KRea.Files.K0Codec.Encoders
             soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data("", soilManager.NiveauxSolEncours[indiceDebutProfondeursSol + 3] + actionMEL.SurExcavationDroite.Value * facteurMultiplicatif));
 
             // The toe level is added only when its method is Definie.
-            if (actionMEL.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.Definie)
+            if (actionMEL.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.NiveauPersonnalise)
             {
                 soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data(actionMEL.NiveauBaseFiche));
             }

@@ -77,7 +77,7 @@ namespace KRea.Gui.ActionPanels.Automatique
 			ctlBaseFiche.Visible = actionSource.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD;
 			// The custom toe level applies only to method D with a predefined base.
 			txtZBaseFiche.Visible = actionSource.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD 
-			                        && actionSource.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.Predefini;
+			                        && actionSource.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.NiveauPersonnalise;
 			// The soil grid is shown only when automatic correction of the counter-passive
 			// inclination is off.
 			tlpSols.Visible = !actionSource.AutoCorrectionAngleContreButee;

@@ -69,7 +69,7 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
                 ++wordOffset;
 
                 action.MethodeFicheD = state.CurrentLine.GetWordAsEnum<ActionCoefficientMEL.EnumMethodeFicheD>(3 + wordOffset);
-                if (action.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre)
+                if (action.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.NiveauPersonnalise)
                 {
                     // Word index 3 plus the already increased offset reads the base level just
                     // after the fiche method word.
@@ -140,7 +140,7 @@ public class LEMOptionCodec : ActionCodec<ActionCoefficientMEL>
             if (action.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD)
             {
                 stringBuilder.Append($" {(int)action.MethodeFicheD}");
-                if (action.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.HauteurLibre)
+                if (action.MethodeFicheD == ActionCoefficientMEL.EnumMethodeFicheD.NiveauPersonnalise)
                 {
                     stringBuilder.Append($" {action.NiveauBaseFiche.ToStringExportsCalcul()}");
                 }

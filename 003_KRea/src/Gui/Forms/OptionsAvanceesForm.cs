@@ -55,9 +55,9 @@ namespace KRea.Gui.Forms
             // still be shown.
             if (Configuration.ProgramName == Configuration.EnumProgram.KReaMultiphase)
             {
-                this.cmbMethodeMiverix.GetItem(EnumMethodeCalculMiverix.KReaOriginal).Description = Project.Localizer["EnumMethodeCalculMiverix.BishopAM", LocalizedGroup.Enums];
-                this.cmbMethodeMiverix.GetItem(EnumMethodeCalculMiverix.CalculRuptureAM).Description = Project.Localizer["EnumMethodeCalculMiverix.CalculRuptureAM", LocalizedGroup.Enums];
-                this.cmbMethodeMiverix.RemoveItem(EnumMethodeCalculMiverix.KReaThreePhase);
+                this.cmbMethodeMiverix.GetItem(EnumMethodeCalculMiverix.Bishop).Description = Project.Localizer["EnumMethodeCalculMiverix.BishopAM", LocalizedGroup.Enums];
+                this.cmbMethodeMiverix.GetItem(EnumMethodeCalculMiverix.CalculRupture).Description = Project.Localizer["EnumMethodeCalculMiverix.CalculRuptureAM", LocalizedGroup.Enums];
+                this.cmbMethodeMiverix.RemoveItem(EnumMethodeCalculMiverix.CalculRuptureMultiSpirale);
                 this.cmbMethodeTalusRisberme.RemoveItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_KReaOld);
                 this.cmbMethodeTalusRisberme.RemoveItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_TalusResults);
             }
@@ -65,7 +65,7 @@ namespace KRea.Gui.Forms
             {
                 this.cmbMethodeTalusRisberme.DisableItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_TalusResults);
                 this.cmbMethodeTalusRisberme.DisableItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_KReaOld);
-                this.cmbMethodeMiverix.DisableItem(EnumMethodeCalculMiverix.KReaThreePhase);
+                this.cmbMethodeMiverix.DisableItem(EnumMethodeCalculMiverix.CalculRuptureMultiSpirale);
             }
             // These two anchoring choices are shown but cannot be edited. Their value only ever
             // comes from the options object or from the defaults in CheckIntegrity.
@@ -197,7 +197,7 @@ namespace KRea.Gui.Forms
             if (cmbMethodeMiverix.SelectedItemValue != null)
                 this._tempOptionsSource.MethodeCalculMiverix = (EnumMethodeCalculMiverix)cmbMethodeMiverix.SelectedItemValue;
             else
-                this._tempOptionsSource.MethodeCalculMiverix = EnumMethodeCalculMiverix.KReaOriginal;
+                this._tempOptionsSource.MethodeCalculMiverix = EnumMethodeCalculMiverix.Bishop;
 
             if (cmbMethodeResistances.SelectedItemValue != null)
                 this._tempOptionsSource.MethodePonderationResistance = (ProgramCoefficientsPartiels.EnumMethodePonderationResistances)cmbMethodeResistances.SelectedItemValue;
@@ -322,7 +322,7 @@ namespace KRea.Gui.Forms
             }
 
             // Option Miverix
-            if (this._tempOptionsSource.MethodeCalculMiverix != EnumMethodeCalculMiverix.KReaOriginal)
+            if (this._tempOptionsSource.MethodeCalculMiverix != EnumMethodeCalculMiverix.Bishop)
             {
                 // Nombre de decoupage
                 this._tempOptionsSource.NombreDecoupage.SaveInputValue(this.txtNbDecoup.Text);
@@ -399,7 +399,7 @@ namespace KRea.Gui.Forms
             // With no Miverix selection, the visibility of the two Miverix fields is left unchanged.
             if (cmbMethodeMiverix.SelectedItemValue != null)
             {
-                var methodeOriginale = (EnumMethodeCalculMiverix)this.cmbMethodeMiverix.SelectedItemValue == EnumMethodeCalculMiverix.KReaOriginal;
+                var methodeOriginale = (EnumMethodeCalculMiverix)this.cmbMethodeMiverix.SelectedItemValue == EnumMethodeCalculMiverix.Bishop;
 
                 this.txtPasBalayage.Visible = !methodeOriginale;
 

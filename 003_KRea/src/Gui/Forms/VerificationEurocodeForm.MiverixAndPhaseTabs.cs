@@ -73,7 +73,7 @@ namespace KRea.Gui.Forms
                         if (ctlEcran.SelectedItem == null) return;
 
                         // The 2D method has no theta column. Only the other method shows it.
-                        if (Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == EnumMethodeCalculMiverix.METHODE_2D)
+                        if (Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == EnumMethodeCalculMiverix.Bishop)
                         {
                             // F1 projects pick the figure by the selected wall. Other project
                             // types pick it by the passive side of the results.

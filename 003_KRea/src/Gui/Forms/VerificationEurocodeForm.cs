@@ -448,7 +448,7 @@ namespace KRea.Gui.Forms
             // The Jelinek caption applies only in the KDisp program with the Jelinek method
             // selected; every other case keeps the Miverix caption.
             if (Configuration.ProgramName == Configuration.EnumProgram.KDisp &&
-                Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == KReaBusinessLibrary.Actions.ActionOptionMiverix.EnumMethodeCalculMiverix.Jelinek)
+                Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == KReaBusinessLibrary.Actions.ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale)
             {
                 this.btnMiverix.Text = "Jelinek";
             }

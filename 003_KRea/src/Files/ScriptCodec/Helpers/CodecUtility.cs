@@ -561,10 +561,10 @@ public static class CodecUtility
             {
                 project.ProjectOptions.MethodeCalculMiverix = value;
             },
-            ActionOptionMiverix.EnumMethodeCalculMiverix.AnalytiqueExacte,
+            ActionOptionMiverix.EnumMethodeCalculMiverix.Bishop,
             [
-                ActionOptionMiverix.EnumMethodeCalculMiverix.AnalytiqueExacte,
-                ActionOptionMiverix.EnumMethodeCalculMiverix.Approximative
+                ActionOptionMiverix.EnumMethodeCalculMiverix.Bishop,
+                ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRupture
             ]);
     }
 
@@ -579,7 +579,7 @@ public static class CodecUtility
             100,
             project =>
             {
-                return project.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.Approximative;
+                return project.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRupture;
             });
     }
 
@@ -594,7 +594,7 @@ public static class CodecUtility
             5,
             project =>
             {
-                return project.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.Approximative;
+                return project.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRupture;
             });
     }
 

@@ -35,7 +35,7 @@ public class DataValueCodec : IV5ScriptCodec
         // is the normal circle, before any value is read.
         bool isMiverixInstruction = CodecUtility.CentralAngleStepInstruction.Contains(word) || CodecUtility.NumSliceInstruction.Contains(word);
         if (isMiverixInstruction &&
-            project.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CercleNormal)
+            project.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.Bishop)
         {
             string miverixInstruction = CodecUtility.MiverixCalMethInstruction.GetLocalizedInstruction();
             string message = string.Format(KReaBusinessLibrary.Project.Localizer["CodecParsingError.ParameterNotAllowed", LocalizedGroup.Messages], word, miverixInstruction);

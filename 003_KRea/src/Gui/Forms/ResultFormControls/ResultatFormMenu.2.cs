@@ -369,7 +369,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 
             // The button reads "Jelinek" only for KRay projects set to the Jelinek method. In
             // every other case it reads "Miverix".
-            if (ProgramName == EnumProgram.KRay && ActiveProject.ProjectOptions.MethodeCalculMiverix == KReaBusinessLibrary.Actions.ActionOptionMiverix.EnumMethodeCalculMiverix.Jelinek)
+            if (ProgramName == EnumProgram.KRay && ActiveProject.ProjectOptions.MethodeCalculMiverix == KReaBusinessLibrary.Actions.ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale)
                 btnMiverix.Text = "Jelinek";
             else
                 btnMiverix.Text = "Miverix";

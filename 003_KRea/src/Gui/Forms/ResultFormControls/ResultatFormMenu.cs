@@ -313,7 +313,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 
             // Relabels the button to Jelinek only for SFCM with the Jelinek method; reads the
             // active project, so one must be open.
-            if (Configuration.ProgramName == Configuration.EnumProgram.SFCM && MainForm.ActiveProject.ProjectOptions.MethodeCalculMiverix == KReaBusinessLibrary.Actions.ActionOptionMiverix.EnumMethodeCalculMiverix.Jelinek)
+            if (Configuration.ProgramName == Configuration.EnumProgram.SFCM && MainForm.ActiveProject.ProjectOptions.MethodeCalculMiverix == KReaBusinessLibrary.Actions.ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale)
             {
                 btnMiverix.Text = "Jelinek";
             }

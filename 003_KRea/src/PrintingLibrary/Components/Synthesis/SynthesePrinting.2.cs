@@ -74,7 +74,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
                     PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay("VerifDefautButee", ConfigPrinting.SyntheseResColWidth, ConfigPrinting.SyntheseResRowHeight, TypCell.Int));
                     PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay("VerifVerticale", ConfigPrinting.SyntheseResColWidth, ConfigPrinting.SyntheseResRowHeight, TypCell.Int));
 
-                    if (Configuration.ProgramName == Configuration.EnumProgram.KRea && Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.Jelinek) {
+                    if (Configuration.ProgramName == Configuration.EnumProgram.KRea && Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale) {
                         PropertiesToDisplay.Add(new PropertiesToDisplay.CustomAutoPropertiesToDisplay<LigneResultatSynthese>(
                             Project.Localizer["KReaPrintSynthese.CellEntete.VerifJelinek", LocalizedGroup.Interface],
                             Project.Localizer["KReaPrintSynthese.Cell.VerifJelinek", LocalizedGroup.Interface],

@@ -94,7 +94,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
                     PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("VerifVerticale",
                         ConfigPrinting.SyntheseResColWidth, ConfigPrinting.SyntheseResRowHeight));
                     if (KReaBusinessLibrary.Configuration.ProgramName == KReaBusinessLibrary.Configuration.EnumProgram.KREA_CONCEPT &&
-                        MainForm.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.JELINEK)
+                        MainForm.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale)
                     {
                         // The cell stays empty for phases with no ULS computation, and otherwise
                         // shows the OK or KO label.

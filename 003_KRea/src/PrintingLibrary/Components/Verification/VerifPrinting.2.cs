@@ -426,7 +426,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                             // The title reads Jelinek only for GEO with the Jelinek method
                             // selected. Every other case reads Miverix.
                             bloc.LignesResultat.Add(new ResultatVerifLigne(
-                                Project.Localizer["KreaPrintVerif.Annotation.Titre.VerifMassifAncrage"] + " " + ((Configuration.ProgramName == Configuration.EnumProgram.GEO && Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.JELINEK) ? "Jelinek" : "Miverix"),
+                                Project.Localizer["KreaPrintVerif.Annotation.Titre.VerifMassifAncrage"] + " " + ((Configuration.ProgramName == Configuration.EnumProgram.GEO && Project.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale) ? "Jelinek" : "Miverix"),
                                 string.Empty,
                                 FontsConfigPrinting.VerifTitleFont,
                                 0));

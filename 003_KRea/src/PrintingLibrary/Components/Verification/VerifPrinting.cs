@@ -475,7 +475,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                             // The title suffix is "Jelinek" only for the KNAIL program with that
                             // method selected in MainForm.ActiveProject's options. In every other
                             // case it is "Miverix".
-                            resultatVerifBloc.LignesResultat.Add(new ResultatVerifLigne(Project.Localizer["KreaPrintVerif.Annotation.Titre.VerifMassifAncrage"] + " " + (Configuration.ProgramName == Configuration.EnumProgram.KNAIL && MainForm.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.Jelinek ? "Jelinek" : "Miverix") , string.Empty,
+                            resultatVerifBloc.LignesResultat.Add(new ResultatVerifLigne(Project.Localizer["KreaPrintVerif.Annotation.Titre.VerifMassifAncrage"] + " " + (Configuration.ProgramName == Configuration.EnumProgram.KNAIL && MainForm.ActiveProject.ProjectOptions.MethodeCalculMiverix == ActionOptionMiverix.EnumMethodeCalculMiverix.CalculRuptureMultiSpirale ? "Jelinek" : "Miverix") , string.Empty,
                                 FontsConfigPrinting.VerifTitleFont, 0, Size.Empty));
                             resultatVerifBloc.LignesResultat.Add(new ResultatVerifLigne(Project.Localizer["KreaPrintVerif.Annotation.ListeSituationsEtudiees"], string.Empty,
                                 FontsConfigPrinting.DataFont, ConfigPrinting.Offset1Width, Size.Empty));

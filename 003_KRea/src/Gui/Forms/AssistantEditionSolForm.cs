@@ -394,7 +394,7 @@ namespace KRea.Gui.Forms
 		{
 			if(source.soilToEdit.AssistantCoefficientReaction == null
 				|| (source.soilToEdit.AssistantCoefficientReaction.IsFromThisAssistant(source.soilToEdit.CoefficientReactionHorizontal)
-					&& source.soilToEdit.AssistantCoefficientReaction.AssistantSelectionne == AssistantCoefficientReaction.EnumAssistantCoefficientReaction.AssistantHyperbole))
+					&& source.soilToEdit.AssistantCoefficientReaction.AssistantSelectionne == AssistantCoefficientReaction.EnumAssistantCoefficientReaction.Chadeisson))
 				source.soilToEdit.ResetCoefficientReaction();
 		}
 

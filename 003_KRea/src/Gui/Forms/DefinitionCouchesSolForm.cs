@@ -264,7 +264,7 @@ namespace KRea.Gui.Forms
             // The horizontal reaction coefficient is reset only if it still comes from the EKam
             // assistant, so a value the user typed or got from another assistant survives a change
             // of phi.
-            if (sol.AssistantCoefficientReaction != null && sol.AssistantCoefficientReaction.IsFromThisAssistant(sol.CoefficientReactionHorizontal) && sol.AssistantCoefficientReaction.AssistantSelectionne == KReaBusinessLibrary.Assistants.AssistantCoefficientReaction.EnumAssistantCoefficientReaction.EKam)
+            if (sol.AssistantCoefficientReaction != null && sol.AssistantCoefficientReaction.IsFromThisAssistant(sol.CoefficientReactionHorizontal) && sol.AssistantCoefficientReaction.AssistantSelectionne == KReaBusinessLibrary.Assistants.AssistantCoefficientReaction.EnumAssistantCoefficientReaction.Chadeisson)
               sol.ResetCoefficientReaction();
           }
 
@@ -280,7 +280,7 @@ namespace KRea.Gui.Forms
             sol.ResetCoefficientsFromC();
             // As for phi, only a reaction coefficient produced by the EKam assistant depends on
             // cohesion and is reset.
-            if (sol.AssistantCoefficientReaction != null && sol.AssistantCoefficientReaction.IsFromThisAssistant(sol.CoefficientReactionHorizontal) && sol.AssistantCoefficientReaction.AssistantSelectionne == KReaBusinessLibrary.Assistants.AssistantCoefficientReaction.EnumAssistantCoefficientReaction.EKam)
+            if (sol.AssistantCoefficientReaction != null && sol.AssistantCoefficientReaction.IsFromThisAssistant(sol.CoefficientReactionHorizontal) && sol.AssistantCoefficientReaction.AssistantSelectionne == KReaBusinessLibrary.Assistants.AssistantCoefficientReaction.EnumAssistantCoefficientReaction.Chadeisson)
               sol.ResetCoefficientReaction();
           }
         }

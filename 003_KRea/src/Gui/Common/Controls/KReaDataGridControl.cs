@@ -280,20 +280,20 @@ namespace KRea.Gui.Common.Controls
             // Export data
             switch (assistant.SelectedExport)
             {
-                case EnumTypeExport.ClipboardCsv:
+                case EnumTypeExport.CsvBuffer:
                     _exporter.ExportToClipboard(view, ExportFormat.Csv, true);
                     break;
-                case EnumTypeExport.ClipboardExcel:
+                case EnumTypeExport.ExcelBuffer:
                     _exporter.ExportToClipboard(view, ExportFormat.Excel, true);
                     break;
-                case EnumTypeExport.FileExcel:
+                case EnumTypeExport.ExcelFile:
                     _exporter.ExportToFile(view, assistant.ExcelFile, ExportFormat.Excel, true);
                     break;
                 // Image exports capture the whole control rather than the focused view.
-                case EnumTypeExport.ClipboardImage:
+                case EnumTypeExport.ImgBuffer:
                     _exporter.ExportImageToClipboard(this);
                     break;
-                case EnumTypeExport.FileImage:
+                case EnumTypeExport.ImgFile:
                     _exporter.ExportImageToFile(this, assistant.ImgFile);
                     break;                
             }

@@ -197,7 +197,7 @@ public class ActionAssistantsTests : IDisposable
         {
             ["AssistantKayKpyForm"] = form =>
             {
-                Part<KReaRadioButton>(form, "ctlChoixAssistantRadio").SelectedItem = AssistantKayKpy.EnumAssistantKayKpy.Tableau;
+                Part<KReaRadioButton>(form, "ctlChoixAssistantRadio").SelectedItem = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
                 User.Press(form, "btnOK");
             },
             // The passive page only, for the soil's phi' 30° and the row's obliquity (0).

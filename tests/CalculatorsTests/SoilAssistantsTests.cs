@@ -88,7 +88,7 @@ public class SoilAssistantsTests : IDisposable
         {
             ["AssistantKayKpyForm"] = form =>
             {
-                Part<KReaRadioButton>(form, "ctlChoixAssistantRadio").SelectedItem = AssistantKayKpy.EnumAssistantKayKpy.Tableau;
+                Part<KReaRadioButton>(form, "ctlChoixAssistantRadio").SelectedItem = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
                 User.Press(form, "btnOK");
             },
             ["TablePousseeButeeTerresForm"] = form =>

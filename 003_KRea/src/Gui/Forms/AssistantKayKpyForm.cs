@@ -73,7 +73,7 @@ namespace KRea.Gui.Forms
 				case AssistantKayKpy.EnumAssistantKayKpy.Coulomb:
 					OpenCoulombForm();
 					break;
-				case AssistantKayKpy.EnumAssistantKayKpy.Tableau:
+				case AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi:
 					OpenTablePousseeButeeTerresForm();
 					break;
 				case AssistantKayKpy.EnumAssistantKayKpy.Rankine:

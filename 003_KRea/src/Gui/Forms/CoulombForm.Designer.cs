@@ -43,14 +43,14 @@ namespace KRea.Gui.Forms
 				_Soil.CopyFrom(selectedSoil);
 			}
 			if (assistantProjet != null) _AssistantKayKpy.CopyFrom(assistantProjet);
-			if (_AssistantKayKpy.SelectedAssistantKa != KReaBusinessLibrary.Assistants.AssistantKayKpy.EnumAssistantKayKpy.AssistantSaisie)
+			if (_AssistantKayKpy.SelectedAssistantKa != KReaBusinessLibrary.Assistants.AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
 				UpdateSourceDefaultValues(_AssistantKayKpy.AssistantCoulombKa, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.EtatActif);
-			if (_AssistantKayKpy.SelectedAssistantKp != KReaBusinessLibrary.Assistants.AssistantKayKpy.EnumAssistantKayKpy.AssistantSaisie)
+			if (_AssistantKayKpy.SelectedAssistantKp != KReaBusinessLibrary.Assistants.AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
 				UpdateSourceDefaultValues(_AssistantKayKpy.AssistantCoulombKp, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.EtatPassif);
 			// Update from source		
 			OnDataUpdated(_AssistantKayKpy);
-			_AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Calcul;
-			_AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Calcul;
+			_AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
+			_AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
 			IsFormLoading = false;
 
 		}
@@ -105,9 +105,9 @@ namespace KRea.Gui.Forms
 		{
 			AssistantCoulomb.EnumAssistantCoulombType type = (AssistantCoulomb.EnumAssistantCoulombType)ctlTypeRadio.SelectedItem;
 			if (type == AssistantCoulomb.EnumAssistantCoulombType.EtatActif)
-				_AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.AssistantSaisie;
+				_AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
 			else
-				_AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.AssistantSaisie;
+				_AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
 			_DelegateUpdateKaKpFromAssistant(_AssistantKayKpy);
 			if (!_CalculKayKpy)
 				this.DialogResult = DialogResult.OK;

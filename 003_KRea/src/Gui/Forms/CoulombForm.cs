@@ -146,14 +146,14 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 
 		// A side already computed with Coulomb keeps its stored inputs. Only the other sides are
 		// seeded with defaults.
-		if (this._assistantKayKpy.SelectedAssistantKa != AssistantKayKpy.EnumAssistantKayKpy.ASSISTANT_COULOMB)
+		if (this._assistantKayKpy.SelectedAssistantKa != AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
 		{
 			this.UpdateSourceDefaultValues(
 				this._assistantKayKpy.AssistantCoulombKa,
 				selectedSoil,
 				AssistantCoulomb.EnumAssistantCoulombType.POUSSEE);
 		}
-		if (this._assistantKayKpy.SelectedAssistantKp != AssistantKayKpy.EnumAssistantKayKpy.ASSISTANT_COULOMB)
+		if (this._assistantKayKpy.SelectedAssistantKp != AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
 		{
 			this.UpdateSourceDefaultValues(
 				this._assistantKayKpy.AssistantCoulombKp,
@@ -165,10 +165,10 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 		this.OnDataUpdated(this._assistantKayKpy);
 
 		// Valeurs par défaut pour l'UI
-		this._assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.MANUEL;
+		this._assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
 		// The sides are reset to manual after display. Only the side the user transfers is marked
 		// as Coulomb (see BtnTransferer_Click), so closing without transfer selects nothing.
-		this._assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.MANUEL;
+		this._assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
 
 		// Enable Control Updates Events
 		IsFormLoading = false;
@@ -285,11 +285,11 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 
 		if (type == AssistantCoulomb.EnumAssistantCoulombType.POUSSEE)
 		{
-			this._assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.ASSISTANT_COULOMB;
+			this._assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
 		}
 		else
 		{
-			this._assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.ASSISTANT_COULOMB;
+			this._assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
 		}
 
 		// Transmettre les valeurs de ce formulaire au formulaire d'edition

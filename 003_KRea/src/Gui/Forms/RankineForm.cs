@@ -64,8 +64,8 @@ namespace KRea.Gui.Forms
             // Cleared after the load so the copied data keeps no prior selection; only the
             // Transfer button sets Rankine again, so closing with Quit leaves both selections at
             // _None.
-            _AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy._None;
-            _AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy._None;
+            _AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
+            _AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
 
             IsFormLoading = false;
         }

@@ -71,8 +71,8 @@ namespace KRea.Gui.Forms
 
             // Opening the dialog marks both Ka and Kp as coming from the tables. A transfer later
             // switches the chosen side to Abaques.
-            _assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Tables;
-            _assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Tables;
+            _assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
+            _assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
         }
 
         public void SetTransfertButtonVisible(bool visible)
@@ -423,9 +423,9 @@ namespace KRea.Gui.Forms
             // Only the side matching the shown medium is switched to Abaques; for the non-weighted
             // medium neither side changes.
             if (milieuSelectionne == EnumTypeMilieu.Pousee)
-                _assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Abaques;
+                _assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
             else if (milieuSelectionne == EnumTypeMilieu.ButeePesant)
-                _assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Abaques;
+                _assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
             _DelegateUpdateKaKpFromAssistant.Invoke(_assistantKayKpy);
             // Only the data-form mode closes the dialog with OK; in calculation mode it stays open
             // after transferring.

@@ -125,9 +125,9 @@ namespace KRea.Gui.ViewModels
                 SoilToEdit.AssistantKayKpy.AssistantKeriselAbsi.AssistantKp.SetDefautValuesForAutomaticWizard(
                     SoilToEdit.AngleFrottement, SoilToEdit.ObliquiteContrainteButee);
                 SoilToEdit.AssistantKayKpy.SelectedAssistantKa
-                    = AssistantKayKpy.EnumAssistantKayKpy.IKerisel_IAbsi;
+                    = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
                 SoilToEdit.AssistantKayKpy.SelectedAssistantKp
-                    = AssistantKayKpy.EnumAssistantKayKpy.IKerisel_IAbsi;
+                    = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
                 SoilToEdit.CoefficientPousseePassiveHorizontale.Value
                     = SoilToEdit.AssistantKayKpy.KpNew(keriselRead).Value;
                 SoilToEdit.CoefficientPousseeActiveHorizontale.Value

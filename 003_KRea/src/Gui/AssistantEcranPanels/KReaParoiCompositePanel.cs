@@ -151,13 +151,13 @@ namespace KRea.Gui.AssistantEcranPanels
             // thickness instead, as in the next two rules.
             inertiePieuxPanel.Visible = type != AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine
                                         && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique != null
-                                        && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile != AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Tube;
+                                        && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile != AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux;
             diametrePieuxPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine
                                          || (_AssistantParoiComposite.AssistantParoiCompoProfileMetallique != null
-                                             && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Tube);
+                                             && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux);
             epaisseurPieuxPanel.Visible = type != AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine
                                           && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique != null
-                                          && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Tube;
+                                          && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux;
             betonPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxMixtes;
             caracteristiquePieuxPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine;
             profilePanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxMixtes || type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfileMetallique;
@@ -175,12 +175,12 @@ namespace KRea.Gui.AssistantEcranPanels
             // items, and every index test here depends on that order.
             if (cmbProfile.SelectedIndex > 1)
             {
-                source.AssistantParoiCompoProfileMetallique.MainTypeProfile = AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Profile;
+                source.AssistantParoiCompoProfileMetallique.MainTypeProfile = AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileBase;
                 source.AssistantParoiCompoProfileMetallique.TypeProfile = (SteelSection)cmbProfile.SelectedItemValue;
             }
             else
             {
-                source.AssistantParoiCompoProfileMetallique.MainTypeProfile = cmbProfile.SelectedIndex == 1 ? AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Particulier : AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Tube;
+                source.AssistantParoiCompoProfileMetallique.MainTypeProfile = cmbProfile.SelectedIndex == 1 ? AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfilePArticulier : AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux;
                 source.AssistantParoiCompoProfileMetallique.TypeProfile = null;
             }
 
@@ -235,9 +235,9 @@ namespace KRea.Gui.AssistantEcranPanels
         /// <param name="source">The source.</param>
         private void OnDataUpdatedProfileMetallique(AssistantParoiComposite source)
         {
-            if (source.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Tube)
+            if (source.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux)
                 cmbProfile.SelectedIndex = 0;
-            else if (source.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.Particulier)
+            else if (source.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfilePArticulier)
                 cmbProfile.SelectedIndex = 1;
             else
                 cmbProfile.SelectedItemValue = source.AssistantParoiCompoProfileMetallique.TypeProfile;

@@ -30,7 +30,7 @@ namespace KRea.Gui.Forms
 			_DelegateUpdateKaKpFromAssistant = delegateUpdateKaKpFromAssistant;
 			// Create Controls
             GuiTools.CreateRadioGroupFromEnum(typeof(AssistantCoulomb.EnumAssistantCoulombType), ctlTypeRadio, null);
-			this.ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.EtatActif;
+			this.ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.Poussee;
 
 			Tools.SubscribeSinkToSource(this, _AssistantKayKpy);
 
@@ -44,9 +44,9 @@ namespace KRea.Gui.Forms
 			}
 			if (assistantProjet != null) _AssistantKayKpy.CopyFrom(assistantProjet);
 			if (_AssistantKayKpy.SelectedAssistantKa != KReaBusinessLibrary.Assistants.AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
-				UpdateSourceDefaultValues(_AssistantKayKpy.AssistantCoulombKa, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.EtatActif);
+				UpdateSourceDefaultValues(_AssistantKayKpy.AssistantCoulombKa, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.Poussee);
 			if (_AssistantKayKpy.SelectedAssistantKp != KReaBusinessLibrary.Assistants.AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
-				UpdateSourceDefaultValues(_AssistantKayKpy.AssistantCoulombKp, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.EtatPassif);
+				UpdateSourceDefaultValues(_AssistantKayKpy.AssistantCoulombKp, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.Butee);
 			// Update from source		
 			OnDataUpdated(_AssistantKayKpy);
 			_AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Aucun;
@@ -62,7 +62,7 @@ namespace KRea.Gui.Forms
 			if (selectedSoil != null)
 			{
 				if (assistantCoulomb.AngleFrottementSol.IsNullOrVoid()) assistantCoulomb.AngleFrottementSol.CopyFrom(selectedSoil.AngleFrottement);
-				if (type == AssistantCoulomb.EnumAssistantCoulombType.EtatActif)
+				if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 					assistantCoulomb.RapportObliquiteContraintesSurAngleFrottement.CopyFrom(selectedSoil.ObliquiteContraintePoussee);
 				else
 					assistantCoulomb.RapportObliquiteContraintesSurAngleFrottement.CopyFrom(selectedSoil.ObliquiteContrainteButee);
@@ -71,7 +71,7 @@ namespace KRea.Gui.Forms
 			if (!_CalculKayKpy)
 			{
 				ctlTypeRadio.Enabled = false;
-				ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.EtatPassif;
+				ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.Butee;
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace KRea.Gui.Forms
 
 		public void InitGbxTitle()
 		{
-			if (ctlTypeRadio.SelectedItem.Equals(AssistantCoulomb.EnumAssistantCoulombType.EtatPassif))
+			if (ctlTypeRadio.SelectedItem.Equals(AssistantCoulomb.EnumAssistantCoulombType.Butee))
 				gbxValeur.Text = string.Format("{0}", Project.Localizer["CoulombForm.Control.gbxValeurKpy"]);
 			else
 				gbxValeur.Text = string.Format("{0}", Project.Localizer["CoulombForm.Control.gbxValeurKay"]);
@@ -104,7 +104,7 @@ namespace KRea.Gui.Forms
 		private void btnTransferer_Click(object sender, EventArgs e)
 		{
 			AssistantCoulomb.EnumAssistantCoulombType type = (AssistantCoulomb.EnumAssistantCoulombType)ctlTypeRadio.SelectedItem;
-			if (type == AssistantCoulomb.EnumAssistantCoulombType.EtatActif)
+			if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 				_AssistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
 			else
 				_AssistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
@@ -120,7 +120,7 @@ namespace KRea.Gui.Forms
 			AssistantKayKpy assistant = (AssistantKayKpy)assistantSource;
 			AssistantCoulomb.EnumAssistantCoulombType type = (AssistantCoulomb.EnumAssistantCoulombType)ctlTypeRadio.SelectedItem;
 			_TypePousseeButee = type;
-			if (type == AssistantCoulomb.EnumAssistantCoulombType.EtatActif)
+			if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 			{
 				assistant.AssistantCoulombKa.CheckIntegrity(); // Repeindre la zone des erreurs (avant la mise à jour des champs pour ne pas avoir de curseur par défaut)
 			}
@@ -129,7 +129,7 @@ namespace KRea.Gui.Forms
 				assistant.AssistantCoulombKp.CheckIntegrity();
 			}
 			InitGbxTitle();
-			if (type == AssistantCoulomb.EnumAssistantCoulombType.EtatActif)
+			if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 				OnDataUpdatedKaKp(assistant.AssistantCoulombKa);
 			else
 				OnDataUpdatedKaKp(assistant.AssistantCoulombKp);
@@ -155,7 +155,7 @@ namespace KRea.Gui.Forms
 		public void OnSaveToData(Assistant assistantSource)
 		{
 			AssistantKayKpy assistant = (AssistantKayKpy)assistantSource;
-			if (_TypePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.EtatActif)
+			if (_TypePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 				OnSaveToDataKaKp(assistant.AssistantCoulombKa, _TypePousseeButee);
 			else
 				OnSaveToDataKaKp(assistant.AssistantCoulombKp, _TypePousseeButee);
@@ -166,7 +166,7 @@ namespace KRea.Gui.Forms
 			source.AngleEcranVerticale.SaveInputValue(this.txtAngleEcran.Text);
 			source.AngleFrottementSol.SaveInputValue(this.txtAngleFrottement.Text);
 			source.InclinaisonSurfaceLibreRapportHorizontale.SaveInputValue(this.txtInclinaison.Text);
-			if (source.TypePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.EtatPassif)
+			if (source.TypePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Butee)
 			{
 				if (_Soil != null) txtObliquite.SetValueFromSource(_Soil.ObliquiteContrainteButee, false);
 			}

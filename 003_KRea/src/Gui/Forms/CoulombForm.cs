@@ -120,7 +120,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 			null);
 		// A value must be selected before OnDataUpdated and InitGbxTitle run, because both cast or
 		// compare SelectedItem and would fail on null.
-		this.ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.POUSSEE;
+		this.ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.Poussee;
 
 		// The subscription is made on the form's own assistant instance, which is then filled by
 		// CopyFrom rather than replaced, so the subscription stays valid.
@@ -151,14 +151,14 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 			this.UpdateSourceDefaultValues(
 				this._assistantKayKpy.AssistantCoulombKa,
 				selectedSoil,
-				AssistantCoulomb.EnumAssistantCoulombType.POUSSEE);
+				AssistantCoulomb.EnumAssistantCoulombType.Poussee);
 		}
 		if (this._assistantKayKpy.SelectedAssistantKp != AssistantKayKpy.EnumAssistantKayKpy.Coulomb)
 		{
 			this.UpdateSourceDefaultValues(
 				this._assistantKayKpy.AssistantCoulombKp,
 				selectedSoil,
-				AssistantCoulomb.EnumAssistantCoulombType.BUTEE);
+				AssistantCoulomb.EnumAssistantCoulombType.Butee);
 		}
 
 		// Mettre à jour l'affichage avec la valeur par défaut
@@ -205,7 +205,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 
 			// Unlike the friction angle, the obliquity ratio is always overwritten from the soil
 			// whenever a soil is given, even if the assistant already held one.
-			if (type == AssistantCoulomb.EnumAssistantCoulombType.POUSSEE)
+			if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 			{
 				assistantCoulomb.RapportObliquiteContraintesSurAngleFrottement.CopyFrom(selectedSoil.ObliquiteContraintePoussee);
 			}
@@ -222,7 +222,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 		if (!this._calculKayKpy)
 		{
 			this.ctlTypeRadio.Enabled = false;
-			this.ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.BUTEE;
+			this.ctlTypeRadio.SelectedItem = AssistantCoulomb.EnumAssistantCoulombType.Butee;
 		}
 	}
 
@@ -242,7 +242,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 	/// </summary>
 	public void InitGbxTitle()
 	{
-		if (this.ctlTypeRadio.SelectedItem.Equals(AssistantCoulomb.EnumAssistantCoulombType.BUTEE))
+		if (this.ctlTypeRadio.SelectedItem.Equals(AssistantCoulomb.EnumAssistantCoulombType.Butee))
 		{
 			this.gbxValeur.Text = $"{Project.Localizer["CoulombForm.Control.gbxValeurKpy", LocalizedGroup.Forms]}";
 		}
@@ -283,7 +283,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 		// depends on that setup.
 		AssistantCoulomb.EnumAssistantCoulombType type = (AssistantCoulomb.EnumAssistantCoulombType)this.ctlTypeRadio.SelectedItem;
 
-		if (type == AssistantCoulomb.EnumAssistantCoulombType.POUSSEE)
+		if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 		{
 			this._assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.Coulomb;
 		}
@@ -318,7 +318,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 		this._typePousseeButee = type;
 
 		// Integrity is checked only for the side about to be displayed.
-		if (type == AssistantCoulomb.EnumAssistantCoulombType.POUSSEE)
+		if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 		{
 			source.AssistantCoulombKa.CheckIntegrity();
 		}
@@ -329,7 +329,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 
 		// Mettre a jour l'interface graphique
 		this.InitGbxTitle();
-		if (type == AssistantCoulomb.EnumAssistantCoulombType.POUSSEE)
+		if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 		{
 			this.OnDataUpdatedKaKp(source.AssistantCoulombKa);
 		}
@@ -377,7 +377,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 
 		// Uses the recorded side rather than the radio, matching what OnDataUpdated last
 		// displayed.
-		if (this._typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.POUSSEE)
+		if (this._typePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Poussee)
 		{
 			this.OnSaveToDataKaKp(source.AssistantCoulombKa, this._typePousseeButee);
 		}
@@ -404,7 +404,7 @@ public class CoulombForm : AssistantForm, IEventSink<Assistant>
 		// When a soil is set, the obliquity typed by the user is replaced by the soil's value for
 		// this side. The control is refreshed first, so that the save below reads the soil's value
 		// from it.
-		if (source.TypePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.BUTEE)
+		if (source.TypePousseeButee == AssistantCoulomb.EnumAssistantCoulombType.Butee)
 		{
 			if (this._soil != null)
 			{

@@ -52,8 +52,8 @@ namespace KRea.Gui.Forms
 
             if (assistantKayKpy != null)
                 _assistantKayKpy.CopyFrom(assistantKayKpy);
-            UpdateSourceDefaultValues(_assistantKayKpy.AssistantKeriselAbsi.AssistantKa, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.Active);
-            UpdateSourceDefaultValues(_assistantKayKpy.AssistantKeriselAbsi.AssistantKp, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.Passive);
+            UpdateSourceDefaultValues(_assistantKayKpy.AssistantKeriselAbsi.AssistantKa, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.Poussee);
+            UpdateSourceDefaultValues(_assistantKayKpy.AssistantKeriselAbsi.AssistantKp, selectedSoil, AssistantCoulomb.EnumAssistantCoulombType.Butee);
             UpdateSourceDefaultValues(_assistantKayKpy.AssistantKeriselAbsi.AssistantNonPesant, selectedSoil);
 
             // _typeMilieuChanged starts true, so this first refresh also runs UpdatePanel and
@@ -97,7 +97,7 @@ namespace KRea.Gui.Forms
             if (_DeltaSurPhiMEL != null)
                 assistantKerisel.RapportObliquiteContraintesPousseeButeeSurAngleFrottementCalcul.CopyFrom(_DeltaSurPhiMEL);
 
-            if (type == AssistantCoulomb.EnumAssistantCoulombType.Active) {
+            if (type == AssistantCoulomb.EnumAssistantCoulombType.Poussee) {
                 if (DataHelper.IsNullOrVoid(assistantKerisel.RapportInclinaisonSurfaceLibreOASurAngleFrottementCalcul))
                     assistantKerisel.RapportInclinaisonSurfaceLibreOASurAngleFrottementCalcul.SetValue("0");
                 if (selectedSoil != null) {
@@ -107,7 +107,7 @@ namespace KRea.Gui.Forms
                         assistantKerisel.AngleFrottementSol.CopyFrom(selectedSoil.AngleFrottement);
                 }
             }
-            else if (type == AssistantCoulomb.EnumAssistantCoulombType.Passive) {
+            else if (type == AssistantCoulomb.EnumAssistantCoulombType.Butee) {
                 if (DataHelper.IsNullOrVoid(assistantKerisel.RapportInclinaisonSurfaceLibreOASurAngleFrottementCalcul))
                     assistantKerisel.RapportInclinaisonSurfaceLibreOASurAngleFrottementCalcul.SetValue("0");
                 if (selectedSoil != null) {

@@ -83,10 +83,10 @@ public class MenuCalculatorsTests : IDisposable
         // Passive page of a smooth vertical wall under level ground: phi' 30° gives 3, 35° gives tan²(62.5°).
         KeriselAbsiReader reader = new KeriselAbsiReader();
         Assert.Equal(EnumTypeResultatKerisel.Exact,
-            reader.GetData(AssistantKeriselAbsi.EnumTypeMilieu.BUTEE, 0, 0, 0, 30, out Data exact));
+            reader.GetData(AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant, 0, 0, 0, 30, out Data exact));
         Assert.Equal(3, exact.Value, 4);
 
-        reader.GetData(AssistantKeriselAbsi.EnumTypeMilieu.BUTEE, 0, 0, 0, 32.5, out Data between);
+        reader.GetData(AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant, 0, 0, 0, 32.5, out Data between);
         Assert.Equal((3 + 3.6902) / 2, between.Value, 3);
     }
 

@@ -278,17 +278,17 @@ namespace KRea.Files
             EnumFileType occurrenceType = EnumFileType.SpousselAs;
             string fileNameIndex = string.Empty;
 
-            if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.BUTEE)
+            if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant)
             {
                 fileNameIndex = "Butee1.txt";
                 occurrenceType = EnumFileType.SbutelAsY;
             }
-            else if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.POUSSEE)
+            else if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.PousseeMilieuPesant)
             {
                 fileNameIndex = "Poussee1.txt";
                 occurrenceType = EnumFileType.SpousselAs;
             }
-            else if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.NON_PESANT)
+            else if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.MilieuNonPesant)
             {
                 fileNameIndex = "Mnp1.txt";
                 occurrenceType = EnumFileType.MaterielNP;
@@ -297,7 +297,7 @@ namespace KRea.Files
             string indexFilePath = Configuration.GetKaKpFilePath(fileNameIndex, EnumFileType.SomElasNP);
 
             int filenumber = -1;
-            if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.NON_PESANT)
+            if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.MilieuNonPesant)
             {
                 // The weightless page number comes from a formula instead of the index file. Each
                 // step of 5 in value1 advances 36 pages. The offset on value2 drops by one for
@@ -358,7 +358,7 @@ namespace KRea.Files
 
             // For the weightless case a first value of zero lies outside the tabulated pages, and
             // the coefficient is fixed at 1.
-            if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.NON_PESANT && value1 == 0)
+            if (typeMilieu == AssistantKeriselAbsi.EnumTypeMilieu.MilieuNonPesant && value1 == 0)
             {
                 resultat = new Data("");
                 resultat.Value = 1;
@@ -367,21 +367,21 @@ namespace KRea.Files
 
             switch (typeMilieu)
             {
-                case AssistantKeriselAbsi.EnumTypeMilieu.BUTEE:
+                case AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant:
                     borne1 = new DoubleBorne(value1, AssistantKeriselAbsiButeePoussee.BetaSurPhiPrimeDefaultValuesButee);
                     borne2 = new DoubleBorne(value2, AssistantKeriselAbsiButeePoussee.DeltaSurPhiPrimeDefaultValuesButee);
                     borne3 = new DoubleBorne(value3, AssistantKeriselAbsiButeePoussee.GetLambdaDefaultValuesButee());
                     borne4 = new DoubleBorne(value4, AssistantKeriselAbsiButeePoussee.GetPhiDefaultValues());
                     break;
 
-                case AssistantKeriselAbsi.EnumTypeMilieu.POUSSEE:
+                case AssistantKeriselAbsi.EnumTypeMilieu.PousseeMilieuPesant:
                     borne1 = new DoubleBorne(value1, AssistantKeriselAbsiButeePoussee.BetaSurPhiPrimeDefaultValuesPoussee);
                     borne2 = new DoubleBorne(value2, AssistantKeriselAbsiButeePoussee.DeltaSurPhiPrimeDefaultValuesPoussee);
                     borne3 = new DoubleBorne(value3, AssistantKeriselAbsiButeePoussee.GetLambdaDefaultValuesPoussee());
                     borne4 = new DoubleBorne(value4, AssistantKeriselAbsiButeePoussee.GetPhiDefaultValues());
                     break;
 
-                case AssistantKeriselAbsi.EnumTypeMilieu.NON_PESANT:
+                case AssistantKeriselAbsi.EnumTypeMilieu.MilieuNonPesant:
                     borne1 = new DoubleBorne(value1, AssistantKeriselAbsiNonPesant.GetPhiPrimeDefaultValues());
                     borne2 = new DoubleBorne(value2, AssistantKeriselAbsiNonPesant.GetOmegaDefaultValues());
                     borne3 = new DoubleBorne(value3, AssistantKeriselAbsiNonPesant.GetAlphaDefaultValues());
@@ -534,7 +534,7 @@ namespace KRea.Files
 
             switch (this.typeMilieu)
             {
-                case AssistantKeriselAbsi.EnumTypeMilieu.BUTEE:
+                case AssistantKeriselAbsi.EnumTypeMilieu.ButeeMilieuPesant:
                     // Maps a tabulated value to a row or column index. The passive rows descend
                     // from 50 in steps of 5, so 40 becomes row 2. Columns rise from 10 in steps of
                     // 5, so 20 becomes column 2. The bounds must be exact table points, or
@@ -543,13 +543,13 @@ namespace KRea.Files
                     valueColumn = (int)((value4 - 10) / 5);
                     break;
 
-                case AssistantKeriselAbsi.EnumTypeMilieu.POUSSEE:
+                case AssistantKeriselAbsi.EnumTypeMilieu.PousseeMilieuPesant:
                     // The active rows descend from 80 in steps of 5.
                     valueLine = (int)((value3 - 80) / -5);
                     valueColumn = (int)((value4 - 10) / 5);
                     break;
 
-                case AssistantKeriselAbsi.EnumTypeMilieu.NON_PESANT:
+                case AssistantKeriselAbsi.EnumTypeMilieu.MilieuNonPesant:
                     // Weightless rows and columns both start at -45 in steps of 5, so 0 becomes
                     // index 9.
                     valueLine = (int)((value3 - (-45)) / 5);

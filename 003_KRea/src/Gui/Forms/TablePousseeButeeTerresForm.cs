@@ -64,7 +64,7 @@ namespace KRea.Gui.Forms
             // panel shows when UpdatePanel runs again below.
             if (!_CalculKayKpy) {
                 cmbMilieu.Enabled = false;
-                cmbMilieu.SelectedItemValue = EnumTypeMilieu.ButeePesant;
+                cmbMilieu.SelectedItemValue = EnumTypeMilieu.ButeeMilieuPesant;
             }
 
             UpdatePanel();
@@ -155,7 +155,7 @@ namespace KRea.Gui.Forms
         private void InitPanel()
         {
             GuiTools.CreateComboBoxFromEnum(typeof(EnumTypeMilieu), cmbMilieu, null, null);
-            cmbMilieu.SelectedItemValue = EnumTypeMilieu.ButeePesant;
+            cmbMilieu.SelectedItemValue = EnumTypeMilieu.ButeeMilieuPesant;
 
             ctlTableListControl.InitGrid(DrawFocusRectStyle.CellFocus);
             ctlTableList.OptionsView.ColumnAutoWidth = false;
@@ -188,22 +188,22 @@ namespace KRea.Gui.Forms
         private void UpdatePanel()
         {
             EnumTypeMilieu milieuSelectionne = (EnumTypeMilieu)cmbMilieu.SelectedItemValue;
-            ctlPanelNonPesant.Visible = (milieuSelectionne == EnumTypeMilieu.NonPesant);
-            ctlPanelPousseeButee.Visible = (milieuSelectionne != EnumTypeMilieu.NonPesant);
+            ctlPanelNonPesant.Visible = (milieuSelectionne == EnumTypeMilieu.MilieuNonPesant);
+            ctlPanelPousseeButee.Visible = (milieuSelectionne != EnumTypeMilieu.MilieuNonPesant);
 
             // Each combo must be refilled before LoadPageData, which casts the selected combo
             // values to double and would fail on an empty or null selection.
-            if (milieuSelectionne == EnumTypeMilieu.ButeePesant) {
+            if (milieuSelectionne == EnumTypeMilieu.ButeeMilieuPesant) {
                 ChargeComboFromArrayOfDoubles(AssistantKeriselAbsiButeePoussee.BetaSurPhiPrimeDefaultValuesButee, cmbBetaPhi);
                 ChargeComboFromArrayOfDoubles(AssistantKeriselAbsiButeePoussee.DeltaSurPhiPrimeDefaultValuesButee, cmbDeltaPhi);
                 LoadPageData(milieuSelectionne);
             }
-            else if (milieuSelectionne == EnumTypeMilieu.Pousee) {
+            else if (milieuSelectionne == EnumTypeMilieu.PousseeMilieuPesant) {
                 ChargeComboFromArrayOfDoubles(AssistantKeriselAbsiButeePoussee.BetaSurPhiPrimeDefaultValuesPoussee, cmbBetaPhi);
                 ChargeComboFromArrayOfDoubles(AssistantKeriselAbsiButeePoussee.DeltaSurPhiPrimeDefaultValuesPoussee, cmbDeltaPhi);
                 LoadPageData(milieuSelectionne);
             }
-            else if (milieuSelectionne == EnumTypeMilieu.NonPesant) {
+            else if (milieuSelectionne == EnumTypeMilieu.MilieuNonPesant) {
                 ChargeComboFromArrayOfDoubles(AssistantKeriselAbsiNonPesant.GetPhiPrimeDefaultValues(), cmbPhi);
                 ChargeComboFromArrayOfDoubles(AssistantKeriselAbsiNonPesant.GetOmegaDefaultValues(), cmbOmega);
                 LoadPageData(milieuSelectionne);
@@ -211,9 +211,9 @@ namespace KRea.Gui.Forms
             // Transfer visibility follows the medium only while SetTransfertButtonVisible allows
             // it; the non-weighted medium never transfers.
             if (_showTransfertButton)
-                btnTransferer.Visible = (milieuSelectionne != EnumTypeMilieu.NonPesant);
-            milieuPesantPanel.Visible = (milieuSelectionne != EnumTypeMilieu.NonPesant);
-            milieuNonPesantPanel.Visible = (milieuSelectionne == EnumTypeMilieu.NonPesant);
+                btnTransferer.Visible = (milieuSelectionne != EnumTypeMilieu.MilieuNonPesant);
+            milieuPesantPanel.Visible = (milieuSelectionne != EnumTypeMilieu.MilieuNonPesant);
+            milieuNonPesantPanel.Visible = (milieuSelectionne == EnumTypeMilieu.MilieuNonPesant);
         }
 
         private static void ChargeComboFromArrayOfDoubles(double[] array, KReaComboBox combo)
@@ -245,7 +245,7 @@ namespace KRea.Gui.Forms
         private void LoadPageData(EnumTypeMilieu typeMilieu)
         {
             double x, y;
-            if (typeMilieu == EnumTypeMilieu.NonPesant) {
+            if (typeMilieu == EnumTypeMilieu.MilieuNonPesant) {
                 x = (double)cmbPhi.SelectedItemValue;
                 y = (double)cmbOmega.SelectedItemValue;
             }
@@ -285,7 +285,7 @@ namespace KRea.Gui.Forms
             double step;
             double firstAngle;
 
-            if (typeMilieu == EnumTypeMilieu.NonPesant) {
+            if (typeMilieu == EnumTypeMilieu.MilieuNonPesant) {
                 step = 5.0;
                 firstAngle = -45.0;
             }
@@ -313,7 +313,7 @@ namespace KRea.Gui.Forms
 
         private void InitTableGridHeaderTitle(EnumTypeMilieu typeMilieu)
         {
-            string symbol = typeMilieu == EnumTypeMilieu.NonPesant ? "HeaderTableNonPesant" : "HeaderTablePesant";
+            string symbol = typeMilieu == EnumTypeMilieu.MilieuNonPesant ? "HeaderTableNonPesant" : "HeaderTablePesant";
             // "Head" must match the name checked in ctlTableList_CustomUnboundColumnData.
             CreateTableGridColumn("Head", Project.Localizer["TablePousseeButeeTerresForm." + symbol], 0, FixedStyle.Left);
         }
@@ -395,11 +395,11 @@ namespace KRea.Gui.Forms
             double firstAngle;
             EnumTypeMilieu typeMilieu = (EnumTypeMilieu)cmbMilieu.SelectedItemValue;
 
-            if (typeMilieu == EnumTypeMilieu.ButeePesant) {
+            if (typeMilieu == EnumTypeMilieu.ButeeMilieuPesant) {
                 step = -5.0;
                 firstAngle = 50.0;
             }
-            else if (typeMilieu == EnumTypeMilieu.Pousee) {
+            else if (typeMilieu == EnumTypeMilieu.PousseeMilieuPesant) {
                 step = -5.0;
                 firstAngle = 80.0;
             }
@@ -422,9 +422,9 @@ namespace KRea.Gui.Forms
             EnumTypeMilieu milieuSelectionne = (EnumTypeMilieu)cmbMilieu.SelectedItemValue;
             // Only the side matching the shown medium is switched to Abaques; for the non-weighted
             // medium neither side changes.
-            if (milieuSelectionne == EnumTypeMilieu.Pousee)
+            if (milieuSelectionne == EnumTypeMilieu.PousseeMilieuPesant)
                 _assistantKayKpy.SelectedAssistantKa = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
-            else if (milieuSelectionne == EnumTypeMilieu.ButeePesant)
+            else if (milieuSelectionne == EnumTypeMilieu.ButeeMilieuPesant)
                 _assistantKayKpy.SelectedAssistantKp = AssistantKayKpy.EnumAssistantKayKpy.KeriselAbsi;
             _DelegateUpdateKaKpFromAssistant.Invoke(_assistantKayKpy);
             // Only the data-form mode closes the dialog with OK; in calculation mode it stays open
@@ -444,7 +444,7 @@ namespace KRea.Gui.Forms
             assistant.AssistantKeriselAbsi.CheckIntegrity();
             EnumTypeMilieu milieuSelectionne = assistant.AssistantKeriselAbsi.TypeMilieuSelectionne;
             Data interpoleInclinee;
-            if (milieuSelectionne == EnumTypeMilieu.NonPesant) {
+            if (milieuSelectionne == EnumTypeMilieu.MilieuNonPesant) {
                 txtObliquiteCharge.SetValueFromSource(assistant.AssistantKeriselAbsi.AssistantNonPesant.ObliquiteChargeQ);
                 txtObliquiteContrainte.SetValueFromSource(assistant.AssistantKeriselAbsi.AssistantNonPesant.ObliquiteContraintesPousseeButee);
                 txtAssistantPhi.SetValueFromSource(assistant.AssistantKeriselAbsi.AssistantNonPesant.AngleFrottementSolCalcul);
@@ -452,7 +452,7 @@ namespace KRea.Gui.Forms
             }
             else {
                 AssistantKeriselAbsiButeePoussee assistantKerisel;
-                if (milieuSelectionne == EnumTypeMilieu.Pousee)
+                if (milieuSelectionne == EnumTypeMilieu.PousseeMilieuPesant)
                     assistantKerisel = assistant.AssistantKeriselAbsi.AssistantKa;
                 else
                     assistantKerisel = assistant.AssistantKeriselAbsi.AssistantKp;
@@ -498,7 +498,7 @@ namespace KRea.Gui.Forms
             // The text boxes still hold the previously shown medium's inputs, so they are saved
             // into that medium's assistant. A fresh assistant is created first, so any field not
             // read from a box is reset.
-            if (milieuPrecedemment == EnumTypeMilieu.NonPesant) {
+            if (milieuPrecedemment == EnumTypeMilieu.MilieuNonPesant) {
                 assistant.AssistantKeriselAbsi.AssistantNonPesant = new AssistantKeriselAbsiNonPesant();
                 assistant.AssistantKeriselAbsi.AssistantNonPesant.ObliquiteChargeQ.SaveInputValue(txtObliquiteCharge.Text);
                 assistant.AssistantKeriselAbsi.AssistantNonPesant.ObliquiteContraintesPousseeButee.SaveInputValue(txtObliquiteContrainte.Text);
@@ -507,7 +507,7 @@ namespace KRea.Gui.Forms
             }
             else {
                 AssistantKeriselAbsiButeePoussee assistantKerisel;
-                if (milieuPrecedemment == EnumTypeMilieu.Pousee) {
+                if (milieuPrecedemment == EnumTypeMilieu.PousseeMilieuPesant) {
                     assistant.AssistantKeriselAbsi.AssistantKa = new AssistantKeriselAbsiButeePoussee();
                     assistantKerisel = assistant.AssistantKeriselAbsi.AssistantKa;
                 }

@@ -177,18 +177,18 @@ namespace BusinessLibraryTests
             Phasage phasage = NewPhasage(project, 2);
             ActionPousseeButeeImposee imposee = new ActionPousseeButeeImposee(phasage.Phases[1]);
 
-            int leftOut = imposee.ImportDiagramFromString(new[] { "-1\t10", "-2;20,5", "-3 -4" }, PointPressionsImposees.EnumDataPBImposee.Pb);
+            int leftOut = imposee.ImportDiagramFromString(new[] { "-1\t10", "-2;20,5", "-3 -4" }, PointPressionsImposees.EnumDataPBImposee.ButeeLimite);
             Assert.Equal(1, leftOut);
             Assert.True(imposee.IsButeeLimiteImposee);
             Assert.Equal(2, imposee.PointsPressionImposees.Count);
 
             // A second diagram at a level already there completes that point.
-            imposee.ImportDiagramFromString(new[] { "-2 7" }, PointPressionsImposees.EnumDataPBImposee.Pa);
+            imposee.ImportDiagramFromString(new[] { "-2 7" }, PointPressionsImposees.EnumDataPBImposee.PousseeLimite);
             PointPressionsImposees point = Assert.Single(imposee.PointsPressionImposees, p => p.Niveau.Value == -2);
             Assert.Equal(20.5, point.ButeeLimiteImposee.Value, 6);
             Assert.Equal(7, point.PousseeLimiteImposee.Value, 6);
 
-            Assert.Throws<FormatException>(() => imposee.ImportDiagramFromString(new[] { "-5" }, PointPressionsImposees.EnumDataPBImposee.Pa));
+            Assert.Throws<FormatException>(() => imposee.ImportDiagramFromString(new[] { "-5" }, PointPressionsImposees.EnumDataPBImposee.PousseeLimite));
         }
 
         /// <summary>

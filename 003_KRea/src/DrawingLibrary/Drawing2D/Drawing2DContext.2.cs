@@ -201,7 +201,7 @@ namespace KRea.DrawingLibrary.Drawing2D
                     if(_NiveauPressionsHorizontalesMax.IsVoid)
                     {
                         if (actionPBImposees.IsPressionsReposImposees)
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pint.GetData(PointPressionsImposees.EnumDataPBImposee.PRepos));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pint.GetData(PointPressionsImposees.EnumDataPBImposee.PressionRepos));
                         else
                         {
                             if (actionPBImposees.IsPousseeLimiteImposee)
@@ -213,8 +213,8 @@ namespace KRea.DrawingLibrary.Drawing2D
                     // Each imposed kind is tested on its own, because one action can impose
                     // several of them.
                     if (actionPBImposees.IsPressionsReposImposees) 
-                        if (_NiveauPressionsHorizontalesMax.Value < pint.GetData(PointPressionsImposees.EnumDataPBImposee.PRepos).Value)
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pint.GetData(PointPressionsImposees.EnumDataPBImposee.PRepos));
+                        if (_NiveauPressionsHorizontalesMax.Value < pint.GetData(PointPressionsImposees.EnumDataPBImposee.PressionRepos).Value)
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pint.GetData(PointPressionsImposees.EnumDataPBImposee.PressionRepos));
                     if (actionPBImposees.IsPousseeLimiteImposee)
                         if (_NiveauPressionsHorizontalesMax.Value < pint.GetData(PointPressionsImposees.EnumDataPBImposee.PousseeLimite).Value)
                             _NiveauPressionsHorizontalesMax.CopyFrom(pint.GetData(PointPressionsImposees.EnumDataPBImposee.PousseeLimite));

@@ -298,15 +298,15 @@ namespace KRea.DrawingLibrary.Drawing2D
                     {
                         if (action.IsPressionsReposImposees)
                         {
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.REPOS));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.PressionRepos));
                         }
                         else if (action.IsPousseeLimiteImposee)
                         {
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.POUSSEE));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.PousseeLimite));
                         }
                         else if (action.IsButeeLimiteImposee)
                         {
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.BUTEE));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.ButeeLimite));
                         }
                     }
 
@@ -314,25 +314,25 @@ namespace KRea.DrawingLibrary.Drawing2D
                     // once per kind.
                     if (action.IsPressionsReposImposees)
                     {
-                        if (_NiveauPressionsHorizontalesMax.Value < pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.REPOS).Value)
+                        if (_NiveauPressionsHorizontalesMax.Value < pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.PressionRepos).Value)
                         {
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.REPOS));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.PressionRepos));
                         }
                     }
 
                     if (action.IsPousseeLimiteImposee)
                     {
-                        if (_NiveauPressionsHorizontalesMax.Value < pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.POUSSEE).Value)
+                        if (_NiveauPressionsHorizontalesMax.Value < pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.PousseeLimite).Value)
                         {
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.POUSSEE));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.PousseeLimite));
                         }
                     }
 
                     if (action.IsButeeLimiteImposee)
                     {
-                        if (_NiveauPressionsHorizontalesMax.Value < pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.BUTEE).Value)
+                        if (_NiveauPressionsHorizontalesMax.Value < pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.ButeeLimite).Value)
                         {
-                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.BUTEE));
+                            _NiveauPressionsHorizontalesMax.CopyFrom(pntImpose.GetData(PointPressionsImposees.EnumDataPBImposee.ButeeLimite));
                         }
                     }
                 }

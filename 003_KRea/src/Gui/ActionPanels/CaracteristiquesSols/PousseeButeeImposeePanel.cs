@@ -273,7 +273,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
 
                 // Returns how many lines were skipped as invalid; a FormatException from it is
                 // shown as a bad format message instead of going to the fatal handler.
-                int nbInvalidPoints = _currentAction.ImportDiagramFromString(dataLines, PointPressionsImposees.EnumDataPBImposee.ButeeLimiteImposee);
+                int nbInvalidPoints = _currentAction.ImportDiagramFromString(dataLines, PointPressionsImposees.EnumDataPBImposee.ButeeLimite);
                 if (nbInvalidPoints > 0)
                     Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], nbInvalidPoints));
                 this.ChargeGridListControl();
@@ -311,7 +311,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
                     || clipBoardContent[0].Trim().ToLower() == "pb")
                     dataLines.RemoveAt(0);     //on supprime la première description
 
-                int nbInvalidPoints = _currentAction.ImportDiagramFromString(dataLines, PointPressionsImposees.EnumDataPBImposee.PousseeLimiteImposee);
+                int nbInvalidPoints = _currentAction.ImportDiagramFromString(dataLines, PointPressionsImposees.EnumDataPBImposee.PousseeLimite);
                 if (nbInvalidPoints > 0)
                     Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], nbInvalidPoints));
                 this.ChargeGridListControl();

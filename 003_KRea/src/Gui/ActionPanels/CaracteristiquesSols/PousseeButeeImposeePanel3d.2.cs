@@ -386,7 +386,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
                 list.RemoveAt(0);
             }
             // A positive result is reported to the user with the IgnoredPoints message.
-            int nbInvalidPoints = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.Pb);
+            int nbInvalidPoints = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.ButeeLimite);
             if (nbInvalidPoints > 0)
             {
                 Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], nbInvalidPoints));
@@ -428,7 +428,7 @@ public class PousseeButeeImposeePanel3d : ActionPanel, IEventSink<KReaAction>, I
             {
                 list.RemoveAt(0);
             }
-            int nbInvalidPoints = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.Pa);
+            int nbInvalidPoints = _currentAction.ImportDiagramFromString(list, PointPressionsImposees.EnumDataPBImposee.PousseeLimite);
             if (nbInvalidPoints > 0)
             {
                 Customizer.ShowMessageBox(string.Format(Project.Localizer["PousseeButeeImposeePanel.IgnoredPoints"], nbInvalidPoints));

@@ -477,7 +477,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
                 }
 
                 // The call returns how many lines were ignored, and the user is told that count.
-                int nbignores = _currentAction.ImportDiagramFromString(dataOnly, PointPressionsImposees.EnumDataPBImposee.Pbimposee);
+                int nbignores = _currentAction.ImportDiagramFromString(dataOnly, PointPressionsImposees.EnumDataPBImposee.ButeeLimite);
                 if (nbignores > 0)
                 {
                     Customizer.ShowMessageBox(
@@ -540,7 +540,7 @@ namespace KRea.Gui.ActionPanels.CaracteristiquesSols
                     dataOnly.RemoveAt(0);
                 }
 
-                int nbignores = _currentAction.ImportDiagramFromString(dataOnly, PointPressionsImposees.EnumDataPBImposee.Paimposee);
+                int nbignores = _currentAction.ImportDiagramFromString(dataOnly, PointPressionsImposees.EnumDataPBImposee.PousseeLimite);
                 if (nbignores > 0)
                 {
                     Customizer.ShowMessageBox(

@@ -58,13 +58,13 @@ namespace KRea.Gui.Forms
                 this.cmbMethodeMiverix.GetItem(EnumMethodeCalculMiverix.Bishop).Description = Project.Localizer["EnumMethodeCalculMiverix.BishopAM", LocalizedGroup.Enums];
                 this.cmbMethodeMiverix.GetItem(EnumMethodeCalculMiverix.CalculRupture).Description = Project.Localizer["EnumMethodeCalculMiverix.CalculRuptureAM", LocalizedGroup.Enums];
                 this.cmbMethodeMiverix.RemoveItem(EnumMethodeCalculMiverix.CalculRuptureMultiSpirale);
-                this.cmbMethodeTalusRisberme.RemoveItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_KReaOld);
-                this.cmbMethodeTalusRisberme.RemoveItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_TalusResults);
+                this.cmbMethodeTalusRisberme.RemoveItem(OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan);
+                this.cmbMethodeTalusRisberme.RemoveItem(OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc);
             }
             else
             {
-                this.cmbMethodeTalusRisberme.DisableItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_TalusResults);
-                this.cmbMethodeTalusRisberme.DisableItem(OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_KReaOld);
+                this.cmbMethodeTalusRisberme.DisableItem(OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc);
+                this.cmbMethodeTalusRisberme.DisableItem(OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan);
                 this.cmbMethodeMiverix.DisableItem(EnumMethodeCalculMiverix.CalculRuptureMultiSpirale);
             }
             // These two anchoring choices are shown but cannot be edited. Their value only ever
@@ -207,7 +207,7 @@ namespace KRea.Gui.Forms
             if (cmbMethodeTalusRisberme.SelectedItemValue != null)
                 this._tempOptionsSource.MethodeTalusRisberme = (OptionTalusRisberme.EnumMethodeTalusRisberme)cmbMethodeTalusRisberme.SelectedItemValue;
             else
-                this._tempOptionsSource.MethodeTalusRisberme = OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_LiquidusVasygroup;
+                this._tempOptionsSource.MethodeTalusRisberme = OptionTalusRisberme.EnumMethodeTalusRisberme.SurchargesEquivalentes;
 
             if (cmbModeAncrage.SelectedItemValue != null)
                 this._tempOptionsSource.MethodeAncrage = (EnumMethodeAncrage)cmbModeAncrage.SelectedItemValue;
@@ -410,9 +410,9 @@ namespace KRea.Gui.Forms
             {
                 // The velocity-field scan and inclination fields are shown only for the
                 // ThreePhase_KReaOld slope/berm method.
-                this.txtBalayageChamps.Visible = (OptionTalusRisberme.EnumMethodeTalusRisberme)this.cmbMethodeTalusRisberme.SelectedItemValue == OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_KReaOld;
+                this.txtBalayageChamps.Visible = (OptionTalusRisberme.EnumMethodeTalusRisberme)this.cmbMethodeTalusRisberme.SelectedItemValue == OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan;
 
-                this.txtInclinaisonChamps.Visible = (OptionTalusRisberme.EnumMethodeTalusRisberme)this.cmbMethodeTalusRisberme.SelectedItemValue == OptionTalusRisberme.EnumMethodeTalusRisberme.ThreePhase_KReaOld;
+                this.txtInclinaisonChamps.Visible = (OptionTalusRisberme.EnumMethodeTalusRisberme)this.cmbMethodeTalusRisberme.SelectedItemValue == OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan;
             }
         }
 

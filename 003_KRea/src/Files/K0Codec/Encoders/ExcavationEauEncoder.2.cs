@@ -35,10 +35,10 @@ namespace KRea.Files.K0Codec.Encoders
                 // code 1 in both cases.
                 string codeCalcul = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeTalusRisberme switch
                 {
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.MANDEL_SALENCON => "2",
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.AUSSOURD => "4",
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.INTERPOLATION => "3",
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.AUBRIAU_SOLLOGOUB => "1",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.MethodeSimplifiee => "2",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc => "4",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan => "3",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.SurchargesEquivalentes => "1",
                     _ => "1"
                 };
 
@@ -67,10 +67,10 @@ namespace KRea.Files.K0Codec.Encoders
                 soilManager.NiveauxCaracteristiquesEcran(indiceEcran).Add(new Data(ae.optionTalusRisberme.zTete));
                 string code = ae.optionTalusRisberme.GetMethodeTalusRisberme(ae) switch
                 {
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.MANDEL_SALENCON => "2",
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.AUSSOURD => "4",
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.INTERPOLATION => "3",
-                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.AUBRIAU_SOLLOGOUB => "1",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.MethodeSimplifiee => "2",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc => "4",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan => "3",
+                    Actions.OptionTalusRisberme.EnumMethodeTalusRisberme.SurchargesEquivalentes => "1",
                     _ => "1"
                 };
                 // The fourth field is 1 for a slope and 2 for anything else, and the fifth is

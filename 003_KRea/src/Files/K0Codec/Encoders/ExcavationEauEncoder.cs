@@ -37,16 +37,16 @@ namespace KRea.Files.K0Codec.Encoders
                 // TalusPresqueVertical 4. Keep these in line with the second switch.
                 switch (excavationAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeTalusRisberme)
                 {
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.Horizontal:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.MethodeSimplifiee:
                         methode = "2";
                         break;
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.TalusPresqueVertical:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc:
                         methode = "4";
                         break;
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.Vertical:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan:
                         methode = "3";
                         break;
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.Identique:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.SurchargesEquivalentes:
                         methode = "1";
                         break;
                     default:
@@ -80,16 +80,16 @@ namespace KRea.Files.K0Codec.Encoders
                 // options.
                 switch (excavationAction.OptionTalusRisberme.GetMethodeTalusRisberme(excavationAction))
                 {
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.Horizontal:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.MethodeSimplifiee:
                         methode = "2";
                         break;
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.TalusPresqueVertical:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc:
                         methode = "4";
                         break;
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.Vertical:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRupturePlan:
                         methode = "3";
                         break;
-                    case OptionTalusRisberme.EnumMethodeTalusRisberme.Identique:
+                    case OptionTalusRisberme.EnumMethodeTalusRisberme.SurchargesEquivalentes:
                         methode = "1";
                         break;
                     default:

@@ -621,10 +621,10 @@ public static class CodecUtility
             {
                 project.ProjectOptions.MethodeTalusRisberme = value;
             },
-            OptionTalusRisberme.EnumMethodeTalusRisberme.SymetriqueMobilisable,
+            OptionTalusRisberme.EnumMethodeTalusRisberme.MethodeSimplifiee,
             [
-                OptionTalusRisberme.EnumMethodeTalusRisberme.SymetriqueMobilisable,
-                OptionTalusRisberme.EnumMethodeTalusRisberme.SymetriqueMobilise
+                OptionTalusRisberme.EnumMethodeTalusRisberme.MethodeSimplifiee,
+                OptionTalusRisberme.EnumMethodeTalusRisberme.SurchargesEquivalentes
             ]);
     }
 

@@ -857,8 +857,8 @@ namespace KRea.Files.V5ScriptCodec.Helpers
                     EmbBermCalMethInstruction,
                     (state, project) => project.ProjectOptions.MethodeTalusRisberme, 
                     (state, project, value) => project.ProjectOptions.MethodeTalusRisberme = value,
-                    defaultValue: EnumMethodeTalusRisberme.Culmann,
-                    excludedValues: new[] { EnumMethodeTalusRisberme.Culmann, EnumMethodeTalusRisberme.Coquard }); 
+                    defaultValue: EnumMethodeTalusRisberme.CalculALaRupturePlan,
+                    excludedValues: new[] { EnumMethodeTalusRisberme.CalculALaRupturePlan, EnumMethodeTalusRisberme.CalculALaRuptureArc }); 
             }
         }
 

@@ -260,8 +260,8 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     gbxImport.Visible = cmbCharges.Properties.Items.Count > 1;
 
                     // Methode TR
-                    lblNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.ElastoplastiqueAvecReduction && source.ParentPhase.IndexInOrderedPhaseList > 0;
-                    ctlElasticNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.ElastoplastiqueAvecReduction && source.ParentPhase.IndexInOrderedPhaseList > 0;
+                    lblNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc && source.ParentPhase.IndexInOrderedPhaseList > 0;
+                    ctlElasticNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc && source.ParentPhase.IndexInOrderedPhaseList > 0;
                     break;
 
                 case EnumActiverDesactiver.Desactiver:
@@ -288,8 +288,8 @@ namespace KRea.Gui.ActionPanels.ChargementsForcesMoments
                     gbxImport.Visible = cmbCharges.Properties.Items.Count > 1;
 
                     // Methode TR
-                    lblNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.ElastoplastiqueAvecReduction && source.ParentPhase.IndexInOrderedPhaseList > 0;
-                    ctlElasticNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.ElastoplastiqueAvecReduction && source.ParentPhase.IndexInOrderedPhaseList > 0;
+                    lblNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc && source.ParentPhase.IndexInOrderedPhaseList > 0;
+                    ctlElasticNature.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.MethodeTalusRisberme == OptionTalusRisberme.EnumMethodeTalusRisberme.CalculALaRuptureArc && source.ParentPhase.IndexInOrderedPhaseList > 0;
                     break;
             }
         }

@@ -80,7 +80,7 @@ namespace KRea.Files.K0Codec.Encoders
                                      indiceEcran,
                                      ae.CoteApplication == Actions.EnumCoteParoi.Gauche ? 1 : 2,
                                      ae.NiveauExcavation.ToStringExportsCalcul(),
-                                     ae.optionTalusRisberme.TypeTalusRisberme == Actions.OptionTalusRisberme.EnumTalusRisberme.TALUS ? "1" : "2",
+                                     ae.optionTalusRisberme.TypeTalusRisberme == Actions.OptionTalusRisberme.EnumTalusRisberme.Talus ? "1" : "2",
                                      "1",
                                      code,
                                      ae.optionTalusRisberme.zTete.ToStringExportsCalcul(),

@@ -700,7 +700,7 @@ namespace KRea.DrawingLibrary
                 // The prestress is shown only when it is marked as modified. Otherwise a zero
                 // force is displayed.
                 Data precontrainteForDisplay = action.ModifierPrecontrainte ? action.Precontrainte : new Data("p0", 0, EnumDataType.Force);
-                _ctx._ActionsAncrageLiaisonToDraw.Add(new ActionAncrageLiaisonToDraw(action.ParentPhase, ActionAncrageLiaison.EnumTypeAncrageLiaison.TirantSeul, action.Noeud1.LevelPoint, action.Noeud2.LevelPoint,
+                _ctx._ActionsAncrageLiaisonToDraw.Add(new ActionAncrageLiaisonToDraw(action.ParentPhase, ActionAncrageLiaison.EnumTypeAncrageLiaison.Tirant, action.Noeud1.LevelPoint, action.Noeud2.LevelPoint,
                                                                                     action.RigiditeAxiale, precontrainteForDisplay) { SourceDisplayName = action.DisplayName });
             }
         }

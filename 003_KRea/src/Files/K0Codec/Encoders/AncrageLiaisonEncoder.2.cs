@@ -28,7 +28,7 @@ namespace KRea.Files.K0Codec.Encoders
                     // add idOffset.
                     lignes.Add(string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9}",
                          ancrageLiaison.NumeroAction,
-                         ancrageLiaison.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Ancrage ? 1 : 2,
+                         ancrageLiaison.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Tirant ? 1 : 2,
                          "1",
                          ancrageLiaison.NiveauAncrageEcran1.ToStringExportsCalcul(),
                          "2",

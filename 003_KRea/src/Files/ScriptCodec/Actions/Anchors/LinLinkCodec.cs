@@ -36,7 +36,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
         protected override void DecodeActivationProperties(IV5ScriptDecoderState state, ActionAncrageLiaison action, int wordOffset)
         {
             action.TypeLiaison = state.CurrentLine.GetWordAsEnum<ActionAncrageLiaison.EnumTypeAncrageLiaison>(2 + wordOffset);
-            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.STRUT)
+            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
                 _properties = "1 Zsup Zinf K [P Traction Compression [Fadm,tr Fadm,cp]]";
             }
@@ -62,7 +62,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
             }
 
             // For strut
-            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.STRUT)
+            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
                 // Words 7 and 8 are read as a pair. A line with word 7 but no word 8 still tries
                 // to read index 8.
@@ -156,7 +156,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
         /// </summary>
         protected override void DecodeModificationtionProperties(IV5ScriptDecoderState state, ActionAncrageLiaison action)
         {
-            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.STRUT)
+            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
                 _modifProperties = "K [P Fadm,tr]";
             }
@@ -176,7 +176,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
             // ActionOriginelle must be set and must be an ActionAncrageLiaison before this point,
             // or the cast throws.
             var parentAction = (ActionAncrageLiaison)action.ActionOriginelle!;
-            if (parentAction.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.STRUT)
+            if (parentAction.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
                 // The traction and compression flags are not on modification lines. The flags
                 // already on the action decide which bounds are read.
@@ -216,7 +216,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
             line.Append($" {action.NiveauAncrageEcran2.ToStringExportsCalcul()}");
             line.Append($" {action.Raideur.ToStringExportsCalcul()}");
 
-            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.STRUT)
+            if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
                 // Strut logic
                 if (action.ChangePrecontrainte || action.OptionElastoplastique || action.TravailEnTraction || !action.TravailEnCompression)
@@ -270,7 +270,7 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
             line.Append($" {action.Raideur.ToStringExportsCalcul()}");
 
             var parentAction = (ActionAncrageLiaison)action.ActionOriginelle!;
-            if (parentAction.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.STRUT)
+            if (parentAction.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
                 if (action.ChangePrecontrainte || action.OptionElastoplastique)
                 {

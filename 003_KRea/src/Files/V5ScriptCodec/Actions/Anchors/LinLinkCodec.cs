@@ -27,7 +27,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
         // Link type
         action.TypeLiaison = state.CurrentLine.GetWordAsEnum<ActionAncrageLiaison.EnumTypeAncrageLiaison>(2 + wordOffset);
         // The property description shown depends on the decoded link type.
-        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.LinearStrut)
+        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             properties = "1 Zsup Zinf K [P Traction Compression [Fadm,tr Fadm,cp]]";
         else properties = "0 Zsup Zinf K [P Traction Compression [Fadm,tr Fadm,cp]]";
         state.CurrentLine.WordDoubleToData(3 + wordOffset, action.NiveauAncrageEcran1);
@@ -43,7 +43,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
             action.Precontrainte.Value = 0.0;
         }
 
-        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.LinearStrut)
+        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
         {
             if (state.CurrentLine.Words.Count > 7 + wordOffset)
             {
@@ -113,7 +113,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
     /// </summary>
     protected override void DecodeModificationtionProperties(IV5ScriptDecoderState state, ActionAncrageLiaison action)
     {
-        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.LinearStrut) modifproperties = "K [P Fadm,tr]";
+        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton) modifproperties = "K [P Fadm,tr]";
         state.CurrentLine.WordDoubleToData(3, action.Raideur);
         if (state.CurrentLine.Words.Count > 4)
         {
@@ -125,7 +125,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
             action.Precontrainte.Value = 0.0;
         }
         // The link type comes from the original action, since a modification line carries no type.
-        if (((ActionAncrageLiaison)action.ActionOriginelle).TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.LinearStrut)
+        if (((ActionAncrageLiaison)action.ActionOriginelle).TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
         {
             ReadStrutElastoplasticValues(state, action, 5);
         }
@@ -152,7 +152,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
         line.Append($" {action.NiveauAncrageEcran1.ToStringExportsCalcul()}");
         line.Append($" {action.NiveauAncrageEcran2.ToStringExportsCalcul()}");
         line.Append($" {action.Raideur.ToStringExportsCalcul()}");
-        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.LinearStrut)
+        if (action.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
         {
             // Prestress is written whenever later fields follow or the flags differ from the
             // compression-only default.
@@ -183,7 +183,7 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
     {
         line.Append($" {action.Raideur.ToStringExportsCalcul()}");
         
-        if (((ActionAncrageLiaison)action.ActionOriginelle).TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.LinearStrut)
+        if (((ActionAncrageLiaison)action.ActionOriginelle).TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
         {
             if (action.ChangePrecontrainte || action.OptionElastoplastique) line.Append($" {action.Precontrainte.ToStringExportsCalcul()}");
             if (ShouldPrintElastoplastic(action))

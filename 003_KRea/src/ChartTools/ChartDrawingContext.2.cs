@@ -112,7 +112,7 @@ namespace KRea.ChartTools
         public ChartDrawingContext()
         {
             IsGroupedChart = false;
-            DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Displacement;
+            DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Deplacement;
             MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.Moment;
             EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.Shear;
         }
@@ -311,7 +311,7 @@ namespace KRea.ChartTools
 
             // Only the characteristic (service) extrema exist for displacement or rotation. The
             // design side of DisplacementExtrema is left untouched.
-            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Displacement)
+            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
             {
                 extreme.DisplacementExtrema.CaractExtrema.Min.CopyFrom(resEls.ValeurCaracteristiqueDeplacementMin);
                 extreme.DisplacementExtrema.CaractExtrema.Max.CopyFrom(resEls.ValeurCaracteristiqueDeplacementMax);
@@ -405,7 +405,7 @@ namespace KRea.ChartTools
 
             var extreme = new PhaseExtrema(caller);
 
-            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Displacement)
+            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
             {
                 extreme.DisplacementExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiqueDeplacementMin);
                 extreme.DisplacementExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueDeplacementMax);
@@ -523,7 +523,7 @@ namespace KRea.ChartTools
 
             var extreme = new PhaseExtrema(caller);
 
-            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Displacement)
+            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
             {
                 extreme.DisplacementExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiqueDeplacementMin);
                 extreme.DisplacementExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueDeplacementMax);

@@ -97,7 +97,7 @@ namespace KRea.ChartTools
         public ChartDrawingContext()
         {
             IsGroupedChart = false;
-            DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Displacement;
+            DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Deplacement;
             MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.Flexion;
             EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.Cisaillement;
         }
@@ -296,7 +296,7 @@ namespace KRea.ChartTools
             PhaseExtrema phaseExtremas = new PhaseExtrema(caller);
 
             // Déplacement ou rotation
-            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Displacement)
+            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
             {
                 phaseExtremas.DisplacementExtrema.CaractExtrema.Min.CopyFrom(resEls.ValeurCaracteristiqueDeplacementMin);
                 phaseExtremas.DisplacementExtrema.CaractExtrema.Max.CopyFrom(resEls.ValeurCaracteristiqueDeplacementMax);
@@ -406,7 +406,7 @@ namespace KRea.ChartTools
             PhaseExtrema phaseExtremas = new PhaseExtrema(caller);
 
             // Déplacement ou rotation
-            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Displacement)
+            if (DeplacementRotation == LigneResultatsELS.EnumDeplacementRotation.Deplacement)
             {
                 phaseExtremas.DisplacementExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiqueDeplacementMin);
                 phaseExtremas.DisplacementExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueDeplacementMax);

@@ -305,7 +305,7 @@ namespace KRea.ChartTools
                 p => p.Z.ValueForChartControl, p => p.Un.ValueForChartControl, null,
                 "U", null, unit, chartBournds.Umin, chartBournds.Umax);
 
-            string title_rot = LigneResultatsELS.EnumDeplacementRotation.Flexion.LocalizedString();
+            string title_rot = LigneResultatsELS.EnumDeplacementRotation.Rotation.LocalizedString();
             string title_u = "U";
             string title = $"{title_rot} {title_u} [{unit}]";
             // Reuses the first title, so repeated redraws don't stack titles.

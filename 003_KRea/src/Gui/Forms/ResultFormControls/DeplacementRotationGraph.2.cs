@@ -26,7 +26,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 		public void SetElsExtremas(ResultatsELS resultats, MinMaxPresenter.Lines line)
 		{
 			if (RadioSelector.SelectedItem == null) return;
-			if ((EnumDeplacementRotation) RadioSelector.SelectedItem == EnumDeplacementRotation.DEPLACEMENT)
+			if ((EnumDeplacementRotation) RadioSelector.SelectedItem == EnumDeplacementRotation.Deplacement)
 				SetMinMaxText(resultats.ValeurCaracteristiqueDeplacementMin, resultats.ValeurCaracteristiqueDeplacementMax, line, ColorEls);
             else
 				SetMinMaxText(resultats.ValeurRotationMin, resultats.ValeurRotationMax, line, ColorEls);
@@ -39,7 +39,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 		public void SetEluExtremas(ResultatsELU resultats, MinMaxPresenter.Lines line)
 		{
 			if (RadioSelector.SelectedItem == null) return;
-            if ((EnumDeplacementRotation)RadioSelector.SelectedItem == EnumDeplacementRotation.DEPLACEMENT)
+            if ((EnumDeplacementRotation)RadioSelector.SelectedItem == EnumDeplacementRotation.Deplacement)
                 SetMinMaxText(resultats.ValeurCaracteristiqueDeplacementMin, resultats.ValeurCaracteristiqueDeplacementMax, line, ColorElu);
             else
                 SetMinMaxText(resultats.ValeurRotationMin, resultats.ValeurRotationMax, line, ColorElu);
@@ -52,7 +52,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 			// handlers can tell setup from a user choice.
 			IsLoading = true;
 			GuiTools.CreateRadioGroupFromEnum(typeof(EnumDeplacementRotation), RadioSelector);
-            RadioSelector.SelectedItem = EnumDeplacementRotation.DEPLACEMENT;
+            RadioSelector.SelectedItem = EnumDeplacementRotation.Deplacement;
 			IsLoading = false;
         }
     }

@@ -201,10 +201,10 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // The displacement title is set here and then overwritten just below with the unit
             // label appended.
             GuiTools.SetChartsTitle("Resultats3DForm", 
-                EnumDeplacementRotation.Un, EnumMomentEffortDeVoute.Myy, EnumEffortTranchantEffortNormal.Sy,
+                EnumDeplacementRotation.Deplacement, EnumMomentEffortDeVoute.Myy, EnumEffortTranchantEffortNormal.Sy,
                 chartDeplacement.Chart, chartMoment.Chart, chartEffortTranchant.Chart);
             //Title depl
-            var titre = EnumDeplacementRotation.Un.LocalizedString();
+            var titre = EnumDeplacementRotation.Deplacement.LocalizedString();
             var unit = "U";
             var unitLabel = KReaBusinessLibrary.Project.ActiveProject
                 .GetUnitLabel(KReaBusinessLibrary.ConvertibleData.EnumDataType.Deplacement);

@@ -181,14 +181,14 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             }
 
             // Titre
-            GuiTools.SetChartsTitle("Resultats3DForm", EnumDeplacementRotation.U, EnumMomentEffortDeVoute.Myy, EnumEffortTranchantEffortNormal.SY,
+            GuiTools.SetChartsTitle("Resultats3DForm", EnumDeplacementRotation.Deplacement, EnumMomentEffortDeVoute.Myy, EnumEffortTranchantEffortNormal.SY,
                 chartDeplacement.Chart,
                 chartMoment.Chart,
                 chartEffortTranchant.Chart,
                 null);
 
             // Titre principal
-            string displayNameU = EnumDeplacementRotation.U.LocalizedString();
+            string displayNameU = EnumDeplacementRotation.Deplacement.LocalizedString();
             string shortNameU = "U";
             string displayUnit = MainForm.ActiveProject.GetUnitLabel(EnumDataType.T2VariablePlaxis, false);
             string newTitleU = $"{displayNameU} {shortNameU} [{displayUnit}]";

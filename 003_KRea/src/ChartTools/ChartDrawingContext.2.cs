@@ -114,7 +114,7 @@ namespace KRea.ChartTools
             IsGroupedChart = false;
             DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Deplacement;
             MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.Moment;
-            EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.Shear;
+            EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant;
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace KRea.ChartTools
                 extreme.MomentExtrema.DesignExtrema.setMaxLabel(Project.Localizer[caller + ".Control.lblEffortVouteCalculMax"]);
             }
 
-            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.Shear)
+            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
             {
                 extreme.EffortExtrema.DesignExtrema.Min.CopyFrom(resElu.ValeurCalculEffortTranchantMin);
                 extreme.EffortExtrema.DesignExtrema.Max.CopyFrom(resElu.ValeurCalculEffortTranchantMax);
@@ -431,7 +431,7 @@ namespace KRea.ChartTools
                 extreme.MomentExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueEffortDeVouteMax);
             }
 
-            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.Shear)
+            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
             {
                 extreme.EffortExtrema.DesignExtrema.Min.CopyFrom(resultats.ValeurCalculEffortTranchantMin);
                 extreme.EffortExtrema.DesignExtrema.Max.CopyFrom(resultats.ValeurCalculEffortTranchantMax);
@@ -485,7 +485,7 @@ namespace KRea.ChartTools
                 extreme.MomentExtrema.DesignExtrema.Max.CopyFrom(resultats.ValeurCalculEffortDeVouteMax);
             }
 
-            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.Shear)
+            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
             {
                 extreme.EffortExtrema.DesignExtrema.Min.CopyFrom(resultats.ValeurCalculEffortTranchantMin);
                 extreme.EffortExtrema.DesignExtrema.Max.CopyFrom(resultats.ValeurCalculEffortTranchantMax);
@@ -549,7 +549,7 @@ namespace KRea.ChartTools
                 extreme.MomentExtrema.CaractExtrema.setMaxLabel(Project.Localizer[caller + ".Control.lblEffortVouteCaracteristiqueMax"]);
             }
 
-            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.Shear)
+            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
             {
                 extreme.EffortExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiqueEffortTranchantMin);
                 extreme.EffortExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueEffortTranchantMax);

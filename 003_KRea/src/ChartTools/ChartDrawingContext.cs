@@ -99,7 +99,7 @@ namespace KRea.ChartTools
             IsGroupedChart = false;
             DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Deplacement;
             MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.Flexion;
-            EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.Cisaillement;
+            EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant;
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace KRea.ChartTools
             }
 
             // Effort tranchant ou effort normal
-            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.Cisaillement)
+            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
             {
                 phaseExtremas.EffortExtrema.DesignExtrema.Min.CopyFrom(resElu.ValeurCalculEffortTranchantMin);
                 phaseExtremas.EffortExtrema.DesignExtrema.Max.CopyFrom(resElu.ValeurCalculEffortTranchantMax);
@@ -436,7 +436,7 @@ namespace KRea.ChartTools
             }
 
             // Effort tranchant ou effort normal
-            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.Cisaillement)
+            if (EffortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
             {
                 phaseExtremas.EffortExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiqueEffortTranchantMin);
                 phaseExtremas.EffortExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueEffortTranchantMax);

@@ -356,15 +356,15 @@ namespace KRea.ChartTools
 
             // Tranchant shows SY, and any other value shows NYY. Caption, getter and bounds are
             // chosen together.
-            propTitle = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.Tranchant
+            propTitle = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant
                 ? "SY"
                 : "NYY";
-            valFunc = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.Tranchant
+            valFunc = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant
                 ? p => p.Sy.ValueForChartControl
                 : p => p.Nyy.ValueForChartControl;
-            minXm = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.Tranchant
+            minXm = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant
                 ? valuesMinMaxes.SyMin : valuesMinMaxes.NyyMin;
-            maxXm = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.Tranchant
+            maxXm = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant
                 ? valuesMinMaxes.SyMax : valuesMinMaxes.NyyMax;
 
             // ------------------------------
@@ -418,7 +418,7 @@ namespace KRea.ChartTools
             KReaChart chartEffort,
             IList<EffortsSectionPoutre> listEfforts,
             LigneResultatsELS.EnumMomentEffortDeVoute momentPoutre = LigneResultatsELS.EnumMomentEffortDeVoute.PoutreM2,
-            LigneResultatsELS.EnumEffortTranchantEffortNormal effortPoutre = LigneResultatsELS.EnumEffortTranchantEffortNormal.Normal)
+            LigneResultatsELS.EnumEffortTranchantEffortNormal effortPoutre = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortNormal)
         {
 
             // Both charts are cleared before the empty check so stale curves disappear even when
@@ -460,9 +460,9 @@ namespace KRea.ChartTools
                     // Any effort mode other than Vy or Vz falls back to the normal force N.
                     switch (effortPoutre)
                     {
-                        case KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumEffortTranchantEffortNormal.TranchantVy:
+                        case KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumEffortTranchantEffortNormal.Vy:
                             return p.Vy.ValueForChartControl;
-                        case KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumEffortTranchantEffortNormal.TranchantVz:
+                        case KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumEffortTranchantEffortNormal.Vz:
                             return p.Vz.ValueForChartControl;
                         default:
                             return p.N.ValueForChartControl;
@@ -479,10 +479,10 @@ namespace KRea.ChartTools
             // the default.
             switch (effortPoutre)
             {
-                case LigneResultatsELS.EnumEffortTranchantEffortNormal.TranchantVy:
+                case LigneResultatsELS.EnumEffortTranchantEffortNormal.Vy:
                     effortTitleKey = "Resultats3DForm.Control.graphTranchantV2";
                     break;
-                case LigneResultatsELS.EnumEffortTranchantEffortNormal.TranchantVz:
+                case LigneResultatsELS.EnumEffortTranchantEffortNormal.Vz:
                     effortTitleKey = "Resultats3DForm.Control.graphTranchantV3";
                     break;
                 default:

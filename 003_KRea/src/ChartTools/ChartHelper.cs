@@ -391,8 +391,8 @@ namespace KRea.ChartTools
                     // Any effort choice other than the two shear ones plots N.
                     return effortPoutre switch
                     {
-                        LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchantPrincipale2 => p.Vy.ValueForChartControl,
-                        LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchantPrincipale3 => p.Vz.ValueForChartControl,
+                        LigneResultatsELS.EnumEffortTranchantEffortNormal.Vy => p.Vy.ValueForChartControl,
+                        LigneResultatsELS.EnumEffortTranchantEffortNormal.Vz => p.Vz.ValueForChartControl,
                         _ => p.N.ValueForChartControl,
                     };
                 },
@@ -409,11 +409,11 @@ namespace KRea.ChartTools
             var titleKeyEffort = "";
             switch (effortPoutre)
             {
-                case LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchantPrincipale2:
+                case LigneResultatsELS.EnumEffortTranchantEffortNormal.Vy:
                     titleKeyEffort = "Resultats3DForm.Control.graphTranchantV2";
                     break;
 
-                case LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchantPrincipale3:
+                case LigneResultatsELS.EnumEffortTranchantEffortNormal.Vz:
                     titleKeyEffort = "Resultats3DForm.Control.graphTranchantV3";
                     break;
 

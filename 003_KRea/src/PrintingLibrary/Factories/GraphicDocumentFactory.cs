@@ -120,7 +120,7 @@ namespace KRea.PrintingLibrary.Factories
     private void ConfigureSecondContext(ChartDrawingContext context, EnumEcran ecran)
     {
       context.DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Rotation;
-      context.EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.Effort_normal;
+      context.EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortNormal;
 
       var donneesProjet = ecran == EnumEcran.Ecran1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
       // Only cylindrical enclosures get the arch force view; others keep the context's default

@@ -28,7 +28,7 @@ namespace KRea.Gui.Forms.ResultFormControls
                 return;
 
             // Any selection other than shear force falls through to normal force.
-            if ((LigneResultatsELS.EnumEffortTranchantEffortNormal)RadioSelector.SelectedItem == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortsTranchants)
+            if ((LigneResultatsELS.EnumEffortTranchantEffortNormal)RadioSelector.SelectedItem == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
                 SetMinMaxText(((Resultats<LigneResultatsELS>)resultats).ValeurCaracteristiqueEffortTranchantMin, ((Resultats<LigneResultatsELS>)resultats).ValeurCaracteristiqueEffortTranchantMax, line, ColorEls);
             else
                 SetMinMaxText(((Resultats<LigneResultatsELS>)resultats).ValeurCaracteristiqueEffortNormalMin, ((Resultats<LigneResultatsELS>)resultats).ValeurCaracteristiqueEffortNormalMax, line, ColorEls);
@@ -42,7 +42,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             if (RadioSelector.SelectedItem == null)
                 return;
 
-            if ((LigneResultatsELS.EnumEffortTranchantEffortNormal)RadioSelector.SelectedItem == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortsTranchants)
+            if ((LigneResultatsELS.EnumEffortTranchantEffortNormal)RadioSelector.SelectedItem == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
                 SetMinMaxText(resultats.ValeurCalculEffortTranchantMin, resultats.ValeurCalculEffortTranchantMax, line, ColorElu);
             else
                 SetMinMaxText(resultats.ValeurCalculEffortNormalMin, resultats.ValeurCalculEffortNormalMax, line, ColorElu);
@@ -63,7 +63,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             GuiTools.CreateRadioGroupFromEnum(typeof(LigneResultatsELS.EnumEffortTranchantEffortNormal), RadioSelector, new List<Enum>() { LigneResultatsELS.EnumEffortTranchantEffortNormal.MomentFlechissant, LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortNormalMoyen, LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortNomralMoyenIntegral });
             // Shear force is selected by default, so the extreme-value setters have a selection
             // once loading ends.
-            RadioSelector.SelectedItem = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortsTranchants;
+            RadioSelector.SelectedItem = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant;
             IsLoading = false;
         }
         #endregion handlers

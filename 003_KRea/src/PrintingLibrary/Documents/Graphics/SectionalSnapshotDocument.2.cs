@@ -125,7 +125,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             // Any setting other than Effort_tranchant selects the vertical normal force NYY, along
             // with its matching bounds and title.
             bool isTranchant = _sectionalResultSnapshot.SectionalResultsSnapParameters.Effort ==
-                               EnumEffortTranchantEffortNormal.Effort_tranchant;
+                               EnumEffortTranchantEffortNormal.EffortTranchant;
             string title = isTranchant
                 ? $"{Project.Localizer[$"{formName}.Control.ctlChartEffortTranchantPhase", LocalizedGroup.Graphics]} " +
                   $"[{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.EffortNormal, UnitConverter.ActiveUnitSystem, true)}]"

@@ -127,7 +127,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                                EnumEffortTranchantEffortNormal.NoSoilStress
                                                            });
 
-                resultGraphWithMinMax3.RadioSelector.SelectedItem = EnumEffortTranchantEffortNormal.Sy;
+                resultGraphWithMinMax3.RadioSelector.SelectedItem = EnumEffortTranchantEffortNormal.EffortTranchant;
                 resultGraphWithMinMax3.ResultGraph.ResizeSelector();
             }
             else
@@ -157,8 +157,8 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            resultGraphWithMinMax3.RadioSelector,
                                                            new List<System.Enum>
                                                            {
-                                                               EnumEffortTranchantEffortNormal.Sy,
-                                                               EnumEffortTranchantEffortNormal.Nyy,
+                                                               EnumEffortTranchantEffortNormal.EffortTranchant,
+                                                               EnumEffortTranchantEffortNormal.EffortNormal,
                                                                // 2D only
                                                                EnumEffortTranchantEffortNormal.AdvisedStressNormal,
                                                                EnumEffortTranchantEffortNormal.AdvisedStressTransverse,
@@ -307,7 +307,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 double min;
                 double max;
                 // Any selection other than Sy is treated as Nyy.
-                if (enumEffort == EnumEffortTranchantEffortNormal.Sy) //Effort tranchant
+                if (enumEffort == EnumEffortTranchantEffortNormal.EffortTranchant) //Effort tranchant
                 {
                     min = lineEff.Min(p => p.Sy.ValueForChartControl);
                     max = lineEff.Max(p => p.Sy.ValueForChartControl);

@@ -98,7 +98,7 @@ namespace KRea.ChartTools
         {
             IsGroupedChart = false;
             DeplacementRotation = LigneResultatsELS.EnumDeplacementRotation.Deplacement;
-            MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.Flexion;
+            MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.Moment;
             EffortTranchantEffortNormal = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant;
         }
 
@@ -313,7 +313,7 @@ namespace KRea.ChartTools
             }
 
             // Moment fléchissant ou effort de voute
-            if (MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Flexion)
+            if (MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
             {
                 phaseExtremas.MomentExtrema.DesignExtrema.Min.CopyFrom(resElu.ValeurCalculMomentFlechissantMin);
                 phaseExtremas.MomentExtrema.DesignExtrema.Max.CopyFrom(resElu.ValeurCalculMomentFlechissantMax);
@@ -421,7 +421,7 @@ namespace KRea.ChartTools
             }
 
             // Moment fléchissant ou effort de voute
-            if (MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Flexion)
+            if (MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
             {
                 phaseExtremas.MomentExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiqueMomentFlechissantMin);
                 phaseExtremas.MomentExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueMomentFlechissantMax);

@@ -326,21 +326,21 @@ namespace KRea.ChartTools
             // P2 Moment Chart
             // ------------------------------
 
-            if (enumMomentEffortDeVoute != LigneResultatsELS.EnumMomentEffortDeVoute.Torseur)
+            if (enumMomentEffortDeVoute != LigneResultatsELS.EnumMomentEffortDeVoute.Mxx)
                 unitDisp = KReaBusinessLibrary.Project.ActiveProject.GetUnitLabel(EnumDataType.ChampEffortSectionMoment, true);
             else
                 unitDisp = KReaBusinessLibrary.Project.ActiveProject.GetUnitLabel(EnumDataType.ChampEffortEffortGlisseMSX, true);
             // PlaqueM2 shows MYY, and every other mode shows NXX. The value getter and bounds
             // below follow the same choice and must stay in step with this caption.
-            var propTitle = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.PlaqueM2
+            var propTitle = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment
                   ? "MYY"
                   : "NXX";
-            Func<EffortsPointPlaque, double> valFunc = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.PlaqueM2
+            Func<EffortsPointPlaque, double> valFunc = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment
                 ? p => p.Myy.ValueForChartControl
                 : p => p.Nxx.ValueForChartControl;
-            var minXm = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.PlaqueM2
+            var minXm = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment
                 ? valuesMinMaxes.MyyMin : valuesMinMaxes.NxxMin;
-            var maxXm = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.PlaqueM2
+            var maxXm = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment
                 ? valuesMinMaxes.MyyMax : valuesMinMaxes.NxxMax;
             Draw2DSeries(
                 chartMoment,
@@ -417,7 +417,7 @@ namespace KRea.ChartTools
             KReaChart chartMoment,
             KReaChart chartEffort,
             IList<EffortsSectionPoutre> listEfforts,
-            LigneResultatsELS.EnumMomentEffortDeVoute momentPoutre = LigneResultatsELS.EnumMomentEffortDeVoute.PoutreM2,
+            LigneResultatsELS.EnumMomentEffortDeVoute momentPoutre = LigneResultatsELS.EnumMomentEffortDeVoute.My,
             LigneResultatsELS.EnumEffortTranchantEffortNormal effortPoutre = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortNormal)
         {
 
@@ -440,7 +440,7 @@ namespace KRea.ChartTools
                 chartMoment,
                 listEfforts,
                 getZ: p => GetCurvCoord(p, listEfforts[0]),
-                getVal1: p => momentPoutre == KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumMomentEffortDeVoute.PoutreM3 ? p.Mz.ValueForChartControl : p.My.ValueForChartControl,
+                getVal1: p => momentPoutre == KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumMomentEffortDeVoute.Mz ? p.Mz.ValueForChartControl : p.My.ValueForChartControl,
                 getVal2: null,
                 caption1: momentPoutre.LocalizedString(),
                 caption2: null,
@@ -472,7 +472,7 @@ namespace KRea.ChartTools
                 caption1: effortPoutre.LocalizedString(),
                 caption2: null,
                 unit: unitEff);
-            string momentTitleKey = momentPoutre == LigneResultatsELS.EnumMomentEffortDeVoute.PoutreM2 ?
+            string momentTitleKey = momentPoutre == LigneResultatsELS.EnumMomentEffortDeVoute.My ?
                 "Resultats3DForm.Control.graphMomentM2" : "Resultats3DForm.Control.graphMomentM3";
             string effortTitleKey = "";
             // Title keys follow the same selection as the plotted value, with the normal force as

@@ -318,12 +318,12 @@ namespace KRea.ChartTools
                 ? MainForm.ActiveProject.GetUnitLabel(EnumDataType.ForcePerUnitArea, true)
                 : MainForm.ActiveProject.GetUnitLabel(EnumDataType.MomentPerUnitArea, true);
 
-            string t = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.MAxial ? "MYY" : "NXX";
-            var selector = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.MAxial
+            string t = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment ? "MYY" : "NXX";
+            var selector = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment
                 ? new Func<EffortsPointPlaque, double>(p => p.Myy.ValueForChartControl)
                 : new Func<EffortsPointPlaque, double>(p => p.Nxx.ValueForChartControl);
-            var minv = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.MAxial ? chartBournds.MyyMin : chartBournds.NxxMin;
-            var maxv = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.MAxial ? chartBournds.MyyMax : chartBournds.NxxMax;
+            var minv = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment ? chartBournds.MyyMin : chartBournds.NxxMin;
+            var maxv = enumMomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment ? chartBournds.MyyMax : chartBournds.NxxMax;
             Draw2DSeries(chartMoment, lineEff, p => p.Z.ValueForChartControl, selector, null, t, null, unit, minv, maxv);
 
             t = enumEffort == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant ? "SY" : "NYY";
@@ -362,7 +362,7 @@ namespace KRea.ChartTools
         }
 
         public static void Draw3DPoutreCharts(KReaChart chartMoment, KReaChart chartEffort,
-            IList<EffortsSectionPoutre> listEfforts, LigneResultatsELS.EnumMomentEffortDeVoute momentPoutre = LigneResultatsELS.EnumMomentEffortDeVoute.MFlexionPrincipale2,
+            IList<EffortsSectionPoutre> listEfforts, LigneResultatsELS.EnumMomentEffortDeVoute momentPoutre = LigneResultatsELS.EnumMomentEffortDeVoute.My,
             LigneResultatsELS.EnumEffortTranchantEffortNormal effortPoutre = LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortNormal)
         {
             chartMoment.Chart.Series.Clear();
@@ -379,7 +379,7 @@ namespace KRea.ChartTools
             // Mz; every other choice plots My.
             Draw2DSeries(chartMoment, listEfforts,
                 p => GetCurvCoord(p, listEfforts[0]),
-                p => momentPoutre == LigneResultatsELS.EnumMomentEffortDeVoute.MTorsionAxial ? p.Mz.ValueForChartControl : p.My.ValueForChartControl,
+                p => momentPoutre == LigneResultatsELS.EnumMomentEffortDeVoute.Mz ? p.Mz.ValueForChartControl : p.My.ValueForChartControl,
                 null,
                 momentPoutre.LocalizedString(),
                 null, unitMProfil);
@@ -402,7 +402,7 @@ namespace KRea.ChartTools
 
             // Only MFlexionPrincipale2 gets the M2 title; every other moment choice gets the M3
             // title.
-            var titleKeyMoment = momentPoutre == LigneResultatsELS.EnumMomentEffortDeVoute.MFlexionPrincipale2
+            var titleKeyMoment = momentPoutre == LigneResultatsELS.EnumMomentEffortDeVoute.My
                 ? "Resultats3DForm.Control.graphMomentM2"
                 : "Resultats3DForm.Control.graphMomentM3";
 

@@ -304,7 +304,7 @@ internal class PrintingManager
         var donneesProjet = ecran == Project.EnumEcran.Ecran1 ? Project.ActiveProject.DonneesProjet1 : Project.ActiveProject.DonneesProjet2;
         if (donneesProjet.ProprietesEcran.EnceinteCylindrique)
         {
-            chartDrawingContext2.MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.EffortsDeVoute;
+            chartDrawingContext2.MomentEffortDeVoute = LigneResultatsELS.EnumMomentEffortDeVoute.EffortDeVoute;
         }
         if (!isGroupedCharts)
         {
@@ -754,7 +754,7 @@ internal class PrintingManager
             // With moments selected instead of vault forces there is nothing for the vault chart
             // to show, so it is hidden; PrintGraphs then skips its column but still advances x,
             // leaving a gap.
-            if (_context.MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moments)
+            if (_context.MomentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
             {
                 _charts[1].Visible = false;
             }

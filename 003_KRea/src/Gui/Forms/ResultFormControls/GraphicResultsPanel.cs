@@ -178,7 +178,7 @@ public class GraphicResultsPanel : UserControl
         else
             deplacementRotationGraph.Chart.SetTitle($@"{Project.Localizer["Resultats2DForm.Control.ctlChartRotationPhase", LocalizedGroup.UI]} [{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Rotation, UnitConverter.ActiveUnitSystem, false)}]");
 
-        if (MomentEffortDeVoute == EnumMomentEffortDeVoute.MomentFlechissant)
+        if (MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
             momentEffortVouteGraph.Chart.SetTitle($@"{Project.Localizer["Resultats2DForm.Control.ctlChartMomentPhase", LocalizedGroup.UI]} [{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Moment, UnitConverter.ActiveUnitSystem, true)}]");
         else
             momentEffortVouteGraph.Chart.SetTitle($@"{Project.Localizer["Resultats2DForm.Control.ctlChartEffortDeVoutePhase", LocalizedGroup.UI]} [{ProgramDataTypes.Instance.GetUnitLabel(EnumDataType.Force, UnitConverter.ActiveUnitSystem, true)}]");

@@ -23,7 +23,7 @@ public class MomentEffortVouteGraph : ResultGraphWithMinMax, IFillableFromResult
         // and leaves the line empty.
         if (RadioSelector.SelectedItem == null) return;
 
-        if ((EnumMomentEffortDeVoute)RadioSelector.SelectedItem == EnumMomentEffortDeVoute.MomentFlechissant)
+        if ((EnumMomentEffortDeVoute)RadioSelector.SelectedItem == EnumMomentEffortDeVoute.Moment)
             SetMinMaxText(resultats.ValeurCaracteristiqueMomentFlechissantMin, resultats.ValeurCaracteristiqueMomentFlechissantMax, line, ColorEls);
         else
             SetMinMaxText(resultats.ValeurCaracteristiqueEffortDeVouteMin, resultats.ValeurCaracteristiqueEffortDeVouteMax, line, ColorEls);
@@ -33,7 +33,7 @@ public class MomentEffortVouteGraph : ResultGraphWithMinMax, IFillableFromResult
     {
         if (RadioSelector.SelectedItem == null) return;
 
-        if ((EnumMomentEffortDeVoute)RadioSelector.SelectedItem == EnumMomentEffortDeVoute.MomentFlechissant)
+        if ((EnumMomentEffortDeVoute)RadioSelector.SelectedItem == EnumMomentEffortDeVoute.Moment)
             SetMinMaxText(resultats.ValeurCalculMomentFlechissantMin, resultats.ValeurCalculMomentFlechissantMax, line, ColorElu);
         else
             SetMinMaxText(resultats.ValeurCalculEffortDeVouteMin, resultats.ValeurCalculEffortDeVouteMax, line, ColorElu);
@@ -47,7 +47,7 @@ public class MomentEffortVouteGraph : ResultGraphWithMinMax, IFillableFromResult
         // PressionTrianglaire and the 3D values (Mxx, My, Mz) are excluded from the radio choices. IsLoading is set around filling
         // and selecting so those changes are flagged as initialization.
         GuiTools.CreateRadioGroupFromEnum(typeof(EnumMomentEffortDeVoute), RadioSelector, new List<Enum> { EnumMomentEffortDeVoute.PressionTrianglaire, EnumMomentEffortDeVoute.Mxx, EnumMomentEffortDeVoute.My, EnumMomentEffortDeVoute.Mz });
-        RadioSelector.SelectedItem = EnumMomentEffortDeVoute.MomentFlechissant;
+        RadioSelector.SelectedItem = EnumMomentEffortDeVoute.Moment;
         IsLoading = false;
     }
     private System.ComponentModel.IContainer components = null;

@@ -41,7 +41,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             chartCollec.Render(_context);
             // With EffortPoussee the arch force chart is hidden; it sits at index 1 until the swap
             // below.
-            if (_context.MomentEffortDeVoute == EnumMomentEffortDeVoute.EffortPoussee)
+            if (_context.MomentEffortDeVoute == EnumMomentEffortDeVoute.EffortDeVoute)
             {
                 _charts[1].Visible = false;
             }

@@ -92,7 +92,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
             // Any setting other than Moment_mYY selects the horizontal normal force NXX, along
             // with its matching bounds, unit label and title.
             bool isMoment = _sectionalResultSnapshot.SectionalResultsSnapParameters.Moment ==
-                            EnumMomentEffortDeVoute.Moment_mYY;
+                            EnumMomentEffortDeVoute.Moment;
 
             Func<EffortsPointPlaque, double> selector = isMoment
                 ? m => m.Myy.ValueForChartControl

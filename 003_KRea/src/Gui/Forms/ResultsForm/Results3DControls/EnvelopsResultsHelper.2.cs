@@ -201,7 +201,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // The displacement title is set here and then overwritten just below with the unit
             // label appended.
             GuiTools.SetChartsTitle("Resultats3DForm", 
-                EnumDeplacementRotation.Deplacement, EnumMomentEffortDeVoute.Myy, EnumEffortTranchantEffortNormal.EffortTranchant,
+                EnumDeplacementRotation.Deplacement, EnumMomentEffortDeVoute.Moment, EnumEffortTranchantEffortNormal.EffortTranchant,
                 chartDeplacement.Chart, chartMoment.Chart, chartEffortTranchant.Chart);
             //Title depl
             var titre = EnumDeplacementRotation.Deplacement.LocalizedString();

@@ -181,7 +181,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             }
 
             // Titre
-            GuiTools.SetChartsTitle("Resultats3DForm", EnumDeplacementRotation.Deplacement, EnumMomentEffortDeVoute.Myy, EnumEffortTranchantEffortNormal.EffortTranchant,
+            GuiTools.SetChartsTitle("Resultats3DForm", EnumDeplacementRotation.Deplacement, EnumMomentEffortDeVoute.Moment, EnumEffortTranchantEffortNormal.EffortTranchant,
                 chartDeplacement.Chart,
                 chartMoment.Chart,
                 chartEffortTranchant.Chart,

@@ -106,11 +106,11 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            {
                                                                EnumMomentEffortDeVoute.My,
                                                                EnumMomentEffortDeVoute.Mz,
-                                                               EnumMomentEffortDeVoute.Nxx,
+                                                               EnumMomentEffortDeVoute.EffortDeVoute,
                                                                EnumMomentEffortDeVoute.PressionTrianglaire // 2D only
                                                            });
                 
-                resultGraphWithMinMax2.RadioSelector.SelectedItem = EnumMomentEffortDeVoute.Myy;
+                resultGraphWithMinMax2.RadioSelector.SelectedItem = EnumMomentEffortDeVoute.Moment;
                 resultGraphWithMinMax2.ResultGraph.ResizeSelector();
 
 
@@ -143,9 +143,9 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                                                            resultGraphWithMinMax2.RadioSelector,
                                                            new List<System.Enum>
                                                            {
-                                                               EnumMomentEffortDeVoute.Myy,
+                                                               EnumMomentEffortDeVoute.Moment,
                                                                EnumMomentEffortDeVoute.Mxx,
-                                                               EnumMomentEffortDeVoute.Nxx,
+                                                               EnumMomentEffortDeVoute.EffortDeVoute,
                                                                EnumMomentEffortDeVoute.PressionTrianglaire // 2D only
                                                            });
 
@@ -287,7 +287,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 double min;
                 double max;
                 // Any selection other than Myy is treated as Nxx.
-                if (enumVoute == EnumMomentEffortDeVoute.Myy)
+                if (enumVoute == EnumMomentEffortDeVoute.Moment)
                 {
                     min = lineEff.Min(p => p.Myy.ValueForChartControl);
                     max = lineEff.Max(p => p.Myy.ValueForChartControl);

@@ -29,14 +29,14 @@ namespace KRea.ChartTools
                 // water pressures stay separate.
                 if (TypeVerification == EnumTypeAffichage.Miss)
                 {
-                    return LigneResultatsELS.EnumPressionTerreEau.Distinct;
+                    return LigneResultatsELS.EnumPressionTerreEau.Decomposee;
                 }
 
                 // The grouped view shows both walls. Only one of them may carry MEL results, so
                 // the distinct split is kept as the common layout.
                 if (DisplayType == EnumEcranDessinMainForm.Groupes)
                 {
-                    return LigneResultatsELS.EnumPressionTerreEau.Distinct;
+                    return LigneResultatsELS.EnumPressionTerreEau.Decomposee;
                 }
 
                 // Any display type other than Ecran1 falls to the second wall here. The grouped
@@ -47,10 +47,10 @@ namespace KRea.ChartTools
                 // every other type keeps earth and water separate.
                 if (screenResult is ResultatsELUMEL)
                 {
-                    return LigneResultatsELS.EnumPressionTerreEau.Joined;
+                    return LigneResultatsELS.EnumPressionTerreEau.Differentielle;
                 }
 
-                return LigneResultatsELS.EnumPressionTerreEau.Distinct;
+                return LigneResultatsELS.EnumPressionTerreEau.Decomposee;
             }
         }
 
@@ -370,7 +370,7 @@ namespace KRea.ChartTools
             // The distinct mode fills earth and water pressure separately, while the joined mode
             // fills only the differential pressure. The unfilled family keeps whatever
             // PhaseExtrema starts with.
-            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Distinct)
+            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
             {
                 extreme.PressionTerreExtrema.DesignExtrema.Min.CopyFrom(resElu.ValeurCaracteristiquePressionTerreMin);
                 extreme.PressionTerreExtrema.DesignExtrema.Max.CopyFrom(resElu.ValeurCaracteristiquePressionTerreMax);
@@ -446,7 +446,7 @@ namespace KRea.ChartTools
                 extreme.EffortExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiqueEffortNormalMax);
             }
 
-            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Distinct)
+            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
             {
                 extreme.PressionTerreExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiquePressionTerreMin);
                 extreme.PressionTerreExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiquePressionTerreMax);
@@ -496,7 +496,7 @@ namespace KRea.ChartTools
                 extreme.EffortExtrema.DesignExtrema.Max.CopyFrom(resultats.ValeurCalculEffortNormalMax);
             }
 
-            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Distinct)
+            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
             {
                 extreme.PressionTerreExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiquePressionTerreMin);
                 extreme.PressionTerreExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiquePressionTerreMax);
@@ -562,7 +562,7 @@ namespace KRea.ChartTools
                 extreme.EffortExtrema.CaractExtrema.setMaxLabel(Project.Localizer[caller + ".Control.lblEffortNormalCaracteristiqueMax"]);
             }
 
-            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Distinct)
+            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
             {
                 extreme.PressionTerreExtrema.CaractExtrema.Min.CopyFrom(resultats.ValeurCaracteristiquePressionTerreMin);
                 extreme.PressionTerreExtrema.CaractExtrema.Max.CopyFrom(resultats.ValeurCaracteristiquePressionTerreMax);

@@ -18,14 +18,14 @@ namespace KRea.ChartTools
             get
             {
                 if (TypeVerification == KReaBusinessLibrary.Printing.EnumTypeAffichage.ELS)
-                    return LigneResultatsELS.EnumPressionTerreEau.Terre;
+                    return LigneResultatsELS.EnumPressionTerreEau.Decomposee;
                 if(DisplayType == EnumEcranDessinMainForm.Groupes)
-                    return LigneResultatsELS.EnumPressionTerreEau.Terre;
+                    return LigneResultatsELS.EnumPressionTerreEau.Decomposee;
 
                 // Differential pressure is the default only when a single wall is shown and its
                 // ELU results are ResultatsELUMEL.
                 var isElu = (DisplayType == EnumEcranDessinMainForm.Ecran1 ? DataEcran1.ResultatsELU : DataEcran2.ResultatsELU) is ResultatsELUMEL;
-                return isElu ? LigneResultatsELS.EnumPressionTerreEau.PressionDifferentielle : LigneResultatsELS.EnumPressionTerreEau.Terre;
+                return isElu ? LigneResultatsELS.EnumPressionTerreEau.Differentielle : LigneResultatsELS.EnumPressionTerreEau.Decomposee;
             }
         }
 
@@ -363,7 +363,7 @@ namespace KRea.ChartTools
             }
 
             // Pression de terre et pression d'eau ou pression différentielle
-            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Terre)
+            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
             {
                 // Earth and water pressures are filled here, and the differential pressure extrema
                 // stay untouched. The else branch does the reverse.
@@ -451,7 +451,7 @@ namespace KRea.ChartTools
             }
 
             // Pression de terre et pression d'eau ou pression différentielle
-            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Terre)
+            if (PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
             {
                 // Earth and water pressures are filled here, and the differential pressure extrema
                 // stay untouched. The else branch does the reverse.

@@ -548,7 +548,7 @@ namespace KRea.ChartTools
 
                 // In separate mode the interior side is negated so the two sides of the wall plot
                 // on opposite sides of the axis.
-                if (mode == KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumPressionTerreEau.PressionSeparee)
+                if (mode == KReaBusinessLibrary.Resultats.LigneResultatsELS.EnumPressionTerreEau.Decomposee)
                 {
                     serResInt.Points.Add(new SeriesPoint(-p.PhInt.ValueForChartControl, y));
                     serWatInt.Points.Add(new SeriesPoint(-p.UInt.ValueForChartControl, y));
@@ -578,7 +578,7 @@ namespace KRea.ChartTools
             // ------------------------------
             Series[] series;
             // Net-pressure mode fills only serResExt, so only that series is added.
-            if (mode == LigneResultatsELS.EnumPressionTerreEau.PressionUtile)
+            if (mode == LigneResultatsELS.EnumPressionTerreEau.Differentielle)
             {
                 series = new[] { serResExt };
             }

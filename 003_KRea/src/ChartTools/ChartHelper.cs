@@ -475,7 +475,7 @@ namespace KRea.ChartTools
             {
                 double depth = p.Z.ValueForChartControl;
 
-                if (mode == LigneResultatsELS.EnumPressionTerreEau.NetPressure)
+                if (mode == LigneResultatsELS.EnumPressionTerreEau.Decomposee)
                 {
                     // Interior values are negated so the interior side plots to the left of zero
                     // and the exterior side to the right.
@@ -508,7 +508,7 @@ namespace KRea.ChartTools
             Series[] seriesToDraw;
 
             // Only seriesExt holds points in this mode, so it is the only series drawn.
-            if (mode == LigneResultatsELS.EnumPressionTerreEau.UnbalancedPressure)
+            if (mode == LigneResultatsELS.EnumPressionTerreEau.Differentielle)
             {
                 seriesToDraw = new[] { seriesExt };
             }

@@ -522,7 +522,7 @@ internal class PrintingManager
             rectCible = MoveToNextCol(rectCible);
             // Differential pressure has a single extrema set; otherwise earth and water pressures
             // are listed separately.
-            if(_context.PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.PressionDifferentielle)
+            if(_context.PressionTerreEau == LigneResultatsELS.EnumPressionTerreEau.Differentielle)
             {
                 PrintExtrema(sb, phaseExtremaEcran1?.PressionDifferentielleExtrema, phaseExtremaEcran2?.PressionDifferentielleExtrema, showDesign: _context.TypeVerification != EnumTypeAffichage.ELS);
                 PrintAndClearSb(e, rectCible, sb);

@@ -157,7 +157,7 @@ public class GraphicResultsPanel : UserControl
         SelectionChanged?.Invoke(this, EventArgs.Empty);
         // The limit-pressure checkbox only applies to total pressure, so it is hidden for the
         // other pressure choices.
-        chkPressionsLimites.Visible = PressionTerreEau == EnumPressionTerreEau.PressionTotale;
+        chkPressionsLimites.Visible = PressionTerreEau == EnumPressionTerreEau.Decomposee;
         UpdateGraphicsTitles();
     }
 

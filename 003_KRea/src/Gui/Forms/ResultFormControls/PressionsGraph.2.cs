@@ -32,7 +32,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 
 			// The DELTA view shows one differential min/max pair. Every other view shows earth and
 			// water separately.
-			if ((EnumPressionTerreEau)RadioSelector.SelectedItem == EnumPressionTerreEau.DELTA)
+			if ((EnumPressionTerreEau)RadioSelector.SelectedItem == EnumPressionTerreEau.Differentielle)
 				SetMinMaxText(resultats.ValeurCaracteristiquePressionDifferentielleMin, resultats.ValeurCaracteristiquePressionDifferentielleMax, line, ColorEls);
 			else
 			{
@@ -46,7 +46,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 		{
 			if (RadioSelector.SelectedItem == null) return;
 
-			if ((EnumPressionTerreEau)RadioSelector.SelectedItem == EnumPressionTerreEau.DELTA)
+			if ((EnumPressionTerreEau)RadioSelector.SelectedItem == EnumPressionTerreEau.Differentielle)
 				SetMinMaxText(resultats.ValeurCalculPressionDifferentielleMin, resultats.ValeurCalculPressionDifferentielleMax, line, ColorElu);
 			else
 			{
@@ -66,7 +66,7 @@ namespace KRea.Gui.Forms.ResultFormControls
 			GuiTools.CreateRadioGroupFromEnum(typeof(LigneResultatsELS.EnumPressionTerreEau), RadioSelector, null);
 			// The total view is the default selection, so the extremes can be shown as soon as
 			// loading ends.
-			RadioSelector.SelectedItem = LigneResultatsELS.EnumPressionTerreEau.TOTAL_LABELISED;
+			RadioSelector.SelectedItem = LigneResultatsELS.EnumPressionTerreEau.Decomposee;
 			IsLoading = false; ;
 		}
 		#endregion

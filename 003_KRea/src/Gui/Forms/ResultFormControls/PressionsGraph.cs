@@ -29,7 +29,7 @@ namespace KRea.Gui.Forms.ResultFormControls
                 return;
             // In difference mode only the given line is filled, and the early return leaves the
             // water line untouched.
-            if ((LigneResultatsELS.EnumPressionTerreEau)RadioSelector.SelectedItem == LigneResultatsELS.EnumPressionTerreEau.DifferenceTerreEau)
+            if ((LigneResultatsELS.EnumPressionTerreEau)RadioSelector.SelectedItem == LigneResultatsELS.EnumPressionTerreEau.Differentielle)
             {
                 SetMinMaxText(resultats.ValeurCaracteristiquePressionDifferentielleMin,
                     resultats.ValeurCaracteristiquePressionDifferentielleMax,
@@ -53,7 +53,7 @@ namespace KRea.Gui.Forms.ResultFormControls
         {
             if (RadioSelector.SelectedItem == null)
                 return;
-            if ((LigneResultatsELS.EnumPressionTerreEau)RadioSelector.SelectedItem == LigneResultatsELS.EnumPressionTerreEau.DifferenceTerreEau)
+            if ((LigneResultatsELS.EnumPressionTerreEau)RadioSelector.SelectedItem == LigneResultatsELS.EnumPressionTerreEau.Differentielle)
             {
                 SetMinMaxText(resultats.ValeurCalculPressionDifferentielleMin,
                     resultats.ValeurCalculPressionDifferentielleMax,
@@ -76,7 +76,7 @@ namespace KRea.Gui.Forms.ResultFormControls
             // IsLoading stays true while the group is built and its default is chosen.
             IsLoading = true;
             GuiTools.CreateRadioGroupFromEnum(typeof(LigneResultatsELS.EnumPressionTerreEau), RadioSelector, null);
-            RadioSelector.SelectedItem = LigneResultatsELS.EnumPressionTerreEau.TerreEtEau;
+            RadioSelector.SelectedItem = LigneResultatsELS.EnumPressionTerreEau.Decomposee;
             IsLoading = false;
         }
 

@@ -107,7 +107,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
 
             // Differential pressure gets a single extreme; otherwise soil and water pressure
             // extremes are printed together in the fourth column.
-            if (_context.PressionTerreEau == EnumPressionTerreEau.PressionDifferentielle)
+            if (_context.PressionTerreEau == EnumPressionTerreEau.Differentielle)
             {
                 PrintExtrema(sb
                     , extrema1?.PressionDifferentielleExtrema

@@ -233,7 +233,7 @@ namespace KRea.PrintingLibrary.Documents.Graphics
 
             // An annex page charts water pressure and a main page charts soil pressure. The
             // min/max footer labels stay the water-pressure ones in both cases.
-            var pressionEauTerre = _isPageAnnex ? LigneResultatsELS.EnumPressionTerreEau.Eau : LigneResultatsELS.EnumPressionTerreEau.Terre;
+            var pressionEauTerre = _isPageAnnex ? LigneResultatsELS.EnumPressionTerreEau.Decomposee : LigneResultatsELS.EnumPressionTerreEau.Decomposee;
 
             ChartHelper.DrawSoilWaterPressures(chart, maindata.ToList(), _ecran, pressionEauTerre, false);
             // The min and max come from the drawn series points rather than from the raw data, so

@@ -291,8 +291,8 @@ internal class SectionalGraph3dResultPage : KReaPrintTemplate
         _extremas.Add(extremaTer);
         // The annex page shows water pressures, while the main page shows earth pressures.
         var pressionTerreEau = !_isPageAnnex
-            ? EnumPressionTerreEau.Terre
-            : EnumPressionTerreEau.Eau;
+            ? EnumPressionTerreEau.Decomposee
+            : EnumPressionTerreEau.Decomposee;
         ChartHelper.DrawSoilWaterPressures(chart, ressortsPressions.ToList(),_ecran, pressionTerreEau, false);
         double minNormale = double.PositiveInfinity;
         double maxNormale = double.NegativeInfinity;

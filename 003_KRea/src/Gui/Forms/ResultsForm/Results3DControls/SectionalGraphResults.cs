@@ -21,7 +21,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         /// when the requested type differs from it.
         /// </summary>
         EnumWallStrutResultsType _resultsType;
-        private EnumPressionTerreEau _currentMode = EnumPressionTerreEau.Limites;
+        private EnumPressionTerreEau _currentMode = EnumPressionTerreEau.Decomposee;
         private bool _isInitializing = false;
 
         public SectionalGraphResults()
@@ -54,7 +54,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
         /// <summary>
         /// This must stay in step with the limitPressions condition in RefreshResultsWall.
         /// </summary>
-        public bool ShowLimitPressions => chkLimitPressions.Checked && _currentMode == EnumPressionTerreEau.Limites;
+        public bool ShowLimitPressions => chkLimitPressions.Checked && _currentMode == EnumPressionTerreEau.Decomposee;
 
         private void InitializeGraphComponent()
         {
@@ -73,7 +73,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // This must match the initial value of _currentMode. The selection change fires while
             // _isInitializing is set, so the handler returns early and never copies the value into
             // _currentMode.
-            resultGraphWithMinMax4.RadioSelector.SelectedItem = EnumPressionTerreEau.Limites;
+            resultGraphWithMinMax4.RadioSelector.SelectedItem = EnumPressionTerreEau.Decomposee;
 
             UpdateCoordsSelector();
             _isInitializing = false;
@@ -225,7 +225,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 phase);
 
             //Limits soil
-            bool limitPressions = chkLimitPressions.Checked && _currentMode == EnumPressionTerreEau.Limites;
+            bool limitPressions = chkLimitPressions.Checked && _currentMode == EnumPressionTerreEau.Decomposee;
             // This runs after Draw3DWallCharts on the same chart 4, using the pressure mode stored
             // by the selector handler. The limit flag uses the same rule as ShowLimitPressions.
             ChartHelper.DrawSoilWaterPressures(
@@ -323,7 +323,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             resultGraphWithMinMax4.MinMax.Clear();
             if (linePres?.Count > 0)
             {
-                if (_currentMode == EnumPressionTerreEau.Differentielles)
+                if (_currentMode == EnumPressionTerreEau.Differentielle)
                 {
                     // In differential mode one line shows exterior minus interior: PhExt 30 and
                     // PhInt 12 give 18.
@@ -452,7 +452,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             // The mode is stored here so later refreshes draw and bound pressures in that mode.
             // The limit checkbox is meaningful only in Limites mode.
             _currentMode = (EnumPressionTerreEau)resultGraphWithMinMax4.RadioSelector.EditValue;
-            chkLimitPressions.Visible = _currentMode == EnumPressionTerreEau.Limites;
+            chkLimitPressions.Visible = _currentMode == EnumPressionTerreEau.Decomposee;
             OnDataChanged?.Invoke();
         }
 

@@ -117,7 +117,7 @@ namespace KRea.Gui.AssistantEcranPanels
             {
                 // A400 is a steel grade, so it is not offered as a concrete type. The loop stops
                 // after the first match because RemoveAt shifts the remaining indices.
-                if (cmbBeton.Properties.Items[i].Value.Equals(EnumCaracteristiquesEcranPieuxBeton.AciersDuCommerceA400))
+                if (cmbBeton.Properties.Items[i].Value.Equals(EnumCaracteristiquesEcranPieuxBeton.Acier210GPa))
                 {
                     cmbBeton.Properties.Items.RemoveAt(i);
                     break;
@@ -186,7 +186,7 @@ namespace KRea.Gui.AssistantEcranPanels
 
             // A steel profile always takes the modulus of the A400 steel grade. Whatever is shown
             // in the modulus field is never read back here.
-            source.AssistantParoiCompoProfileMetallique.ModuleYoung.SaveInputValue(AssistantParoiComposite.GetModuleYoungFromCaracteristiquesEcranPieuxBeton(EnumCaracteristiquesEcranPieuxBeton.AciersDuCommerceA400).DisplayValue);
+            source.AssistantParoiCompoProfileMetallique.ModuleYoung.SaveInputValue(AssistantParoiComposite.GetModuleYoungFromCaracteristiquesEcranPieuxBeton(EnumCaracteristiquesEcranPieuxBeton.Acier210GPa).DisplayValue);
             source.AssistantParoiCompoProfileMetallique.EspacementPieux.SaveInputValue(txtEspacementPieuxEh.Text);
 
             // A tube (index 0) is described by diameter and thickness. The custom entry (index 1)

@@ -88,7 +88,7 @@ namespace KRea.Gui.AssistantEcranPanels
 
             // The modulus box is editable only for the Autre choice; any predefined choice shows
             // its own value read-only.
-            txtContinueModuleYoungE.IsReadOnly = (source.ValeurModuleYoungPredefini != EnumCaracteristiquesEcranPieuxBeton.Autre);
+            txtContinueModuleYoungE.IsReadOnly = (source.ValeurModuleYoungPredefini != EnumCaracteristiquesEcranPieuxBeton.Personnalise);
             txtContinueModuleYoungE.SetValueFromSource(source.ModuleYoung);
             if (source.IsEnceinteCylindrique)
 				txtRayonEnceinteCylindrique.SetValueFromSource(source.RayonEnceinteCylindrique);
@@ -146,7 +146,7 @@ namespace KRea.Gui.AssistantEcranPanels
 			source.ValeurModuleYoungPredefini = (EnumCaracteristiquesEcranPieuxBeton)cmbContinueModuleYoungE.SelectedItemValue;
             // For a predefined choice the typed text is ignored and the modulus is rebuilt from
             // the enum value, so a stale entry in the read-only box is never saved.
-            if (source.ValeurModuleYoungPredefini == EnumCaracteristiquesEcranPieuxBeton.Autre)
+            if (source.ValeurModuleYoungPredefini == EnumCaracteristiquesEcranPieuxBeton.Personnalise)
 				source.ModuleYoung.SaveInputValue(txtContinueModuleYoungE.Text);
 			else
 				source.ModuleYoung.SaveInputValue(AssistantParoiComposite.GetModuleYoungFromCaracteristiquesEcranPieuxBeton(source.ValeurModuleYoungPredefini).DisplayValue);

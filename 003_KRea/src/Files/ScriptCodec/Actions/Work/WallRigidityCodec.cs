@@ -33,7 +33,7 @@ public class WallRigidityCodec : ActionCodec<ActionModificationRaideurEcran>
             AssistantParoiContinue assistant = action.AssistantParoi.AssistantParoiContinue;
             assistant.OptionDeviation = true;
             assistant.IsEnceinteCylindrique = true;
-            assistant.ValeurModuleYoungPredefini = EnumCaracteristiquesEcranPieuxBeton.EcranBeton30000;
+            assistant.ValeurModuleYoungPredefini = EnumCaracteristiquesEcranPieuxBeton.BetonInstantane30GPa;
             state.CurrentLine.WordDoubleToData(2 + wordOffset, assistant.ModuleYoung);
             state.CurrentLine.WordDoubleToData(3 + wordOffset, assistant.RayonEnceinteCylindrique);
             state.CurrentLine.WordDoubleToData(4 + wordOffset, assistant.EpaisseurEcran);

@@ -63,7 +63,7 @@ public class WallWizardsTests : IDisposable
                 User.Press(form, "btnAssistant");
                 Part<KReaTabControl>(form, "ctlDefinitionEcranTabControl").SelectedTabPageIndex = 1;
                 Control composite = Part<KReaParoiCompositePanel>(form, "kReaParoiCompositePanel");
-                Part<KReaRadioButton>(composite, "ctlParoiCompositeRadio").SelectedItem = AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine;
+                Part<KReaRadioButton>(composite, "ctlParoiCompositeRadio").SelectedItem = AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine;
                 Part<KReaComboBox>(composite, "cmbCaracteristiquePieux").SelectedItemValue = EnumCaracteristiquesEcranPieuxBeton.BetonInstantane30GPa;
                 Type(Part<KReaLabelValue>(composite, "txtEspacementPieuxEh"), "1");
                 Type(Part<KReaLabelValue>(composite, "txtPieuxDiametreD"), "800");

@@ -120,7 +120,7 @@ public class WallAndAssistantsMenuTests : MainFormFixture, IDisposable
                 User.Press(form, "btnAssistant");
                 ProjectFixture.Part<KReaTabControl>(form, "ctlDefinitionEcranTabControl").SelectedTabPageIndex = 1;
                 Control composite = ProjectFixture.Part<KReaParoiCompositePanel>(form, "kReaParoiCompositePanel");
-                ProjectFixture.Part<KReaRadioButton>(composite, "ctlParoiCompositeRadio").SelectedItem = AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfileMetallique;
+                ProjectFixture.Part<KReaRadioButton>(composite, "ctlParoiCompositeRadio").SelectedItem = AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfilesMetalliques;
                 ProjectFixture.Part<KReaComboBox>(composite, "cmbProfile").SelectedItemValue = Steel("HEB 300");
                 Type(ProjectFixture.Part<KReaLabelValue>(composite, "txtEspacementPieuxEh"), "1");
                 User.Press(form, "btnCompositeTransferer");

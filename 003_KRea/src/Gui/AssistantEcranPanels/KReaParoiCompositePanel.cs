@@ -143,24 +143,24 @@ namespace KRea.Gui.AssistantEcranPanels
         private void AfficheMasqueControls(AssistantParoiComposite.EnumTypeAssistantParoiComposite type)
         {
             // Recherche si les pieux ne sont pas contigus et que la longueur de pieux ne sont pas tous du meme type
-            panelWarning.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine && (_AssistantParoiComposite.AssistantParoiCompoPieuxCircSectionPleine.ShowWarningEspacement || !_AssistantParoiComposite.AssistantParoiCompoPieuxCircSectionPleine.PieuxMemeLongueur);
+            panelWarning.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine && (_AssistantParoiComposite.AssistantParoiCompoPieuxCircSectionPleine.ShowWarningEspacement || !_AssistantParoiComposite.AssistantParoiCompoPieuxCircSectionPleine.PieuxMemeLongueur);
 
-            memLongueurPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine;
+            memLongueurPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine;
             panelInertiePieuxCirculaires.Visible = memLongueurPanel.Visible;
             // The inertia field is shown for profiles other than tubes. Tubes show diameter and
             // thickness instead, as in the next two rules.
-            inertiePieuxPanel.Visible = type != AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine
+            inertiePieuxPanel.Visible = type != AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine
                                         && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique != null
                                         && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile != AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux;
-            diametrePieuxPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine
+            diametrePieuxPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine
                                          || (_AssistantParoiComposite.AssistantParoiCompoProfileMetallique != null
                                              && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux);
-            epaisseurPieuxPanel.Visible = type != AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine
+            epaisseurPieuxPanel.Visible = type != AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine
                                           && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique != null
                                           && _AssistantParoiComposite.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfileCirculaireEtCreux;
             betonPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxMixtes;
-            caracteristiquePieuxPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine;
-            profilePanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxMixtes || type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfileMetallique;
+            caracteristiquePieuxPanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine;
+            profilePanel.Visible = type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxMixtes || type == AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfilesMetalliques;
         }
 
         /// <summary>
@@ -294,10 +294,10 @@ namespace KRea.Gui.AssistantEcranPanels
 
             switch (source.TypeAssistantParoiCompositeSelectionne)
             {
-                case AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine:
+                case AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine:
                     OnDataUpdatedPieuxCirculaire(source);
                     break;
-                case AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfileMetallique:
+                case AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfilesMetalliques:
                     OnDataUpdatedProfileMetallique(source);
                     break;
                 // Mixed piles reuse the steel-profile refresh, then add the concrete fields.
@@ -437,7 +437,7 @@ namespace KRea.Gui.AssistantEcranPanels
             // nulls the others. Stale values from a previously selected type therefore never reach
             // the saved data. AfficheMasqueControls checks AssistantParoiCompoProfileMetallique
             // for null for this reason.
-            if (source.TypeAssistantParoiCompositeSelectionne == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculairesSectionPleine)
+            if (source.TypeAssistantParoiCompositeSelectionne == AssistantParoiComposite.EnumTypeAssistantParoiComposite.PieuxCirculaireSectionPleine)
             {
                 source.AssistantParoiCompoPieuxMixtes = null;
                 source.AssistantParoiCompoProfileMetallique = null;
@@ -445,7 +445,7 @@ namespace KRea.Gui.AssistantEcranPanels
                 source.AssistantParoiCompoPieuxCircSectionPleine = new AssistantParoiCompoPieuxCircSectionPleine();
                 OnSaveToDataPieuxCirculaireSectionPleine(source);
             }
-            else if (source.TypeAssistantParoiCompositeSelectionne == AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfileMetallique)
+            else if (source.TypeAssistantParoiCompositeSelectionne == AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfilesMetalliques)
             {
                 source.AssistantParoiCompoPieuxMixtes = null;
                 source.AssistantParoiCompoPieuxCircSectionPleine = null;

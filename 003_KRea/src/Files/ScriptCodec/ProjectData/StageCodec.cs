@@ -66,7 +66,7 @@ public class StageCodec : IV5ScriptCodec
 		{
 			// Fields are positional, so the type must be written whenever a later field (parent
 			// index or accidental flag) follows.
-			if (previousPhaseIndex != state.CurrentPhaseIndex - 1 || phase.NaturePhase != Phase.EnumNaturePhase.Construction || phase.IsAccidental)
+			if (previousPhaseIndex != state.CurrentPhaseIndex - 1 || phase.NaturePhase != Phase.EnumNaturePhase.Provisoire || phase.IsAccidental)
 			{
 				stringBuilder.Append($" {(int)phase.NaturePhase}");
 			}

@@ -62,7 +62,7 @@ public class StageCodec : IV5ScriptCodec
         // positions stay fixed.
         if (state.CurrentPhaseIndex > 0)
         {
-            if (indexPreviousPhase != state.CurrentPhaseIndex - 1 || phase.NaturePhase != Phase.EnumNaturePhase.CalculDeConception || phase.IsAccidental)
+            if (indexPreviousPhase != state.CurrentPhaseIndex - 1 || phase.NaturePhase != Phase.EnumNaturePhase.Provisoire || phase.IsAccidental)
                 currentLine.Append($" {(int)phase.NaturePhase}");
             if (indexPreviousPhase != state.CurrentPhaseIndex - 1 || phase.IsAccidental)
                 currentLine.Append($" {indexPreviousPhase}");

@@ -74,7 +74,7 @@ namespace KRea.PrintingLibrary.Components.Verification
                 // A blank separator line goes before every phase except the first, so the report
                 // does not open with an empty line.
                 if (_listResultatVerifBloc.Count > 0) bloc.LignesResultat.Add(new ResultatVerifLigne(string.Empty, string.Empty, FontsConfigPrinting.DataFont, 0));
-                string naturePhase = phase.NaturePhase == Phase.EnumNaturePhase.DURABLE ? Project.Localizer["KreaPrintVerif.Annotation.Titre.PhaseDurable"] : Project.Localizer["KreaPrintVerif.Annotation.Titre.PhaseProvisoire"];
+                string naturePhase = phase.NaturePhase == Phase.EnumNaturePhase.Durable ? Project.Localizer["KreaPrintVerif.Annotation.Titre.PhaseDurable"] : Project.Localizer["KreaPrintVerif.Annotation.Titre.PhaseProvisoire"];
                 string titrePhase = string.Format("{0} {1} - {2}", Project.Localizer["KreaPrintVerif.Annotation.Titre.Phase"], phase.IndexInOrderedPhaseList, naturePhase);
                 bloc.LignesResultat.Add(new ResultatVerifLigne(titrePhase, string.Empty, FontsConfigPrinting.VerifPhaseTitleFont, 0));
 

@@ -138,7 +138,7 @@ namespace KRea.DrawingLibrary
         {
             MarginXGlobalModified = MarginXGlobal;
             GlobalFont = ConfigPrinting.DefaultFont;
-            ctx = new Drawing2DContext { Ecran = KReaBusinessLibrary.Project.EnumEcran.Gauche };
+            ctx = new Drawing2DContext { Ecran = KReaBusinessLibrary.Project.EnumEcran.Ecran1 };
             _wallSideRenderer = new WallSideRenderer(ctx);
             _soilLayersRenderer = new SoilLayersRenderer(ctx);
             _momentRenderer = new MomentRenderer(ctx);
@@ -524,7 +524,7 @@ namespace KRea.DrawingLibrary
 
                 // A slab from the 3D model is drawn on the side facing away from the current wall:
                 // the right for the left wall, the left for the right wall.
-                var coteApplication = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
+                var coteApplication = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
 
                 // Construction d'une action Dalle ref qui sera dessinée
                 var dalleRef = new ActionDalle(dalle3D.ParentPhase) { TypeActivation = EnumActiverDesactiver.Activer, CoteApplication = coteApplication };
@@ -542,7 +542,7 @@ namespace KRea.DrawingLibrary
                 // Ajout des Pourradiers 3D qui font référence à la ref écran puisqu'on dessine en vue de face
                 var radier3D = (ActionRadier3D)item;
 
-                var coteApplication = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
+                var coteApplication = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
 
                 // Construction d'une action Dalle ref qui sera dessinée
                 var dalleRef = new ActionDalle(radier3D.ParentPhase) { TypeActivation = EnumActiverDesactiver.Activer, CoteApplication = coteApplication };
@@ -1338,13 +1338,13 @@ namespace KRea.DrawingLibrary
                 {
                     var actTirantLiaison = ctx._ActionsAncrageLiaisonToDraw[i];
 
-                    if (ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche && !DataHelper.IsNullOrVoid(actTirantLiaison.NiveauAncrageEcran1))
+                    if (ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 && !DataHelper.IsNullOrVoid(actTirantLiaison.NiveauAncrageEcran1))
                     {
                         valeurMesuree = (float)actTirantLiaison.NiveauAncrageEcran1.GetValueForDrawing();
                         if (ctx._yMin > valeurMesuree) ctx._yMin = valeurMesuree;
                         if (ctx._yMax < valeurMesuree) ctx._yMax = valeurMesuree;
                     }
-                    if (ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Droite && !DataHelper.IsNullOrVoid(actTirantLiaison.NiveauAncrageEcran2))
+                    if (ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran2 && !DataHelper.IsNullOrVoid(actTirantLiaison.NiveauAncrageEcran2))
                     {
                         valeurMesuree = (float)actTirantLiaison.NiveauAncrageEcran2.GetValueForDrawing();
                         if (ctx._yMin > valeurMesuree) ctx._yMin = valeurMesuree;
@@ -1678,8 +1678,8 @@ namespace KRea.DrawingLibrary
                     {
                         if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ConfinementReciproque)
                         {
-                            leftDrawingMargin = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche ? leftDrawingMargin : MarginXMinimal;
-                            rightDrawingMargin = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche ? MarginXMinimal : rightDrawingMargin;
+                            leftDrawingMargin = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? leftDrawingMargin : MarginXMinimal;
+                            rightDrawingMargin = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? MarginXMinimal : rightDrawingMargin;
                         }
                     }
                 }
@@ -1972,7 +1972,7 @@ namespace KRea.DrawingLibrary
             var marginY = ctx._GraphicController.UnscaleY(ctx._GraphicController.MarginY) / 3;
 
             //Dessine la flèche de côte de la profondeur à gauche
-            if (ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche)
+            if (ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1)
                 ctx._GraphicController.DrawFlecheCoteProfondeur(LineStyles.ProjectSettingsDrawLine.Pen, new PointF(ctx._xMin, ctx._yMax), isMinimized);
 
             //Dessiner le libellé des côtes gauches et droites

@@ -62,7 +62,7 @@ namespace KRea.DrawingLibrary
             GlobalFont = ConfigPrinting.DefaultFont;
             _ctx = new Drawing2DContext();
 
-            _ctx.Ecran = EnumEcran.Paroi1 ;
+            _ctx.Ecran = EnumEcran.Ecran1 ;
 
             //Initialisation des renderers
             _wallSideRenderer = new WallSideRenderer(_ctx);
@@ -608,7 +608,7 @@ namespace KRea.DrawingLibrary
                 ActionDalle3D action3d = (ActionDalle3D)item;
                 // 3D slabs are drawn on the side opposite to the displayed screen: a Paroi1 screen
                 // gets Paroi2 and the reverse.
-                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
+                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
                 { TypeActivation = EnumActiverDesactiver.Activer, CoteApplication = cote, UserDefinedName = action3d.DisplayName };
                 action.NiveauBaseDalle.CopyFrom(action3d.NiveauBaseDalle);
@@ -624,7 +624,7 @@ namespace KRea.DrawingLibrary
             foreach (KReaAction item in actionRadierToDraw3d)
             {
                 Actions3D.ActionRadier3D action3d = (Actions3D.ActionRadier3D)item;
-                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
+                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
                 { TypeActivation = EnumActiverDesactiver.Activer, CoteApplication = cote, UserDefinedName = action3d.DisplayName };
                 action.NiveauBaseDalle.CopyFrom(action3d.NiveauBaseDalle);
@@ -643,7 +643,7 @@ namespace KRea.DrawingLibrary
                 if (MainForm.ActiveProject.CurrentWall != action3d.Noeud1.NumeroEcran && MainForm.ActiveProject.CurrentWall != action3d.Noeud2.NumeroEcran) continue;
                 var activeNode = MainForm.ActiveProject.CurrentWall == action3d.Noeud1.NumeroEcran ? action3d.Noeud1 : action3d.Noeud2;
 
-                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Paroi1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
+                EnumCoteParoi cote = _ctx.Ecran == EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
                 // TypeAction stays Poutre3d, so this converted slab can still be told apart from a
                 // real one.
                 ActionDalle action = new ActionDalle(action3d.ParentPhase)
@@ -1565,7 +1565,7 @@ namespace KRea.DrawingLibrary
                 {
                     ActionAncrageLiaisonToDraw action = _ctx._ActionsAncrageLiaisonToDraw[i];
 
-                    if (_ctx.Ecran == EnumEcran.Paroi1)
+                    if (_ctx.Ecran == EnumEcran.Ecran1)
                     {
                         if (!DataHelper.IsNullOrVoid(action.NiveauAncrageEcran1))
                         {
@@ -1580,7 +1580,7 @@ namespace KRea.DrawingLibrary
                             }
                         }
                     }
-                    if (_ctx.Ecran == EnumEcran.Paroi2)
+                    if (_ctx.Ecran == EnumEcran.Ecran2)
                     {
                         if (!DataHelper.IsNullOrVoid(action.NiveauAncrageEcran2))
                         {
@@ -1970,8 +1970,8 @@ namespace KRea.DrawingLibrary
                 {
                     if (MainForm.ActiveProject != null && MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
                     {
-                        marginXGauche = (_ctx.Ecran == EnumEcran.Paroi1 ? marginXGauche : MarginXMinimal);
-                        marginXDroit = (_ctx.Ecran == EnumEcran.Paroi1 ? MarginXMinimal : marginXDroit);
+                        marginXGauche = (_ctx.Ecran == EnumEcran.Ecran1 ? marginXGauche : MarginXMinimal);
+                        marginXDroit = (_ctx.Ecran == EnumEcran.Ecran1 ? MarginXMinimal : marginXDroit);
                     }
                 }
 
@@ -2232,7 +2232,7 @@ namespace KRea.DrawingLibrary
             if (MainForm.ActiveProject == null) { return; }
             float offsetY = _ctx._GraphicController.UnscaleY(_ctx._GraphicController.MarginY) / 3;
             // The depth arrow is drawn only on the Paroi1 screen.
-            if (_ctx.Ecran == EnumEcran.Paroi1)
+            if (_ctx.Ecran == EnumEcran.Ecran1)
             {
                 _ctx._GraphicController.DrawFlecheCoteProfondeur(LineStyles.ProjectSettingsDrawLine.Pen, new PointF(_ctx._xMin, _ctx._yMax), isMinimized);
             }

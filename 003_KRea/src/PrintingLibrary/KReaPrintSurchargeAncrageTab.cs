@@ -66,7 +66,7 @@ namespace KRea.PrintingLibrary
         internal KReaPrintSurchargeAncrageTab(EnumEcran currentEcran, EnumTypeAffichage typeVerification)
         {
             _CurrentEcran = currentEcran;
-            _DonneesProjet = _CurrentEcran == EnumEcran.Ec1
+            _DonneesProjet = _CurrentEcran == EnumEcran.Ecran1
                 ? ActiveProject.DonneesProjet1
                 : ActiveProject.DonneesProjet2;
             _typeVerification = typeVerification;

@@ -61,7 +61,7 @@ namespace KRea.PrintingLibrary
             _actionsIndex01 = 0;
             _actionsIndex02 = 0;
             _subActionsIndex = 0;
-            _CurrentEcran = EnumEcran.Ec1;
+            _CurrentEcran = EnumEcran.Ecran1;
             ActiveProject.SelectedPhaseIndex = _indexPhaseIhm;
             _needDisplayComment = true;
        }

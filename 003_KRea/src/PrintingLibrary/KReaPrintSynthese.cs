@@ -20,7 +20,7 @@ namespace KRea.PrintingLibrary
             _typeVerification = typeVerification;
             _CurrentEcran = currentEcran;
             
-            _DonneesProjet = _CurrentEcran == EnumEcran.Ec1
+            _DonneesProjet = _CurrentEcran == EnumEcran.Ecran1
                 ? ActiveProject.DonneesProjet1
                 : ActiveProject.DonneesProjet2;
         }

@@ -21,8 +21,8 @@ namespace GarteRix.DrawingLibrary
         public void InitPanel()
         {
             this.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            drawingArea1!.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Gauche;
-            drawingArea2!.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Droite;
+            drawingArea1!.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Ecran1;
+            drawingArea2!.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Ecran2;
 
             drawingArea1.DoubleClickEvent += RaiseDoubleclick;
             drawingArea2.DoubleClickEvent += RaiseDoubleclick;
@@ -109,7 +109,7 @@ namespace GarteRix.DrawingLibrary
             // 
             this.drawingArea1.BackColor = System.Drawing.Color.White;
             this.drawingArea1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.drawingArea1.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Gauche;
+            this.drawingArea1.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Ecran1;
             this.drawingArea1.Location = new System.Drawing.Point(0, 0);
             this.drawingArea1.Margin = new System.Windows.Forms.Padding(0);
             this.drawingArea1.Name = "drawingArea1";
@@ -120,7 +120,7 @@ namespace GarteRix.DrawingLibrary
             // 
             this.drawingArea2.BackColor = System.Drawing.Color.White;
             this.drawingArea2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.drawingArea2.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Gauche;
+            this.drawingArea2.Ecran = GarteRixBusinessLibrary.Project.EnumEcran.Ecran1;
             this.drawingArea2.Location = new System.Drawing.Point(200, 0);
             this.drawingArea2.Margin = new System.Windows.Forms.Padding(0);
             this.drawingArea2.Name = "drawingArea2";

@@ -352,14 +352,14 @@ namespace KRea.Gui.Forms
             if (tabSelectionEcran.SelectedTabPageIndex == 0)
             {
                 message = "DefinitionCouchesSolForm.CopyGeometry2to1";
-                source = Project.EnumEcran.Amont;
-                cible = Project.EnumEcran.Aval;
+                source = Project.EnumEcran.Ecran1;
+                cible = Project.EnumEcran.Ecran2;
             }
             else
             {
                 message = "DefinitionCouchesSolForm.CopyGeometry1to2";
-                source = Project.EnumEcran.Aval;
-                cible = Project.EnumEcran.Amont;
+                source = Project.EnumEcran.Ecran2;
+                cible = Project.EnumEcran.Ecran1;
             }
 
             if (Customizer.ShowMessageBox(Project.Localizer[message, LocalizedGroup.Messages], MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes)

@@ -537,7 +537,7 @@ public partial class MainForm : BaseForm
         try
         {
             using var form = new DefinitionCouchesSolForm(new DefinitionCouchesSolFormVM(
-                Project.ActiveProject, false, Project.EnumEcran.enuEcran1));
+                Project.ActiveProject, false, Project.EnumEcran.Ecran1));
             if (form.ShowDialog() != DialogResult.OK)
                 return;
 
@@ -688,7 +688,7 @@ public partial class MainForm : BaseForm
     {
         try
         {
-            using var form = new VerificationEurocodeForm(Project.EnumEcran.enuEcran1,
+            using var form = new VerificationEurocodeForm(Project.EnumEcran.Ecran1,
                 Project.ActiveProject.SelectedPhaseIndex, default(EnumVerificationELU), -1);
             form.ShowDialog();
         }
@@ -886,7 +886,7 @@ public partial class MainForm : BaseForm
         try
         {
             using var form =
-                new VerificationEurocodeForm(Project.EnumEcran.enuEcran1,
+                new VerificationEurocodeForm(Project.EnumEcran.Ecran1,
                     Project.ActiveProject.SelectedPhaseIndex, default(EnumVerificationELU), -1);
             form.ShowDialog();
         }

@@ -79,7 +79,7 @@ namespace KRea.Gui.Forms
                             // types pick it by the passive side of the results.
                             if(Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.F1)
                             {
-                                pbxMiverix.Image = ((EnumEcran)ctlEcran.SelectedItem == EnumEcran.ECRAN1 ? Resources.Figure_DR_Miverix_SurfacePlane_Ecran1 : Resources.Figure_DR_Miverix_SurfacePlane_Ecran2);
+                                pbxMiverix.Image = ((EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran1 ? Resources.Figure_DR_Miverix_SurfacePlane_Ecran1 : Resources.Figure_DR_Miverix_SurfacePlane_Ecran2);
 
                             }
                             else
@@ -92,7 +92,7 @@ namespace KRea.Gui.Forms
                         {
                             if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.F1)
                             {
-                                pbxMiverix.Image = (EnumEcran)ctlEcran.SelectedItem == EnumEcran.ECRAN1 ? Resources.Figure_DR_Miverix_Spirale_Ecran1 : Resources.Figure_DR_Miverix_Spirale_Ecran2;
+                                pbxMiverix.Image = (EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran1 ? Resources.Figure_DR_Miverix_Spirale_Ecran1 : Resources.Figure_DR_Miverix_Spirale_Ecran2;
                             }
                             else
                             {
@@ -160,7 +160,7 @@ namespace KRea.Gui.Forms
         {
             ctlEcran.SelectedItem = selectedEcran;
 
-            DonneesProjet donneesProjet = selectedEcran == EnumEcran.ECRAN1 ? Project.ActiveProject.DonneesProjet1 : Project.ActiveProject.DonneesProjet2;
+            DonneesProjet donneesProjet = selectedEcran == EnumEcran.Ecran1 ? Project.ActiveProject.DonneesProjet1 : Project.ActiveProject.DonneesProjet2;
             List<Phase> orderedPhaseList = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy();
 
             if (orderedPhaseList.Count > 0)

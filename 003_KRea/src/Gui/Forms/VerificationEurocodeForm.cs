@@ -225,7 +225,7 @@ namespace KRea.Gui.Forms
             //lecture des résultats des combinaisons
             string targetPathWithoutExtension = Tools.GetCalculationFilePathWithoutExtension();
             k0CombinaisonsDecoder k0ResultatCombinaisons = k0CombinaisonsDecoder.GetNewInstance(Project.ActiveProject, targetPathWithoutExtension);
-            DonneesProjet donneesProjet = ctlEcran.SelectedItem != null && (EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran_2 ? Project.ActiveProject.DonneesProjet2 : Project.ActiveProject.DonneesProjet1;
+            DonneesProjet donneesProjet = ctlEcran.SelectedItem != null && (EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran2 ? Project.ActiveProject.DonneesProjet2 : Project.ActiveProject.DonneesProjet1;
             // The phase index refers to the list ordered by branch hierarchy, the same ordering
             // used to map tab indexes to phases. Any other ordering would read results for the
             // wrong phase.
@@ -408,7 +408,7 @@ namespace KRea.Gui.Forms
             ResultatsELU resu = new ResultatsELUMISS();
 
             if (Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU)
-                if (this.ctlEcran.SelectedItem.Equals(EnumEcran.Ecran_1))
+                if (this.ctlEcran.SelectedItem.Equals(EnumEcran.Ecran1))
                     resu = this._resultatsCombinaisonsPhase.resultatEcran1.ResultatsELU[this.cmbCombinaison.SelectedIndex];
                 else
                     resu = this._resultatsCombinaisonsPhase.resultatEcran2.ResultatsELU[this.cmbCombinaison.SelectedIndex];
@@ -468,7 +468,7 @@ namespace KRea.Gui.Forms
             // Any selection other than Ecran_1 uses the second wall's data, and no selection uses
             // the first wall. The other handlers test for Ecran_2 instead; both agree while the
             // radio group only offers these two walls.
-            DonneesProjet donneesProjet = this.ctlEcran.SelectedItem != null && !this.ctlEcran.SelectedItem.Equals(EnumEcran.Ecran_1) ? Project.ActiveProject.DonneesProjet2 : Project.ActiveProject.DonneesProjet1;
+            DonneesProjet donneesProjet = this.ctlEcran.SelectedItem != null && !this.ctlEcran.SelectedItem.Equals(EnumEcran.Ecran1) ? Project.ActiveProject.DonneesProjet2 : Project.ActiveProject.DonneesProjet1;
             Phase phase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[numeroPhase];
             // Miverix results exist only for phases that have results and whose ELU results are of
             // the MISS kind; any other case disables the Miverix button.
@@ -513,7 +513,7 @@ namespace KRea.Gui.Forms
             //Préparation des données.
             AfficheMasqueControls();
             UpdateSelectedPhaseTab(numeroPhase);
-            DonneesProjet donneesProjet = ctlEcran.SelectedItem != null && (EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran_2 ? Project.ActiveProject.DonneesProjet2 : Project.ActiveProject.DonneesProjet1;
+            DonneesProjet donneesProjet = ctlEcran.SelectedItem != null && (EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran2 ? Project.ActiveProject.DonneesProjet2 : Project.ActiveProject.DonneesProjet1;
             Phase phase = donneesProjet.Phasage.GetPhasesOrderedByBranchHierarchy()[numeroPhase];
 
             // These three updates read the phase chosen from the selected wall's phasing, so they

@@ -57,7 +57,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             float xMax = ctx.LargeurZoneDessin / 2;
 
             // on calcule ici le coté normalement
-            EnumCoteParoi coteApplication = ctx.Ecran == EnumEcran.Principal ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
+            EnumCoteParoi coteApplication = ctx.Ecran == EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
 
             // si paroi en déblais, on le fait du coté butons normalement
             if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Deblais)

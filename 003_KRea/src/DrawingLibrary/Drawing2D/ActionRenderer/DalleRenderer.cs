@@ -53,7 +53,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 float longueurDalle = (_ctx.LargeurZoneDessin) / 2F;
                 // The slab is drawn on the side opposite the screen: the left screen draws it to
                 // the right.
-                EnumCoteParoi coteParoi = _ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Gauche
+                EnumCoteParoi coteParoi = _ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1
                     ? EnumCoteParoi.Droite
                     : EnumCoteParoi.Gauche;
                 // Tunnel projects always draw it on the left, whichever screen is shown.

@@ -81,7 +81,7 @@ internal class ActionsPrinting
         CurrentEcran = currentEcran;
         NeedDisplayComment = needDisplayComment;
         
-        _donneesProjet = CurrentEcran == Project.EnumEcran.Wall1
+        _donneesProjet = CurrentEcran == Project.EnumEcran.Ecran1
             ? _project.DonneesProjet1
             : _project.DonneesProjet2;
 
@@ -289,7 +289,7 @@ internal class ActionsPrinting
 
     private bool IsSomethingToDraw(Project.EnumEcran onWall, int iPhase)
     {
-        DonneesProjet donnees = onWall == Project.EnumEcran.Wall1 ? _project.DonneesProjet1 : _project.DonneesProjet2;
+        DonneesProjet donnees = onWall == Project.EnumEcran.Ecran1 ? _project.DonneesProjet1 : _project.DonneesProjet2;
 
         foreach (KReaAction act in donnees.Phasage.GetPhasesOrderedByBranchHierarchy()[iPhase].Actions)
         {
@@ -312,7 +312,7 @@ internal class ActionsPrinting
                (typeVerification == EnumTypeAffichage.ELS &&
                 (act.TypeAction is EnumActions.ADefinitionNappeELS or EnumActions.ADefinitionRenfo
                     or EnumActions.AVerifSurface)) ||
-               (ecran == Project.EnumEcran.Wall2 && act.TypeAction == EnumActions.AReinitialiserCouchesSols);
+               (ecran == Project.EnumEcran.Ecran2 && act.TypeAction == EnumActions.AReinitialiserCouchesSols);
     }
 
     internal void DrawActionsTab(IPrintPageEventArgs e)
@@ -321,11 +321,11 @@ internal class ActionsPrinting
 
         // Both comments are read before the current wall is chosen, because CheckPassToNextPhase
         // needs both to decide whether the phase is finished.
-        string commentEcran1 = GetComments(e, Project.EnumEcran.Wall1, out _);
+        string commentEcran1 = GetComments(e, Project.EnumEcran.Ecran1, out _);
         
         string commentEcran2 = _project.ProjectOptions.TypeProjet == EnumTypeProjet.SinglePhase ? 
             string.Empty : 
-            GetComments(e, Project.EnumEcran.Wall2, out _);
+            GetComments(e, Project.EnumEcran.Ecran2, out _);
 
         InitNeedDisplayCommentAndCurrentEcran();
 
@@ -341,8 +341,8 @@ internal class ActionsPrinting
             return;
         }
 
-        if ((CurrentEcran == Project.EnumEcran.Wall1 && IndexActionTodraw01 < NbActionsTodraw01) ||
-            (CurrentEcran == Project.EnumEcran.Wall2 && IndexActionTodraw02 < NbActionsTodraw02))
+        if ((CurrentEcran == Project.EnumEcran.Ecran1 && IndexActionTodraw01 < NbActionsTodraw01) ||
+            (CurrentEcran == Project.EnumEcran.Ecran2 && IndexActionTodraw02 < NbActionsTodraw02))
         {
             DrawActionsTabAction(e, stBuilder);
         }
@@ -352,7 +352,7 @@ internal class ActionsPrinting
 
     private void DrawActionsTabAction(IPrintPageEventArgs e, StringBuilder sb)
     {
-        var act = CurrentEcran == Project.EnumEcran.Wall1
+        var act = CurrentEcran == Project.EnumEcran.Ecran1
             ? _project.DonneesProjet1.Phasage
                 .GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions[IndexActionTodraw01]
             : _project.DonneesProjet2.Phasage
@@ -400,7 +400,7 @@ internal class ActionsPrinting
         IndexSubActionTodraw = 0;
         NeedDisplayTitleOfSubActions = true;
 
-        if (CurrentEcran == Project.EnumEcran.Wall1)
+        if (CurrentEcran == Project.EnumEcran.Ecran1)
         {
             IndexActionTodraw01++;
         }
@@ -632,7 +632,7 @@ internal class ActionsPrinting
     /// </summary>
     private void DrawActionsTabIgnorableAction(IPrintPageEventArgs e)
     {
-        if (CurrentEcran == Project.EnumEcran.Wall1)
+        if (CurrentEcran == Project.EnumEcran.Ecran1)
         {
             IndexActionTodraw01++;
         }
@@ -685,9 +685,9 @@ internal class ActionsPrinting
         // A wall 2 with no actions counts as finished only once it is the current wall and its
         // comment is done or empty.
         return NbActionsTodraw02 > 0 && IndexActionTodraw02 >= NbActionsTodraw02
-               || NbActionsTodraw02 == 0 && !NeedDisplayComment && CurrentEcran == Project.EnumEcran.Wall2
+               || NbActionsTodraw02 == 0 && !NeedDisplayComment && CurrentEcran == Project.EnumEcran.Ecran2
                || NbActionsTodraw02 == 0 && string.IsNullOrEmpty(commentEcran2) &&
-               CurrentEcran == Project.EnumEcran.Wall2;
+               CurrentEcran == Project.EnumEcran.Ecran2;
     }
 
     private bool ImpressionEcran1Fini(string commentEcran1)
@@ -705,16 +705,16 @@ internal class ActionsPrinting
         if (NbActionsTodraw01 == 0 && NeedDisplayComment ||
             (NbActionsTodraw01 > 0 && IndexActionTodraw01 < NbActionsTodraw01))
         {
-            CurrentEcran = Project.EnumEcran.Wall1;
+            CurrentEcran = Project.EnumEcran.Ecran1;
         }
         else if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase)
         {
-            if (CurrentEcran == Project.EnumEcran.Wall1)
+            if (CurrentEcran == Project.EnumEcran.Ecran1)
             {
                 NeedDisplayComment = true;
             }
                 
-            CurrentEcran = Project.EnumEcran.Wall2;
+            CurrentEcran = Project.EnumEcran.Ecran2;
         }
     }
 
@@ -722,8 +722,8 @@ internal class ActionsPrinting
     {
         string st = string.Empty;
         string comment = GetComments(e, CurrentEcran, out _);
-        if (!string.IsNullOrEmpty(comment) || CurrentEcran == Project.EnumEcran.Wall1 && NbActionsTodraw01 > 0 ||
-            CurrentEcran == Project.EnumEcran.Wall2 && NbActionsTodraw02 > 0)
+        if (!string.IsNullOrEmpty(comment) || CurrentEcran == Project.EnumEcran.Ecran1 && NbActionsTodraw01 > 0 ||
+            CurrentEcran == Project.EnumEcran.Ecran2 && NbActionsTodraw02 > 0)
         {
             st = GetEcranName(e, out _);
         }
@@ -786,8 +786,8 @@ internal class ActionsPrinting
         // The wall name appears only in multi-phase projects and only before that wall's first
         // action.
         if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase &&
-            ((CurrentEcran == Project.EnumEcran.Wall1 && IndexActionTodraw01 == 0) ||
-             (CurrentEcran == Project.EnumEcran.Wall2 && IndexActionTodraw02 == 0)))
+            ((CurrentEcran == Project.EnumEcran.Ecran1 && IndexActionTodraw01 == 0) ||
+             (CurrentEcran == Project.EnumEcran.Ecran2 && IndexActionTodraw02 == 0)))
         {
             ecranName = Project.Localizer[$"EnumEcran.{CurrentEcran}"];
         }
@@ -807,7 +807,7 @@ internal class ActionsPrinting
             return stComment.ToString();
         }
 
-        string comment = currentEcran == Project.EnumEcran.Wall1
+        string comment = currentEcran == Project.EnumEcran.Ecran1
             ? _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Commentaire
             : _project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Commentaire;
 

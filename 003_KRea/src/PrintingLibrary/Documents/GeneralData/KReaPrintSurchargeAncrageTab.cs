@@ -78,7 +78,7 @@ internal class KReaPrintSurchargeAncrageTab : KReaPrintTemplate
 
         // Must be set before the lists are built, since they read DonneesProjet.Phasage. Any
         // screen other than ecran1 uses DonneesProjet2.
-        DonneesProjet = _CurrentEcran == EnumEcran.ecran1
+        DonneesProjet = _CurrentEcran == EnumEcran.Ecran1
             ? MainForm.ActiveProject.DonneesProjet1
             : MainForm.ActiveProject.DonneesProjet2;
 

@@ -56,7 +56,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             _CurrentEcran = currentEcran;
             // The project data is picked once here, so this instance always prints the screen it
             // was built for.
-            DonneesProjet = _CurrentEcran == EnumEcran.E1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
+            DonneesProjet = _CurrentEcran == EnumEcran.Ecran1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
             _enumTypeVerification = enumTypeVerification;
         }
 

@@ -45,7 +45,7 @@ namespace KRea.PrintingLibrary.Documents.Synthesis
             _enveloppeIndex = enveloppeIndex;
             _typeVerification = typeVerification;
             _CurrentEcran = currentEcran;
-            DonneesProjet = _CurrentEcran == KReaBusinessLibrary.Project.EnumEcran.Soil1 ? KRea.Gui.Forms.MainForm.ActiveProject.DonneesProjet1 : KRea.Gui.Forms.MainForm.ActiveProject.DonneesProjet2;
+            DonneesProjet = _CurrentEcran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? KRea.Gui.Forms.MainForm.ActiveProject.DonneesProjet1 : KRea.Gui.Forms.MainForm.ActiveProject.DonneesProjet2;
 
             _enveloppePanel = new GraphicEnveloppePanel();
 

@@ -32,7 +32,7 @@ class KReaPrintEnvelopesTab : KReaPrintTemplate
         _rowIndex         = 0;
         _typeVerification = typeVerification;
         _CurrentEcran     = currentEcran;
-        DonneesProjet     = _CurrentEcran == EnumEcran.Structure ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
+        DonneesProjet     = _CurrentEcran == EnumEcran.Ecran1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
         if (_typeVerification.Equals(EnumTypeAffichage.ELS))
         {
             // With no envelope results, both phase indices stay at 0. With results present,

@@ -35,7 +35,7 @@ class KreaPrintVerif : KReaPrintTemplate
     {
         _rowIndex                  = 0;
         _CurrentEcran              = currentEcran;
-        DonneesProjet              = _CurrentEcran == EnumEcran.Structure ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
+        DonneesProjet              = _CurrentEcran == EnumEcran.Ecran1 ? ActiveProject.DonneesProjet1 : ActiveProject.DonneesProjet2;
         _needDisplayCoefPartiels = true;
         _needDisplayTitleVerif = true;
         _needCoefTitle = true;

@@ -198,7 +198,7 @@ namespace BusinessLibraryTests
         private static Project NewRectangular3DProject(double xLength, double yLength, double top, double bottom)
         {
             Project project = new Project();
-            project.ProjectOptions.TypeProjet = KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Ecran3D;
+            project.ProjectOptions.TypeProjet = KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D;
             KReaBusinessLibrary.DonneesInitiales.Structure3D structure = project.Structure3D;
             structure.FormeFouille = KReaBusinessLibrary.DonneesInitiales.EnumFormeFouille.Rectangle;
             structure.RectangularStructure.XLength.Value = xLength;

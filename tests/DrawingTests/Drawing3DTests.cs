@@ -25,7 +25,7 @@ namespace DrawingTests
         private static Project NewRectangular3DProject()
         {
             Project project = ProjectFixture.NewProject();
-            project.ProjectOptions.TypeProjet = EnumTypeProjet.Ecran3D;
+            project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
             Structure3D structure = project.Structure3D;
             structure.FormeFouille = EnumFormeFouille.Rectangle;
             structure.RectangularStructure.XLength.Value = 10;

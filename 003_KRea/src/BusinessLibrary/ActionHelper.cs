@@ -216,7 +216,7 @@ namespace KReaBusinessLibrary
         {
             Project project = action?.ParentPhase?.ParentPhasage?.ParentDonneesProjet?.ParentProject ?? Project.ActiveProject;
             return project?.ProjectOptions != null && project.ProjectOptions.UseThermalEffects3D
-                && project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.Ecran3D;
+                && project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.Projet3D;
         }
 
         /// <summary>

@@ -202,7 +202,7 @@ namespace KRea.DrawingLibrary
                 {
                     if (!modifEcran.HasError)
                     {
-                        if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Structure2D)
+                        if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
                         {
                             if (modifEcran.NumeroEcran == 0 || modifEcran.NumeroEcran == ActiveProject.CurrentWall)
                                 ctx._ActionsModifEcranToDraw.Add(modifEcran);
@@ -1162,7 +1162,7 @@ namespace KRea.DrawingLibrary
 
             //CHERCHE les valeurs de niveaux tete de couche min/max
             List<Soil> couchesSol;
-            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.ConfinementReciproque)
+            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 couchesSol = donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Gauche, lastOrderedPhase, true, true, true, true, false, false, true, 0);
                 couchesSol.AddRange(donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Droite, lastOrderedPhase, true, true, true, true, false, false, true, 0));
@@ -1621,7 +1621,7 @@ namespace KRea.DrawingLibrary
                 //INITIALISER les données pour le dessin 
                 Area area;
                 //Projet à deux Ecrans
-                if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.ConfinementReciproque)
+                if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     //Calculer les valeurs min et max d'ordonnées du projet pour les 2 ecrans
                     InitDrawingObjects(donneesProjet.ParentProject.DonneesProjet1, true);
@@ -1676,7 +1676,7 @@ namespace KRea.DrawingLibrary
                 {
                     if (ActiveProject != null)
                     {
-                        if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ConfinementReciproque)
+                        if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                         {
                             leftDrawingMargin = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? leftDrawingMargin : MarginXMinimal;
                             rightDrawingMargin = ctx.Ecran == KReaBusinessLibrary.Project.EnumEcran.Ecran1 ? MarginXMinimal : rightDrawingMargin;
@@ -1921,7 +1921,7 @@ namespace KRea.DrawingLibrary
                 return;
 
             //dessin du séisme dans l'écran droit ou si c'est la structure 2D dans l'ecran courant
-            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.ConfinementReciproque && donneesProjet.Equals(donneesProjet.ParentProject.DonneesProjet1))
+            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && donneesProjet.Equals(donneesProjet.ParentProject.DonneesProjet1))
                 return;
 
             // -1 makes the vertical arrow point downwards from its origin, near the top-right
@@ -1978,9 +1978,9 @@ namespace KRea.DrawingLibrary
             //Dessiner le libellé des côtes gauches et droites
             var markOrdinate = ctx._yMin - marginY;
 
-            if (ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.ConfinementReciproque)
+            if (ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.DoubleEcran)
             {
-                var isStructure2D = ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Structure2D;
+                var isStructure2D = ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D;
                 var leftText = isStructure2D ? EnumLabelCoteApplicationToDraw.Interieur.LocalizedString() : EnumLabelCoteApplicationToDraw.Gauche.LocalizedString();
                 var rightText = isStructure2D ? EnumLabelCoteApplicationToDraw.Exterieur.LocalizedString() : EnumLabelCoteApplicationToDraw.Droite.LocalizedString();
                 var labGPos = new PointF(ctx._xMin, markOrdinate);
@@ -1990,7 +1990,7 @@ namespace KRea.DrawingLibrary
             }
 
             //Dessiner le libellé de l'écran
-            if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ConfinementReciproque)
+            if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 markOrdinate -= marginY;
                 ctx._LabelsToDraw.Add(new LabelToDraw(ctx.Ecran.LocalizedString(), new PointF(0, markOrdinate), SystemColors.InfoText, StringAlignment.Center, StringAlignment.Center));
@@ -2206,7 +2206,7 @@ namespace KRea.DrawingLibrary
             solpourDessiner.CopyFrom(action.SolRemblai, true, true);
             var niveauTetePlusBasSol = new Data(solpourDessiner.NiveauToitCouche);
             var proj = action.ParentPhase.ParentPhasage.ParentDonneesProjet;
-            var numWall = proj.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Structure2D ? proj.ParentProject.CurrentWall : 0; // Forcer écran 0 en projet standard
+            var numWall = proj.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D ? proj.ParentProject.CurrentWall : 0; // Forcer écran 0 en projet standard
             var couchesSol = proj.GetGeometrieSol(action.CoteApplication,
                 action.ParentPhase.ParentPhasage.GetPhasesOrderedByBranchHierarchy()[ActiveProject.SelectedPhaseIndex],
                 true, // deja bien encastré

@@ -188,7 +188,7 @@ namespace KRea.DrawingLibrary
                     // In a 3D project a screen change is kept only when it targets all screens or
                     // the displayed wall. Otherwise every valid change is kept. Changes with
                     // errors are always skipped.
-                    if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi3D)
+                    if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
                     {
                         if (action.EstTousLesEcrans || action.NumerosEcrans.Contains(MainForm.ActiveProject.CurrentWall))
                         {
@@ -1315,7 +1315,7 @@ namespace KRea.DrawingLibrary
 
             //Les couches de terrain actif
             List<Soil> listeCouches;
-            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
+            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 listeCouches = donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Gauche, lastPhase, true, true, true, true, false, false, true);
                 listeCouches.AddRange(donneesProjet.ParentProject.DonneesProjet1.GetGeometrieSol(EnumCoteParoi.Droite, lastPhase, true, true, true, true, false, false, true));
@@ -1753,7 +1753,7 @@ namespace KRea.DrawingLibrary
             _ctx._xMin = -_ctx._xMax;
             ChercheMaxLargeursSurchargesToDraw(resetValues);
             // This horizontal surcharge widening is not applied in a 3D project.
-            if (_ctx.CurrentProject.ProjectOptions.TypeProjet != EnumTypeProjet.Paroi3D)
+            if (_ctx.CurrentProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D)
             {
                 if (_ctx._ActionsSurchargeToDraw != null && _ctx._ActionsSurchargeToDraw.Count > 0)
                 {
@@ -1915,7 +1915,7 @@ namespace KRea.DrawingLibrary
                 // In the two-wall project the frame must hold both walls. Wall 1 resets the
                 // extents, wall 2 extends them, and only then are the lists for the data actually
                 // drawn built.
-                if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
+                if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     InitDrawingObjects(donneesProjet.ParentProject.DonneesProjet1, true);
                     GetArea(donneesProjet.ParentProject.DonneesProjet1, true);
@@ -1968,7 +1968,7 @@ namespace KRea.DrawingLibrary
                 }
                 else
                 {
-                    if (MainForm.ActiveProject != null && MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
+                    if (MainForm.ActiveProject != null && MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                     {
                         marginXGauche = (_ctx.Ecran == EnumEcran.Ecran1 ? marginXGauche : MarginXMinimal);
                         marginXDroit = (_ctx.Ecran == EnumEcran.Ecran1 ? MarginXMinimal : marginXDroit);
@@ -2191,7 +2191,7 @@ namespace KRea.DrawingLibrary
 
             // In the two-wall project the seismic arrows are skipped for wall 1, so they appear
             // only once.
-            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2 &&
+            if (donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran &&
                 donneesProjet.Equals(donneesProjet.ParentProject.DonneesProjet1))
             {
                 return;
@@ -2239,12 +2239,12 @@ namespace KRea.DrawingLibrary
 
             float y = _ctx._yMin - offsetY;
 
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Paroi1PlusParoi2)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.DoubleEcran)
             {
                 // 3D projects label the sides Interior and Exterior, and other projects Left and
                 // Right. The two-wall project shows the screen name instead, one step further
                 // down.
-                bool isParoi3D = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi3D;
+                bool isParoi3D = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D;
                 string labelGauche = isParoi3D ? EnumLabelCoteApplicationToDraw.Interieur.LocalizedString() : EnumLabelCoteApplicationToDraw.Gauche.LocalizedString();
                 string labelDroite = isParoi3D ? EnumLabelCoteApplicationToDraw.Exterieur.LocalizedString() : EnumLabelCoteApplicationToDraw.Droite.LocalizedString();
 
@@ -2255,7 +2255,7 @@ namespace KRea.DrawingLibrary
                 _ctx._LabelsToDraw.Add(new LabelToDraw(labelDroite, pRight, System.Drawing.SystemColors.InfoText, StringAlignment.Near, StringAlignment.Center));
             }
 
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi1PlusParoi2)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 y -= offsetY;
                 _ctx._LabelsToDraw.Add(new LabelToDraw(_ctx.Ecran.LocalizedString(), new PointF(0, y), System.Drawing.SystemColors.InfoText, StringAlignment.Center, StringAlignment.Center));
@@ -2561,7 +2561,7 @@ namespace KRea.DrawingLibrary
             DonneesProjet donneesProjet = action.ParentPhase.ParentPhasage.ParentDonneesProjet;
             // In a 3D project the soil geometry and the backfill base are taken for the displayed
             // wall. Index 0 is used otherwise.
-            int activeIndex = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi3D ? donneesProjet.ParentProject.CurrentWall : 0;
+            int activeIndex = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D ? donneesProjet.ParentProject.CurrentWall : 0;
 
             List<Soil> geometrieSol = donneesProjet.GetGeometrieSol(action.CoteApplication,
                                                                     action.ParentPhase.ParentPhasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex],

@@ -15,7 +15,7 @@ namespace KRea.Files
             if (typeProjet == EnumTypeProjet.SimpleEcran || typeProjet == EnumTypeProjet.DoubleEcran)
                 return new K0Codec.K0Encoder();
             // Projects of any other type are rejected rather than encoded with a wrong codec.
-            if (typeProjet == EnumTypeProjet.Type3D)
+            if (typeProjet == EnumTypeProjet.Projet3D)
                 return new Project3DCodec.K1Encoder();
             throw new NotImplementedException("Type de projet inconnu");
         }
@@ -27,7 +27,7 @@ namespace KRea.Files
             // matching format.
             if (typeProjet == EnumTypeProjet.SimpleEcran || typeProjet == EnumTypeProjet.DoubleEcran)
                 return new K0Codec.K0Decoder();
-            if (typeProjet == EnumTypeProjet.Type3D)
+            if (typeProjet == EnumTypeProjet.Projet3D)
                 return new Project3DCodec.Res3DDecoder();
             throw new NotImplementedException("Type de projet inconnu");
         }

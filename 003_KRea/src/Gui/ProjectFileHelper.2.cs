@@ -76,7 +76,7 @@ namespace KRea.Gui
             {
                 // Projects with a 3D massif use their own result decoder, and no envelopes are
                 // built for them.
-                if (Project.ActiveProject.ProjectOptions.TypeProjet != DonneesInitiales.EnumTypeProjet.AVEC_MASSIF_3D)
+                if (Project.ActiveProject.ProjectOptions.TypeProjet != DonneesInitiales.EnumTypeProjet.Projet3D)
                 {
                     IResultDecoder resultDecoder = EncoderHelper.ProjectDecoder(Project.ActiveProject);
                     bool chargementResultatOK = resultDecoder.ChargeResultatsProjet(Project.ActiveProject);

@@ -156,7 +156,7 @@ namespace KRea.Gui
         private static void ExecuteTasksAfterProjectLoad() {
             CheckSelectedPilesInProject();
 
-            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Ecran2) {
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran) {
                 // Tries the second-wall licence only for a logged-in user who does not hold it
                 // yet; on failure the project still opens with a warning.
                 if ((!ProtectionHelper.Protection.IsLoggedInDoubleRideau) && ProtectionHelper.Protection.IsLoggedIn) {

@@ -118,7 +118,7 @@ namespace KRea.PrintingLibrary
 
             // The cast below is only done for double-wall projects. For this type, ProjectOptions
             // must be a ProjectOptionsDoubleEcran, or the cast throws.
-            if (ProjectManager.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleParoi)
+            if (ProjectManager.ActiveProject.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran)
             {
                 drawingRectangle = new Rectangle(colCenter2X, line4X, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
                 ToolsPrinting.DrawString(e, Localizer["TitreOptionsForm.Control.txtDistance", LocalizedGroup.Print], drawingRectangle, FontsConfigPrinting.DataHeaderFont, SformatsConfigPrinting.DefaultStringFormat, Padding.Empty, null, null);

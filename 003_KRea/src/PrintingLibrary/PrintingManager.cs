@@ -120,7 +120,7 @@ internal class PrintingManager
 
     private  void PrintDonnees(List<PrintDocument> documents)
     {
-        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Simple || PrintOptions.ParametresEcran1)
+        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran || PrintOptions.ParametresEcran1)
         {
             if (PrintOptions.DonneesProjet)
             {
@@ -147,7 +147,7 @@ internal class PrintingManager
             }
         }
 
-        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran2)
+        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran2)
         {
             if (PrintOptions.DonneesProjet)
             {
@@ -211,7 +211,7 @@ internal class PrintingManager
         {
             // Both walls count only for a composite project with both walls selected. Only then
             // can a single grouped chart replace the per-wall charts.
-            var isBothDataScreens = ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran1 && PrintOptions.ParametresEcran2;
+            var isBothDataScreens = ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran1 && PrintOptions.ParametresEcran2;
             if (lpi.IsGraphiqueSelectionne)
             {
                 if (isBothDataScreens && PrintOptions.GroupedGraphic)
@@ -220,19 +220,19 @@ internal class PrintingManager
                 {
                     // A simple project always prints the first wall whatever ParametresEcran1
                     // says. The second wall needs a composite project and its own flag.
-                    if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Simple|| PrintOptions.ParametresEcran1)
-                        PrintGraphique(documents, lpi, Project.EnumEcran.Ecran1, ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite, false, PrintOptions.LimitPressureAsked);
-                    if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran2)
+                    if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran|| PrintOptions.ParametresEcran1)
+                        PrintGraphique(documents, lpi, Project.EnumEcran.Ecran1, ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran, false, PrintOptions.LimitPressureAsked);
+                    if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran2)
                         PrintGraphique(documents, lpi, Project.EnumEcran.Ecran2, true, false, PrintOptions.LimitPressureAsked);
                 }
             }
 
             if (lpi.IsTableauSelectionne)
             {
-                if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Simple|| PrintOptions.ParametresEcran1)
+                if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran|| PrintOptions.ParametresEcran1)
                     PrintTableau(documents, lpi, Project.EnumEcran.Ecran1);
 
-                if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran2)
+                if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran2)
                     PrintTableau(documents, lpi, Project.EnumEcran.Ecran2);
             }
         }
@@ -337,7 +337,7 @@ internal class PrintingManager
     {
         if (PrintOptions.SyntheseResultats)
         {
-            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Simple|| PrintOptions.ParametresEcran1)
+            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran|| PrintOptions.ParametresEcran1)
             {
                 //Crée le document de la synthèse
                 var synthese = new KReaPrintSynthese(PrintOptions.TypeResultat, Project.EnumEcran.Ecran1);
@@ -346,7 +346,7 @@ internal class PrintingManager
                 documents.Add(synthese);
             }
 
-            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran2)
+            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran2)
             {
                 //Crée le document de la synthèse
                 var synthese = new KReaPrintSynthese(PrintOptions.TypeResultat, Project.EnumEcran.Ecran2);
@@ -364,7 +364,7 @@ internal class PrintingManager
         var nombreEnveloppes = PrintOptions.TypeResultat == EnumTypeAffichage.ELS ? 
             ProjectToPrint.DonneesProjet1.Phasage.ResultatsEnveloppesELS.Count : 
             ProjectToPrint.DonneesProjet1.Phasage.ResultatsEnveloppesELU.Count;
-        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Simple|| PrintOptions.ParametresEcran1)
+        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran|| PrintOptions.ParametresEcran1)
         {
             for (var i = 0; i < nombreEnveloppes; i++)
             {
@@ -378,7 +378,7 @@ internal class PrintingManager
             }
         }
 
-        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran2)
+        if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran2)
         {
             for (var i = 0; i < nombreEnveloppes; i++)
             {
@@ -397,13 +397,13 @@ internal class PrintingManager
         // checks are requested.
         if (PrintOptions.TypeResultat != EnumTypeAffichage.ELS && PrintOptions.Verifications)
         {
-            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Simple|| PrintOptions.ParametresEcran1)
+            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.SimpleEcran|| PrintOptions.ParametresEcran1)
             {
                 var verification = new KreaPrintVerif(PrintOptions.DefaultButee, PrintOptions.EquilibreVertical, PrintOptions.VerificationMiverix,Project.EnumEcran.Ecran1);
                     documents.Add(verification);
 
             }
-            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.Composite && PrintOptions.ParametresEcran2)
+            if (ProjectToPrint.ProjectOptions.TypeProjet == ProjectOptions.EnumTypeProjet.DoubleEcran && PrintOptions.ParametresEcran2)
             {
                 var verification = new KreaPrintVerif(PrintOptions.DefaultButee, PrintOptions.EquilibreVertical, PrintOptions.VerificationMiverix,Project.EnumEcran.Ecran2);
 

@@ -24,7 +24,7 @@ class SoilLayersRenderer {
 		yMin.Value = Helpers.GetValueForDrawing(yMin);
 		// Only SheetPilingAlone projects use the current wall index; other project types use wall
 		// 0. The same index is passed for both sides.
-		int iWallSelectedGauche = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.SheetPilingAlone ? donneesProjet.ParentProject.CurrentWall : 0;
+		int iWallSelectedGauche = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D ? donneesProjet.ParentProject.CurrentWall : 0;
 		List<Soil> soilsGauche = donneesProjet.GetGeometrieSol(EnumCoteParoi.Gauche, selectedPhase, true, false, true, false, false, false, true, iWallSelectedGauche);
 		for (int i = 0; i < soilsGauche.Count; i++) {
 			// Each layer's base is the top of the layer below it. The last layer extends down to

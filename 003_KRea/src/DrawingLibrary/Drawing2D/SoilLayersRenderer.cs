@@ -26,7 +26,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             yMin.Value = Helpers.GetValueForDrawing(yMin);
             // Only diaphragm projects use the project's current wall. Other project types always
             // query wall 0.
-            int currentWall = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Diaphragme ? donneesProjet.ParentProject.CurrentWall : 0;
+            int currentWall = donneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D ? donneesProjet.ParentProject.CurrentWall : 0;
 
             List<Soil> listOfCurrentSoilsForActionInFrontWall = donneesProjet.GetGeometrieSol(EnumCoteParoi.Gauche,
                                                                                                 selectedPhase,

@@ -42,7 +42,7 @@ namespace KRea.Files.K0Codec
 
             // The second wall's phase list stays null for a single-wall project, so every read of
             // it below has to sit behind a DOUBLE_MUR check.
-            _isDoubleWall = project.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DOUBLE_MUR;
+            _isDoubleWall = project.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DoubleEcran;
             _firstWallPhases = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
             _secondWallPhases = _isDoubleWall ? project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy() : null;
 
@@ -278,7 +278,7 @@ namespace KRea.Files.K0Codec
                 var nbActionsMonde = ActionHelper.GetAllActionsOfType(project.DonneesProjet1.Phasage, typeAction, true).Count;
                 // The second wall's actions go into the same count line, so the engine sees one
                 // total for both walls. FORCE_COMPL is left out of this count.
-                if (project.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DOUBLE_MUR && typeAction != EnumActions.FORCE_COMPL)
+                if (project.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DoubleEcran && typeAction != EnumActions.FORCE_COMPL)
                 {
                     // Phase numbers index both walls' ordered lists, so the second wall must have
                     // at least as many phases as the first.
@@ -291,7 +291,7 @@ namespace KRea.Files.K0Codec
                 linesToWrite.Add(nbActionsMur1.ToString());
 
                 WriteListeActionk02(project.ProjectOptions.CombinaisonsDeCharges, typeAction, listeActions, 0, comb);
-                if (project.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DOUBLE_MUR)
+                if (project.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DoubleEcran)
                     WriteListeActionk02(project.ProjectOptions.CombinaisonsDeCharges, typeAction, listeActionsMur2, nbActionsMonde, comb);
             }
             catch (Exception ex)

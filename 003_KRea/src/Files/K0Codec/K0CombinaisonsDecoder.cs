@@ -35,7 +35,7 @@ namespace KRea.Files.K0Codec
     {
       _project = projet;
 
-      _isDoubleWall = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
+      _isDoubleWall = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
       _firstWallPhases = _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
       _secondWallPhases = _isDoubleWall ? _project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy() : null;
     }
@@ -124,7 +124,7 @@ namespace KRea.Files.K0Codec
       {
         res.CalculeMinMax();
       }
-      if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+      if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
       {
         foreach (ResultatsELS res in result.ResultatEcran2.ResultatsELS)
         {
@@ -186,7 +186,7 @@ namespace KRea.Files.K0Codec
               }
               // On a double wall the convergence results are read once, from wall 1, and the same
               // values are copied onto wall 2.
-              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
               {
                 resultComb.ResultatEcran2.ResultatsELS[indexCombinaison].NbIterations = resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].NbIterations;
                 resultComb.ResultatEcran2.ResultatsELS[indexCombinaison].AConverge = resultComb.ResultatEcran1.ResultatsELS[indexCombinaison].AConverge;
@@ -220,7 +220,7 @@ namespace KRea.Files.K0Codec
         {
           result.ResultatEcran1.ResultatsELU.Add(new ResultatsELUMISS());
         }
-        if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+        if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
           if (_secondWallPhases[phase.IndexInOrderedPhaseList].EcranConsole)
           {
@@ -263,7 +263,7 @@ namespace KRea.Files.K0Codec
         res.CalculeMinMax();
         res.UpdateMinMaxValeurCalcul();
       }
-      if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+      if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
       {
         foreach (ResultatsELU res in result.ResultatEcran2.ResultatsELU)
         {
@@ -279,7 +279,7 @@ namespace KRea.Files.K0Codec
       // matched by position in the list.
       if (_estBinaire)
       {
-        bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
+        bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
         int indexCombinaison = -1;
         foreach (int numPhase in listePhasesCombinaisons)
         {
@@ -397,7 +397,7 @@ namespace KRea.Files.K0Codec
           {
             // Skips the header: 4 bytes, plus 4 more on a double wall.
             readerBin.BaseStream.Seek(4, SeekOrigin.Begin);
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
               readerBin.BaseStream.Seek(4, SeekOrigin.Current);
             }
@@ -671,7 +671,7 @@ namespace KRea.Files.K0Codec
             {
               indexPhaseAnalysee++;
               SerializableDictionary<KReaAction, ResultatsEffortsAncrage> ancrages1 = result.ResultatEcran1.ResultatsELU[indexPhaseAnalysee].ResultatsEffortsAncrages;
-              SerializableDictionary<KReaAction, ResultatsEffortsAncrage> ancrages2 = (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_SIMPLE) ? null : result.ResultatEcran2.ResultatsELU[indexPhaseAnalysee].ResultatsEffortsAncrages;
+              SerializableDictionary<KReaAction, ResultatsEffortsAncrage> ancrages2 = (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) ? null : result.ResultatEcran2.ResultatsELU[indexPhaseAnalysee].ResultatsEffortsAncrages;
 
               // The binary anchor reader reads phases in list order; ancrages2 is null on a single
               // wall.
@@ -759,7 +759,7 @@ namespace KRea.Files.K0Codec
               EnumCoteParoi coteButee = result.ResultatEcran1.ResultatsELS[index].CoteButee;
               Phase phase = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
               readerBin.ChargeResultatsELU_ChargeTableauxok061(phase, resELU, coteButee, 1, numPhase);
-              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
               {
                 phase = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                 resELU = result.ResultatEcran2.ResultatsELU[index];
@@ -817,7 +817,7 @@ namespace KRea.Files.K0Codec
               resELU = result.ResultatEcran1.ResultatsELU[index];
               Phase phase = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
               readerBin.ChargeResultatsELU_ChargeTableauxok081(phase, resELU, 1, numPhase);
-              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
               {
                 phase = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                 resELU = result.ResultatEcran2.ResultatsELU[index];
@@ -877,7 +877,7 @@ namespace KRea.Files.K0Codec
               resELU = result.ResultatEcran1.ResultatsELU[index];
               Phase phase = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
               readerBin.ChargeResultatsELU_ChargeTableauxok071(phase, resELU, 1, numPhase);
-              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE)
+              if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
               {
                 phase = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                 resELU = result.ResultatEcran2.ResultatsELU[index];
@@ -934,7 +934,7 @@ namespace KRea.Files.K0Codec
         {
           using (BinaryReader readerBin = new BinaryReader(ms))
           {
-            bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
+            bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
             foreach (int numPhase in listePhasesCombinaisons)
             {
               index++;
@@ -990,7 +990,7 @@ namespace KRea.Files.K0Codec
         if (_estBinaire)
         {
           int indexPhaseAnalysee = -1;
-          bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
+          bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
           using (BinaryReader readerBin = new BinaryReader(ms))
           {
             foreach (int phase in listePhasesCombinaisons)
@@ -1062,7 +1062,7 @@ namespace KRea.Files.K0Codec
         ms.Position = 0;
         using (BinaryReader readerBin = new BinaryReader(ms, Encoding.UTF8, true))
         {
-          bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.PAROI_DOUBLE;
+          bool isDouble = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
           readerBin.BaseStream.Seek(0, SeekOrigin.Begin);
           // Reads the leading Int16 pairs of file.ok011. A double wall has one more leading pair
           // than a single wall, so the pair compared below is the third pair on a double wall and

@@ -30,7 +30,7 @@ namespace KRea.Files.K0Codec
       public void Encode(Project projet, string outputFile)
       {
          _project = projet;
-         _isDoubleWall = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleParoi;
+         _isDoubleWall = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
          _firstWallPhases = _project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
          // This is null for a single wall, so it may be read only when _isDoubleWall is true.
          _secondWallPhases = _isDoubleWall ? _project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy() : null;
@@ -267,7 +267,7 @@ namespace KRea.Files.K0Codec
             // 7.
             int firstWallActionTotalCount = ActionHelper.GetAllActionsOfType(_project.DonneesProjet1.Phasage, typeAction, true).Count;
 
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleParoi && typeAction != EnumActions.ACTION_SURFACE)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && typeAction != EnumActions.ACTION_SURFACE)
             {
                secondWallTypeList = ActionHelper.GetListeDesActionsDuType(_secondWallPhases[numPhase], typeAction);
                totalLines += secondWallTypeList.Count;
@@ -278,7 +278,7 @@ namespace KRea.Files.K0Codec
             _linesToWrite.Add(totalLines.ToString());
 
             WriteListeActionk02(_project.ProjectOptions.CombinaisonsDeCharges, typeAction, firstWallTypeList, 0, comb);
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleParoi)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                WriteListeActionk02(_project.ProjectOptions.CombinaisonsDeCharges, typeAction, secondWallTypeList, firstWallActionTotalCount, comb);
          }
          catch (Exception ex)

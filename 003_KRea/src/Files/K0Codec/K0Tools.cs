@@ -172,7 +172,7 @@ namespace KRea.Files.K0Codec
                 {
                     // Circular projects store two walls per phase, each in a 134-byte element.
                     // Example: circle, phase 2, wall 2 starts at 2*134*1 + 134 = 402.
-                    int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Cercle ? 2 : 1;
+                    int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran ? 2 : 1;
                     long eltsize = 134;
                     long start = nbEcran * eltsize * (numeroPhase - 1) + (numEcran - (1)) * eltsize;
                     b.BaseStream.Seek(start, SeekOrigin.Begin);//go to level zero
@@ -216,7 +216,7 @@ namespace KRea.Files.K0Codec
                 var calculNormal = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeF;
                 if (calculNormal)
                 {
-                    int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Cercle ? 2 : 1;
+                    int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran ? 2 : 1;
                     long eltsize = 134;
                     long start = nbEcran * eltsize * (numeroPhase - 1) + (numEcran - (1)) * eltsize;
                     b.BaseStream.Seek(start, SeekOrigin.Begin);//go to level zero
@@ -264,7 +264,7 @@ namespace KRea.Files.K0Codec
                 // The side must be set before choosing which columns to copy below: A and C belong
                 // to the left side, B and D to the right.
                 dest.CoteButee = cotebutee;
-                int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Cercle ? 2 : 1;
+                int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran ? 2 : 1;
                 long start = nbEcran * eltsize * (numeroPhase - 1) + (numEcran - (1)) * eltsize;
                 b.BaseStream.Seek(start, SeekOrigin.Begin);//go to level zero
                 var rPhase = b.ReadInt16();

@@ -26,7 +26,7 @@ namespace KRea.Files.K0Codec
         private k0CombinaisonsDecoder(Project projet, string fileToload)
         {            
             project = projet;
-            _isDoubleWall = project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
+            _isDoubleWall = project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
             _firstWallPhases = project.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
             _secondWallPhases = _isDoubleWall ? project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy() : null;
         }
@@ -108,7 +108,7 @@ namespace KRea.Files.K0Codec
             // Min and max are computed only after tables, synthesis and anchor forces are all
             // loaded, since they read from all three.
             foreach (ResultatsELS r in result.resultatEcran1.ResultatsELS) r.CalculeMinMax();
-            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 foreach (ResultatsELS r in result.resultatEcran2.ResultatsELS) r.CalculeMinMax();
         }
 
@@ -166,7 +166,7 @@ namespace KRea.Files.K0Codec
                             }
                             // The second wall shares the iteration count and convergence of the
                             // first, as the file holds one line per phase for both walls.
-                            if (this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+                            if (this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 resultComb.resultatEcran2.ResultatsELS[indexCombinaison].NbIterations = resultComb.resultatEcran1.ResultatsELS[indexCombinaison].NbIterations;
                                 resultComb.resultatEcran2.ResultatsELS[indexCombinaison].AConverge = resultComb.resultatEcran1.ResultatsELS[indexCombinaison].AConverge;
@@ -193,7 +193,7 @@ namespace KRea.Files.K0Codec
             {
                 if (_firstWallPhases[phase.IndexInOrderedPhaseList].EcranConsole) result.resultatEcran1.ResultatsELU.Add(new ResultatsELUMEL());
                 else result.resultatEcran1.ResultatsELU.Add(new ResultatsELUMISS());
-                if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+                if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     if (_secondWallPhases[phase.IndexInOrderedPhaseList].EcranConsole) result.resultatEcran2.ResultatsELU.Add(new ResultatsELUMEL());
                     else result.resultatEcran2.ResultatsELU.Add(new ResultatsELUMISS());
@@ -222,7 +222,7 @@ namespace KRea.Files.K0Codec
                 // Min and max are computed after every ELU file has been read.
                 r.UpdateMinMaxValeurCalcul();
             }
-            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 foreach (ResultatsELU r in result.resultatEcran2.ResultatsELU)
                 {
                     r.CalculeMinMax();
@@ -236,7 +236,7 @@ namespace KRea.Files.K0Codec
             // beforehand, wall 1 then wall 2.
             if (estBinaire)
             {
-                bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
+                bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
                 int index = -1;
                 foreach (int numPhase in listePhasesCombinaisons)
                 {
@@ -325,7 +325,7 @@ namespace KRea.Files.K0Codec
                         // Skips a 4-byte header per wall: 4 bytes for a single wall, 8 for a
                         // double wall.
                         reader.BaseStream.Seek(4, SeekOrigin.Begin);
-                        if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN) reader.BaseStream.Seek(4, SeekOrigin.Current);
+                        if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran) reader.BaseStream.Seek(4, SeekOrigin.Current);
                         while (reader.BaseStream.Position < reader.BaseStream.Length)
                         {
                             // Each record starts with four Int16: phase, wall, beam number and
@@ -570,7 +570,7 @@ namespace KRea.Files.K0Codec
                             index++;
                            
                             SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico1 = result.resultatEcran1.ResultatsELU[index].ResultatsEffortsAncrages;
-                            SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico2 = project.ProjectOptions.TypeProjet == EnumTypeProjet.ECRAN_SIMPLE
+                            SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico2 = project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran
                                 ? null : result.resultatEcran2.ResultatsELU[index].ResultatsEffortsAncrages;
                             k0Tools.ReadBinaryPhaseok1525(reader1, this.project, dico1, dico2, numPhase, phaseMere.HideELS );
                         }
@@ -651,7 +651,7 @@ namespace KRea.Files.K0Codec
                             EnumCoteParoi coteActive = result.resultatEcran1.ResultatsELS[index].coteButee;
                             Phase phaseCourante = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
                             k0Tools.ChargeResultatsELU_ChargeTableauxok061(reader, phaseCourante, res, coteActive, 1, numPhase);
-                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 phaseCourante = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                                 res = result.resultatEcran2.ResultatsELU[index];
@@ -705,7 +705,7 @@ namespace KRea.Files.K0Codec
                             res = result.resultatEcran1.ResultatsELU[index];
                             Phase phaseCourante = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
                             k0Tools.ChargeResultatsELU_ChargeTableauxok081(reader, phaseCourante, res,1, numPhase);
-                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 phaseCourante = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                                 res = result.resultatEcran2.ResultatsELU[index];
@@ -759,7 +759,7 @@ namespace KRea.Files.K0Codec
                             res = result.resultatEcran1.ResultatsELU[index];
                             Phase phaseCourante = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
                             k0Tools.ChargeResultatsELU_ChargeTableauxok071(reader, phaseCourante,  res, 1,  numPhase);
-                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+                            if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 phaseCourante = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                                 res = result.resultatEcran2.ResultatsELU[index];
@@ -815,7 +815,7 @@ namespace KRea.Files.K0Codec
                 {
                     using (var reader = new BinaryReader(ms))
                     {
-                        bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
+                        bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
                         foreach (int numPhase in listePhasesCombinaisons)
                         {
                             index++;
@@ -866,7 +866,7 @@ namespace KRea.Files.K0Codec
                 if (estBinaire)
                 {
                     int index = -1;
-                    bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
+                    bool isDouble = project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
                     using (var reader1 = new BinaryReader(ms))
                     {
                         foreach (int numPhase in listePhasesCombinaisons)
@@ -936,7 +936,7 @@ namespace KRea.Files.K0Codec
                 ms.Position = 0;
                 using (BinaryReader reader = new BinaryReader(ms, Encoding.UTF8, true))
                 {
-                    bool isDouble = this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN;
+                    bool isDouble = this.project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
                     reader.BaseStream.Seek(0, SeekOrigin.Begin);
                     int n = reader.ReadInt16();
                     int m = reader.ReadInt16();

@@ -90,7 +90,7 @@ public class V5ScriptCodec : IV5ScriptDecoderState
       script.Add("");
 
     // 1.5) 3D structure data
-    if (project.ProjectOptions.TypeProjet == EnumTypeProjet.AnalyseTridimensionnelle)
+    if (project.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
     {
       script.AddRange(CodecUtility.GetCodec(this, CodecUtility.Structure3DInstruction, project).Encode(this, project));
       script.AddRange(CodecUtility.GetCodec(this, CodecUtility.LayerInstruction, project).Encode(this, project));
@@ -210,7 +210,7 @@ public class V5ScriptCodec : IV5ScriptDecoderState
 
     if (is3D)
     {
-      project.ProjectOptions.TypeProjet = EnumTypeProjet.AnalyseTridimensionnelle;
+      project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
       project.Structure3D ??= new Structure3D();
     }
 

@@ -143,7 +143,7 @@ namespace KRea.Gui.ActionPanels
         {
             // Hidden only when thermal effects are on and the project is a wall-footway
             // intersection; with no active project or options, the field stays visible.
-            if (Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true && Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.WallFootwayIntersection)
+            if (Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true && Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D)
             {
                 txtTemperature.Visible = false;
             }

@@ -223,7 +223,7 @@ namespace KRea.Gui.Forms
 
             // In DoubleNappeReport projects the section list comes from the 3D structure's EI
             // values; other project types read the sections of the initial phase instead.
-            if (Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.DoubleNappeReport)
+            if (Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D)
             {
                 var sections = Project.ActiveProject.Structure3D?.GetEIValuesForSchmittAssistant();
                 bool hasSections = sections != null && sections.Count > 0;
@@ -268,7 +268,7 @@ namespace KRea.Gui.Forms
 
                 // For a DoubleNappe project opened without explicit data, the second sheet's
                 // initial-phase sections are appended, so both sheets' sections are offered.
-                if (_CurrentDonneesProjet == null && Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleNappe)
+                if (_CurrentDonneesProjet == null && Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                     sections.AddRange(ProjectHelper.GetListeSectionAtPhase(Project.ActiveProject.DonneesProjet2.Phasage.InitialPhase));
 
                 // With no sections the combo and its label are hidden rather than shown empty.

@@ -130,7 +130,7 @@ namespace KRea.Gui.Forms
         private void AfficheMasqueControl()
         {
             // Copying geometry only makes sense for a wall project, which has two sides.
-            btnCopyGeometry.Visible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Ecran;
+            btnCopyGeometry.Visible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
 
             gbxBehaviorPanel.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
             ctlColBehavior.Visible = Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU;
@@ -138,7 +138,7 @@ namespace KRea.Gui.Forms
             // The vertical reaction, vertical limit pressure, tip stiffness, tip limit load and
             // uplift check box apply to foundation projects only; the validation label is shown
             // for every other type.
-            bool bFondation = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Fondation;
+            bool bFondation = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D;
             txtCoefficientReactionVertical.Visible = bFondation;
             txtPressionVerticalLimite.Visible = bFondation;
             txtRaideurPointe.Visible = bFondation;
@@ -217,7 +217,7 @@ namespace KRea.Gui.Forms
         private void InitPanel()
         {
             GuiTools.CreateComboBoxFromEnum(typeof(EnumSoilBehavior), this.cmbBehavior, null, null);
-            this.tabSelectionEcran.Visible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Ecran;
+            this.tabSelectionEcran.Visible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
 
             Tools.SubscribeSinkToSource<ViewModel>(this, this.viewModel);
         }

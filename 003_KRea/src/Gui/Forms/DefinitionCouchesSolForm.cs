@@ -179,7 +179,7 @@ namespace KRea.Gui.Forms
       LoadDataFromSoil(viewModel.AssistantSolEnCours.soilToEdit, false);
       // The validity icons are shown only for plug projects, which have two walls. Index 0 marks a
       // valid wall and index 1 an invalid one.
-      if (ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Bouchon)
+      if (ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DoubleEcran)
       {
         // Each wall is checked on its own, so the tab icons show which wall still has errors.
         tabSelectionEcran.TabPages[0].ImageIndex = viewModel.IsValidEcran(EnumEcran.Ecran1) ? 0 : 1;
@@ -235,7 +235,7 @@ namespace KRea.Gui.Forms
 
         // The vertical and tip parameters exist only for pile projects; for other project types
         // these fields are not read.
-        if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Pieu)
+        if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
         {
           sol.CoefficientReactionVertical.SaveInputValue(txtCoefficientReactionVertical.Text);
           sol.PressionLimiteVerticale.SaveInputValue(txtPressionVerticalLimite.Text);
@@ -410,7 +410,7 @@ namespace KRea.Gui.Forms
     {
       // On a plug project, the first validate from wall 1 only switches to wall 2. The dialog
       // closes only after validating from the second wall.
-      if (ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Bouchon && tabSelectionEcran.SelectedTabPageIndex == 0)
+      if (ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.DoubleEcran && tabSelectionEcran.SelectedTabPageIndex == 0)
         tabSelectionEcran.SelectedTabPageIndex = 1;
       else
       {

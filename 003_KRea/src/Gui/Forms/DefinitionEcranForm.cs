@@ -44,13 +44,13 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
     {
         InitializeComponent();
         _projet = projet;
-        tabSelectionEcran.Visible = _projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne;
+        tabSelectionEcran.Visible = _projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
         _IsOpenedForNewProject = isOpenedForNewProject;
         _IsOpenedFromActions = isOpenedFromActions;
         // Both walls are copied before anything binds to them. _CurrentDonneesEcran must point at
         // one of these copies, because every edit goes through it.
         _TempDonneesEcran1.CopyFrom(_projet.DonneesProjet1.ProprietesEcran);
-        if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne)
+        if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             _TempDonneesEcran2.CopyFrom(_projet.DonneesProjet2.ProprietesEcran);
         AddValueUpdatedHandler(this, ValueUpdatedEvent);
         GuiTools.CreateRadioGroupFacteurBetaD(ctlValeurBetaD);
@@ -80,7 +80,7 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
     public void GetResult(Project projet)
     {
         projet.DonneesProjet1.ProprietesEcran.CopyFrom(_TempDonneesEcran1);
-        if (projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne)
+        if (projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             projet.DonneesProjet2.ProprietesEcran.CopyFrom(_TempDonneesEcran2);
     }
 
@@ -209,7 +209,7 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
         ctlColEcranRigidite.Visible = _CurrentDonneesEcran.EnceinteCylindrique;
         ctlColEcranRayon.Visible = _CurrentDonneesEcran.EnceinteCylindrique;
 
-        btnCopyGeometry.Visible = _projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne;
+        btnCopyGeometry.Visible = _projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
         kReaParoiContinuePanel.UpdateFromEnceinteCylindrique(chkEnceinteCylindrique.Checked);
 
         // Both labels show the same wall-head level, CoteTeteEcran. Only one of them is visible in
@@ -243,7 +243,7 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
         // The refresh is skipped while a grid row edit is being committed. See OnEditedRow.
         if (_allowGridRefresh)
             ctlEcranListControl.RefreshDataSource();
-        if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne)
+        if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
             // Image 0 is ValidationOk and image 1 is ValidationKo, in the order of
             // validationImageCollection. Both tabs are checked, not just the current one.
@@ -327,7 +327,7 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
     {
         // On a two-wall project, the first click from tab 1 moves to tab 2 instead of validating.
         // This makes the user see the second wall before the dialog can close.
-        if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne && tabSelectionEcran.SelectedTabPageIndex == 0)
+        if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && tabSelectionEcran.SelectedTabPageIndex == 0)
         {
             tabSelectionEcran.SelectedTabPageIndex = 1;
 
@@ -338,7 +338,7 @@ public partial class DefinitionEcranForm : DialogForm, IEventSink<ProprietesEcra
             // failure the dialog stays open and redraws with the error markers.
             OnSaveToData(_CurrentDonneesEcran);
             bool result = _TempDonneesEcran1.CheckIntegrity();
-            if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.ProjetEcaranLigne)
+            if (_projet.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 result = result && _TempDonneesEcran2.CheckIntegrity();
             if (result)
             {

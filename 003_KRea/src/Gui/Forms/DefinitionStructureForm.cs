@@ -115,7 +115,7 @@ public partial class DefinitionStructureForm : DialogForm, IEventSink<Structure3
         // Thermal inputs count only when the 3D thermal option is on and the project type is
         // ThermalCoupled; a missing project or options counts as off.
         var hasThermalEffects = Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true
-                                && Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.ThermalCoupled;
+                                && Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D;
 
         if (!hasThermalEffects)
         {

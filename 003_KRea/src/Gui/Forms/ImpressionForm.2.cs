@@ -346,7 +346,7 @@ public partial class ImpressionForm : DialogForm
 
     private void InitDoubleWallItems()
     {
-        if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleWall)
+        if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
             choixDoubleEcranPanel.Visible = true;
             chkGrouperGraphique.Visible = true;
@@ -365,7 +365,7 @@ public partial class ImpressionForm : DialogForm
 
     private void UpdateLibelleEnveloppes()
     {
-        if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleWall)
+        if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
             // Appends the wall name to the caption; this runs once per Load, so the captions hold
             // the wall names only as long as Load is not raised again.

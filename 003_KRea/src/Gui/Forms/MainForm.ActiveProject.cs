@@ -366,7 +366,7 @@ namespace KRea.Gui.Forms
                     ActiveProject.AssistantTassementParameter = new KReaBusinessLibrary.Assistants.Tassement.AssistantTassementParameter();
                 }
                 // The last flag is true only when the project type is Phase.
-                using (KRea.Gui.Forms.AssistantTassement.AssistantTassementForm dialog = new KRea.Gui.Forms.AssistantTassement.AssistantTassementForm(ActiveProject.AssistantTassementParameter, ActiveProject.DonneesProjet1.Phasage, ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Phase, null))
+                using (KRea.Gui.Forms.AssistantTassement.AssistantTassementForm dialog = new KRea.Gui.Forms.AssistantTassement.AssistantTassementForm(ActiveProject.AssistantTassementParameter, ActiveProject.DonneesProjet1.Phasage, ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran, null))
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {

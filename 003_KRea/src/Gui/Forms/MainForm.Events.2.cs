@@ -306,7 +306,7 @@ public partial class MainForm : BaseForm
 
             // Double-wall 3D projects use their own print dialog, which does not take the print
             // options built above.
-            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.EnuTypeDoubleParois3D)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
             {
                 using var impression3dForm = new Impression3DForm();
                 impression3dForm.ShowDialog();
@@ -361,7 +361,7 @@ public partial class MainForm : BaseForm
             titreOptionsForm.GetResults();
             if (Project.ActiveProject.ProjectOptions.TypeProjet != oldTypeProjet)
             {
-                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.EnuTypeDoubleParois)
+                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     SwitchTypeProjectToDouble();
                 }
@@ -544,7 +544,7 @@ public partial class MainForm : BaseForm
             // Changing the soil layers invalidates the MEL coefficients. They are reset on screen
             // 1, and also on screen 2 for double-wall projects.
             Project.ActiveProject.DonneesProjet1.Phasage.ResetCoefficientsMEL();
-            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.EnuTypeDoubleParois)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 Project.ActiveProject.DonneesProjet2.Phasage.ResetCoefficientsMEL();
 
             // The selected action's panel is rebuilt so it reflects the new soils. The
@@ -650,7 +650,7 @@ public partial class MainForm : BaseForm
             // For double-wall 3D projects, if the selected phase has no 3D results, the first
             // phase in hierarchy order that has them is shown. If none has any, a message is shown
             // instead.
-            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.EnuTypeDoubleParois3D)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
             {
                 var branches = Project.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
                 int index = Project.ActiveProject.SelectedPhaseIndex;

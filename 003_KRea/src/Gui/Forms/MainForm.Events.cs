@@ -280,7 +280,7 @@ namespace KRea.Gui.Forms
                 printOptions.InitFromProject(ActiveProject);
 
                 // 3D projects use their own print dialog, which takes no print options.
-                if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Type3D)
+                if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
                 {
                     using var imp = new Impression3DForm();
                     imp.ShowDialog();
@@ -339,7 +339,7 @@ namespace KRea.Gui.Forms
                     // the file holding the previous type is not overwritten.
                     if (ActiveProject.ProjectOptions.TypeProjet != oldTypeProjet)
                     {
-                        if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Type2D)
+                        if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                         {
                             SwitchTypeProjectToDouble();
                         }
@@ -524,7 +524,7 @@ namespace KRea.Gui.Forms
                     // Changing soil layers resets the MEL coefficients of the phasing. Screen 2
                     // data is touched only for 2D projects.
                     ActiveProject.DonneesProjet1.Phasage.ResetCoefficientsMEL();
-                    if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Type2D)
+                    if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                     {
                         ActiveProject.DonneesProjet2.Phasage.ResetCoefficientsMEL();
                     }
@@ -630,7 +630,7 @@ namespace KRea.Gui.Forms
             {
                 // For 3D projects the selected phase is preferred. If it has no 3D results, the
                 // first phase that does is shown instead. If none has any, only a message appears.
-                if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Type3D)
+                if (ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
                 {
                     var phases = ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy();
                     int index = ActiveProject.SelectedPhaseIndex;

@@ -266,7 +266,7 @@ namespace KRea.Gui.Forms
 
             // For the specific project type, the screen-definition item is hidden and the
             // structure-definition item is shown. For other types it is the other way round.
-            bool manau = ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Spécifique;
+            bool manau = ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D;
 
             iDonneesDefinitionEcran.Visibility = manau ? BarItemVisibility.Never : BarItemVisibility.Always;
             iDonneesDefinitionStructure.Visibility = manau ? BarItemVisibility.Always : BarItemVisibility.Never;

@@ -386,7 +386,7 @@ namespace KRea.Gui.Forms
         {
             // For 3D projects, the 2D table is swapped for the 3D anchoring table, and the Miverix,
             // resistance and characteristic-ULS options stay visible but disabled.
-            var is3d = _tempOptionsSource.TypeProjet == EnumTypeProjet.Project3d;
+            var is3d = _tempOptionsSource.TypeProjet == EnumTypeProjet.Projet3D;
 
             tableOptions2d.Visible = !is3d;
             tableOptions3d.Visible = is3d;

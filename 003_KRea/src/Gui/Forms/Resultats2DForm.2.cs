@@ -246,7 +246,7 @@ namespace KRea.Gui.Forms
         private void AfficheMasqueControls(XtraTabPage page, bool isTabPhase = false, bool isTabEnveloppe = false)
         {
             // The option panel is hidden only on the data tab of a single-wall project.
-            optionAffichagePanel.Visible = page != ctlDonneesTab || Project.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.EcranSeul;
+            optionAffichagePanel.Visible = page != ctlDonneesTab || Project.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.SimpleEcran;
 
             gbxEffortsAncrages.Visible = isTabPhase;
 
@@ -476,7 +476,7 @@ namespace KRea.Gui.Forms
             {
                 resultatFormMenu.ChoixElsEtEluEnabled = false;
 
-                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.EcranSeul)
+                if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
                 {
                     // A single-wall project passes null for the second wall.
                     synthesisResult.Init(SynthesisResultsFormaterFactory.GetSynthesisResultsFormater(_donneesProjet, resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELU), null);

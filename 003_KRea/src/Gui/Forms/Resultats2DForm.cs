@@ -121,7 +121,7 @@ public partial class Resultats2DForm : BaseForm
             using var form = new AssistantTassementForm(project.AssistantTassementParameter ??=
                                                             new AssistantTassementParameter(),
                                                         project.DonneesProjet1.Phasage,
-                                                        project.ProjectOptions.TypeProjet == EnumTypeProjet.Tunnel,
+                                                        project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran,
                                                         GetSelectedPhase());
             if (form.ShowDialog() == DialogResult.OK)
             {
@@ -225,7 +225,7 @@ public partial class Resultats2DForm : BaseForm
 
     private void AfficheMasqueControls(XtraTabPage page, bool isTabPhase = false, bool isTabEnveloppe = false)
     {
-        optionAffichagePanel.Visible = page != ctlDonneesTab || MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.ShoringTreatment;
+        optionAffichagePanel.Visible = page != ctlDonneesTab || MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.SimpleEcran;
         gbxEffortsAncrages.Visible = isTabPhase;
         resultatFormMenu.SelectGraphTabVisible = isTabEnveloppe || isTabPhase;
         resultatFormMenu.ExportBoutonVisible = (isTabEnveloppe || isTabPhase) && resultatFormMenu.TableWanted;
@@ -239,7 +239,7 @@ public partial class Resultats2DForm : BaseForm
         envGraphiquesPanel.Visible = resultatFormMenu.ChartWanted;
         graphicResultsPanel.SetRapportButeeVisible(resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELS);
 
-        resultatFormMenu.WallSelectionVisible = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Tunnel
+        resultatFormMenu.WallSelectionVisible = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran
                                                 && page != ctlSyntheseTab
                                                 && !isTabEnveloppe;
 
@@ -283,7 +283,7 @@ public partial class Resultats2DForm : BaseForm
 
     private void UpdateTableSize()
     {
-        if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Tunnel)
+        if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
             ctlDonneesListControl.Location = new System.Drawing.Point(0, 69);
             ctlDonneesListControl.Height = ctlDonneesListControl.Height - 69;
@@ -416,7 +416,7 @@ public partial class Resultats2DForm : BaseForm
         if (resultatsTabs.SelectedTabPage == ctlSyntheseTab)
         {
             resultatFormMenu.ChoixElsEtEluEnabled = false;
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ShoringTreatment)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
             {
                 synthesisResult.Init(SynthesisResultsFormaterFactory.GetSynthesisResultsFormater(_donneesProjet, resultatFormMenu.ChoixElsElu == EnumTypeAffichage.ELU), null);
             }
@@ -552,7 +552,7 @@ public partial class Resultats2DForm : BaseForm
             }
 
             indexEcranDansTableauEnveloppe = 0;
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Tunnel)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 if (MainForm.ActiveProject.DonneesProjet2.Phasage.ResultatsEnveloppesELS.Count > 0 && MainForm.ActiveProject.PhasesCount > FirstEnveloppeTabNumero)
                 {
@@ -607,7 +607,7 @@ public partial class Resultats2DForm : BaseForm
     {
         var extension = string.Empty;
 
-        if (typeProjet == EnumTypeProjet.Tunnel)
+        if (typeProjet == EnumTypeProjet.DoubleEcran)
         {
             var complement = ecran switch
             {

@@ -318,7 +318,7 @@ namespace KRea.Gui.Forms
             }
 
             // 3D projects hide the calculation step, so it is neither read nor validated.
-            if (this.TypeProjet != EnumTypeProjet.TroisiemeDimension)
+            if (this.TypeProjet != EnumTypeProjet.Projet3D)
             {
                 _tempOptionsSource.PasCalcul.SaveInputValue(txtPasDeCalcul.Text);
                 tempData = DataHelper.CheckDataFormat(_tempOptionsSource.PasCalcul);
@@ -469,7 +469,7 @@ namespace KRea.Gui.Forms
             temp = DataHelper.CheckDataFormat(opt.NbIterationParPhase);
             opt.NbIterationParPhase.CopyFrom(temp);
 
-            if (this.TypeProjet != EnumTypeProjet.TroisiemeDimension)
+            if (this.TypeProjet != EnumTypeProjet.Projet3D)
             {
                 opt.PasCalcul.SaveInputValue(txtPasDeCalcul.Text);
                 temp = DataHelper.CheckDataFormat(opt.PasCalcul);
@@ -726,14 +726,14 @@ namespace KRea.Gui.Forms
 
             pbxEcranDouble.Image = (TypeProjet == EnumTypeProjet.DoubleEcran) ? Resources.TitreOptions_EcranDoubleActif : Resources.TitreOptions_EcranDouble;
             pbxEcranSimple.Image = (TypeProjet == EnumTypeProjet.SimpleEcran) ? Resources.TitreOptions_EcranSimpleActif : Resources.TitreOptions_EcranSimple;
-            pbxEcran3D.Image = (TypeProjet == EnumTypeProjet.TroisiemeDimension) ? Resources.TitreOptions_Ecran3DActif : Resources.TitreOptions_Ecran3D;
+            pbxEcran3D.Image = (TypeProjet == EnumTypeProjet.Projet3D) ? Resources.TitreOptions_Ecran3DActif : Resources.TitreOptions_Ecran3D;
 
 
             // For an existing project, 3D and the 2D types cannot be exchanged. For a new project
             // every type stays selectable.
             if (!this.IsOpenedForNewProject)
             {
-                if (TypeProjet == EnumTypeProjet.TroisiemeDimension)
+                if (TypeProjet == EnumTypeProjet.Projet3D)
                 {
                     pbxEcranDouble.Enabled = false;
                     pbxEcranSimple.Enabled = false;
@@ -747,7 +747,7 @@ namespace KRea.Gui.Forms
             // Double screen, 3D and limit-state checks need the complete licence. With only the LT
             // licence logged in, an upgrade is attempted and a message is shown if it fails,
             // without blocking the choice. Any other combination logs the complete licence out.
-            if (TypeProjet == EnumTypeProjet.DoubleEcran || TypeProjet == EnumTypeProjet.TroisiemeDimension || this.chkEffectuerVerificationsElu.Checked)
+            if (TypeProjet == EnumTypeProjet.DoubleEcran || TypeProjet == EnumTypeProjet.Projet3D || this.chkEffectuerVerificationsElu.Checked)
             {
                 if (!Protection.ProtectionHelper.Protection.IsLoggedInComplete && Protection.ProtectionHelper.Protection.IsLoggedInLT)
                 {
@@ -768,7 +768,7 @@ namespace KRea.Gui.Forms
 
             lblWarningVerificationELUCharges.Visible = chkEffectuerVerificationsElu.Checked && !IsOpenedForNewProject;
 
-            bool IsTDMSelected = (TypeProjet == EnumTypeProjet.TroisiemeDimension);
+            bool IsTDMSelected = (TypeProjet == EnumTypeProjet.Projet3D);
 
             txtPasDeCalcul.Visible = !IsTDMSelected;
             chkThermalEffects.Visible = IsTDMSelected;
@@ -903,7 +903,7 @@ namespace KRea.Gui.Forms
 
         private void PbxEcran3D_click(object sender, EventArgs e)
         {
-            TypeProjet = EnumTypeProjet.TroisiemeDimension;
+            TypeProjet = EnumTypeProjet.Projet3D;
             _tempOptionsSource.PrecisionGeometrie.Value = 0.01;
 
             UpdatePanel();

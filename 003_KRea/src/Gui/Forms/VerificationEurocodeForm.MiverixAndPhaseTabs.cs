@@ -77,7 +77,7 @@ namespace KRea.Gui.Forms
                         {
                             // F1 projects pick the figure by the selected wall. Other project
                             // types pick it by the passive side of the results.
-                            if(Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.F1)
+                            if(Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 pbxMiverix.Image = ((EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran1 ? Resources.Figure_DR_Miverix_SurfacePlane_Ecran1 : Resources.Figure_DR_Miverix_SurfacePlane_Ecran2);
 
@@ -90,7 +90,7 @@ namespace KRea.Gui.Forms
                         }
                         else
                         {
-                            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.F1)
+                            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 pbxMiverix.Image = (EnumEcran)ctlEcran.SelectedItem == EnumEcran.Ecran1 ? Resources.Figure_DR_Miverix_Spirale_Ecran1 : Resources.Figure_DR_Miverix_Spirale_Ecran2;
                             }

@@ -419,7 +419,7 @@ namespace KRea.Gui.Forms
         private void AfficheMasqueControls()
         {
             #region controles généraux
-            gbxEcran.Visible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Paroi;
+            gbxEcran.Visible = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
 
             // The combination list is shown only when combinations exist for the phase and the
             // user chose combination results rather than phase results.

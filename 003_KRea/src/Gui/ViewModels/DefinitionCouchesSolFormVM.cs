@@ -72,7 +72,7 @@ namespace KRea.Gui.ViewModels
             BeginEdit();
 
             // Standalone projects always work on wall 1, whatever selectedWall says.
-            if (projet.ProjectOptions.TypeProjet == EnumTypeProjet.Autonome)
+            if (projet.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran)
             {
                 EcranEnCours = Project.EnumEcran.Ecran1;
             }
@@ -256,7 +256,7 @@ namespace KRea.Gui.ViewModels
             Soil fauxSoil;
             EnumTypeProjet typeProjet = _donneesProjetEcran1.ParentProject.ProjectOptions.TypeProjet;
 
-            if (typeProjet == EnumTypeProjet.Autonome)
+            if (typeProjet == EnumTypeProjet.SimpleEcran)
             {
                 bool valideSoilEcran1 = _donneesProjetEcran1.CheckIntegrity(out fauxSoil);
                 if (fauxSoil != null)
@@ -267,7 +267,7 @@ namespace KRea.Gui.ViewModels
                 return valideSoilEcran1;
             }
 
-            if (typeProjet == EnumTypeProjet.RideauSimple)
+            if (typeProjet == EnumTypeProjet.SimpleEcran)
             {
                 // Vérification de l'écran actif
                 if (ecran == Project.EnumEcran.Ecran1)

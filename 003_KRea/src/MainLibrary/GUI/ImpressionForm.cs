@@ -437,7 +437,7 @@ namespace KRea.MainLibrary.GUI
             List<LineToPrintWizard> resultsAncrage;
 
             // On a one-wall project the wall checkboxes are hidden, so wall 1 is always included.
-            if ((Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.UnEcran) ||
+            if ((Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran) ||
                 chkEcran1.Checked)
             {
                 if (chkDonnees.Checked)
@@ -551,7 +551,7 @@ namespace KRea.MainLibrary.GUI
                     {
                         // On a one-wall project the chkEcran1 state is ignored and wall 1 is
                         // always printed.
-                        if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.UnEcran ||
+                        if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ||
                                     chkEcran1.Checked)
                             PrintGraphique(documents, docRes01, i, EnumEcran.Ecran1, Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran, printGroupedCharts);
                         if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran &&
@@ -564,7 +564,7 @@ namespace KRea.MainLibrary.GUI
                     isTabelau = (bool)ctlGridPhase.GetRowCellValue(currentRow, ctlColTableaux);
                 if (isTabelau)
                 {
-                    if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.UnEcran ||
+                    if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ||
                             chkEcran1.Checked)
                         PrintTableau(documents, docResTab01, i, EnumEcran.Ecran1);
                     if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran &&
@@ -616,7 +616,7 @@ namespace KRea.MainLibrary.GUI
             if (chkSyntheseResultat.Checked)
             {
                 //Synthese répétant pour chaque phase les données du chargement: lagunes,longueurs etc..
-                if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.UnEcran ||
+                if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ||
                     chkEcran1.Checked)
                 {
                     docSynth01 = new KReaPrintSynthese((EnumTypeVerification)ctlResultatRadio.SelectedItem, EnumEcran.Ecran1);
@@ -644,7 +644,7 @@ namespace KRea.MainLibrary.GUI
 
             //Envelopes
             //Envelops pour Elu
-            if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.UnEcran ||
+            if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ||
                 chkEcran1.Checked)
             {
                 nbEnveloppes = ((EnumTypeVerification)ctlResultatRadio.SelectedItem == EnumTypeVerification.ELS)
@@ -707,7 +707,7 @@ namespace KRea.MainLibrary.GUI
             // reuse the same local variable, and the list keeps each document.
             if (((EnumTypeVerification)ctlResultatRadio.SelectedItem == EnumTypeVerification.ELU) && chkVerifications.Checked)
             {
-                if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.UnEcran ||
+                if (Program.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ||
                         chkEcran1.Checked)
                 {
                     docVerif = new KreaPrintVerif(chkDefautButee.Checked, chkEquilibreVertical.Checked, chkMiverix.Checked, EnumEcran.Ecran1);

@@ -126,7 +126,7 @@ namespace KRea.PrintingLibrary.Documents
             // Because the resource key is built from the EnumEcran name, each value needs a
             // matching "KReaPrintTemplate.LblEntete2.<name>" entry. Derived classes must set
             // _CurrentEcran before passing doubleEcran.
-            string nextScreen = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.EcranAcoustique & doubleEcran ? Project.Localizer[$"KReaPrintTemplate.LblEntete2.{_CurrentEcran}", LocalizedGroup.KReaPrintTemplate] : string.Empty;
+            string nextScreen = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran & doubleEcran ? Project.Localizer[$"KReaPrintTemplate.LblEntete2.{_CurrentEcran}", LocalizedGroup.KReaPrintTemplate] : string.Empty;
             string projectTitle = $"{MainForm.ActiveProject.ProjectOptions.TitreProjet.ToUpperInvariant()} {nextScreen}";
             projectTitle = projectTitle.AddTab();
             projectTitle = ToolsPrinting.TruncateString(e, projectTitle, _correctedCartouche.Width - width, FontsConfigPrinting.HeaderFont, nextScreen.Length);

@@ -144,7 +144,7 @@ namespace KRea.PrintingLibrary.Documents
                                                      ConfigPrinting.VersionHeight / 2);
 
             // Titre du projet
-            string lblEntete2 = ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.TunnelXY && doubleEcran ?
+            string lblEntete2 = ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && doubleEcran ?
                                     Project.Localizer[string.Format("KReaPrintTemplate.LblEntete2.{0}", _CurrentEcran), LocalizedGroup.Printing] : string.Empty;
             string lblEntete2withAdditionalInfos = ExtensionMethods.addTab(string.Format("{0} {1}", ActiveProject.ProjectOptions.TitreProjet.ToUpperInvariant(), lblEntete2), 1);
             // Unlike the case number, this passes the length of the screen suffix to the

@@ -55,12 +55,12 @@ namespace KRea.PrintingLibrary.Factories
     {
       // A full wall has a single screen, so screen 1 is printed for it whatever the screen 1
       // option says; screen 2 exists only for the partition type.
-      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_PLEIN || _options.ParametresEcran1)
+      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
       {
         AddDataDocumentsForScreen(documents, EnumEcran.Ecran1, _project.DonneesProjet1, out _, out _, out _);
       }
 
-      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON && _options.ParametresEcran2)
+      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
       {
         AddDataDocumentsForScreen(documents, EnumEcran.Ecran2, _project.DonneesProjet2, out _, out _, out _);
       }
@@ -147,7 +147,7 @@ namespace KRea.PrintingLibrary.Factories
       {
         // True only for a partition project with both screens selected, which is the only case
         // where grouped charts can be used.
-        bool deuxEcransDemandes = _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON
+        bool deuxEcransDemandes = _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran
           && _options.ParametresEcran1 && _options.ParametresEcran2;
 
         if (item.IsGraphiqueSelectionne)
@@ -175,12 +175,12 @@ namespace KRea.PrintingLibrary.Factories
       else
       {
         // Screen 1 graphics
-        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_PLEIN || _options.ParametresEcran1)
+        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
           CreateGraphicDocumentsForScreen(documents, item, EnumEcran.Ecran1,
-            _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON);
+            _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran);
 
         // Screen 2 graphics
-        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON && _options.ParametresEcran2)
+        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
           CreateGraphicDocumentsForScreen(documents, item, EnumEcran.Ecran2, true);
       }
     }
@@ -191,11 +191,11 @@ namespace KRea.PrintingLibrary.Factories
     private void AddTableDocuments(List<PrintDocument> documents, PrintOptions.LigneParametrageImpressionParPhase item)
     {
       // Screen 1 tables
-      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_PLEIN || _options.ParametresEcran1)
+      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
         CreateTableDocument(documents, item, EnumEcran.Ecran1);
 
       // Screen 2 tables
-      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON && _options.ParametresEcran2)
+      if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
         CreateTableDocument(documents, item, EnumEcran.Ecran2);
     }
 
@@ -228,13 +228,13 @@ namespace KRea.PrintingLibrary.Factories
     {
       if (_options.SyntheseResultats)
       {
-        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_PLEIN || _options.ParametresEcran1)
+        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
         {
           var kReaPrintSynthese = new KReaPrintSynthese(_options.TypeResultat, EnumEcran.Ecran1);
           documents.Add(kReaPrintSynthese);
         }
 
-        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON && _options.ParametresEcran2)
+        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
         {
           var kReaPrintSynthese = new KReaPrintSynthese(_options.TypeResultat, EnumEcran.Ecran2);
           documents.Add(kReaPrintSynthese);
@@ -255,11 +255,11 @@ namespace KRea.PrintingLibrary.Factories
 
       // Screen 1 envelopes
       AddEnvelopeDocumentsForScreen(documents, nbEnveloppes, EnumEcran.Ecran1, _options.LignesParametrageImpressionEnveloppes,
-        _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_PLEIN || _options.ParametresEcran1);
+        _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.SimpleEcran || _options.ParametresEcran1);
 
       // Screen 2 envelopes
       AddEnvelopeDocumentsForScreen(documents, nbEnveloppes, EnumEcran.Ecran2, _options.LignesParametrageImpressionEnveloppesEcran2,
-        _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON && _options.ParametresEcran2);
+        _project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran && _options.ParametresEcran2);
     }
 
     /// <summary>
@@ -297,14 +297,14 @@ namespace KRea.PrintingLibrary.Factories
       if (_options.TypeResultat != EnumTypeAffichage.ELS && _options.Verifications)
       {
         // Screen 1 verification
-        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_PLEIN || _options.ParametresEcran1)
+        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
         {
           var kreaPrintVerif = new KreaPrintVerif(_options.DefaultButee, _options.EquilibreVertical, _options.VerificationMiverix, EnumEcran.Ecran1);
           documents.Add(kreaPrintVerif);
         }
 
         // Screen 2 verification
-        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.TEREAU_CLOISON && _options.ParametresEcran2)
+        if (_project.ProjectOptions.TypeProjet == DonneesInitiales.EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
         {
           var kreaPrintVerif = new KreaPrintVerif(_options.DefaultButee, _options.EquilibreVertical, _options.VerificationMiverix, EnumEcran.Ecran2);
           documents.Add(kreaPrintVerif);

@@ -49,14 +49,14 @@ namespace KRea.PrintingLibrary.Factories
         private void AddDataDocuments(List<PrintDocument> documents)
         {
             // Ecran 1 data
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SansBerlinois || _options.ParametresEcran1)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
             {
                 AddDataDocumentsForScreen(documents, EnumEcran.Ecran1, _project.DonneesProjet1,
                     out var resultsEcran1Sol, out var resultsEcran1Ecran, out var resultsEcran1Ancrage);
             }
 
             // Ecran 2 data
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu && _options.ParametresEcran2)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
             {
                 AddDataDocumentsForScreen(documents, EnumEcran.Ecran2, _project.DonneesProjet2,
                     out var resultsEcran2Sol, out var resultsEcran2Ecran, out var resultsEcran2Ancrage);
@@ -131,7 +131,7 @@ namespace KRea.PrintingLibrary.Factories
             {
                 // Both screens count as requested only for a supported Berlin-type wall with both
                 // screen options on. Only then can graphs be grouped.
-                var deuxEcransDemandes = _project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu
+                var deuxEcransDemandes = _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran
                     && _options.ParametresEcran1 && _options.ParametresEcran2;
 
                 if (item.IsGraphiqueSelectionne)
@@ -159,13 +159,13 @@ namespace KRea.PrintingLibrary.Factories
             }
             else
             {
-                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SansBerlinois || _options.ParametresEcran1)
+                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
                 {
                     CreateGraphicDocumentsForScreen(documents, item, EnumEcran.Ecran1,
-                        _project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu);
+                        _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran);
                 }
 
-                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu && _options.ParametresEcran2)
+                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
                 {
                     CreateGraphicDocumentsForScreen(documents, item, EnumEcran.Ecran2, true);
                 }
@@ -174,12 +174,12 @@ namespace KRea.PrintingLibrary.Factories
 
         private void AddTableDocuments(List<PrintDocument> documents, PrintOptions.LigneParametrageImpressionParPhase item)
         {
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SansBerlinois || _options.ParametresEcran1)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
             {
                 CreateTableDocument(documents, item, EnumEcran.Ecran1);
             }
 
-            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu && _options.ParametresEcran2)
+            if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
             {
                 CreateTableDocument(documents, item, EnumEcran.Ecran2);
             }
@@ -212,13 +212,13 @@ namespace KRea.PrintingLibrary.Factories
         {
             if (_options.SyntheseResultats)
             {
-                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SansBerlinois || _options.ParametresEcran1)
+                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
                 {
                     var synthese1 = new KReaPrintSynthese(_options.TypeResultat, EnumEcran.Ecran1);
                     documents.Add(synthese1);
                 }
 
-                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu && _options.ParametresEcran2)
+                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
                 {
                     var synthese2 = new KReaPrintSynthese(_options.TypeResultat, EnumEcran.Ecran2);
                     documents.Add(synthese2);
@@ -236,12 +236,12 @@ namespace KRea.PrintingLibrary.Factories
             // Process Ecran 1 envelopes
             AddEnvelopeDocumentsForScreen(documents, nbEnveloppes, EnumEcran.Ecran1,
                 _options.LignesParametrageImpressionEnveloppes,
-                _project.ProjectOptions.TypeProjet == EnumTypeProjet.SansBerlinois || _options.ParametresEcran1);
+                _project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran || _options.ParametresEcran1);
 
             // Process Ecran 2 envelopes
             AddEnvelopeDocumentsForScreen(documents, nbEnveloppes, EnumEcran.Ecran2,
                 _options.LignesParametrageImpressionEnveloppesEcran2,
-                _project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu && _options.ParametresEcran2);
+                _project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && _options.ParametresEcran2);
         }
 
         private void AddEnvelopeDocumentsForScreen(List<PrintDocument> documents, int nbEnveloppes,
@@ -275,14 +275,14 @@ namespace KRea.PrintingLibrary.Factories
             // Checks are never printed for ELS results, whatever the Verifications option says.
             if (_options.TypeResultat != EnumTypeAffichage.ELS && _options.Verifications)
             {
-                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SansBerlinois || _options.ParametresEcran1)
+                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran || _options.ParametresEcran1)
                 {
                     var verif1 = new KreaPrintVerif(_options.DefaultButee, _options.EquilibreVertical,
                         _options.VerificationMiverix, EnumEcran.Ecran1);
                     documents.Add(verif1);
                 }
 
-                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.BerlinoisSoutenu && _options.ParametresEcran2)
+                if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && _options.ParametresEcran2)
                 {
                     var verif2 = new KreaPrintVerif(_options.DefaultButee, _options.EquilibreVertical,
                         _options.VerificationMiverix, EnumEcran.Ecran2);

@@ -98,7 +98,7 @@ namespace KRea.Services.ProjectCreation
             // Any project type other than SoilNailDoubleWall, or no active project at all,
             // triggers a full licence logout; a SoilNailDoubleWall project keeps its licence
             // session.
-            if (Project.ActiveProject == null || Project.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.SoilNailDoubleWall)
+            if (Project.ActiveProject == null || Project.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.SimpleEcran)
             {
                 Protection.ProtectionHelper.Protection.LogOutComplete();
             }

@@ -62,7 +62,7 @@ namespace KRea.Services.ProjectCreation
         {
             // Only SoilNailWall3D projects go through the 3D structure form; every other type goes
             // straight to the first soil layers.
-            CurrentState = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SoilNailWall3D
+            CurrentState = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D
                 ? ProjectCreationState.Structure3D
                 : ProjectCreationState.SoilLayers1;
             
@@ -88,7 +88,7 @@ namespace KRea.Services.ProjectCreation
             {
                 // A 3D project is complete after one soil layer set; other types still need their
                 // screen sections.
-                CurrentState = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SoilNailWall3D
+                CurrentState = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D
                     ? ProjectCreationState.Completed
                     : ProjectCreationState.ScreenSections;
                 
@@ -97,7 +97,7 @@ namespace KRea.Services.ProjectCreation
 
             // Going back from the soil layers returns to the previous step of the path: the 3D
             // form for 3D projects, the options form otherwise.
-            CurrentState = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SoilNailWall3D
+            CurrentState = Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D
                 ? ProjectCreationState.Structure3D
                 : ProjectCreationState.Initial;
             

@@ -119,7 +119,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
             // Without 3D thermal effects in a 3D screen project, a new or removed strut gets 20
             // and 1e-05 so later steps still see numbers; a modification keeps the inherited pair.
-            if (!((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) && Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Ecran3D) && TypeActivation != EnumActiverDesactiver.Modifier)
+            if (!((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) && Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D) && TypeActivation != EnumActiverDesactiver.Modifier)
             {
                 Temperature.Value = 20d;
                 CoefficientDilatationThermiqueLineique.Value = 1e-05;
@@ -325,7 +325,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
                             }
                         }
 
-                        if ((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) && (Project.ActiveProject?.ProjectOptions?.TypeProjet ?? default(EnumTypeProjet)) == EnumTypeProjet.Ecran3D)
+                        if ((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) && (Project.ActiveProject?.ProjectOptions?.TypeProjet ?? default(EnumTypeProjet)) == EnumTypeProjet.Projet3D)
                         {
                             results.Add("\t" + (localizer[$"KreaPrintSynthPhas.{this.GetType().Name}.Temperature", LocalizedGroup.Controls] ?? "T") + " = " + this.Temperature.DisplayValueAndUnit);
                             results.Add("\t" + (localizer[$"KreaPrintSynthPhas.{this.GetType().Name}.CoefficientDilatationThermiqueLineique", LocalizedGroup.Controls] ?? "α") + " = " + this.CoefficientDilatationThermiqueLineique.DisplayValueAndUnit);
@@ -358,7 +358,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
 
                         // Unlike activation, the coefficient is not printed because a modification
                         // cannot change it.
-                        if ((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) && (Project.ActiveProject?.ProjectOptions?.TypeProjet ?? default(EnumTypeProjet)) == EnumTypeProjet.Ecran3D)
+                        if ((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) && (Project.ActiveProject?.ProjectOptions?.TypeProjet ?? default(EnumTypeProjet)) == EnumTypeProjet.Projet3D)
                         {
                             results.Add("\t" + (localizer[$"KreaPrintSynthPhas.{this.GetType().Name}.Temperature", LocalizedGroup.Controls] ?? "T") + " = " + this.Temperature.DisplayValueAndUnit);
                         }
@@ -522,8 +522,8 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             }
 
             if ((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false)
-                && (Project.ActiveProject?.ProjectOptions?.TypeProjet ?? EnumTypeProjet.Ecran2DFruitEnTerre)
-                        == EnumTypeProjet.Ecran3D)
+                && (Project.ActiveProject?.ProjectOptions?.TypeProjet ?? EnumTypeProjet.SimpleEcran)
+                        == EnumTypeProjet.Projet3D)
             {
                 results.Add("\t\tT = " + this.ButonAction.Temperature.DisplayValueAndUnit);
                 results.Add("\t\tα = " + this.ButonAction.CoefficientDilatationThermiqueLineique.DisplayValueAndUnit);

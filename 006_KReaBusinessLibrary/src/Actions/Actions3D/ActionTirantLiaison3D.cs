@@ -121,7 +121,7 @@ namespace KReaBusinessLibrary.Actions.Actions3D
             // coefficient are forced to 20 and 0.00001 on every check, so user values for them
             // only survive when both options hold.
             if (!(Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true &&
-                  Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Ecran3D))
+                  Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D))
             {
                 Temperature.Value = 20;
                 CoefficientDilatationThermiqueLineique.Value = 0.00001;

@@ -60,7 +60,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             EnumCoteParoi coteApplication = ctx.Ecran == EnumEcran.Ecran1 ? EnumCoteParoi.Droite : EnumCoteParoi.Gauche;
 
             // si paroi en déblais, on le fait du coté butons normalement
-            if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Deblais)
+            if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 coteApplication = EnumCoteParoi.Gauche;
 
             // Butons side is drawn to the left (negative x), the other side to the right, so every

@@ -57,7 +57,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                     ? EnumCoteParoi.Droite
                     : EnumCoteParoi.Gauche;
                 // Tunnel projects always draw it on the left, whichever screen is shown.
-                if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Tunnel)
+                if (actionDalleToDraw.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     coteParoi = EnumCoteParoi.Gauche;
                 }

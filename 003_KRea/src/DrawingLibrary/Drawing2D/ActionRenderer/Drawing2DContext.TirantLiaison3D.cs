@@ -71,7 +71,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             }
 
             var isEcran1 = _ctx.Ecran == EnumEcran.Ecran1;
-            var isPileType = _ctx.CurrentProject.ProjectOptions.TypeProjet == EnumTypeProjet.Pile;
+            var isPileType = _ctx.CurrentProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran;
 
             // Récupération des deux niveaux convertis pour l’affichage
             // Si l'ancrage est pour l'écran 1, le niveau à l'écran 1 est le niveau d'ancrage 1 (et inversement pour l'écran 2)

@@ -52,7 +52,7 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
             // Levels are swapped so that the near level is always that of the wall currently
             // shown.
             var screen1 = ctx.Ecran == EnumEcran.Ecran1;
-            var is2PointsFixity = ctx.CurrentProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.EcranSoutienSimple;
+            var is2PointsFixity = ctx.CurrentProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.SimpleEcran;
             var verticalPositionScreen1 = (float)Helpers.GetValueForDrawing(screen1
                 ? actionAncrageLiaisonToDraw.NiveauAncrageEcran1
                 : actionAncrageLiaisonToDraw.NiveauAncrageEcran2);

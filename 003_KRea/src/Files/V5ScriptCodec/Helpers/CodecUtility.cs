@@ -96,7 +96,7 @@ namespace KRea.Files.V5ScriptCodec.Helpers
 
             // Without an active project, or with project options missing, this test is false and
             // 3D keywords fall through to the 2D set.
-            if (Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Type3DManuel
+            if (Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D
                 && TryFindMatchingKey(matchingInstruction3DCodec.Keys, instrUpper, out var key3D))
             {
                 // A phase index of -1 means no stage has been opened yet. After a stage keyword,
@@ -134,7 +134,7 @@ namespace KRea.Files.V5ScriptCodec.Helpers
         /// </summary>
         public static IV5ScriptCodec GetActionCodec(EnumActions typeAction)
         {
-            if (Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Type3DManuel
+            if (Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D
                 && matchingAction3DCodec.TryGetValue(typeAction, out var codec3D))
                 return codec3D;
 
@@ -677,14 +677,14 @@ namespace KRea.Files.V5ScriptCodec.Helpers
             {
                 return new BoolValueCodec(
                     Project3DInstruction,
-                    (state, project) => project?.ProjectOptions?.TypeProjet == EnumTypeProjet.Type3DManuel,
+                    (state, project) => project?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D,
                     (state, project, value) => 
                     { 
                         // Missing project options make the setter do nothing instead of throwing.
                         if ( project?.ProjectOptions == null ) return;
                         if ( value )
                         {
-                            project.ProjectOptions.TypeProjet = EnumTypeProjet.Type3DManuel;
+                            project.ProjectOptions.TypeProjet = EnumTypeProjet.Projet3D;
                         }
                     },
                     defaultValue: false,

@@ -331,7 +331,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             // Thermal fields show only when thermal effects are on and the project type is
             // ButonPar3D. A missing project or missing options counts as off.
             bool useThermal = (KReaBusinessLibrary.Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false) &&
-                              (KReaBusinessLibrary.Project.ActiveProject?.ProjectOptions?.TypeProjet ?? 0) == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.ButonPar3D;
+                              (KReaBusinessLibrary.Project.ActiveProject?.ProjectOptions?.TypeProjet ?? 0) == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D;
             switch (source.TypeActivation)
             {
                 case EnumActiverDesactiver.Activer:

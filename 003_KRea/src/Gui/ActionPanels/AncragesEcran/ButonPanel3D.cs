@@ -77,7 +77,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             // Thermal inputs are editable only when the project option is on and the project type
             // is K6_3. A missing project or options object counts as off.
             bool showThermalParams = Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true &&
-                                     Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.K6_3;
+                                     Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D;
 
             #endregion
 

@@ -267,7 +267,7 @@ namespace KRea.Gui.ActionPanels.AncragesEcran
             // Thermal fields need both the 3D thermal option and a PM project. A missing project
             // or missing options gives false.
             var thermique = Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true
-                         && Project.ActiveProject?.ProjectOptions?.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.PM;
+                         && Project.ActiveProject?.ProjectOptions?.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D;
 
             switch (src.TypeActivation)
             {

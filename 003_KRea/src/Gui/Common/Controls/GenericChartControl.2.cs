@@ -33,7 +33,7 @@ namespace KRea.Gui.Common.Controls
         public async Task DrawChart(GenericChart chart, string name)
         {
             // Vérification que le mode de calcul est bien 3D à 1 plan
-            if (chart == null || string.IsNullOrEmpty(name) || Project.ActiveProject.ProjectOptions.TypeProjet != KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.TransitoireHydrauliqueDimensionnement3DCas1Plan)
+            if (chart == null || string.IsNullOrEmpty(name) || Project.ActiveProject.ProjectOptions.TypeProjet != KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D)
                 return;
 
             _chart = chart;

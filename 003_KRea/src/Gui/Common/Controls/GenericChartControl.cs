@@ -52,7 +52,7 @@ namespace KRea.Gui.Common.Controls
         {
             // Nothing is drawn or stored unless a chart and a non-empty name are given and the
             // active project is of type EC3. An early return leaves any previous chart on screen.
-            if (chart == null || string.IsNullOrEmpty(name) || MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.EC3)
+            if (chart == null || string.IsNullOrEmpty(name) || MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D)
             {
                 return;
             } 

@@ -101,7 +101,7 @@ public class ActionCreationMenu : UserControl
         Enabled = project != null;
         if (project == null) return;
 
-        var is3D = project.ProjectOptions.TypeProjet == EnumTypeProjet.Modele2_5D;
+        var is3D = project.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D;
         var removed = is3D ? new List<EnumActions>() : RemovedActions2D(project);
         // The initial phase takes no structure or anchor; in PelviRen no water, work or soil either.
         var initialPhase = !is3D && project.SelectedPhaseIndex == 0;

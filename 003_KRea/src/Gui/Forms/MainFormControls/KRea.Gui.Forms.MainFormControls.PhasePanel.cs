@@ -132,7 +132,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
             #region titre évolution
 
-            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Chantier)
+            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 chkEcranConsole.Text = Project.Localizer["MainForm.Control.chkEcranConsole", LocalizedGroup.Text];
             }
@@ -150,7 +150,7 @@ namespace KRea.Gui.Forms.MainFormControls
             // null outside ChantierProgress and is only read under that same check.
             int selectedIndex = KReaBusinessLibrary.Project.ActiveProject.SelectedPhaseIndex;
             var selectedPhase = KReaBusinessLibrary.Project.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedIndex];
-            var selectedPhase2 = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress ? KReaBusinessLibrary.Project.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedIndex] : null;
+            var selectedPhase2 = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran ? KReaBusinessLibrary.Project.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedIndex] : null;
 
             // Nom de la phase
             txtNomPhase.Text = selectedPhase.NomPhase;
@@ -195,8 +195,8 @@ namespace KRea.Gui.Forms.MainFormControls
             chkEcranConsole.Enabled = selectedPhase.CanSetEcranConsole;
 
             // Cocher la bonne case pour l'analyse de la console
-            chkEcranConsole2.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU && KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress;
-            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress)
+            chkEcranConsole2.Visible = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.EffectuerVerificationsELU && KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
+            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 chkEcranConsole2.Checked = selectedPhase2.EcranConsole;
                 chkEcranConsole2.Enabled = selectedPhase2.CanSetEcranConsole;
@@ -272,10 +272,10 @@ namespace KRea.Gui.Forms.MainFormControls
 
             // Dynamic calculation needs a project type other than Phasage and a phase that allows
             // it. In ChantierProgress, the phase on both screens must allow it.
-            bool canSetDynamique = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Phasage &&
+            bool canSetDynamique = KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D &&
                 KReaBusinessLibrary.Project.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedIndex].CanSetDynamique;
 
-            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress)
+            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 canSetDynamique = canSetDynamique && KReaBusinessLibrary.Project.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedIndex].CanSetDynamique;
 
             chkDynamique.Enabled = canSetDynamique;
@@ -309,7 +309,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
             // Screen 1 actions are drawn in black and screen 2 actions in blue, screen 1 first.
             AddActionFromDonneesProjetToList(KReaBusinessLibrary.Project.ActiveProject.DonneesProjet1, Color.Black);
-            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress)
+            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 AddActionFromDonneesProjetToList(KReaBusinessLibrary.Project.ActiveProject.DonneesProjet2, Color.Blue);
 
             ctlActionsList.SelectedIndex = -1;
@@ -340,7 +340,7 @@ namespace KRea.Gui.Forms.MainFormControls
                 string actionNameLocalized;
                 // In ChantierProgress the label is prefixed with the screen, as "Ecran - action
                 // name". The tooltip always uses the plain name.
-                if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress)
+                if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     string enumEcranText = String.Format("EnumEcran.{0}", Enum.GetName(typeof(Project.EnumEcran), enumEcran));
                     string enumEcranLocalized = KReaBusinessLibrary.Project.Localizer[enumEcranText, LocalizedGroup.Enum];
@@ -505,7 +505,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
             // In ChantierProgress the envelope flag is copied to the screen 2 phase at the same
             // index.
-            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.ChantierProgress)
+            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 var selectedPhase2 = KReaBusinessLibrary.Project.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedIndex];
                 selectedPhase2.Enveloppe = chkEnveloppe.Checked;

@@ -80,7 +80,7 @@ public class ModelAndResultsControl : UserControl, IEventSink<DrawingSettingsSou
     public void UpdateFromProject(Project project)
     {
         _project = project;
-        _isTopView = project?.ProjectOptions.TypeProjet == EnumTypeProjet.Modele2_5D;
+        _isTopView = project?.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D;
         _topView.Visible = _isTopView;
         _drawingPanel.Visible = !_isTopView;
         _drawingPanel.ShowHideDrawingArea2(project?.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran);

@@ -129,7 +129,7 @@ namespace KRea.Gui.Forms.MainFormControls
             _isUpdating = true;
 
             //break down chkEcranConsole depending on the project type
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Coupe)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 // The console caption depends on the project type: the Coupe type has its own text
                 // key.
@@ -146,7 +146,7 @@ namespace KRea.Gui.Forms.MainFormControls
             Phase phaseEcran1 = MainForm.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex];
             // phaseEcran2 is set only for sectioned projects. Every use below sits inside the same
             // project-type test.
-            Phase phaseEcran2 = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement ? MainForm.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex] : null;
+            Phase phaseEcran2 = MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran ? MainForm.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex] : null;
 
             txtNomPhase.Text = phaseEcran1.NomPhase;
 
@@ -198,15 +198,15 @@ namespace KRea.Gui.Forms.MainFormControls
 
             //add screen console option 2 to gui when cuting/sectionning needed
             //sectionnement option does not exist on other type of projects
-            chkEcranConsole2.Visible = MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU && MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement;
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement)
+            chkEcranConsole2.Visible = MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU && MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran;
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 chkEcranConsole2.Checked = phaseEcran2.EcranConsole;
                 chkEcranConsole2.Enabled = phaseEcran2.CanSetEcranConsole;
             }
 
             //update Accidental phase option
-            chkAccidental.Visible = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Generation_de_charges 
+            chkAccidental.Visible = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D 
                 && MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU && Configuration.ProgramName == Configuration.EnumProgram.KReacteur;
             chkAccidental.Checked = phaseEcran1.IsAccidental;
             // Accidental can be set only after the first phase of a branch and only when the phase
@@ -280,16 +280,16 @@ namespace KRea.Gui.Forms.MainFormControls
             int selectedPhaseIndex = MainForm.ActiveProject.SelectedPhaseIndex;
 
             //in case of KCoffrage, we must hide element; as we don't need this parameter
-            chkDynamique.Visible = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Generation_de_charges;
+            chkDynamique.Visible = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D;
 
             //met a jour si la case dynamique est activée
-            bool canSetDynamique = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Generation_de_charges
+            bool canSetDynamique = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D
                                 && MainForm.ActiveProject.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[selectedPhaseIndex].CanSetDynamique;
 
             //in case of cutting/sectionning project,
             //we must take in account the data set for both project screen
             //so if one of the project cannot be dynamic, we let the option checkbox greyed
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 // In a sectioned project the option is offered only if the phase at the same index
                 // allows it on both screens.
@@ -306,7 +306,7 @@ namespace KRea.Gui.Forms.MainFormControls
             else
             {
                 chkDynamique.Checked = false;
-                seismicInfos.Visible = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Generation_de_charges && Configuration.ProgramName == Configuration.EnumProgram.KReacteur;
+                seismicInfos.Visible = MainForm.ActiveProject.ProjectOptions.TypeProjet != EnumTypeProjet.Projet3D && Configuration.ProgramName == Configuration.EnumProgram.KReacteur;
                 seismicInfos.ToolTip = Project.Localizer["MainForm.SeismicInfo", LocalizedGroup.Messages];
 
                 // Writes to the project, not only to the checkbox: whenever the phase cannot be
@@ -331,7 +331,7 @@ namespace KRea.Gui.Forms.MainFormControls
             AddActionFromDonneesProjetToList(MainForm.ActiveProject.DonneesProjet1, Color.Black);
 
             //add actions from screen 2
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 AddActionFromDonneesProjetToList(MainForm.ActiveProject.DonneesProjet2, Color.Blue);
             }
@@ -367,7 +367,7 @@ namespace KRea.Gui.Forms.MainFormControls
                 string itemText;
 
                 //if sectionnement, we add the name of the screen for the user to see
-                if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement)
+                if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                 {
                     // Builds the localization key from the enum name. For Ecran2 it gives
                     // "EnumEcran.Ecran2".
@@ -590,7 +590,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
             //mettre à jour la valeur de enveloppe dans les données projets
             //active Enveloppe option
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Sectionnement)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 Phase phaseEcran2 = MainForm.ActiveProject.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[MainForm.ActiveProject.SelectedPhaseIndex];
                 // In a sectioned project the phase at the same index on screen 2 gets the same

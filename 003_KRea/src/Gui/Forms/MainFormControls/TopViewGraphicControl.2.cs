@@ -175,7 +175,7 @@ namespace KRea.Gui.Forms.MainFormControls
 
             // A null project or any type other than a 3D retaining wall only shows the "not
             // available" title.
-            if (project == null || project.ProjectOptions?.TypeProjet != EnumTypeProjet.Soutenement3D)
+            if (project == null || project.ProjectOptions?.TypeProjet != EnumTypeProjet.Projet3D)
             {
                 chart.ClearLine();
                 chart.SetTitle(Project.Localizer["TopViewGraphicControl.NotAvailableForProjectType", LocalizedGroup.MainFormUi]);

@@ -173,7 +173,7 @@ public class TopViewGraphicControl : UserControl
 
         // A null project, null options or any type other than 2.5D all take this branch. The chart
         // is cleared and shows a message.
-        if (project?.ProjectOptions?.TypeProjet != EnumTypeProjet.Modele2_5D)
+        if (project?.ProjectOptions?.TypeProjet != EnumTypeProjet.Projet3D)
         {
             chart.ClearLine();
             chart.SetTitle(Project.Localizer["TopViewGraphicControl.NotAvailableForProjectType"]);
@@ -648,7 +648,7 @@ public class TopViewGraphicControl : UserControl
 
     private void TopViewGraphicControl_SizeChanged(object sender, EventArgs e)
     {
-        if (_currentProject?.ProjectOptions?.TypeProjet != EnumTypeProjet.Modele2_5D)
+        if (_currentProject?.ProjectOptions?.TypeProjet != EnumTypeProjet.Projet3D)
             return;
 
         DrawTopView();

@@ -435,7 +435,7 @@ public partial class TreePhasageControl : UserControl
     // the last non-dynamic phase in hierarchy order, whatever is selected.
     if (Configuration.ProgramName == EnumProgram.KREA)
     {
-      if (Project.ActiveProject.ProjectOptions.TypeProjet != KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Armco)
+      if (Project.ActiveProject.ProjectOptions.TypeProjet != KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D)
       {
         phaseParent = phases[Project.ActiveProject.SelectedPhaseIndex];
       }

@@ -105,7 +105,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             NbActionsTodraw01 = _projets.DonneesProjet1.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
             // Wall 2 only has actions in the MursFiche project type; otherwise NbActionsTodraw02
             // stays 0.
-            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MursFiche)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 NbActionsTodraw02 = _projets.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
             }
@@ -317,7 +317,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             // heights are not used.
             string commentEcran1 = GetComments(e, Project.EnumEcran.Ecran1, out heightCommentEcran1);
             // Parois projects have a single wall, so the wall 2 comment is treated as empty.
-            string commentEcran2 = _projets.ProjectOptions.TypeProjet == EnumTypeProjet.Parois ? string.Empty : GetComments(e, Project.EnumEcran.Ecran2, out heightCommentEcran1);
+            string commentEcran2 = _projets.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ? string.Empty : GetComments(e, Project.EnumEcran.Ecran2, out heightCommentEcran1);
 
             InitNeedDisplayCommentAndCurrentEcran();
             // DrawActionTabComment returns true when the comment did not fit, so
@@ -612,7 +612,7 @@ namespace KRea.PrintingLibrary.Components.Actions
         /// </summary>
         private bool ImpressionFini(string commentEcran1, string commentEcran2)
         {
-            return (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Parois && ImpressionEcran1Fini(commentEcran1)) || (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MursFiche && ImpressionEcran2Fini(commentEcran2));
+            return (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran && ImpressionEcran1Fini(commentEcran1)) || (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran && ImpressionEcran2Fini(commentEcran2));
         }
 
         private bool ImpressionEcran2Fini(string commentEcran2)
@@ -639,7 +639,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             {
                 CurrentEcran = Project.EnumEcran.Ecran1; //on doit quand même pouvoir afficher les commentaires si nbActions = 0
             }
-            else if (_projets.ProjectOptions.TypeProjet == EnumTypeProjet.MursFiche)
+            else if (_projets.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 if (CurrentEcran == Project.EnumEcran.Ecran1)
                     NeedDisplayComment = true;
@@ -715,7 +715,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             string st = string.Empty;
             // The wall name is only printed for MursFiche projects and only before the first
             // action of that wall.
-            if ((Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MursFiche) && ((CurrentEcran == Project.EnumEcran.Ecran1 && IndexActionTodraw01 == 0) || (CurrentEcran == Project.EnumEcran.Ecran2 && IndexActionTodraw02 == 0)))
+            if ((Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran) && ((CurrentEcran == Project.EnumEcran.Ecran1 && IndexActionTodraw01 == 0) || (CurrentEcran == Project.EnumEcran.Ecran2 && IndexActionTodraw02 == 0)))
                 st = Project.Localizer[$"EnumEcran.{CurrentEcran}", LocalizedGroup.Divers];
             heightEcranName = (int)e.Graphics.MeasureString(st, FontsConfigPrinting.DataHeaderFont).Height;
             return st;

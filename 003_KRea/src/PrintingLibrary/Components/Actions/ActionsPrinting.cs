@@ -112,7 +112,7 @@ internal class ActionsPrinting
         
 
         // In single-phase projects NbActionsTodraw02 stays 0, so wall 2 never has actions to draw.
-        if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase)
+        if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
             NbActionsTodraw02 = _project.DonneesProjet2.Phasage.GetPhasesOrderedByBranchHierarchy()[_indexInPhasagePhaseList].Actions.Count;
         }
@@ -323,7 +323,7 @@ internal class ActionsPrinting
         // needs both to decide whether the phase is finished.
         string commentEcran1 = GetComments(e, Project.EnumEcran.Ecran1, out _);
         
-        string commentEcran2 = _project.ProjectOptions.TypeProjet == EnumTypeProjet.SinglePhase ? 
+        string commentEcran2 = _project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran ? 
             string.Empty : 
             GetComments(e, Project.EnumEcran.Ecran2, out _);
 
@@ -674,9 +674,9 @@ internal class ActionsPrinting
     {
         // In multi-phase projects only wall 2 is checked, since wall 2 is reached only after wall
         // 1 is done.
-        return (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SinglePhase
+        return (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran
                 && ImpressionEcran1Fini(commentEcran1))
-               || (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase
+               || (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran
                    && ImpressionEcran2Fini(commentEcran2));
     }
 
@@ -707,7 +707,7 @@ internal class ActionsPrinting
         {
             CurrentEcran = Project.EnumEcran.Ecran1;
         }
-        else if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase)
+        else if (_project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
         {
             if (CurrentEcran == Project.EnumEcran.Ecran1)
             {
@@ -785,7 +785,7 @@ internal class ActionsPrinting
 
         // The wall name appears only in multi-phase projects and only before that wall's first
         // action.
-        if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.MultiPhase &&
+        if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran &&
             ((CurrentEcran == Project.EnumEcran.Ecran1 && IndexActionTodraw01 == 0) ||
              (CurrentEcran == Project.EnumEcran.Ecran2 && IndexActionTodraw02 == 0)))
         {

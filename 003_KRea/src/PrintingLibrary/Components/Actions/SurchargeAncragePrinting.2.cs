@@ -33,7 +33,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             // Thermal columns are shown only when the option is on and the project is ECRAN_3D. A
             // missing active project or missing options gives false rather than an exception.
             thermalEnabled = Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true &&
-                     Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.ECRAN_3D;
+                     Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D;
             // Cases of SetPropertiesToDisplay that set no label leave it empty, and the grid then
             // gets the bare base name.
             _actionLibelle = string.Empty;
@@ -64,7 +64,7 @@ namespace KRea.PrintingLibrary.Components.Actions
             // Same rule as the 2D constructor: thermal columns need both the option and an
             // ECRAN_3D project.
             thermalEnabled = Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true &&
-                     Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.ECRAN_3D;
+                     Project.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D;
             _actionLibelle = string.Empty;
             Rectangle = new Rectangle(rectangle.X, rectangle.Y + ConfigPrinting.MarginTop, rectangle.Width,
                 rectangle.Height - ConfigPrinting.MarginTop);

@@ -45,7 +45,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// once here, so changing the option later does not change the columns of an existing
 		// instance.
 		_thermalEnabled = MainForm.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true &&
-		                  MainForm.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet_3D;
+		                  MainForm.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D;
 		_actionLibelle = string.Empty;
         // The table starts MarginTop below the given area and loses the same height, so its bottom
         // edge stays where the caller put it. Example: an area at Y = 100 with height 500 and a
@@ -69,7 +69,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// This is the same thermal rule as the 2D constructor. It is evaluated before
 		// SetPropertiesToDisplay, which reads it.
 		_thermalEnabled = MainForm.ActiveProject?.ProjectOptions?.UseThermalEffects3D == true &&
-		                  MainForm.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet_3D;
+		                  MainForm.ActiveProject?.ProjectOptions?.TypeProjet == EnumTypeProjet.Projet3D;
 		_actionLibelle = string.Empty;
 		Rectangle = new Rectangle(rectangle.X, rectangle.Y + ConfigPrinting.MarginTop, rectangle.Width, rectangle.Height - ConfigPrinting.MarginTop);
 		_typeVerification = typeVerification;

@@ -144,7 +144,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
                  null, null);
             // Wall spacing exists only for double-wall projects. The cast below depends on
             // DOUBLE_ECRAN projects carrying ProjectOptionsDoubleEcran options.
-            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DOUBLE_ECRAN)
+            if (Project.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
             {
                 rectNew = new Rectangle(thirdColX, fourthRowY, ConfigPrinting.GenColWidth, ConfigPrinting.GenColHeight);
                 KRea.PrintingLibrary.Utils.ToolsPrinting.DrawString(e, Project.Localizer["TitreOptionsForm.Control.txtDistance", LocalizedGroup.KreaCommon],

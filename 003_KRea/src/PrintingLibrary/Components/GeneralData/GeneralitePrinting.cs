@@ -142,7 +142,7 @@ internal class GeneralitePrinting
 
         
         //Distance entre écrans
-        if (MainForm.ActiveProject.ProjectOptions.TypeProjet.Equals(EnumTypeProjet.ecrans))
+        if (MainForm.ActiveProject.ProjectOptions.TypeProjet.Equals(EnumTypeProjet.DoubleEcran))
         {
             // This cast relies on ecrans projects carrying ProjectOptionsDoubleEcran options. Any
             // other options type throws InvalidCastException here.

@@ -180,7 +180,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
             // Thermal coefficients are appended only when thermal effects are enabled and the
             // project is THERMAL_3D; a missing active project or options counts as not thermal.
             if ((Project.ActiveProject?.ProjectOptions?.UseThermalEffects3D ?? false)
-                && Project.ActiveProject?.ProjectOptions?.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.THERMAL_3D)
+                && Project.ActiveProject?.ProjectOptions?.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D)
             {
                 // The coefficient columns follow the same anisotropy choice as the stiffness
                 // columns.

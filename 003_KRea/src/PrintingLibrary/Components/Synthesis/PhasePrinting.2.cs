@@ -164,7 +164,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis {
                 panel.Invalidate();
                 panel.drawingArea1.Invalidate();
 
-                if (Project.ActiveProject == null || Project.ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Soutenement) {
+                if (Project.ActiveProject == null || Project.ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.SimpleEcran) {
                     panel.ShowHideDrawingArea2(true);
                 } else {
                     panel.ShowHideDrawingArea2(false);

@@ -177,7 +177,7 @@ namespace KRea.PrintingLibrary.Components.Synthesis
 
                 drawingPanel.Invalidate();
                 drawingPanel.drawingArea1.Invalidate(); //The Invalidate method must be called both for the drawing area and for the panel. 
-                if (MainForm.ActiveProject == null || MainForm.ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.UNE_POUTRE)
+                if (MainForm.ActiveProject == null || MainForm.ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.SimpleEcran)
                 {
                     drawingPanel.ShowHideDrawingArea2(true);
                 }

@@ -13,7 +13,7 @@ namespace KRea.Files.K0Codec.Encoders
         public IEnumerable<string> Encode(KReaAction action, int indiceEcran, int idOffset, SoilManager soilManager, LoadsManager loadManager, bool avantPhasage)
         {
             List<string> lignes = new();
-            bool parAncrages = (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.Ancrages);
+            bool parAncrages = (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.EnDeuxTemps);
             if (indiceEcran == 1)
             {
                 ActionAncrageLiaison ancrageLiaison = (ActionAncrageLiaison)action;

@@ -13,7 +13,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             List<string> result = [];
 
-            bool ancrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.Horizontal;
+            bool ancrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.EnDeuxTemps;
 
             if (indiceEcran == 1)
             {

@@ -12,7 +12,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             ActionAppuiSurfacique actionAS = (ActionAppuiSurfacique)action;
 
-            bool AncrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.Horizontal;
+            bool AncrageHorizontal = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == KReaBusinessLibrary.DonneesInitiales.EnumMethodeAncrage.EnDeuxTemps;
 
             List<string> result = new List<string>();
 

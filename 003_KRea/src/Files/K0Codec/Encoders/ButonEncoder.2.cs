@@ -12,7 +12,7 @@ namespace KRea.Files.K0Codec.Encoders
     {
         public IEnumerable<string> Encode(KReaAction action, int indiceEcran, int idOffset, SoilManager soilManager, LoadsManager loadManager, bool avantPhasage)
         {
-            bool parAncrages = (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.Ancrages);
+            bool parAncrages = (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.EnDeuxTemps);
             List<string> lignes = new();
             ActionButon butonier = (ActionButon)action;
             if (avantPhasage)

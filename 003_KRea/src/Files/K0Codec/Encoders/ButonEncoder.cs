@@ -16,7 +16,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             // The prestress-change option is written as 2 only when the project does not anchor
             // with prestress and the strut asks for a change.
-            bool ancragePrecontrainte = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.AvecPrecontrainte;
+            bool ancragePrecontrainte = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.EnDeuxTemps;
 
             List<string> lignes = new List<string>();
 

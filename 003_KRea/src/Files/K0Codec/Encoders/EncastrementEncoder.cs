@@ -15,7 +15,7 @@ namespace KRea.Files.K0Codec.Encoders
         {
             // The initial-moment change option is written as 2 only when the project does not
             // anchor with prestress and ChangeMinitial is set.
-            bool ancragePrecontrainte = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.AvecPrecontrainte;
+            bool ancragePrecontrainte = action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.MethodeAncrage == EnumMethodeAncrage.EnDeuxTemps;
 
             List<string> lignes = new List<string>();
 

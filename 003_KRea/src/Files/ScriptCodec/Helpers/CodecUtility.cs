@@ -640,7 +640,7 @@ public static class CodecUtility
             {
                 project.ProjectOptions.MethodeAncrage = value;
             },
-            EnumMethodeAncrage.Se);
+            EnumMethodeAncrage.KReaOriginale);
     }
 
     private static IV5ScriptCodec TirantLiaisonCodec
@@ -655,7 +655,7 @@ public static class CodecUtility
             {
                 project.ProjectOptions.MethodeAncrageTirantLiaison = value;
             },
-            EnumMethodeAncrage.Se);
+            EnumMethodeAncrage.KReaOriginale);
     }
 
     private static IV5ScriptCodec ButonCodec
@@ -670,7 +670,7 @@ public static class CodecUtility
             {
                 project.ProjectOptions.MethodeAncrageButonSimplifie = value;
             },
-            EnumMethodeAncrage.Se);
+            EnumMethodeAncrage.KReaOriginale);
     }
 
     private static IV5ScriptCodec CalculationStepCodec

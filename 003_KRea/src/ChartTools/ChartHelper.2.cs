@@ -178,7 +178,7 @@ namespace KRea.ChartTools
             // view for small values.
             b.Xmin = GetBoundsWithLimit(b.Xmin, b.Xmax).Xmin;
             b.Xmax = GetBoundsWithLimit(b.Xmin, b.Xmax).Xmax;
-            chart.SetAxisMinMaxValues(b.Xmin, b.Xmax, b.Ymin, b.Ymax, KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Elevations);
+            chart.SetAxisMinMaxValues(b.Xmin, b.Xmax, b.Ymin, b.Ymax, KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Profondeurs);
             ConfigureChartDiagram(chart);
             return copy;
         }
@@ -598,7 +598,7 @@ namespace KRea.ChartTools
             double ymin = displayPoints.Min(p => p.Z.ValueForChartControl);
             double ymax = displayPoints.Max(p => p.Z.ValueForChartControl);
 
-            chart.SetAxisMinMaxValues(xmin, xmax, ymin, ymax, KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Elevations);
+            chart.SetAxisMinMaxValues(xmin, xmax, ymin, ymax, KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Profondeurs);
 
 
             // ------------------------------
@@ -662,7 +662,7 @@ namespace KRea.ChartTools
 
             // Elevations are sorted ascending and depths descending, so the first point follows
             // the project's level convention.
-            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Elevations)
+            if (KReaBusinessLibrary.Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjetCotesProfondeurs.Profondeurs)
             {
                 return pts.OrderBy(p => getZ(p)).ToList();
             }

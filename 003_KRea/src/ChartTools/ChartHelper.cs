@@ -185,7 +185,7 @@ namespace KRea.ChartTools
             (sb1.Xmin, sb1.Xmax) = GetBoundsWithLimit(sb1.Xmin, sb1.Xmax);
             chart.SetAxisMinMaxValues(sb1.Xmin, sb1.Xmax, sb1.Ymin, sb1.Ymax,
                 MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs
-                    == EnumTypeProjetCotesProfondeurs.Depth,
+                    == EnumTypeProjetCotesProfondeurs.Profondeurs,
                 false);
 
             ConfigureChartDiagram(chart);
@@ -534,7 +534,7 @@ namespace KRea.ChartTools
             var maxY = filteredPoints.Max(p => p.Z.ValueForChartControl);
 
             chart.SetAxisMinMaxValues(minX, maxX, minY, maxY,
-                MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Depth,
+                MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs,
                 false);
 
             // Same axis clean-up as ConfigureChartDiagram: secondary Y axes are dropped and the
@@ -613,7 +613,7 @@ namespace KRea.ChartTools
 
             // Filters to one screen. Under the Depth convention it sorts by ascending Z, otherwise
             // by descending Z.
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Depth)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
                 return listReturned.OrderBy(p => getZ(p)).ToList();
             else
                 return listReturned.OrderByDescending(p => getZ(p)).ToList();

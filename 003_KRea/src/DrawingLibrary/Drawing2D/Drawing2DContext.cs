@@ -398,7 +398,7 @@ namespace KRea.DrawingLibrary.Drawing2D
             {
                 // With depth input, values grow downwards, so they are negated for drawing, where
                 // Y grows upwards. With no active project the value is returned unchanged.
-                if (MainForm.ActiveProject != null && MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.PROFONDEURS)
+                if (MainForm.ActiveProject != null && MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
                 {
                     return -data.Value;
                 }

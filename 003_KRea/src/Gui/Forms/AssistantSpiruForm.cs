@@ -93,7 +93,7 @@ namespace KRea.Gui.Forms
                 chart.ChartAreas[0].AxisX.IsReversed = true;
             }
 
-            if (_parentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == ProjectOptions.EnumTypeProjetCotesProfondeurs.ProjetProfondeurs)
+            if (_parentAction.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs == ProjectOptions.EnumTypeProjetCotesProfondeurs.Profondeurs)
                 chart.ChartAreas[0].AxisY.IsReversed = true;
 
             chart.SetOrientation(Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs);

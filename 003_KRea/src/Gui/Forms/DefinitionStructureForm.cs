@@ -43,7 +43,7 @@ public partial class DefinitionStructureForm : DialogForm, IEventSink<Structure3
         _nodeTemplate = new NodeStructure();
         gridNoeuds.SetDataColumns(_nodeTemplate, new[] { "Number", "X", "Y" }, new[] { "Number" });
         _sectionTemplate = new Section3D();
-        var typeProj = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.CotePositiveVersProfondeur
+        var typeProj = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs
             ? ColumnSortOrder.Descending
             : ColumnSortOrder.Ascending;
 

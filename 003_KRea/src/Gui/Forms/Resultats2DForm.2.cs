@@ -66,7 +66,7 @@ namespace KRea.Gui.Forms
             _donneesProjet = project.DonneesProjet1;
 
             // Read once. All phase charts use this depth orientation.
-            if (Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.ProfondeurInversees)
+            if (Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
                 _isReversed = true;
 
             InitializeComponent();

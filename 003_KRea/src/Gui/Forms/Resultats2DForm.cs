@@ -48,7 +48,7 @@ public partial class Resultats2DForm : BaseForm
     {
         _donneesProjet = project.DonneesProjet1;
 
-        if (MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Reversed)
+        if (MainForm.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs)
         {
             _isReversed = true;
         }

@@ -787,7 +787,7 @@ namespace KRea.Gui.Forms
             {
                 chkEffectuerVerificationsElu.Checked = false;
                 chkEffectuerVerificationsElu.Enabled = false;
-                ctlDefinitionProjetRadio.SelectedItem = EnumTypeProjetCotesProfondeurs.ProfondeursProgressives;
+                ctlDefinitionProjetRadio.SelectedItem = EnumTypeProjetCotesProfondeurs.Profondeurs;
                 ctlDefinitionProjetRadio.Enabled = false;
                 ctlUnitesRadio.SelectedItem = EnumUnitSystem.MetricSystem1_KN;
                 ctlUnitesRadio.Enabled = false;

@@ -91,7 +91,7 @@ namespace KRea.PrintingLibrary.Factories
       return ChartDrawingContextBuilder.Builder()
         .TypeVerif(typeVerifs)
         .Source("KreaPrintResults")
-        .IsReverse(_project.ProjectOptions.TypeProjetCotesProfondeurs == DonneesInitiales.EnumTypeProjetCotesProfondeurs.COTES)
+        .IsReverse(_project.ProjectOptions.TypeProjetCotesProfondeurs == DonneesInitiales.EnumTypeProjetCotesProfondeurs.Cotes)
         .IsGrouped(isGroupedCharts)
         .LimitEarthPressureAsked(_options.LimitPressureAsked)
         .ShowCaractValuesUls(showCaractValuesUls)

@@ -520,7 +520,7 @@ public static class CodecUtility
             {
                 project.ProjectOptions.TypeProjetCotesProfondeurs = value;
             },
-            EnumTypeProjetCotesProfondeurs.Niveaux);
+            EnumTypeProjetCotesProfondeurs.Cotes);
     }
 
     private static IV5ScriptCodec NumIterCodec

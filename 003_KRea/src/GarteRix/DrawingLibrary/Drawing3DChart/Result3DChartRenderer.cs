@@ -358,7 +358,7 @@ public static class Result3DChartRenderer
         // With DistanceSolRadiers the bottom level is given first, which flips the z axis
         // direction compared with the other depth convention.
         var scalesCommon = phase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjetCotesProfondeurs ==
-            EnumTypeProjetCotesProfondeurs.DistanceSolRadiers
+            EnumTypeProjetCotesProfondeurs.Profondeurs
             ? new Tuple<IConvertible, IConvertible>(zBottomCote, zTopCote)
             : new Tuple<IConvertible, IConvertible>(zTopCote, zBottomCote);
 
@@ -476,7 +476,7 @@ public static class Result3DChartRenderer
         var zBottomCote = lastSection.BaseSection.ValueForChartControl;
 
         var scalesCommon = project.ProjectOptions.TypeProjetCotesProfondeurs ==
-            EnumTypeProjetCotesProfondeurs.DistanceSolRadiers
+            EnumTypeProjetCotesProfondeurs.Profondeurs
             ? new Tuple<IConvertible, IConvertible>(zBottomCote, zTopCote)
             : new Tuple<IConvertible, IConvertible>(zTopCote, zBottomCote);
 

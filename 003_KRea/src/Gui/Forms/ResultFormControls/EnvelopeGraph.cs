@@ -200,7 +200,7 @@ namespace KRea.Gui.Forms.ResultFormControls
         private void ExtendZoom(ResultatsEnveloppe fromEnv, Data minValue, Data maxValue)
         {
             var val = ChartHelper.GetChartBoundsFromMinMaxData(minValue, maxValue);
-            bool isCote = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.COTES;
+            bool isCote = Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Cotes;
             if (fromEnv.LignesResultatsEnveloppe.Count == 0) return;
             double first = isCote ? fromEnv.LignesResultatsEnveloppe.First().Niveau.ValueForChartControl : fromEnv.LignesResultatsEnveloppe.Last().Niveau.ValueForChartControl;
             double last = isCote ? fromEnv.LignesResultatsEnveloppe.Last().Niveau.ValueForChartControl : fromEnv.LignesResultatsEnveloppe.First().Niveau.ValueForChartControl;

@@ -102,7 +102,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
             var projectOptions = phase?.ParentPhasage?.ParentDonneesProjet?.ParentProject?.ProjectOptions;
             if (projectOptions == null) return false;
 
-            return projectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Elevations;
+            return projectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs;
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ public static class IsoValuesHelper
     /// </summary>
     public static bool ShouldInvertYAxis(Phase phase) =>
         phase?.ParentPhasage?.ParentDonneesProjet?.ParentProject?.ProjectOptions
-            ?.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.COTROC;
+            ?.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs;
 
     /// <summary>
     /// Returns an all-zero rectangle when there are no points. A single point or a line of points

@@ -170,7 +170,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
             // This runs after every series is drawn so that the fit uses the bounds the result
             // points have widened.
-            chart.OrthonormalizeGraph(bounds, Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.GEF, 0, 0);
+            chart.OrthonormalizeGraph(bounds, Project.ActiveProject.ProjectOptions.TypeProjetCotesProfondeurs == EnumTypeProjetCotesProfondeurs.Profondeurs, 0, 0);
 
 
             if (chart.Chart.Diagram is XYDiagram diagram)

@@ -32,7 +32,7 @@ public class VerificationTests : IDisposable
 
         // As the menu opens it: wall 1, the selected phase, the STR check.
         project.SelectedPhaseIndex = 1;
-        using (VerificationEurocodeForm form = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, project.SelectedPhaseIndex, EnumVerificationELU.STR, -1))
+        using (VerificationEurocodeForm form = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, project.SelectedPhaseIndex, EnumVerificationELU.DefautButee, -1))
         {
             form.Show();
             Assert.EndsWith("= " + resultats.VerifDefButMEL.PointPressionNulle.DisplayValueAndUnit, Part<KReaLabel>(form, "lblZ0").Text);

@@ -668,7 +668,7 @@ namespace KRea.Gui.Forms
             {
                 // Always opens the check for screen 1 at the selected phase, starting on the STR
                 // verification.
-                using var verifEurocodeForm = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, ActiveProject.SelectedPhaseIndex, EnumVerificationELU.STR, -1);
+                using var verifEurocodeForm = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, ActiveProject.SelectedPhaseIndex, EnumVerificationELU.DefautButee, -1);
                 verifEurocodeForm.ShowDialog();
             }
             catch (Exception ex)
@@ -878,7 +878,7 @@ namespace KRea.Gui.Forms
         {
             try
             {
-                using var verifEurocodeForm = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, ActiveProject.SelectedPhaseIndex, EnumVerificationELU.STR, -1);
+                using var verifEurocodeForm = new VerificationEurocodeForm(Project.EnumEcran.Ecran1, ActiveProject.SelectedPhaseIndex, EnumVerificationELU.DefautButee, -1);
                 verifEurocodeForm.ShowDialog();
             }
             catch (Exception ex)

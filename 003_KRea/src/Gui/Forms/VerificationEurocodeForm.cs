@@ -265,7 +265,7 @@ namespace KRea.Gui.Forms
         /// </summary>
         private void btnVerifVert_Enter(object sender, EventArgs e)
         {
-            this._typeVerification = EnumVerificationELU.Vertigineux;
+            this._typeVerification = EnumVerificationELU.BilanVertical;
             this.AfficheMasqueControls();
         }
 
@@ -277,7 +277,7 @@ namespace KRea.Gui.Forms
 
         private void btnMiverix_Enter(object sender, EventArgs e)
         {
-            this._typeVerification = EnumVerificationELU.Miverix;
+            this._typeVerification = EnumVerificationELU.BilanMiverix;
             this.AfficheMasqueControls();
         }
 
@@ -436,11 +436,11 @@ namespace KRea.Gui.Forms
                     this.btnDefButee.Select();
                     break;
 
-                case EnumVerificationELU.Vertigineux:
+                case EnumVerificationELU.BilanVertical:
                     this.btnVerifVert.Select();
                     break;
 
-                case EnumVerificationELU.Miverix:
+                case EnumVerificationELU.BilanMiverix:
                     this.btnMiverix.Select();
                     break;
             }
@@ -458,7 +458,7 @@ namespace KRea.Gui.Forms
             }
 
             this.panelDefButee.Visible = this._typeVerification == EnumVerificationELU.DefautButee;
-            this.panelVerifVert.Visible = this._typeVerification == EnumVerificationELU.Vertigineux;
+            this.panelVerifVert.Visible = this._typeVerification == EnumVerificationELU.BilanVertical;
             // The Miverix panel stays hidden until the phase is known to carry Miverix results; it is
             // only shown again below when resultatOk is true.
             this.panelMiverix.Visible = false;
@@ -482,7 +482,7 @@ namespace KRea.Gui.Forms
             this.btnMiverix.Enabled = resultatOk;
             // A Miverix request without Miverix results for this phase falls back to the
             // passive-resistance panel, so the dialog never opens on an empty Miverix panel.
-            if (this._typeVerification == EnumVerificationELU.Miverix)
+            if (this._typeVerification == EnumVerificationELU.BilanMiverix)
             {
                 if (!resultatOk)
                     this.btnDefButee.Select();

@@ -246,17 +246,17 @@ namespace KRea.Gui.Forms.ResultFormControls
 
         private void BtnMiverix_Click(object sender, EventArgs e)
         {
-            _openChecksForm(EnumVerificationELU.Miverix);
+            _openChecksForm(EnumVerificationELU.BilanMiverix);
         }
 
         private void BtnVerifVert_Click(object sender, EventArgs e)
         {
-            _openChecksForm(EnumVerificationELU.Vert);
+            _openChecksForm(EnumVerificationELU.BilanVertical);
         }
 
         private void BtnDefButee_Click(object sender, EventArgs e)
         {
-            _openChecksForm(EnumVerificationELU.Butee);
+            _openChecksForm(EnumVerificationELU.DefautButee);
         }
 
         public bool UpdateAvailableCombinations(IEnumerable<string> names, IEnumerable<object> values)

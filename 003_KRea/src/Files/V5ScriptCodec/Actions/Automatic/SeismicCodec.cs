@@ -77,13 +77,13 @@ namespace KRea.Files.V5ScriptCodec.Actions.Automatic
                         // closed, e.g. left closed and right open puts TBwD1 and TBwD2 in words 5
                         // and 6 rather than 7 and 8.
                         int tbwOffset = 0;
-                        if (soilData.ComportementGauche == SeismeSoilData.EnumOuvertFerme.Open)
+                        if (soilData.ComportementGauche == SeismeSoilData.EnumOuvertFerme.Ouvert)
                         {
                             state.CurrentLine.WordDoubleToData(5 + tbwOffset, soilData.UserDefinedTBwfG1);
                             state.CurrentLine.WordDoubleToData(6 + tbwOffset, soilData.UserDefinedTBwfG2);
                             tbwOffset += 2;
                         }
-                        if (soilData.ComportementDroite == SeismeSoilData.EnumOuvertFerme.Open)
+                        if (soilData.ComportementDroite == SeismeSoilData.EnumOuvertFerme.Ouvert)
                         {
                             state.CurrentLine.WordDoubleToData(5 + tbwOffset, soilData.UserDefinedTBwfD1);
                             state.CurrentLine.WordDoubleToData(6 + tbwOffset, soilData.UserDefinedTBwfD2);
@@ -145,12 +145,12 @@ namespace KRea.Files.V5ScriptCodec.Actions.Automatic
                 stringBuilder.Append($" {(int)soilData.ComportementDroite}");
                 if (action.IsUserDefined)
                 {
-                    if (soilData.ComportementGauche == SeismeSoilData.EnumOuvertFerme.Open)
+                    if (soilData.ComportementGauche == SeismeSoilData.EnumOuvertFerme.Ouvert)
                     {
                         stringBuilder.Append($" {soilData.TBwfG1.ToStringExportsCalcul()}");
                         stringBuilder.Append($" {soilData.TBwfG2.ToStringExportsCalcul()}");
                     }
-                    if (soilData.ComportementDroite == SeismeSoilData.EnumOuvertFerme.Open)
+                    if (soilData.ComportementDroite == SeismeSoilData.EnumOuvertFerme.Ouvert)
                     {
                         stringBuilder.Append($" {soilData.TBwfD1.ToStringExportsCalcul()}");
                         stringBuilder.Append($" {soilData.TBwfD2.ToStringExportsCalcul()}");

@@ -188,7 +188,7 @@ namespace KRea.Gui.Forms
 
 				// In the pile program, phi is editable only for the linear-failure behaviour.
 				if(Configuration.ProgramName == Configuration.EnumProgram.PIEUX)
-					txtAngleFrottement.Enabled = soil.Behavior == EnumSoilBehavior.RUPTURE_LINEAIRE;
+					txtAngleFrottement.Enabled = soil.Behavior == EnumSoilBehavior.Normal;
 			}
 
 			// For a redefined layer k0 is locked, so its helper button stays disabled too.

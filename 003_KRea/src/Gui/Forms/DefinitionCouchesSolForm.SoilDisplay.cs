@@ -159,7 +159,7 @@ namespace KRea.Gui.Forms
                 // Only in the Pieu_cyc program does the friction angle depend on behaviour: it is
                 // editable just for CorpsFrottant soils.
                 if (Configuration.ProgramName == Configuration.EnumProgram.Pieu_cyc)
-                    this.txtAngleFrottement.Enabled = sol.Behavior == EnumSoilBehavior.CorpsFrottant;
+                    this.txtAngleFrottement.Enabled = sol.Behavior == EnumSoilBehavior.Normal;
 
                 this.txtCoefficientReactionVertical.Enabled = sol.paramAvances;
                 this.txtPressionVerticalLimite.Enabled = sol.paramAvances;
@@ -336,7 +336,7 @@ namespace KRea.Gui.Forms
             txtIncrementReaction.Text = string.Empty;
             txtkamin.Text = string.Empty;
             txtPmax.Text = string.Empty;
-            cmbBehavior.SelectedItemValue= EnumSoilBehavior.CorpsFrottant;
+            cmbBehavior.SelectedItemValue= EnumSoilBehavior.Normal;
             chkDecollementInterdit.Checked = false;
         }
 

@@ -39,7 +39,7 @@ internal class SoilPropertiesHelper
             {
                 // An absent behaviour resets the soil to elastic, so a reused soil object never
                 // keeps an earlier behaviour.
-                soil.Behavior = EnumSoilBehavior.Elastic;
+                soil.Behavior = EnumSoilBehavior.Normal;
             }
 
             IKeriselAbsiReader keriselReader = new KeriselAbsiReader();
@@ -106,11 +106,11 @@ internal class SoilPropertiesHelper
         line.Append($" {hexValue}");
         // dkh and dc are written whenever the behaviour must be, because the decoder reads the
         // behaviour only at its fixed position after them.
-        if (layer.ParamAvances || layer.Behavior != EnumSoilBehavior.Elastic)
+        if (layer.ParamAvances || layer.Behavior != EnumSoilBehavior.Normal)
         {
             line.Append($" {layer.IncrementCoefficientReactionHorizontalProf.ToStringExportsCalcul()}");
             line.Append($" {layer.IncrementCohesion.ToStringExportsCalcul()}");
-            if (layer.Behavior != EnumSoilBehavior.Elastic)
+            if (layer.Behavior != EnumSoilBehavior.Normal)
             {
                 line.Append($" {(int)layer.Behavior}");
             }

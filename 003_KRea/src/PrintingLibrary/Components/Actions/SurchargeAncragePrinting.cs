@@ -296,7 +296,7 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var columnWidth = Math.Min(ConfigPrinting.EnteteDataSurAncWidth, ConfigPrinting.DefaultWidthCartouche / listProperties.Count);
 		// Every column is a label cell. The cast makes the list hold IPropertiesToDisplay, the
 		// same element type the other setters produce.
-		PropertiesToDisplay = listProperties.Select(property => (IPropertiesToDisplay)new PropertiesToDisplay.PropertiesToDisplay(property, columnWidth, TypCell.LabelCell)).ToList();
+		PropertiesToDisplay = listProperties.Select(property => (IPropertiesToDisplay)new PropertiesToDisplay.PropertiesToDisplay(property, columnWidth, TypCell.unique)).ToList();
 	}
 
 	private void SetPropertiesTirantLiaison3DToDisplay()
@@ -306,25 +306,25 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// fixed, so the two thermal columns make the table wider rather than narrowing the others.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalX), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalY), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RigiditeAxiale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.EffortAdmissibleTraction), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalX), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalY), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RigiditeAxiale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.EffortAdmissibleTraction), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique)
 		};
 
 		// The temperature and the linear thermal dilatation coefficient are appended after the
 		// admissible tensile effort, so they stay the last two columns.
 		if (_thermalEnabled)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermiqueLineique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermiqueLineique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 	}
 
@@ -336,18 +336,18 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// not check it. This table never gets thermal columns, even when _thermalEnabled is true.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoteApplicationDisplay), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud) + "." + action.GetPropertyName(n => n.Noeud.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud) + "." + action.GetPropertyName(n => n.Noeud.GlobalX), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud) + "." + action.GetPropertyName(n => n.Noeud.GlobalY), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InclinaisonTirantPlanVertical), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay("EffortMaximal_Conditionnel", ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoteApplicationDisplay), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud) + "." + action.GetPropertyName(n => n.Noeud.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud) + "." + action.GetPropertyName(n => n.Noeud.GlobalX), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud) + "." + action.GetPropertyName(n => n.Noeud.GlobalY), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InclinaisonTirantPlanVertical), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay("EffortMaximal_Conditionnel", ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
 		};
 	}
 
@@ -358,26 +358,26 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// Again, only the first node shows its level.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalX), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalY), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RigiditeAxiale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.EffortAdmissibleTraction), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.EffortAdmissibleCompression), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalX), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalY), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RigiditeAxiale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.EffortAdmissibleTraction), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.EffortAdmissibleCompression), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique)
 		};
 
 		// The thermal columns follow the admissible compressive effort and use the linear
 		// coefficient, as for the other bar elements.
 		if (_thermalEnabled)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermiqueLineique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermiqueLineique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 	}
 
@@ -388,25 +388,25 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// _thermalEnabled says.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Section), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieTorsion), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionHorizontale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionVerticale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsLineique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ConditionBord), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.TravailTractionDisplay), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud1) + "." + action.GetPropertyName(n => n.Noeud1.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.LevelPoint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalX), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Noeud2) + "." + action.GetPropertyName(n => n.Noeud2.GlobalY), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Section), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieTorsion), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionHorizontale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionVerticale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsLineique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ConditionBord), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.TravailTractionDisplay), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
 		};
 	}
 
@@ -415,25 +415,25 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var action = new ActionLierne3D();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Section), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionVerticale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsLineique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionHorizontale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieTorsion), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Section), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionVerticale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsLineique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieFlexionHorizontale), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.InertieTorsion), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 
 		// The thermal columns are appended after CoefficientPoisson, with the linear dilatation
 		// coefficient.
 		if (_thermalEnabled)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermiqueLineique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermiqueLineique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 	}
 
@@ -442,23 +442,23 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var action = new ActionDalle3D();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauBaseDalle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Epaisseur), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsSurfacique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ConditionBord), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauBaseDalle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Epaisseur), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsSurfacique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ConditionBord), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 
 		if (_thermalEnabled)
 		{
 			// The slab uses CoefficientDilatationThermique, not the linear coefficient used by
 			// Bracon, TirantLiaison3D, Buton3D and Lierne3D.
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Temperature), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientDilatationThermique), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 	}
 
@@ -468,15 +468,15 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// These are the same columns as Dalle3D, except that no thermal columns are ever added.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauBaseDalle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Epaisseur), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsSurfacique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ConditionBord), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauBaseDalle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ModuleYoung), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.CoefficientPoisson), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Epaisseur), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.PoidsSurfacique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ConditionBord), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 	}
 
@@ -487,13 +487,13 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// moment, trapezoid and linear force tables have no DisplayName column at all.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RigiditeCylindrique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Rayon), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RigiditeCylindrique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Rayon), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique)
 		};
 	}
 
@@ -502,13 +502,13 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var action = new ActionAppuiSurfacique();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauInferieur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauSuperieur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RaideurSurfacique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauInferieur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.NiveauSuperieur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.RaideurSurfacique), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(action.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth , TypCell.unique)
 		};
 	}
 
@@ -522,16 +522,16 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		// Surcharge tables start with the number and the phase and have no name column.
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.CoteApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.Niveau), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.CoteApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.Niveau), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
 		};
 		// NatureSurcharge appears only when the display type is not GLOBAL. It is appended last,
 		// so it stays the rightmost column and the earlier columns keep their positions in both
 		// modes.
-		if (_typeVerification != EnumTypeAffichage.ELS) PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+		if (_typeVerification != EnumTypeAffichage.ELS) PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesCaquot.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		#endregion
 	}
 
@@ -541,19 +541,19 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionSurchargesBoussinesq = new ActionSurchargeBoussinesq();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.CoteApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.DistanceEcran), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.LargeurApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ParametreCorrecteur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.CoteApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.DistanceEcran), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.LargeurApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ParametreCorrecteur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		// As for Caquot, the nature column appears only outside GLOBAL and goes last.
 		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargesBoussinesq.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 		#endregion
 	}
@@ -564,20 +564,20 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionSurchargeGraux = new ActionSurchargeGraux();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.CoteApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.DistanceEcran), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.LargeurApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.AngleConstantFormuleTangente), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ProportionnaliteTangenteAngleFrottement), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.CoteApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.DistanceEcran), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.LargeurApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.AngleConstantFormuleTangente), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ProportionnaliteTangenteAngleFrottement), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.ValeurSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		// As for Caquot, the nature column appears only outside GLOBAL and goes last.
 		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionSurchargeGraux.GetPropertyName(n => n.NatureSurcharge), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 		#endregion
 	}
@@ -588,17 +588,17 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionMoment = new ActionMoment();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.ValeurMoment), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.ValeurMoment), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		// Outside GLOBAL, two nature columns are added in this order: permanent or variable, then
 		// favourable or unfavourable. In GLOBAL mode the table ends at ValeurMoment.
 		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NatureSurchargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NatureSurchargeFavorableDefavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NatureSurchargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionMoment.GetPropertyName(n => n.NatureSurchargeFavorableDefavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 		#endregion
 	}
@@ -609,20 +609,20 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionChargesTrapezoidales = new ActionChargeTrapezoidale();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),			
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NiveauHautTrapeze), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NiveauBasTrapeze), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.ValeurChargeZt), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.ValeurChargeZb), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),			
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NiveauHautTrapeze), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NiveauBasTrapeze), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.ValeurChargeZt), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.ValeurChargeZb), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
 		};
 		// The same two nature columns as for the moment are added, in the same order, after the
 		// bottom load value.
 		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NatureChargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NatureChargeFavorableDefavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NatureChargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionChargesTrapezoidales.GetPropertyName(n => n.NatureChargeFavorableDefavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 		#endregion
 	}
@@ -633,18 +633,18 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionForceLineaire = new ActionForceLineaire();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.ValeurEffort), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell), 
-			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.ValeurEffort), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique), 
+			new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		// The property names here put Defavorable before Favorable, unlike the moment and
 		// trapezoid tables, so a rename must follow the name as it stands on ActionForceLineaire.
 		if (_typeVerification != EnumTypeAffichage.ELS)
 		{
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NatureSurchargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
-			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NatureSurchargeDefavorableFavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NatureSurchargePermanenteVariable), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
+			PropertiesToDisplay.Add(new PropertiesToDisplay.PropertiesToDisplay(actionForceLineaire.GetPropertyName(n => n.NatureSurchargeDefavorableFavorableStrForTablePrint), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique));
 		}
 		#endregion
 	}
@@ -655,13 +655,13 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionButons = new ActionButon();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionButons.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		#endregion
 	}
@@ -673,15 +673,15 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionTirant = new ActionTirant();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.LongueurUtile), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.LongueurScellement), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.Precontrainte), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.Angle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.LongueurUtile), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionTirant.GetPropertyName(n => n.LongueurScellement), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		#endregion
 	}
@@ -692,11 +692,11 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionDalle = new ActionDalle();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.NiveauBaseDalle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.Epaisseur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.NiveauBaseDalle), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionDalle.GetPropertyName(n => n.Epaisseur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		#endregion
 	}
@@ -707,12 +707,12 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionEncastrements = new ActionEncastrement();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.RaideurRotation), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.MomentInitial), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.NiveauApplication), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.RaideurRotation), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionEncastrements.GetPropertyName(n => n.MomentInitial), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		#endregion
 	}
@@ -723,13 +723,13 @@ internal class SurchargeAncragePrinting : AElementPrinting
 		var actionAncrages = new ActionAncrageLiaison();
 		PropertiesToDisplay = new List<IPropertiesToDisplay>
 		{
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.NiveauAncrageEcran1), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.NiveauAncrageEcran2), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell),
-			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.Longueur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.LabelCell)
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.NumeroAction), ConfigPrinting.FirstEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.DisplayName), ConfigPrinting.NameEnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.ParentPhase), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.NiveauAncrageEcran1), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.NiveauAncrageEcran2), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.Raideur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique),
+			new PropertiesToDisplay.PropertiesToDisplay(actionAncrages.GetPropertyName(n => n.Longueur), ConfigPrinting.EnteteDataSurAncWidth, TypCell.unique)
 		};
 		#endregion
 	}

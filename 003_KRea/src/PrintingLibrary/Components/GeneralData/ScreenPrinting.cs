@@ -72,17 +72,17 @@ internal class ScreenPrinting : AElementPrinting
         PropertiesToDisplay = new List<IPropertiesToDisplay>
         {
             new PropertiesToDisplay(ConfigPrinting.FirstEnteteSoilDataWidth,ConfigPrinting.DataHeight,
-                "NumSection",true,true,TypCell.Short),
+                "NumSection",true,true,TypCell.unique),
             new PropertiesToDisplay(
-                section.GetPropertyName(n => n.CoteSection),ConfigPrinting.DonGenWallWidth,TypCell.Short),
+                section.GetPropertyName(n => n.CoteSection),ConfigPrinting.DonGenWallWidth,TypCell.unique),
             new PropertiesToDisplay(
-                section.GetPropertyName(n => n.ProduitInertieSection),ConfigPrinting.DonGenWallWidth,TypCell.Short),
+                section.GetPropertyName(n => n.ProduitInertieSection),ConfigPrinting.DonGenWallWidth,TypCell.unique),
             new PropertiesToDisplay(
-                section.GetPropertyName(n => n.RayonSection),DonneesProjet.ProprietesEcran.EnceinteCylindrique,ConfigPrinting.DonGenWallWidth,TypCell.Short),
+                section.GetPropertyName(n => n.RayonSection),DonneesProjet.ProprietesEcran.EnceinteCylindrique,ConfigPrinting.DonGenWallWidth,TypCell.unique),
             new PropertiesToDisplay(
-                section.GetPropertyName(n => n.RigiditeCylindriqueSection),DonneesProjet.ProprietesEcran.EnceinteCylindrique,ConfigPrinting.DonGenWallWidth,TypCell.Short),
+                section.GetPropertyName(n => n.RigiditeCylindriqueSection),DonneesProjet.ProprietesEcran.EnceinteCylindrique,ConfigPrinting.DonGenWallWidth,TypCell.unique),
             new PropertiesToDisplay(
-                section.GetPropertyName(n => n.PoidsSurfaciqueSection), MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU,ConfigPrinting.DonGenWallWidth,TypCell.Short)
+                section.GetPropertyName(n => n.PoidsSurfaciqueSection), MainForm.ActiveProject.ProjectOptions.EffectuerVerificationsELU,ConfigPrinting.DonGenWallWidth,TypCell.unique)
         };
     }
 

@@ -184,10 +184,10 @@ internal class Structure3DPrinting : KRea.PrintingLibrary.Documents.Base.AElemen
         PropertiesToDisplay = new List<IPropertiesToDisplay>()
         {
             new PropertiesToDisplay("BaseSection", ConfigPrinting.FirstEnteteSoilDataWidth, ConfigPrinting.DataHeight, isFirstColumn: true),
-            new PropertiesToDisplay("EA", typeCell: TypCell.Data),
-            new PropertiesToDisplay("EI", typeCell: TypCell.Data),
-            new PropertiesToDisplay("CoeffPoisson", typeCell: TypCell.Data),
-            new PropertiesToDisplay("PoidsSurfacique", typeCell: TypCell.Data),
+            new PropertiesToDisplay("EA", typeCell: TypCell.unique),
+            new PropertiesToDisplay("EI", typeCell: TypCell.unique),
+            new PropertiesToDisplay("CoeffPoisson", typeCell: TypCell.unique),
+            new PropertiesToDisplay("PoidsSurfacique", typeCell: TypCell.unique),
         };
 
         // An anisotropic structure swaps the isotropic stiffness columns for directional ones.
@@ -199,14 +199,14 @@ internal class Structure3DPrinting : KRea.PrintingLibrary.Documents.Base.AElemen
             PropertiesToDisplay = new List<IPropertiesToDisplay>()
             {
                 new PropertiesToDisplay("BaseSection", ConfigPrinting.FirstEnteteSoilDataWidth, ConfigPrinting.DataHeight, isFirstColumn: true),
-                new PropertiesToDisplay("EAv", typeCell: TypCell.Data),
-                new PropertiesToDisplay("EAh", typeCell: TypCell.Data),
-                new PropertiesToDisplay("EIv", typeCell: TypCell.Data),
-                new PropertiesToDisplay("EIh", typeCell: TypCell.Data),
-                new PropertiesToDisplay("GAvh", typeCell: TypCell.Data),
-                new PropertiesToDisplay("GIvh", typeCell: TypCell.Data),
-                new PropertiesToDisplay("Vvh", typeCell: TypCell.Data),
-                new PropertiesToDisplay("PoidsSurfacique", typeCell: TypCell.Data),
+                new PropertiesToDisplay("EAv", typeCell: TypCell.unique),
+                new PropertiesToDisplay("EAh", typeCell: TypCell.unique),
+                new PropertiesToDisplay("EIv", typeCell: TypCell.unique),
+                new PropertiesToDisplay("EIh", typeCell: TypCell.unique),
+                new PropertiesToDisplay("GAvh", typeCell: TypCell.unique),
+                new PropertiesToDisplay("GIvh", typeCell: TypCell.unique),
+                new PropertiesToDisplay("Vvh", typeCell: TypCell.unique),
+                new PropertiesToDisplay("PoidsSurfacique", typeCell: TypCell.unique),
             };
         }
 
@@ -218,12 +218,12 @@ internal class Structure3DPrinting : KRea.PrintingLibrary.Documents.Base.AElemen
         {
             if (_structure3D.Anisotropie)
             {
-                PropertiesToDisplay.Add(new PropertiesToDisplay("CoefficientDilatationThermiqueHorizontal", typeCell: TypCell.Data));
-                PropertiesToDisplay.Add(new PropertiesToDisplay("CoefficientDilatationThermiqueVertical", typeCell: TypCell.Data));
+                PropertiesToDisplay.Add(new PropertiesToDisplay("CoefficientDilatationThermiqueHorizontal", typeCell: TypCell.unique));
+                PropertiesToDisplay.Add(new PropertiesToDisplay("CoefficientDilatationThermiqueVertical", typeCell: TypCell.unique));
             }
             else
             {
-                PropertiesToDisplay.Add(new PropertiesToDisplay("CoefficientDilatationThermiqueLineiqueIsotrope", typeCell: TypCell.Data));
+                PropertiesToDisplay.Add(new PropertiesToDisplay("CoefficientDilatationThermiqueLineiqueIsotrope", typeCell: TypCell.unique));
             }
         }
     }

@@ -46,17 +46,17 @@ namespace KRea.PrintingLibrary.Components.Synthesis
 
             int height = ConfigPrinting.SyntheseResRowHeight;
 
-            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.Phase), firstColumnWidth, height, TypCell.Default));
+            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.Phase), firstColumnWidth, height, TypCell.unique));
             SetPropertiesElsToDisplay(width, height);
         }
 
         private void SetPropertiesElsToDisplay(int colWidth, int rowHeight)
         {
-            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.DeplacementMax), colWidth, rowHeight, TypCell.Default));
-            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.MomentMax), colWidth, rowHeight, TypCell.Default));
-            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.EffortNormalMax), colWidth, rowHeight, TypCell.Default));
-            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.EffortTranchantMax), colWidth, rowHeight, TypCell.Default));
-            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.RapportButee), colWidth, rowHeight, TypCell.Default));
+            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.DeplacementMax), colWidth, rowHeight, TypCell.unique));
+            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.MomentMax), colWidth, rowHeight, TypCell.unique));
+            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.EffortNormalMax), colWidth, rowHeight, TypCell.unique));
+            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.EffortTranchantMax), colWidth, rowHeight, TypCell.unique));
+            PropertiesToDisplay.Add(new PropertiesToDisplay(nameof(LigneResultat3D.RapportButee), colWidth, rowHeight, TypCell.unique));
         }
 
         /// <summary>

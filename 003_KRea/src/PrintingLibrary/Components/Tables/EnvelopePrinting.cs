@@ -84,13 +84,13 @@ namespace KRea.PrintingLibrary.Components.Tables
             PropertiesToDisplay = new List<IPropertiesToDisplay>();
             // These strings are property names read from each result row. Their order sets the
             // column order, so each Min column must stay directly before its Max column.
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Niveau", TypCell.Normale));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMax", TypCell.MaxColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMax", TypCell.MaxColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMax", TypCell.MaxColor));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Niveau", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMax", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMax", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMax", TypCell.unique));
         }
 
         private void SetPropertiesEluToDisplay()
@@ -98,17 +98,17 @@ namespace KRea.PrintingLibrary.Components.Tables
             PropertiesToDisplay = new List<IPropertiesToDisplay>();
             // ELU adds the design values (Calcul) beside the characteristic values for moment and
             // shear. Displacement is shown only as characteristic values.
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Niveau", TypCell.Normale));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMax", TypCell.MaxColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculMomentFlechissantMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculMomentFlechissantMax", TypCell.MaxColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMax", TypCell.MaxColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculEffortTranchantMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculEffortTranchantMax", TypCell.MaxColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMin", TypCell.MinColor));
-            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMax", TypCell.MaxColor));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Niveau", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueMomentFlechissantMax", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculMomentFlechissantMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculMomentFlechissantMax", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueEffortTranchantMax", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculEffortTranchantMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCalculEffortTranchantMax", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMin", TypCell.unique));
+            PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ValeurCaracteristiqueDeplacementMax", TypCell.unique));
         }
     }
 }

@@ -56,24 +56,24 @@ internal sealed class ResultTabPrinting : AElementPrinting
         new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.Niveau), TypCell.SortKey),
         new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.Rotation), TypCell.SortKey),
         new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.Deplacement), TypCell.SortKey),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.M_Miss), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.V_Miss), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.Right),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.M_Miss), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.V_Miss), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.droite),
       };
     else
       PropertiesToDisplay = new List<IPropertiesToDisplay>()
@@ -81,24 +81,24 @@ internal sealed class ResultTabPrinting : AElementPrinting
         new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.Niveau), TypCell.SortKey),
         new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.Rotation), TypCell.SortKey),
         new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.Deplacement), TypCell.SortKey),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueMomentFlechissant), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueEffortTranchant), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.Right),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.Left),
-        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.Right),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueMomentFlechissant), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueEffortTranchant), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.droite),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.gauche),
+        new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.droite),
       };
 
     // Non-cylindrical enclosures stop here, without the two arch-force columns.
@@ -106,8 +106,8 @@ internal sealed class ResultTabPrinting : AElementPrinting
       return;
 
     // Appended last, so these columns always follow the differential-pressure pair.
-    PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueEffortDeVoute), TypCell.Left));
-    PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculEffortDeVoute), TypCell.Right));
+    PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCaracteristiqueEffortDeVoute), TypCell.gauche));
+    PropertiesToDisplay.Add(new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay(ligneresultaELU.GetPropertyName(n => n.ValeurCalculEffortDeVoute), TypCell.droite));
   }
   #endregion Constructor
 

@@ -70,28 +70,28 @@ namespace KRea.PrintingLibrary.Components.Tables
                 // header, so entries must stay in Salties/Miss pairs.
                 PropertiesToDisplay = new List<IPropertiesToDisplay>
                 {
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Niveau), TypCell.HeaderFirstGrid),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Rotation), TypCell.HeaderFirstGrid),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Deplacement), TypCell.HeaderFirstGrid),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.MMiss), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.V_Miss), TypCell.HeaderMiss),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Niveau), TypCell.unique),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Rotation), TypCell.unique),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Deplacement), TypCell.unique),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.MMiss), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.V_Miss), TypCell.droite),
 
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.HeaderMiss),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.droite),
                 };
             }
             else
@@ -100,36 +100,36 @@ namespace KRea.PrintingLibrary.Components.Tables
                 // both modes lay out the same columns.
                 PropertiesToDisplay = new List<IPropertiesToDisplay>
                 {
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Niveau), TypCell.HeaderFirstGrid),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Rotation), TypCell.HeaderFirstGrid),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Deplacement), TypCell.HeaderFirstGrid),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueMomentFlechissant), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueEffortTranchant), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.HeaderMiss),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Niveau), TypCell.unique),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Rotation), TypCell.unique),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.Deplacement), TypCell.unique),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueMomentFlechissant), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculMomentFlechissant), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueEffortTranchant), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculEffortTranchant), TypCell.droite),
 
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.HeaderMiss),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.HeaderSalties),
-                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.HeaderMiss),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.LocalizedEtatSolDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionHorizontaleDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionEauDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionVerticaleDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePousseeMobilisableDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableGauche), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueButeeMobilisableDroite), TypCell.droite),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiquePressionDifferentielle), TypCell.gauche),
+                new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculPressionDifferentielle), TypCell.droite),
                 };
             }
             // The arch-force pair is appended after the base list, so for a cylindrical enclosure
             // it is always the last two columns.
             if (_enceinteCylindrique)
             {
-                PropertiesToDisplay.Add(new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueEffortDeVoute), TypCell.HeaderSalties));
-                PropertiesToDisplay.Add(new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculEffortDeVoute), TypCell.HeaderMiss));
+                PropertiesToDisplay.Add(new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCaracteristiqueEffortDeVoute), TypCell.gauche));
+                PropertiesToDisplay.Add(new PropertiesToDisplay(ligneRes.GetPropertyName(n => n.ValeurCalculEffortDeVoute), TypCell.droite));
             }
         }
 

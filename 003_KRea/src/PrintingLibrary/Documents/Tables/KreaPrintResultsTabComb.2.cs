@@ -406,13 +406,13 @@ namespace KRea.PrintingLibrary.Documents.Tables
             {
                 PropertiesToDisplay = new List<IPropertiesToDisplay>
                 {
-                    new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Phase", TypCell.Data),
+                    new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Phase", TypCell.unique),
                     new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("ActionDescription",
-                        ConfigPrinting.CombinaisonActionDescriptionWidth, TypCell.Data),
+                        ConfigPrinting.CombinaisonActionDescriptionWidth, TypCell.unique),
                     new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Family",
-                        ConfigPrinting.CombinaisonActionDescriptionWidth, TypCell.Data),
+                        ConfigPrinting.CombinaisonActionDescriptionWidth, TypCell.unique),
                     new KReaBusinessLibrary.Printing.PropertiesToDisplay.PropertiesToDisplay("Psi", ConfigPrinting.CombinaisonPonderationWidth,
-                        TypCell.Data)
+                        TypCell.unique)
                 };
             }
 

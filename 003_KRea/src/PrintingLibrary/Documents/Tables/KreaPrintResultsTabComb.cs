@@ -384,10 +384,10 @@ internal sealed class KreaPrintResultsTabComb : KReaPrintTemplate
         private void SetPropertiesToDisplay() =>
             PropertiesToDisplay =
             [
-                new PropertiesToDisplay("Phase", TypCell.Header),
-                new PropertiesToDisplay("ActionDescription", Config.CombinaisonActionDescriptionWidth, TypCell.Header),
-                new PropertiesToDisplay("Family", Config.CombinaisonActionDescriptionWidth, TypCell.Header),
-                new PropertiesToDisplay("Psi", Config.CombinaisonPonderationWidth, TypCell.Header),
+                new PropertiesToDisplay("Phase", TypCell.unique),
+                new PropertiesToDisplay("ActionDescription", Config.CombinaisonActionDescriptionWidth, TypCell.unique),
+                new PropertiesToDisplay("Family", Config.CombinaisonActionDescriptionWidth, TypCell.unique),
+                new PropertiesToDisplay("Psi", Config.CombinaisonPonderationWidth, TypCell.unique),
             ];
 
         #endregion Private methods

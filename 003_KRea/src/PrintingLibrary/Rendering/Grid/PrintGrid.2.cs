@@ -70,12 +70,12 @@ namespace KRea.PrintingLibrary.Rendering.Grid
             {
                 switch (p.TypCell)
                 {
-                    case TypCell.Left:
+                    case TypCell.gauche:
                         propertiesToLeft = p;
                         // The held Left property is not added yet. Its cell is created only when
                         // the matching Right property arrives.
                         continue;
-                    case TypCell.Right:
+                    case TypCell.droite:
                         if (propertiesToLeft != null)
                         {
                             c = GetEnteteCellDouble(instance, propertiesToLeft, p, point);

@@ -61,12 +61,12 @@ internal class PrintGrid {
             switch (p.TypCell) {
                 // A Left column is held until the next Right and drawn with it as one double
                 // header.
-                case TypCell.Left: {
+                case TypCell.gauche: {
                     pLeft = p;
                     continue;
                 }
 
-                case TypCell.Right: {
+                case TypCell.droite: {
                     if (pLeft != null) {
                         // The double cell takes the Left column's width; the Right column's width
                         // is not used.

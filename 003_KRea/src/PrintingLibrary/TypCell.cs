@@ -17,7 +17,7 @@ namespace KReaBusinessLibrary.Printing
         /// right
         /// </summary>
         droite,
-        // Names the printing components give: the halves of a double header, and single cells.
+        // Other names: the halves of a double header, and single cells.
         Left = gauche,
         Right = droite,
         HeaderSalties = gauche,

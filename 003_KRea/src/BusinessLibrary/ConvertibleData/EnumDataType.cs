@@ -37,7 +37,7 @@ public enum EnumDataType
     LimiteElastique,
     LongueurUnitaireEcran,
 
-    // The other names the callers give to kinds of value. Data shows them with the unit and decimals of the kind
+    // The other names of kinds of value. Data shows them with the unit and decimals of the kind
     // they stand for (Data.UnitDataTypeName); those that stand for none have no unit and are never converted.
     Aire,
     ALTITUDE,

@@ -13,7 +13,7 @@ public enum EnumFormeFouille
 {
     Rectangle = 0,
     Quelconque = 1,
-    // Other names the callers give to the rectangle.
+    // Other names of the rectangle.
     Rectangulaire = Rectangle,
     RectangleL1L2 = Rectangle
 }

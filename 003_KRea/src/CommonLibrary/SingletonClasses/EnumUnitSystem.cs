@@ -9,7 +9,7 @@ namespace KReaBusinessLibrary.ConvertibleData
         MetricSystem2_MN,
         MetricSystem3_t,
         Imperial,
-        // Other names the callers give to these systems (SI and International stand for the base system, kN and m).
+        // Other names of these systems (SI and International stand for the base system, kN and m).
         MetricSystem1 = MetricSystem1_KN,
         Metrique_kN = MetricSystem1_KN,
         Metric_kN = MetricSystem1_KN,

@@ -8,7 +8,7 @@ namespace KReaBusinessLibrary.Localization
         French,
         English,
         Spanish,
-        // Other names the callers give to these languages, or to languages without a string table (these are shown
+        // Other names of these languages, or of languages without a string table (these are shown
         // in French).
         FRENCH = French,
         Francais = French,

@@ -31,7 +31,7 @@ namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
             Approche_1_2,
             Approche_3,
             Personnalises,
-            // Other names the callers give to these sets: the default one,
+            // Other names of these sets: the default one,
             Par_defaut = NF94_282_Eurocode7,
             Eurocode = NF94_282_Eurocode7,
             RPacNormal = NF94_282_Eurocode7,
@@ -59,7 +59,7 @@ namespace KReaBusinessLibrary.DonneesInitiales.CoefPartiels
             Kerisel,
             Coulomb,
             Rankine,
-            // Other names the callers give to the default method.
+            // Other names of the default method.
             KReaHistorique = Kerisel,
             Conforme2014 = Kerisel
         }

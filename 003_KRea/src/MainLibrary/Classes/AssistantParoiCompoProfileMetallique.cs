@@ -99,7 +99,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
             /// Identifie un profile générique (inertie).
             /// </summary>
             ProfileBase,
-            // Names the newer panels give the same three kinds.
+            // Other names of the same three kinds.
             Tube = ProfileCirculaireEtCreux,
             Particulier = ProfilePArticulier,
             Profile = ProfileBase

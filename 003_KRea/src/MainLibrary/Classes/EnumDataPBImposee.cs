@@ -11,7 +11,7 @@ namespace KReaBusinessLibrary.Actions
             PressionRepos,
             ButeeLimite,
             PousseeLimite,
-            // Other names the newer callers give the three.
+            // Other names of the three.
             REPOS = PressionRepos,
             PRepos = PressionRepos,
             BUTEE = ButeeLimite,

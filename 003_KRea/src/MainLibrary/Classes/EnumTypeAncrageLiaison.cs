@@ -9,7 +9,7 @@ namespace KReaBusinessLibrary.Actions
         {
             Tirant = 0,
             Buton = 1,
-            // Other names the newer callers give the two.
+            // Other names of the two.
             TirantSeul = Tirant,
             Ancrage = Tirant,
             STRUT = Buton,

@@ -904,7 +904,7 @@ namespace KReaBusinessLibrary
         {
             Provisoire,
             Durable,
-            // Other names the callers give to these natures.
+            // Other names of these natures.
             Construction = Provisoire,
             CalculDeConception = Provisoire,
             DURABLE = Durable

@@ -1984,7 +1984,7 @@ namespace KReaBusinessLibrary
 			Ecran2,
 			// No wall (a print that has ended).
 			NONE = -1,
-			// Other names the callers give to the first wall
+			// Other names of the first wall
 			ecran1 = Ecran1,
 			ECRAN1 = Ecran1,
 			Ecran_1 = Ecran1,

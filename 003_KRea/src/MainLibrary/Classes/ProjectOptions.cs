@@ -19,7 +19,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
     {
         Potentiels,
         Pressions,
-        // Other names the callers give to these modes.
+        // Other names of these modes.
         Potentiel = Potentiels,
         ModeHydraulique = Potentiels,
         GradientLateral = Potentiels
@@ -33,7 +33,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
         SimpleEcran,
         DoubleEcran,
         Projet3D,
-        // Other names the callers give to a single wall,
+        // Other names of a single wall,
         UnEcran = SimpleEcran,
         Simple = SimpleEcran,
         ECRAN_SIMPLE = SimpleEcran,
@@ -132,7 +132,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
         KReaOriginale,
         EnDeuxTemps,
         Mitchell,
-        // Other names the callers give to these methods.
+        // Other names of these methods.
         Se = KReaOriginale,
         AvecPrecontrainte = EnDeuxTemps,
         Ancrages = EnDeuxTemps,
@@ -143,7 +143,7 @@ namespace KReaBusinessLibrary.DonneesInitiales
     {
         Cotes,
         Profondeurs,
-        // Other names the callers give to elevations
+        // Other names of elevations
         COTES = Cotes,
         Niveaux = Cotes,
         // and to depths (Elevations: the 3D charts' test for the depths, where their twins ChartHelper.cs and

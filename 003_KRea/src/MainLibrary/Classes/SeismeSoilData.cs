@@ -120,7 +120,7 @@ namespace KReaBusinessLibrary.Actions
         {
             Ferme,
             Ouvert,
-            // Other name the callers give to an open behaviour.
+            // Other name of an open behaviour.
             Open = Ouvert
         }
 

@@ -264,12 +264,12 @@ namespace KRea.Gui.Forms
             iCalculsVerifEurocode.Enabled = enabled;
             iExportResultats.Enabled = enabled;
 
-            // For the specific project type, the screen-definition item is hidden and the
+            // For a 3D project, the screen-definition item is hidden and the
             // structure-definition item is shown. For other types it is the other way round.
-            bool manau = ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D;
+            bool isProjet3D = ActiveProject.ProjectOptions.TypeProjet == KReaBusinessLibrary.DonneesInitiales.EnumTypeProjet.Projet3D;
 
-            iDonneesDefinitionEcran.Visibility = manau ? BarItemVisibility.Never : BarItemVisibility.Always;
-            iDonneesDefinitionStructure.Visibility = manau ? BarItemVisibility.Always : BarItemVisibility.Never;
+            iDonneesDefinitionEcran.Visibility = isProjet3D ? BarItemVisibility.Never : BarItemVisibility.Always;
+            iDonneesDefinitionStructure.Visibility = isProjet3D ? BarItemVisibility.Always : BarItemVisibility.Never;
 
             modelAndResultsControl.UpdateFromProject(ActiveProject);
 
@@ -281,7 +281,7 @@ namespace KRea.Gui.Forms
             exportScageButton.Enabled = enableResults;
             iFichierCopier.Enabled = enableResults;
             iCalculsResultats.Enabled = enableResults || enableResults3D;
-            iAssistantTassement.Enabled = !manau & enableResults;
+            iAssistantTassement.Enabled = !isProjet3D & enableResults;
             // The Eurocode check needs three things together: results, the ELU verification
             // option, and ELU results.
             iCalculsVerifEurocode.Enabled = enableResults && ActiveProject.ProjectOptions.EffectuerVerificationsELU && ActiveProject.HasEluResults;
@@ -311,18 +311,18 @@ namespace KRea.Gui.Forms
 
             iAssistantCombinaison.SuperTip = new SuperToolTip();
             iAssistantCombinaison.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.iAssistantCombinaison", LocalizedGroup.ToolTips]);
-            iAssistantCombinaison.Enabled = !manau;
+            iAssistantCombinaison.Enabled = !isProjet3D;
 
             iCalculsVerifEurocode.SuperTip = new SuperToolTip();
             iCalculsVerifEurocode.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.iCalculsVerifEurocode", LocalizedGroup.ToolTips]);
 
             exportScageButton.SuperTip = new SuperToolTip();
             exportScageButton.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.exportScageButton", LocalizedGroup.ToolTips]);
-            exportScageButton.Enabled = enableResults && !manau;
+            exportScageButton.Enabled = enableResults && !isProjet3D;
 
             iExportResultats.SuperTip = new SuperToolTip();
             iExportResultats.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.iExportResultats", LocalizedGroup.ToolTips]);
-            iExportResultats.Enabled = enabled && !manau;
+            iExportResultats.Enabled = enabled && !isProjet3D;
 
             modeScriptButton.SuperTip = new SuperToolTip();
             modeScriptButton.SuperTip.Items.Add(Project.Localizer["MainForm.ToolTip.modeScriptButton", LocalizedGroup.ToolTips]);

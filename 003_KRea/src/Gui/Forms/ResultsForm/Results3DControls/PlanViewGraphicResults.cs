@@ -303,7 +303,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 // Growing the bounds keeps scaled points inside the view. This must happen before
                 // RefreshPlot calls OrthonormalizeGraph.
                 bounds.ExpandTo(x, y);
-                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(norm.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new PointTooltipValue<string>(norm.ToString("F2")) });
             }
             else if (selectedValue == EnumSubResults3D.DeltaDisplacementX)
             {
@@ -311,7 +311,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 var x = line.X.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUx.ValueForChartControl;
                 var y = line.Y.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUy.ValueForChartControl;
                 bounds.ExpandTo(x, y);
-                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(norm.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new PointTooltipValue<string>(norm.ToString("F2")) });
             }
             else if (selectedValue == EnumSubResults3D.DisplacementY)
             {
@@ -321,7 +321,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 var x = line.X.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.Ux.ValueForChartControl;
                 var y = line.Y.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.Uy.ValueForChartControl;
                 bounds.ExpandTo(x, y);
-                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(normDef.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new PointTooltipValue<string>(normDef.ToString("F2")) });
             }
             else if (selectedValue == EnumSubResults3D.DeltaDisplacementY)
             {
@@ -329,7 +329,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
                 var x = line.X.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUx.ValueForChartControl;
                 var y = line.Y.ValueForChartControl + _currentFacteurEchelle!.ValueForChartControl * line.DeltaUy.ValueForChartControl;
                 bounds.ExpandTo(x, y);
-                series.Points.Add(new SeriesPoint(x, y) { Tag = new ad<string>(normDef.ToString("F2")) });
+                series.Points.Add(new SeriesPoint(x, y) { Tag = new PointTooltipValue<string>(normDef.ToString("F2")) });
             }
         }
 
@@ -379,7 +379,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
             // The force polyline starts at the first wall's first node so that it opens from the
             // structure outline. An empty wall list throws here.
-            linesSeries.Points.Add(new SeriesPoint(seg.X.ValueForChartControl, seg.Y.ValueForChartControl) { Tag = new ad<string>("-") });
+            linesSeries.Points.Add(new SeriesPoint(seg.X.ValueForChartControl, seg.Y.ValueForChartControl) { Tag = new PointTooltipValue<string>("-") });
 
 
             // Wall numbers are used as 1-based positions in structureWalls, so wall N must sit at
@@ -416,7 +416,7 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls
 
                 bounds.ExpandTo(valueToDisplay, valueToDisplayY);
 
-                linesSeries.Points.Add(new SeriesPoint(valueToDisplay, valueToDisplayY) { Tag = new ad<string>(value.GetDisplayValueWithUnit()) });
+                linesSeries.Points.Add(new SeriesPoint(valueToDisplay, valueToDisplayY) { Tag = new PointTooltipValue<string>(value.GetDisplayValueWithUnit()) });
             }
 
             //fin du dessin

@@ -4,9 +4,9 @@ namespace KRea.Gui.Forms.ResultsForm.Results3DControls;
 /// Tag of a plotted point: the value its tooltip shows (the "{Value}" of the series' tooltip
 /// pattern).
 /// </summary>
-internal sealed class ad<T>
+internal sealed class PointTooltipValue<T>
 {
-    public ad(T value)
+    public PointTooltipValue(T value)
     {
         Value = value;
     }

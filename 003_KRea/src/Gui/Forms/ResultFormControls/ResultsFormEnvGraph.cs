@@ -312,11 +312,11 @@ namespace KRea.Gui.Forms.ResultFormControls
             {
                 case LigneResultatsELS.EnumColonnesResultats.MAfissure:
                     return " (" + Project.Localizer["EnumTypeResultatELU.MISS"] + ")";
-                case LigneResultatsELS.EnumColonnesResultats.MEL:
+                case LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant:
                     return isMel ? " (" + Project.Localizer["EnumTypeResultatELU.MEL"] + ")" : "";
                 case LigneResultatsELS.EnumColonnesResultats.VAfissure:
                     return " (" + Project.Localizer["EnumTypeResultatELU.MISS"] + ")";
-                case LigneResultatsELS.EnumColonnesResultats.VEL:
+                case LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant:
                     return isMel ? " (" + Project.Localizer["EnumTypeResultatELU.MEL"] + ")" : "";
                 default:
                     return "";
@@ -498,9 +498,9 @@ namespace KRea.Gui.Forms.ResultFormControls
         protected override void DrawEls()
         {
             AddLines("Resultats2DForm.Control.ctlChartDeplacementEnveloppe", EnumDataType.Length, false,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvDeplMin,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvDeplMax,
-                    new[] { LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueDeplacement }, Enveloppe.GlobalValeurCaracteristiqueDeplacementMin, Enveloppe.GlobalValeurCaracteristiqueDeplacementMax, MinMaxPresenter.Lines.Line1);
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueDeplacementMin,
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueDeplacementMax,
+                    new[] { LigneResultatsELS.EnumColonnesResultats.Deplacement }, Enveloppe.GlobalValeurCaracteristiqueDeplacementMin, Enveloppe.GlobalValeurCaracteristiqueDeplacementMax, MinMaxPresenter.Lines.Line1);
         }
 
         protected override void DrawElu()
@@ -550,9 +550,9 @@ namespace KRea.Gui.Forms.ResultFormControls
         {
             AddLines("Resultats2DForm.Control.ctlChartMomentEnveloppe",
                     EnumDataType.Moment, true,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvAfissureMin,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvAfissureMax,
-                    new[] { LigneResultatsELS.EnumColonnesResultats.MEL, LigneResultatsELS.EnumColonnesResultats.MAfissure }, Enveloppe.GlobalValeurCalculMomentFlechissantMin, Enveloppe.GlobalValeurCalculMomentFlechissantMax, MinMaxPresenter.Lines.Line1);
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCalculMomentFlechissantMin,
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCalculMomentFlechissantMax,
+                    new[] { LigneResultatsELS.EnumColonnesResultats.ValeurCalculMomentFlechissant, LigneResultatsELS.EnumColonnesResultats.MAfissure }, Enveloppe.GlobalValeurCalculMomentFlechissantMin, Enveloppe.GlobalValeurCalculMomentFlechissantMax, MinMaxPresenter.Lines.Line1);
         }
 
         /// <summary>
@@ -562,9 +562,9 @@ namespace KRea.Gui.Forms.ResultFormControls
         {
             AddLines("Resultats2DForm.Control.ctlChartMomentEnveloppe",
                     EnumDataType.Moment, true,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvMEffInstMin,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvMEffInstMax,
-                    new[] { LigneResultatsELS.EnumColonnesResultats.M }, Enveloppe.GlobalValeurCaracteristiqueMomentFlechissantMin, Enveloppe.GlobalValeurCaracteristiqueMomentFlechissantMax, MinMaxPresenter.Lines.Line1);
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissantMin,
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissantMax,
+                    new[] { LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueMomentFlechissant }, Enveloppe.GlobalValeurCaracteristiqueMomentFlechissantMin, Enveloppe.GlobalValeurCaracteristiqueMomentFlechissantMax, MinMaxPresenter.Lines.Line1);
         }
 
         protected override void Dispose(bool disposing)
@@ -606,9 +606,9 @@ namespace KRea.Gui.Forms.ResultFormControls
         protected override void DrawElu()
         {
             AddLines("Resultats2DForm.Control.ctlChartEffortTranchantEnveloppe", EnumDataType.ShearForce, true,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvVAffissureMin,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.EnvVAffissureMax,
-                    new[] { LigneResultatsELS.EnumColonnesResultats.VEL, LigneResultatsELS.EnumColonnesResultats.VAfissure }, Enveloppe.GlobalValeurCalculEffortTranchantMin, Enveloppe.GlobalValeurCalculEffortTranchantMax, MinMaxPresenter.Lines.Line1);
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCalculEffortTranchantMin,
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCalculEffortTranchantMax,
+                    new[] { LigneResultatsELS.EnumColonnesResultats.ValeurCalculEffortTranchant, LigneResultatsELS.EnumColonnesResultats.VAfissure }, Enveloppe.GlobalValeurCalculEffortTranchantMin, Enveloppe.GlobalValeurCalculEffortTranchantMax, MinMaxPresenter.Lines.Line1);
         }
 
         /// <summary>
@@ -617,9 +617,9 @@ namespace KRea.Gui.Forms.ResultFormControls
         protected override void DrawEls()
         {
             AddLines("Resultats2DForm.Control.ctlChartEffortTranchantEnveloppe", EnumDataType.ShearForce, true,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.VEffInstMin,
-                    LigneResultatsEnveloppe.EnumColonnesResultats.VEffInstMax,
-                    new[] { LigneResultatsELS.EnumColonnesResultats.V }, Enveloppe.GlobalValeurCaracteristiqueEffortTranchantMin, Enveloppe.GlobalValeurCaracteristiqueEffortTranchantMax, MinMaxPresenter.Lines.Line1);
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchantMin,
+                    LigneResultatsEnveloppe.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchantMax,
+                    new[] { LigneResultatsELS.EnumColonnesResultats.ValeurCaracteristiqueEffortTranchant }, Enveloppe.GlobalValeurCaracteristiqueEffortTranchantMin, Enveloppe.GlobalValeurCaracteristiqueEffortTranchantMax, MinMaxPresenter.Lines.Line1);
         }
 
         protected override void Dispose(bool disposing)

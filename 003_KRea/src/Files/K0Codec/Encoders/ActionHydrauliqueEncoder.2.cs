@@ -23,7 +23,7 @@ namespace KRea.Files.K0Codec.Encoders
 
             // The project option decides which of potential or pressure is written; the other
             // column always receives -1.
-            bool potentiel = (((KReaAction)hydraulique).ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiel);
+            bool potentiel = (((KReaAction)hydraulique).ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels);
 
             foreach (PointHydraulique pH in hydraulique.PointsHydrauliques)
             {

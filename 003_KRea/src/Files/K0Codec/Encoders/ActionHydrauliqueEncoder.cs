@@ -19,7 +19,7 @@ namespace KRea.Files.K0Codec.Encoders
             // follow.
             result.Add($"{indiceEcran} {(actionHydraulique.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2)} {actionHydraulique.PointsHydrauliques.Count}");
 
-            bool isGradientPotentiel = actionHydraulique.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == KReaBusinessLibrary.DonneesInitiales.EnumModeGradient.Potentiel;
+            bool isGradientPotentiel = actionHydraulique.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == KReaBusinessLibrary.DonneesInitiales.EnumModeGradient.Potentiels;
 
             foreach (PointHydraulique pointHydraulique in actionHydraulique.PointsHydrauliques)
             {

@@ -447,7 +447,7 @@ public static class CodecUtility
             {
                 project.ProjectOptions.ModeDeDefinitionGradient = value;
             },
-            EnumModeGradient.GradientLateral);
+            EnumModeGradient.Potentiels);
     }
 
     private static IV5ScriptCodec ThermalEffectCodec

@@ -44,7 +44,7 @@ namespace KRea.Gui.ActionPanels.Hydraulique
 
             // Only one of the pressure and potential columns is visible at a time, following the
             // project's gradient definition mode.
-            ctlColPotentiel.Visible = Project.ActiveProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiel;
+            ctlColPotentiel.Visible = Project.ActiveProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels;
             ctlColPression.Visible = !ctlColPotentiel.Visible;
         }
 
@@ -178,7 +178,7 @@ namespace KRea.Gui.ActionPanels.Hydraulique
             {
                 // The picture depends on two choices: the gradient mode (potential or pressure)
                 // when the gradient is on, and the side the action applies to.
-                if (actionSource.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiel)
+                if (actionSource.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
                 {
                     if (actionSource.CoteApplication == EnumCoteParoi.Droite)
                     {

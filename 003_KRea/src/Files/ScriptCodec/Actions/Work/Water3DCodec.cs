@@ -45,7 +45,7 @@ public class Water3DCodec : SideActionCodec<ActionHydraulique3D>
                 state.CurrentLine.WordDoubleToData(0, pointHydraulique.Niveau);
                 // The second column means potential or pressure according to the project's
                 // gradient mode. The file does not record which one it holds.
-                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.ModeHydraulique)
+                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
                 {
                     state.CurrentLine.WordDoubleToData(1, pointHydraulique.PotentielHydraulique);
                 }
@@ -72,7 +72,7 @@ public class Water3DCodec : SideActionCodec<ActionHydraulique3D>
         {
             foreach (PointHydraulique pts in action.PointsHydrauliques)
             {
-                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.ModeHydraulique)
+                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
                 {
                     // Points are written as extra lines inside the same string, so one entry in
                     // the script spans several lines.

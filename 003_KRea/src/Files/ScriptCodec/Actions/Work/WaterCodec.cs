@@ -40,7 +40,7 @@ public class WaterCodec : SideActionCodec<ActionHydraulique>
                 state.CurrentLine.WordDoubleToData(0, pointHydraulique.Niveau);
                 // The project gradient mode, not the file, decides whether the second column is
                 // potential or pressure. Changing the mode reinterprets existing files.
-                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.ModeHydraulique)
+                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
                 {
                     state.CurrentLine.WordDoubleToData(1, pointHydraulique.PotentielHydraulique);
                 }
@@ -67,7 +67,7 @@ public class WaterCodec : SideActionCodec<ActionHydraulique>
         {
             foreach (PointHydraulique pts in action.PointsHydrauliques)
             {
-                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.ModeHydraulique)
+                if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == EnumModeGradient.Potentiels)
                 {
                     // Each point goes on its own indented line within the returned string, so
                     // decoding can find it as a numeric-led line.

@@ -50,7 +50,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Work
 
                     // The second column means head or pressure depending on the project's gradient
                     // mode, so a script must be read under the mode it was written with.
-                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiel)
+                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiels)
                         state.CurrentLine.WordDoubleToData(1, pointHydraulique.PotentielHydraulique);
                     else
                         state.CurrentLine.WordDoubleToData(1, pointHydraulique.PressionHydraulique);
@@ -78,7 +78,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Work
                 // line, which the decoder reads back as following lines.
                 foreach (PointHydraulique pt in action.PointsHydrauliques)
                 {
-                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiel)
+                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiels)
                         line.Append($"\n    {pt.Niveau.ToStringExportsCalcul()} {pt.PotentielHydraulique.ToStringExportsCalcul()}");
                     else
                         line.Append($"\n    {pt.Niveau.ToStringExportsCalcul()} {pt.PressionHydraulique.ToStringExportsCalcul()}");

@@ -43,7 +43,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Work
 
                     // The second column is head or pressure according to the project's gradient
                     // mode.
-                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiel)
+                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiels)
                         state.CurrentLine.WordDoubleToData(1, pointHydraulique.PotentielHydraulique);
                     else
                         state.CurrentLine.WordDoubleToData(1, pointHydraulique.PressionHydraulique);
@@ -71,7 +71,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Work
             {
                 foreach (PointHydraulique pt in action.PointsHydrauliques)
                 {
-                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiel)
+                    if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.ModeDeDefinitionGradient == DonneesInitiales.EnumModeGradient.Potentiels)
                         line.Append($"\n    {pt.Niveau.ToStringExportsCalcul()} {pt.PotentielHydraulique.ToStringExportsCalcul()}");
                     else
                         line.Append($"\n    {pt.Niveau.ToStringExportsCalcul()} {pt.PressionHydraulique.ToStringExportsCalcul()}");

@@ -185,13 +185,13 @@ public partial class ImpressionForm : DialogForm
         {
             // The language radio choice is copied into the project options before printing.
             Project.ActiveProject.ProjectOptions.LangueSorties = (EnumProgramLanguage)ctlLangueRadio.SelectedItem;
-            DoPrinting(PrintDestination.Impriment, printDialog.PrinterSettings);
+            DoPrinting(PrintDestination.Printer, printDialog.PrinterSettings);
         }
     }
 
     private void btnPressePapier_Click(object sender, EventArgs e)
     {
-        DoPrinting(PrintDestination.PressePapier, null);
+        DoPrinting(PrintDestination.Clipboard, null);
     }
 
     private void pdfButton_Click(object sender, EventArgs e)

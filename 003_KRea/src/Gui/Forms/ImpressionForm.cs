@@ -595,7 +595,7 @@ namespace KRea.Gui.Forms
 
         private void PdfButton_Click(object sender, EventArgs e)
         {
-            DoPrinting(PrintDestination.PDF, null);
+            DoPrinting(PrintDestination.Pdf, null);
         }
     }
 }

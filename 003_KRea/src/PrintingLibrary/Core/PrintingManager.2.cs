@@ -93,7 +93,7 @@ namespace KRea.PrintingLibrary.Core
         private void ExecutePrint(List<PrintDocument> documents)
         {
             MultiPrintDocument lPrintDoc = new MultiPrintDocument(documents);
-            if (Destination == PrintDestination.Paper)
+            if (Destination == PrintDestination.Printer)
             {
                 ExecutePrinterOutput(lPrintDoc);
             }

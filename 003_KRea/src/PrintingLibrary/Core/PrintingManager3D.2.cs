@@ -74,7 +74,7 @@ namespace KRea.PrintingLibrary.Core
         {
             MultiPrintDocument lPrintDoc = new MultiPrintDocument(documents);
             // No clipboard or PDF branch exists for 3D, so those destinations end silently.
-            if (Destination == PrintDestination.Paper)
+            if (Destination == PrintDestination.Printer)
             {
                 ExecutePrinterOutput(lPrintDoc);
             }

@@ -398,7 +398,7 @@ namespace  KRea.ChartTools
         /// Scales the axes so that one unit has the same pixel length on X and Y, using the current
         /// control size. It must be called again after a resize for the scale to hold.
         /// </summary>
-        public void OrthonormalizeGraph( Bounds domainBounds , bool isReverseY = false , int topMargin = AXIS_LEFT_MARGIN , int bottomMargin = AXIS_BOTTOM_MARGE )
+        public void OrthonormalizeGraph( Bounds domainBounds , bool isReverseY = false , int leftMargin = AXIS_LEFT_MARGIN , int bottomMargin = AXIS_BOTTOM_MARGE )
         {
             double domainYMax = domainBounds.YMax;
             double domainYMin = domainBounds.YMin;
@@ -428,7 +428,7 @@ namespace  KRea.ChartTools
             absDomainWidth = Math.Abs( domainXMax - domainXMin );
 
             // espace dispnible pour le chart
-            int availableWidth = Width - topMargin;
+            int availableWidth = Width - leftMargin;
             // These sizes come from the whole user control, not the plot area, so titles, legend
             // and axis labels are only allowed for through the two margin parameters.
             int availableHeight = Height - bottomMargin;

@@ -224,10 +224,10 @@ public class TopViewGraphicControl : UserControl
                 {
                     ((XYDiagram2D)chart.Chart.Diagram).Margins.Top = 5;
                     ((XYDiagram2D)chart.Chart.Diagram).Margins.Bottom = 5;
-                    chart.OrthonormalizeGraph(bounds, topMargin: 50, bottomMargin: 29);
+                    chart.OrthonormalizeGraph(bounds, leftMargin: 50, bottomMargin: 29);
                 }
                 else
-                    chart.OrthonormalizeGraph(bounds, topMargin: 80, bottomMargin: 55);
+                    chart.OrthonormalizeGraph(bounds, leftMargin: 80, bottomMargin: 55);
             }
         }
         catch (Exception ex)

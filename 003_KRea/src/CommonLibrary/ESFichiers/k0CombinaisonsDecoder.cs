@@ -172,7 +172,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
                         // Rows with two values or fewer carry no result data and are skipped. Only
                         // this loader and the deep-anchorage loader filter short rows; the others
                         // index every row directly.
@@ -232,7 +232,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = Convert.ToInt32(ligneBrute[0]);
                         int numEcran = Convert.ToInt32(ligneBrute[1]);
@@ -289,7 +289,7 @@ namespace KRea.CommonLibrary.ESFichiers
                 {  
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = (int)(ligneBrute[0]);
                         if (listePhasesCombinaisons.Contains(numeroPhase))
@@ -326,7 +326,7 @@ namespace KRea.CommonLibrary.ESFichiers
                 {
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         // Deep-anchorage rows need at least 22 values. Shorter rows are ignored.
                         if (ligneBrute.Count() >= 22)
@@ -389,7 +389,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = Convert.ToInt32(ligneBrute[0]);
                         if (listePhasesCombinaisons.Contains(numeroPhase))
@@ -462,11 +462,11 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute1 = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute1 = k0Tools.GetNextArrayFromStreamReader(sr);
                         // The summary holds two lines per record. Both are read before the phase
                         // filter so the reader stays aligned on record boundaries, even for
                         // skipped phases.
-                        double[] ligneBrute2 = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute2 = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = (int)(ligneBrute1[0]);
                         int numeroEcran = (int)(ligneBrute1[1]);
@@ -507,10 +507,10 @@ namespace KRea.CommonLibrary.ESFichiers
                     {
                         // Each record spans four lines and all four are read even when the phase
                         // is not requested, so the next iteration starts on a record boundary.
-                        double[] ligneBrute1 = k0Tools.getNextArrayFromStreamReader(sr);
-                        double[] ligneBrute2 = k0Tools.getNextArrayFromStreamReader(sr);
-                        double[] ligneBrute3 = k0Tools.getNextArrayFromStreamReader(sr);
-                        double[] ligneBrute4 = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute1 = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] ligneBrute2 = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] ligneBrute3 = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] ligneBrute4 = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = (int)(ligneBrute1[0]);
                         int numeroEcran = (int)(ligneBrute1[1]);
@@ -551,10 +551,10 @@ namespace KRea.CommonLibrary.ESFichiers
                     {
                         // Same four-line record layout as the method D summary. All lines are
                         // consumed before filtering.
-                        double[] ligneBrute1 = k0Tools.getNextArrayFromStreamReader(sr);
-                        double[] ligneBrute2 = k0Tools.getNextArrayFromStreamReader(sr);
-                        double[] ligneBrute3 = k0Tools.getNextArrayFromStreamReader(sr);
-                        double[] ligneBrute4 = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute1 = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] ligneBrute2 = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] ligneBrute3 = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] ligneBrute4 = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = (int)(ligneBrute1[0]);
                         int numeroEcran= (int)(ligneBrute1[1]);
@@ -592,7 +592,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = (int)(ligneBrute[0]);
                         int numeroEcran = (int)(ligneBrute[1]);
@@ -634,7 +634,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         numeroPhase = Convert.ToInt32(ligneBrute[0]);
                         if (listePhasesCombinaisons.Contains(numeroPhase))
@@ -687,7 +687,7 @@ namespace KRea.CommonLibrary.ESFichiers
 
                     while (!sr.EndOfStream)
                     {
-                        double[] ligneBrute = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] ligneBrute = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int numeroPhase = Convert.ToInt32(ligneBrute[0]);
                         int numEcran = Convert.ToInt32(ligneBrute[1]);

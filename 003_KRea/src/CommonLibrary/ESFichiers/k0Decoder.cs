@@ -108,7 +108,7 @@ namespace KRea.Files.K0Codec
                     while (sr.EndOfStream == false)
                     {
 
-                        double[] values = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] values = k0Tools.GetNextArrayFromStreamReader(sr);
                         // Empty lines yield an empty array and are ignored.
                         if (values.Length == 0) continue;
 
@@ -190,7 +190,7 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        double[] values = k0Tools.getNextArrayFromStreamReader(sr);
+                        double[] values = k0Tools.GetNextArrayFromStreamReader(sr);
                         int iPhasage = System.Convert.ToInt32(values[0]);
                         int numeroCoteDuProjet = System.Convert.ToInt32(values[1]);
 
@@ -273,7 +273,7 @@ namespace KRea.Files.K0Codec
                     int nbPhasage = this.project.DonneesProjet1.Phasage.Phases.Count * 2;
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.getNextArrayFromStreamReader(sr);
+                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
                         int iPhasage = (int)values[0];
                         int noProjetCote = (int)values[1];
 
@@ -323,7 +323,7 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.getNextArrayFromStreamReader(sr);
+                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int iPhasage = System.Convert.ToInt32(values[0]);
                         int iTypeAncrage = System.Convert.ToInt32(values[1]);
@@ -376,7 +376,7 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.getNextArrayFromStreamReader(sr);
+                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int iPhasage = Convert.ToInt32(values[0]);
                         int numeroCote = Convert.ToInt32(values[1]);
@@ -442,7 +442,7 @@ namespace KRea.Files.K0Codec
                     int nbPhasage = this.project.DonneesProjet1.Phasage.Phases.Count * 2;
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.getNextArrayFromStreamReader(sr);
+                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
                         int iPhasage = (int)values[0];
                         int noProjetCote = (int)values[1];
 
@@ -483,7 +483,7 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.getNextArrayFromStreamReader(sr);
+                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         int iPhasage = Convert.ToInt32(values[0]);
                         int iTypeAncrage = System.Convert.ToInt32(values[1]);
@@ -596,7 +596,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.getNextArrayFromStreamReader(sr);
+                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
 
                         // Lines with fewer than 22 values are ignored rather than failing the
                         // whole load.
@@ -652,12 +652,12 @@ namespace KRea.Files.K0Codec
             // Un écran console ne possède pas
             // de résultats de ce type.
             if (iPhase.EcranConsole) {
-                k0Tools.skipLineOnStreamReader(sr, linesToSkip);
+                k0Tools.SkipLineOnStreamReader(sr, linesToSkip);
                 return;
             }
 
-            var values = k0Tools.getNextArrayFromStreamReader(sr);
-            var values2 = k0Tools.getNextArrayFromStreamReader(sr);
+            var values = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values2 = k0Tools.GetNextArrayFromStreamReader(sr);
 
             Resultats.ResultatsELU resultats = GetOrInitULSResults(iPhase);
 
@@ -698,16 +698,16 @@ namespace KRea.Files.K0Codec
             // traite pas les résultats de crayon enveloppe
             // MEL_aval.
             if (phaseSkipped || !iPhase.EcranConsole) {
-                k0Tools.skipLineOnStreamReader(sr, linesToSkip);
+                k0Tools.SkipLineOnStreamReader(sr, linesToSkip);
                 return;
             }
 
             // The four envelope lines are read in order; when the phase is skipped, exactly four
             // lines are consumed instead.
-            var values = k0Tools.getNextArrayFromStreamReader(sr);
-            var values2 = k0Tools.getNextArrayFromStreamReader(sr);
-            var values3 = k0Tools.getNextArrayFromStreamReader(sr);
-            var values4 = k0Tools.getNextArrayFromStreamReader(sr);
+            var values = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values2 = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values3 = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values4 = k0Tools.GetNextArrayFromStreamReader(sr);
             k0Tools.Setok071LineToResultat(
                 values2, 
                 values3, 
@@ -736,7 +736,7 @@ namespace KRea.Files.K0Codec
             // de la partie du fichier portant 
             // sur les MEL par paroi).
             if (!(iPhase.EcranConsole && methodeD)) {
-                k0Tools.skipLineOnStreamReader(sr, linesToSkip);
+                k0Tools.SkipLineOnStreamReader(sr, linesToSkip);
                 return;
             }
 
@@ -746,10 +746,10 @@ namespace KRea.Files.K0Codec
             Resultats.ResultatsELUMEL resultatsMEL = (Resultats.ResultatsELUMEL)resultats;
 
             // The four lines of the per-wall MEL block are read in order and handed over together.
-            var values = k0Tools.getNextArrayFromStreamReader(sr);
-            var values2 = k0Tools.getNextArrayFromStreamReader(sr);
-            var values3 = k0Tools.getNextArrayFromStreamReader(sr);
-            var values4 = k0Tools.getNextArrayFromStreamReader(sr);
+            var values = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values2 = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values3 = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values4 = k0Tools.GetNextArrayFromStreamReader(sr);
             k0Tools.Setok081LineToResultat(
                  values, 
                  values2, 
@@ -901,7 +901,7 @@ namespace KRea.Files.K0Codec
         /// <param name="chargeMiss">true si charge les résultats de MISS false sinon (MEL)</param>
         private void ChargeResultatsELU_ChargeTableauxPhase(StreamReader sr, Phase iPhase, bool chargeMiss, bool skipPhase)
         {
-            var values = k0Tools.getNextArrayFromStreamReader(sr);
+            var values = k0Tools.GetNextArrayFromStreamReader(sr);
             int nbLines = (int)values[1];
             // Read the phase header first; its second value is the number of lines that follow.
             // The block is skipped when the caller asks, when MISS lines are requested for a
@@ -913,13 +913,13 @@ namespace KRea.Files.K0Codec
                 // On ne lit pas le fichier dans ce cas pour éviter les erreurs
                 // à la sortie du chargement des résultats. (Chargement déjà
                 // OK 1 seul solveur existe par projet).
-                k0Tools.skipLineOnStreamReader(sr, nbLines);
+                k0Tools.SkipLineOnStreamReader(sr, nbLines);
             }
             else
             {
                 for (int i = 0; i < nbLines; i++)
                 {
-                    values = k0Tools.getNextArrayFromStreamReader(sr);
+                    values = k0Tools.GetNextArrayFromStreamReader(sr);
 
                     Resultats.ResultatsELU resultatsPhase = this.GetOrInitULSResults(iPhase);
 

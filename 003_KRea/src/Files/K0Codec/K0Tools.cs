@@ -792,10 +792,6 @@ namespace KRea.Files.K0Codec
             return lineBase.Replace('*', '0').Replace("NaN", "0").Replace("Infinity", "0").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(n => Convert.ToDouble(n, new CultureInfo("en-US"))).ToArray();
         }
 
-        internal static double[] getNextArrayFromStreamReader(StreamReader sr) => GetNextArrayFromStreamReader(sr);
-
-        internal static void skipLineOnStreamReader(StreamReader sr, int nbLines) => SkipLineOnStreamReader(sr, nbLines);
-
         internal static void SkipLineOnStreamReader(this StreamReader sr, int nbLines)
         {
             for (int i = 0; i < nbLines; i++)

@@ -128,7 +128,7 @@ namespace KRea.Files.K0Codec
                     bool convergenceELUGlobale = true;
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
                         // Blank lines yield empty arrays and are skipped.
                         if (ligne.Length == 0) continue;
                         // type est 1 pour ELS et 2 pour ELU
@@ -266,7 +266,7 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // LECTURE DES RESULTATS THEORIQUES A L ELU
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);                        
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);                        
                         // Lines with two values or fewer carry no result and are skipped.
                         if (ligne.Length <= 2) continue;
                         var numPhase = Convert.ToInt32(ligne[0]);
@@ -366,7 +366,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = Convert.ToInt32(ligne[0]);
                         var ecran = Convert.ToInt32(ligne[1]);
                         if (listePhasesCombinaisons.Contains(numPhase))
@@ -443,7 +443,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne[0];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         int ecran = (int)ligne[1];
@@ -528,7 +528,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream);
                         // Lines with fewer than 22 values are not Miverix lines and are skipped.
                         if (ligne.Length < 22) continue;
                         var numPhase = (int)ligne[0];
@@ -585,7 +585,7 @@ namespace KRea.Files.K0Codec
                     var anchorData = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var phaseCourante = Convert.ToInt32(ligne[0]);
                         if (!listePhasesCombinaisons.Contains(phaseCourante)) continue;
                         if (phaseCourante != numPhase)
@@ -668,8 +668,8 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans two text lines; the phase and wall come from the first.
-                        var ligne1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne2 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne1 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne2 = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne1[0];
                         var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -720,10 +720,10 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans four text lines; the phase and wall come from the first.
-                        var ligne1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne2 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne3 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne4 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne1 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne2 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne3 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne4 = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne1[0];
                         var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -775,10 +775,10 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans four text lines; the phase and wall come from the first.
-                        var ligne1 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne2 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne3 = k0Tools.getNextArrayFromStreamReader(stream1);
-                        var ligne4 = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne1 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne2 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne3 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne4 = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne1[0];
                         var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -836,7 +836,7 @@ namespace KRea.Files.K0Codec
                 {                    
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne[0];
                         var ecran = (int)ligne[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -889,7 +889,7 @@ namespace KRea.Files.K0Codec
                     var anchorData = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.getNextArrayFromStreamReader(stream1);
+                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
                         var phaseCourante = Convert.ToInt32(ligne[0]);
                         if (!listePhasesCombinaisons.Contains(phaseCourante)) continue;
                         if (phaseCourante != numphase)
@@ -983,7 +983,7 @@ namespace KRea.Files.K0Codec
                         ResultatsELS res = new ResultatsELS();
                         while (!stream1.EndOfStream)
                         {
-                            var line = k0Tools.getNextArrayFromStreamReader(stream1);
+                            var line = k0Tools.GetNextArrayFromStreamReader(stream1);
                             var numPhase = Convert.ToInt32(line[0]);
                             var ecran = Convert.ToInt32(line[1]);
                             if (listePhasesCombinaisons.Contains(numPhase))

@@ -204,7 +204,7 @@ namespace KRea.Gui.Forms
             {
                 while (!streamReader.EndOfStream)
                 {
-                    double[] doubles = k0Tools.getNextArrayFromStreamReader(streamReader);
+                    double[] doubles = k0Tools.GetNextArrayFromStreamReader(streamReader);
 
                     // Lines with fewer than 12 numbers, such as headers or blank lines, are
                     // skipped. Each spiral line maps columns 0 to 11 in order.
@@ -344,8 +344,8 @@ namespace KRea.Gui.Forms
                 // read.
                 while (!curentStream.EndOfStream)
                 {
-                    double[] diagrammePousseeInCurrentLine = streamReaderPa == null ? new double[0] : k0Tools.getNextArrayFromStreamReader(streamReaderPa);
-                    double[] diagrammeButeeInCurrentLine = streamReaderPb == null ? new double[0] : k0Tools.getNextArrayFromStreamReader(streamReaderPb);
+                    double[] diagrammePousseeInCurrentLine = streamReaderPa == null ? new double[0] : k0Tools.GetNextArrayFromStreamReader(streamReaderPa);
+                    double[] diagrammeButeeInCurrentLine = streamReaderPb == null ? new double[0] : k0Tools.GetNextArrayFromStreamReader(streamReaderPb);
 
                     if (streamReaderPa != null)
                     {

@@ -170,8 +170,8 @@ namespace KRea.Files.K0Codec
                 }
                 if (!calculNormal)
                 {
-                    // Circular projects store two walls per phase, each in a 134-byte element.
-                    // Example: circle, phase 2, wall 2 starts at 2*134*1 + 134 = 402.
+                    // Double-wall projects store two walls per phase, each in a 134-byte element.
+                    // Example: double wall, phase 2, wall 2 starts at 2*134*1 + 134 = 402.
                     int nbEcran = iPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran ? 2 : 1;
                     long eltsize = 134;
                     long start = nbEcran * eltsize * (numeroPhase - 1) + (numEcran - (1)) * eltsize;

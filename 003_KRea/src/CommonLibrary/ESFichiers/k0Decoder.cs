@@ -7,7 +7,6 @@ using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.DonneesInitiales;
 using KReaBusinessLibrary.Resultats;
-using k0Tools = KRea.Files.K0Codec.K0Tools;
 using Resultats = KReaBusinessLibrary.Resultats;
 
 namespace KRea.Files.K0Codec
@@ -108,7 +107,7 @@ namespace KRea.Files.K0Codec
                     while (sr.EndOfStream == false)
                     {
 
-                        double[] values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] values = K0Tools.GetNextArrayFromStreamReader(sr);
                         // Empty lines yield an empty array and are ignored.
                         if (values.Length == 0) continue;
 
@@ -190,7 +189,7 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        double[] values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        double[] values = K0Tools.GetNextArrayFromStreamReader(sr);
                         int iPhasage = System.Convert.ToInt32(values[0]);
                         int numeroCoteDuProjet = System.Convert.ToInt32(values[1]);
 
@@ -273,7 +272,7 @@ namespace KRea.Files.K0Codec
                     int nbPhasage = this.project.DonneesProjet1.Phasage.Phases.Count * 2;
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        var values = K0Tools.GetNextArrayFromStreamReader(sr);
                         int iPhasage = (int)values[0];
                         int noProjetCote = (int)values[1];
 
@@ -323,14 +322,14 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        var values = K0Tools.GetNextArrayFromStreamReader(sr);
 
                         int iPhasage = System.Convert.ToInt32(values[0]);
                         int iTypeAncrage = System.Convert.ToInt32(values[1]);
 
                         if (iPhasage < this.project.DonneesProjet1.Phasage.Phases.Count)
                         {
-                            Tuple<KReaAction, ResultatsEffortsAncrage> resultat = k0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
+                            Tuple<KReaAction, ResultatsEffortsAncrage> resultat = K0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
                             // Anchor types 4 and 7 are shared by both walls: the same result is
                             // added to each.
                             if (iTypeAncrage == 4 || iTypeAncrage == 7)
@@ -376,7 +375,7 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        var values = K0Tools.GetNextArrayFromStreamReader(sr);
 
                         int iPhasage = Convert.ToInt32(values[0]);
                         int numeroCote = Convert.ToInt32(values[1]);
@@ -395,7 +394,7 @@ namespace KRea.Files.K0Codec
                             if (!phase.EcranConsole)
                             {
                                 LigneResultatsELU resultatELU = phase.ResultatsELU.LignesResultats[iResultat];
-                                k0Tools.Setok021LineToResultat(values, resultatELU);
+                                K0Tools.Setok021LineToResultat(values, resultatELU);
                             }
                         }
                     }
@@ -442,7 +441,7 @@ namespace KRea.Files.K0Codec
                     int nbPhasage = this.project.DonneesProjet1.Phasage.Phases.Count * 2;
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        var values = K0Tools.GetNextArrayFromStreamReader(sr);
                         int iPhasage = (int)values[0];
                         int noProjetCote = (int)values[1];
 
@@ -452,7 +451,7 @@ namespace KRea.Files.K0Codec
                             Phase phase = donneesprojet.Phasage.Phases[iPhasage];
                             // Unlike .ok021, console phases are not filtered here; the helper
                             // receives the ELU results as they stand.
-                            k0Tools.Setok023LineToResultat(values, phase.ResultatsELU);
+                            K0Tools.Setok023LineToResultat(values, phase.ResultatsELU);
 
                         }
                     }
@@ -483,14 +482,14 @@ namespace KRea.Files.K0Codec
                     //Boucle de lecture du fichier
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        var values = K0Tools.GetNextArrayFromStreamReader(sr);
 
                         int iPhasage = Convert.ToInt32(values[0]);
                         int iTypeAncrage = System.Convert.ToInt32(values[1]);
 
                         if (iPhasage < project.DonneesProjet1.Phasage.Phases.Count)
                         {
-                            Tuple<KReaAction, ResultatsEffortsAncrage> resultat = k0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
+                            Tuple<KReaAction, ResultatsEffortsAncrage> resultat = K0Tools.GetResultatAncrageFromok015Line(values, lListAncrageProjet);
                             if (iTypeAncrage == 4)
                             {//étai basculé
                                 project.DonneesProjet1.Phasage.Phases[iPhasage].ResultatsELU.ResultatsEffortsAncrages.Add(resultat.Item1, resultat.Item2);
@@ -596,7 +595,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (sr.EndOfStream == false)
                     {
-                        var values = k0Tools.GetNextArrayFromStreamReader(sr);
+                        var values = K0Tools.GetNextArrayFromStreamReader(sr);
 
                         // Lines with fewer than 22 values are ignored rather than failing the
                         // whole load.
@@ -623,7 +622,7 @@ namespace KRea.Files.K0Codec
                             // 1. The last line read for a phase determines the side.
                             resELUMISS.VerifBilanMiverix.coteMassif = (EnumCoteParoi)(values[2] == 1 ? 0 : 1);
                             LigneVerifBilanMiverix ligne = new LigneVerifBilanMiverix();
-                            k0Tools.ChargeResultatsELUKRZ(ligne, values);
+                            K0Tools.ChargeResultatsELUKRZ(ligne, values);
                             resELUMISS.VerifBilanMiverix.LignesVerifBilanMiverix.Add(ligne);
                         }
                     }
@@ -652,12 +651,12 @@ namespace KRea.Files.K0Codec
             // Un écran console ne possède pas
             // de résultats de ce type.
             if (iPhase.EcranConsole) {
-                k0Tools.SkipLineOnStreamReader(sr, linesToSkip);
+                K0Tools.SkipLineOnStreamReader(sr, linesToSkip);
                 return;
             }
 
-            var values = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values2 = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values2 = K0Tools.GetNextArrayFromStreamReader(sr);
 
             Resultats.ResultatsELU resultats = GetOrInitULSResults(iPhase);
 
@@ -669,7 +668,7 @@ namespace KRea.Files.K0Codec
                 // ChargeResultatsok013 has called ActualiseCoteButee, so the ELU synthesis has to
                 // be loaded after .ok013.
                 resultELUGlobal.coteButee = iPhase.ResultatsELS.coteButee;
-                k0Tools.Setok061LineToResultat(values, values2, resultELUGlobal);
+                K0Tools.Setok061LineToResultat(values, values2, resultELUGlobal);
             }
         }
 
@@ -698,17 +697,17 @@ namespace KRea.Files.K0Codec
             // traite pas les résultats de crayon enveloppe
             // MEL_aval.
             if (phaseSkipped || !iPhase.EcranConsole) {
-                k0Tools.SkipLineOnStreamReader(sr, linesToSkip);
+                K0Tools.SkipLineOnStreamReader(sr, linesToSkip);
                 return;
             }
 
             // The four envelope lines are read in order; when the phase is skipped, exactly four
             // lines are consumed instead.
-            var values = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values2 = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values3 = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values4 = k0Tools.GetNextArrayFromStreamReader(sr);
-            k0Tools.Setok071LineToResultat(
+            var values = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values2 = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values3 = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values4 = K0Tools.GetNextArrayFromStreamReader(sr);
+            K0Tools.Setok071LineToResultat(
                 values2, 
                 values3, 
                 values4, 
@@ -736,7 +735,7 @@ namespace KRea.Files.K0Codec
             // de la partie du fichier portant 
             // sur les MEL par paroi).
             if (!(iPhase.EcranConsole && methodeD)) {
-                k0Tools.SkipLineOnStreamReader(sr, linesToSkip);
+                K0Tools.SkipLineOnStreamReader(sr, linesToSkip);
                 return;
             }
 
@@ -746,11 +745,11 @@ namespace KRea.Files.K0Codec
             Resultats.ResultatsELUMEL resultatsMEL = (Resultats.ResultatsELUMEL)resultats;
 
             // The four lines of the per-wall MEL block are read in order and handed over together.
-            var values = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values2 = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values3 = k0Tools.GetNextArrayFromStreamReader(sr);
-            var values4 = k0Tools.GetNextArrayFromStreamReader(sr);
-            k0Tools.Setok081LineToResultat(
+            var values = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values2 = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values3 = K0Tools.GetNextArrayFromStreamReader(sr);
+            var values4 = K0Tools.GetNextArrayFromStreamReader(sr);
+            K0Tools.Setok081LineToResultat(
                  values, 
                  values2, 
                  values3, 
@@ -901,7 +900,7 @@ namespace KRea.Files.K0Codec
         /// <param name="chargeMiss">true si charge les résultats de MISS false sinon (MEL)</param>
         private void ChargeResultatsELU_ChargeTableauxPhase(StreamReader sr, Phase iPhase, bool chargeMiss, bool skipPhase)
         {
-            var values = k0Tools.GetNextArrayFromStreamReader(sr);
+            var values = K0Tools.GetNextArrayFromStreamReader(sr);
             int nbLines = (int)values[1];
             // Read the phase header first; its second value is the number of lines that follow.
             // The block is skipped when the caller asks, when MISS lines are requested for a
@@ -913,20 +912,20 @@ namespace KRea.Files.K0Codec
                 // On ne lit pas le fichier dans ce cas pour éviter les erreurs
                 // à la sortie du chargement des résultats. (Chargement déjà
                 // OK 1 seul solveur existe par projet).
-                k0Tools.SkipLineOnStreamReader(sr, nbLines);
+                K0Tools.SkipLineOnStreamReader(sr, nbLines);
             }
             else
             {
                 for (int i = 0; i < nbLines; i++)
                 {
-                    values = k0Tools.GetNextArrayFromStreamReader(sr);
+                    values = K0Tools.GetNextArrayFromStreamReader(sr);
 
                     Resultats.ResultatsELU resultatsPhase = this.GetOrInitULSResults(iPhase);
 
                     if (iPhase.EcranConsole)
-                        resultatsPhase.LignesResultats.Add(k0Tools.Getok0782LineToResultat(values));
+                        resultatsPhase.LignesResultats.Add(K0Tools.Getok0782LineToResultat(values));
                     else
-                        resultatsPhase.LignesResultats.Add(k0Tools.Getok062LineToResultat(values));
+                        resultatsPhase.LignesResultats.Add(K0Tools.Getok062LineToResultat(values));
                 }
             }
         }

@@ -11,7 +11,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using k0Tools = KRea.Files.K0Codec.K0Tools;
 
 namespace KRea.Files.K0Codec
 {
@@ -128,7 +127,7 @@ namespace KRea.Files.K0Codec
                     bool convergenceELUGlobale = true;
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);
                         // Blank lines yield empty arrays and are skipped.
                         if (ligne.Length == 0) continue;
                         // type est 1 pour ELS et 2 pour ELU
@@ -266,7 +265,7 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // LECTURE DES RESULTATS THEORIQUES A L ELU
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);                        
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);                        
                         // Lines with two values or fewer carry no result and are skipped.
                         if (ligne.Length <= 2) continue;
                         var numPhase = Convert.ToInt32(ligne[0]);
@@ -284,8 +283,8 @@ namespace KRea.Files.K0Codec
                                 index = listePhasesCombinaisons.IndexOf(numPhase);
                                 ecranCourant = ecran;
                             }
-                            if (phaseMere.EcranConsole) list[index].LignesResultats.Add(k0Tools.Getok0782LineToResultat(ligne));
-                            else list[index].LignesResultats.Add(k0Tools.Getok062LineToResultat(ligne));
+                            if (phaseMere.EcranConsole) list[index].LignesResultats.Add(K0Tools.Getok0782LineToResultat(ligne));
+                            else list[index].LignesResultats.Add(K0Tools.Getok062LineToResultat(ligne));
                         }                        
                     }
                 }
@@ -306,7 +305,7 @@ namespace KRea.Files.K0Codec
                 // succeeded; the cast assumes a cantilever wall was given a ResultatsELUMEL entry.
                 isMel = actionMel != null && actionMel.CalculMEL == ActionCoefficientMEL.EnumCalculMEL.MethodeD && resultatsMel.VerifDefButMEL.MethodeDReussie;
             }
-            k0Tools.ChargeBinaryResultatsELUPhase(zip1, numPhase, numEcran, resultats, phase.EcranConsole, isMel, isDouble, ActionHelper.IsMelWithSsimResult(phase));
+            K0Tools.ChargeBinaryResultatsELUPhase(zip1, numPhase, numEcran, resultats, phase.EcranConsole, isMel, isDouble, ActionHelper.IsMelWithSsimResult(phase));
         }
 
         void ChargeResultatsCombinaisonsTableauxCaractELU(ZipFile zip1, ResultatsCombinaisons result, List<int> listePhasesCombinaisons, Phase phase)
@@ -352,7 +351,7 @@ namespace KRea.Files.K0Codec
                                     int iline = (numPoutrelle - 1) * 2 + (etat - 1);
                                     var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                                     LigneResultatsELU line = list[index].LignesResultats[iline];
-                                    k0Tools.ReadBinaryLineToResultat(reader, line);
+                                    K0Tools.ReadBinaryLineToResultat(reader, line);
                                 }
                                 else reader.BaseStream.Seek(316, SeekOrigin.Current);
                             }
@@ -366,7 +365,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = Convert.ToInt32(ligne[0]);
                         var ecran = Convert.ToInt32(ligne[1]);
                         if (listePhasesCombinaisons.Contains(numPhase))
@@ -385,7 +384,7 @@ namespace KRea.Files.K0Codec
                                 int iline = Convert.ToInt32(ligne[2] - 1) * 2 + Convert.ToInt32(ligne[3] - 1);
                                 var list = ecran == 1 ? result.resultatEcran1.ResultatsELU : result.resultatEcran2.ResultatsELU;
                                 LigneResultatsELU line = list[index].LignesResultats[iline];
-                                k0Tools.Setok021LineToResultat(ligne, line);
+                                K0Tools.Setok021LineToResultat(ligne, line);
                             }
                         }
                     }
@@ -443,7 +442,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne[0];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
                         int ecran = (int)ligne[1];
@@ -454,7 +453,7 @@ namespace KRea.Files.K0Codec
                             numPhaseCourante = numPhase;
                         }
                         res = list[index];
-                        k0Tools.Setok023LineToResultat(ligne, res);
+                        K0Tools.Setok023LineToResultat(ligne, res);
                     }
                 }
             }
@@ -509,7 +508,7 @@ namespace KRea.Files.K0Codec
                                     ecran = reader.ReadInt16();
                                     massif = reader.ReadInt16();
                                     var line = new LigneVerifBilanMiverix();
-                                    k0Tools.ReadBinaryLineELUKRZ(reader, line);                                    
+                                    K0Tools.ReadBinaryLineELUKRZ(reader, line);                                    
                                     elu.VerifBilanMiverix.LignesVerifBilanMiverix.Add(line);
                                 }
                             }
@@ -528,7 +527,7 @@ namespace KRea.Files.K0Codec
                 {
                     while (!stream.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream);
                         // Lines with fewer than 22 values are not Miverix lines and are skipped.
                         if (ligne.Length < 22) continue;
                         var numPhase = (int)ligne[0];
@@ -544,7 +543,7 @@ namespace KRea.Files.K0Codec
                         if (elu.VerifBilanMiverix.LignesVerifBilanMiverix == null) elu.VerifBilanMiverix.LignesVerifBilanMiverix = new List<LigneVerifBilanMiverix>();
                         elu.VerifBilanMiverix.coteMassif = ligne[2] == 1 ? EnumCoteParoi.Gauche : EnumCoteParoi.Droite;
                         LigneVerifBilanMiverix verif = new LigneVerifBilanMiverix();
-                        k0Tools.ChargeResultatsELUKRZ(verif, ligne);
+                        K0Tools.ChargeResultatsELUKRZ(verif, ligne);
                         elu.VerifBilanMiverix.LignesVerifBilanMiverix.Add(verif);
                     }
                 }
@@ -572,7 +571,7 @@ namespace KRea.Files.K0Codec
                             SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico1 = result.resultatEcran1.ResultatsELU[index].ResultatsEffortsAncrages;
                             SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico2 = project.ProjectOptions.TypeProjet == EnumTypeProjet.SimpleEcran
                                 ? null : result.resultatEcran2.ResultatsELU[index].ResultatsEffortsAncrages;
-                            k0Tools.ReadBinaryPhaseok1525(reader1, this.project, dico1, dico2, numPhase, phaseMere.HideELS );
+                            K0Tools.ReadBinaryPhaseok1525(reader1, this.project, dico1, dico2, numPhase, phaseMere.HideELS );
                         }
                     }
                     return;                   
@@ -585,7 +584,7 @@ namespace KRea.Files.K0Codec
                     var anchorData = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var phaseCourante = Convert.ToInt32(ligne[0]);
                         if (!listePhasesCombinaisons.Contains(phaseCourante)) continue;
                         if (phaseCourante != numPhase)
@@ -595,7 +594,7 @@ namespace KRea.Files.K0Codec
                         }
                         // la ligne de resultats de l'ancrage
                         int numerocolonne = Convert.ToInt32(ligne[1]);
-                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne, anchorData);
+                        var resultatAncrage = K0Tools.GetResultatAncrageFromok015Line(ligne, anchorData);
                         // Column 4 marks an anchor shared by both walls, so its force is added to
                         // both; this path assumes a double wall.
                         if (numerocolonne == 4)
@@ -650,13 +649,13 @@ namespace KRea.Files.K0Codec
                             // on remonte la cote active de la phase ELS pour pouvoir faire l'enveloppe correctement
                             EnumCoteParoi coteActive = result.resultatEcran1.ResultatsELS[index].coteButee;
                             Phase phaseCourante = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
-                            k0Tools.ChargeResultatsELU_ChargeTableauxok061(reader, phaseCourante, res, coteActive, 1, numPhase);
+                            K0Tools.ChargeResultatsELU_ChargeTableauxok061(reader, phaseCourante, res, coteActive, 1, numPhase);
                             if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 phaseCourante = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                                 res = result.resultatEcran2.ResultatsELU[index];
                                 coteActive = result.resultatEcran2.ResultatsELS[index].coteButee;
-                                k0Tools.ChargeResultatsELU_ChargeTableauxok061(reader, phaseCourante, res, coteActive, 2, numPhase);
+                                K0Tools.ChargeResultatsELU_ChargeTableauxok061(reader, phaseCourante, res, coteActive, 2, numPhase);
                             }
                         }
                     }
@@ -668,8 +667,8 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans two text lines; the phase and wall come from the first.
-                        var ligne1 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne2 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne1 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne2 = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne1[0];
                         var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -679,7 +678,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }                        
-                        k0Tools.Setok061LineToResultat(ligne1, ligne2, (ResultatsELUMISS)list[index]);                        
+                        K0Tools.Setok061LineToResultat(ligne1, ligne2, (ResultatsELUMISS)list[index]);                        
                     }
                 }
             }
@@ -704,12 +703,12 @@ namespace KRea.Files.K0Codec
                             index++;
                             res = result.resultatEcran1.ResultatsELU[index];
                             Phase phaseCourante = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
-                            k0Tools.ChargeResultatsELU_ChargeTableauxok081(reader, phaseCourante, res,1, numPhase);
+                            K0Tools.ChargeResultatsELU_ChargeTableauxok081(reader, phaseCourante, res,1, numPhase);
                             if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 phaseCourante = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                                 res = result.resultatEcran2.ResultatsELU[index];
-                                k0Tools.ChargeResultatsELU_ChargeTableauxok081(reader, phaseCourante, res,  2, numPhase);
+                                K0Tools.ChargeResultatsELU_ChargeTableauxok081(reader, phaseCourante, res,  2, numPhase);
                             }
                         }
                     }
@@ -720,10 +719,10 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans four text lines; the phase and wall come from the first.
-                        var ligne1 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne2 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne3 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne4 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne1 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne2 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne3 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne4 = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne1[0];
                         var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -733,7 +732,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }
-                        k0Tools.Setok081LineToResultat(ligne1, ligne2, ligne3, ligne4, (ResultatsELUMEL)list[index]);                        
+                        K0Tools.Setok081LineToResultat(ligne1, ligne2, ligne3, ligne4, (ResultatsELUMEL)list[index]);                        
                     }
                 }
             }
@@ -758,12 +757,12 @@ namespace KRea.Files.K0Codec
                             index++;
                             res = result.resultatEcran1.ResultatsELU[index];
                             Phase phaseCourante = _firstWallPhases[phaseMere.IndexInOrderedPhaseList];
-                            k0Tools.ChargeResultatsELU_ChargeTableauxok071(reader, phaseCourante,  res, 1,  numPhase);
+                            K0Tools.ChargeResultatsELU_ChargeTableauxok071(reader, phaseCourante,  res, 1,  numPhase);
                             if (project.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
                             {
                                 phaseCourante = _secondWallPhases[phaseMere.IndexInOrderedPhaseList];
                                 res = result.resultatEcran2.ResultatsELU[index];
-                                k0Tools.ChargeResultatsELU_ChargeTableauxok071(reader, phaseCourante,  res, 2, numPhase);
+                                K0Tools.ChargeResultatsELU_ChargeTableauxok071(reader, phaseCourante,  res, 2, numPhase);
                             }
                         }
                     }
@@ -775,10 +774,10 @@ namespace KRea.Files.K0Codec
                     while (!stream1.EndOfStream)
                     {
                         // A record spans four text lines; the phase and wall come from the first.
-                        var ligne1 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne2 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne3 = k0Tools.GetNextArrayFromStreamReader(stream1);
-                        var ligne4 = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne1 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne2 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne3 = K0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne4 = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne1[0];
                         var ecran = (int)ligne1[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -788,7 +787,7 @@ namespace KRea.Files.K0Codec
                             index++;
                             numPhaseCourante = numPhase;
                         }
-                        k0Tools.Setok071LineToResultat(ligne2, ligne3, ligne4, (ResultatsELUMEL)list[index]);                        
+                        K0Tools.Setok071LineToResultat(ligne2, ligne3, ligne4, (ResultatsELUMEL)list[index]);                        
                     }
                 }
             }
@@ -820,11 +819,11 @@ namespace KRea.Files.K0Codec
                         {
                             index++;
                             res = result.resultatEcran1.ResultatsELS[index];
-                            k0Tools.ReadBinaryPhaseok13(reader, res, numPhase, 1, isDouble, phaseMere.HideELS);
+                            K0Tools.ReadBinaryPhaseok13(reader, res, numPhase, 1, isDouble, phaseMere.HideELS);
                             if (isDouble)
                             {
                                 res = result.resultatEcran2.ResultatsELS[index];
-                                k0Tools.ReadBinaryPhaseok13(reader, res, numPhase, 2, isDouble, phaseMere.HideELS);
+                                K0Tools.ReadBinaryPhaseok13(reader, res, numPhase, 2, isDouble, phaseMere.HideELS);
                             }
                         }
                     }
@@ -836,7 +835,7 @@ namespace KRea.Files.K0Codec
                 {                    
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var numPhase = (int)ligne[0];
                         var ecran = (int)ligne[1];
                         if (!listePhasesCombinaisons.Contains(numPhase)) continue;
@@ -849,7 +848,7 @@ namespace KRea.Files.K0Codec
                             numphase = numPhase;
                         }
                         res = list[index];
-                        k0Tools.Setok013LineToResultat(ligne, res);                        
+                        K0Tools.Setok013LineToResultat(ligne, res);                        
                     }
                 }
             }
@@ -876,7 +875,7 @@ namespace KRea.Files.K0Codec
                             SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico1 = result.resultatEcran1.ResultatsELS[index].ResultatsEffortsAncrages;
                             // dico2 is null for a single wall.
                             SerializableDictionary<KReaAction, ResultatsEffortsAncrage> dico2 = isDouble ? result.resultatEcran2.ResultatsELS[index].ResultatsEffortsAncrages : null;
-                            k0Tools.ReadBinaryPhaseok1525(reader1, this.project, dico1, dico2, numPhase, phaseMere.HideELS);
+                            K0Tools.ReadBinaryPhaseok1525(reader1, this.project, dico1, dico2, numPhase, phaseMere.HideELS);
                         }
                     }
                     return;
@@ -889,7 +888,7 @@ namespace KRea.Files.K0Codec
                     var anchorData = new ProjectAnchorData(project);
                     while (!stream1.EndOfStream)
                     {
-                        var ligne = k0Tools.GetNextArrayFromStreamReader(stream1);
+                        var ligne = K0Tools.GetNextArrayFromStreamReader(stream1);
                         var phaseCourante = Convert.ToInt32(ligne[0]);
                         if (!listePhasesCombinaisons.Contains(phaseCourante)) continue;
                         if (phaseCourante != numphase)
@@ -899,7 +898,7 @@ namespace KRea.Files.K0Codec
                         }
                         // la ligne de resultats de l'ancrage
                         int colonne = Convert.ToInt32(ligne[1]);
-                        var resultatAncrage = k0Tools.GetResultatAncrageFromok015Line(ligne,  anchorData );
+                        var resultatAncrage = K0Tools.GetResultatAncrageFromok015Line(ligne,  anchorData );
                         // Column 4 marks an anchor shared by both walls, so its force is added to
                         // both; this path assumes a double wall.
                         if (colonne == 4)
@@ -961,12 +960,12 @@ namespace KRea.Files.K0Codec
                             // index.
                             result.resultatEcran1.ResultatsELS.Add(new ResultatsELS());
                             ResultatsELS res = result.resultatEcran1.ResultatsELS[result.resultatEcran1.ResultatsELS.Count - 1];
-                            res.LignesResultats = k0Tools.ReadBinaryPhaseok11(reader, numPhase, 1, isDouble, phaseMere.HideELS);
+                            res.LignesResultats = K0Tools.ReadBinaryPhaseok11(reader, numPhase, 1, isDouble, phaseMere.HideELS);
                             if (isDouble)
                             {
                                 result.resultatEcran2.ResultatsELS.Add(new ResultatsELS());
                                 res = result.resultatEcran2.ResultatsELS[result.resultatEcran2.ResultatsELS.Count - 1];
-                                res.LignesResultats = k0Tools.ReadBinaryPhaseok11(reader, numPhase, 2, isDouble, phaseMere.HideELS);
+                                res.LignesResultats = K0Tools.ReadBinaryPhaseok11(reader, numPhase, 2, isDouble, phaseMere.HideELS);
                             }
                         }                        
                     }
@@ -983,7 +982,7 @@ namespace KRea.Files.K0Codec
                         ResultatsELS res = new ResultatsELS();
                         while (!stream1.EndOfStream)
                         {
-                            var line = k0Tools.GetNextArrayFromStreamReader(stream1);
+                            var line = K0Tools.GetNextArrayFromStreamReader(stream1);
                             var numPhase = Convert.ToInt32(line[0]);
                             var ecran = Convert.ToInt32(line[1]);
                             if (listePhasesCombinaisons.Contains(numPhase))

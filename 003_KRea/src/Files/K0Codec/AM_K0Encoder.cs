@@ -236,13 +236,13 @@ namespace KRea.Files.K0Codec
                     WriteActionLinesk02(i, EnumActions.ChargesTrapezoidales, numComb);
                    
                     if (verbrose) linesToWrite.Add("// Surcharges de Caquot");
-                    WriteActionLinesk02(i, EnumActions.SurchargeCaquot, numComb);
+                    WriteActionLinesk02(i, EnumActions.SurchargeCaquotPhasage, numComb);
                   
                     if (verbrose) linesToWrite.Add("// Surcharges de Boussinesq");
                     WriteActionLinesk02(i, EnumActions.SurchargeBoussinesq, numComb);
                    
                     if (verbrose) linesToWrite.Add("// Surcharges de Graux");
-                    WriteActionLinesk02(i, EnumActions.GRAUX, numComb);
+                    WriteActionLinesk02(i, EnumActions.SurchargeGraux, numComb);
 
                     // Actions du Créateur
                     linesToWrite.Add("0");
@@ -319,7 +319,7 @@ namespace KRea.Files.K0Codec
                 {
                     switch (typeAction)
                     {
-                        case EnumActions.SurchargeCaquot:
+                        case EnumActions.SurchargeCaquotPhasage:
                             // Each cast assumes the helper returned only actions of the requested
                             // concrete type; a mismatched item throws and the catch writes the
                             // error marker.
@@ -332,7 +332,7 @@ namespace KRea.Files.K0Codec
                             WritePsi<ActionSurchargeBoussinesq>(combinaisons, action_b, idOffset, comb);
                             break;
 
-                        case EnumActions.GRAUX:
+                        case EnumActions.SurchargeGraux:
                             var action_g = (ActionSurchargeGraux)value;
                             WritePsi<ActionSurchargeGraux>(combinaisons, action_g, idOffset, comb);
                             break;

@@ -67,6 +67,17 @@ public class MeshServiceTests
     }
 
     [Fact]
+    public void OpenAxisAlignedWallGetsTheOppositePointOfItsEnd()
+    {
+        // Open U whose ends differ in X and Y: the end (6, 1.5) faces (0, 1.5) on the first side.
+        var context = Wall(false, 1, 0, 0, 0, 4, 6, 4, 6, 1.5);
+
+        MeshRawResults result = MeshService.ComputeMesh(context);
+
+        Assert.True(result.Nodes.ContainsKey((0, 1.5, 0)));
+    }
+
+    [Fact]
     public void RefinedZoneGivesSmallerElements()
     {
         var context = Wall(false, 2, 0, 0, 10, 0);

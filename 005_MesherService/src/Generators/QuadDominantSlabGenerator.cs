@@ -48,7 +48,7 @@ internal class QuadDominantSlabGenerator
         var quads = new List<Quad3>(); //4 nodes
         var triangles = new List<Triangle3>(); //3 nodes
         // Cas particulier il faut trianguler, le domaine ne se prete pas à des quads
-        bool isQuadMeshable = PolylineUtils.IsQuadMeshable(_ctx.Polyline);
+        bool isQuadMeshable = PolylineUtils.IsQuadMeshable(_ctx.Polyline, _ctx.IsClosed);
         // Pour chaque slab (dalle, trémie, plafond, ...)
         foreach (var slab in _ctx.Slabs)
         {

@@ -12,13 +12,15 @@ namespace MesherService.Utils
         /// Cette propriété permet d'utiliser un quad maillage.
         /// </summary>
         /// <param name="polyline">Liste des points de la polyligne en 2D</param>
+        /// <param name="isClosed">True si la polyligne est fermée, false si ouverte.</param>
         /// <returns>True si tous les segments sont axis-alignés, sinon false</returns>
-        public static bool IsQuadMeshable(IReadOnlyList<Vec2> polyline)
+        public static bool IsQuadMeshable(IReadOnlyList<Vec2> polyline, bool isClosed)
         {
-            // This always includes the closing segment from the last point to the first, even for
-            // open polylines.
+            // The closing segment from the last point to the first is tested only for a closed
+            // polyline.
+            int count = isClosed ? polyline.Count : polyline.Count - 1;
             bool allAxisAligned = true;
-            for (int i = 0; i < polyline.Count && allAxisAligned; i++)
+            for (int i = 0; i < count && allAxisAligned; i++)
             {
                 var p1 = polyline[i];
                 var p2 = polyline[(i + 1) % polyline.Count];

@@ -19,7 +19,7 @@ namespace MesherService.Utils
         {
             // --- Étape 1 : collecter les abscisses ---
             var values = new SortedSet<double> { 0, converter.TotalLength };
-            bool isQuadMeshable = PolylineUtils.IsQuadMeshable(ctx.Polyline);
+            bool isQuadMeshable = PolylineUtils.IsQuadMeshable(ctx.Polyline, ctx.IsClosed);
 
             // Points de la polyligne
             int count = ctx.IsClosed ? ctx.Polyline.Count : ctx.Polyline.Count - 1;

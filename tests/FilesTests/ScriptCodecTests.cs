@@ -108,5 +108,30 @@ namespace FilesTests
             Assert.True(modificationLue.OptionElastoplastique);
             Assert.Equal(300, modificationLue.EffortMaximal.Value);
         }
+
+        [Fact]
+        public void A_strut_between_two_walls_working_in_traction_alone_is_read_back_so()
+        {
+            // A double wall whose phase 1 sets a strut between the walls at -1, working in traction
+            // and not in compression.
+            Project project = ProjectFixture.NewEmptyProject();
+            project.ProjectOptions = new ProjectOptionsDoubleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French);
+            project.DonneesProjet2 = new DonneesProjet(project);
+            project.DonneesProjet2.InitSource();
+            Phase phase1 = project.AddNewPhase();
+            ActionAncrageLiaison buton = new ActionAncrageLiaison(phase1) { TypeLiaison = ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton };
+            buton.NiveauAncrageEcran1.Value = -1;
+            buton.NiveauAncrageEcran2.Value = -1;
+            buton.Raideur.Value = 50000;
+            buton.TravailEnTraction = true;
+            buton.TravailEnCompression = false;
+            phase1.Actions.Add(buton);
+
+            Project lu = new V5ScriptCodec().Decode(new V5ScriptCodec().Encode(project));
+
+            ActionAncrageLiaison butonLu = lu.DonneesProjet1.Phasage.Phases[1].Actions.OfType<ActionAncrageLiaison>().Single();
+            Assert.True(butonLu.TravailEnTraction);
+            Assert.False(butonLu.TravailEnCompression);
+        }
     }
 }

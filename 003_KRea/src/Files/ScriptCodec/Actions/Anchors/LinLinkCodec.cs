@@ -228,10 +228,10 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
 
                 if (printElasto || action.TravailEnTraction || !action.TravailEnCompression)
                 {
-                    // Compression is written before traction, while the decoder reads traction at
-                    // 7 and compression at 8. Any change here must keep the two orders consistent.
-                    line.Append($" {action.TravailEnCompression.ToIntString()}");
+                    // Traction is written before compression, as the decoder reads traction at 7
+                    // and compression at 8. Any change here must keep the two orders consistent.
                     line.Append($" {action.TravailEnTraction.ToIntString()}");
+                    line.Append($" {action.TravailEnCompression.ToIntString()}");
                 }
 
                 if (printElasto)

@@ -14,7 +14,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Loads
 
         /// <summary>
         /// The trailing nature and character are omitted on encoding when they equal Permanente and
-        /// Favorable.
+        /// Defavorable, the values of a new load.
         /// </summary>
         protected override string actionProperties { get => "Zt Zb Alpha Qht Qhb [Nature Caractère]"; }
 
@@ -56,15 +56,15 @@ namespace KRea.Files.V5ScriptCodec.Actions.Loads
             line.Append($" {action.ValeurChargeZt.ToStringExportsCalcul()}");
             line.Append($" {action.ValeurChargeZb.ToStringExportsCalcul()}");
             // Trailing defaults are dropped so that decoding restores them by absence. Permanente
-            // with Favorable writes no extra word. Variable with Favorable writes only the nature.
-            // Any Défavorable writes both, because the character is positional and needs the
+            // with Défavorable writes no extra word. Variable with Défavorable writes only the
+            // nature. Any Favorable writes both, because the character is positional and needs the
             // nature before it.
             if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)
             {
-                if (action.NatureChargePermanenteVariable != EnumNatureChargePermanenteVariable.Permanente || action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Favorable)
+                if (action.NatureChargePermanenteVariable != EnumNatureChargePermanenteVariable.Permanente || action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Defavorable)
                 {
                     line.Append($" {(int)action.NatureChargePermanenteVariable}");
-                    if (action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Favorable)
+                    if (action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Defavorable)
                         line.Append($" {(int)action.NatureChargeFavorableDefavorable}");
                 }
             }
@@ -78,10 +78,10 @@ namespace KRea.Files.V5ScriptCodec.Actions.Loads
             // must stay in step with the positions read in DecodeModificationtionProperties.
             if (action.ParentPhase.ParentPhasage.ParentDonneesProjet.ParentProject.ProjectOptions.EffectuerVerificationsELU)
             {
-                if (action.NatureChargePermanenteVariable != EnumNatureChargePermanenteVariable.Permanente || action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Favorable)
+                if (action.NatureChargePermanenteVariable != EnumNatureChargePermanenteVariable.Permanente || action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Defavorable)
                 {
                     line.Append($" {(int)action.NatureChargePermanenteVariable}");
-                    if (action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Favorable)
+                    if (action.NatureChargeFavorableDefavorable != EnumNatureChargeFavorableDefavorable.Defavorable)
                         line.Append($" {(int)action.NatureChargeFavorableDefavorable}");
                 }
             }

@@ -133,5 +133,34 @@ namespace FilesTests
             Assert.True(butonLu.TravailEnTraction);
             Assert.False(butonLu.TravailEnCompression);
         }
+
+        [Fact]
+        public void A_strut_between_two_walls_modified_with_a_maximum_force_is_read_back_so()
+        {
+            // A double wall whose phase 1 sets a strut between the walls working in compression,
+            // modified in phase 2 with a maximum force of 300.
+            Project project = ProjectFixture.NewEmptyProject();
+            project.ProjectOptions = new ProjectOptionsDoubleEcran(EnumUnitSystem.MetricSystem1_KN, EnumProgramLanguage.French);
+            project.DonneesProjet2 = new DonneesProjet(project);
+            project.DonneesProjet2.InitSource();
+            Phase phase1 = project.AddNewPhase();
+            ActionAncrageLiaison buton = new ActionAncrageLiaison(phase1) { TypeLiaison = ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton, TravailEnCompression = true };
+            buton.NiveauAncrageEcran1.Value = -1;
+            buton.NiveauAncrageEcran2.Value = -1;
+            buton.Raideur.Value = 50000;
+            phase1.Actions.Add(buton);
+            Phase phase2 = project.AddNewPhase();
+            ActionAncrageLiaison modification = new ActionAncrageLiaison(phase2) { TypeActivation = EnumActiverDesactiver.Modifier, ActionCible = buton, TravailEnCompression = true };
+            modification.Raideur.Value = 50000;
+            modification.OptionElastoplastique = true;
+            modification.EffortMaximal.Value = 300;
+            phase2.Actions.Add(modification);
+
+            Project lu = new V5ScriptCodec().Decode(new V5ScriptCodec().Encode(project));
+
+            ActionAncrageLiaison modificationLue = lu.DonneesProjet1.Phasage.Phases[2].Actions.OfType<ActionAncrageLiaison>().Single();
+            Assert.True(modificationLue.OptionElastoplastique);
+            Assert.Equal(300, modificationLue.EffortMaximal.Value);
+        }
     }
 }

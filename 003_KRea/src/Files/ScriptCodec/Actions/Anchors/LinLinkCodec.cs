@@ -178,8 +178,10 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
             var parentAction = (ActionAncrageLiaison)action.ActionOriginelle!;
             if (parentAction.TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
             {
-                // The traction and compression flags are not on modification lines. The flags
-                // already on the action decide which bounds are read.
+                // The traction and compression flags are not on modification lines. The flags of
+                // the originating strut decide which bounds are read.
+                action.TravailEnTraction = parentAction.TravailEnTraction;
+                action.TravailEnCompression = parentAction.TravailEnCompression;
                 ReadStrutElastoplasticValues(state, action, 5);
             }
             else
@@ -262,8 +264,8 @@ namespace KRea.Files.ScriptCodec.Actions.Anchors
         }
 
         /// <summary>
-        /// The strut branch writes no flags, because the decoder takes them from the action rather
-        /// than the line.
+        /// The strut branch writes no flags, because the decoder takes them from the originating
+        /// strut rather than the line.
         /// </summary>
         protected override void EncodeModificationProperties(StringBuilder line, ActionAncrageLiaison action)
         {

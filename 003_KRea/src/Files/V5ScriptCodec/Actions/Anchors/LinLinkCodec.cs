@@ -127,6 +127,8 @@ public class LinLinkCodec : LinkActionCodec<ActionAncrageLiaison>
         // The link type comes from the original action, since a modification line carries no type.
         if (((ActionAncrageLiaison)action.ActionOriginelle).TypeLiaison == ActionAncrageLiaison.EnumTypeAncrageLiaison.Buton)
         {
+            action.TravailEnTraction = ((ActionAncrageLiaison)action.ActionOriginelle).TravailEnTraction;
+            action.TravailEnCompression = ((ActionAncrageLiaison)action.ActionOriginelle).TravailEnCompression;
             ReadStrutElastoplasticValues(state, action, 5);
         }
         else

@@ -77,6 +77,35 @@ namespace ServicesTests
         }
 
         [Fact]
+        public void The_validation_screen_keeps_apart_the_results_of_projects_of_the_same_name_in_subfolders()
+        {
+            // The folder to validate: a project, and a project of the same name in a subfolder.
+            Project project = ProjectFixture.NewProject("Quai.KBV");
+            project.Save();
+            string source = Path.GetDirectoryName(project.ProjectFilePath) + Separator;
+            Directory.CreateDirectory(source + "Bis");
+            File.Copy(source + "Quai.KBV", source + "Bis" + Separator + "Quai.KBV");
+            string target = ProjectFixture.NewFolder() + Separator;
+            ProtectionHelper.Protection = ProtectionHelper.InitProtectKRea();
+
+            using (var form = new EcranValidationForm { ProjectExtension = "KBV" })
+            {
+                form.Show();
+                Application.DoEvents();
+                ProjectFixture.Part<Label>(form, "LabelDirectory").Text = source;
+                ProjectFixture.Part<Label>(form, "lblDirectoryTarget").Text = target;
+                typeof(EcranValidationForm).GetMethod("bgw1_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                Button lancer = ProjectFixture.Part<Button>(form, "ButonLancer");
+                lancer.PerformClick();
+                WaitFor(() => lancer.Text == "Lancer validation");
+            }
+
+            // Each project's copy and synthesis, the first where the analysis reads it.
+            Assert.True(File.Exists(target + "Quai_SYNTHESE.xml"));
+            Assert.True(File.Exists(target + "Bis" + Separator + "Quai_SYNTHESE.xml"));
+        }
+
+        [Fact]
         public void The_validation_screen_asks_for_a_target_folder_before_it_runs()
         {
             Project project = ProjectFixture.NewProject("Quai.KBV");

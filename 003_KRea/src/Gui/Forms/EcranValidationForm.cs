@@ -50,8 +50,8 @@ public partial class EcranValidationForm : Form
     }
 
     /// <summary>
-    /// Runs on the worker thread: item texts go through FileListView.Invoke, but chkInverse.Checked
-    /// and lblDirectoryTarget.Text are read directly from this thread.
+    /// Runs on the worker thread: item texts go through FileListView.Invoke, but chkInverse.Checked,
+    /// LabelDirectory.Text and lblDirectoryTarget.Text are read directly from this thread.
     /// </summary>
     private void bw_DoWork(object sender, DoWorkEventArgs e)
     {
@@ -59,6 +59,7 @@ public partial class EcranValidationForm : Form
             var worker = (BackgroundWorker)sender;
             var itemCount = FileListView.Items.Count;
             var targetDir = lblDirectoryTarget.Text;
+            var sourceDir = LabelDirectory.Text;
             for (var i = 0; i < itemCount; i++)
             {
                 if (worker!.CancellationPending)
@@ -71,16 +72,19 @@ public partial class EcranValidationForm : Form
                 // is what skips the copy and calculation below.
                 var sourceFilePath =
                     (string)FileListView.Invoke(new Func<int, string>(GetListItemText), i);
-                var fileName = Path.GetFileName(sourceFilePath);
+                // The path below the source folder, so a project of a subfolder keeps its subfolder
+                // in the target folder, e.g. "sub\a.prj" is copied to targetDir + "sub\a.prj".
+                var fileName = sourceFilePath.StartsWith(sourceDir, StringComparison.Ordinal)
+                    ? sourceFilePath.Substring(sourceDir.Length) : Path.GetFileName(sourceFilePath);
 
                 // Plain concatenation, so targetDir must end with a backslash; the folder dialogs
                 // append one when the user confirms a choice.
                 var destFilePath = targetDir + fileName;
                 if (sourceFilePath != string.Empty)
                 {
-                    // The copy overwrites any file of the same name in the target folder, so two
-                    // source files with the same name in different subfolders end up as one file
-                    // there.
+                    // The copy overwrites a file left there by an earlier run; two source files with
+                    // the same name in different subfolders stay apart, each in its own subfolder.
+                    Directory.CreateDirectory(Path.GetDirectoryName(destFilePath));
                     File.Copy(sourceFilePath, destFilePath, true);
                     // The loaded project becomes ActiveProject, which every step below reads; the
                     // inversion, decoders and calculation must follow the load in this order.
@@ -105,15 +109,15 @@ public partial class EcranValidationForm : Form
                         projectResultsDecoder, KRea.Files.EncoderHelper.ProjectEncoder(
                             KReaBusinessLibrary.Project.ActiveProject),
                         KRea.Files.EncoderDecoderConstants.KeepTempFiles);
-                    // Both summary files are named from the source file name, for example "a.prj"
-                    // gives "a_SYNTHESE.xml" and "a.csv" in the target folder.
+                    // Both summary files are named from the source file name, beside the copy, for
+                    // example "a.prj" gives "a_SYNTHESE.xml" and "a.csv" in the target folder.
                     var splitOutputFile =
-                        targetDir + Path.GetFileNameWithoutExtension(sourceFilePath) + "_SYNTHESE.xml";
+                        targetDir + Path.ChangeExtension(fileName, null) + "_SYNTHESE.xml";
                     KReaBusinessLibrary.Validation.SyntheseEncoder.GenereFichierSyntheseResultat(
                         KReaBusinessLibrary.Project.ActiveProject, splitOutputFile,
                         KReaBusinessLibrary.Validation.SyntheseEncoder.EnumTypeSortie.XML, combinaisonsDecoder);
                     splitOutputFile =
-                        targetDir + Path.GetFileNameWithoutExtension(sourceFilePath) + ".csv";
+                        targetDir + Path.ChangeExtension(fileName, null) + ".csv";
                     KReaBusinessLibrary.Validation.SyntheseEncoder.GenereFichierSyntheseResultat(
                         KReaBusinessLibrary.Project.ActiveProject, splitOutputFile,
                         KReaBusinessLibrary.Validation.SyntheseEncoder.EnumTypeSortie.CSV, combinaisonsDecoder);

@@ -95,6 +95,7 @@ namespace KRea.MainLibrary.GUI.Forms {
             ListView.ListViewItemCollection Items = FileListView.Items;
             string fileName;
             string target = lblDirectoryTarget.Text;
+            string source = LabelDirectory.Text;
 
             for (int i = 0; i < size;i++) {
                 // Cancellation is only seen between files, so a calculation in progress always
@@ -105,13 +106,17 @@ namespace KRea.MainLibrary.GUI.Forms {
                 }
                 // The worker runs off the UI thread, so the list is read through Invoke.
                 fileName =(string) FileListView.Invoke(new getTextItem(GetListItemText),new object[]{i});
-                string onlyfilename = Path.GetFileName(fileName);
+                // The path below the source folder, so a project of a subfolder keeps its subfolder
+                // in the target folder, e.g. "sub\a.ext" is copied to target + "sub\a.ext".
+                string onlyfilename = fileName.StartsWith(source, StringComparison.Ordinal) ? fileName.Substring(source.Length) : Path.GetFileName(fileName);
                 // The target path ends with a backslash, added by the folder dialog, so plain
                 // concatenation forms the path.
                 string targetfile = fileName != string.Empty ? target + onlyfilename : string.Empty;
                 if (targetfile != string.Empty) {
-                    // Existing copies are overwritten. The copy is loaded, so inversion and
-                    // calculation work on the project in the target folder.
+                    // Existing copies are overwritten; two files of the same name in different
+                    // subfolders stay apart, each in its own subfolder. The copy is loaded, so
+                    // inversion and calculation work on the project in the target folder.
+                    Directory.CreateDirectory(Path.GetDirectoryName(targetfile));
                     File.Copy(fileName, targetfile, true);
                     Program.LoadProject(targetfile);
                     if(chkInverse.Checked)
@@ -120,12 +125,12 @@ namespace KRea.MainLibrary.GUI.Forms {
                     }
                     //Launch Calculation
                     Program.ActiveProject.Calcule(Program.Protection, splashScreenManager);
-                    // Each project gives two outputs. For example, "P1.ext" gives
+                    // Each project gives two outputs, beside its copy. For example, "P1.ext" gives
                     // "P1_SYNTHESE.xml" and "P1.csv".
-                    string syntheseOutputFile = target + Path.GetFileNameWithoutExtension(fileName) + "_SYNTHESE.xml";
+                    string syntheseOutputFile = target + Path.ChangeExtension(onlyfilename, null) + "_SYNTHESE.xml";
                     SyntheseEncoder.GenereFichierSyntheseResultat(Program.ActiveProject, syntheseOutputFile,
                         SyntheseEncoder.EnumTypeSortie.XML);
-                    syntheseOutputFile = target + Path.GetFileNameWithoutExtension(fileName) + ".csv";
+                    syntheseOutputFile = target + Path.ChangeExtension(onlyfilename, null) + ".csv";
                     SyntheseEncoder.GenereFichierSyntheseResultat(Program.ActiveProject, syntheseOutputFile,
                         SyntheseEncoder.EnumTypeSortie.CSV);
                 }

@@ -5,6 +5,7 @@ using KRea.Protection;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
 using KReaBusinessLibrary.DonneesInitiales;
+using KReaBusinessLibrary.DrawingSettings;
 using Xunit;
 
 namespace DrawingTests
@@ -77,6 +78,52 @@ namespace DrawingTests
             finally
             {
                 ProtectionHelper.Protection = null;
+                Project.ActiveProject = null;
+            }
+        }
+
+        [Fact]
+        public void A_moment_value_labelled_on_the_left_stays_left_of_the_wall()
+        {
+            Project project = ProjectFixture.NewProject();
+            Phase phase = project.DonneesProjet1.Phasage.Phases[1];
+            ActionMoment moment = new ActionMoment(phase);
+            moment.NiveauApplication.Value = -1.5;
+            moment.ValeurMoment.Value = 100;
+            phase.Actions.Add(moment);
+            project.SelectedPhaseIndex = 1;
+            project.DrawingSettings.AddParametre(DrawingSettings.EnumEntityToDraw.MOMENT, DrawingSettings.EnumDataToDraw.ValeurMoment, DrawingSettings.EnumEmplacementToDraw.AGauche);
+            try
+            {
+                using (var form = new Form { ClientSize = new Size(600, 400) })
+                using (var panel = new DrawingPanel { Dock = DockStyle.Fill })
+                using (var bitmap = new Bitmap(600, 400))
+                {
+                    form.Controls.Add(panel);
+                    panel.InitPanel();
+                    panel.ShowHideDrawingArea2(false);
+                    form.Show();
+                    Application.DoEvents();
+                    panel.drawingArea1.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.drawingArea1.Size));
+
+                    // The label, in the moment's magenta (smoothed), ends left of its point: none of it right of the symbol.
+                    int middle = panel.drawingArea1.Width / 2, left = 0, right = 0;
+                    for (int x = 0; x < bitmap.Width; x++)
+                        for (int y = 0; y < bitmap.Height; y++)
+                        {
+                            Color pixel = bitmap.GetPixel(x, y);
+                            if (pixel.R > pixel.G + 60 && pixel.B > pixel.G + 60)
+                            {
+                                if (x < middle - 20) left++;
+                                if (x > middle + 20) right++;
+                            }
+                        }
+                    Assert.Equal(0, right);
+                    Assert.True(left > 0);
+                }
+            }
+            finally
+            {
                 Project.ActiveProject = null;
             }
         }

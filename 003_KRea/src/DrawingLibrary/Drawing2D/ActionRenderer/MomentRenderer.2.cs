@@ -72,12 +72,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                             // Labels sit twice the largest section inertia product off the wall
                             // axis.
                             startX = -ctx.ProduitInertieSectionMaxValue * 2;
-                            AlignStrHorz = StringAlignment.Near;
+                            AlignStrHorz = StringAlignment.Far;
                             break;
 
                         case DrawingSettings.EnumEmplacementToDraw.Droite:
                             startX = 0 + ctx.ProduitInertieSectionMaxValue * 2;
-                            AlignStrHorz = StringAlignment.Far;
+                            AlignStrHorz = StringAlignment.Near;
                             break;
 
                         default:

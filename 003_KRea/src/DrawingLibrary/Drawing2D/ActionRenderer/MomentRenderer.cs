@@ -54,12 +54,12 @@ namespace KRea.DrawingLibrary.Drawing2D.ActionRenderer
                 {
                     case EnumEmplacementToDraw.AGauche:
                         x = -(float)(_ctx.ProduitInertieSectionMaxValue * 2);
-                        alignmentH = StringAlignment.Near;
+                        alignmentH = StringAlignment.Far;
                         break;
 
                     case EnumEmplacementToDraw.ADroite:
                         x = (float)(_ctx.ProduitInertieSectionMaxValue * 2);
-                        alignmentH = StringAlignment.Far;
+                        alignmentH = StringAlignment.Near;
                         break;
                     default:
                         continue;

@@ -371,12 +371,27 @@ namespace KRea.ChartTools
                 // where this phase falls.
                 dValue = 0.0;
 
-                // In this loop, the design moment and design shear are always used, whatever the
-                // moment/vault-force and shear/normal-force choices in the context.
-                mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculMomentFlechissantMin,
-                  resultatsELUMEL.ValeurCalculMomentFlechissantMax, mValue);
-                eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortTranchantMin,
-                  resultatsELUMEL.ValeurCalculEffortTranchantMax, eValue);
+                if (context.MomentEffortDeVoute == EnumMomentEffortDeVoute.Moment)
+                {
+                  mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculMomentFlechissantMin,
+                    resultatsELUMEL.ValeurCalculMomentFlechissantMax, mValue);
+                }
+                else
+                {
+                  mValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortDeVouteMin,
+                    resultatsELUMEL.ValeurCalculEffortDeVouteMax, mValue);
+                }
+
+                if (context.EffortTranchantEffortNormal == EnumEffortTranchantEffortNormal.EffortTranchant)
+                {
+                  eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortTranchantMin,
+                    resultatsELUMEL.ValeurCalculEffortTranchantMax, eValue);
+                }
+                else
+                {
+                  eValue = GetChartBoundsFromMinMaxData(resultatsELUMEL.ValeurCalculEffortNormalMin,
+                    resultatsELUMEL.ValeurCalculEffortNormalMax, eValue);
+                }
 
                 if (context.PressionTerreEau.Equals(EnumPressionTerreEau.Differentielle))
                 {

@@ -1295,8 +1295,22 @@ private static string formatInLine(Action action) {
 
                                 dValue = 0; // Pas de déplacements en fin de calcul
                                 
-                                if (GetChartBoundsFromMinMaxData(pr.ValeurCalculMomentFlechissantMin, pr.ValeurCalculMomentFlechissantMax) > mValue) mValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculMomentFlechissantMin, pr.ValeurCalculMomentFlechissantMax);
-                                if (GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortTranchantMin, pr.ValeurCalculEffortTranchantMax) > eValue) eValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortTranchantMin, pr.ValeurCalculEffortTranchantMax);
+                                if (momentEffortDeVoute == LigneResultatsELS.EnumMomentEffortDeVoute.Moment)
+                                {
+                                    if (GetChartBoundsFromMinMaxData(pr.ValeurCalculMomentFlechissantMin, pr.ValeurCalculMomentFlechissantMax) > mValue) mValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculMomentFlechissantMin, pr.ValeurCalculMomentFlechissantMax);
+                                }
+                                else
+                                {
+                                    if (GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortDeVouteMin, pr.ValeurCalculEffortDeVouteMax) > mValue) mValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortDeVouteMin, pr.ValeurCalculEffortDeVouteMax);
+                                }
+                                if (effortTranchantEffortNormal == LigneResultatsELS.EnumEffortTranchantEffortNormal.EffortTranchant)
+                                {
+                                    if (GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortTranchantMin, pr.ValeurCalculEffortTranchantMax) > eValue) eValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortTranchantMin, pr.ValeurCalculEffortTranchantMax);
+                                }
+                                else
+                                {
+                                    if (GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortNormalMin, pr.ValeurCalculEffortNormalMax) > eValue) eValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculEffortNormalMin, pr.ValeurCalculEffortNormalMax);
+                                }
                                 if (typePressionTerreEau.Equals(LigneResultatsELS.EnumPressionTerreEau.Differentielle))
                                 {
                                     if (GetChartBoundsFromMinMaxData(pr.ValeurCalculPressionDifferentielleMin, pr.ValeurCalculPressionDifferentielleMax) > pValue) pValue = GetChartBoundsFromMinMaxData(pr.ValeurCalculPressionDifferentielleMin, pr.ValeurCalculPressionDifferentielleMax);

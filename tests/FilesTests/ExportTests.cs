@@ -61,6 +61,30 @@ namespace FilesTests
         }
 
         [Fact]
+        public void An_empty_grid_is_exported_as_a_worksheet_with_no_rows()
+        {
+            string xsl = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Excel_Extract.xsl");
+            string beside = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Excel_Extract.xsl");
+            if (!File.Exists(beside)) File.Copy(xsl, beside);
+
+            DataTable table = new DataTable("Sols");
+            table.Columns.Add("Nom", typeof(string));
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+
+            string workbook = ExportXL.ExportDataSet(ds, new Parameters(), false, "Excel_Extract.xsl", new Dictionary<int, string>());
+
+            const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?> " + workbook);
+            XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
+            ns.AddNamespace("ss", ss);
+            XmlElement sheet = (XmlElement)doc.SelectSingleNode("/ss:Workbook/ss:Worksheet", ns);
+            Assert.Equal("Sols", sheet.GetAttribute("Name", ss));
+            Assert.Equal(0, sheet.SelectNodes("ss:Table/ss:Row", ns).Count);
+        }
+
+        [Fact]
         public void The_style_sheet_of_an_exported_chart_is_linked_from_the_page_by_a_relative_path()
         {
             string folder = ProjectFixture.NewFolder();

@@ -92,14 +92,14 @@ public class ExportXL
 
             writerXML.WriteEndElement();
 
-            // Each table needs at least one row, because the first row's runtime value types
-            // decide every column's Type. A DBNull or any unlisted type there makes the column
-            // "String" for all rows.
-            var typeRow = table.Rows[0];
+            // The first row's runtime value types decide every column's Type. A DBNull or any
+            // unlisted type there makes the column "String" for all rows; a table with no rows
+            // has no cell to type.
+            var typeRow = table.Rows.Count > 0 ? table.Rows[0] : null;
             var tableColumnType = new ArrayList();
             foreach (DataColumn column in table.Columns)
             {
-                var columnType = typeRow[column.Ordinal].GetType().ToString();
+                var columnType = typeRow?[column.Ordinal].GetType().ToString();
 
                 switch (columnType)
                 {

@@ -53,6 +53,26 @@ public class WallWizardsTests : IDisposable
     }
 
     [Fact]
+    public void The_diaphragm_wall_panel_turns_deviation_on_with_the_shown_sections_own_inputs()
+    {
+        NewProject();
+        AssistantParoiContinue deviated = new AssistantParoiContinue { OptionDeviation = true };
+        deviated.z0.Value = 2;
+        // Deviation turned off keeps its inputs for the next time it is turned on.
+        AssistantParoiContinue turnedOff = new AssistantParoiContinue();
+        turnedOff.z0.Value = 1;
+        using (KReaParoiContinuePanel panel = new KReaParoiContinuePanel())
+        {
+            // As the wall form fills it when the user picks the first section's row, then the second's.
+            panel.UpdatePanelFromSource(deviated, true, false);
+            panel.UpdatePanelFromSource(turnedOff, true, false);
+            Part<KReaCheckBox>(panel, "chkDeviation").Checked = true;
+
+            Assert.Equal(1, panel.GetResults().z0.Value, 3);
+        }
+    }
+
+    [Fact]
     public void The_composite_wall_panel_gives_the_section_the_stiffness_of_its_round_piles_per_metre()
     {
         Project project = NewProject();

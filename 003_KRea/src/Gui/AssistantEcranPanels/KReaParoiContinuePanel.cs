@@ -96,19 +96,18 @@ namespace KRea.Gui.AssistantEcranPanels
             txtRigiditeCylindrique.SetValueFromSource(source.RigiditeCylindrique);
             txtContinueValeurProduitEI.SetValueFromSource(source.ProduitInertie);
             cmbContinueModuleYoungE.SelectedItemValue = source.ValeurModuleYoungPredefini;
+            // The deviation fields always show this model's values, and before the check box,
+            // whose change saves the panel: OnSaveToData saves them whether the option is on or
+            // off. Only the grid waits for deviation to be on.
+            txtZ0.SetValueFromSource(source.z0);
+            txtZt.SetValueFromSource(source.ztoit);
+            txtZb.SetValueFromSource(source.zbase);
+            txtDeviation.SetValueFromSource(source.d);
+            txtnSect.SetValueFromSource(source.nSect);
+            txtW.SetValueFromSource(source.w);
             chkDeviation.Checked = source.OptionDeviation;
-            // Only when deviation is on are its fields and grid refreshed; otherwise they keep
-            // whatever values they last showed.
             if (source.OptionDeviation)
-            {
-                txtZ0.SetValueFromSource(source.z0);
-                txtZt.SetValueFromSource(source.ztoit);
-                txtZb.SetValueFromSource(source.zbase);
-                txtDeviation.SetValueFromSource(source.d);
-                txtnSect.SetValueFromSource(source.nSect);
-                txtW.SetValueFromSource(source.w);
                 ChargeDeviationGrid(source);
-            }
 
             txtRayonEnceinteCylindrique.Visible = source.IsEnceinteCylindrique;
             txtRigiditeCylindrique.Visible = source.IsEnceinteCylindrique;

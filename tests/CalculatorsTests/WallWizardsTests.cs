@@ -25,6 +25,7 @@ public class WallWizardsTests : IDisposable
     public void Dispose()
     {
         Project.ActiveProject = null;
+        ExternalDataSteelSections.Instance = null;
     }
 
     [Fact]
@@ -100,6 +101,37 @@ public class WallWizardsTests : IDisposable
 
         // Piles 0.8 m across every metre: E pi D^4 / 64 / eh.
         Assert.Equal(3e7 * Math.PI * Math.Pow(0.8, 4) / 64, project.DonneesProjet1.ProprietesEcran.Sections[0].ProduitInertieSection.Value, 1);
+    }
+
+    [Fact]
+    public void The_composite_wall_panel_offers_a_custom_steel_profile_when_the_section_file_cannot_be_read()
+    {
+        Project project = NewProject();
+        // As the program's start leaves the catalogue when SteelSections.xml cannot be read.
+        ExternalDataSteelSections.Instance = new ExternalDataSteelSections();
+        using (User user = new User(new Dictionary<string, Action<Form>>
+        {
+            ["DefinitionEcranForm"] = form =>
+            {
+                User.Press(form, "btnAssistant");
+                Part<KReaTabControl>(form, "ctlDefinitionEcranTabControl").SelectedTabPageIndex = 1;
+                Control composite = Part<KReaParoiCompositePanel>(form, "kReaParoiCompositePanel");
+                Part<KReaRadioButton>(composite, "ctlParoiCompositeRadio").SelectedItem = AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfilesMetalliques;
+                Part<KReaComboBox>(composite, "cmbProfile").SelectedIndex = 1;
+                Type(Part<KReaLabelValue>(composite, "txtEspacementPieuxEh"), "1");
+                Type(Part<KReaLabelValue>(composite, "txtPieuxInertie"), "25170");
+                User.Press(form, "btnCompositeTransferer");
+                User.Press(form, "btnValiderQuitter");
+            },
+        }))
+        using (DefinitionEcranForm form = new DefinitionEcranForm(project, false, false))
+        {
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            form.GetResult(project);
+        }
+
+        // Steel's E (210 GPa) times the 25170 cm4 typed, per metre.
+        Assert.Equal(2.1e8 * 25170e-8, project.DonneesProjet1.ProprietesEcran.Sections[0].ProduitInertieSection.Value, 3);
     }
 
     [Fact]

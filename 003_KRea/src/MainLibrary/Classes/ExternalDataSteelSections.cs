@@ -25,7 +25,7 @@ namespace KReaBusinessLibrary.Assistants.Paroi
         #region constructor
         public ExternalDataSteelSections()
         {
-
+            SteelSections = new List<SteelSection>();
         }
         #endregion
         /// <summary>

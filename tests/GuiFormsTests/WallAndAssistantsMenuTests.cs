@@ -137,6 +137,34 @@ public class WallAndAssistantsMenuTests : MainFormFixture, IDisposable
     }
 
     [Fact]
+    public void The_wall_menu_opened_again_keeps_the_steel_profile_when_the_spacing_changes()
+    {
+        Project project = Open(NewProject());
+        foreach (string spacing in new[] { "1", "2" })
+            Run("IDonneesDefinitionEcran_ItemClick", new Dictionary<string, Action<Form>>
+            {
+                ["DefinitionEcranForm"] = form =>
+                {
+                    User.Press(form, "btnAssistant");
+                    ProjectFixture.Part<KReaTabControl>(form, "ctlDefinitionEcranTabControl").SelectedTabPageIndex = 1;
+                    Control composite = ProjectFixture.Part<KReaParoiCompositePanel>(form, "kReaParoiCompositePanel");
+                    // The profile is chosen the first time only.
+                    if (spacing == "1")
+                    {
+                        ProjectFixture.Part<KReaRadioButton>(composite, "ctlParoiCompositeRadio").SelectedItem = AssistantParoiComposite.EnumTypeAssistantParoiComposite.ProfilesMetalliques;
+                        ProjectFixture.Part<KReaComboBox>(composite, "cmbProfile").SelectedItemValue = Steel("HEB 300");
+                    }
+                    Type(ProjectFixture.Part<KReaLabelValue>(composite, "txtEspacementPieuxEh"), spacing);
+                    User.Press(form, "btnCompositeTransferer");
+                    User.Press(form, "btnValiderQuitter");
+                },
+            });
+
+        // The HEB 300 (25170 cm4) at steel's E, every 2 m.
+        Assert.Equal(2.1e8 * 25170e-8 / 2, project.DonneesProjet1.ProprietesEcran.Sections[0].ProduitInertieSection.Value, 3);
+    }
+
+    [Fact]
     public void The_wizard_wall_step_gives_the_wall_the_ei_of_concrete_piles_around_a_steel_profile()
     {
         string path = System.IO.Path.Combine(NewFolder(), "Mixte.kbv");

@@ -240,7 +240,8 @@ namespace KRea.Gui.AssistantEcranPanels
             else if (source.AssistantParoiCompoProfileMetallique.MainTypeProfile == AssistantParoiCompoProfileMetallique.EnumMainTypeProfile.ProfilePArticulier)
                 cmbProfile.SelectedIndex = 1;
             else
-                cmbProfile.SelectedItemValue = source.AssistantParoiCompoProfileMetallique.TypeProfile;
+                // The model holds a copy of the section, so the catalogue entry is found by its name.
+                cmbProfile.SelectedItemValue = ExternalDataSteelSections.Instance?.SteelSections.Find(section => section.Nom == source.AssistantParoiCompoProfileMetallique.TypeProfile?.Nom);
 
             // Catalogue sections supply their own inertia, so the field is editable only for the
             // tube and custom entries.

@@ -4,6 +4,10 @@ using Providers.HaspAPI;
 using Providers.Localization;
 using Xunit;
 
+// Under Mono, test classes started side by side load their assemblies' references at the same time, and the runtime
+// then crashed now and then (SIGSEGV in mono_assembly_load_reference): the tests run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class DiagnosticProviderTests
 {
     [Fact]

@@ -100,9 +100,9 @@ namespace KRea.Services.ProjectCreation
         /// </summary>
         private StateTransitionResult DetermineNextStateAfterTitleOptions()
         {
-            // Only DoubleEcran goes through Structure3D; every other type goes straight to the
+            // Only Projet3D goes through Structure3D; every other type goes straight to the
             // soils.
-            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
+            if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
             {
                 CurrentState = ProjectCreationState.Structure3D;
             }
@@ -138,8 +138,8 @@ namespace KRea.Services.ProjectCreation
         {
             if (_formService.ShowSoilLayersForm())
             {
-                // DoubleEcran finishes after one soil form and never reaches section definition.
-                if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
+                // Projet3D finishes after one soil form and never reaches section definition.
+                if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
                 {
                     CurrentState = ProjectCreationState.Completed;
                 }
@@ -151,9 +151,9 @@ namespace KRea.Services.ProjectCreation
             }
             else
             {
-                // Backing out of soils returns to structure for DoubleEcran and to the options
+                // Backing out of soils returns to structure for Projet3D and to the options
                 // step for the other types.
-                if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.DoubleEcran)
+                if (MainForm.ActiveProject.ProjectOptions.TypeProjet == EnumTypeProjet.Projet3D)
                 {
                     CurrentState = ProjectCreationState.Structure3D;
                 }

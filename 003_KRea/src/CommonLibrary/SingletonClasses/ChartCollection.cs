@@ -296,7 +296,7 @@ namespace KRea.ChartTools
 
       // When the project asks for the same horizontal scale, every phase of the phasing is folded
       // into the running maxima, including the phase already handled above. All phase charts then
-      // end up with identical widths, apart from the compounding margin.
+      // end up with identical widths.
       if (MainForm.ActiveProject.ProjectOptions.MemeEchelleHorizontale)
       {
         var donneesProjet = context.DisplayType == EnumEcranDessinMainForm.Ecran2 ? MainForm.ActiveProject.DonneesProjet2 : MainForm.ActiveProject.DonneesProjet1;
@@ -504,21 +504,19 @@ namespace KRea.ChartTools
     }
 
     /// <summary>
-    /// Returns the half-width of a symmetric axis. It takes the largest absolute value among the
-    /// two data points and the current bound, then adds a 5 % margin. For example, min -8, max 3
-    /// and a current value of 10 give max(8, 3, 10) × 1.05 = 10.5.
+    /// Returns the half-width of a symmetric axis. It takes the largest absolute value of the two
+    /// data points plus a 5 % margin, or the current bound if that is larger. For example, min
+    /// -40, max 3 and a current value of 10 give max(40 × 1.05, 10) = 42.
     /// </summary>
     private double GetChartBoundsFromMinMaxData(Data dataMin, Data dataMax, double actuValue)
     {
       var maxMaxValue = Math.Abs(dataMax.ValueForChartControl);
       var minMaxValue = Math.Abs(dataMin.ValueForChartControl);
       var maxValue = Math.Max(minMaxValue, maxMaxValue);
-      // Taking actuValue into the maximum means a bound can only grow. The margin is applied on
-      // every call, so an unchanged value still grows on each pass: 10 becomes 10.5, then 11.025.
-      // With the same scale across phases, the final width therefore depends on how many phases
-      // are visited.
-      maxValue = Math.Max(maxValue, actuValue);
-      return maxValue * 1.05d;
+      // Taking actuValue into the maximum means a bound can only grow. The margin goes on the data
+      // alone, so folding the same results in again leaves the bound unchanged, and with the same
+      // scale across phases the width does not depend on how many phases are visited.
+      return Math.Max(maxValue * 1.05d, actuValue);
     }
 
     /// <summary>

@@ -336,5 +336,40 @@ namespace PrintingTests
 
             Assert.Equal(6, ReportFixture.Preview(report).Length);
         }
+
+        /// <summary>
+        /// The text of the data sheets (the dialog's data choice, without the phases' pages) of the calculated project
+        /// with the given number of soils added under its two, in the given report.
+        /// </summary>
+        private static string DataSheets(int soils, EnumTypeVerification report)
+        {
+            Project project = ReportFixture.NewCalculatedProject();
+            for (int i = 1; i <= soils; i++)
+                project.DonneesProjet1.CouchesSol.Add(new Soil(-6 - 0.1 * i, 18, 10, 30, 0, 0, 0, 0, 0.5, 1, 1, 0.33, 3, 0, 0, 20000, 0, 0.1, 10000) { Nom = "C" + i });
+            ImpressionForm dialog = ReportFixture.OpenDialog("chkDonnees");
+            ProjectFixture.Part<KReaRadioButton>(dialog, "ctlResultatRadio").SelectedItem = report;
+            foreach (PrintOptions.LigneParametrageImpressionParPhase row in (System.Collections.IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
+                row.IsGraphiqueSelectionne = row.IsTableauSelectionne = false;
+            string path = Path.Combine(ProjectFixture.NewFolder(), "Quai.pdf");
+            ReportFixture.Click(dialog, "PdfButton_Click", path);
+            using (PdfDocument pdf = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly))
+                return string.Join("\n", pdf.Pages.Cast<PdfPage>().Select(PdfText.Of));
+        }
+
+        /// <summary>
+        /// The ULS data sheet (some 24 soils a page) of a project whose soils' table ends too near the page's bottom
+        /// for the next table (19 soils added), or runs over it (40): the soils' design values follow on the next page,
+        /// and both tables list every soil.
+        /// </summary>
+        [Theory]
+        [InlineData(19)]
+        [InlineData(40)]
+        public void The_ULS_data_sheet_lists_every_soil_and_their_design_values(int soils)
+        {
+            string text = DataSheets(soils, EnumTypeVerification.ELU);
+
+            Assert.Contains(Project.Localizer["Resultats2DForm.Control.ctlRowGroupValeursCalculCouches"], text);
+            Assert.Equal(2 * soils, Regex.Matches(text, @"\bC\d+\b").Count);
+        }
     }
 }

@@ -75,7 +75,8 @@ namespace KRea.PrintingLibrary
         public void DrawSoil(PrintPageEventArgs e, Rectangle rectangle, int index)
         {
             _Rectangle = rectangle;
-            // Below _MinHeight nothing is drawn, the title included.
+            // Below _MinHeight nothing is drawn, the title included, and the table starts at index
+            // on the next page.
             if (this._Rectangle.Height > _MinHeight)
             {
                 CurrentIndexTodraw = index;
@@ -91,6 +92,11 @@ namespace KRea.PrintingLibrary
                 // The resume index from DrawDatas is stored for the next page.
                 Tools.DrawDatas(e, _Rectangle, _Grid, CurrentIndexTodraw,out currentIndexTodraw);
                 CurrentIndexTodraw = currentIndexTodraw;
+            }
+            else
+            {
+                CurrentIndexTodraw = index;
+                e.HasMorePages = true;
             }
         }
 

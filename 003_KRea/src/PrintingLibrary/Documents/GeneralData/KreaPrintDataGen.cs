@@ -98,9 +98,8 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
             {
                 _soilsPrinting = new SoilsPrinting(DrawArea, DonneesProjet);
                 _soilsPrinting.DrawSoil(e, _soilIndex);
-                // HasMorePages is set by the table drawing when rows did not fit. Later sections
-                // still run on this page with what area remains, so each one must check its own
-                // height before it draws.
+                // HasMorePages is set by the table drawing when rows did not fit, or when too little
+                // height was left to start the table. Later sections then wait for the next page.
                 if (e.HasMorePages)
                 {
                     // Resume point for the next page. The print engine calls PrintContent again,
@@ -119,7 +118,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 DrawArea = new Rectangle(DrawArea.X, _soilsPrinting.LastRowY, DrawArea.Width, DrawArea.Height - (_soilsPrinting.LastRowY - DrawArea.Y));
             }
             
-            if (_needDisplaySoilsDesignValues)
+            if (_needDisplaySoilsDesignValues && !e.HasMorePages)
             {
                 _soilsDesignValuesPrinting = new SoilsDesignValuesPrinting(DrawArea, DonneesProjet);
                 _soilsDesignValuesPrinting.DrawSoil(e, _soilDesignValuesIndex);
@@ -134,7 +133,7 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                 }
                 DrawArea = new Rectangle(DrawArea.X, _soilsDesignValuesPrinting.LastRowY, DrawArea.Width, DrawArea.Height - (_soilsDesignValuesPrinting.LastRowY - DrawArea.Y));
             }
-            if (_needDisplayScreen)
+            if (_needDisplayScreen && !e.HasMorePages)
             {
                 _screenPrinting = new ScreenPrinting(DrawArea, DonneesProjet);
                 PrintScreen(e, _sectionIndex);
@@ -213,8 +212,8 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
 
             internal void DrawSoil(IPrintPageEventArgs e, int index)
             {
-                // When too little height remains, nothing is drawn and CurrentIndexTodraw is not
-                // changed.
+                // When too little height remains, nothing is drawn and the table starts at index
+                // on the next page.
                 if (Rectangle.Height > MinLenToPrint)
                 {
                     CurrentIndexTodraw = index;
@@ -231,6 +230,11 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                     // DrawDatas returns the first row that did not fit. The caller reads this back
                     // through CurrentIndexTodraw when HasMorePages is set.
                     CurrentIndexTodraw = nextIndex;
+                }
+                else
+                {
+                    CurrentIndexTodraw = index;
+                    e.HasMorePages = true;
                 }
             }
             /// <summary>
@@ -395,6 +399,11 @@ namespace KRea.PrintingLibrary.Documents.GeneralData
                     ToolsPrinting.DrawEnteteCell(e, Grid.HeaderCells);
                     ToolsPrinting.DrawDatas(e, Rectangle, Grid, CurrentIndexTodraw, out var nextIndex);
                     CurrentIndexTodraw = nextIndex;
+                }
+                else
+                {
+                    CurrentIndexTodraw = index;
+                    e.HasMorePages = true;
                 }
             }
             private static PrintGrid GetSoilGrid(IReadOnlyList<Soil> soils, List<IPropertiesToDisplay> propertiesToDisplay, Point firstPoint, int soilIndex)

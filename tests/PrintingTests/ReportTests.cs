@@ -371,5 +371,18 @@ namespace PrintingTests
             Assert.Contains(Project.Localizer["Resultats2DForm.Control.ctlRowGroupValeursCalculCouches"], text);
             Assert.Equal(2 * soils, Regex.Matches(text, @"\bC\d+\b").Count);
         }
+
+        /// <summary>
+        /// The data sheet of a project whose table before the wall's sections ends too near the page's bottom for them:
+        /// the soils' table in the SLS report (19 soils added), their design values in the ULS one (5 soils added). The
+        /// sections follow on the next page.
+        /// </summary>
+        [Theory]
+        [InlineData(19, EnumTypeVerification.ELS)]
+        [InlineData(5, EnumTypeVerification.ELU)]
+        public void The_wall_sections_follow_a_table_ending_near_the_page_bottom(int soils, EnumTypeVerification report)
+        {
+            Assert.Contains(Project.Localizer["KreaPrintDataGen.LblTitleScreen", LocalizedGroup.Gui], DataSheets(soils, report));
+        }
     }
 }

@@ -71,7 +71,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
 
         internal void DrawScreen(IPrintPageEventArgs e, int index)
         {
-            // When the space left is too small, nothing is drawn and the index stays the same, so
+            // When the space left is too small, nothing is drawn and another page is requested, so
             // the same rows are tried again on the next page.
             if (Rectangle.Height > MinLenToPrint)
             {
@@ -89,6 +89,11 @@ namespace KRea.PrintingLibrary.Components.GeneralData
                 // on the page.
                 Rectangle = new Rectangle(r.X, r.Y, r.Width, r.Height);
                 CurrentIndexTodraw = maxIndex;
+            }
+            else
+            {
+                CurrentIndexTodraw = index;
+                e.HasMorePages = true;
             }
         }
     }

@@ -93,9 +93,14 @@ internal class ScreenPrinting : AElementPrinting
     /// <param name="index"></param>
     internal void DrawScreen(IPrintPageEventArgs e, int index)
     {
-        // When the space left is too small, the method returns without touching the rectangle or
-        // the index, so the next call can resume from the same row.
-        if (Rectangle.Height <= MinLenToPrint) return;
+        // When the space left is too small, nothing is drawn and another page is requested, where
+        // the table resumes from the same row.
+        if (Rectangle.Height <= MinLenToPrint)
+        {
+            CurrentIndexTodraw = index;
+            e.HasMorePages = true;
+            return;
+        }
         CurrentIndexTodraw = index;
         Rectangle = e.DrawTitle(Rectangle, ConfigPrinting.TitleTabHeight, Project.Localizer["KreaPrintDataGen.LblTitleScreen", LocalizedGroup.Gui],
             FontsConfigPrinting.HeaderFont, Padding.Empty);

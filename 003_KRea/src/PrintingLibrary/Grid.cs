@@ -213,8 +213,8 @@ namespace KRea.PrintingLibrary
         }
 
         /// <summary>
-        /// Soil table: headers from the first soil, then one row per soil from soilIndex on. Unlike
-        /// the screen table, every property is used here, shown or not.
+        /// Soil table: headers from the first soil, then one row per soil from soilIndex on, with
+        /// only displayed properties.
         /// </summary>
         public void getSoil(List<Soil> soils, List<PropertiesToDisplay> propertiesToDisplay, Point firstPoint, int soilIndex)
         {
@@ -240,7 +240,7 @@ namespace KRea.PrintingLibrary
                 if (i >= soilIndex)
                 {
                     cells = new List<Cell>();
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {
                         Data d = null;
                         try
@@ -544,7 +544,7 @@ namespace KRea.PrintingLibrary
                 if (i >= indexSynthese)
                 {
                     cells = new List<Cell>();
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {
                         try
                         {
@@ -655,7 +655,7 @@ namespace KRea.PrintingLibrary
                 if (i >= indexEnveloppe)
                 {
                     cells = new List<Cell>();
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {
                         if (r.GetType().GetProperty(pp._Property) != null)
                         {
@@ -717,7 +717,7 @@ namespace KRea.PrintingLibrary
                 if (i >= indexAncrage)
                 {
                     cells = new List<Cell>();
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {
                         if (a.GetType().GetProperty(pp._Property) != null)
                         {
@@ -788,7 +788,7 @@ namespace KRea.PrintingLibrary
                 if (i >= indexAssistant)
                 {
                     cells = new List<Cell>();
-                    foreach (var pp in propertiesToDisplay)
+                    foreach (var pp in propertiesToDisplay.Where(pr => pr._Display))
                     {
                         if (a.GetType().GetProperty(pp._Property) != null)
                         {

@@ -39,7 +39,7 @@ namespace KRea.Files.V5ScriptCodec.Actions.Anchors
             // A strut not working in tension is forced to compression, so both flags false cannot
             // result.
             if (action.TravailEnTraction)
-                action.ModeTravail = EnumModeTravail.Traction;
+                action.ModeTravail = EnumModeTravail.Bilateral;
             else
             {
                 action.ModeTravail = EnumModeTravail.Unilateral;

@@ -43,7 +43,7 @@ public class StrutCodec : SideDeactivatableActionCodec<ActionButon>
         // at 0 still decodes as unilateral compression.
         if (action.TravailEnTraction)
         {
-            action.ModeTravail = EnumModeTravail.Elastoplastique;
+            action.ModeTravail = EnumModeTravail.Bilateral;
         }
         else
         {

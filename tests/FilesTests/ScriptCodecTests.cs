@@ -162,5 +162,31 @@ namespace FilesTests
             Assert.True(modificationLue.OptionElastoplastique);
             Assert.Equal(300, modificationLue.EffortMaximal.Value);
         }
+
+        [Fact]
+        public void A_strut_working_in_traction_and_compression_modified_with_both_forces_is_read_back_so()
+        {
+            // Phase 1 sets a strut at -1 working in traction and compression, modified in phase 2
+            // with a minimum force of -200 and a maximum force of 300.
+            Project project = ProjectFixture.NewProject();
+            Phase phase1 = project.DonneesProjet1.Phasage.Phases[1];
+            ActionButon buton = new ActionButon(phase1) { TravailEnTraction = true, TravailEnCompression = true };
+            buton.NiveauApplication.Value = -1;
+            buton.Raideur.Value = 50000;
+            phase1.Actions.Add(buton);
+            Phase phase2 = project.AddNewPhase();
+            ActionButon modification = new ActionButon(phase2) { TypeActivation = EnumActiverDesactiver.Modifier, ActionCible = buton, TravailEnTraction = true, TravailEnCompression = true };
+            modification.Raideur.Value = 50000;
+            modification.OptionElastoplastique = true;
+            modification.EffortMinimal.Value = -200;
+            modification.EffortMaximal.Value = 300;
+            phase2.Actions.Add(modification);
+
+            Project lu = new V5ScriptCodec().Decode(new V5ScriptCodec().Encode(project));
+
+            ActionButon modificationLue = lu.DonneesProjet1.Phasage.Phases[2].Actions.OfType<ActionButon>().Single();
+            Assert.Equal(-200, modificationLue.EffortMinimal.Value);
+            Assert.Equal(300, modificationLue.EffortMaximal.Value);
+        }
     }
 }

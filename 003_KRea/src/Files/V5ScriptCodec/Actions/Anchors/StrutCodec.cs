@@ -81,6 +81,8 @@ namespace KRea.Files.V5ScriptCodec.Actions.Anchors
                 action.ChangePrecontrainte = true;
                 state.CurrentLine.WordDoubleToData(4 + wordOffset, action.Precontrainte);
             }
+            action.TravailEnTraction = ((ActionButon)action.ActionCible).TravailEnTraction;
+            action.TravailEnCompression = ((ActionButon)action.ActionCible).TravailEnCompression;
             ReadElastoplasticValues(state, action, 5 + wordOffset);
         }
 

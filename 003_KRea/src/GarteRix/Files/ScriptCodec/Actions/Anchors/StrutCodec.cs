@@ -100,8 +100,10 @@ public class StrutCodec : SideDeactivatableActionCodec<ActionButon>
             state.CurrentLine.WordDoubleToData(4 + wordOffset, action.Precontrainte);
         }
 
-        // Modification lines carry no flags, so the flags already set on the action decide which
+        // Modification lines carry no flags, so the flags of the strut it modifies decide which
         // limits are read.
+        action.TravailEnTraction = ((ActionButon)action.ActionCible).TravailEnTraction;
+        action.TravailEnCompression = ((ActionButon)action.ActionCible).TravailEnCompression;
         ReadElastoplasticValues(state, action, 5 + wordOffset);
     }
 

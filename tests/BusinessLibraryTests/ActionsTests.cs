@@ -169,6 +169,31 @@ namespace BusinessLibraryTests
         }
 
         [Fact]
+        public void A_water_gradient_with_a_single_point_is_in_error()
+        {
+            Project project = new Project();
+            // Levels are compared as the active project gives them (levels or depths).
+            Project.ActiveProject = project;
+            Phasage phasage = NewPhasage(project, 2);
+            // A wall from 0 down to -12, so the point at -2 lies on it.
+            project.DonneesProjet1.ProprietesEcran.CoteTeteEcran.Value = 0;
+            KReaBusinessLibrary.DonneesInitiales.SectionEcran section = new KReaBusinessLibrary.DonneesInitiales.SectionEcran();
+            section.CoteSection.Value = -12;
+            project.DonneesProjet1.ProprietesEcran.Sections.Add(section);
+            ActionHydraulique hydraulique = new ActionHydraulique(phasage.Phases[1]);
+            phasage.Phases[1].Actions.Add(hydraulique);
+            hydraulique.NiveauNappe.Value = -1;
+            hydraulique.gradient = true;
+            PointHydraulique point = new PointHydraulique();
+            point.Niveau.Value = -2;
+            point.PressionHydraulique.Value = 10;
+            hydraulique.PointsHydrauliques.Add(point);
+
+            Assert.False(hydraulique.CheckIntegrity());
+            Assert.Contains("CommonErrors.DeuxPointsMini", hydraulique.ErrorMessages);
+        }
+
+        [Fact]
         public void A_pasted_diagram_fills_the_imposed_pressures_by_level_and_leaves_out_the_negative_ones()
         {
             Project project = new Project();

@@ -193,8 +193,7 @@ namespace KReaBusinessLibrary.Actions
 
             if (gradient)
             {
-                // A gradient with no points fails. With fewer than two points an error is
-                // recorded, but the return value is not changed by that check.
+                // A gradient with no points fails, and so does one with fewer than two points.
                 erreur = erreur && PointsHydrauliques.Count > 0;
                 int numero = 0;
                 foreach (PointHydraulique p in PointsHydrauliques)
@@ -206,7 +205,10 @@ namespace KReaBusinessLibrary.Actions
                     erreur = erreur && p.CheckIntegrity(this);
                 }
                 if (PointsHydrauliques.Count < 2)
+                {
                     AddError(null, "CommonErrors.DeuxPointsMini");
+                    erreur = false;
+                }
             }
             // Passing this as the excluded action lets it ignore itself; a second hydraulic action
             // on the same side makes the whole check fail.

@@ -194,6 +194,23 @@ namespace BusinessLibraryTests
         }
 
         [Fact]
+        public void The_last_excavation_is_the_last_of_its_phase_and_before_the_current_one_the_one_preceding_it()
+        {
+            Project project = new Project();
+            Phasage phasage = NewPhasage(project, 3);
+            ActionExcavationEau first = new ActionExcavationEau(phasage.Phases[1]);
+            phasage.Phases[1].Actions.Add(first);
+            ActionExcavationEau left = new ActionExcavationEau(phasage.Phases[2]) { CoteApplication = EnumCoteParoi.Gauche };
+            phasage.Phases[2].Actions.Add(left);
+            ActionExcavationEau right = new ActionExcavationEau(phasage.Phases[2]) { CoteApplication = EnumCoteParoi.Droite };
+            phasage.Phases[2].Actions.Add(right);
+
+            Assert.Same(right, phasage.GetDerniereAction(EnumActions.ExcavationEau, EnumCoteParoi.GaucheEtDroite, 2));
+            // Before the left excavation, the right one that follows it is not counted.
+            Assert.Same(first, phasage.GetDerniereAction(EnumActions.ExcavationEau, EnumCoteParoi.GaucheEtDroite, 2, left));
+        }
+
+        [Fact]
         public void A_pasted_diagram_fills_the_imposed_pressures_by_level_and_leaves_out_the_negative_ones()
         {
             Project project = new Project();

@@ -337,7 +337,9 @@ namespace KReaBusinessLibrary
             // only in the initial phase yields null.
             while (!trouve && phaseIndex > 0)
             {
-                for (int indexAction = chemin[phaseIndex].Actions.Count - 1; indexAction >= 0; indexAction--)
+                // The phase is read in order, so each match replaces the one before it and the last
+                // one is kept.
+                for (int indexAction = 0; indexAction < chemin[phaseIndex].Actions.Count; indexAction++)
                 {
                     action = chemin[phaseIndex].Actions[indexAction];
                     if (action.TypeAction == typeAction && avantLactionCourante == false)
@@ -351,8 +353,8 @@ namespace KReaBusinessLibrary
                                 if (action.Identifiant == actionCourante.Identifiant)
                                 {
                                     // Reaching the current action returns the last match found
-                                    // before it in scan order. Otherwise, earlier actions in that
-                                    // phase are blocked for the rest of the phase.
+                                    // before it in its phase. Otherwise, the actions after it in
+                                    // that phase are blocked.
                                     if (actionTrouve != null) return actionTrouve;
                                     else avantLactionCourante = true;
                                 }

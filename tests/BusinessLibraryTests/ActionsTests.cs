@@ -211,6 +211,22 @@ namespace BusinessLibraryTests
         }
 
         [Fact]
+        public void A_surcharge_set_after_an_excavation_in_its_phase_is_listed()
+        {
+            Project project = new Project();
+            Phasage phasage = NewPhasage(project, 2);
+            ActionExcavationEau excavation = new ActionExcavationEau(phasage.Phases[1]) { CoteApplication = EnumCoteParoi.Gauche };
+            excavation.NiveauExcavation.Value = -3;
+            phasage.Phases[1].Actions.Add(excavation);
+            ActionSurchargeCaquotPhasage surcharge = new ActionSurchargeCaquotPhasage(phasage.Phases[1]) { CoteApplication = EnumCoteParoi.Gauche };
+            surcharge.ValeurSurcharge.Value = 10;
+            phasage.Phases[1].Actions.Add(surcharge);
+
+            var listed = (KRea.PrintingLibrary.Components.Actions.ActionSurchargeCaquotForPrinting)Assert.Single(phasage.GetAllSurchargesCaquot());
+            Assert.Equal(10, listed.ValeurSurcharge.Value, 6);
+        }
+
+        [Fact]
         public void A_pasted_diagram_fills_the_imposed_pressures_by_level_and_leaves_out_the_negative_ones()
         {
             Project project = new Project();

@@ -464,27 +464,26 @@ namespace KReaBusinessLibrary
                             actionD.ValeurSurcharge.CopyFrom(((ActionSurchargeCaquotPhasage)currentAction).ValeurSurcharge);
                         }
                     }
-
-                    // The add is decided on the first relevant action of a phase, so a surcharge
-                    // set by a later action in that phase only appears if one was already set.
-                    // Zero or empty loads are skipped.
-                    if (currentPhase.NumeroPhase != lastNumPhase)
-                    {
-                        if (!(actionG.ValeurSurcharge.IsVoid || actionG.ValeurSurcharge.Value == 0))
-                        {
-                            // Numbering is shared between sides and counts only the entries kept,
-                            // for example left 1 and right 2 in one phase, then 3 in the next.
-                            actionG.Numero = ++numero;
-                            ListeDesActions.Add(actionG);
-                        }
-
-                        if (!(actionD.ValeurSurcharge.IsVoid || actionD.ValeurSurcharge.Value == 0))
-                        {
-                            actionD.Numero = ++numero;
-                            ListeDesActions.Add(actionD);
-                        }
-                    }
                     lastNumPhase = currentPhase.NumeroPhase;
+                }
+
+                // The add is decided once every relevant action of the phase has been read, and
+                // only for a phase that has one. Zero or empty loads are skipped.
+                if (currentPhase.NumeroPhase == lastNumPhase)
+                {
+                    if (!(actionG.ValeurSurcharge.IsVoid || actionG.ValeurSurcharge.Value == 0))
+                    {
+                        // Numbering is shared between sides and counts only the entries kept,
+                        // for example left 1 and right 2 in one phase, then 3 in the next.
+                        actionG.Numero = ++numero;
+                        ListeDesActions.Add(actionG);
+                    }
+
+                    if (!(actionD.ValeurSurcharge.IsVoid || actionD.ValeurSurcharge.Value == 0))
+                    {
+                        actionD.Numero = ++numero;
+                        ListeDesActions.Add(actionD);
+                    }
                 }
             }
             return ListeDesActions;

@@ -311,6 +311,41 @@ public class ResultsTests : IDisposable
     }
 
     [Fact]
+    public void The_table_menu_exports_to_the_Excel_file_chosen_back_after_the_image_file()
+    {
+        Project project = CalculatedProject();
+        string file = Path.Combine(Path.GetDirectoryName(project.ProjectFilePath), "Tableau.xls");
+        string picture = Path.ChangeExtension(file, "png");
+
+        List<string> met = OnResultsScreen("ICalculsResultats_ItemClick", form =>
+        {
+            Select(Part<XtraTabControl>(form, "resultatsTabs"), "P01");
+            Choose(form, "ctlVisualisationRadio", 1);
+            var grid = Part<GridControl>(form, "ctlTableauxListControl");
+            ((GridView)grid.MainView).SelectAll();
+            RightClick(grid, ((DataGridView)(object)grid).GetCellDisplayRectangle(0, 0, false).Location);
+        }, opensAFile: true, answers: new Dictionary<string, Action<Form>>
+        {
+            // The Excel file typed, then the image file, then the Excel file chosen again; a click on an option takes
+            // the focus before the option is checked.
+            [nameof(AssistantExportForm)] = export =>
+            {
+                void Pick(string option) { Part<RadioButton>(export, option).Focus(); Part<RadioButton>(export, option).Checked = true; }
+                Pick("rbExcelFile");
+                ProjectFixture.Type(Part<KReaTextBox>(export, "txtExcelFile"), file);
+                Pick("rbImgFile");
+                ProjectFixture.Type(Part<KReaTextBox>(export, "txtImgFile"), picture);
+                Pick("rbExcelFile");
+                User.Press(export, "btnExport");
+            }
+        });
+
+        Assert.Equal(new[] { nameof(Resultats2DForm), nameof(AssistantExportForm) }, met);
+        Assert.True(File.Exists(file));
+        Assert.False(File.Exists(picture));
+    }
+
+    [Fact]
     public void A_double_click_on_the_model_shows_the_charts_of_the_calculated_phase_beside_it()
     {
         Project project = CalculatedProject();

@@ -185,6 +185,10 @@ namespace KRea.Gui.Forms
             if (rbExcelFile.Checked)
                 txtExcelFile.Focus();
             btnSaveXL.Enabled = rbExcelFile.Checked;
+            // The choice goes into the assistant, as for the other options; while the form loads
+            // the assistant already holds it, and its paths are not in the boxes yet.
+            if (!IsFormLoading)
+                FireNeedSaveTo();
         }
 
         private void btnExport_Click(object sender, EventArgs e)
@@ -218,6 +222,8 @@ namespace KRea.Gui.Forms
             if (rbImgFile.Checked)
                 txtImgFile.Focus();
             btnSaveImg.Enabled = rbImgFile.Checked;
+            if (!IsFormLoading)
+                FireNeedSaveTo();
         }
 
 

@@ -184,6 +184,33 @@ public class CreationDialogsTests : MainFormFixture
     }
 
     [Fact]
+    public void The_decompression_and_recompression_coefficients_typed_with_the_advanced_parameters_are_kept()
+    {
+        Project project = ProjectFixture.NewEmptyProject();
+        using (var user = new User(new Dictionary<string, Action<Form>>
+        {
+            ["DefinitionCouchesSolForm"] = form =>
+            {
+                TypeTheSand(form);
+                // The click on the box comes before its tick.
+                var advanced = ProjectFixture.Part<KReaCheckBox>(form, "chkParamAvances");
+                User.Click(advanced);
+                advanced.Checked = true;
+                Type(form, "txtCoefDecompression", "0.7");
+                Type(form, "txtCoefRecompression", "0.8");
+                User.Press(form, "btnValiderQuitter");
+            },
+        }))
+        {
+            Assert.True(new FormService().ShowSoilLayersForm());
+            Assert.Equal(new[] { "DefinitionCouchesSolForm" }, user.Met);
+        }
+        Soil sand = project.DonneesProjet1.CouchesSol.Single();
+        Assert.Equal(0.5, sand.CoefficientPousseeTerreRepos.Value, 6);
+        Assert.Equal(new[] { 0.7, 0.8 }, new[] { sand.CoefficientDecompression.Value, sand.CoefficientRecompression.Value });
+    }
+
+    [Fact]
     public void The_Ka_Kp_values_transferred_by_the_Rankine_assistant_show_in_the_soil_form()
     {
         Project project = ProjectFixture.NewEmptyProject();

@@ -242,11 +242,10 @@ namespace KRea.Gui.Forms
           sol.RaideurPointe.SaveInputValue(txtRaideurPointe.Text);
           sol.ChargeLimitePointe.SaveInputValue(txtChargeLimitePoint.Text);
         }
-        else
+        else if (!chkParamAvances.Checked)
         {
-          // Outside pile projects, both the decompression and recompression coefficients take the
-          // K0 text. This overwrites the advanced values saved just above, even when the advanced
-          // parameters box is checked.
+          // Outside pile projects, while the advanced parameters are off, both the decompression
+          // and recompression coefficients take the K0 text.
           sol.CoefficientDecompression.SaveInputValue(txtCoefPousseeTerre.Text);
           sol.CoefficientRecompression.SaveInputValue(txtCoefPousseeTerre.Text);
         }

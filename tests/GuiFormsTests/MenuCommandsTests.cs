@@ -118,6 +118,26 @@ public class MenuCommandsTests : MainFormFixture
     }
 
     [Fact]
+    public void The_data_menu_turns_levels_into_depths_below_the_reference_level_typed_before_a_change_of_units()
+    {
+        Project project = OpenFixtureProject();
+        List<string> met = Run("IDonneesTitreOptions_ItemClick", new Dictionary<string, Action<Form>>
+        {
+            ["TitreOptionsForm"] = form =>
+            {
+                // The reference level typed in metres, then the units changed to feet.
+                ProjectFixture.Part<KReaRadioButton>(form, "ctlDefinitionProjetRadio").SelectedItem = EnumTypeProjetCotesProfondeurs.Profondeurs;
+                ProjectFixture.Type(ProjectFixture.Part<KReaLabelValue>(form, "txtNewRefCote"), "10");
+                ProjectFixture.Part<KReaRadioButton>(form, "ctlUnitesRadio").SelectedItem = KReaBusinessLibrary.ConvertibleData.EnumUnitSystem.Imperial;
+                User.Press(form, "btnValiderQuitter");
+            },
+        });
+        Assert.Equal(new[] { "TitreOptionsForm" }, met);
+        // The sand's top, at level 0, is 10 m below the reference level.
+        Assert.Equal(10, project.DonneesProjet1.CouchesSol.Single(s => s.Nom == "Sable").NiveauToitCouche.Value, 2);
+    }
+
+    [Fact]
     public void The_data_menu_renames_a_soil_layer_of_the_project()
     {
         Project project = OpenFixtureProject();

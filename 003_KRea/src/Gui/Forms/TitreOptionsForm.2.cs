@@ -629,6 +629,11 @@ namespace KRea.Gui.Forms
             // shown below are read from it.
             if (_tempOptionsSource == null) CheckIntegrity();
 
+            // The top-level text is read in the units it was typed in, before the unit system
+            // changes.
+            Data newOriginCote = new Data("tmp", EnumDataType.Cote, false);
+            newOriginCote.SetValue(txtNewRefCote.Text);
+
             // The unit system is written to the active project straight away so that localisation
             // and data display use the new units. TitreOptionsForm_FormClosing restores it if the
             // dialog is not accepted.
@@ -644,10 +649,7 @@ namespace KRea.Gui.Forms
             txtNbIterationsPhase.SetValueFromSource(_tempOptionsSource.NbIterationParPhase);
             txtPasDeCalcul.SetValueFromSource(_tempOptionsSource.PasCalcul);
 
-            // The top-level text is parsed again through a Data object so that it is redisplayed
-            // in the newly selected unit system.
-            Data newOriginCote = new Data("tmp", EnumDataType.Cote, false);
-            newOriginCote.SaveInputValue(txtNewRefCote.Text);
+            // The top level is redisplayed in the newly selected unit system.
             txtNewRefCote.SetValueFromSource(newOriginCote);
 
             if (TypeProjet == EnumTypeProjet.DoubleEcran)

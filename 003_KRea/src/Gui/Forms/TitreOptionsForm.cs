@@ -629,6 +629,13 @@ namespace KRea.Gui.Forms
                 CheckIntegrity();
             }
 
+            // The reference level is read from its text in the units it was typed in, before the
+            // unit system changes.
+            Data temp;
+
+            temp = new Data("tmp", EnumDataType.Longueur);
+            temp.SetValue(txtNewRefCote.Text);
+
             // Writes the unit system straight into the active project, so the relocalization and
             // the SetValueFromSource calls below show values in the new units.
             // TitreOptionsForm_FormClosing restores PreviousUnitSystem unless the dialog closes
@@ -646,12 +653,7 @@ namespace KRea.Gui.Forms
             txtNbIterationsPhase.SetValueFromSource(_tempOptionsSource.NbIterationParPhase, false);
             txtPasDeCalcul.SetValueFromSource(_tempOptionsSource.PasCalcul, false);
 
-            Data temp;
-
-            // The reference level is parsed again from its text and redisplayed along with the
-            // other fields.
-            temp = new Data("tmp", EnumDataType.Longueur);
-            temp.SaveInputValue(txtNewRefCote.Text);
+            // The reference level is redisplayed in the new units along with the other fields.
             txtNewRefCote.SetValueFromSource(temp, false);
 
             if (TypeProjet == EnumTypeProjet.DoubleEcran)

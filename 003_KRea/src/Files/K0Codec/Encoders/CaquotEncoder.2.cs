@@ -35,7 +35,7 @@ namespace KRea.Files.K0Codec.Encoders
                         break;
                     case EnumActiverDesactiver.Desactiver:
                         lignes.Add(string.Format("{0} 1 {1}", charge.ActionCible.NumeroAction + idOffset, "0"));
-                        loadManager.RemoveChargeFromList(indiceEcran, charge.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
+                        loadManager.RemoveChargeFromList(indiceEcran, charge.ActionCible.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
                         break;
                     // Reactivation does not register the load with the loads manager again.
                     case EnumActiverDesactiver.Modifier:

@@ -42,7 +42,7 @@ namespace KRea.Files.K0Codec.Encoders
                     case EnumActiverDesactiver.Desactiver:
                         lignes.Add(string.Format("{0} 1 {1}",
                             charge.ActionCible.NumeroAction + idOffset, "0"));
-                        loadManager.RemoveChargeFromList(indiceEcran, charge.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
+                        loadManager.RemoveChargeFromList(indiceEcran, charge.ActionCible.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
                         break;
                     case EnumActiverDesactiver.Modifier:
                         // Modification rewrites the targeted load's value and leaves the

@@ -34,7 +34,7 @@ namespace KRea.Files.K0Codec.Encoders
                          "2",
                          ancrageLiaison.NiveauAncrageEcran2.ToStringExportsCalcul(),
                          ancrageLiaison.Longueur.ToStringExportsCalcul(),
-                         ancrageLiaison.ModeTravailUnilateral == EnumModeTravail.Traction ? 1 : 2,
+                         ancrageLiaison.ModeTravailUnilateral == EnumModeTravail.Compression ? 1 : 2,
                          ancrageLiaison.ParentPhase.IndexInOrderedPhaseList,
                          (parAncrages || !ancrageLiaison.ChangePrecontrainte) ? "1" : "2"));
                 }

@@ -56,42 +56,42 @@ namespace KRea.Files.K0Codec.Encoders
                 { EnumActions.Remblaiement, new RemblaiementEncoder()},
 
                 //Soil modification
-                { EnumActions.MODIF_COUCHE, new ModifCoucheEncoder() },
+                { EnumActions.RedefinitionCouchesSols, new ModifCoucheEncoder() },
 
                 //Reduced thrust
                 { EnumActions.PousseeReduite, new PousseeReduiteEncoder() },
 
                 //Blinding, Raideur (Stiffness), Rehaussage, Beta angle, Imposed butt thrust
-                { EnumActions.BLINDAGE, new BlindageEncoder() },
-                { EnumActions.MODIF_RAIDEUR_ECRAN, new ModifRaideurEcranEncoder() },
-                { EnumActions.REHAUSSE, new RehausseEncoder() },
+                { EnumActions.PoseBlindage, new BlindageEncoder() },
+                { EnumActions.ModificationRaideurEcran, new ModifRaideurEcranEncoder() },
+                { EnumActions.RehausseEcran, new RehausseEncoder() },
                 { EnumActions.ModificationFacteurBetaD, new ModifBetaDEncoder() },
                 { EnumActions.PousseeButeeImposee, new PousseButeeeImposeeEncoder() },
 
                 //Uplift (Hydraulic (Eau), Mel)
                 { EnumActions.ActionHydraulique, new ActionHydrauliqueEncoder() },
-                { EnumActions.ACTION_MEL, new ActionMelEncoder() },
+                { EnumActions.CoefficientMEL, new ActionMelEncoder() },
 
                 //Stresses (charge linéique (Line surcharge), charge uniforme (Uniform surcharge), Graux, moment, Loi du trapèze (Trapez), forces (Forces linéaires), Pression (Uniform pressure), panneaux (slabs(Lierne, Dalle)), Appuis, Ancrages)
-                { EnumActions.CHARGE_LINEIQUE, new CaquotEncoder() },
-                { EnumActions.CHARGE_UNIFORME, new BoussinesqEncoder() },
+                { EnumActions.SurchargeCaquotPhasage, new CaquotEncoder() },
+                { EnumActions.SurchargeBoussinesq, new BoussinesqEncoder() },
                 { EnumActions.SurchargeGraux, new GrauxEncoder() },
                 { EnumActions.Moment, new MomentEncoder() },
-                { EnumActions.LOI_TRAPEZE, new TrapezEncoder() },
+                { EnumActions.ChargesTrapezoidales, new TrapezEncoder() },
                 { EnumActions.ForceLineaire, new ForceEncoder() },
-                { EnumActions.UNIFORM_PRESSURE, new AppuiSurfaciqueEncoder() },
+                { EnumActions.AppuiSurfacique, new AppuiSurfaciqueEncoder() },
                 { EnumActions.Lierne, new LierneEncoder() },
                 { EnumActions.Buton, new ButonEncoder() },
                 { EnumActions.Tirant, new TirantEncoder() },
                 { EnumActions.Encastrement, new EncastrementEncoder() },
                 { EnumActions.Dalle, new DalleEncoder() },
-                { EnumActions.LIAISON, new AncrageLiaisonEncoder() },
+                { EnumActions.AncrageLiaison, new AncrageLiaisonEncoder() },
 
                 //Seism
                 { EnumActions.Seisme, new SeismeEncoder() },
 
                 //Miverix
-                { EnumActions.COMPONENT_ROTATION, new MiverixEncoder() }
+                { EnumActions.OptionsMiverix, new MiverixEncoder() }
             };
         }
     }

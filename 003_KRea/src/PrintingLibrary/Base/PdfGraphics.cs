@@ -169,9 +169,8 @@ internal partial class PdfGraphics : IGraphics
       // On considère le PDF comme une image vectorielle
       {
         // Convertir le RectangleF (Single) en XRect (Double)
-        var xRect = new XRect(rectDestination.X, rectDestination.Y, rectDestination.Width, rectDestination.Height);
-        // The chart is placed as a vector PDF form. rectDestination is used as given, without the
-        // 0.75 scale applied by the other methods.
+        var xRect = rectDestination.ToXRect();
+        // The chart is placed as a vector PDF form, in page points as every other drawing is.
         _xGraphics.DrawImage(xPdf, xRect);
       }
     }

@@ -8,7 +8,9 @@ using KReaBusinessLibrary.Meshers;
 using KReaBusinessLibrary.Meshers.Models;
 using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Actions;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace FilesTests
@@ -80,6 +82,30 @@ namespace FilesTests
             Assert.StartsWith($"{caquot.NumeroAction} ", surcharges[1]);
             Assert.Contains($"{caquot.NumeroAction} 10", surcharges);
             Assert.True(File.Exists(Path.Combine(dossier, "kernelref.bin")));
+        }
+
+        [Fact]
+        public void The_kernel_files_of_a_3D_project_take_a_point_as_decimal_separator_in_a_French_culture()
+        {
+            // A node at x = 1.5 and a Caquot surcharge of 12.5 at -0.5 from phase 1, written on a French machine.
+            Project project = ProjectFixture.New3DProjectOfOnePlate("Fouille3D.kbv");
+            Phase phase = project.DonneesProjet1.Phasage.Phases[1];
+            project.Structure3D.MeshResults.PopulatedMeshNodes[1].X = 1.5;
+            var caquot = new ActionSurchargeCaquot3D(phase) { TypeActivation = EnumActiverDesactiver.Activer };
+            caquot.ValeurSurcharge.Value = 12.5;
+            caquot.NiveauApplication.Value = -0.5;
+            phase.Actions.Add(caquot);
+
+            string calcul = Tools.GetCalculationFilePathWithoutExtension(project.ProjectFilePath);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try { new K1Encoder().Encode(project, calcul); }
+            finally { Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture; }
+
+            string dossier = Path.GetDirectoryName(calcul);
+            Assert.Equal("2 1.5 0 0", File.ReadAllLines(Path.Combine(dossier, "0_maill.txt"))[2]);
+            string[] surcharges = File.ReadAllLines(Path.Combine(dossier, "0_surcharge.txt"));
+            Assert.EndsWith(" -0.5", surcharges[1]);
+            Assert.Contains($"{caquot.NumeroAction} 12.5", surcharges);
         }
     }
 }

@@ -20,7 +20,7 @@ internal class MaillageEncoder : Project3dEncoderBase
 
         foreach (var node in structure.PopulatedMeshNodes)
         {
-            build.Add($"{node.Index} {node.X} {node.Y} {node.Z}");
+            build.Add(FormattableString.Invariant($"{node.Index} {node.X} {node.Y} {node.Z}"));
         }
 
         build.Add(structure.PopulatedMeshEdges.Count.ToString());

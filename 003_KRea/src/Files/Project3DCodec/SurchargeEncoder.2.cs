@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using KReaBusinessLibrary;
 using KReaBusinessLibrary.Actions;
@@ -33,7 +34,7 @@ namespace KRea.Files.Project3DCodec
                 // A wall number of 0 means the load acts on every wall on its side, so one zone is
                 // listed per wall.
                 var zonesSurch = GetZones(act.CoteApplication, act.NumeroEcran, ActionHelper.GetStructureWalls(act).Count).ToList();
-                lines.Add($"{act.NumeroAction} {zonesSurch.Count} {System.Math.Round(act.NiveauApplication.Value, 3)}");
+                lines.Add(FormattableString.Invariant($"{act.NumeroAction} {zonesSurch.Count} {System.Math.Round(act.NiveauApplication.Value, 3)}"));
                 zonesSurch.ForEach(z => lines.Add(z.ToString()));
             }
 
@@ -45,12 +46,12 @@ namespace KRea.Files.Project3DCodec
                 lines.Add(string.Join(" ",
                     act.NumeroAction,
                     zonesBous.Count,
-                    System.Math.Round(act.XA.Value, 3),
-                    System.Math.Round(act.YA.Value, 3),
-                    System.Math.Round(act.XB.Value, 3),
-                    System.Math.Round(act.YB.Value, 3),
-                    System.Math.Round(act.NiveauApplication.Value, 3),
-                    System.Math.Round(act.ParametreCorrecteur.Value, 3)));
+                    System.Math.Round(act.XA.Value, 3).ToString(CultureInfo.InvariantCulture),
+                    System.Math.Round(act.YA.Value, 3).ToString(CultureInfo.InvariantCulture),
+                    System.Math.Round(act.XB.Value, 3).ToString(CultureInfo.InvariantCulture),
+                    System.Math.Round(act.YB.Value, 3).ToString(CultureInfo.InvariantCulture),
+                    System.Math.Round(act.NiveauApplication.Value, 3).ToString(CultureInfo.InvariantCulture),
+                    System.Math.Round(act.ParametreCorrecteur.Value, 3).ToString(CultureInfo.InvariantCulture)));
                 zonesBous.ForEach(z => lines.Add(z.ToString()));
             }
 
@@ -69,12 +70,12 @@ namespace KRea.Files.Project3DCodec
                 // Caquot delta
                 var deltasCaq = SurchargeHelper.ComputeDeltas<ActionSurchargeCaquot3D>(phase, prevCaquots);
                 lines.Add(deltasCaq.Count.ToString());
-                deltasCaq.ForEach(d => lines.Add($"{d.num} {System.Math.Round(d.delta, 3)}"));
+                deltasCaq.ForEach(d => lines.Add(FormattableString.Invariant($"{d.num} {System.Math.Round(d.delta, 3)}")));
 
                 // Boussinesq delta
                 var deltasBous = SurchargeHelper.ComputeDeltas<ActionSurchargeBoussinesq3D>(phase, prevBous);
                 lines.Add(deltasBous.Count.ToString());
-                deltasBous.ForEach(d => lines.Add($"{d.num} {System.Math.Round(d.delta, 3)}"));
+                deltasBous.ForEach(d => lines.Add(FormattableString.Invariant($"{d.num} {System.Math.Round(d.delta, 3)}")));
 
                 // 2 blocs delta reserved... 2 lignes à 0
                 lines.Add("0");

@@ -7,6 +7,7 @@ using KReaBusinessLibrary.Actions.Actions3D;
 using KReaBusinessLibrary.Helpers;
 using KReaBusinessLibrary.Meshers;
 using static KReaBusinessLibrary.ActionHelper;
+using static System.FormattableString;
 
 namespace KRea.Files.Project3DCodec
 {
@@ -43,7 +44,7 @@ namespace KRea.Files.Project3DCodec
 
                 // Values are rounded to 3 decimals; this layout is one header line followed by one
                 // line per zone.
-                lines.Add($"{surcharges.NumeroAction} {zones.Count} {Math.Round(surcharges.NiveauApplication.Value, 3)}");
+                lines.Add(Invariant($"{surcharges.NumeroAction} {zones.Count} {Math.Round(surcharges.NiveauApplication.Value, 3)}"));
 
                 zones.ForEach(z => lines.Add(z.ToString()));
             }
@@ -55,7 +56,7 @@ namespace KRea.Files.Project3DCodec
             {
                 List<int> zones = [.. GetZones(surcharges.CoteApplication, surcharges.NumerosEcrans, surcharges.GetStructureWalls().Count)];
 
-                lines.Add($"{surcharges.NumeroAction} {zones.Count} {Math.Round(surcharges.XA.Value, 3)} {Math.Round(surcharges.YA.Value, 3)} {Math.Round(surcharges.XB.Value, 3)} {Math.Round(surcharges.YB.Value, 3)} {Math.Round(surcharges.NiveauApplication.Value, 3)} {Math.Round(surcharges.ParametreCorrecteur.Value, 3)}");
+                lines.Add(Invariant($"{surcharges.NumeroAction} {zones.Count} {Math.Round(surcharges.XA.Value, 3)} {Math.Round(surcharges.YA.Value, 3)} {Math.Round(surcharges.XB.Value, 3)} {Math.Round(surcharges.YB.Value, 3)} {Math.Round(surcharges.NiveauApplication.Value, 3)} {Math.Round(surcharges.ParametreCorrecteur.Value, 3)}"));
 
                 zones.ForEach(z => lines.Add(z.ToString()));
             }
@@ -95,14 +96,14 @@ namespace KRea.Files.Project3DCodec
 
                 lines.Add(caquotDeltas.Count.ToString());
                 // One "number delta" line per change, and the delta may be negative.
-                caquotDeltas.ForEach(d => lines.Add($"{d.Numero} {Math.Round(d.Delta, 3)}"));
+                caquotDeltas.ForEach(d => lines.Add(Invariant($"{d.Numero} {Math.Round(d.Delta, 3)}")));
 
                 // --- Boussinesq ---
                 var (bousDeltas, bousCurr) = SurchargeHelper.ComputeDeltas<ActionSurchargeBoussinesq3D>(phase, bousPrev);
                 bousStateByPhase[phase.Identifiant] = bousCurr;
 
                 lines.Add(bousDeltas.Count.ToString());
-                bousDeltas.ForEach(d => lines.Add($"{d.Numero} {Math.Round(d.Delta, 3)}"));
+                bousDeltas.ForEach(d => lines.Add(Invariant($"{d.Numero} {Math.Round(d.Delta, 3)}")));
 
                 // Always 0 for every phase, with no entries after them.
                 lines.Add("0");

@@ -42,7 +42,7 @@ namespace KRea.Files.K0Codec.Encoders
                         // Deactivation and reactivation write the target action's id rather than
                         // this action's id.
                         lignes.Add(string.Format("{0} 0 {1}", charge.ActionCible.NumeroAction + idOffset, "0"));
-                        loadManager.RemoveChargeFromList(indiceEcran, charge.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
+                        loadManager.RemoveChargeFromList(indiceEcran, charge.ActionCible.CoteApplication, charge.ActionCible.NumeroAction + idOffset);
                         break;
                     // Reactivation writes values but does not register the load with the loads
                     // manager again.

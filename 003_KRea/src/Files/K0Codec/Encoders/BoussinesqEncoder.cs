@@ -37,9 +37,8 @@ namespace KRea.Files.K0Codec.Encoders
                         // Supprimer and Correcteur address the target action's number, not their
                         // own.
                         result.Add($"{actionBoussinesq.ActionCible.NumeroAction + idOffset} 0 {0}");
-                        // The removal key uses this action's side, so it must match the side the
-                        // target was registered with.
-                        loadManager.RemoveChargeFromList(indiceEcran, actionBoussinesq.CoteApplication, actionBoussinesq.ActionCible.NumeroAction + idOffset);
+                        // The removal key uses the target's side, the side it was registered with.
+                        loadManager.RemoveChargeFromList(indiceEcran, actionBoussinesq.ActionCible.CoteApplication, actionBoussinesq.ActionCible.NumeroAction + idOffset);
                         break;
                     case EnumActiverDesactiver.Modifier:
                         // Rewrites the target's values without changing the registered load list.

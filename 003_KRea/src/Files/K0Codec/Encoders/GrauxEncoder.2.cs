@@ -59,7 +59,7 @@ namespace KRea.Files.K0Codec.Encoders
                         //récupération de l'action où l'on met la valeur de la densité à 0
                         datas.Add(string.Format("{0} 1 {1}", new object[] { (ag.ActionCible.NumeroAction + idOffset), "0" }));
 
-                        loadManager.RemoveChargeFromList(indiceEcran, action.CoteApplication, ag.ActionCible.NumeroAction + idOffset);
+                        loadManager.RemoveChargeFromList(indiceEcran, ag.ActionCible.CoteApplication, ag.ActionCible.NumeroAction + idOffset);
                         break;
 
                     // Annulation rewrites the target id with this action's value but leaves the

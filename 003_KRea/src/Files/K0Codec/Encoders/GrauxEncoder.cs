@@ -31,7 +31,7 @@ namespace KRea.Files.K0Codec.Encoders
                         break;
                     case EnumActiverDesactiver.Desactiver:
                         lines.Add($"{surcharge.ActionCible.NumeroAction + idOffset} 1 0");
-                        loadManager.RemoveChargeFromList(indiceEcran, surcharge.CoteApplication, surcharge.ActionCible.NumeroAction + idOffset);
+                        loadManager.RemoveChargeFromList(indiceEcran, surcharge.ActionCible.CoteApplication, surcharge.ActionCible.NumeroAction + idOffset);
                         break;
                     // A parameter change rewrites the target's value but leaves the wall's active
                     // load list unchanged.

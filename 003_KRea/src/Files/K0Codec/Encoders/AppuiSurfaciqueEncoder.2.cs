@@ -30,7 +30,7 @@ namespace KRea.Files.K0Codec.Encoders
                      appuiSurfacique.NiveauSuperieur.ToStringExportsCalcul(),
                      appuiSurfacique.NiveauInferieur.ToStringExportsCalcul(),
                      appuiSurfacique.Angle.ToStringExportsCalcul(),
-                     appuiSurfacique.ModeTravail == EnumModeTravail.Traction ? 1 : 2,
+                     appuiSurfacique.ModeTravail == EnumModeTravail.Compression ? 1 : 2,
                      appuiSurfacique.ParentPhase.IndexInOrderedPhaseList,
                      (parAncrages || !appuiSurfacique.ChangePrecontrainte) ? "1" : "2"));
                 return lignes;

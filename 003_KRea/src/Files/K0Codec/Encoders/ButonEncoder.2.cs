@@ -26,7 +26,7 @@ namespace KRea.Files.K0Codec.Encoders
                      butonier.CoteApplication == EnumCoteParoi.Gauche ? 1 : 2,
                      butonier.NiveauApplication.ToStringExportsCalcul(),
                      butonier.Angle.ToStringExportsCalcul(),
-                     butonier.ModeTravail == EnumModeTravail.Traction ? 1 : 2,
+                     butonier.ModeTravail == EnumModeTravail.Unilateral ? 1 : 2,
                      butonier.ParentPhase.IndexInOrderedPhaseList,
                      (parAncrages || !butonier.ChangePrecontrainte) ? "1" : "2"));
             }

@@ -384,5 +384,31 @@ namespace PrintingTests
         {
             Assert.Contains(Project.Localizer["KreaPrintDataGen.LblTitleScreen", LocalizedGroup.Gui], DataSheets(soils, report));
         }
+
+        /// <summary>
+        /// A cylindrical wall raised in the second phase with a radius of 8.37 m: the wall sections' table lists the
+        /// raising with that radius.
+        /// </summary>
+        [Fact]
+        public void The_wall_sections_list_a_raising_with_its_own_radius()
+        {
+            Project project = ReportFixture.NewCalculatedProject();
+            project.DonneesProjet1.ProprietesEcran.EnceinteCylindrique = true;
+            Phase second = project.DonneesProjet1.Phasage.Phases[2];
+            ActionRehausseEcran raising = new ActionRehausseEcran(second) { TypeModif = ActionRehausseEcran.EnumTypeModifGeometrieEcran.Rehausse };
+            raising.NiveauTeteSection.Value = 2;
+            raising.ProduitInertieSection.Value = 50000;
+            raising.Rayon.Value = 8.37;
+            second.Actions.Add(raising);
+            ImpressionForm dialog = ReportFixture.OpenDialog("chkDonnees");
+            foreach (PrintOptions.LigneParametrageImpressionParPhase row in (System.Collections.IEnumerable)ProjectFixture.Part<KReaGridControl>(dialog, "ctlGridPhaseControl").DataSource)
+                row.IsGraphiqueSelectionne = row.IsTableauSelectionne = false;
+            string path = Path.Combine(ProjectFixture.NewFolder(), "Quai.pdf");
+
+            ReportFixture.Click(dialog, "PdfButton_Click", path);
+
+            using (PdfDocument pdf = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly))
+                Assert.Contains(raising.Rayon.DisplayValue, string.Join("\n", pdf.Pages.Cast<PdfPage>().Select(PdfText.Of)));
+        }
     }
 }

@@ -47,6 +47,7 @@ namespace KRea.PrintingLibrary.Components.GeneralData
                 section.ProduitInertieSection.CopyFrom(actionRehausseEcran.ProduitInertieSection);
                 section.CoteSection.CopyFrom(actionRehausseEcran.NiveauTeteSection);
                 section.RigiditeCylindriqueSection.CopyFrom(actionRehausseEcran.RigiditeCylindriqueSection);
+                section.RayonSection.CopyFrom(actionRehausseEcran.Rayon);
                 section.PoidsSurfaciqueSection.CopyFrom(actionRehausseEcran.PoidsPropreSection);
                 _sectionEcran.Insert(0, section);
             }

@@ -52,6 +52,7 @@ internal class ScreenPrinting : AElementPrinting
             lSection.ProduitInertieSection.CopyFrom(lActionRehausseEcran.ProduitInertieSection);
             lSection.CoteSection.CopyFrom(lActionRehausseEcran.NiveauTeteSection);
             lSection.RigiditeCylindriqueSection.CopyFrom(lActionRehausseEcran.RigiditeCylindriqueSection);
+            lSection.RayonSection.CopyFrom(lActionRehausseEcran.Rayon);
             lSection.PoidsSurfaciqueSection.CopyFrom((lActionRehausseEcran.PoidsPropreSection));
             // Each raising is inserted at index 0, so all raisings come before the real sections.
             // With several raisings, the last one returned by GetAllActionsOfType ends up first.

@@ -27,8 +27,9 @@ internal class LigneResultat3D
   {
     Phase = phaseName;
     DeplacementMax = SynthesePrinting3D.CreateDataFromDouble(deplacementMax, "", EnumDataType.Flechure);
-    // Only the moment passes the extra true flag to CreateDataFromDouble.
-    MomentMax = SynthesePrinting3D.CreateDataFromDouble(momentMax, "", EnumDataType.Moment, true);
+    // Only the moment passes the extra true flag to CreateDataFromDouble. The caller gives it already
+    // in the display unit, so it takes a type that is not converted again.
+    MomentMax = SynthesePrinting3D.CreateDataFromDouble(momentMax, "", EnumDataType.DECIMAL_OR_SCIENTIFIC_NEWTON_METER_X_2, true);
     EffortNormalMax = SynthesePrinting3D.CreateDataFromDouble(effortNormalMax, "", EnumDataType.EffortNormal);
     // Shear uses the EffortNormal type, so it is formatted with the same unit as normal force.
     EffortTranchantMax = SynthesePrinting3D.CreateDataFromDouble(effortTranchantMax, "", EnumDataType.EffortNormal);

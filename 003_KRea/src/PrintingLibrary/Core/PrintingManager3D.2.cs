@@ -130,11 +130,10 @@ namespace KRea.PrintingLibrary.Core
             if (Cancel || CurrentImage == null) return;
             try
             {
-                // A clone goes to the clipboard so the source page can be disposed immediately.
-                using (Bitmap bmp = (Bitmap)CurrentImage.Clone())
-                {
-                    Clipboard.SetImage(bmp);
-                }
+                // A clone goes to the clipboard so the source page can be disposed immediately. The
+                // clipboard keeps the image it is handed (Mono's until another program asks for it), so
+                // the clone stays undisposed.
+                Clipboard.SetImage((Bitmap)CurrentImage.Clone());
                 CurrentImage?.Dispose();
                 CurrentImage = null;
                 if (Customizer.ShowMessageBox(

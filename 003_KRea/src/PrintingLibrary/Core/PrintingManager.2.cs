@@ -222,11 +222,9 @@ namespace KRea.PrintingLibrary.Core
             try
             {
                 // The clipboard receives a clone, so disposing CurrentImage right after does not
-                // affect the copied data.
-                using (Bitmap bmp = (Bitmap)CurrentImage.Clone())
-                {
-                    Clipboard.SetImage(bmp);
-                }
+                // affect the copied data. The clipboard keeps the image it is handed (Mono's until
+                // another program asks for it), so the clone stays undisposed.
+                Clipboard.SetImage((Bitmap)CurrentImage.Clone());
                 CurrentImage?.Dispose();
                 CurrentImage = null;
                 // The user is prompted after every page, including the last one.

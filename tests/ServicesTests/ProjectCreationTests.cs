@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using KRea.Files;
 using KRea.Services.ProjectCreation;
 using KReaBusinessLibrary;
@@ -22,12 +26,20 @@ namespace ServicesTests
         {
             private readonly Queue<bool> _answers;
             public readonly List<string> Opened = new List<string>();
+            // Given, the file an accepted save writes, as the program's save-as does.
+            public string SavedAs;
 
             public ScriptedForms(params bool[] answers) { _answers = new Queue<bool>(answers); }
 
             private bool Answer(string form) { Opened.Add(form); return _answers.Dequeue(); }
             public bool ShowTitleOptionsForm() => Answer("options");
-            public bool SaveProjectAs() => Answer("save");
+            public bool SaveProjectAs()
+            {
+                bool saved = Answer("save");
+                if (saved && SavedAs != null)
+                    File.WriteAllText(Project.ActiveProject.ProjectFilePath = SavedAs, "");
+                return saved;
+            }
             public bool ShowStructure3DForm() => Answer("structure");
             public bool ShowSoilLayersForm() => Answer("soils");
             public bool ShowScreenDefinitionForm(Project project) => Answer("sections");
@@ -73,6 +85,26 @@ namespace ServicesTests
             forms = new ScriptedForms(true, false);
             Assert.Equal(ProjectCreationState.Cancelled, Run(new ProjectCreationStateMachine(forms)));
             Assert.Equal(new[] { "options", "save" }, forms.Opened);
+        }
+
+        [Fact]
+        public void Cancelling_a_creation_after_its_file_was_saved_deletes_that_file_when_the_user_answers_yes()
+        {
+            ProjectFixture.StartInFrench();
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".KRE");
+            // Saved, then the soils cancelled (back to the options) and the options cancelled.
+            var forms = new ScriptedForms(true, true, false, false) { SavedAs = path };
+            var answers = new Dictionary<string, Action<Form>>
+            {
+                ["MessageBoxForm"] = box => box.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick()
+            };
+
+            using (var user = new User(answers))
+            {
+                Assert.False(new ProjectCreationService(forms, new ProjectCreationStateMachine(forms)).CreateNewProject());
+                Assert.Equal(new[] { "MessageBoxForm" }, user.Met);
+            }
+            Assert.False(File.Exists(path));
         }
     }
 }

@@ -111,7 +111,7 @@ namespace KRea.Services.ProjectCreation
         {
             // Dans ce cas, on supprime le fichier de sauvegarde qui nous a guidé pour saisir les information du projet
             if (Project.ActiveProject?.ProjectFilePath == "" ||
-                Customization.Customizer.ShowMessageBox(string.Format(Project.Localizer["MainForm.ConfirmDeleteFile"], Project.ActiveProject?.ProjectFilePath)) ==
+                Customization.Customizer.ShowMessageBox(string.Format(Project.Localizer["MainForm.ConfirmDeleteFile"], Project.ActiveProject?.ProjectFilePath), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) ==
                 System.Windows.Forms.DialogResult.Yes)
             {
                 try

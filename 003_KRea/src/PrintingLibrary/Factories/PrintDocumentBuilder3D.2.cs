@@ -90,7 +90,7 @@ internal class PrintDocumentBuilder3D
             {
                 // The final true argument is passed through unchanged; the lierne counts as active
                 // at a phase only if this call's returned actions contain it.
-                if(ActionHelper.GetActionsActivesAtPhase(phase.ParentPhasage, EnumActions.EffortsLierne3D, phase, true).Contains(actionLierne3D))
+                if(ActionHelper.GetActionsActivesAtPhase(phase.ParentPhasage, EnumActions.Lierne3D, phase, true).Contains(actionLierne3D))
                     activePhases.Add(phase);
             }
             

@@ -54,16 +54,16 @@ internal class PrintDocumentBuilder3D
             switch (snapshot.TypeSnapshot)
             {
                 
-                // Plan3D snapshots are accepted in the options but add no page here.
-                case EnumSnapshotType.Plan3D:
+                // Print3D snapshots are accepted in the options but add no page here.
+                case EnumSnapshotType.Print3D:
                     break;
                 
-                case EnumSnapshotType.IsoValues:
+                case EnumSnapshotType.IsoVal3D:
                     var doc = new Documents.Snapshots.IsoValuesSnapshotDocument(snapshot);
                     documents.Add(doc);
                     break;
                 
-                case EnumSnapshotType.PlanView:
+                case EnumSnapshotType.Plan3D:
                     var doc2 = new Documents.Snapshots.PlanViewSnapshotDocument(snapshot);
                     documents.Add(doc2);
                     break;

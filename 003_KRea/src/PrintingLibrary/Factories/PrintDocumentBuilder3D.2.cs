@@ -145,9 +145,9 @@ internal class PrintDocumentBuilder3D
 
             foreach (var value in Enum.GetValues<EnumCoupeResultats>())
             {
-                // HasFlag on an enum value of zero is always true, so such a member would print
-                // whenever this section is enabled.
-                if (_options.CoupeResultats.ResultToPrint.HasFlag(value))
+                // HasFlag on an enum value of zero is always true, so None is skipped or it would
+                // print whenever this section is enabled.
+                if (value != EnumCoupeResultats.None && _options.CoupeResultats.ResultToPrint.HasFlag(value))
                 {
                     // Each selected result flag yields two pages for the phase and wall; the
                     // second passes true as the extra argument.
